@@ -36,6 +36,9 @@ namespace SqlServerStandIn.Tds
         /// <summary>The table named in the metadata of text, ntext and image columns.</summary>
         public string TableName { get; set; }
 
+        /// <summary>True once the last DONE of the response is written.</summary>
+        public bool Finished { get; private set; }
+
         /// <summary>True once an error token went out in this response.</summary>
         public bool HadError { get; private set; }
 
@@ -67,11 +70,14 @@ namespace SqlServerStandIn.Tds
 
         public void Row(object[] values)
         {
-            w.Byte(RowToken);
+            // Built aside first, so that a value that does not convert leaves no half token behind.
+            TdsWriter row = new TdsWriter();
+            row.Byte(RowToken);
             for (int i = 0; i < types.Length; i++)
             {
-                types[i].WriteValue(w, i < values.Length ? values[i] : null);
+                types[i].WriteValue(row, i < values.Length ? values[i] : null);
             }
+            w.Append(row);
         }
 
         public void EndResultSet(long rowCount)
@@ -118,14 +124,16 @@ namespace SqlServerStandIn.Tds
             {
                 name = "@" + name;
             }
-            w.Byte(ReturnValueToken);
-            w.UInt16(0);
-            w.BVarChar(name);
-            w.Byte(0x01);
-            w.Int32(0);
-            w.UInt16(0x01 | 0x08);
-            t.WriteInfo(w, null);
-            t.WriteValue(w, output.Value);
+            TdsWriter token = new TdsWriter();
+            token.Byte(ReturnValueToken);
+            token.UInt16(0);
+            token.BVarChar(name);
+            token.Byte(0x01);
+            token.Int32(0);
+            token.UInt16(0x01 | 0x08);
+            t.WriteInfo(token, null);
+            t.WriteValue(token, output.Value);
+            w.Append(token);
         }
 
         #endregion
@@ -232,9 +240,12 @@ namespace SqlServerStandIn.Tds
             {
                 pending = false;
                 Done(w, DoneToken, pendingStatus | TakeError(), pendingCommand, pendingCount);
-                return;
             }
-            Done(w, DoneToken, TakeError(), 0, 0);
+            else
+            {
+                Done(w, DoneToken, TakeError(), 0, 0);
+            }
+            Finished = true;
         }
 
         /// <summary>Ends one RPC of a request; more is set when another RPC follows.</summary>
@@ -247,6 +258,7 @@ namespace SqlServerStandIn.Tds
             }
             Done(w, DoneProcToken, TakeError() | (more ? DoneMore : 0), 0xE0, 0);
             inProc = false;
+            Finished = !more;
         }
 
         #endregion

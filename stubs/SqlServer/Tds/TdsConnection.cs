@@ -48,6 +48,9 @@ namespace SqlServerStandIn.Tds
         private string loginDatabase, loginUser;
         private long transactionId;
         private string bulkTable;
+        private int startTransactions;
+        private string startDatabase;
+        private bool rolledBack;
 
         public TdsConnection(TcpClient client, IEngine engine, int spid)
         {
@@ -128,23 +131,23 @@ namespace SqlServerStandIn.Tds
             }
             TdsWriter w = new TdsWriter();
             ResponseSink sink = new ResponseSink(w, serverName);
-            int transactions = session.TransactionCount;
-            string database = session.Database;
-            bool rollback = false;
+            startTransactions = session.TransactionCount;
+            startDatabase = session.Database;
+            rolledBack = false;
             try
             {
                 switch (type)
                 {
                     case SqlBatch:
                         string sql = Encoding.Unicode.GetString(message, SkipAllHeaders(message), message.Length - SkipAllHeaders(message));
-                        rollback = RollbackWord.IsMatch(sql);
+                        rolledBack = RollbackWord.IsMatch(sql);
                         DoBatch(sql, sink);
                         break;
                     case Rpc:
                         DoRpc(new TdsReader(message, SkipAllHeaders(message)), sink);
                         break;
                     case TransactionManager:
-                        rollback = DoTransaction(new TdsReader(message, SkipAllHeaders(message)));
+                        rolledBack = DoTransaction(new TdsReader(message, SkipAllHeaders(message)));
                         break;
                     case BulkLoad:
                         DoBulkLoad(new TdsReader(message, 0), sink);
@@ -159,14 +162,9 @@ namespace SqlServerStandIn.Tds
                 Console.Error.WriteLine("connection " + spid + ": " + ex);
                 sink.Error(50000, 16, 1, ex.Message, 1, "");
             }
-            if (!string.Equals(database, session.Database, StringComparison.Ordinal))
+            if (!sink.Finished)
             {
-                sink.EnvChange(EnvDatabase, session.Database, database);
-                sink.Info(5701, "Changed database context to '" + session.Database + "'.");
-            }
-            ReportTransaction(sink, transactions, rollback);
-            if (type != Rpc)
-            {
+                ReportChanges(sink);
                 sink.FinishBatch();
             }
             Send(w);
@@ -418,6 +416,7 @@ namespace SqlServerStandIn.Tds
                     Console.Error.WriteLine("connection " + spid + ": " + ex);
                     sink.Error(50000, 16, 1, ex.Message, 1, name);
                 }
+                ReportChanges(sink);
                 sink.FinishRpc(more);
             }
         }
@@ -444,19 +443,27 @@ namespace SqlServerStandIn.Tds
             }
         }
 
-        /// <summary>ENVCHANGE begin/commit/rollback when @@TRANCOUNT went from or to zero.</summary>
-        private void ReportTransaction(ResponseSink sink, int before, bool rollback)
+        /// <summary>ENVCHANGE for a new current database, and begin/commit/rollback when @@TRANCOUNT
+        /// went from or to zero since the request began.</summary>
+        private void ReportChanges(ResponseSink sink)
         {
-            int after = session.TransactionCount;
-            if (before > 0 && after == 0)
+            if (!string.Equals(startDatabase, session.Database, StringComparison.Ordinal))
             {
-                sink.EnvChange(rollback ? EnvRollbackTransaction : EnvCommitTransaction, new byte[0], BitConverter.GetBytes(transactionId));
+                sink.EnvChange(EnvDatabase, session.Database, startDatabase);
+                sink.Info(5701, "Changed database context to '" + session.Database + "'.");
+                startDatabase = session.Database;
             }
-            else if (before == 0 && after > 0)
+            int after = session.TransactionCount;
+            if (startTransactions > 0 && after == 0)
+            {
+                sink.EnvChange(rolledBack ? EnvRollbackTransaction : EnvCommitTransaction, new byte[0], BitConverter.GetBytes(transactionId));
+            }
+            else if (startTransactions == 0 && after > 0)
             {
                 transactionId++;
                 sink.EnvChange(EnvBeginTransaction, BitConverter.GetBytes(transactionId), new byte[0]);
             }
+            startTransactions = after;
         }
 
         #endregion

@@ -73,6 +73,11 @@ namespace SqlServerStandIn.Tds
             data[position + 1] = (byte)(length >> 8);
         }
 
+        public void Append(TdsWriter other)
+        {
+            other.buffer.WriteTo(buffer);
+        }
+
         public byte[] ToArray()
         {
             return buffer.ToArray();
