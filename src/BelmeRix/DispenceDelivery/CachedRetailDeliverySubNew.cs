@@ -2,7 +2,6 @@ using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.ReportSource;
 using CrystalDecisions.Shared;
 using System;
-using System.Runtime.Serialization;
 
 namespace BelmeRix.DispenceDelivery
 {
