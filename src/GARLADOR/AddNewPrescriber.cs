@@ -39,7 +39,6 @@ namespace GARLADOR
         }
 
         #region Variable
-        private System.ComponentModel.IContainer components = null;
         private GARLADOR.BLL.Prescriber objPrescriber = new GARLADOR.BLL.Prescriber();
         private GARLADOR.BLL.Master objMaster = new GARLADOR.BLL.Master();
         private System.Data.DataTable dt = new System.Data.DataTable();
