@@ -79,7 +79,6 @@ namespace GARLADOR
         private string HorGap = "";
         private string FooterNote = "";
         internal string RecordId = "";
-        private System.ComponentModel.IContainer components = null;
         bool isloding = false;
 
         ~profile()
