@@ -21,7 +21,6 @@ namespace GARLADOR
         {
             ClsGeneral.MDIFormClear(this.Controls);
         }
-        private System.ComponentModel.IContainer components = null;
         string parentrxid = "";
         public DataView dv = null;
         DataTable dt = new DataTable();

@@ -15,7 +15,6 @@ namespace GARLADOR
     public partial class Refills : System.Windows.Forms.Form
     {
 
-        private CheckBox chkSearchByRxID;
 
 
         #region Search
