@@ -11,7 +11,6 @@ namespace GARLADOR
 {
     public partial class Rx_AddInfo : Form
     {
-        private IContainer components = null;
 
         public bool IsFormReadOnly = false;
         public string PatientID = "0";
