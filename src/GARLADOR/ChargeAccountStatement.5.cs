@@ -13,37 +13,6 @@ namespace GARLADOR
 {
       public partial class ChargeAccountStatement : Form
       {
-            private SearchCombo txtPatienName;
-            private ComboBox cmbLTCName;
-            private Button btnUnselect;
-            private Button btnViewDetail;
-            private Label label3;
-            private TextBox txtSNo;
-            private ProgressBar progressBar1;
-            private Label lblRecord;
-            private DataGridView dgvDisplayPrint;
-            private ComboBox cmbGroup;
-            private Date dtpTo;
-            private Date dtpFrom;
-            private CheckBox chkMergeAccount;
-            private ComboBox cmbBillingMode;
-            private ComboBox cmbSelectionMode;
-            private Account_Receivables.ChargeAccViewStatement objChargeAccViewStatement;
-            private DataTable DTVFIStatements;
-            private DataTable dtVFI;
-            private AccReceivable objAccRec;
-            private DataTable DtReport;
-            private string PatientId;
-            private string BillingID;
-            private string PName;
-            private bool FromOtherForm;
-            private DateTime DueDate;
-            private DateTime Befoer1Month, Befoer2Month, Befoer3Month, Befoer4Month;
-            private DataSet DsAccBalance;            
-            int res = 0;
-            private int flag5 = 0;
-            bool FLAG = false; 
-            string ftpurl; string ftpusername; string ftppassword;
 
             /// <summary>
             /// Opens the detail form for the first checked row only. The BillingID passed on is
