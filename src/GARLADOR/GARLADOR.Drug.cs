@@ -8,7 +8,6 @@ using GARLADOR.PMP;
 using System.Linq;
 using Microsoft.Win32;
 using System.Data.SqlClient;
-using GARLADOR.AutoCompleteTextBox;
 using GlobalData;
 using System.ServiceModel;
 using System.Security.Cryptography.X509Certificates;

@@ -6,7 +6,6 @@ namespace GARLADOR
     using EClaimTrans;
     using GlobalData;
     using GARLADOR.Administators;
-    using GARLADOR.AutoCompleteTextBox.Editors;
     using GARLADOR.BLL;
     using GARLADOR.ClaimProcess;
     using GARLADOR.CoreReport;

@@ -77,8 +77,8 @@ namespace GARLADOR
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.printDocument1 = new System.Drawing.Printing.PrintDocument();
             this.txtPrescriber = new GARLADOR.Controls.SearchCombo();
-            this.dtpTo = new Validation.Date();
-            this.dtpFrom = new Validation.Date();
+            this.dtpTo = new GARLADOR.Date();
+            this.dtpFrom = new GARLADOR.Date();
             this.grpPatientUsageSummary.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.DgvsearchGrid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvList)).BeginInit();

@@ -199,7 +199,7 @@ namespace GARLADOR
                 this.tabControl1 = new System.Windows.Forms.TabControl();
                 this.tbPrior = new System.Windows.Forms.TabPage();
                 this.tbNursingHome = new System.Windows.Forms.TabPage();
-                this.DGVsearch = new BelmeRix.Controls.MyDataGrivView();
+                this.DGVsearch = new GARLADOR.Controls.MyDataGrivView();
                 this.lbl___Autotransmit = new System.Windows.Forms.Label();
                 this.panel___Container = new System.Windows.Forms.Panel();
                 this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);

@@ -174,7 +174,7 @@ namespace GARLADOR
         #region Validation Controls
         private System.Windows.Forms.Button btnleftarrowRXPGreater;
         private System.Windows.Forms.Button btnrightarrowRXPLess;
-        GARLADOR.Controls.Date dtExpDate;
+        GARLADOR.Date dtExpDate;
         #endregion
 
         #region Controls
@@ -239,7 +239,7 @@ namespace GARLADOR
         private GARLADOR.Controls.NumGARLADORCtrl txtFees;
         private System.Windows.Forms.ComboBox cmbRxOrigin;
         private System.Windows.Forms.Label _______label29;
-        private BelmeRix.Controls.MyDataGrivView DGVsearch;
+        private GARLADOR.Controls.MyDataGrivView DGVsearch;
         private System.Windows.Forms.TextBox txtRxNo;
         private System.Windows.Forms.TabPage tbPrior;
         private System.Windows.Forms.TabPage tbNursingHome;

@@ -22,7 +22,7 @@ namespace GARLADOR
             this.btnDelete = new System.Windows.Forms.Button();
             this.lblLTC = new System.Windows.Forms.Label();
             this.txtPAddress = new System.Windows.Forms.TextBox();
-            this.DtpDOB = new BelmeRix.Classes.Date();
+            this.DtpDOB = new GARLADOR.Date();
             this.lblPageing = new System.Windows.Forms.Label();
             this.txtHomePhone = new System.Windows.Forms.TextBox();
             this.lblHeader = new System.Windows.Forms.Label();

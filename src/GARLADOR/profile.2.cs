@@ -11,7 +11,6 @@ using System.Threading;
 using GARLADORCustomControl;
 using CrystalDecisions.Windows.Forms;
 using Scanner;
-using GARLADOR.AutoCompleteTextBox;
 using CrystalDecisions.CrystalReports.Engine;
 using System.Runtime.ConstrainedExecution;
 using System.Security;

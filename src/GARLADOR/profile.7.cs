@@ -23,7 +23,6 @@ using GARLADOR.UIProvider;
 using CrystalDecisions.Windows.Forms;
 using Validation;
 using GARLADOR.DAL;
-using GARLADOR.AutoCompleteTextBox;
 
 
 
