@@ -16,8 +16,7 @@ namespace GARLADOR
         #region Fields
 
         private CheckedListBox list;
-        private ToolStripControlHost host;
-        private ToolStripDropDown dropDown;
+        private Form dropDown;
         private string _ValueSeparator = ", ";
 
         public event ItemCheckEventHandler ItemCheck;
@@ -29,19 +28,18 @@ namespace GARLADOR
         public CheckedComboBox()
         {
             list = new CheckedListBox();
-            list.BorderStyle = BorderStyle.None;
+            list.BorderStyle = BorderStyle.FixedSingle;
             list.IntegralHeight = false;
+            list.Dock = DockStyle.Fill;
             list.ItemCheck += new ItemCheckEventHandler(list_ItemCheck);
             list.KeyDown += new KeyEventHandler(list_KeyDown);
 
-            host = new ToolStripControlHost(list);
-            host.AutoSize = false;
-            host.Margin = Padding.Empty;
-            host.Padding = Padding.Empty;
-
-            dropDown = new ToolStripDropDown();
-            dropDown.Padding = Padding.Empty;
-            dropDown.Items.Add(host);
+            dropDown = new Form();
+            dropDown.FormBorderStyle = FormBorderStyle.None;
+            dropDown.ShowInTaskbar = false;
+            dropDown.StartPosition = FormStartPosition.Manual;
+            dropDown.Controls.Add(list);
+            dropDown.Deactivate += new EventHandler(dropDown_Deactivate);
         }
 
         #endregion
@@ -108,9 +106,10 @@ namespace GARLADOR
                 return;
             int rows = Math.Max(1, Math.Min(list.Items.Count, MaxDropDownItems));
             Size size = new Size(Math.Max(Width, DropDownWidth), rows * list.ItemHeight + 4);
-            list.Size = size;
-            host.Size = size;
-            dropDown.Show(this, new Point(0, Height));
+            list.Font = Font;
+            dropDown.Location = PointToScreen(new Point(0, Height));
+            dropDown.Size = size;
+            dropDown.Show(FindForm());
             list.Focus();
         }
 
@@ -133,9 +132,21 @@ namespace GARLADOR
             Text = text.ToString();
         }
 
+        /// <summary>
+        /// The combo box's own (empty) list is closed once it has opened, and the check boxes
+        /// are shown in its place.
+        /// </summary>
         protected override void OnDropDown(EventArgs e)
         {
             base.OnDropDown(e);
+            if (IsHandleCreated)
+                BeginInvoke(new MethodInvoker(ShowListForOwnList));
+            else
+                ShowList();
+        }
+
+        private void ShowListForOwnList()
+        {
             DroppedDown = false;
             ShowList();
         }
@@ -181,9 +192,14 @@ namespace GARLADOR
             if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Escape || e.KeyCode == Keys.Tab)
             {
                 e.Handled = true;
-                dropDown.Close();
+                dropDown.Hide();
                 Focus();
             }
+        }
+
+        private void dropDown_Deactivate(object sender, EventArgs e)
+        {
+            dropDown.Hide();
         }
 
         #endregion
