@@ -8,7 +8,6 @@ using GlobalData;
 using GARLADOR.BLL;
 
 using Dynamsoft.DotNet.TWAIN;
-using Dynamsoft.DotNet.TWAIN.Enums;
 using Dynamsoft.DotNet.TWAIN.Delegate;
 using System.Drawing.Imaging;
 
@@ -121,7 +120,7 @@ namespace GARLADOR
 
                 int Sourceindex = -1;
                 // IsScannerExists also returns the source index that AcquireImage needs.
-                bool IsExists = Scanner.DynamicTwain.IsScannerExists(GlobalVariables.Scanner, out Sourceindex);
+                bool IsExists = Scanner.DynamicTwain.IsScannerExists(GlobalVariables.Scanner, ref Sourceindex);
                 if (IsExists == false)
                 {
                     Validation.v.MsgBox("Scanner Not Exists..!!");

@@ -13,15 +13,12 @@ using GARLADORCustomControl;
 
 using GARLADOR.BLL;
 using System.Data.SqlClient;
-using DynamicDotNetTWAIN.Twain.Enums;
-using DynamicDotNetTWAIN;
 using System.Linq;
 using Microsoft.Office.Interop.Word;
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.IO;
 using FAXCOMEXLib;
 
-using Excel = Microsoft.Office.Interop.Excel;
 using System.Management;
 
 namespace GARLADOR

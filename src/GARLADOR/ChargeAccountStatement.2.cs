@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using GARLADOR.BLL;
 
 using GARLADOR.Utils;
-using AdvancedPOS.BLL;
 using System.Net.Mail;
 
 using AdvancedRx.AccountReceivable;

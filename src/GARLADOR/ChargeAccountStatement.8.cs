@@ -8,7 +8,6 @@ using GARLADORCustomControl;
 using AdvancedPOS.BLL;
 
 using GARLADOR.BLL.ControlsHelper;
-using Microsoft.Office.Interop.Excel;
 #endregion
 
 namespace GARLADOR

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using GARLADOR.BLL;
 using CrystalDecisions.Shared;
 using System.Drawing.Printing;
-using Excel = Microsoft.Office.Interop.Excel;
 using System.Xml.Xsl;
 using System.Data.SqlClient;
 

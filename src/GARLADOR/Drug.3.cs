@@ -6,8 +6,6 @@ using System.Threading;
 using System.Drawing;
 using System.Drawing.Imaging;
 using Dynamsoft.DotNet.TWAIN;
-using Dynamsoft.DotNet.TWAIN.Enums;
-using Dynamsoft.DotNet.TWAIN.Interfaces;
 using System.IO;
 namespace GARLADOR
 {

@@ -8,7 +8,7 @@ using GARLADOR;
 using GARLADOR.BLL;
 using GlobalData;
 using System.Drawing.Printing;
-using Scanner.DynamicTwain;
+using static Scanner.DynamicTwain;
 	
 namespace GARLADOR
 {
@@ -921,7 +921,7 @@ namespace GARLADOR
                      return;
                  }
                  int NoOfScanner = -1;
-                 bool IsPresentS = dynamicDotNetTwain.IsScannerExists(GlobalVariables.Scanner, ref NoOfScanner);
+                 bool IsPresentS = IsScannerExists(GlobalVariables.Scanner, ref NoOfScanner);
 
                  if (!IsPresentS)
                  {

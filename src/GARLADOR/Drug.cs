@@ -12,7 +12,6 @@ using System.IO;
 using System.Resources;
 using System.Drawing.Printing;
 using GARLADOR.ClaimProcess;
-using Excel = Microsoft.Office.Interop.Excel;
 using Word = Microsoft.Office.Interop.Word;
 using GARLADOR.PMP;
 using System.Xml.Serialization;

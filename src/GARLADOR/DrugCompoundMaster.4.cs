@@ -7,7 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.IO;
 using System.Threading;
-using AdvancedPOS.BLL;
 using GARLADOR.BLL;
 using GARLADOR.Controls;
 using GARLADOR.Utils;

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using AdvancedPOS.BLL;
 using System.Data.SqlClient;
 using GARLADOR.BLL;
 

@@ -7,7 +7,6 @@ using System.Data.Sql;
 using System.Drawing.Drawing2D;
 using GARLADOR;
 using GlobalData;
-using DynamicDotNetTWAIN;
 namespace GARLADOR
 {
     public partial class Miscellaneous : Form

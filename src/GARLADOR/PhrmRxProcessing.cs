@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using AdvancedPOS.BLL;
 using GARLADOR.BLL;
 using GlobalData;
 using GARLADOR.Utils;

@@ -6,7 +6,6 @@ using GARLADOR.BLL;
 using System.Data;
 using Validation;
 using Microsoft.Win32;
-using _Excel = Microsoft.Office.Interop.Excel;
 using GARLADOR.Utils.Printer;
 using CrystalDecisions.Shared;
 using System.Data.SqlClient;

@@ -12,7 +12,6 @@ using GlobalData;
 
 using GARLADOR.Reconcile835;
 using GARLADOR.Controls;
-using Excel = Microsoft.Office.Interop.Excel;
 
 namespace GARLADOR
 {

@@ -13,7 +13,6 @@ using Microsoft.Win32;
 using GARLADOR.BLL.CardnetIPP350;
 using GARLADOR.BLL;
 using GARLADOR.CoverPrintLabel;
-using DynamicDotNetTWAIN.Resolution;
 using GARLADOR.Discount;
 using GARLADORCustomControl;
 using Mail = GARLADOR.Mail.Mail;

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Excel = Microsoft.Office.Interop.Excel;
 using System.Drawing;
 namespace GARLADOR
 {

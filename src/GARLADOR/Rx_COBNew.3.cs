@@ -6,7 +6,6 @@ using GARLADOR.Controls;
 using System.Linq;
 using GARLADOR.BLL;
 using GARLADOR.PMP;
-using AdvancedPOS.BLL;
 using GlobalData;
 
 namespace GARLADOR

@@ -19,7 +19,6 @@ using GARLADOR.Controls;
 using PDFManage;
 using PdfSharp.Pdf;
 using Image = System.Drawing.Image;
-using Excel = Microsoft.Office.Interop.Excel;
 using MessageBox = System.Windows.Forms.MessageBox;
 using GARLADOR.PMP;
 

@@ -8,7 +8,6 @@ using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using Excel = Microsoft.Office.Interop.Excel;
 
 using GARLADOR.Validation;
 using GARLADOR;
