@@ -1,4 +1,4 @@
-// Stand-in for the WIA scanner helper (an outside library over Windows Image Acquisition, a
+// Stand-in for the WIA scanner library (outside code over Windows Image Acquisition, a
 // Windows service): WIA does not exist on this machine, so it lists no WIA device.
 using System.Data;
 
