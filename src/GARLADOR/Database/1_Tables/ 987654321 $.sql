@@ -1,0 +1,4 @@
+CREATE TABLE dbo.[ 987654321 $]
+(
+    RecordID int IDENTITY(1,1) PRIMARY KEY
+)

@@ -1,0 +1,6 @@
+CREATE TABLE dbo.CityLookUp
+(
+    city varchar(255) NULL,
+    state varchar(255) NULL,
+    zip varchar(255) NULL
+)

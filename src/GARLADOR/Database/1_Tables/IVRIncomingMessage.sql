@@ -1,0 +1,8 @@
+CREATE TABLE dbo.IVRIncomingMessage
+(
+    recordid int IDENTITY(1,1) PRIMARY KEY,
+    createddate datetime NULL DEFAULT GETDATE(),
+    IncomingMessage varchar(max) NULL,
+    MessageType int NULL,
+    RxNumber varchar(255) NULL
+)

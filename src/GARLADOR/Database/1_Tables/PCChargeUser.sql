@@ -1,0 +1,5 @@
+CREATE TABLE dbo.PCChargeUser
+(
+    PCID int NULL,
+    UserName varchar(255) NULL
+)

@@ -1,0 +1,4 @@
+CREATE TABLE dbo.Pos_OtherSetting
+(
+    licenceConnstring varchar(255) NULL
+)

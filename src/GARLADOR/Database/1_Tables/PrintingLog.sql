@@ -1,0 +1,11 @@
+CREATE TABLE dbo.PrintingLog
+(
+    CreatedBy datetime NULL,
+    CreatedDate datetime NULL DEFAULT GETDATE(),
+    DrugName varchar(255) NULL,
+    No varchar(255) NULL,
+    PatientName varchar(255) NULL,
+    Rx_Status int NULL,
+    Status int NULL,
+    Type int NULL
+)

@@ -1,0 +1,4 @@
+CREATE TABLE dbo.RX_BrandGenericDiscard
+(
+    BrandDrugID int NULL
+)

@@ -1,0 +1,20 @@
+CREATE TABLE dbo.RX_ChargeAccTransaction
+(
+    recordid int IDENTITY(1,1) PRIMARY KEY,
+    amtcredited money NULL,
+    AmtDebited varchar(255) NULL,
+    billingid int NULL,
+    createdby int NULL,
+    CreatedDate datetime NULL DEFAULT GETDATE(),
+    IsPayment money NULL,
+    IsReturned bit NULL,
+    Modifieddate datetime NULL,
+    modifyby int NULL,
+    patientid int NULL,
+    perticular varchar(255) NULL,
+    Remark varchar(max) NULL,
+    rxid int NULL,
+    Status int NULL,
+    TransactionDate datetime NULL,
+    TransType int NULL
+)

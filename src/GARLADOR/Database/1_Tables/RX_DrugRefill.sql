@@ -1,0 +1,7 @@
+CREATE TABLE dbo.RX_DrugRefill
+(
+    Drug_Name varchar(255) NULL,
+    EzMarid varchar(255) NULL,
+    LTCCode varchar(255) NULL,
+    RequestedOn datetime NULL
+)

@@ -1,0 +1,5 @@
+CREATE TABLE dbo.RX_GenDrugBrand
+(
+    Drugid int NULL,
+    refrecordid int NULL
+)

@@ -1,0 +1,4 @@
+CREATE TABLE dbo.RX_Master_Ref
+(
+    TYPE varchar(255) NULL
+)

@@ -1,0 +1,4 @@
+CREATE TABLE dbo.Rx_CMMPARequest
+(
+    RxID int NULL
+)

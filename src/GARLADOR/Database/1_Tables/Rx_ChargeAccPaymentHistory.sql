@@ -1,0 +1,21 @@
+CREATE TABLE dbo.Rx_ChargeAccPaymentHistory
+(
+    recordid int NULL,
+    AmtCredited money NULL,
+    AmtDebited money NULL,
+    billingid int NULL,
+    ChargeAccEditType varchar(255) NULL,
+    createdby int NULL,
+    CreatedDate datetime NULL DEFAULT GETDATE(),
+    Isreturned bit NULL,
+    Modifieddate datetime NULL,
+    modifyby int NULL,
+    PatientID int NULL,
+    Perticular varchar(255) NULL,
+    Remark varchar(max) NULL,
+    RxID int NULL,
+    Status int NULL,
+    transactiondate datetime NULL,
+    TransID varchar(255) NULL,
+    Transtype int NULL
+)

@@ -1,0 +1,13 @@
+CREATE TABLE dbo.Rx_ChargeAccountReportDetail
+(
+    id int IDENTITY(1,1) PRIMARY KEY,
+    BillingAmount money NULL,
+    BillingID int NULL,
+    CreatedDate datetime NULL DEFAULT GETDATE(),
+    InvoiceNo varchar(255) NULL,
+    PatientID int NULL,
+    ReportFromDate datetime NULL,
+    ReportToDate datetime NULL,
+    ReportType varchar(255) NULL,
+    RPH int NULL
+)

@@ -1,0 +1,28 @@
+CREATE TABLE dbo.Rx_ClaimTransmission
+(
+    recordid int IDENTITY(1,1) PRIMARY KEY,
+    CreatedDate datetime NULL DEFAULT GETDATE(),
+    DispenseFees money NULL,
+    DOB datetime NULL,
+    IngredientCost money NULL,
+    InterventionCode varchar(255) NULL,
+    IsClaimAccepted bit NULL,
+    ISCOB int NULL,
+    IsPartialFill bit NULL,
+    isreversed bit NULL,
+    MedicalCondition varchar(255) NULL,
+    MedicalReasonRef varchar(255) NULL,
+    ParticularRequest varchar(max) NULL,
+    PatInsPlanID int NULL,
+    ProductSelection varchar(255) NULL,
+    refills_display decimal(18,3) NULL,
+    Request varchar(max) NULL,
+    Response varchar(max) NULL,
+    RxCount int NULL,
+    rxid int NULL,
+    ServiceDate datetime NULL,
+    SpecialAuthNo varchar(255) NULL,
+    SSC varchar(255) NULL,
+    TransactionType varchar(255) NULL,
+    Written_Date datetime NULL
+)

@@ -1,0 +1,10 @@
+CREATE TABLE dbo.Rx_Deliverytransaction
+(
+    ID int IDENTITY(1,1) PRIMARY KEY,
+    CreatedDate datetime NULL DEFAULT GETDATE(),
+    DeliveredBy int NULL,
+    DeliveryDate datetime NULL,
+    DeliveryStatus int NULL,
+    PatientId int NULL,
+    rxNo varchar(255) NULL
+)

@@ -1,0 +1,6 @@
+CREATE TABLE dbo.Rx_DiscardAfterSetting
+(
+    CotrolledRxDays int NULL,
+    Days int NULL,
+    labelName varchar(255) NULL
+)

@@ -1,0 +1,11 @@
+CREATE TABLE dbo.Rx_InsertRetailPrice
+(
+    RecordID int IDENTITY(1,1) PRIMARY KEY,
+    CreatedBy varchar(255) NULL,
+    Drug_Name varchar(255) NULL,
+    drugid int NULL,
+    ModifiedDate datetime NULL,
+    NDC varchar(255) NULL,
+    NewPrice money NULL,
+    OldPrice money NULL
+)

@@ -1,0 +1,5 @@
+CREATE TABLE dbo.Theme
+(
+    ID int IDENTITY(1,1) PRIMARY KEY,
+    Theme varchar(255) NULL
+)

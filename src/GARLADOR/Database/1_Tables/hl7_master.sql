@@ -1,0 +1,5 @@
+CREATE TABLE dbo.hl7_master
+(
+    status int NULL,
+    tableno int NULL
+)

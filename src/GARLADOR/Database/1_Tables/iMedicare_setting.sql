@@ -1,0 +1,7 @@
+CREATE TABLE dbo.iMedicare_setting
+(
+    SFTPLogin varchar(255) NULL,
+    SFTPPassword varchar(255) NULL,
+    SFTPSendingDir varchar(255) NULL,
+    SFTPUrl varchar(255) NULL
+)

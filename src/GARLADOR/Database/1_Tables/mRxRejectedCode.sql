@@ -1,0 +1,4 @@
+CREATE TABLE dbo.mRxRejectedCode
+(
+    RecordID int IDENTITY(1,1) PRIMARY KEY
+)

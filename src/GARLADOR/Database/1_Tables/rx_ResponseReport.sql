@@ -1,0 +1,4 @@
+CREATE TABLE dbo.rx_ResponseReport
+(
+    isdisplay bit NULL
+)

@@ -1,0 +1,5 @@
+CREATE TABLE dbo.rx_countrx
+(
+    DrugUpdateAvailable int NULL,
+    IStoreTransferInCount bit NULL
+)

@@ -1,0 +1,9 @@
+CREATE TABLE dbo.rx_inventorytype
+(
+    recordid int IDENTITY(1,1) PRIMARY KEY,
+    CreatedBy varchar(255) NULL,
+    CreatedDate datetime NULL DEFAULT GETDATE(),
+    InvDesc varchar(max) NULL,
+    InvType int NULL,
+    status int NULL
+)

@@ -1,0 +1,18 @@
+CREATE TABLE dbo.rx_setting
+(
+    AutoRefillMinQty decimal(18,3) NULL,
+    BillingMode int NULL,
+    DeliveryPreviewMandatory int NULL,
+    HL7Route int NULL,
+    IsChargeAccForLTC int NULL,
+    IsChequeNoForPayment money NULL,
+    IsDeliveryForLTC int NULL,
+    LTCHighCopayLimit money NULL,
+    NDCValidate datetime NULL,
+    OTCFees money NULL,
+    RPMandatory int NULL,
+    ShowLossMakingOnVerifyQ int NULL,
+    ShowOverDueBal int NULL,
+    ShowRemarkOnVerifyQ int NULL,
+    SigCodeMandatory int NULL
+)

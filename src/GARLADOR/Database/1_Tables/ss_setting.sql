@@ -1,0 +1,5 @@
+CREATE TABLE dbo.ss_setting
+(
+    IsSSClientOnly bit NULL,
+    SS_Live varchar(255) NULL
+)

@@ -1,0 +1,24 @@
+CREATE TABLE dbo.sup_vendorinvoicedetail
+(
+    recordid int IDENTITY(1,1) PRIMARY KEY,
+    CreatedDate datetime NULL DEFAULT GETDATE(),
+    CustomerAccountNumber varchar(255) NULL,
+    DrugName varchar(255) NULL,
+    InvoiceAmount1 varchar(255) NULL,
+    invoiceddate datetime NULL,
+    InvoiceNumber varchar(255) NULL,
+    IsUpdated bit NULL,
+    itemtype int NULL,
+    NDC varchar(255) NULL,
+    Pack varchar(255) NULL,
+    PkgSize decimal(18,3) NULL,
+    PurchaseOrderNumber varchar(255) NULL,
+    qtyinvoiced varchar(255) NULL,
+    Size varchar(255) NULL,
+    TotalQty money NULL,
+    UnitOfMeasurment varchar(255) NULL,
+    unitprice money NULL,
+    UPC varchar(255) NULL,
+    VendorAccountNumber int NULL,
+    VendorItemNumber varchar(255) NULL
+)
