@@ -1,5 +1,5 @@
 CREATE TABLE dbo.mAutoRefillStatus
 (
-    Recordid int IDENTITY(1,1) PRIMARY KEY,
-    [desc] varchar(max) NULL
+    Recordid int NOT NULL PRIMARY KEY,
+    [desc] varchar(100) NULL
 )

@@ -1,4 +1,6 @@
 CREATE TABLE dbo.mRxRejectedCode
 (
-    RecordID int IDENTITY(1,1) PRIMARY KEY
+    ID int NOT NULL PRIMARY KEY,
+    Code varchar(10) NULL,
+    [Desc] varchar(255) NULL
 )

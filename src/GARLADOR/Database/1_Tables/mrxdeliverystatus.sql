@@ -1,6 +1,6 @@
 CREATE TABLE dbo.mrxdeliverystatus
 (
-    ID int IDENTITY(1,1) PRIMARY KEY,
-    ShortDesc varchar(max) NULL,
-    Status int NULL
+    ID int NOT NULL PRIMARY KEY,
+    ShortDesc varchar(20) NULL,
+    Status varchar(100) NULL
 )

@@ -1,6 +1,6 @@
 CREATE TABLE dbo.mrxstatus
 (
-    id int IDENTITY(1,1) PRIMARY KEY,
-    Shortdesc varchar(max) NULL,
-    Status int NULL
+    id int NOT NULL PRIMARY KEY,
+    Shortdesc varchar(20) NULL,
+    Status varchar(100) NULL
 )

@@ -1,9 +1,9 @@
 CREATE TABLE dbo.rx_master
 (
     recordid int IDENTITY(1,1) PRIMARY KEY,
-    code varchar(255) NULL,
-    Description varchar(max) NULL,
+    code varchar(100) NULL,
+    Description varchar(500) NULL,
     Status int NULL,
-    TransmitCode varchar(255) NULL,
-    type varchar(255) NULL
+    TransmitCode varchar(50) NULL,
+    type varchar(100) NULL
 )
