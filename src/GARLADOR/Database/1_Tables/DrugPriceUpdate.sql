@@ -5,6 +5,6 @@ CREATE TABLE dbo.DrugPriceUpdate
     AWP money NULL,
     createdDate datetime NULL DEFAULT GETDATE(),
     Drug varchar(255) NULL,
-    IsUpdate datetime NULL,
-    NDC varchar(255) NULL
+    IsUpdate int NULL,
+    NDC varchar(20) NULL
 )

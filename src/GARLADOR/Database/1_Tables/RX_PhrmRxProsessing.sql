@@ -29,7 +29,7 @@ CREATE TABLE dbo.RX_PhrmRxProsessing
     PDMPUploadDir varchar(255) NULL,
     PDMPUploadMethod varchar(255) NULL,
     PDMPVersion varchar(255) NULL,
-    Percentage_Markup_for_UC_Charges money NULL,
+    Percentage_Markup_for_UC_Charges varchar(255) NULL,
     PMPCompName varchar(255) NULL,
     PMPDay int NULL,
     PMPEmail varchar(255) NULL,

@@ -5,7 +5,7 @@ CREATE TABLE dbo.Rx_InsertRetailPrice
     Drug_Name varchar(255) NULL,
     drugid int NULL,
     ModifiedDate datetime NULL,
-    NDC varchar(255) NULL,
+    NDC varchar(20) NULL,
     NewPrice money NULL,
     OldPrice money NULL
 )

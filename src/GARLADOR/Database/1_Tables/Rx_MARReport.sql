@@ -14,5 +14,5 @@ CREATE TABLE dbo.Rx_MARReport
     LinesPerBlockOfLiteralOrder varchar(255) NULL,
     LiteralOrderLineBreak varchar(255) NULL,
     Rx_SectionGap varchar(255) NULL,
-    TotalSigCharPerBlock money NULL
+    TotalSigCharPerBlock varchar(255) NULL
 )

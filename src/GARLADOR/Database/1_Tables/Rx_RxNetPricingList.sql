@@ -1,7 +1,7 @@
 CREATE TABLE dbo.Rx_RxNetPricingList
 (
     Active bit NULL,
-    DrugNDC varchar(255) NULL,
+    DrugNDC varchar(20) NULL,
     IsUseInRx bit NULL,
     PricePerUnit money NULL
 )

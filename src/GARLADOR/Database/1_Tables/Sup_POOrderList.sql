@@ -10,7 +10,7 @@ CREATE TABLE dbo.Sup_POOrderList
     IsSubmitted bit NULL,
     ItemNo varchar(255) NULL,
     ModifiedDate datetime NULL,
-    NDC varchar(255) NULL,
+    NDC varchar(20) NULL,
     OrderedQty decimal(18,3) NULL,
     OrderNo varchar(255) NULL,
     PkgSize decimal(18,3) NULL,

@@ -11,7 +11,7 @@ CREATE TABLE dbo.Sup_WholesellerInvoiceDetail
     itemdescriptionbrand varchar(255) NULL,
     itemnumber varchar(255) NULL,
     manufactureingsize varchar(255) NULL,
-    ndc varchar(255) NULL,
+    ndc varchar(20) NULL,
     po varchar(255) NULL,
     purchasepricepackage varchar(255) NULL
 )

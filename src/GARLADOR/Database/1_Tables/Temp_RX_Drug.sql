@@ -42,7 +42,7 @@ CREATE TABLE dbo.Temp_RX_Drug
     GenericCode varchar(255) NULL,
     GPI varchar(255) NULL,
     IsFormula bit NULL,
-    Last_Price_Update datetime NULL,
+    Last_Price_Update varchar(255) NULL,
     LastOnlineUpdate datetime NULL,
     Lexi_Drug_ID varchar(50) NULL,
     Lexi_Genproduct_ID int NULL,

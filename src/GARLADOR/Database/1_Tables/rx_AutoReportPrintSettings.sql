@@ -6,7 +6,7 @@ CREATE TABLE dbo.rx_AutoReportPrintSettings
     EmailID varchar(255) NULL,
     Frequency varchar(255) NULL,
     PrintMode int NULL,
-    PrintTime datetime NULL,
+    PrintTime varchar(255) NULL,
     ReportID int NULL,
     ReportName varchar(255) NULL,
     Status int NULL

@@ -7,7 +7,7 @@ CREATE TABLE dbo.rx_inventoryupdate
     FormNo varchar(255) NULL,
     InventoryType int NULL,
     InvoiceNo varchar(255) NULL,
-    NDC_ProductID int NULL,
+    NDC_ProductID varchar(20) NULL,
     Perticular varchar(255) NULL,
     PurchaseDate datetime NULL,
     QtyCredited money NULL,

@@ -8,7 +8,7 @@ CREATE TABLE dbo.rx_setting
     IsChequeNoForPayment money NULL,
     IsDeliveryForLTC int NULL,
     LTCHighCopayLimit money NULL,
-    NDCValidate datetime NULL,
+    NDCValidate int NULL,
     OTCFees money NULL,
     RPMandatory int NULL,
     ShowLossMakingOnVerifyQ int NULL,

@@ -5,6 +5,7 @@ CREATE TABLE dbo.rx_user
     Address varchar(255) NULL,
     AdminPass varchar(255) NULL,
     City varchar(255) NULL,
+    CreatedDate datetime NULL DEFAULT GETDATE(),
     EmailID varchar(255) NULL,
     Fax varchar(255) NULL,
     FirstName varchar(255) NULL,
@@ -15,8 +16,8 @@ CREATE TABLE dbo.rx_user
     Rph_Initials varchar(255) NULL,
     State varchar(255) NULL,
     State_license varchar(255) NULL,
-    status int NULL,
-    userid varchar(255) NULL,
+    Status int NULL,
+    UserID varchar(255) NULL,
     Username varchar(255) NULL,
     UserType int NULL,
     Zip varchar(255) NULL

@@ -5,7 +5,7 @@ CREATE TABLE dbo.sup_cardinalinvoiceimport
     CreatedDate datetime NULL DEFAULT GETDATE(),
     InvoiceNO varchar(255) NULL,
     IsImport bit NULL,
-    NDC_UPC varchar(255) NULL,
+    NDC_UPC varchar(20) NULL,
     Pack varchar(255) NULL,
     QuantityReceived varchar(255) NULL,
     Size varchar(255) NULL,

@@ -7,7 +7,7 @@ CREATE TABLE dbo.sup_vendordrugpricedetail
     DrugName varchar(255) NULL,
     itemtype int NULL,
     Manufacture varchar(255) NULL,
-    NDC varchar(255) NULL,
+    NDC varchar(20) NULL,
     OldAcqCost money NULL,
     OldAWP money NULL,
     Pack varchar(255) NULL,

@@ -9,7 +9,7 @@ CREATE TABLE dbo.sup_vendorinvoicedetail
     InvoiceNumber varchar(255) NULL,
     IsUpdated bit NULL,
     itemtype int NULL,
-    NDC varchar(255) NULL,
+    NDC varchar(20) NULL,
     Pack varchar(255) NULL,
     PkgSize decimal(18,3) NULL,
     PurchaseOrderNumber varchar(255) NULL,

@@ -1,4 +1,0 @@
-CREATE TABLE dbo.[ 987654321 $]
-(
-    RecordID int IDENTITY(1,1) PRIMARY KEY
-)
