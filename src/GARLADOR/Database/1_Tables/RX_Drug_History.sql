@@ -68,7 +68,7 @@ CREATE TABLE dbo.RX_Drug_History
     Price_Code varchar(255) NULL,
     PrintEduMsg int NULL,
     Product_ID_Qualifier int NULL,
-    Qty_In_Hand int NULL,
+    Qty_In_Hand varchar(50) NULL,
     Quick_Code varchar(255) NULL,
     QuickSearchdrug varchar(255) NULL,
     Reference_Qualifier varchar(255) NULL,

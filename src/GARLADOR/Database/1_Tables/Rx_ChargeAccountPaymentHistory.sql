@@ -2,8 +2,8 @@ CREATE TABLE dbo.Rx_ChargeAccountPaymentHistory
 (
     Action varchar(255) NULL,
     ModifiedDate datetime NULL,
-    NewAmt money NULL,
-    OriginalAmt money NULL,
+    NewAmt varchar(50) NULL,
+    OriginalAmt varchar(50) NULL,
     patientid int NULL,
     [user] int NULL
 )

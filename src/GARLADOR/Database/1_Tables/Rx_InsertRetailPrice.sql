@@ -6,6 +6,6 @@ CREATE TABLE dbo.Rx_InsertRetailPrice
     drugid int NULL,
     ModifiedDate datetime NULL,
     NDC varchar(20) NULL,
-    NewPrice money NULL,
-    OldPrice money NULL
+    NewPrice varchar(50) NULL,
+    OldPrice varchar(50) NULL
 )

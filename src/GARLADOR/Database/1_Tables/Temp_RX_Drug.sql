@@ -70,7 +70,7 @@ CREATE TABLE dbo.Temp_RX_Drug
     Price_Code varchar(255) NULL,
     PrintEduMsg int NULL,
     Product_ID_Qualifier int NULL,
-    Qty_In_Hand int NULL,
+    Qty_In_Hand varchar(50) NULL,
     Quick_Code varchar(255) NULL,
     QuickSearchdrug varchar(255) NULL,
     R_DIN varchar(255) NULL,

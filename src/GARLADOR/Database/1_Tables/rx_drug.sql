@@ -67,7 +67,7 @@ CREATE TABLE dbo.rx_drug
     Price_Code varchar(255) NULL,
     PrintEduMsg int NULL,
     Product_ID_Qualifier int NULL,
-    Qty_In_Hand int NULL,
+    Qty_In_Hand varchar(50) NULL,
     Quick_Code varchar(255) NULL,
     QuickSearchdrug varchar(255) NULL,
     Reference_Qualifier varchar(255) NULL,
