@@ -1,6 +1,8 @@
 CREATE TABLE dbo.DrugDBUpdateStatus
 (
     ID int IDENTITY(1,1) PRIMARY KEY,
+    TotalRecords int NULL,
+    LastUpdatedDate datetime NULL,
     IsUpdating bit NULL,
-    LastUpdatedDate datetime NULL
+    CreatedDate datetime NULL DEFAULT GETDATE()
 )

@@ -1,18 +1,18 @@
 CREATE TABLE dbo.Rx_MARDefaultReport
 (
     RecordID int IDENTITY(1,1) PRIMARY KEY,
-    AllergyLength varchar(255) NULL,
+    Item varchar(255) NULL,
     CrLeft varchar(255) NULL,
     CrTop varchar(255) NULL,
-    Font varchar(255) NULL,
-    FontFamily varchar(255) NULL,
-    formtype int NULL,
+    LineBreak varchar(255) NULL,
     IsBold bit NULL,
     IsVisible bit NULL,
-    Item varchar(255) NULL,
-    LineBreak varchar(255) NULL,
+    Font varchar(255) NULL,
+    Rx_SectionGap varchar(255) NULL,
+    FontFamily varchar(255) NULL,
+    formtype int NULL,
+    TotalSigCharPerBlock varchar(255) NULL,
     LinesPerBlockOfLiteralOrder varchar(255) NULL,
     LiteralOrderLineBreak varchar(255) NULL,
-    Rx_SectionGap varchar(255) NULL,
-    TotalSigCharPerBlock varchar(255) NULL
+    AllergyLength varchar(255) NULL
 )

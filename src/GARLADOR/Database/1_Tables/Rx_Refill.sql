@@ -1,5 +1,5 @@
 CREATE TABLE dbo.Rx_Refill
 (
-    MachineKey varchar(255) NULL,
-    RxID int NULL
+    RxID int NULL,
+    MachineKey varchar(255) NULL
 )
