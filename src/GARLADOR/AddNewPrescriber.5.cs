@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Printing;
 using GlobalData;
-using Validation;
+using static GARLADOR.Validation;
 using GARLADOR.BLL;
 using Scanner;
 

@@ -801,7 +801,7 @@ namespace GARLADOR
                     ,"btnSave","btnSaveExit","btnAddToSurescript","btnCancel","txtSearchPres","btnsearchiconSearch"
                     ,"txtSNo","btnDisplayAll","btnPrint","btnExport","btnClose","btnAdd","btnEdit","btnDisplay"};
 
-                GlobalData.ClsGeneral.MandatioryCtlName = "txtPrescriberName";
+                GARLADOR.ClsGeneral.MandatioryCtlName = "txtPrescriberName";
 
                 BlankField();
 

@@ -5,7 +5,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using GARLADOR.BLL;
-using Validation;
+using static GARLADOR.Validation;
 using System.Drawing.Printing;
 using GlobalData;
 using System.Data;

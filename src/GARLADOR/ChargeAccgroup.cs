@@ -6,7 +6,7 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using GARLADOR.ClaimProcess;
 using System.Data.SqlClient;
-using Validation = GARLADOR.BLL.Validation;
+using Validation = GARLADOR.Validation;
 using Masters = GARLADOR.BLL.Master;
 namespace GARLADOR
 {
@@ -240,7 +240,7 @@ namespace GARLADOR
 
                     // A missing expiry falls back to the current date, so an empty Exp_Date column
                     // never reaches Convert.ToDateTime as "".
-                    dtpExpiry.Value = Convert.ToDateTime(dtGetData.Rows[0]["Exp_Date"].ToString() == "" ? BLL.ClsGeneral.CurrentDateTime.ToString() : dtGetData.Rows[0]["Exp_Date"].ToString());
+                    dtpExpiry.Value = Convert.ToDateTime(dtGetData.Rows[0]["Exp_Date"].ToString() == "" ? ClsGeneral.CurrentDateTime.ToString() : dtGetData.Rows[0]["Exp_Date"].ToString());
                     txtRemark.Text = dtGetData.Rows[0]["Remark"].ToString();
                     // An empty Status is read as 0, which is the "No" entry. A stored value
                     // outside 0..1 makes SelectedIndex throw.
@@ -711,7 +711,7 @@ namespace GARLADOR
                 txtEmail.Text = "";
                 txtCreditCard.Text = "";
                 txtCVV.Text = "";
-                dtpExpiry.Value =BLL.ClsGeneral.CurrentDateTime;
+                dtpExpiry.Value =ClsGeneral.CurrentDateTime;
                 txtRemark.Text = "";
                 cmbStatus.SelectedIndex = 1;
             }

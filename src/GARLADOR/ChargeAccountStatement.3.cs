@@ -8,6 +8,7 @@ using Microsoft.Win32;
 using System.Security.Principal;
 using System.Resources;
 using GlobalData;
+using static GARLADOR.Validation;
 using BelmeRix.AccountReceivables;
 
 namespace GARLADOR

@@ -11,6 +11,7 @@ using System.Drawing.Printing;
 using System.IO;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using SystemValidation = GARLADOR.Validation;
 
 #endregion USING DIRECTIVES
 

@@ -6,7 +6,7 @@ namespace GARLADOR
     using System.Data;
     using System.Drawing;
     using System.Windows.Forms;
-    using Validation;
+    using static GARLADOR.Validation;
 
     /// <summary>
     /// Lists new prescriptions created in a date range whose scanrx is empty, shows their count and

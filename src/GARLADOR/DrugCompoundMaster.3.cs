@@ -110,10 +110,10 @@ namespace GARLADOR
 				lstboxPriceCode.Visible = false;
 				btnAdd.BackColor = Color.LightBlue;
 				btnEdit.Enabled = false;
-				GARLADOR.Utils.ClsGeneral.EnabledButton(new System.Windows.Forms.Button[]{btnEdit}, false);
+				GARLADOR.ClsGeneral.EnabledButton(new System.Windows.Forms.Button[]{btnEdit}, false);
 				
-				GARLADOR.Utils.ClsGeneral.EnabledButton(new Button[]{btnAdd, btnDisplay}, true);
-				GARLADOR.Utils.ClsGeneral.SelectedButton(btnAdd);
+				GARLADOR.ClsGeneral.EnabledButton(new Button[]{btnAdd, btnDisplay}, true);
+				GARLADOR.ClsGeneral.SelectedButton(btnAdd);
 				
 				// The temp drug is loaded only when the id names a row flagged as a formula. A
 				// null IsFormula counts as '0'.
@@ -360,7 +360,7 @@ namespace GARLADOR
 					this.rdbDrugAdd.Checked = false;
 					this.rdbDrugEdit.Enabled = true;
 					this.btnEdit.Enabled = true;
-					GARLADOR.Utils.ClsGeneral.EnabledButton(new Button[]{btnAdd, btnDisplay, btnEdit}, true);
+					GARLADOR.ClsGeneral.EnabledButton(new Button[]{btnAdd, btnDisplay, btnEdit}, true);
 					this.btnDisplay.BackColor = Color.Empty;
 					this.rdbDrugEdit.Checked = true;
 					this.grpDrugTab.Visible = true;
@@ -390,7 +390,7 @@ namespace GARLADOR
 			{
 				this.rdbDrugEdit.Enabled = true;
 				this.btnEdit.Enabled = true;
-				GARLADOR.Utils.ClsGeneral.EnabledButton(new Button[]{btnAdd, btnDisplay, btnEdit}, true);
+				GARLADOR.ClsGeneral.EnabledButton(new Button[]{btnAdd, btnDisplay, btnEdit}, true);
 				this.btnDisplay.BackColor = Color.Empty;
 				this.rdbDrugEdit.Checked = true;
 				this.grpDrugTab.Visible = true;

@@ -4,7 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using Validation;
+using static GARLADOR.Validation;
 using GARLADOR.BLL;
 namespace GARLADOR
 {

@@ -12,7 +12,6 @@ using GARLADOR.AutoCompleteTextBox;
 using GlobalData;
 using System.ServiceModel;
 using System.Security.Cryptography.X509Certificates;
-using GlobalData.Utils;
 using System.Drawing;
 using System.Linq.Expressions;
 using System.Drawing.Design;

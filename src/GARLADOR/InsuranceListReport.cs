@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using GARLADOR.BLL;
 using GARLADOR.BLL.Subclass;
-using Validation;
+using static GARLADOR.Validation;
 using System.Drawing.Printing;
 
 namespace GARLADOR

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 using GARLADOR.BLL;
 using GARLADOR.Utils;
-using Validation;
+using static GARLADOR.Validation;
 namespace GARLADOR
 {
     public partial class Miscellaneous : Form 

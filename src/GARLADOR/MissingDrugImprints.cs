@@ -312,7 +312,7 @@ namespace GARLADOR
         private void btnEdit_Click(object sender, EventArgs e)
         {
             Drug drugview = new Drug();
-            GARLADOR.GlobalData.GlobalVariables.DrugRID_2 = recordid;
+            GlobalData.GlobalVariables.DrugRID_2 = recordid;
             ((ProcessRx)this.ParentForm).LoadForm(drugview);
         }
 

@@ -9,7 +9,7 @@ using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using GARLADOR.BLL;
 using GlobalData;
-using Validation;
+using static GARLADOR.Validation;
 
 
 namespace GARLADOR

@@ -5,7 +5,7 @@ using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
 using GARLADOR.BLL;
-using Validation;
+using static GARLADOR.Validation;
 
 namespace GARLADOR
 {

@@ -5,7 +5,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using HL7;
-using Validation;
+using static GARLADOR.Validation;
 
 namespace GARLADOR
 {
@@ -77,8 +77,8 @@ namespace GARLADOR
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.printDocument1 = new System.Drawing.Printing.PrintDocument();
             this.txtPrescriber = new GARLADOR.Controls.SearchCombo();
-            this.dtpTo = new Validation.Date();
-            this.dtpFrom = new Validation.Date();
+            this.dtpTo = new Date();
+            this.dtpFrom = new Date();
             this.grpPatientUsageSummary.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.DgvsearchGrid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvList)).BeginInit();

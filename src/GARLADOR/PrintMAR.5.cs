@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using GARLADOR.BLL;
 using System.Data;
-using Validation;
+using static GARLADOR.Validation;
 using Microsoft.Win32;
 using _Excel = Microsoft.Office.Interop.Excel;
 using GARLADOR.Utils.Printer;

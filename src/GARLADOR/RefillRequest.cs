@@ -7,7 +7,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
-using Validation;
+using static GARLADOR.Validation;
 
 namespace GARLADOR
 {

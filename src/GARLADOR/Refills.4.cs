@@ -12,6 +12,7 @@ using AdvancedRx.Profile;
 using GARLADOR.UtilityClasses;
 using GARLADOR.Controls;
 using GARLADOR.ModuleInterface;
+using SystemValidation = GARLADOR.Validation;
 
 namespace GARLADOR
 {

@@ -3,7 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using GARLADOR.BLL;
 using GARLADOR.Utils;
-using Validation;
+using static GARLADOR.Validation;
 
 namespace GARLADOR
 {

@@ -4,6 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 using GARLADOR.BLL;
 using GlobalData;
+using SystemValidation = GARLADOR.Validation;
 
 namespace GARLADOR
 {

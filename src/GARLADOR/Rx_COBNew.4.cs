@@ -3,7 +3,7 @@ using System.Data;
 using System.Configuration;
 using System.Windows.Forms;
 using GARLADOR.BLL;
-using Validation;
+using static GARLADOR.Validation;
 using GARLADOR.ClaimProcess;
 using GlobalData;
 using GARLADOR.Controls;

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Validation;
+using static GARLADOR.Validation;
 using System.Data.SqlClient;
 using GARLADOR.BLL;
 using System.Data.OleDb;

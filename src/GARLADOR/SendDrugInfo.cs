@@ -13,7 +13,7 @@ using System.Windows.Forms;
 using Microsoft.Office.Interop.Word;
 using GARLADOR.BLL;
 using System.Diagnostics;
-using Validation;
+using static GARLADOR.Validation;
 using GlobalData;
 using GARLADOR.Controls;
 using PDFManage;
@@ -863,7 +863,7 @@ namespace GARLADOR
                                 catch (Exception ex)
                                 {
                                     ex.Message.MsgBox();
-                                    AdvancedPOS.BLL.Errorlog.WriteError("SendDrugInfo", "WordtoTiff22", ex.Message, ex);
+                                    GARLADOR.BLL.Errorlog.WriteError("SendDrugInfo", "WordtoTiff22", ex.Message, ex);
                                     continue;
                                 }
                                 encoderParams.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.SaveFlag, (long)EncoderValue.Flush);
@@ -873,7 +873,7 @@ namespace GARLADOR
                             }
                             catch (Exception ex)
                             {
-                                AdvancedPOS.BLL.Errorlog.WriteError("SendDrugInfo", "WordtoTiff33", ex.Message, ex);
+                                GARLADOR.BLL.Errorlog.WriteError("SendDrugInfo", "WordtoTiff33", ex.Message, ex);
                             }
                         }
                     }

@@ -3,7 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using System.Drawing.Printing;
 using GARLADOR.BLL;
-using Validation;
+using static GARLADOR.Validation;
 using GlobalData;
 
 namespace GARLADOR
@@ -357,7 +357,7 @@ namespace GARLADOR
                 {
                     PrintSelectPopup frmPrint = new PrintSelectPopup();
                     frmPrint.originalGRDView = dgvSearch;
-                    GlobalData.ClsGeneral.MDIFormSetting(frmPrint);
+                    GARLADOR.ClsGeneral.MDIFormSetting(frmPrint);
                     frmPrint.maxcolallowed = 8;
                     frmPrint.txtSNo.Focus();
                     ClsGeneral.BackGroundPopup(frmPrint);

@@ -8,7 +8,7 @@ using GARLADOR.BLL;
 using GARLADOR.Utils;
 using GARLADOR.HLSeven;
 using GlobalData;
-using Validation;
+using static GARLADOR.Validation;
 using GARLADORCustomControl;
 using GARLADOR.PMP;
 

@@ -3,6 +3,7 @@ namespace GARLADOR
     #region "USING"
 
     using System;
+    using SystemValidation = GARLADOR.Validation;
     using System.Data;
     using System.Drawing;
     using System.Drawing.Printing;

@@ -21,7 +21,7 @@ using GARLADOR.Utils;
 using GARLADOR.BLL;
 using GARLADOR.UIProvider;
 using CrystalDecisions.Windows.Forms;
-using Validation;
+using static GARLADOR.Validation;
 using GARLADOR.DAL;
 using GARLADOR.AutoCompleteTextBox;
 

@@ -9,7 +9,7 @@ using GlobalData;
 using GARLADOR;
 using GARLADOR.BLL;
 using GARLADOR.Utils;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 #endregion
 namespace BelmeRix.AccountReceivables
 {

@@ -1,6 +1,6 @@
 using GlobalData;
 using GARLADOR;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using System;
 using System.Collections;
 using System.ComponentModel;

@@ -4,7 +4,7 @@ namespace BelmeRix.AccountReceivables
     using GARLADOR.BLL;
     using GARLADOR.Controls;
     using GARLADOR.Utils;
-    using GARLADOR.Validation;
+    using static GARLADOR.Validation;
     using System;
     using System.Collections;
     using System.ComponentModel;

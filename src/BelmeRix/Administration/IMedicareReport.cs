@@ -11,7 +11,7 @@ using GlobalData;
 using GARLADOR.ClaimProcess;
 using System.Diagnostics;
 using System.Configuration;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using GARLADOR;
 
 namespace BelmeRix.Administration

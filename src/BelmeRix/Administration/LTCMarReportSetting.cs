@@ -8,7 +8,7 @@ using System.Drawing.Printing;
 using System.Globalization;
 
 using GARLADOR;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using GARLADOR.BLL;
 using GARLADOR.Inventory;
 using GlobalData;

@@ -6,7 +6,7 @@ using System.Globalization;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using GARLADOR.BLL;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using System.Drawing.Printing;
 using GARLADOR;
 using SerializeIT;

@@ -8,7 +8,7 @@ using GARLADOR;
 using GARLADOR.BLL;
 using System.Configuration;
 using System.Drawing.Printing;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using GARLADOR.Inventory;
 using GlobalData;
 

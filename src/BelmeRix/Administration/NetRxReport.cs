@@ -12,7 +12,7 @@ using System.Diagnostics;
 using System.Collections.Generic;
 using System.Text;
 using GARLADOR.ClaimProcess;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using System.Reflection;
 
 namespace BelmeRix.Administration

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Data;
 using System.Drawing.Printing;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using GARLADOR;
 using GARLADOR.BLL;
 using GARLADOR.Controls;

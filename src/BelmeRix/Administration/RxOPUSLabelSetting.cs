@@ -8,7 +8,7 @@ using System.Data;
 using System.Globalization;
 using GARLADOR;
 using GARLADOR.BLL;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using GARLADOR.Inventory;
 using GlobalData;
 

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using GARLADOR.BLL;
 using System.Media;
 using GARLADOR.Controls;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 
 namespace BelmeRix.Drug
 {

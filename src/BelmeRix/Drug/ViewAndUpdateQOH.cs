@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Reflection;
 using GlobalData;
 using GARLADOR.BLL;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using GARLADOR;
 using GARLADOR.Controls;
 using System.Globalization;

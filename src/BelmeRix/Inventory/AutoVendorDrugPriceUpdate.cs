@@ -4,7 +4,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using GARLADOR.BLL;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using GlobalData;
 using GARLADOR;
 

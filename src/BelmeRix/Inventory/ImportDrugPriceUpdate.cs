@@ -11,7 +11,7 @@ using System.Data.SqlClient;
 using GARLADOR.BLL;
 using GARLADOR;
 using GARLADOR.Controls;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 
 namespace BelmeRix.Inventory
 {

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using GARLADOR;
 using GARLADOR.BLL;
 using GlobalData;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 namespace BelmeRix.Inventory
 {
     public partial class InventoryType : Form

@@ -12,7 +12,7 @@ using GlobalData;
 using GARLADOR;
 using GARLADOR.BLL;
 using GARLADOR.Utils;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using BelmeRix.GARLADORWebRef;
  
 namespace BelmeRix.Inventory

@@ -10,7 +10,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Excel = Microsoft.Office.Interop.Excel;
 
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using GARLADOR;
 using GARLADOR.BLL;
 using ClsGeneral = GARLADOR.ClsGeneral;
@@ -672,7 +672,7 @@ namespace BelmeRix.NursingHome
             try
             {
                 // Replaces the designer's fixed date with today, and sets 7 days by default.
-                DtpDispillFirstDate.Value = GARLADOR.BLL.ClsGeneral.CurrentDateTime.Date;
+                DtpDispillFirstDate.Value = GARLADOR.ClsGeneral.CurrentDateTime.Date;
                 txtDispillDay.Text = "7";
             }
             catch (Exception ex)

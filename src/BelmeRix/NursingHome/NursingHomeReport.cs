@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using GARLADOR.BLL;
 using GlobalData;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 
 namespace BelmeRix.NursingHome
 {

@@ -960,7 +960,7 @@ namespace BelmeRix.Patients
                     else
                     {
                         variable.Cells["select"].Style.BackColor = ClsGeneral.GridSNoEmptyColor;
-                        variable.Cells["SNo"].Style.BackColor = GARLADOR.BLL.ClsGeneral.GridSNoEmptyColor;
+                        variable.Cells["SNo"].Style.BackColor = GARLADOR.ClsGeneral.GridSNoEmptyColor;
                     }
                 }
                 else

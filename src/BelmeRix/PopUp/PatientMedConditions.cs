@@ -525,7 +525,7 @@ namespace BelmeRix.PopUp
                     else
                     {
                         dgvRow.Cells["select"].Style.BackColor = ClsGeneral.GridSNoEmptyColor;
-                        dgvRow.Cells["SNo"].Style.BackColor = GARLADOR.BLL.ClsGeneral.GridSNoEmptyColor;
+                        dgvRow.Cells["SNo"].Style.BackColor = GARLADOR.ClsGeneral.GridSNoEmptyColor;
                     }
                 }
                 else
@@ -584,7 +584,7 @@ namespace BelmeRix.PopUp
                     else
                     {
                         dgvRow.Cells["select"].Style.BackColor = ClsGeneral.GridSNoEmptyColor;
-                        dgvRow.Cells["SNo"].Style.BackColor = GARLADOR.BLL.ClsGeneral.GridSNoEmptyColor;
+                        dgvRow.Cells["SNo"].Style.BackColor = GARLADOR.ClsGeneral.GridSNoEmptyColor;
                     }
                 }
                 else

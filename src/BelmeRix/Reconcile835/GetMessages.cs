@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using GARLADOR;
 using GARLADOR.Reconcile835;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 
 using AdvancedRx.Security;
 using GARLADOR.PMP;

@@ -8,7 +8,7 @@ using GARLADOR;
 using GARLADOR.BLL;
 using GARLADOR.Controls;
 using GARLADOR.PMP;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 
 namespace BelmeRix.Reports
 {

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using GlobalData;
 using GARLADOR;
 using GARLADOR.BLL;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using System.Linq;
 using CrystalDecisions.CrystalReports.Engine;
 

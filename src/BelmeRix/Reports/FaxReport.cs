@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.Data;
 using GARLADOR;
 using GARLADOR.BLL;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using BelmeRix.E_Fax;
 using System.Drawing;
 using System.IO;

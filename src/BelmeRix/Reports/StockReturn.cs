@@ -1,4 +1,4 @@
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using GlobalData;
 using System;
 using System.Data;

@@ -280,14 +280,14 @@ namespace BelmeRix.RxProcess
                 dgvRefillStatus.Rows[e.RowIndex].Cells["select"].Value = !Convert.ToBoolean(dgvRefillStatus.Rows[e.RowIndex].Cells["select"].Value);
                 if (Convert.ToBoolean(dgvRefillStatus.Rows[e.RowIndex].Cells["select"].Value))
                 {
-                    dgvRefillStatus.Rows[e.RowIndex].Cells["select"].Style.SelectionBackColor = GARLADOR.BLL.ClsGeneral.GridSNoColor;
-                    dgvRefillStatus.Rows[e.RowIndex].Cells["SNo"].Style.SelectionBackColor = GARLADOR.BLL.ClsGeneral.GridSNoColor;
+                    dgvRefillStatus.Rows[e.RowIndex].Cells["select"].Style.SelectionBackColor = GARLADOR.ClsGeneral.GridSNoColor;
+                    dgvRefillStatus.Rows[e.RowIndex].Cells["SNo"].Style.SelectionBackColor = GARLADOR.ClsGeneral.GridSNoColor;
                     RecordID = RecordID + dgvRefillStatus.Rows[e.RowIndex].Cells["RecordID"].Value + ",";
                 }
                 else
                 {
-                    dgvRefillStatus.Rows[e.RowIndex].Cells["select"].Style.SelectionBackColor = GARLADOR.BLL.ClsGeneral.GridSNoEmptyColor;
-                    dgvRefillStatus.Rows[e.RowIndex].Cells["SNo"].Style.SelectionBackColor = GARLADOR.BLL.ClsGeneral.GridSNoEmptyColor;
+                    dgvRefillStatus.Rows[e.RowIndex].Cells["select"].Style.SelectionBackColor = GARLADOR.ClsGeneral.GridSNoEmptyColor;
+                    dgvRefillStatus.Rows[e.RowIndex].Cells["SNo"].Style.SelectionBackColor = GARLADOR.ClsGeneral.GridSNoEmptyColor;
                     RecordID = "";
                 }
             }
@@ -300,13 +300,13 @@ namespace BelmeRix.RxProcess
             {
                 if (Convert.ToBoolean(items.Cells["select"].Value))
                 {
-                    items.Cells["select"].Style.BackColor = GARLADOR.BLL.ClsGeneral.GridSNoColor;
-                    items.Cells["SNo"].Style.BackColor = GARLADOR.BLL.ClsGeneral.GridSNoColor;
+                    items.Cells["select"].Style.BackColor = GARLADOR.ClsGeneral.GridSNoColor;
+                    items.Cells["SNo"].Style.BackColor = GARLADOR.ClsGeneral.GridSNoColor;
                 }
                 else
                 {
-                    items.Cells["select"].Style.BackColor = GARLADOR.BLL.ClsGeneral.GridSNoEmptyColor;
-                    items.Cells["SNo"].Style.BackColor = GARLADOR.BLL.ClsGeneral.GridSNoEmptyColor;
+                    items.Cells["select"].Style.BackColor = GARLADOR.ClsGeneral.GridSNoEmptyColor;
+                    items.Cells["SNo"].Style.BackColor = GARLADOR.ClsGeneral.GridSNoEmptyColor;
                 }
             }
             dgvRefillStatus.EndEdit();

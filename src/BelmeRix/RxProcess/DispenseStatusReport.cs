@@ -711,7 +711,7 @@ namespace BelmeRix.RxProcess
                     if (dtDeliveryDate.Rows.Count > 0)
                         frmStatus.DeliveredDate = dtDeliveryDate.Rows[0]["DeliveryDate"].ToString();
                     else
-                        frmStatus.DeliveredDate = GARLADOR.BLL.ClsGeneral.CurrentDateTime.ToString();
+                        frmStatus.DeliveredDate = GARLADOR.ClsGeneral.CurrentDateTime.ToString();
 
                     GARLADOR.ClsGeneral.FormSetting(frmStatus);
                     frmStatus.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Fixed3D;

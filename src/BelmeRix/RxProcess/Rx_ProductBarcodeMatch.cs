@@ -4,7 +4,7 @@ using GARLADOR;
 using GARLADOR.BLL;
 using GlobalData;
 using System.Data;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using System.Drawing.Imaging;
 using BelmeRix.TransferIn;
 

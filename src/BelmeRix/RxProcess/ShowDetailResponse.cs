@@ -2,7 +2,7 @@ using GlobalData;
 using GARLADOR;
 using GARLADOR.BLL;
 using GARLADOR.ClaimProcess;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -9,7 +9,7 @@ using System.Globalization;
 using System.Runtime.InteropServices;
 
 
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using GARLADOR.BLL;
 using GlobalData;
 using GARLADOR.ClaimProcess;

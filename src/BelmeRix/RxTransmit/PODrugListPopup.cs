@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.Data;
 using GARLADOR;
 using GARLADOR.Reconcile835;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using GARLADOR.PMP;
 
 namespace BelmeRix.RxTransmit

@@ -15,7 +15,7 @@ using GARLADOR.BLL;
 using GARLADOR.ClaimProcess;
 using GARLADOR.Controls;
 using GARLADOR.Utils;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 
 namespace BelmeRix.RxTransmit
 {

@@ -8,7 +8,7 @@ using GARLADOR.BLL;
 using GARLADOR.Utils;
 using System.Collections;
 using GARLADOR.ClaimProcess;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using System.Reflection;
 using System.Configuration;
 namespace BelmeRix.RxTransmit

@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using GlobalData;
 using GARLADOR.Controls;
-using Validation;
+using static GARLADOR.Validation;
 using GARLADOR.BLL;
 
 #endregion

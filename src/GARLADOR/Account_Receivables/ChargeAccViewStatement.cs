@@ -9,6 +9,7 @@ using System.Data.SqlClient;
 using BelmeRix.AccountReceivables;
 using System.Drawing.Printing;
 using System.IO;
+using SystemValidation = GARLADOR.Validation;
 
 
 

@@ -8,7 +8,7 @@ using System.Configuration;
 using System.IO;
 using System.Diagnostics;
 using System.Data.SqlClient;
-using Validation;
+using static GARLADOR.Validation;
 using BelmeRix.DispenceDelivery;
 using GlobalData;
 using System.Drawing.Printing;
@@ -19,6 +19,7 @@ using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using GARLADOR.BLL;
 using System.Data.SQLite;
+using SystemValidation = GARLADOR.Validation;
 
 namespace GARLADOR.DispenceDelivery
 {
@@ -218,7 +219,7 @@ namespace GARLADOR.DispenceDelivery
 
         private void DeliveryLog_Load(object sender, EventArgs e)
         {
-            DeliveryPreviewMandatory = GARLADOR.BLL.ClsGeneral.GetDataField(DB.GetData("select isnull(DeliveryPreviewMandatory,0) DeliveryPreviewMandatory from rx_setting"), "DeliveryPreviewMandatory", 0);
+            DeliveryPreviewMandatory = GARLADOR.ClsGeneral.GetDataField(DB.GetData("select isnull(DeliveryPreviewMandatory,0) DeliveryPreviewMandatory from rx_setting"), "DeliveryPreviewMandatory", 0);
 
             try
             {
@@ -3418,7 +3419,7 @@ namespace GARLADOR.DispenceDelivery
                     {
                         if (dtSigInfo.Rows[0][0].ToString() != "")
                         {
-                            tip = BLL.ClsGeneral.InsertNewLine(40, dtSigInfo.Rows[0][0].ToString(), " ",true);
+                            tip = ClsGeneral.InsertNewLine(40, dtSigInfo.Rows[0][0].ToString(), " ",true);
                             this.toolTip1.Show("SIG INFO \r\n\r\n" + tip + "\r\n", this.dgvList, cellDisplayRect.X + 15 + cell.Size.Width, cellDisplayRect.Y + 10 + cell.Size.Height);
                         }
                         else

@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Validation;
+using static GARLADOR.Validation;
 using GARLADOR.Controls;
 using GARLADOR.BLL;
 using GlobalData;

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using GARLADOR.PMP;
-using Validation;
+using static GARLADOR.Validation;
 using GARLADOR.BLL;
 using System.Windows.Forms;
 using GlobalData;

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Data;
-using Validation;
+using static GARLADOR.Validation;
 using System.Configuration;
 using GARLADOR.PMP;
 using GlobalData;

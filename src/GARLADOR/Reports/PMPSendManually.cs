@@ -18,6 +18,7 @@ using System.Drawing;
 using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
+using SystemValidation = GARLADOR.Validation;
 namespace GARLADOR.Reports
 {
     public partial class PMPSendManually : Form

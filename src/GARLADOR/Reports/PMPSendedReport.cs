@@ -5,7 +5,7 @@ using System.Data;
 using System.Data.SqlTypes;
 using System.Windows.Forms;
 using GARLADOR.InsuranceTableAdapters;
-using Validation;
+using static GARLADOR.Validation;
 using GlobalData;
 using GARLADOR.BLL;
 using System.Configuration;
@@ -183,7 +183,7 @@ namespace GARLADOR.Reports
 
 				// These captions refer to column names taken from the result set, so renaming a
 				// column in the query means changing it here as well.
-				BLL.ClsGeneral.DgvSetting(dgvReport, false, "", "SNo");
+				ClsGeneral.DgvSetting(dgvReport, false, "", "SNo");
 				dgvReport.Columns["AllRxId"].Visible = false;
 				dgvReport.Columns["IsAccepted"].Visible = false;
 				dgvReport.Columns["SNo"].Width = 30;

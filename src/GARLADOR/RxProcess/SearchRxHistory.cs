@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using GARLADOR.Inventory;
 using GlobalData;
 using GARLADOR.BLL;
-using Validation;
+using static GARLADOR.Validation;
 using BelmeRix.PopUp;
 using BelmeRix.RxProcess;
 

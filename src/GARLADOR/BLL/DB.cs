@@ -1,0 +1,250 @@
+using System;
+using System.Configuration;
+using System.Data;
+using System.Data.SqlClient;
+
+namespace GARLADOR.BLL
+{
+    /// <summary>
+    /// The program's way to the database: SQL text, stored procedures with name/value pairs and
+    /// prepared commands, on the DSN connection of the configuration file (stored encoded and read
+    /// through ClsGeneral.DecodePassword).
+    /// </summary>
+    public class DB
+    {
+        #region Connection
+
+        /// <summary>The working date and time of the session (set at sign-in).</summary>
+        public static DateTime CurrentDateTime = DateTime.Now;
+
+        public static string ConnectionString
+        {
+            get { return ClsGeneral.DecodePassword(ConfigurationManager.ConnectionStrings["DSN"].ConnectionString); }
+        }
+
+        static DataTable Fill(SqlCommand command, string connectionString)
+        {
+            using (SqlConnection connection = new SqlConnection(connectionString))
+            {
+                command.Connection = connection;
+                command.CommandTimeout = 0;
+                DataTable dt = new DataTable();
+                using (SqlDataAdapter adapter = new SqlDataAdapter(command))
+                {
+                    adapter.Fill(dt);
+                }
+                command.Connection = null;
+                return dt;
+            }
+        }
+
+        #endregion
+
+        #region GetData
+
+        /// <summary>Runs SQL text; the first result set comes back (empty when there is none).</summary>
+        public static DataTable GetData(string sql)
+        {
+            return Fill(new SqlCommand(sql), ConnectionString);
+        }
+
+        /// <summary>Runs SQL text on another database.</summary>
+        public static DataTable GetData(string sql, string connectionString)
+        {
+            return Fill(new SqlCommand(sql), connectionString);
+        }
+
+        /// <summary>Runs a stored procedure with parameter name/value pairs: "@Name", value, ...</summary>
+        public static DataTable GetData(string spName, params object[] nameValues)
+        {
+            SqlCommand command = new SqlCommand(spName);
+            command.CommandType = CommandType.StoredProcedure;
+            for (int i = 0; i + 1 < nameValues.Length; i += 2)
+            {
+                command.Parameters.AddWithValue(nameValues[i].ToString(), nameValues[i + 1] ?? DBNull.Value);
+            }
+            return Fill(command, ConnectionString);
+        }
+
+        /// <summary>Runs a prepared command (text or stored procedure).</summary>
+        public static DataTable GetData(SqlCommand command)
+        {
+            return Fill(command, ConnectionString);
+        }
+
+        /// <summary>Runs a prepared command on another database.</summary>
+        public static DataTable GetData(SqlCommand command, string connectionString)
+        {
+            return Fill(command, connectionString);
+        }
+
+        public static DataTable GetDataBySPName(string spName)
+        {
+            return GetData(spName, new object[0]);
+        }
+
+        /// <summary>Runs SQL text that gives several result sets.</summary>
+        public static DataSet GetDataSet(string sql)
+        {
+            using (SqlConnection connection = new SqlConnection(ConnectionString))
+            {
+                SqlCommand command = new SqlCommand(sql, connection);
+                command.CommandTimeout = 0;
+                DataSet ds = new DataSet();
+                using (SqlDataAdapter adapter = new SqlDataAdapter(command))
+                {
+                    adapter.Fill(ds);
+                }
+                return ds;
+            }
+        }
+
+        /// <summary>One field of the query's result ("" when there is no such row).</summary>
+        public static string GetDataField(string sql, string columnName, int rowIndex)
+        {
+            return ClsGeneral.GetDataField(GetData(sql), columnName, rowIndex);
+        }
+
+        #endregion
+
+        #region SetData
+
+        /// <summary>Runs SQL text that changes data; true when it ran.</summary>
+        public static bool ExecuteQuery(string sql)
+        {
+            return SetData(new SqlCommand(sql));
+        }
+
+        /// <summary>Runs a prepared command that changes data; true when it ran.</summary>
+        public static bool SetData(SqlCommand command)
+        {
+            using (SqlConnection connection = new SqlConnection(ConnectionString))
+            {
+                command.Connection = connection;
+                command.CommandTimeout = 0;
+                connection.Open();
+                command.ExecuteNonQuery();
+                command.Connection = null;
+                return true;
+            }
+        }
+
+        /// <summary>
+        /// Runs a stored procedure whose @ErrorCode output tells the outcome: the first value it
+        /// selects, if any, else Success when @ErrorCode is 0 (or absent), else Failed.
+        /// </summary>
+        public static string Process(SqlCommand command)
+        {
+            using (SqlConnection connection = new SqlConnection(ConnectionString))
+            {
+                command.Connection = connection;
+                command.CommandTimeout = 0;
+                connection.Open();
+                object value = command.ExecuteScalar();
+                command.Connection = null;
+                if (value != null && value != DBNull.Value)
+                {
+                    return value.ToString();
+                }
+                if (command.Parameters.Contains("@ErrorCode"))
+                {
+                    object code = command.Parameters["@ErrorCode"].Value;
+                    if (code != null && code != DBNull.Value && Convert.ToInt64(code) != 0)
+                    {
+                        return Utils.Result.Failed.ToString();
+                    }
+                }
+                return Utils.Result.Success.ToString();
+            }
+        }
+
+        #endregion
+
+        #region Procedure with function and arguments
+
+        /// <summary>The stored procedure (e.g. RXP_GetData) and the function name it is asked for.</summary>
+        public string Procedure = "";
+        public string Function = "";
+        public object argument1;
+        public object argument2;
+        public object argument3;
+
+        /// <summary>Runs Procedure with @Function and the first count arguments (@Argument1 ...).</summary>
+        DataSet ProcessValue(int count)
+        {
+            SqlCommand command = new SqlCommand(Procedure);
+            command.CommandType = CommandType.StoredProcedure;
+            command.Parameters.AddWithValue("@Function", Function);
+            object[] arguments = { argument1, argument2, argument3 };
+            for (int i = 0; i < count; i++)
+            {
+                command.Parameters.AddWithValue("@Argument" + (i + 1), arguments[i] ?? DBNull.Value);
+            }
+            using (SqlConnection connection = new SqlConnection(ConnectionString))
+            {
+                command.Connection = connection;
+                command.CommandTimeout = 0;
+                DataSet ds = new DataSet();
+                using (SqlDataAdapter adapter = new SqlDataAdapter(command))
+                {
+                    adapter.Fill(ds);
+                }
+                return ds;
+            }
+        }
+
+        public DataSet ProcessValue0()
+        {
+            return ProcessValue(0);
+        }
+
+        public DataSet ProcessValue1()
+        {
+            return ProcessValue(1);
+        }
+
+        public DataSet ProcessValue2()
+        {
+            return ProcessValue(2);
+        }
+
+        public DataSet ProcessValue3()
+        {
+            return ProcessValue(3);
+        }
+
+        #endregion
+
+        #region Refill
+
+        /// <summary>
+        /// Makes the refill of a prescription through RXP_AutoRefillProcess; the new Rx record id is
+        /// in the first column of the result.
+        /// </summary>
+        public static DataTable AutoRefillProcess(string RxID, string RefillRemaining, string RefillQty, string BarCode, string UniqueID, string UserID, string TechName, int IsRefill, string RefillType, int IsBackDated, DateTime BackDate, string RPHID)
+        {
+            return GetData("RXP_AutoRefillProcess", "@RxID", RxID, "@RefillRemaining", RefillRemaining, "@RefillQty", RefillQty, "@BarCode", BarCode,
+                "@UniqueID", UniqueID, "@UserID", UserID, "@TechName", TechName, "@IsRefill", IsRefill, "@RefillType", RefillType,
+                "@IsBackDated", IsBackDated, "@BackDate", BackDate, "@RPHID", RPHID);
+        }
+
+        #endregion
+
+        #region Modules and keys
+
+        /// <summary>A module is active when mModuleConfig holds a row for it.</summary>
+        public static bool IsModuleActive(string moduleName)
+        {
+            SqlCommand command = new SqlCommand("select count(*) as 'Cnt' from mModuleConfig where ModuleName = @ModuleName");
+            command.Parameters.AddWithValue("@ModuleName", moduleName);
+            return Convert.ToInt32(GetData(command).Rows[0]["Cnt"]) > 0;
+        }
+
+        public static string GetUniqueKey()
+        {
+            return ClsGeneral.GetUniqueKey();
+        }
+
+        #endregion
+    }
+}
