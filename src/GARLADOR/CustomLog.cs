@@ -9,7 +9,6 @@ using GARLADOR.BLL;
 using GARLADOR.Controls;
 using GARLADOR.Utils;
 using SerializeIT;
-using GARLADOR.Properties;
 
 namespace GARLADOR
 {

@@ -8,7 +8,6 @@ using System.Drawing.Printing;
 
 using GARLADOR.Utils;
 using GARLADOR.BLL;
-using GARLADOR.BLL.Properties;
 using GlobalData;
 
 using MyPharmacy = GlobalData.GlobalVariables;

@@ -1,4 +1,4 @@
-using AdvancedRx.Properties;
+using BelmeRix.Properties;
 using GARLADOR.ClaimProcess;
 using System;
 using System.Collections;

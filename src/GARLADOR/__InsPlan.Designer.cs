@@ -1,4 +1,4 @@
-using AdvancedRx.Properties;
+using BelmeRix.Properties;
 
 namespace GARLADOR
 {
