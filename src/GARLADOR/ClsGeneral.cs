@@ -306,7 +306,7 @@ namespace GARLADOR
         /// An insert statement from name, value, is-raw triples (raw values are not quoted; the
         /// caller doubles quotes of text values).
         /// </summary>
-        public static string ReturnInsertQuery(string table, string[] fields)
+        public static string ReturnInsertQuery(string table, params string[] fields)
         {
             List<string> names = new List<string>();
             List<string> values = new List<string>();

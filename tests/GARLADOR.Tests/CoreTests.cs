@@ -1,0 +1,97 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using GARLADOR;
+using GARLADOR.BLL;
+using GARLADOR.Utils;
+using GlobalData;
+using Xunit;
+
+namespace GARLADOR.Tests
+{
+    /// <summary>Messages of Validation.v are collected instead of shown.</summary>
+    public abstract class MessageCapture : IDisposable
+    {
+        protected readonly List<string> Messages = new List<string>();
+
+        protected MessageCapture()
+        {
+            Validation.v.Hook = (text, buttons) =>
+            {
+                Messages.Add(text);
+                return buttons == MessageBoxButtons.YesNo ? DialogResult.Yes : DialogResult.OK;
+            };
+        }
+
+        public void Dispose()
+        {
+            Validation.v.Hook = null;
+        }
+
+        protected static void Set(object form, string field, string text)
+        {
+            ((Control)form.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form)).Text = text;
+        }
+
+        protected static void Click(object form, string handler)
+        {
+            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+        }
+    }
+
+    public class EncodingTests
+    {
+        [Fact]
+        public void EncodePasswordRoundTrips()
+        {
+            string dsn = "Data Source=127.0.0.1,14330;Initial Catalog=GARLADOR;User ID=sa;Password=pä$$;";
+            Assert.NotEqual(dsn, ClsGeneral.EncodePassword(dsn));
+            Assert.Equal(dsn, ClsGeneral.DecodePassword(ClsGeneral.EncodePassword(dsn)));
+        }
+    }
+
+    [Collection("Database")]
+    public class SignInTests : MessageCapture
+    {
+        [Fact]
+        public void AdminSignsInWithTheFirstStartPassword()
+        {
+            Assert.Equal(Result.True.ToString(), new Admins().Auth("ADMIN", "ADMIN"));
+        }
+
+        [Fact]
+        public void WrongPasswordAndUnknownUserAreTold()
+        {
+            Assert.Equal("2", new Admins().Auth("ADMIN", "WRONG"));
+            Assert.Equal("1", new Admins().Auth("NOBODY", "ADMIN"));
+        }
+
+        [Fact]
+        public void ChangePasswordChangesItOnlyWithTheOldPassword()
+        {
+            Admins user = new Admins { UserID = "CPW", Rph_Initials = "CPW", FirstName = "Pat", LastName = "Change", UserType = (int)NewUserType.RPH, Status = "1", Pass = "first", AccesCode = "4711" };
+            Assert.Equal(Result.SUCCESS.ToString(), user.Add(user));
+            DataTable row = DB.GetData("select RecordID from rx_user where UserID = 'CPW'");
+            GlobalVariables.LoggedInUserID = row.Rows[0]["RecordID"].ToString();
+
+            using (ChangePassword form = new ChangePassword())
+            {
+                form.txtUserId.Text = "CPW";
+                Set(form, "txtUOldPwd", "wrong");
+                Set(form, "txtNewPwd", "second");
+                Set(form, "txtConfirmPwd", "second");
+                Click(form, "btnChangePwd_Click");
+                Assert.Equal("Your UserName & Password does not Match", Messages[Messages.Count - 1]);
+
+                Set(form, "txtUOldPwd", "first");
+                Click(form, "btnChangePwd_Click");
+                Assert.Equal("Your Password Changed Successfully", Messages[Messages.Count - 1]);
+                Assert.Equal(1, form.flag);
+            }
+            Assert.Equal(Result.True.ToString(), new Admins().Auth("CPW", "SECOND"));
+            Assert.Equal("2", new Admins().Auth("CPW", "FIRST"));
+        }
+    }
+}

@@ -1,0 +1,152 @@
+using System;
+using System.Configuration;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Xml;
+using GARLADOR;
+using Xunit;
+
+namespace GARLADOR.Tests
+{
+    /// <summary>
+    /// Starts the SQL Server stand-in on a free loopback port with a fresh database made from
+    /// src/GARLADOR/Database, and points the program's DSN at it (the test host's configuration
+    /// file is rewritten and re-read). Stops it at the end.
+    /// </summary>
+    public sealed class SqlServerFixture : IDisposable
+    {
+        readonly Process server;
+        readonly string dataDir;
+
+        public int Port { get; private set; }
+
+        public SqlServerFixture()
+        {
+            string repo = FindRepo();
+            string config = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory).Parent.Name;
+            string dll = Path.Combine(repo, "stubs", "SqlServer", "bin", config, "net10.0", "SqlServer.dll");
+            if (!File.Exists(dll))
+            {
+                dll = Path.Combine(repo, "stubs", "SqlServer", "bin", "Debug", "net10.0", "SqlServer.dll");
+            }
+            dataDir = Path.Combine(Path.GetTempPath(), "garlador-test-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dataDir);
+            Port = FreePort();
+
+            ProcessStartInfo start = new ProcessStartInfo("dotnet",
+                "\"" + dll + "\" --port " + Port + " --data \"" + dataDir + "\" --scripts \"" + Path.Combine(repo, "src", "GARLADOR", "Database") + "\"");
+            start.UseShellExecute = false;
+            start.RedirectStandardOutput = true;
+            start.RedirectStandardError = true;
+            server = Process.Start(start);
+            server.ErrorDataReceived += (s, e) => { };
+            server.BeginErrorReadLine();
+
+            ManualResetEvent ready = new ManualResetEvent(false);
+            server.OutputDataReceived += (s, e) =>
+            {
+                if (e.Data != null && e.Data.Contains("listening on 127.0.0.1:" + Port)) ready.Set();
+            };
+            server.BeginOutputReadLine();
+            if (!ready.WaitOne(TimeSpan.FromSeconds(120)))
+            {
+                Dispose();
+                throw new InvalidOperationException("The SQL Server stand-in did not start: " + dll);
+            }
+
+            PointDsnAt("Data Source=127.0.0.1," + Port + ";Initial Catalog=GARLADOR;User ID=sa;Password=GARLADOR;Encrypt=False");
+        }
+
+        /// <summary>Writes the encoded DSN into the running configuration file and re-reads it.</summary>
+        static void PointDsnAt(string connectionString)
+        {
+            string file = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
+            XmlDocument doc = new XmlDocument();
+            if (File.Exists(file))
+            {
+                doc.Load(file);
+            }
+            else
+            {
+                doc.LoadXml("<configuration />");
+            }
+            XmlElement root = doc.DocumentElement;
+            XmlElement section = (XmlElement)root.SelectSingleNode("connectionStrings");
+            if (section == null)
+            {
+                section = doc.CreateElement("connectionStrings");
+                root.PrependChild(section);
+            }
+            XmlElement add = (XmlElement)section.SelectSingleNode("add[@name='DSN']");
+            if (add == null)
+            {
+                add = doc.CreateElement("add");
+                add.SetAttribute("name", "DSN");
+                section.AppendChild(add);
+            }
+            add.SetAttribute("connectionString", ClsGeneral.EncodePassword(connectionString));
+            add.SetAttribute("providerName", "System.Data.SqlClient");
+            doc.Save(file);
+            ConfigurationManager.RefreshSection("connectionStrings");
+            // Mono's configuration system keeps the file it read first; dropping it makes the
+            // next read load the file again.
+            object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static)?.GetValue(null);
+            system?.GetType().GetField("cfg", BindingFlags.NonPublic | BindingFlags.Instance)?.SetValue(system, null);
+            if (ClsGeneral.DecodePassword(ConfigurationManager.ConnectionStrings["DSN"].ConnectionString) != connectionString)
+            {
+                throw new InvalidOperationException("The DSN of " + file + " could not be pointed at the stand-in.");
+            }
+        }
+
+        static int FreePort()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        static string FindRepo()
+        {
+            DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (dir != null && !File.Exists(Path.Combine(dir.FullName, "GARLADOR.sln")))
+            {
+                dir = dir.Parent;
+            }
+            if (dir == null) throw new InvalidOperationException("GARLADOR.sln not found above " + AppDomain.CurrentDomain.BaseDirectory);
+            return dir.FullName;
+        }
+
+        public void Dispose()
+        {
+            try
+            {
+                if (!server.HasExited)
+                {
+                    server.Kill();
+                    server.WaitForExit(10000);
+                }
+            }
+            catch
+            {
+            }
+            try
+            {
+                Directory.Delete(dataDir, true);
+            }
+            catch
+            {
+            }
+        }
+    }
+
+    [CollectionDefinition("Database")]
+    public class DatabaseCollection : ICollectionFixture<SqlServerFixture>
+    {
+    }
+}
