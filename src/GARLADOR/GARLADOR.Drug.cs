@@ -11,7 +11,6 @@ using System.Data.SqlClient;
 using GlobalData;
 using System.ServiceModel;
 using System.Security.Cryptography.X509Certificates;
-using GlobalData.Utils;
 using System.Drawing;
 using System.Linq.Expressions;
 using System.Drawing.Design;
