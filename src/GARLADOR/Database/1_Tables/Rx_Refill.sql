@@ -1,0 +1,5 @@
+CREATE TABLE dbo.Rx_Refill
+(
+    RxID int NULL,
+    MachineKey varchar(255) NULL
+)
