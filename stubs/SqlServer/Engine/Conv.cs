@@ -49,7 +49,8 @@ namespace SqlServerStandIn.Engine
         }
 
         /// <summary>The .NET value of a column or expression of type t from its stored value.</summary>
-        public static object Load(object v, SqlType t) => v == null || v is DBNull ? null : t == null ? Natural(v) : To(v, t);
+        public static object Load(object v, SqlType t) =>
+            v == null || v is DBNull ? null : t == null ? Natural(v) : t.IsString ? Text(Normal(v, null), null, 0) : To(v, t);
 
         static object Natural(object v)
         {
@@ -111,7 +112,7 @@ namespace SqlServerStandIn.Engine
                     }
                     m = Math.Round(m, to.Scale, MidpointRounding.AwayFromZero);
                     if (to.Kind == SqlKind.Decimal && to.Precision < 29 && Math.Abs(m) >= Pow10(to.Precision - to.Scale)) throw Overflow(to);
-                    return to.Scale == 0 ? decimal.Truncate(m) : m;
+                    return to.Scale == 0 ? decimal.Truncate(m) : m + new decimal(0, 0, 0, false, to.Scale);
                 }
                 case SqlKind.Float: case SqlKind.Real:
                 {

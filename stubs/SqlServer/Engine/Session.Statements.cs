@@ -133,6 +133,7 @@ namespace SqlServerStandIn.Engine
                 case PredicateSetStatement ps2:
                     if ((ps2.Options & SetOptions.NoCount) != 0) nocount = ps2.IsOn;
                     if ((ps2.Options & SetOptions.FmtOnly) != 0) fmtonly = ps2.IsOn;
+                    if ((ps2.Options & SetOptions.QuotedIdentifier) != 0) quotedIdentifier = ps2.IsOn;
                     break;
                 case SetIdentityInsertStatement si:
                     if (si.IsOn) identityInsert.Add(si.Table.BaseIdentifier.Value); else identityInsert.Remove(si.Table.BaseIdentifier.Value);
@@ -307,6 +308,11 @@ namespace SqlServerStandIn.Engine
                             foreach (var a in args) if (a.Output && outs.TryGetValue(a.Name ?? "", out var ov)) { a.Result = ov.Item1; a.ResultType = ov.Item2; }
                             status = 0;
                         }
+                        else if (name.StartsWith("sp_tablecollations", StringComparison.OrdinalIgnoreCase))
+                        {
+                            TableCollations(args.Count > 0 ? Conv.Text(args[0].Value, null, 0) : "");
+                            status = 0;
+                        }
                         else
                         {
                             var proc = FindRoutine(name);
@@ -330,6 +336,25 @@ namespace SqlServerStandIn.Engine
                 }
             }
             finally { sink = saved; }
+        }
+
+        /// <summary>sp_tablecollations_100: the collation of each column (asked by SqlBulkCopy).</summary>
+        void TableCollations(string table)
+        {
+            var td = FindTable(BaseName(table)) ?? throw TsqlError.InvalidObject(table);
+            sink.BeginResultSet(new List<ColumnInfo>
+            {
+                SqlType.Int.ToColumn("colid"), new SqlType(SqlKind.NVarChar, 128).ToColumn("name"),
+                new SqlType(SqlKind.VarBinary, 5).ToColumn("tds_collation"), new SqlType(SqlKind.NVarChar, 128).ToColumn("collation_name")
+            });
+            int i = 0;
+            foreach (var c in td.Columns)
+            {
+                bool text = c.T.IsString;
+                sink.Row(new object[] { ++i, c.Name, text ? new byte[] { 0x09, 0x04, 0xD0, 0x00, 0x34 } : (object)DBNull.Value,
+                    text ? "SQL_Latin1_General_CP1_CI_AS" : (object)DBNull.Value });
+            }
+            sink.EndResultSet(i);
         }
 
         Flow RunNested(IList<TSqlStatement> statements, Frame frame)

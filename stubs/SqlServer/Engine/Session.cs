@@ -72,7 +72,7 @@ namespace SqlServerStandIn.Engine
         void Open(Database database)
         {
             db = database;
-            conn = new SqliteConnection("Data Source=" + db.Path + ";Pooling=False;Default Timeout=30");
+            conn = new SqliteConnection("Data Source=" + db.Path + ";Pooling=False;Default Timeout=10");
             conn.Open();
             SQLitePCL.raw.sqlite3_db_config(conn.Handle, 1013, 0, out _);
             SQLitePCL.raw.sqlite3_db_config(conn.Handle, 1014, 0, out _);
@@ -127,8 +127,19 @@ namespace SqlServerStandIn.Engine
             return rest.Substring(0, Math.Max(1, Math.Min(end, rest.Length)));
         }
 
-        internal static TSqlFragment Parse(string sql, out IList<ParseError> errors) =>
-            new TSql170Parser(true).Parse(new StringReader(sql), out errors);
+        bool quotedIdentifier = true;
+
+        /// <summary>Parses T-SQL as SET QUOTED_IDENTIFIER asks ("text" a name or a string), trying the
+        /// other reading when the text does not parse.</summary>
+        TSqlFragment Parse(string sql, out IList<ParseError> errors)
+        {
+            var f = new TSql170Parser(quotedIdentifier).Parse(new StringReader(sql), out errors);
+            if (errors.Count == 0 || !sql.Contains('"')) return f;
+            var g = new TSql170Parser(!quotedIdentifier).Parse(new StringReader(sql), out var errors2);
+            if (errors2.Count > 0) return f;
+            errors = errors2;
+            return g;
+        }
 
         void RunBatch(IList<TSqlStatement> statements, Frame frame)
         {
@@ -197,8 +208,19 @@ namespace SqlServerStandIn.Engine
         {
             if (trancount == 0) throw new TsqlError(3903, "The ROLLBACK TRANSACTION request has no corresponding BEGIN TRANSACTION.");
             trancount = 0;
+            savepoints.Clear();
             Raw("ROLLBACK");
-            if (ddlInTran) { engine.Reload(db, conn); temps.Clear(); }
+            if (ddlInTran) engine.Reload(db, conn);
+            // Temporary tables and table variables made in the transaction are gone with it.
+            var live = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+            using (var cmd = conn.CreateCommand())
+            {
+                cmd.CommandText = "SELECT name FROM temp.sqlite_master WHERE type = 'table'";
+                using var r = cmd.ExecuteReader();
+                while (r.Read()) live.Add(r.GetString(0));
+            }
+            foreach (var t in temps.Keys.Where(t => !live.Contains(t)).ToList()) temps.Remove(t);
+            freeTableVars.RemoveAll(t => !live.Contains(t.SqliteName));
         }
 
         public IReadOnlyList<ColumnInfo> GetTableColumns(string table)
@@ -448,6 +470,8 @@ namespace SqlServerStandIn.Engine
             if (msg.StartsWith("no such column:"))
             {
                 string c = After("no such column:");
+                int dq = c.IndexOf(" - should this be", StringComparison.Ordinal);
+                if (dq > 0) c = c.Substring(0, dq).Trim('"');
                 return c.Contains('.') ? new TsqlError(4104, "The multi-part identifier \"" + c.Replace("\"", "") + "\" could not be bound.") : TsqlError.InvalidColumn(c);
             }
             if (msg.StartsWith("ambiguous column name:")) return new TsqlError(209, "Ambiguous column name '" + After("ambiguous column name:") + "'.");

@@ -27,8 +27,6 @@ namespace SqlServerStandIn.Engine
             NVarChar = new SqlType(SqlKind.NVarChar, 4000), Identity = new SqlType(SqlKind.Decimal, 0, 38, 0),
             Guid = new SqlType(SqlKind.UniqueIdentifier), VarBinary = new SqlType(SqlKind.VarBinary, 8000);
 
-        public static SqlType Str(int length) => new SqlType(SqlKind.VarChar, length <= 0 ? 1 : length > 8000 ? -1 : length);
-
         public bool IsString => Kind == SqlKind.Char || Kind == SqlKind.VarChar || Kind == SqlKind.NChar
             || Kind == SqlKind.NVarChar || Kind == SqlKind.Text || Kind == SqlKind.NText;
         public bool IsUnicode => Kind == SqlKind.NChar || Kind == SqlKind.NVarChar || Kind == SqlKind.NText;

@@ -466,7 +466,7 @@ namespace SqlServerStandIn.Engine
                 case "patindex": return new Ex("t_patindex(" + A(0).S + "," + AsText(A(1)).S + ")", SqlType.Int);
                 case "replicate": return new Ex("t_replicate(" + AsText(A(0)).S + "," + A(1).S + ")", SqlType.VarChar);
                 case "space": return new Ex("t_replicate(' '," + A(0).S + ")", SqlType.VarChar);
-                case "str": return new Ex("t_str(" + Args(All()) + (ps.Count < 2 ? ",10" : "") + (ps.Count < 3 ? ",0" : "") + ")", SqlType.Str(ps.Count > 1 ? 0 : 10));
+                case "str": return new Ex("t_str(" + Args(All()) + (ps.Count < 2 ? ",10" : "") + (ps.Count < 3 ? ",0" : "") + ")", SqlType.VarChar);
                 case "concat": return new Ex("t_concat(" + Args(All().Select(AsText)) + ")", SqlType.VarChar);
                 case "concat_ws": return new Ex("t_concat_ws(" + Args(All().Select(AsText)) + ")", SqlType.VarChar);
                 case "char": case "nchar": return new Ex("t_char(" + A(0).S + ")", new SqlType(name == "char" ? SqlKind.Char : SqlKind.NChar, 1));
@@ -674,9 +674,11 @@ namespace SqlServerStandIn.Engine
                     string not = ip.NotDefined ? " NOT IN " : " IN ";
                     if (ip.Subquery != null)
                     {
-                        var r = Query(ip.Subquery.QueryExpression, sc, null, null);
+                        var r = Query(ip.Subquery.QueryExpression, sc, new[] { "__v" }, null);
                         var st = r.Cols?.FirstOrDefault()?.Type;
                         if (st != null && a.T != null && a.T.IsString && !st.IsString) a = Coerce(a, st);
+                        else if (st != null && a.T != null && st.IsString && !a.T.IsString)
+                            r.Sql = "SELECT " + Coerce(new Ex("\"__v\"", st), a.T).S + " FROM (" + r.Sql + ")";
                         string coll = a.T != null && a.T.IsString && (st == null || st.IsString) ? " COLLATE TSQL" : "";
                         return "(" + P(a) + coll + not + "(" + r.Sql + "))";
                     }
