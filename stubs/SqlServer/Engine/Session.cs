@@ -146,13 +146,14 @@ namespace SqlServerStandIn.Engine
             frames.Add(frame ?? new Frame());
             try { ExecList(statements); }
             catch (TsqlError e) { Report(e); }
+            catch (Exception e) when (!(e is OutOfMemoryException)) { Report(Internal(e)); }
             finally { ExitFrame(); }
         }
 
         void Report(TsqlError e)
         {
             lastError = e.Number;
-            sink.Error(e.Number, e.Severity, e.State, e.Message, e.Line, e.Proc ?? "");
+            sink.Error(e.Number, e.Severity, e.State, e.Message, Math.Max(e.Line, 1), e.Proc ?? "");
         }
 
         public void ExecuteRpc(string procName, IList<Parameter> parameters, IResultSink sink)
@@ -168,7 +169,7 @@ namespace SqlServerStandIn.Engine
                     sink.ReturnStatus(0);
                     foreach (var p in parameters.Where(p => p.IsOutput))
                         if (outs.TryGetValue(p.Name, out var v))
-                            sink.ReturnValue(new Parameter { Name = p.Name, Type = p.Type, IsOutput = true, Value = Conv.To(v, SqlType.FromColumn(p.Type)) ?? DBNull.Value });
+                            sink.ReturnValue(new Parameter { Name = p.Name, Type = p.Type, IsOutput = true, Value = Conv.To(v.Item1, SqlType.FromColumn(p.Type), v.Item2) ?? DBNull.Value });
                     return;
                 }
                 var proc = FindRoutine(name);
@@ -190,6 +191,14 @@ namespace SqlServerStandIn.Engine
                 }
             }
             catch (TsqlError e) { Report(e); }
+            catch (Exception e) when (!(e is OutOfMemoryException)) { Report(Internal(e)); }
+        }
+
+        /// <summary>A fault of the stand-in itself, reported as an error of the statement.</summary>
+        static TsqlError Internal(Exception e)
+        {
+            Console.Error.WriteLine("stand-in fault: " + e);
+            return new TsqlError(50000, "Internal error of the SQL Server stand-in: " + e.Message);
         }
 
         public void BeginTransaction()
