@@ -45,12 +45,14 @@ namespace SqlServerStandIn.Engine
                 case InsertStatement ins: Insert(ins); break;
                 case UpdateStatement upd:
                 {
+                    NoOutput(upd.UpdateSpecification);
                     var tr = new Translator(this);
                     Affected(NonQuery(tr.Update(upd), tr, "UPDATE"));
                     break;
                 }
                 case DeleteStatement del:
                 {
+                    NoOutput(del.DeleteSpecification);
                     var tr = new Translator(this);
                     Affected(NonQuery(tr.Delete(del), tr, "DELETE"));
                     break;
@@ -224,10 +226,16 @@ namespace SqlServerStandIn.Engine
             Affected(NonQuery("INSERT INTO " + Translator.Q(td.SqliteName) + " " + r.Sql, tr, "INSERT"));
         }
 
+        static void NoOutput(DataModificationSpecification spec)
+        {
+            if (spec.OutputClause != null || spec.OutputIntoClause != null) throw TsqlError.NotSupported("OUTPUT");
+        }
+
         void Insert(InsertStatement ins)
         {
             var tr = new Translator(this);
             var spec = ins.InsertSpecification;
+            NoOutput(spec);
             var td = tr.Target(spec.Target, out _);
             var cols = tr.InsertColumns(td, spec.Columns, identityInsert.Contains(td.Name));
             long n;
