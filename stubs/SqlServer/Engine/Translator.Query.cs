@@ -199,8 +199,10 @@ namespace SqlServerStandIn.Engine
                     case SelectSetVariable sv:
                     {
                         var v = ses.FindVar(sv.Variable.Name) ?? throw TsqlError.MustDeclare(sv.Variable.Name);
+                        assigning = true;
                         var ex = Scalar(sv.Expression, sc);
                         if (sv.AssignmentKind != AssignmentKind.Equals) ex = Arith(Compound(sv.AssignmentKind), Variable(v.Name), ex);
+                        assigning = false;
                         items.Add("t_setvar(" + Assigned.IndexOf(v) + "," + ex.S + "," + Str(ex.T?.Code ?? "") + ")");
                         cols.Add(new Col("", null));
                         break;

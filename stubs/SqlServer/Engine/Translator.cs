@@ -59,6 +59,7 @@ namespace SqlServerStandIn.Engine
         public readonly Dictionary<string, string> Params = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         /// <summary>Variables assigned row by row (SELECT @v = ...), read through t_getvar.</summary>
         public List<Var> Assigned;
+        bool assigning;
 
         public Translator(Session session) { ses = session; }
 
@@ -220,7 +221,7 @@ namespace SqlServerStandIn.Engine
         {
             var v = ses.FindVar(name) ?? throw TsqlError.MustDeclare(name);
             if (v.Table != null) throw TsqlError.MustDeclare(name);
-            if (Assigned != null)
+            if (Assigned != null && assigning)
             {
                 int k = Assigned.IndexOf(v);
                 if (k >= 0) return new Ex("t_getvar(" + k + ")", v.Type);
