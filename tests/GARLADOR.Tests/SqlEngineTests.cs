@@ -1,85 +1,23 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using System.Diagnostics;
-using System.IO;
-using System.Net;
-using System.Net.Sockets;
+using GARLADOR.BLL;
 using Xunit;
 
 namespace GARLADOR.Tests
 {
-    /// <summary>Starts the SQL Server stand-in (stubs/SqlServer) on a free loopback port with a fresh
-    /// database made from src/GARLADOR/Database.</summary>
-    public sealed class SqlServerFixture : IDisposable
-    {
-        readonly Process server;
-        readonly string data;
-        public readonly string ConnectionString;
-
-        public SqlServerFixture()
-        {
-            string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(root, "GARLADOR.sln")))
-            {
-                root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
-            }
-            string dll = null;
-            foreach (string config in new[] { "Debug", "Release" })
-            {
-                string candidate = Path.Combine(root, "stubs", "SqlServer", "bin", config, "net10.0", "SqlServer.dll");
-                if (File.Exists(candidate) && (dll == null || File.GetLastWriteTime(candidate) > File.GetLastWriteTime(dll)))
-                {
-                    dll = candidate;
-                }
-            }
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            data = Path.Combine(Path.GetTempPath(), "sqlstandin-" + Guid.NewGuid().ToString("N"));
-            server = Process.Start(new ProcessStartInfo("dotnet",
-                "\"" + dll + "\" --port " + port + " --data \"" + data + "\" --scripts \"" + Path.Combine(root, "src", "GARLADOR", "Database") + "\"")
-            {
-                UseShellExecute = false,
-                RedirectStandardOutput = true
-            });
-            server.StandardOutput.ReadLine();
-            ConnectionString = "Data Source=127.0.0.1," + port + ";Initial Catalog=GARLADOR;User ID=sa;Password=sa;Pooling=false;Connect Timeout=120";
-        }
-
-        public void Dispose()
-        {
-            try
-            {
-                server.Kill();
-                server.WaitForExit(5000);
-                Directory.Delete(data, true);
-            }
-            catch (Exception)
-            {
-            }
-        }
-    }
-
     /// <summary>The T-SQL rules the program's SQL rests on, through System.Data.SqlClient.</summary>
-    public class SqlEngineTests : IClassFixture<SqlServerFixture>
+    [Collection("Database")]
+    public class SqlEngineTests
     {
-        readonly SqlServerFixture fixture;
-
-        public SqlEngineTests(SqlServerFixture fixture)
-        {
-            this.fixture = fixture;
-        }
-
-        object Scalar(SqlConnection c, string sql)
+        static object Scalar(SqlConnection c, string sql)
         {
             return new SqlCommand(sql, c).ExecuteScalar();
         }
 
-        SqlConnection Open()
+        static SqlConnection Open()
         {
-            SqlConnection c = new SqlConnection(fixture.ConnectionString);
+            SqlConnection c = new SqlConnection(DB.ConnectionString);
             c.Open();
             return c;
         }
@@ -112,15 +50,10 @@ namespace GARLADOR.Tests
         [Fact]
         public void TopTakesTheFirstRowsOfTheOrder()
         {
-            using (SqlConnection c = Open())
-            {
-                SqlDataReader r = new SqlCommand("select top 2 Code from rx_master where [Type] = 'STATE' order by Code desc", c).ExecuteReader();
-                DataTable dt = new DataTable();
-                dt.Load(r);
-                Assert.Equal(2, dt.Rows.Count);
-                Assert.Equal("WY", dt.Rows[0][0]);
-                Assert.Equal("WV", dt.Rows[1][0]);
-            }
+            DataTable dt = DB.GetData("select top 2 Code from rx_master where [Type] = 'STATE' order by Code desc");
+            Assert.Equal(2, dt.Rows.Count);
+            Assert.Equal("WY", dt.Rows[0][0]);
+            Assert.Equal("WV", dt.Rows[1][0]);
         }
 
         [Fact]
