@@ -38,7 +38,7 @@ namespace SqlServerStandIn.Engine
         public List<List<string>> Uniques { get; set; } = new List<List<string>>();
         public List<IndexDef> Indexes { get; set; } = new List<IndexDef>();
         public ColumnDef Find(string name) => Columns.FirstOrDefault(c => string.Equals(c.Name, name, StringComparison.OrdinalIgnoreCase));
-        public ColumnDef IdentityColumn => Columns.FirstOrDefault(c => c.Identity);
+        [JsonIgnore] public ColumnDef IdentityColumn => Columns.FirstOrDefault(c => c.Identity);
     }
 
     /// <summary>A table (U), view (V), procedure (P) or function (FN scalar, IF inline, TF multi-statement).</summary>

@@ -56,8 +56,8 @@ namespace SqlServerStandIn.Engine
                     var old = Copy(td);
                     var col = td.Find(alt.ColumnIdentifier.Value) ?? throw TsqlError.InvalidColumn(alt.ColumnIdentifier.Value);
                     if (alt.DataType != null) col.Type = SqlType.From(alt.DataType).Code;
-                    if (alt.AlterTableAlterColumnOption == AlterTableAlterColumnOption.NoOptionDefined)
-                        col.Nullable = !alt.Options.OfType<NullableConstraintDefinition>().Any(n => !n.Nullable) && !Translator.Text(alt).ToUpperInvariant().Contains("NOT NULL");
+                    if (alt.AlterTableAlterColumnOption == AlterTableAlterColumnOption.NotNull) col.Nullable = false;
+                    else if (alt.AlterTableAlterColumnOption == AlterTableAlterColumnOption.Null || alt.DataType != null) col.Nullable = true;
                     Rebuild(td, old);
                     SaveTable(td);
                     break;
