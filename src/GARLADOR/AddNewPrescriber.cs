@@ -13,15 +13,12 @@ using GARLADORCustomControl;
 
 using GARLADOR.BLL;
 using System.Data.SqlClient;
-using DynamicDotNetTWAIN.Twain.Enums;
-using DynamicDotNetTWAIN;
 using System.Linq;
 using Microsoft.Office.Interop.Word;
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.IO;
 using FAXCOMEXLib;
 
-using Excel = Microsoft.Office.Interop.Excel;
 using System.Management;
 
 namespace GARLADOR
@@ -39,7 +36,6 @@ namespace GARLADOR
         }
 
         #region Variable
-        private System.ComponentModel.IContainer components = null;
         private GARLADOR.BLL.Prescriber objPrescriber = new GARLADOR.BLL.Prescriber();
         private GARLADOR.BLL.Master objMaster = new GARLADOR.BLL.Master();
         private System.Data.DataTable dt = new System.Data.DataTable();
@@ -801,7 +797,7 @@ namespace GARLADOR
                     ,"btnSave","btnSaveExit","btnAddToSurescript","btnCancel","txtSearchPres","btnsearchiconSearch"
                     ,"txtSNo","btnDisplayAll","btnPrint","btnExport","btnClose","btnAdd","btnEdit","btnDisplay"};
 
-                GlobalData.ClsGeneral.MandatioryCtlName = "txtPrescriberName";
+                GARLADOR.ClsGeneral.MandatioryCtlName = "txtPrescriberName";
 
                 BlankField();
 

@@ -8,7 +8,7 @@ using GARLADOR.BLL;
 using GARLADOR.Utils;
 using GARLADOR.HLSeven;
 using GlobalData;
-using Validation;
+using static GARLADOR.Validation;
 using GARLADORCustomControl;
 using GARLADOR.PMP;
 
@@ -79,7 +79,6 @@ namespace GARLADOR
         private string HorGap = "";
         private string FooterNote = "";
         internal string RecordId = "";
-        private System.ComponentModel.IContainer components = null;
         bool isloding = false;
 
         ~profile()

@@ -21,9 +21,8 @@ using GARLADOR.Utils;
 using GARLADOR.BLL;
 using GARLADOR.UIProvider;
 using CrystalDecisions.Windows.Forms;
-using Validation;
+using static GARLADOR.Validation;
 using GARLADOR.DAL;
-using GARLADOR.AutoCompleteTextBox;
 
 
 
