@@ -159,8 +159,7 @@ namespace SqlServerStandIn.Tds
             }
             catch (Exception ex)
             {
-                Console.Error.WriteLine("connection " + spid + ": " + ex);
-                sink.Error(50000, 16, 1, ex.Message, 1, "");
+                ReportException(sink, ex, "");
             }
             if (!sink.Finished)
             {
@@ -169,6 +168,20 @@ namespace SqlServerStandIn.Tds
             }
             Send(w);
             return true;
+        }
+
+        /// <summary>An error the engine threw goes to the client as SQL Server's error; anything else
+        /// is also written to the console.</summary>
+        private void ReportException(ResponseSink sink, Exception ex, string procName)
+        {
+            Engine.TsqlError error = ex as Engine.TsqlError;
+            if (error != null)
+            {
+                sink.Error(error.Number, error.Severity, error.State, error.Message, Math.Max(error.Line, 1), error.Proc ?? procName);
+                return;
+            }
+            Console.Error.WriteLine("connection " + spid + ": " + ex);
+            sink.Error(50000, 16, 1, ex.Message, 1, procName);
         }
 
         #region Packets
@@ -413,8 +426,7 @@ namespace SqlServerStandIn.Tds
                 }
                 catch (Exception ex)
                 {
-                    Console.Error.WriteLine("connection " + spid + ": " + ex);
-                    sink.Error(50000, 16, 1, ex.Message, 1, name);
+                    ReportException(sink, ex, name);
                 }
                 ReportChanges(sink);
                 sink.FinishRpc(more);
