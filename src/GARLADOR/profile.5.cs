@@ -129,7 +129,7 @@ namespace GARLADOR
             {
                 if (PrescriberId.Length > 0)
                 {
-                    PrescriberInfo Obj = new PrescriberInfo();
+                    BelmeRix.PopUp.PrescriberInfo Obj = new BelmeRix.PopUp.PrescriberInfo();
                     Obj.PrescriberID = PrescriberId.Trim();
                     ClsGeneral.MDIFormSetting(Obj);
                     Obj.ShowDialog();
