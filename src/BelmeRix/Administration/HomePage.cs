@@ -151,7 +151,7 @@ namespace BelmeRix.Administration
         {
             GlobalVariables.ControlRemoved = false;
 
-            ((ProcessRx)this.ParentForm).LoadForm(new GARLADOR.ViewRequestResponse());
+            ((ProcessRx)this.ParentForm).LoadForm(new GARLADOR.RequestResponseView());
         }
 
         private void button14_Click(object sender, EventArgs e)
