@@ -31,7 +31,6 @@ namespace GARLADOR.RxProcess
             this.lblTitle.Name = "lblTitle";
             this.lblTitle.Text = "PA Request History";
             // 
-            // 
             // dgvPARequest
             // 
             this.dgvPARequest.AllowUserToAddRows = false;
