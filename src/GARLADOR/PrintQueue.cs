@@ -288,31 +288,38 @@ namespace GARLADOR
             }
         }
 
-        /// <summary>
-        /// One design row a field: drawn at its CrLeft/CrTop in its font size, bold and vertical
-        /// as the row says. Data fields take the Rx's value; any other row prints its ItemValue
-        /// (a caption or fixed text).
-        /// </summary>
         private void DrawRetailLabel(PrintPageEventArgs e)
         {
-            DataRow rx = DtLabelDesign.Rows[0];
+            DrawLabel(e, DtLabelDesign.Rows[0], DtDesign, DtMisc, FillDateOverride);
+        }
+
+        /// <summary>
+        /// Draws a label of Rx rx from a label design: one design row a field, drawn at its
+        /// CrLeft/CrTop (hundredths of an inch) in its font size, bold and vertical as the row
+        /// says, in the design's font family (Arial when none). Data fields (by item id) take the
+        /// Rx's value; any other row is a caption and prints its ItemValue, or its ItemName when
+        /// it has no ItemValue. A fillDate ("MM/dd/yyyy") replaces the Rx's fill date. Also used
+        /// for the pharmacy log label.
+        /// </summary>
+        internal static void DrawLabel(PrintPageEventArgs e, DataRow rx, DataTable design, DataTable misc, string fillDate)
+        {
             string family = "Arial";
-            foreach (DataRow dr in DtDesign.Rows)
+            foreach (DataRow dr in design.Rows)
             {
-                if (dr["FontFamily"].ToString().Trim() != "")
+                if (design.Columns.Contains("FontFamily") && dr["FontFamily"].ToString().Trim() != "")
                 {
                     family = dr["FontFamily"].ToString().Trim();
                     break;
                 }
             }
-            foreach (DataRow dr in DtDesign.Rows)
+            foreach (DataRow dr in design.Rows)
             {
                 try
                 {
-                    string text = LabelValue(dr["itemid"].ToString().Trim(), rx);
+                    string text = LabelValue(dr["itemid"].ToString().Trim(), rx, misc, fillDate);
                     if (text == null)
                     {
-                        text = dr["ItemValue"].ToString();
+                        text = design.Columns.Contains("ItemValue") && dr["ItemValue"].ToString().Trim() != "" ? dr["ItemValue"].ToString() : dr["ItemName"].ToString();
                     }
                     if (text.Trim() == "")
                     {
@@ -322,7 +329,7 @@ namespace GARLADOR
                     float x = dr["CrLeft"].ToString().Trim() == "" ? 0f : (float)Convert.ToDecimal(dr["CrLeft"]);
                     float y = dr["CrTop"].ToString().Trim() == "" ? 0f : (float)Convert.ToDecimal(dr["CrTop"]);
                     StringFormat format = new StringFormat();
-                    if (dr["IsVertical"].ToString() == "1")
+                    if (design.Columns.Contains("IsVertical") && dr["IsVertical"].ToString() == "1")
                     {
                         format.FormatFlags = StringFormatFlags.DirectionVertical;
                     }
@@ -333,26 +340,27 @@ namespace GARLADOR
                 }
                 catch (Exception ex)
                 {
-                    Errorlog.WriteError("PrintQueue", "Retail Label - " + dr["ItemName"].ToString(), ex.Message, ex);
+                    Errorlog.WriteError("PrintQueue", "Label - " + dr["ItemName"].ToString(), ex.Message, ex);
                 }
             }
         }
 
         /// <summary>
-        /// The Rx's text for a data field of the label (by item id), or null for a caption row.
+        /// The Rx's text for a data field of a label (by item id), or null for a caption row.
         /// </summary>
-        private string LabelValue(string itemid, DataRow rx)
+        private static string LabelValue(string itemid, DataRow rx, DataTable misc, string fillDate)
         {
             switch (itemid)
             {
                 case "lblPharmacyInfo":
+                case "lblPharmacy":
                     return GlobalData.GlobalVariables.PharmacyName + "\r\n" + GlobalData.GlobalVariables.PharmacyAddress.Replace("\r\n", " ").Trim() + "\r\nPh: " + GlobalData.GlobalVariables.PharmacyPhone;
                 case "lblRxName":
                 case "lblPhRxName":
                     return rx["RxPrintid"].ToString();
                 case "lblfilleddate":
                 case "lblPhFilledDate":
-                    return FillDateOverride != "" ? Convert.ToDateTime(FillDateOverride).ToString("MM/dd/yy") : ShortDate(rx["Fill_Date"]);
+                    return fillDate != "" ? Convert.ToDateTime(fillDate).ToString("MM/dd/yy") : ShortDate(rx["Fill_Date"]);
                 case "lblplanName":
                 case "lblPhPlanName":
                     return rx["Plan"].ToString().Trim() == "" ? "CASH" : rx["Plan"].ToString();
@@ -369,7 +377,7 @@ namespace GARLADOR
                     return ShortDate(rx["DOB"]);
                 case "lblSig":
                 case "lblPhSig":
-                    return ClsGeneral.InsertNewLine(SigLength(), rx["SigInfo"].ToString().Trim(), " ", true);
+                    return ClsGeneral.InsertNewLine(SigLength(misc), rx["SigInfo"].ToString().Trim(), " ", true);
                 case "lblDrugName":
                 case "lblPhDrugName":
                     return rx["Drug_Name"].ToString();
@@ -419,16 +427,16 @@ namespace GARLADOR
                 case "lblDiscardAfterDate":
                     return rx["PrintDiscardAfter"].ToString() == "1" ? ShortDate(rx["DiscardAfterDate"]) : "";
                 case "lblFederalWarning":
-                    return DtMisc.Rows.Count > 0 && DtMisc.Columns.Contains("FederalWarning") ? DtMisc.Rows[0]["FederalWarning"].ToString() : "";
+                    return misc.Rows.Count > 0 && misc.Columns.Contains("FederalWarning") ? misc.Rows[0]["FederalWarning"].ToString() : "";
                 default:
                     return null;
             }
         }
 
-        private int SigLength()
+        private static int SigLength(DataTable misc)
         {
             int length;
-            if (DtMisc.Rows.Count > 0 && DtMisc.Columns.Contains("RetailRxLabelSigLength") && int.TryParse(DtMisc.Rows[0]["RetailRxLabelSigLength"].ToString(), out length) && length > 0)
+            if (misc.Rows.Count > 0 && misc.Columns.Contains("RetailRxLabelSigLength") && int.TryParse(misc.Rows[0]["RetailRxLabelSigLength"].ToString(), out length) && length > 0)
             {
                 return length;
             }
