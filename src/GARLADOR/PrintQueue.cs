@@ -56,7 +56,8 @@ namespace GARLADOR
         }
 
         /// <summary>
-        /// Fills the grid with the waiting Rxs, the oldest first.
+        /// Fills the grid with the waiting Rxs (each Rx once, however often it was sent), the
+        /// oldest first.
         /// </summary>
         private void GetQueue(bool IsShowMsg)
         {
@@ -65,9 +66,10 @@ namespace GARLADOR
                 DataTable dt = DB.GetData("select convert(bit,0) as 'Select', convert(varchar(10),row_number() over (order by pl.CreatedDate, p.RecordID)) as 'SNo', " +
                     "p.RecordID, isnull(p.RxPrintID,'') as 'Rx#', isnull(pat.PName,'') as 'Patient', isnull(d.Drug_Name,'') as 'Drug', " +
                     "convert(varchar(10),p.Fill_Date,101) as 'Fill Date', convert(varchar(10),pl.CreatedDate,101) as 'Queued On' " +
-                    "from PrintingLog pl inner join rx_process p on convert(varchar(50),p.RecordID) = ltrim(rtrim(pl.[No])) " +
+                    "from (select ltrim(rtrim([No])) as 'No', min(CreatedDate) as 'CreatedDate' from PrintingLog where isnull(Status,1) = 1 group by ltrim(rtrim([No]))) pl " +
+                    "inner join rx_process p on convert(varchar(50),p.RecordID) = pl.[No] " +
                     "left join rx_patient pat on pat.RecordID = p.PatientID left join rx_drug d on d.RecordID = p.DrugID " +
-                    "where isnull(pl.Status,1) = 1 order by pl.CreatedDate, p.RecordID");
+                    "order by pl.CreatedDate, p.RecordID");
                 dgvQueue.DataSource = dt;
                 ClsGeneral.DgvSetting(dgvQueue, true, "", "SNo,Select");
                 dgvQueue.ReadOnly = false;
@@ -388,14 +390,14 @@ namespace GARLADOR
                     return ClsGeneral.FromatDrugNDC(rx["NDC_ProductID"].ToString());
                 case "lblQtyName":
                 case "lblPhQtyName":
-                    return rx["QtyFilled"].ToString();
+                    return Number(rx["QtyFilled"]);
                 case "lblPhQtyOrderdName":
-                    return rx["Orderedqty"].ToString();
+                    return Number(rx["Orderedqty"]);
                 case "lblPhDaysName":
-                    return rx["Days"].ToString();
+                    return Number(rx["Days"]);
                 case "lblRefillName":
                 case "lblPhRefillName":
-                    return rx["Refills"].ToString();
+                    return Number(rx["Refills"]);
                 case "lbluntillDate":
                 case "lblPhExpDate":
                     return ShortDate(rx["Refill_Exp_Date"]);
@@ -441,6 +443,15 @@ namespace GARLADOR
                 return length;
             }
             return 40;
+        }
+
+        /// <summary>
+        /// A quantity without trailing zeros: 30.000 prints "30", 7.500 prints "7.5".
+        /// </summary>
+        private static string Number(object value)
+        {
+            decimal number;
+            return decimal.TryParse(Convert.ToString(value), out number) ? number.ToString("0.###") : Convert.ToString(value);
         }
 
         private static string ShortDate(object value)

@@ -75,7 +75,7 @@ namespace BelmeRix.NursingHome
                     values[1] = time;
                     for (int d = 0; d < 7; d++)
                     {
-                        values[d + 2] = ("," + days.Replace(" ", "") + ",").Contains("," + (d + 1) + ",");
+                        values[d + 2] = time != "" && ("," + days.Replace(" ", "") + ",").Contains("," + (d + 1) + ",");
                     }
                     int row = dgvTiming.Rows.Add(values);
                     if (time == "")
