@@ -48,6 +48,7 @@ namespace GARLADOR
         private string[] AllClaimIDs;
         private int currentindex = -1;
         private ClaimBillingProcess CBP;
+        private const string ValueSeparator = "#_V_S_#";
 
         #endregion
 
@@ -185,7 +186,7 @@ namespace GARLADOR
             lblStatus.Text = "Status : " + StatusText(Response_Status);
             lblStatus.ForeColor = "P,A,C,D,S".Contains(Response_Status.ToUpper()) && Response_Status != "" ? Color.Green : Color.Crimson;
 
-            RejectCodes = First(GetFieldResponse(arr, "ResponseStatus", "REJECTCODE", "", false), GetFieldResponse(arr, "ResponseClaimElements", "RESPONSECODES", "", false));
+            RejectCodes = First(GetFieldResponse(arr, "ResponseStatus", "REJECTCODE", "", false), GetFieldResponse(arr, "ResponseClaimElements", "RESPONSECODES", "", false)).Replace(ValueSeparator, ",");
             lblRejects.Text = RejectCodes == "" ? "" : "Reject : " + RejectText(RejectCodes);
 
             CopayAmount = Amount(First(GetFieldResponse(arr, "ResponsePricing", "PATIENTPAYAMOUNT", "", false), GetFieldResponse(arr, "ResponseClaimElements", "COPAYTOCOLLECT", "", false)));
@@ -208,7 +209,7 @@ namespace GARLADOR
                             continue;
                         }
                         object value = prop.GetValue(o, null);
-                        string text = value == null ? "" : value.ToString().Replace("\r\n", "").Replace("<1D>", "").Trim();
+                        string text = value == null ? "" : value.ToString().Replace("\r\n", "").Replace("<1D>", "").Replace(ValueSeparator, ", ").Trim();
                         if (text != "")
                         {
                             dgvResponse.Rows.Add(o.GetType().Name, prop.Name, text);
@@ -262,7 +263,7 @@ namespace GARLADOR
         private static double Amount(string text)
         {
             double value;
-            return double.TryParse(text.Replace("$", "").Trim(), out value) ? value : 0;
+            return double.TryParse(text.Replace("$", "").Trim(), System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out value) ? value : 0;
         }
 
         private static string StatusText(string status)
