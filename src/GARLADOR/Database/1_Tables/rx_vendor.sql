@@ -13,7 +13,7 @@ CREATE TABLE dbo.rx_vendor
     RepresentativePhone varchar(255) NULL,
     State varchar(255) NULL,
     Status int NULL,
-    VendorAccNo int NULL,
+    VendorAccNo varchar(255) NULL,
     VendorName varchar(255) NULL,
     Zip varchar(255) NULL
 )
