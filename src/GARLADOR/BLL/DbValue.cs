@@ -83,7 +83,10 @@ namespace GARLADOR.BLL
             return command;
         }
 
-        /// <summary>Update of the column/value pairs in the row whose key column holds the key.</summary>
+        /// <summary>
+        /// Update of the column/value pairs in the row whose key column holds the key (every row
+        /// of a single-row table when the key column is null).
+        /// </summary>
         public static SqlCommand Update(string table, string keyColumn, object key, params object[] columnValues)
         {
             SqlCommand command = new SqlCommand();
@@ -94,8 +97,12 @@ namespace GARLADOR.BLL
                 sets.Append(i == 0 ? "" : ", ").Append("[").Append(columnValues[i]).Append("] = ").Append(name);
                 command.Parameters.AddWithValue(name, columnValues[i + 1] ?? DBNull.Value);
             }
-            command.Parameters.AddWithValue("@Key", key ?? DBNull.Value);
-            command.CommandText = "update " + table + " set " + sets + " where [" + keyColumn + "] = @Key";
+            command.CommandText = "update " + table + " set " + sets;
+            if (keyColumn != null)
+            {
+                command.Parameters.AddWithValue("@Key", key ?? DBNull.Value);
+                command.CommandText += " where [" + keyColumn + "] = @Key";
+            }
             return command;
         }
 

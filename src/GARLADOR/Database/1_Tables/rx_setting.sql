@@ -3,7 +3,7 @@ CREATE TABLE dbo.rx_setting
     AutoRefillMinQty decimal(18,3) NULL,
     BillingMode int NULL,
     DeliveryPreviewMandatory int NULL,
-    HL7Route int NULL,
+    HL7Route varchar(255) NULL,
     IsChargeAccForLTC int NULL,
     IsChequeNoForPayment money NULL,
     IsDeliveryForLTC int NULL,
