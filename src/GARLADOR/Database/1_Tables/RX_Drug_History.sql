@@ -1,6 +1,7 @@
 CREATE TABLE dbo.RX_Drug_History
 (
-    recordid int IDENTITY(1,1) PRIMARY KEY,
+    DrugEditRecordID int IDENTITY(1,1) PRIMARY KEY,
+    recordid int NULL,
     [340B_Drug] int NULL,
     AbbreviatedIngredient varchar(255) NULL,
     AcqCostUpdatedDate datetime NULL,
@@ -26,7 +27,6 @@ CREATE TABLE dbo.RX_Drug_History
     DrugBColor varchar(255) NULL,
     DrugColour varchar(255) NULL,
     DrugDosageForm varchar(255) NULL,
-    DrugEditRecordID int NULL,
     DrugID int NULL,
     DrugImage varchar(max) NULL,
     DrugImprint varchar(255) NULL,

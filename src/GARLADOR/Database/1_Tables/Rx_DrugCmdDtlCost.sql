@@ -1,7 +1,9 @@
 CREATE TABLE dbo.Rx_DrugCmdDtlCost
 (
     RecordID int IDENTITY(1,1) PRIMARY KEY,
-    BasisOfCost money NULL,
+    AWP money NULL,
+    BaseType varchar(255) NULL,
+    BasisOfCost int NULL,
     Cost money NULL,
     CreatedDate datetime NULL DEFAULT GETDATE(),
     DrugID int NULL,
@@ -13,5 +15,7 @@ CREATE TABLE dbo.Rx_DrugCmdDtlCost
     ProductIDQualif varchar(255) NULL,
     Quantity decimal(18,3) NULL,
     refrecordid int NULL,
-    Status int NULL
+    Status int NULL,
+    SubTotal money NULL,
+    UnitCost money NULL
 )
