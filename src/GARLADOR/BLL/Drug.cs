@@ -627,7 +627,7 @@ namespace GARLADOR.BLL
             string type = (Type ?? "Purchased").Split('.')[0].Trim();
             SqlCommand command = new SqlCommand("select i.RecordID, i.RefRecordid as 'RefRecordID', i.drugid as 'DrugID', convert(varchar(10), i.PurchaseDate, 101) as 'Dated', "
                 + "isnull(d.Drug_Name, i.DrugName) as 'Drug Name', isnull(i.NDC_ProductID, d.NDC_ProductID) as 'NDC #', isnull(i.InvoiceNo,'') as 'Invoice No.', "
-                + "i.Type, i.Type as 'TransferType', i.InventoryType as 'InvType', isnull(t.InventoryType,'') as 'InventoryType', isnull(t.InventoryType,'') as 'TranferInvType', "
+                + "i.Type, i.Type as 'TransferType', i.InventoryType as 'InvType', isnull(t.InvDesc,'') as 'InventoryType', isnull(t.InvDesc,'') as 'TranferInvType', "
                 + "case when i.Type = 'Purchased' then i.QtyCredited else i.QtyDebited end as 'QTY', i.QtyCredited as 'QTY Credited', i.QtyDebited as 'QTY Debited', "
                 + "isnull(d.Qty_In_Hand,'0') as 'QOH', i.AcqCost, isnull(i.VendorName,'') as 'Vendor', isnull(i.Remark,'') as 'Remark' "
                 + "from rx_inventoryupdate i left join rx_drug d on d.RecordID = i.drugid left join rx_inventorytype t on t.RecordID = i.InventoryType "
