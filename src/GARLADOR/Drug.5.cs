@@ -927,6 +927,17 @@ namespace GARLADOR
             }
         }
 
+        /// <summary>Prints the document page of FileName (the full image, not its thumbnail).</summary>
+        public void printDocument(object o, System.Drawing.Printing.PrintPageEventArgs e)
+        {
+            if (FileName == "")
+                return;
+            using (Image page = Image.FromFile(FileName.Trim().Replace("thumb_", "")))
+            {
+                e.Graphics.DrawImage(page, 0, 0);
+            }
+        }
+
         #endregion
     }
 }
