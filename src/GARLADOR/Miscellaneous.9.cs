@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
-using GARLADOR.HLSeven;
 
 namespace GARLADOR
 {

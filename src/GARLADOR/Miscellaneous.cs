@@ -2,11 +2,8 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using GARLADOR.BLL;
-using GARLADOR.BLL.Transaction;
 using GlobalData;
 using GARLADOR.PMP;
-using GARLADOR.SureScript;
-using GARLADOR.Utilities;
 
 
 namespace GARLADOR
