@@ -3,6 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using GARLADOR.BLL;
+using GARLADOR.BLL.Subclass;
 using Validation;
 using System.Drawing.Printing;
 
