@@ -83,8 +83,8 @@ namespace GARLADOR
                 if (GlobalData.GlobalVariables.IsSureScriptActive == false)
                 {
 
-                    lblSureScriptStatus.Enabled = false;
-                    lblServiceLvl.Enabled = false;
+                    __lblSureScriptStatus.Enabled = false;
+                    __lblServiceLvl.Enabled = false;
                     dtpSS_ActiveStartTime.Enabled = false;
                     dtpSS_ActiveEndTime.Enabled = false;
                 }
