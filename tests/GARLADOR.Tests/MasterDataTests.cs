@@ -1,0 +1,221 @@
+using System;
+using System.Data;
+using System.Linq;
+using GARLADOR.BLL;
+using GARLADOR.Utils;
+using GlobalData;
+using Xunit;
+
+namespace GARLADOR.Tests
+{
+    /// <summary>
+    /// The master-data business classes as the screens call them: patients, prescribers, drugs,
+    /// plans, pharmacy, vendors, merges and the settings records.
+    /// </summary>
+    [Collection("Database")]
+    public class MasterDataTests : MessageCapture
+    {
+        static long NewPatient(string name)
+        {
+            DataTable dt = DB.GetData("insert into rx_patient (PName, FName, LName, DOB, Status) values ('" + name + "', 'X', '" + name + "', '01/02/1950', 1); select convert(int, SCOPE_IDENTITY())");
+            return Convert.ToInt64(dt.Rows[0][0]);
+        }
+
+        [Fact]
+        public void LookupRowsComeByTypeAndSearch()
+        {
+            DataTable states = new Master().List(MasterType.State.ToString());
+            Assert.Contains(states.Rows.Cast<DataRow>(), r => r["Code"].ToString() == "NY");
+            DataTable found = new Master().Search("Retail", "PatientType");
+            Assert.Single(found.Rows);
+            DataTable types = new Master().GetPatientType();
+            Assert.Equal("Retail", types.Rows[0][1].ToString());
+        }
+
+        [Fact]
+        public void PrescriberIsAddedFoundUpdatedAndDeactivated()
+        {
+            Prescriber p = new Prescriber { FName = "ADA", LName = "TESTER", PrescriberName = "TESTER,ADA ", Address = "1 MAIN ST", City = "ALBANY", State = "2032",
+                Zip = "12207", Office_Phone = "518-555-0100", DEA_Number = "AT1234563", NPI = "1234567893", IPI = "1234567893", Expdate = "01/01/1911 00:00:00",
+                Limition = "0", Repeats = "Select", Profession_Code = "0", AMA_Speciality_Code = "0", Active_Presciber = "1", Status = "1" };
+            long id;
+            Assert.Equal(Result.Success.ToString(), p.AddPrescriber(p, out id));
+            Assert.True(id > 0);
+
+            DataTable found = new Prescriber().Search("TESTER");
+            Assert.Equal(id.ToString(), found.Rows[0]["RecordId"].ToString());
+            Assert.Equal("1", found.Rows[0]["SNo"].ToString());
+            Assert.Equal("AT1234563", new Prescriber().List().Select("RecordID = " + id)[0]["DEA#"].ToString());
+
+            p.RecordId = id;
+            p.City = "TROY";
+            p.NPI = "";
+            p.IPI = "1999999992";
+            p.Active_Presciber = "0";
+            Assert.Equal(Result.Success.ToString(), p.UpdatePrescriber(p));
+            DataRow row = new Prescriber().GetId(id).Rows[0];
+            Assert.Equal("TROY", row["City"].ToString());
+            Assert.Equal("1999999992", row["NPI"].ToString());
+            Assert.Equal("0", row["Active_Presciber"].ToString());
+            Assert.Equal(2032, Convert.ToInt32(row["State"]));
+        }
+
+        [Fact]
+        public void VendorIsAddedUpdatedAndListedFirstByIdAndName()
+        {
+            Vendor v = new Vendor { VendorName = "ACME WHOLESALE", VendorAccNo = "A-77", ContactName = "JO", Address = "2 DOCK RD", City = "BUFFALO", State = "NY", Zip = "14201", Status = "1" };
+            Assert.Equal(Result.Success.ToString(), v.AddVendor(v));
+            v.Phone = "716-555-0101";
+            Assert.Equal(Result.Success.ToString(), v.UpdateVendorDetail(v));
+
+            DataRow row = new Vendor().GetID(v.RecordId.ToString()).Rows[0];
+            Assert.Equal("A-77", row["VendorAccNo"].ToString());
+            Assert.Equal("716-555-0101", row["Phone"].ToString());
+            DataTable list = new Vendor().VendorList();
+            DataRow listed = list.Select("RecordId = " + v.RecordId)[0];
+            Assert.Equal("ACME WHOLESALE", listed[2].ToString());
+            Assert.Single(new Vendor().SearchVendor("ACME W").Rows);
+        }
+
+        [Fact]
+        public void DrugIsAddedEditedListedAndDeleted()
+        {
+            GARLADOR.BLL.Drug d = new GARLADOR.BLL.Drug { DrugDescruption = "TESTOLOL 10MG TAB", NDCProductID = "12345-6789-01", PkgSize = "100", UnitOfMeasure = "0",
+                AcquisitionCost = "12.50", DrugType = "1", ControlClass = "0", GenericDrug = "1", CompoundDrug = "0", ActiveDrug = "1", Status = "1",
+                CurrentQtyOnHand = "0", MinimumQtyOnHand = "0", zeromarkup = 0, CreatedBy = "1" };
+            GARLADOR.BLL.Drug compound = new GARLADOR.BLL.Drug { CompoundType = "", CompoundTime = "5" };
+            GARLADOR.BLL.Drug links = new GARLADOR.BLL.Drug { genericdrug = new GenericDrug[0] };
+            string[] none = new string[25];
+            string id = "0";
+            Assert.Equal(Result.Success.ToString(), d.AddDrugDetail(d, compound, none, none, none, none, none, none, none, none, none, none, links, ref id));
+
+            DataRow row = d.GetID(Convert.ToInt64(id)).Rows[0];
+            Assert.Equal("12345678901", row["NDC_ProductID"].ToString());
+            Assert.Equal(12.50m, Convert.ToDecimal(row["Acquisition_Cost"]));
+            Assert.Equal("5", d.SearchDrugCompDetail(Convert.ToInt64(id)).Rows[0]["CompoundTime"].ToString());
+
+            GARLADOR.BLL.Drug edit = new GARLADOR.BLL.Drug { RecordId = Convert.ToInt64(id), DrugDescruption = "TESTOLOL 20MG TAB", ActiveDrug = "0" };
+            Assert.Equal(Result.Success.ToString(), edit.UpdateDrugDescription(edit, null, none, none, none, none, none, none, none, none, none, none, null));
+            row = d.GetID(Convert.ToInt64(id)).Rows[0];
+            Assert.Equal("TESTOLOL 20MG TAB", row["Drug_Name"].ToString());
+            Assert.Equal(12.50m, Convert.ToDecimal(row["Acquisition_Cost"]));
+            Assert.Equal("TESTOLOL 10MG TAB", DB.GetData("select Drug_Name from RX_Drug_History where recordid = " + id).Rows[0][0].ToString());
+
+            DataTable inactive = d.ListAddedFilter(" and isnull(d.active_drug,'0') = 0 ");
+            Assert.Equal("N", inactive.Select("RecordId = " + id)[0]["Status"].ToString());
+
+            edit.Status = ((int)Status.Deleted).ToString();
+            Assert.Equal(Result.Success.ToString(), edit.UpdateStatus(edit));
+            Assert.Empty(d.ListAddedFilter("").Select("RecordId = " + id));
+        }
+
+        [Fact]
+        public void PatientPlanIsAddedUpdatedAndOfferedForThePatient()
+        {
+            long patient = NewPatient("PLANHOLDER");
+            DataTable ins = DB.GetData("insert into rx_insurance (PlanCode, PlanName, Plan_Bin, Processor_Control, Status) values ('TESTPLAN', 'TEST PLAN', '610014', 'PCNX', 1); select convert(int, SCOPE_IDENTITY())");
+            InsurancePlan plan = new InsurancePlan { PatientID = patient.ToString(), PName = "PLANHOLDER", Plan_ID = ins.Rows[0][0].ToString(), PlanCode = "P1", PlanName = "TESTPLAN",
+                CardID = "CARD01", Relation = "0", Primaryplan = "1", Copay_Per_Brand = "10.00", Copay_Per_Gen = "", ExpiryDate = "12/31/2030", Status = "1" };
+            Assert.Equal(Result.Success.ToString(), plan.Add(plan));
+            plan.CardID = "CARD02";
+            Assert.Equal(Result.Success.ToString(), plan.Update(plan));
+
+            DataTable combo = new InsurancePlan().ListCombo(patient.ToString());
+            Assert.Equal("TESTPLAN", combo.Rows[0]["PlanCode"].ToString());
+            Assert.Equal("CARD02", DB.GetData("select CardID from RX_InsurancePlan where RecordID = " + plan.RecordID).Rows[0][0].ToString());
+            Assert.Contains(new Insurance().ListCombo().Rows.Cast<DataRow>(), r => r["PlanCode"].ToString() == "TESTPLAN");
+            Assert.Equal("TESTPLAN", new Insurance().List().Select("RecordID = " + ins.Rows[0][0])[0][2].ToString());
+        }
+
+        [Fact]
+        public void MergingMovesTheFirstPatientsPrescriptionsToTheSecond()
+        {
+            long from = NewPatient("MERGEFROM");
+            long to = NewPatient("MERGETO");
+            DB.ExecuteQuery("insert into rx_process (patientid, RxPrintID) values (" + from + ", 'M1'); insert into rx_process (patientid, RxPrintID) values (" + from + ", 'M2')");
+            MergePatient merge = new MergePatient { FromPatientID = from.ToString(), ToPatientID = to.ToString(), PatientName = "MERGETO", Address = "", UserID = "1", RPHID = "1" };
+            Assert.True(merge.UpdateMergePatient(merge));
+            Assert.Equal(2, Convert.ToInt32(DB.GetData("select count(*) from rx_process where patientid = " + to).Rows[0][0]));
+            Assert.Equal(0, Convert.ToInt32(DB.GetData("select count(*) from rx_process where patientid = " + from).Rows[0][0]));
+            Assert.Equal("0", new Patients().GetID(from.ToString()).Rows[0]["Status"].ToString());
+            Assert.False(merge.UpdateMergePatient(new MergePatient { FromPatientID = to.ToString(), ToPatientID = to.ToString() }));
+        }
+
+        [Fact]
+        public void PatientSearchOfTheProfilesFindsActivePatientsOnly()
+        {
+            long id = NewPatient("PROFILEFIND");
+            Assert.Equal(id.ToString(), new Patients().SearchPatientDisplayProfile("PROFILEF").Rows[0]["RecordID"].ToString());
+            DB.ExecuteQuery("update rx_patient set Status = 0 where RecordID = " + id);
+            Assert.Empty(new Patients().SearchPatientDisplayProfile("PROFILEF").Rows);
+            Assert.Empty(new Patients().ListBlank().Rows);
+        }
+
+        [Fact]
+        public void PharmacyIsAddedUpdatedAndDeleted()
+        {
+            Pharmacy p = new Pharmacy { Name = "CORNER PHARMACY", ShortnameOfPharmacy = "CORNER", NCPDP = "1234567", NPI = "1111111111", State = "2032", ServiceType = "0", SpecialityID = "0", Status = "1" };
+            Assert.Equal(Result.Success.ToString(), p.Add(p));
+            p.City = "ROME";
+            Assert.Equal(Result.Success.ToString(), p.Update(p));
+            Assert.Equal("ROME", p.GetID(p.RecordID).Rows[0]["City"].ToString());
+            Assert.Single(p.Search("CORNER PH").Rows);
+            p.Status = ((int)Status.InActive).ToString();
+            Assert.Equal(Result.Success.ToString(), p.UpdateStatus(p));
+            Assert.Empty(p.Search("CORNER PH").Rows);
+        }
+
+        [Fact]
+        public void SettingsRecordsSaveAndReload()
+        {
+            Miscellaneous m = new Miscellaneous { EmailFrom = "rx@example.org", SMTPServer = "127.0.0.1", ActiveTransmission = "Tlsclient", ISVFISetting = "1",
+                IsMarQtyManadatoryInDispill = "2", AutoRefill = 1, AutoRefillUserID = 3, DiscardAfterDate = true, HL7Route = "Yes", Regular = "100", Narcotics = "500",
+                IsActive = true, DefaultFaxQueue = 1, UnbilledDateRangeValue = 30, OTCFee = "1.25", ShowOverDueBal = 1 };
+            Assert.Equal(Result.Success.ToString(), m.Add(m));
+            m.SMTPPort = "25";
+            m.UnbilledDateRangeValue = 60;
+            Assert.Equal(Result.Success.ToString(), m.Update(m));
+
+            DataRow row = new Miscellaneous().GetID().Rows[0];
+            Assert.Equal("Tlsclient", row["ActiveTransmission"].ToString());
+            Assert.Equal(1, Convert.ToInt32(row["ISVFISetting"].ToString()));
+            Assert.Equal("2", row["IsMarQty"].ToString().Trim());
+            Assert.True(Convert.ToBoolean(row["AutoRefill"]));
+            Assert.Equal("True", row["DiscardAfterDate"].ToString());
+            Assert.Equal("25", row["SMTPPort"].ToString());
+            DataRow setting = DB.GetData("select * from rx_setting").Rows[0];
+            Assert.Equal("Yes", setting["HL7Route"].ToString());
+            Assert.Equal("1", setting["ShowOverDueBal"].ToString());
+            Assert.Equal("60", DB.GetData("select UnbilledDateRageValue from rx_queuesetting").Rows[0][0].ToString());
+            Assert.Equal("500", DB.GetData("select NarcoticRx from Rx_SequenceRxID").Rows[0][0].ToString());
+
+            Printing p = new Printing { PrintingID = "DISK-42", DefaultPrinter = "LABELS", ScannerType = "WIA", IsMsgPrint = "2480", LabelPageSize = "1" };
+            Assert.Equal(Result.success.ToString(), p.Add(p));
+            p.DefaultPrinter = "OFFICE";
+            Assert.Equal(Result.success.ToString(), p.Update(p));
+            DataRow printing = p.GetID("DISK-42").Rows[0];
+            Assert.Equal("OFFICE", printing["DefaultPrinter"].ToString());
+            Assert.Equal("2480", printing["IsMsgPrint"].ToString());
+
+            PhrmRxProsessing rx = new PhrmRxProsessing { DAW = "0", CostBasisSelect = "2", Default_Written_Date = "1", BasisofCost = "362", DispenseFees = "3.50", ISNHLabel = "1" };
+            Assert.Equal(Result.Success.ToString(), rx.Add(rx));
+            DataRow rxRow = rx.GetID(0).Rows[0];
+            Assert.Equal(2, Convert.ToInt32(rxRow["CostBasisSelect"].ToString()));
+            Assert.Equal("1", rxRow["IsNHLabel"].ToString());
+            Assert.Equal(3.50m, Convert.ToDecimal(rxRow["DispenseingFees"]));
+        }
+
+        [Fact]
+        public void FormTypesAreAddedUpdatedAndDeletedFromTheList()
+        {
+            FormType f = new FormType { FormName = "MAR SHEET", LeftMargin = 5, RightMargin = 5, TopMargin = 10, Status = "1" };
+            Assert.Equal(Result.Success.ToString(), f.AddForm());
+            f.TopMargin = 12;
+            Assert.Equal(Result.Success.ToString(), f.UpdateForm());
+            Assert.Equal("12", f.List(f.RecordID).Rows[0]["TopMargin"].ToString());
+            Assert.Single(f.ListAll("MAR SH").Rows);
+            Assert.Equal(Result.Success.ToString(), f.DeleteForm());
+            Assert.Empty(f.ListAll("MAR SH").Rows);
+        }
+    }
+}
