@@ -4,7 +4,6 @@ using System.Data;
 using GARLADOR.Utils;
 using GARLADOR.BLL;
 using System.IO.Ports;
-using GARLADOR.PMP;
 using System.Linq;
 using Microsoft.Win32;
 using System.Data.SqlClient;

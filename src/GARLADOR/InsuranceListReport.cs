@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using GARLADOR.BLL;
-using GARLADOR.BLL.Subclass;
 using static GARLADOR.Validation;
 using System.Drawing.Printing;
 

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Data;
 using GARLADOR.BLL;
 using GlobalData;
-using GARLADOR.PMP;
 
 
 namespace GARLADOR

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using GARLADOR.BLL;
 using GARLADOR.Utils;
-using GARLADOR.PMP;
 using GARLADOR.Controls;
 using System.Data;
 using GlobalData;

@@ -5,23 +5,14 @@ using System.Drawing.Printing;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-
-using AdvancedRx.BLL;
 using GARLADOR.BLL;
-using GARLADOR.BLL.ClinicalAlert;
-using GARLADOR.BLL.PrintRx;
-using GARLADOR.BLL.Query;
 using GARLADOR.Controls;
-using GARLADOR.Pharmacy.PrintReports.Reports;
-using GARLADOR.PrintRx;
-using GARLADOR.PrintRx.BarCode;
 using GARLADOR.RxProcess;
 using GARLADOR.Utils;
 
-using ImageType = System.Drawing.Imaging.ImageType;
 
 using BelmeRix.PopUp;
-using AdvancedRx.Profile;
+using BelmeRix.Profile;
 
 namespace GARLADOR
 {

@@ -6,11 +6,9 @@ using System.Data.SqlClient;
 using System.Drawing;
 using GARLADOR.BLL;
 using GARLADOR.Utils;
-using GARLADOR.HLSeven;
 using GlobalData;
 using static GARLADOR.Validation;
 using GARLADORCustomControl;
-using GARLADOR.PMP;
 
 namespace GARLADOR
 {

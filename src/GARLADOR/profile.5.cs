@@ -10,7 +10,7 @@ namespace GARLADOR
     using System.Windows.Forms;
     using System.IO;
     using GlobalData;
-    using AdvancedRx.Profile;
+    using BelmeRix.Profile;
     using BelmeRix;
     using BelmeRix.PopUp;
 

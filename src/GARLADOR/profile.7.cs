@@ -10,19 +10,14 @@ using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
-using GARLADOR.PMP.PMPData;
-using GARLADOR.PMP.PMPServices;
-using GARLADOR.PMP;
 using GlobalData;
 using BelmeRix;
 using System.Collections.Generic;
 using GARLADOR.Controls;
 using GARLADOR.Utils;
 using GARLADOR.BLL;
-using GARLADOR.UIProvider;
 using CrystalDecisions.Windows.Forms;
 using static GARLADOR.Validation;
-using GARLADOR.DAL;
 
 
 

@@ -9,7 +9,6 @@ using System.Net.Mime;
 using Microsoft.Win32;
 using System.Drawing.Printing;
 using System.Management;
-using HLSecurity.MoreFrameWork.Migration;
 using System.Security.Cryptography;
 using System.Runtime.CompilerServices;
 using PdfSharp.Pdf;

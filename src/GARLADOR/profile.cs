@@ -2,7 +2,7 @@ using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using AdvancedRx.Profile;
+using BelmeRix.Profile;
 
 namespace GARLADOR
 {

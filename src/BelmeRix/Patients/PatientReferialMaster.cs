@@ -1,7 +1,5 @@
 using GARLADOR;
 using GARLADOR.BLL;
-using GARLADOR.ClaimProcess;
-using GARLADOR.HLSeven;
 using System;
 using System.ComponentModel;
 using System.Data;

@@ -7,7 +7,7 @@ using GARLADOR.Controls;
 using GlobalData;
 using GARLADOR.Utils;
 using SerializeIT;
-using AdvancedRx.GARLADORWebRef;
+using BelmeRix.GARLADORWebRef;
 
 namespace GARLADOR.MergePatient
 {

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Linq;
-using GARLADOR.PMP;
 using static GARLADOR.Validation;
 using GARLADOR.BLL;
 using System.Windows.Forms;
