@@ -18,6 +18,8 @@ namespace GARLADOR
         readonly string subTitle;
         int nextRow;
         bool firstPage = true;
+        string shortColumn;
+        int shortLength;
 
         public DataGridViewPrinter(DataGridView dgv, PrintDocument document, string title, string subTitle)
         {
@@ -25,6 +27,24 @@ namespace GARLADOR
             this.document = document;
             this.title = title;
             this.subTitle = subTitle;
+        }
+
+        /// <summary>Draws a page on the given background colour.</summary>
+        public bool DrawDataGridView(Graphics g, Color background)
+        {
+            using (Brush brush = new SolidBrush(background))
+            {
+                g.FillRectangle(brush, document.DefaultPageSettings.Bounds);
+            }
+            return DrawDataGridView(g);
+        }
+
+        /// <summary>Draws a page with the text of one column cut to the given number of characters.</summary>
+        public bool DrawDataGridView(Graphics g, string column, int length)
+        {
+            shortColumn = column;
+            shortLength = length;
+            return DrawDataGridView(g);
         }
 
         public bool DrawDataGridView(Graphics g)
@@ -90,6 +110,10 @@ namespace GARLADOR
                 if (!column.Visible) continue;
                 RectangleF cell = new RectangleF(x, top, column.Width * scale, height);
                 string text = row == null ? column.HeaderText : Convert.ToString(row.Cells[column.Index].FormattedValue);
+                if (row != null && column.Name == shortColumn && text.Length > shortLength)
+                {
+                    text = text.Substring(0, shortLength);
+                }
                 g.DrawRectangle(Pens.Gray, cell.X, cell.Y, cell.Width, cell.Height);
                 g.DrawString(text, font, Brushes.Black, cell, new StringFormat { Trimming = StringTrimming.EllipsisCharacter, LineAlignment = StringAlignment.Center });
                 x += cell.Width;

@@ -38,6 +38,12 @@ namespace GARLADOR
                 return Show(text, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
             }
 
+            /// <summary>A yes/no question; as a question rather than a warning when asked so.</summary>
+            public static DialogResult MsgBoxWarningYesNo(string text, bool question)
+            {
+                return Show(text, MessageBoxButtons.YesNo, question ? MessageBoxIcon.Question : MessageBoxIcon.Warning);
+            }
+
             public static DialogResult MsgBoxDelete()
             {
                 return Show("Are you sure you want to delete this record?", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
