@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using GARLADOR.Controls;
 using GARLADOR;
+using BLL = GARLADOR.BLL;
 
 namespace BelmeRix.PopUp
 {
