@@ -1170,7 +1170,7 @@ namespace GARLADOR
             // 
             // txtInsPlan
             // 
-            this.txtInsPlan.AllowThreading = ((uint)(0));
+            this.txtInsPlan.AllowThreading = 0;
             this.txtInsPlan.BackColor = System.Drawing.Color.Transparent;
             this.txtInsPlan.CtrlType = "PatientInsPlan";
             this.txtInsPlan.DatabaseName = "";
