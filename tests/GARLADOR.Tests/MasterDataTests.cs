@@ -1,6 +1,8 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using GARLADOR.BLL;
 using GARLADOR.Utils;
 using GlobalData;
@@ -19,6 +21,59 @@ namespace GARLADOR.Tests
         {
             DataTable dt = DB.GetData("insert into rx_patient (PName, FName, LName, DOB, Status) values ('" + name + "', 'X', '" + name + "', '01/02/1950', 1); select convert(int, SCOPE_IDENTITY())");
             return Convert.ToInt64(dt.Rows[0][0]);
+        }
+
+        /// <summary>Shows the screen (its Load runs) and lets it settle.</summary>
+        static T Open<T>(T form) where T : Form
+        {
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
+        }
+
+        static void Call(object form, string method, params object[] args)
+        {
+            form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(form, args);
+        }
+
+        [Fact]
+        public void VendorMasterAddsFindsAndEditsAVendor()
+        {
+            using (VendorFile form = Open(new VendorFile()))
+            {
+                Click(form, "btnAdd_Click");
+                Click(form, "btnSave_Click_1");
+                Assert.Equal("Invalid vendor name", Messages[Messages.Count - 1]);
+
+                Set(form, "txtVendorName", "NORTHWIND SUPPLY");
+                Set(form, "txtContactName", "KIM");
+                Set(form, "txtCity", "ALBANY");
+                Set(form, "txtVendorAccNo", "NW-1");
+                Field<ComboBox>(form, "cmbVendorState").SelectedIndex = 1;
+                Click(form, "btnSave_Click_1");
+                Assert.Equal("Vendor details saved Successfully.", Messages[Messages.Count - 1]);
+
+                Click(form, "btnDisplay_Click");
+                Set(form, "txtSearchVendor", "NORTHWIND");
+                Click(form, "btnDisplayVendor_Click");
+                DataGridView grid = Field<DataGridView>(form, "dgvDisplayVendor");
+                Assert.Equal(1, grid.Rows.Count);
+                string id = grid.Rows[0].Cells["RecordId"].Value.ToString();
+
+                form.getData(id);
+                Assert.Equal("NW-1", Field<TextBox>(form, "txtVendorAccNo").Text);
+                Set(form, "txtCity", "TROY");
+                Click(form, "btnSave_Click_1");
+                Assert.Equal("Vendor details updated Successfully.", Messages[Messages.Count - 1]);
+                DataRow row = new Vendor().GetID(id).Rows[0];
+                Assert.Equal("TROY", row["City"].ToString());
+                Assert.Equal("KIM", row["ContactName"].ToString());
+            }
         }
 
         [Fact]
