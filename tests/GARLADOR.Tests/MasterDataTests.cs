@@ -223,7 +223,7 @@ namespace GARLADOR.Tests
         [Fact]
         public void SettingsRecordsSaveAndReload()
         {
-            Miscellaneous m = new Miscellaneous { EmailFrom = "rx@example.org", SMTPServer = "127.0.0.1", ActiveTransmission = "Tlsclient", ISVFISetting = "1",
+            GARLADOR.BLL.Miscellaneous m = new GARLADOR.BLL.Miscellaneous { EmailFrom = "rx@example.org", SMTPServer = "127.0.0.1", ActiveTransmission = "Tlsclient", ISVFISetting = "1",
                 IsMarQtyManadatoryInDispill = "2", AutoRefill = 1, AutoRefillUserID = 3, DiscardAfterDate = true, HL7Route = "Yes", Regular = "100", Narcotics = "500",
                 IsActive = true, DefaultFaxQueue = 1, UnbilledDateRangeValue = 30, OTCFee = "1.25", ShowOverDueBal = 1 };
             Assert.Equal(Result.Success.ToString(), m.Add(m));
@@ -231,7 +231,7 @@ namespace GARLADOR.Tests
             m.UnbilledDateRangeValue = 60;
             Assert.Equal(Result.Success.ToString(), m.Update(m));
 
-            DataRow row = new Miscellaneous().GetID().Rows[0];
+            DataRow row = new GARLADOR.BLL.Miscellaneous().GetID().Rows[0];
             Assert.Equal("Tlsclient", row["ActiveTransmission"].ToString());
             Assert.Equal(1, Convert.ToInt32(row["ISVFISetting"].ToString()));
             Assert.Equal("2", row["IsMarQty"].ToString().Trim());
@@ -244,7 +244,7 @@ namespace GARLADOR.Tests
             Assert.Equal("60", DB.GetData("select UnbilledDateRageValue from rx_queuesetting").Rows[0][0].ToString());
             Assert.Equal("500", DB.GetData("select NarcoticRx from Rx_SequenceRxID").Rows[0][0].ToString());
 
-            Printing p = new Printing { PrintingID = "DISK-42", DefaultPrinter = "LABELS", ScannerType = "WIA", IsMsgPrint = "2480", LabelPageSize = "1" };
+            GARLADOR.BLL.Printing p = new GARLADOR.BLL.Printing { PrintingID = "DISK-42", DefaultPrinter = "LABELS", ScannerType = "WIA", IsMsgPrint = "2480", LabelPageSize = "1" };
             Assert.Equal(Result.success.ToString(), p.Add(p));
             p.DefaultPrinter = "OFFICE";
             Assert.Equal(Result.success.ToString(), p.Update(p));
