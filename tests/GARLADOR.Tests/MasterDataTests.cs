@@ -23,9 +23,10 @@ namespace GARLADOR.Tests
             return Convert.ToInt64(dt.Rows[0][0]);
         }
 
-        /// <summary>Shows the screen (its Load runs) and lets it settle.</summary>
+        /// <summary>Shows the screen (its Load runs) and lets it settle; the lookup rows are there as sign-in leaves them.</summary>
         static T Open<T>(T form) where T : Form
         {
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
             form.Show();
             Application.DoEvents();
             return form;
