@@ -13,6 +13,7 @@ namespace GARLADOR
         static void Main()
         {
             Application.EnableVisualStyles();
+            ComboValueMatch.Install();
             Program.StartApplication();
         }
 

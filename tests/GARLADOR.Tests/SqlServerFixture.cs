@@ -58,6 +58,7 @@ namespace GARLADOR.Tests
                 throw new InvalidOperationException("The SQL Server stand-in did not start: " + dll);
             }
 
+            ComboValueMatch.Install();
             PointDsnAt("Data Source=127.0.0.1," + Port + ";Initial Catalog=GARLADOR;User ID=sa;Password=GARLADOR;Encrypt=False");
         }
 
