@@ -92,6 +92,11 @@ namespace GARLADOR
                 cmbFaxModem.DataSource = dt;
                 cmbFaxModem.DisplayMember = "ModemName";
             }
+            catch (NotImplementedException ex)
+            {
+                // No WMI on this platform (Mono): no modem is listed.
+                Errorlog.WriteError("Printing", "FaxMachineInstalled", ex.Message, ex);
+            }
             catch (Exception ex)
             {
                 Errorlog.WriteError("Printing", "FaxMachineInstalled", ex.Message, ex);
@@ -947,10 +952,18 @@ namespace GARLADOR
             }
             if (GlobalData.GlobalVariables.FaxSetting)
             {
-                System.Management.ManagementObjectSearcher searcher = new System.Management.ManagementObjectSearcher("SELECT * FROM Win32_POTSModem");
-                foreach (System.Management.ManagementObject obj in searcher.Get())
+                try
                 {
-                    printer = printer + "\r\n\r\n" + obj["Caption"].ToString();
+                    System.Management.ManagementObjectSearcher searcher = new System.Management.ManagementObjectSearcher("SELECT * FROM Win32_POTSModem");
+                    foreach (System.Management.ManagementObject obj in searcher.Get())
+                    {
+                        printer = printer + "\r\n\r\n" + obj["Caption"].ToString();
+                    }
+                }
+                catch (NotImplementedException ex)
+                {
+                    // No WMI on this platform (Mono): no modem is listed.
+                    Errorlog.WriteError("Printing", "btnClear_Click", ex.Message, ex);
                 }
             }
 

@@ -273,5 +273,99 @@ namespace GARLADOR.Tests
             Assert.Equal(Result.Success.ToString(), f.DeleteForm());
             Assert.Empty(f.ListAll("MAR SH").Rows);
         }
+        [Fact]
+        public void SettingsScreenSavesAndReloadsItsValues()
+        {
+            using (Miscellaneous form = Open(new Miscellaneous()))
+            {
+                Set(form, "txtEmail", "pharmacy@example.org");
+                Set(form, "txtSMTPServer", "");
+                Click(form, "btnSave_Click_1");
+                Assert.Equal("Invalid SMTPServer", Messages[Messages.Count - 1]);
+
+                Set(form, "txtSMTPServer", "mail.example.org");
+                Set(form, "txtSMTPPort", "587");
+                Set(form, "txtBillMessage", "THANK YOU FOR YOUR BUSINESS");
+                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtDisCardAfterDateRangeForRegular").textBox1.Text = "30";
+                Messages.Clear();
+                Click(form, "btnSave_Click_1");
+                Assert.Contains(Messages, m => m == "added successfully." || m == "updated successfully.");
+            }
+            using (Miscellaneous form = Open(new Miscellaneous()))
+            {
+                Assert.Equal("pharmacy@example.org", Field<TextBox>(form, "txtEmail").Text);
+                Assert.Equal("mail.example.org", Field<TextBox>(form, "txtSMTPServer").Text);
+                Assert.Equal("587", Field<TextBox>(form, "txtSMTPPort").Text);
+                Assert.Equal("THANK YOU FOR YOUR BUSINESS", Field<TextBox>(form, "txtBillMessage").Text);
+            }
+        }
+
+        [Fact]
+        public void PrinterSettingsScreenSavesAndReloadsTheScannerValues()
+        {
+            GlobalVariables.harddiskid = "TEST-WORKSTATION";
+            using (Printing form = Open(new Printing()))
+            {
+                Set(form, "txtHR", "X1");
+                Click(form, "btnPhmySave_Click");
+                Assert.Equal("Invaild Horizental Resolution..!!", Messages[Messages.Count - 1]);
+
+                Set(form, "txtHR", "300");
+                Set(form, "txtVR", "600");
+                Click(form, "btnPhmySave_Click");
+                Assert.Contains(Messages, m => m == "added successfully." || m == "updated successfully.");
+            }
+            using (Printing form = Open(new Printing()))
+            {
+                Assert.Equal("300", Field<TextBox>(form, "txtHR").Text);
+                Assert.Equal("600", Field<TextBox>(form, "txtVR").Text);
+            }
+            Assert.Equal("300", new GARLADOR.BLL.Printing().GetID("TEST-WORKSTATION").Rows[0]["ScannerHR"].ToString());
+        }
+
+        static void Pick(GARLADOR.Controls.SearchCombo combo, long id, string text)
+        {
+            combo.locktextchange = true;
+            combo.TextBox1.Text = text;
+            combo.locktextchange = false;
+            combo.Tag = id.ToString();
+        }
+
+        [Fact]
+        public void MergePrescriberScreenMovesThePrescriptions()
+        {
+            long from = NewPrescriber("MERGE,FIRST");
+            long to = NewPrescriber("MERGE,SECOND");
+            DB.ExecuteQuery("insert into rx_process (patientid, PrescriberID, RxPrintID, Status) values (1, " + from + ", 'P1', 1)");
+            using (GARLADOR.MergePrescriber.MergePrescriber form = Open(new GARLADOR.MergePrescriber.MergePrescriber()))
+            {
+                Click(form, "BtnMergePrescriber_Click");
+                Assert.Equal("Invaild prescriber", Messages[Messages.Count - 1]);
+
+                GARLADOR.Controls.SearchCombo fromBox = Field<GARLADOR.Controls.SearchCombo>(form, "txtFromPrescriberName");
+                GARLADOR.Controls.SearchCombo toBox = Field<GARLADOR.Controls.SearchCombo>(form, "txtToPrescriberName");
+                Pick(fromBox, from, "MERGE,FIRST");
+                Click(form, "txtFromPrescriberName_Leave");
+                Pick(toBox, from, "MERGE,FIRST");
+                Click(form, "txtToPrescriberName_Leave");
+                Click(form, "BtnMergePrescriber_Click");
+                Assert.Equal("same Prescriber can not be merged", Messages[Messages.Count - 1]);
+
+                Pick(toBox, to, "MERGE,SECOND");
+                Click(form, "txtToPrescriberName_Leave");
+                Click(form, "BtnMergePrescriber_Click");
+                Assert.Equal("Prescriber merged Successfully", Messages[Messages.Count - 1]);
+            }
+            Assert.Equal(to.ToString(), DB.GetData("select PrescriberID from rx_process where RxPrintID = 'P1'").Rows[0][0].ToString());
+        }
+
+        static long NewPrescriber(string name)
+        {
+            Prescriber p = new Prescriber { PrescriberName = name, LName = name.Split(',')[0], FName = name.Split(',')[1], Address = "1 ST", City = "ALBANY", Zip = "12207",
+                State = "0", Limition = "0", Repeats = "Select", Profession_Code = "0", AMA_Speciality_Code = "0", Active_Presciber = "1", Status = "1", Expdate = "01/01/1911 00:00:00" };
+            long id;
+            Assert.Equal(Result.Success.ToString(), p.AddPrescriber(p, out id));
+            return id;
+        }
     }
 }

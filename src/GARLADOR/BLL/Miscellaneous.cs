@@ -199,11 +199,20 @@ namespace GARLADOR.BLL
             }
         }
 
-        /// <summary>Adds the settings record (Success when written); RecordID takes the new id.</summary>
+        /// <summary>
+        /// Adds the settings record (Success when written); RecordID takes its id. There is one
+        /// settings record: when it is there already, it is written over.
+        /// </summary>
         public string Add(Miscellaneous _object)
         {
             try
             {
+                DataTable existing = GetID();
+                if (existing.Rows.Count > 0)
+                {
+                    _object.RecordID = Convert.ToInt64(existing.Rows[0]["RecordID"]);
+                    return Update(_object);
+                }
                 _object.RecordID = DbValue.InsertID(DbValue.Insert("RX_Miscellaneous", Columns(_object)));
                 SaveSettingRows(_object);
                 return Utils.Result.Success.ToString();

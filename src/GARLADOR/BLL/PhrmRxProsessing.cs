@@ -83,6 +83,13 @@ namespace GARLADOR.BLL
         {
             try
             {
+                // There is one processing-settings record: when it is there already, it is written over.
+                DataTable existing = DB.GetData("select top 1 RecordId from RX_PhrmRxProsessing where isnull(status,1) <> 2 order by RecordId");
+                if (existing.Rows.Count > 0)
+                {
+                    _object.RecordID = Convert.ToInt64(existing.Rows[0]["RecordId"]);
+                    return Update(_object);
+                }
                 _object.RecordID = DbValue.InsertID(DbValue.Insert("RX_PhrmRxProsessing", Columns(_object)));
                 return Utils.Result.Success.ToString();
             }
