@@ -1,6 +1,8 @@
 namespace GARLADOR.Utils
 {
-    /// <summary>The No/Yes choices of the yes-no combos (index 0 No, 1 Yes).</summary>
+    /// <summary>
+    /// A yes/no flag as the tables keep it: 0 is No, 1 is Yes (IsPRN, Active_Presciber).
+    /// </summary>
     public enum YesOrNo
     {
         No = 0,
