@@ -1126,7 +1126,7 @@ namespace GARLADOR
             {
                 try
                 {
-                    BelmeRix.Drug.Drug ctrl = new BelmeRix.Drug.Drug();
+                    GARLADOR.Drug ctrl = new GARLADOR.Drug();
                     ctrl.iDrugId = txtSearchParentDrug.Tag.ToString();
                     GlobalVariables.ControlRemoved = false;
                     ((ProcessRx)this.ParentForm).LoadForm(ctrl);
