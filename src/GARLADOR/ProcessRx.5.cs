@@ -6,6 +6,8 @@ using System.IO;
 using System.Windows.Forms;
 using GARLADOR.BLL;
 using GlobalData;
+using SearchComboNew = GARLADOR.Controls.SearchComboNew;
+using NumGARLADORCtrl = GARLADOR.Controls.NumGARLADORCtrl;
 
 namespace GARLADOR
 {
@@ -125,7 +127,7 @@ namespace GARLADOR
                 DtRx = null;
                 DrugRow = null;
                 txtRxNo.Text = "";
-                foreach (Controls.SearchComboNew s in new Controls.SearchComboNew[] { txtPatient, txtPrescriber, txtDrug })
+                foreach (SearchComboNew s in new SearchComboNew[] { txtPatient, txtPrescriber, txtDrug })
                 {
                     s.locktextchange = true;
                     s.TextBox1.Text = "";
@@ -135,7 +137,7 @@ namespace GARLADOR
                 DGVsearch.Visible = false;
                 foreach (TextBox t in new TextBox[] { txtQtyOrdered, txtQtyFilled, txtRefill, txtSig, txtSigInfo, txtRemarks, _____lblNDC, txtTotalQtyAuth, txtTotalQtyRem, txt__AcqCost, txt__Copay, txt__Profit, txtEzmarRxRecordID })
                     t.Text = "";
-                foreach (Controls.NumGARLADORCtrl n in new Controls.NumGARLADORCtrl[] { txtDays, txtCost, txtFees, txtmarkup, txtssFee, txtDisc, txtTotal, txtLabelPrint })
+                foreach (NumGARLADORCtrl n in new NumGARLADORCtrl[] { txtDays, txtCost, txtFees, txtmarkup, txtssFee, txtDisc, txtTotal, txtLabelPrint })
                     n.textBox1.Text = "";
                 foreach (Label l in new Label[] { _____lblDOB, _____lblType, lblPatStatus, _____lblPAddress, _____lblPAddress2, _____lblpphone, _____lblPresAddress, _____lblPresAddress2, _____lblDea, _____lblPrescriberFax, lblERx, _____lblCardID, _____lblGroup, _____lblPersonCode, _____lblInsPhone, _____lblMfg, _____lblSize, _____lblQty, _____lblControlClass, lblBrandName })
                     l.Text = "";
@@ -287,7 +289,9 @@ namespace GARLADOR
             if (objRx_Display.Tag is bool && !(bool)objRx_Display.Tag)
                 return "";
             ClsGeneral.FormSetting(objRx_Display);
-            objRx_Display.SetSearchText(rxNo);
+            Control[] search = objRx_Display.Controls.Find("txtSearchRx", true);
+            if (search.Length > 0)
+                search[0].Text = rxNo;
             ClsGeneral.BackGroundPopup(objRx_Display);
             return objRx_Display.selectedRecordID;
         }
@@ -427,10 +431,25 @@ namespace GARLADOR
             }
             DataRow r = DtRx.Rows[0];
             decimal left = ClsGeneral.IsNumeric(r["Refills_Display"].ToString()) ? Convert.ToDecimal(r["Refills_Display"]) : 0;
-            if (left <= 0)
+            bool expired = r["Refill_Exp_Date"] != DBNull.Value && Convert.ToDateTime(r["Refill_Exp_Date"]).Date < GlobalVariables.CurrentDate.Date;
+            if (left <= 0 || expired)
             {
-                Validation.v.MsgBox("No refills remaining for Rx# " + r["RxPrintID"].ToString() + "..!!");
+                objRx_ProfileOption = new Rx_ProfileOption();
+                objRx_ProfileOption.__grpExpired.Visible = expired;
+                objRx_ProfileOption.__grpNoRefillRemaining.Visible = !expired;
+                objRx_ProfileOption.__grpFax.Visible = false;
+                objRx_ProfileOption.Text = "Rx# " + r["RxPrintID"].ToString();
+                ClsGeneral.MDIFormSetting(objRx_ProfileOption);
+                ClsGeneral.BackGroundPopup(objRx_ProfileOption);
+                string action = objRx_ProfileOption.Action.ToLower();
+                if (action == "newrx")
+                {
+                    NewRxFrom(recordId);
+                    return;
+                }
                 DisplayRx(recordId);
+                if (action != "")
+                    tlstripMenuDisplayProfile_Click(this, EventArgs.Empty);
                 return;
             }
             IsRefillEntry = true;
@@ -519,7 +538,7 @@ namespace GARLADOR
 
         #region Patient, prescriber, drug, plan
 
-        private static void SetSearch(Controls.SearchComboNew box, string id, string text)
+        private static void SetSearch(SearchComboNew box, string id, string text)
         {
             box.locktextchange = true;
             box.Tag = id;
@@ -532,7 +551,7 @@ namespace GARLADOR
         {
             try
             {
-                Controls.SearchComboNew box = (Controls.SearchComboNew)((Control)sender).Parent;
+                SearchComboNew box = (SearchComboNew)((Control)sender).Parent;
                 Point p = new Point(0, box.Height);
                 for (Control c = box; c != null && c != panel__1; c = c.Parent)
                     p.Offset(c.Left, c.Top);
@@ -560,7 +579,7 @@ namespace GARLADOR
         }
 
         /// <summary>True (once) when the box holds another record than when it was entered.</summary>
-        private static bool Changed(Controls.SearchComboNew box)
+        private static bool Changed(SearchComboNew box)
         {
             string id = box.GetID;
             string was = box.TextBox1.Tag == null ? "" : box.TextBox1.Tag.ToString();
@@ -1316,24 +1335,24 @@ namespace GARLADOR
 
         private void btnRemarks__Patient_Click(object sender, EventArgs e)
         {
-            ShowRemarks("select isnull(ShortRemark,'') + ' ' + isnull(LongRemark,'') from rx_patient where recordid = @ID", txtPatient.GetID, "Patient");
+            ShowRemarks(txtPatient.GetID, "Patient");
         }
 
         private void btnRemarks__Prescriber_Click(object sender, EventArgs e)
         {
-            ShowRemarks("select isnull(Remark,'') from rx_prescriber where recordid = @ID", txtPrescriber.GetID, "Prescriber");
+            ShowRemarks(txtPrescriber.GetID, "Prescriber");
         }
 
         private void btnRemarks__Ins_Click(object sender, EventArgs e)
         {
-            ShowRemarks("select isnull(Remark,'') from RX_InsurancePlan where recordid = @ID", PlanID(), "Plan");
+            ShowRemarks(PlanID(), "Plan");
         }
 
-        private void ShowRemarks(string sql, string id, string what)
+        private void ShowRemarks(string id, string what)
         {
             if (id == "" || id == "0")
                 return;
-            string text = objRx.Remarks(sql, id);
+            string text = objRx.GetRemarks(what, id);
             Validation.v.MsgBox(text.Trim() == "" ? "No remarks for the " + what.ToLower() + "." : what + " remarks :\r\n" + text.Trim());
         }
 
@@ -1341,15 +1360,48 @@ namespace GARLADOR
 
         #region Scanned Rx
 
-        /// <summary>Scans a page of the Rx (the scanner stand-in gives a blank page) into the Rx image folder.</summary>
+        /// <summary>
+        /// Scans a page of the Rx from the scanner of the settings; the page (OnPostTransfer) is kept
+        /// in the scanned Rx folder and shown.
+        /// </summary>
         private void btnScan_Click(object sender, EventArgs e)
         {
             try
             {
-                string folder = GlobalVariables.SaveScanRxPath.Trim() != "" ? GlobalVariables.SaveScanRxPath : Path.Combine(Path.GetTempPath(), "ScanRx");
-                string file = objRx.ScanPage(folder);
-                if (file == "")
+                int index = -1;
+                if (!Scanner.DynamicTwain.IsScannerExists(GlobalVariables.Scanner, ref index))
+                {
+                    Validation.v.MsgBox("Scanner Not Exists..!!");
                     return;
+                }
+                Scanner.DynamicTwain.dynamicDotNetTwain.OnPostTransfer -= new Dynamsoft.DotNet.TWAIN.Delegate.OnPostTransferHandler(ScanRx_OnPostTransfer);
+                Scanner.DynamicTwain.dynamicDotNetTwain.OnPostTransfer += new Dynamsoft.DotNet.TWAIN.Delegate.OnPostTransferHandler(ScanRx_OnPostTransfer);
+                Cursor = Cursors.WaitCursor;
+                Scanner.DynamicTwain.AcquireImage(index, GlobalVariables.ScannerHR);
+            }
+            catch (Exception ex)
+            {
+                Errorlog.WriteError("ProcessRx", "btnScan_Click", ex.Message, ex);
+                Validation.v.MsgBox(ex.Message);
+            }
+            finally
+            {
+                Cursor = Cursors.Default;
+            }
+        }
+
+        private void ScanRx_OnPostTransfer()
+        {
+            try
+            {
+                Scanner.DynamicTwain.dynamicDotNetTwain.OnPostTransfer -= new Dynamsoft.DotNet.TWAIN.Delegate.OnPostTransferHandler(ScanRx_OnPostTransfer);
+                Image image = Scanner.DynamicTwain.dynamicDotNetTwain.GetImage(0);
+                if (image == null)
+                    return;
+                string folder = GlobalVariables.SaveScanRxPath.Trim() != "" ? GlobalVariables.SaveScanRxPath.Trim() : Path.Combine(Path.GetTempPath(), "ScanRx");
+                Directory.CreateDirectory(folder);
+                string file = Path.Combine(folder, ClsGeneral.GenerateUniqueStringId() + ".jpg");
+                image.Save(file, System.Drawing.Imaging.ImageFormat.Jpeg);
                 string[] pages = new string[ScanPages.Length + 1];
                 ScanPages.CopyTo(pages, 0);
                 pages[pages.Length - 1] = file;
@@ -1359,7 +1411,7 @@ namespace GARLADOR
             }
             catch (Exception ex)
             {
-                Errorlog.WriteError("ProcessRx", "btnScan_Click", ex.Message, ex);
+                Errorlog.WriteError("ProcessRx", "ScanRx_OnPostTransfer", ex.Message, ex);
                 Validation.v.MsgBox(ex.Message);
             }
         }
