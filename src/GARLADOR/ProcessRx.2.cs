@@ -8,9 +8,7 @@ using System.Drawing.Printing;
 using System.Data.SqlClient;
 using System.Collections;
 using BelmeRix;
-using GlobalD;
 using BelmeRix.Reports;
-using BelmeRix.Reports.AdvancedRX;
 
 using GARLADOR.Controls;
 using CrystalDecisions.CrystalReports.Engine;

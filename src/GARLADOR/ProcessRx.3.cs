@@ -10,13 +10,8 @@ using System.Collections.Generic;
 using Microsoft.Win32;
 
 //------------------------------------
-using GARLADOR.BLL.CardnetIPP350;
 using GARLADOR.BLL;
-using GARLADOR.CoverPrintLabel;
-using GARLADOR.Discount;
 using GARLADORCustomControl;
-using Mail = GARLADOR.Mail.Mail;
-using GARLADOR.Mail;
 //------------------------------------
 #endregion
 

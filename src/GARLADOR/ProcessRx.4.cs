@@ -149,6 +149,9 @@ namespace GARLADOR
             btnsearchiconPres.Click += new EventHandler(prescriberFileToolStripMenuItem_Click);
             btnsearchiconDrug.Click += new EventHandler(drugFileToolStripMenuItem1_Click);
             btnsearchiconInsPlan.Click += new EventHandler(btnsearchiconInsPlan_Click);
+            btn__Bal.Click += new EventHandler(btn__Bal_Click);
+            btn__TotalRx.Click += new EventHandler(tlstripMenuDisplayProfile_Click);
+            panel___Container.ControlRemoved += new ControlEventHandler(panel___Container_ControlRemoved);
             btnRemarks__Patient.Click += new EventHandler(btnRemarks__Patient_Click);
             btnRemarks__Prescriber.Click += new EventHandler(btnRemarks__Prescriber_Click);
             btnRemarks__Ins.Click += new EventHandler(btnRemarks__Ins_Click);

@@ -155,6 +155,7 @@ namespace GARLADOR
                 lbl__RxStatus.Text = "New Rx";
                 lbl__DispStatus.Text = "Not Dispensed";
                 btn__TotalRx.Text = "Total Rx : 0";
+                btn__Bal.Text = "Bal : 0.00";
                 dgvRefillHistory.DataSource = null;
                 picDrugImage.Image = null;
                 ShowScanPages("");
@@ -627,6 +628,7 @@ namespace GARLADOR
             _____lblPAddress2.Text = r["Address2"].ToString();
             _____lblpphone.Text = "Ph : " + r["Phone"].ToString();
             btn__TotalRx.Text = "Total Rx : " + r["TotalRx"].ToString();
+            btn__Bal.Text = "Bal : " + MoneyText(r["Balance"]);
             DataTable plans = objRx.GetPatientPlans(patientId);
             bool wasFilling = IsFilling;
             IsFilling = true;
@@ -1267,37 +1269,24 @@ namespace GARLADOR
                 cmbRxOrigin.DroppedDown = true;
         }
 
-        /// <summary>The Rx's status: changed through the Rx status popup, then shown again.</summary>
+        /// <summary>The Rx's status: the Rx status report shows it and its changes.</summary>
         private void lbl__RxStatus_Click(object sender, EventArgs e)
         {
-            ChangeStatus(false);
+            if (RxRecordID == "")
+                return;
+            GlobalVariables.RxID = RxRecordID;
+            GlobalVariables.RxNo = txtRxNo.Text;
+            getRxStatusReportToolStripMenuItem_Click(sender, e);
         }
 
+        /// <summary>The Rx's dispense (delivery) status: changed on the delivery status screen.</summary>
         private void lbl__DispStatus_Click(object sender, EventArgs e)
         {
-            ChangeStatus(true);
-        }
-
-        private void ChangeStatus(bool dispense)
-        {
-            try
-            {
-                if (RxRecordID == "")
-                    return;
-                string id = RxRecordID;
-                string mode = RxMode;
-                if (!OpenStatusPopup(id, dispense))
-                    return;
-                if (mode == "Edit")
-                    LoadRxForEdit(id);
-                else
-                    DisplayRx(id);
-            }
-            catch (Exception ex)
-            {
-                Errorlog.WriteError("ProcessRx", "ChangeStatus", ex.Message, ex);
-                Validation.v.MsgBox(ex.Message);
-            }
+            if (RxRecordID == "")
+                return;
+            GlobalVariables.RxID = RxRecordID;
+            GlobalVariables.RxNo = txtRxNo.Text;
+            changeDeliveryStatusToolStripMenuItem_Click(sender, e);
         }
 
         /// <summary>A pending Rx (P) is taken off pending.</summary>
@@ -1316,6 +1305,27 @@ namespace GARLADOR
             catch (Exception ex)
             {
                 Errorlog.WriteError("ProcessRx", "btnPendingStatus_Click", ex.Message, ex);
+                Validation.v.MsgBox(ex.Message);
+            }
+        }
+
+        /// <summary>The patient's charge account: its transactions and balance.</summary>
+        private void btn__Bal_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (txtPatient.GetID == "")
+                    return;
+                objRxBillingView = new RxBillingView();
+                ClsGeneral.FormSetting(objRxBillingView);
+                objRxBillingView.recordid = txtPatient.GetID;
+                objRxBillingView.__lblTotalBalance.Text = btn__Bal.Text.Replace("Bal : ", "");
+                GlobalVariables.ControlRemoved = false;
+                LoadForm(objRxBillingView);
+            }
+            catch (Exception ex)
+            {
+                Errorlog.WriteError("ProcessRx", "btn__Bal_Click", ex.Message, ex);
                 Validation.v.MsgBox(ex.Message);
             }
         }

@@ -11,25 +11,13 @@ using CrystalDecisions.CrystalReports.Engine;
 using GARLADOR.BLL;
 using GARLADOR.Utils;
 using GARLADOR.Controls;
-using AdvancedRx.GARLADORWebRef;
-using AdvancedRx.Controls;
 using Microsoft.Office.Interop.Word;
 using GARLADORCustomControl;
 using System.Drawing.Printing;
-using GARLADOR.Controls.ControlFinder;
-using AdvancedRx.BLL;
-using AdvancedRx.Profile;
-using GARLADOR.ProcessUI;
 using BelmeRix;
-using GARLADOR.Reports;
-using AdvancedRx.Common;
-using GARLADOR.Reports.DAL;
 using System.Linq.Expressions;
 using TemplateParser;
 using SerializeIT;
-using GARLADOR.TeleHealth;
-using GARLADOR.TeleHealth.EHRBridge;
-using GARLADOR.BLL.MultiPharmacy;
 
 namespace GARLADOR
 {
@@ -52,7 +40,7 @@ namespace GARLADOR
         /// Stays null until assigned, so every reader has to check for null first.
         /// </summary>
         System.Data.DataTable DtDefaultRxSettings = null;
-        SearchOnline objSearchOnline = null;
+        SearchOnlineDrug objSearchOnline = null;
         Rx_Reason frmReason = null;
         Rx_Display objRx_Display = null;
         /// <summary>

@@ -220,7 +220,8 @@ namespace GARLADOR.BLL
             return Query("select p.PName, convert(varchar(10), p.DOB, 101) as 'DOB', case when isnull(p.nursingid,0) <> 0 then 'LTC' else 'RETAIL' end as 'PatientType', " +
                 "isnull(p.status,1) as 'status', isnull(p.Address,'') + ' ' + isnull(p.AddressLine2,'') as 'Address', " +
                 "isnull(p.City,'') + ', ' + isnull(m.code,'') + ' ' + isnull(p.Zip,'') as 'Address2', isnull(p.Phone,'') as 'Phone', " +
-                "(select count(*) from rx_patientprofile pp where pp.patientid = p.recordid) as 'TotalRx' " +
+                "(select count(*) from rx_patientprofile pp where pp.patientid = p.recordid) as 'TotalRx', " +
+                "(select isnull(sum(convert(money, isnull(c.AmtDebited,'0'))),0) - isnull(sum(isnull(c.amtcredited,0)),0) from RX_ChargeAccTransaction c where c.patientid = p.recordid and isnull(c.Status,1) <> 2) as 'Balance' " +
                 "from rx_patient p left join rx_master m on m.recordid = p.state where p.recordid = @ID", "@ID", Id(patientId));
         }
 

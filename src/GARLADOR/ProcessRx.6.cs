@@ -1,0 +1,338 @@
+using System;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Windows.Forms;
+using GARLADOR.BLL;
+using GlobalData;
+
+namespace GARLADOR
+{
+    public partial class ProcessRx : Form
+    {
+        #region Menu items
+
+        /// <summary>Rx Processing: a new Rx on this window.</summary>
+        private void rxProcessingToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Addmode();
+        }
+
+        private void changePasswordToolStripMenuItem2_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                ChangePassword objChangePassword = new ChangePassword();
+                ClsGeneral.MDIFormSetting(objChangePassword);
+                objChangePassword.txtUserId.Text = GlobalVariables.LoggedInUserID.Trim().ToUpper();
+                ClsGeneral.BackGroundPopup(objChangePassword);
+            }
+            catch (Exception ex)
+            {
+                Errorlog.WriteError("ProcessRx", "changePasswordToolStripMenuItem2_Click", ex.Message, ex);
+                Validation.v.MsgBox(ex.Message);
+            }
+        }
+
+        /// <summary>print Screen (Ctrl+F1): the window as it looks, to the printer.</summary>
+        private void printScreenToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (memoryImage != null)
+                    memoryImage.Dispose();
+                memoryImage = new Bitmap(ClientSize.Width, ClientSize.Height);
+                DrawToBitmap(memoryImage, new Rectangle(0, 0, ClientSize.Width, ClientSize.Height));
+                if (printDoc1 == null)
+                {
+                    printDoc1 = new PrintDocument();
+                    printDoc1.PrintPage += new PrintPageEventHandler(printDoc1_PrintPage);
+                }
+                printDoc1.DefaultPageSettings.Landscape = true;
+                PrintPreviewDialog preview = new PrintPreviewDialog();
+                preview.Document = printDoc1;
+                preview.Width = 850;
+                preview.Height = 600;
+                ClsGeneral.BackGroundPopup(preview);
+            }
+            catch (Exception ex)
+            {
+                Errorlog.WriteError("ProcessRx", "printScreenToolStripMenuItem_Click", ex.Message, ex);
+                Validation.v.MsgBox(ex.Message);
+            }
+        }
+
+        private void printDoc1_PrintPage(object sender, PrintPageEventArgs e)
+        {
+            if (ao == null)
+                ao = new Image.GetThumbnailImageAbort(delegate { return false; });
+            Rectangle area = e.MarginBounds;
+            float scale = Math.Min((float)area.Width / memoryImage.Width, (float)area.Height / memoryImage.Height);
+            using (Image page = memoryImage.GetThumbnailImage((int)(memoryImage.Width * scale), (int)(memoryImage.Height * scale), ao, IntPtr.Zero))
+                e.Graphics.DrawImage(page, area.Location);
+            checkPrint++;
+        }
+
+        /// <summary>The buttons of the queue column open what the menu item of the same name opens.</summary>
+        private void QueueButton_Click(object sender, EventArgs e)
+        {
+            switch (((Control)sender).Name)
+            {
+                case "btnHome": homeToolStripMenuItem_Click(sender, e); break;
+                case "btnRx": rxProcessingToolStripMenuItem_Click(sender, e); break;
+                case "btnrefill": refillToolStripMenuItem_Click(sender, e); break;
+                case "btnTransmitQ": transmitQToolStripMenuItem_Click(sender, e); break;
+                case "btnUnbilledRejQ": unbilledRejectedQToolStripMenuItem1_Click(sender, e); break;
+                case "btnPendingQ": pendingQToolStripMenuItem1_Click(sender, e); break;
+                case "btnlabelPrint": labelPrintQToolStripMenuItem1_Click(sender, e); break;
+                case "btnAllRx": allRxQToolStripMenuItem1_Click(sender, e); break;
+                case "btnRxVerification": verificationQueueToolStripMenuItem_Click(sender, e); break;
+                case "btnVerifyRejQ": verifyRejectedQToolStripMenuItem_Click(sender, e); break;
+                case "btnDUR": rxDURToolStripMenuItem_Click(sender, e); break;
+                case "btnTransferRx": transferRxToolStripMenuItem1_Click(sender, e); break;
+                case "btnAutoRefill": autoRefillQToolStripMenuItem1_Click(sender, e); break;
+                case "btnAutoTrans": automaticTransmitQueueToolStripMenuItem_Click(sender, e); break;
+                case "btnFaxQ": fAXQToolStripMenuItem_Click(sender, e); break;
+                case "btnReversalRx": reversalRxToolStripMenuItem1_Click(sender, e); break;
+                case "btnEligibilityVeri": elogibilityVerificationToolStripMenuItem_Click(sender, e); break;
+                case "btnLtcRefReq": ezMarRefillRequestToolStripMenuItem_Click(sender, e); break;
+                case "btnInvoiceCount": viewReceivedInvoiceToolStripMenuItem_Click(sender, e); break;
+            }
+        }
+
+        /// <summary>
+        /// The patient screen for a patient the PDMP report found incomplete (mode "Add"), from the
+        /// PDMP send screen.
+        /// </summary>
+        public void addPATINET(string mode, string patientId)
+        {
+            GlobalVariables.PatientRID = patientId;
+            patientToolStripMenuItem_Click(this, EventArgs.Empty);
+        }
+
+        /// <summary>The prescriber screen, from the PDMP send screen.</summary>
+        public void addprescriber(string mode)
+        {
+            prescriberFileToolStripMenuItem_Click(this, EventArgs.Empty);
+        }
+
+        #endregion
+
+        #region Menu items whose screens are not in the build yet
+
+        private void compoundLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.CompundLabelSetting
+        private void homeToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.HomePage
+        private void mARSetting2ToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.LTCMarReportSetting
+        private void mTSLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.MTSLabelSetting
+        private void nHLabelSettingToolStripMenuItem1_Click(object sender, EventArgs e) { } // BelmeRix.Administration.NHLabelDesignSetting
+        private void cSETLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.CASLabelSetting
+        private void oPUSLogLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.OPUSLogLabel
+        private void retailCassetteLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.RetailCassetLabelDesign
+        private void pharmacyLogLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.PharmacyLogLabelSetting
+        private void rxOPUSLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.RxOPUSLabelSetting
+        private void setChargeAccountOpeningBalToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.AccountReceivables.ChargeAccAdjustment
+        private void chargeAccountGroupToolStripMenuItem_Click(object sender, EventArgs e) { } // ChargeAccGroup
+        private void tlstripMenuGroupAccountBalance_Click(object sender, EventArgs e) { } // Account_Receivables.ChargeAccGroupPayment
+        private void chargeAccountPaymentReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.AccountReceivables.ChargeAccountPaymentReport
+        private void chargeAccountPaymentReceiveReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.AccountReceivables.ChgAccPaymentReceiveReport
+        private void tlstripMenuChargeAccountStatement_Click(object sender, EventArgs e) { } // ChargeAccountStatement
+        private void chargeAccountDetailToolStripMenuItem_Click(object sender, EventArgs e) { } // ChargeAccReportDetail
+        private void chargeAccountTransactionTransferToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.AccountReceivables.ChgAccTransactionTransfer
+        private void tlstripMenuAccountBalance_Click(object sender, EventArgs e) { } // Account_Receivables.ChargeAccPayment
+        private void patientOverdueBalanceToolStripMenuItem_Click(object sender, EventArgs e) { } // PatientOverdueBalance
+        private void chargeAccPaymentHistoryToolStripMenuItem_Click(object sender, EventArgs e) { } // ChargeAccountPayHistory
+        private void chargeAccountListingToolStripMenuItem_Click(object sender, EventArgs e) { } // ListChargeAcc
+        private void chargeAccountPaymentHistoryToolStripMenuItem2_Click(object sender, EventArgs e) { } // BelmeRix.AccountReceivables.ChargeAccPaymentHistoryReport
+        private void chargeAccHistoryReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.AccountReceivables.ChargeAccPaymentHistoryReport
+        private void chargeAccountPaymentReportToolStripMenuItem1_Click(object sender, EventArgs e) { } // BelmeRix.AccountReceivables.ChargeAccountPaymentReport
+        private void chargeAccountStatementHistoryToolStripMenuItem_Click(object sender, EventArgs e) { } // ChargeAccReportDetail
+        private void missingChargeAccPaymentReportToolStripMenuItem_Click(object sender, EventArgs e) { } // MissingChargeAccPay
+        private void vFIHistoryToolStripMenuItem1_Click(object sender, EventArgs e) { } // BelmeRix.Reports.VFIHistory
+        private void backUpDataToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.DatabaseBackup
+        private void drugPriceUpdateToolStripMenuItem1_Click(object sender, EventArgs e) { } // BelmeRix.Inventory.ImportDrugPriceUpdate
+        private void importMckessonCatalogToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Inventory.AutoVendorDrugPriceUpdate
+        private void addUpdateUserToolStripMenuItem_Click(object sender, EventArgs e) { } // AddNewUser
+        private void netrxToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.NetRxReport
+        private void notesToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.RxNote
+        private void rxNotesToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.RxNote
+        private void rxNetPriceListToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.RxNetReadFile
+        private void showResponceToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.ShowDetailResponse
+        private void showResponse2ToolStripMenuItem_Click(object sender, EventArgs e) { } // ShowResponse2
+        private void sigisItemUpdateToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.SigisItemUpdate
+        private void userRightsToolStripMenuItem1_Click(object sender, EventArgs e) { } // AddNewUser (its rights)
+        private void iMedicareToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.iMedicareReport
+        private void automaticDrugPriceUpdateToolStripMenuItem_Click(object sender, EventArgs e) { } // AutomaticDrugUpdate
+        private void manualDrugPriceUpdateToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Inventory.ImportDrugPriceUpdate
+        private void missingPDMPReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.MissingPdmpRxReport
+        private void pMPReportSendManuallyToolStripMenuItem_Click(object sender, EventArgs e) { } // Reports.PMPSendManually
+        private void pMPReportSentToolStripMenuItem_Click(object sender, EventArgs e) { } // Reports.PMPSendedReport
+        private void sendPOToolStripMenuItem_Click(object sender, EventArgs e) { } // OrderProcessing
+        private void invoiceUpdatedHistoryToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.VendorAutoInvoiceList
+        private void viewReceivedInvoiceToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Inventory.AutomaticVendorInvoiceUpdate
+        private void viewSentPOToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.ViewSentPORequest
+        private void wholesalerInvoiceImportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Inventory.WholsellerInvoiceImport
+        private void changeDeliveryStatusToolStripMenuItem_Click(object sender, EventArgs e) { } // DispenceDelivery.ChangeDeliveryStatus
+        private void deliveryAgentMasterToolStripMenuItem_Click(object sender, EventArgs e) { } // AgentMaster
+        private void tlstripMenuDeliveryPrescription_Click(object sender, EventArgs e) { } // DeliveryDriver
+        private void deliveryLogToolStripMenuItem_Click(object sender, EventArgs e) { } // DispenceDelivery.DeliveryLog
+        private void deliveryReportToolStripMenuItem1_Click(object sender, EventArgs e) { } // DeliveryReport
+        private void deliveryTempToolStripMenuItem_Click(object sender, EventArgs e) { } // DispenceDelivery.ChangeStatus
+        private void ticketToolStripMenuItem_Click(object sender, EventArgs e) { } // Tickets
+        private void inventoryTypeMasterToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Inventory.InventoryType
+        private void tlstripMenuVendorFile_Click(object sender, EventArgs e) { } // InventoryUpdate
+        private void tlstripMenuMarcoticInventoryManagement_Click(object sender, EventArgs e) { } // NarcoticInvMgmt
+        private void orderInventoryToolStripMenuItem_Click(object sender, EventArgs e) { } // OrderProcessing
+        private void tlstripMenuRecorderReport_Click(object sender, EventArgs e) { } // RegularInvMgmt
+        private void returnInventoryToolStripMenuItem_Click(object sender, EventArgs e) { } // RecorderInventoryReport
+        private void regularInventoryManagmentToolStripMenuItem_Click(object sender, EventArgs e) { } // Inventory.ReturnInventory
+        private void transferDrugQuantityToolStripMenuItem_Click(object sender, EventArgs e) { } // InventoryTransferRx
+        private void tlstripMenuInventoryUpdate_Click(object sender, EventArgs e) { } // VendorFile
+        private void defalutPriceStructureToolStripMenuItem_Click(object sender, EventArgs e) { } // RePackingCharges
+        private void tlstripMenuNursingHomeFromManager_Click(object sender, EventArgs e) { } // NursingHomeFormManager
+        private void goToEzmarToolStripMenuItem_Click(object sender, EventArgs e) { } // EzMarLogin
+        private void multiDosePackagingToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.NursingHome.DispillMultiDose
+        private void MTSMultiDose_Click(object sender, EventArgs e) { } // BelmeRix.NursingHome.MTSDispillMultiDose
+        private void tlstripMenuNursingHome_Click(object sender, EventArgs e) { } // ListNursing
+        private void tlstripMenuNursingHomeListing_Click(object sender, EventArgs e) { } // BelmeRix.NursingHome.NursingHomeReport
+        private void tlstripMenuNursingHomeRxLog_Click(object sender, EventArgs e) { } // NursingHomeRxLog
+        private void tlstripMenuPrintMAR_Click(object sender, EventArgs e) { } // PrintMAR
+        private void goToEzmarMailBoxToolStripMenuItem1_Click(object sender, EventArgs e) { } // EzMarAlertBox
+        private void ezmarDeliveryToolStripMenuItem_Click(object sender, EventArgs e) { } // EzmarDelivery
+        private void goToEzmarMailBoxToolStripMenuItem_Click(object sender, EventArgs e) { } // EzmarMailBox
+        private void ezMarRefillRequestToolStripMenuItem_Click(object sender, EventArgs e) { } // MngRefillRequest
+        private void mARSettingToolStripMenuItem1_Click(object sender, EventArgs e) { } // BelmeRix.Administration.LTCMarReportSetting
+        private void phicianOrderSheetToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.PhysicianOrderSheet
+        private void dailyTramitedRecordToolStripMenuItem_Click(object sender, EventArgs e) { } // DetailRecordsCheck
+        private void dailyToolStripMenuItem_Click(object sender, EventArgs e) { } // DynamicReport
+        private void tlstripMenuInsuranceBillingReport_Click(object sender, EventArgs e) { } // InsuranceBillingReport
+        private void tlstripMenuPaymentReconcillation_Click(object sender, EventArgs e) { } // PaymentReconciliation
+        private void switchUsesReportToolStripMenuItem_Click(object sender, EventArgs e) { } // DynamicReport
+        private void autoRefillTransmittedReportToolStripMenuItem_Click(object sender, EventArgs e) { } // RxAutoRefillReport
+        private void tlstripMenuDurPrescription_Click(object sender, EventArgs e) { } // DURCodes
+        private void tlstripMenuDeletedRxReport_Click(object sender, EventArgs e) { } // DeletedRxReport
+        private void drugDispenseReportToolStripMenuItem1_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.DispenseStatusReport
+        private void InterStoreTransferOutRxReporttoolStripMenuItem4_Click(object sender, EventArgs e) { } // TransferOutRxInfo
+        private void InterStoreTransferInRxtoolStripMenuItem4_Click(object sender, EventArgs e) { } // TransferIN
+        private void toolStripMenuItem2_Click(object sender, EventArgs e) { } // PatientInterection
+        private void stockReturnWillCallReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.StockReturn
+        private void tlstripMenuRefillReminder_Click(object sender, EventArgs e) { } // RefillReminder
+        private void retailPriceChangeHistoryToolStripMenuItem_Click(object sender, EventArgs e) { } // RetailPriceChangeReport
+        private void rxChangedHistoryToolStripMenuItem1_Click(object sender, EventArgs e) { } // RxProcess.CheckRxHistory
+        private void toolStripMenuItem49_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.DispenseStatusReport
+        private void rxHistoryReportToolStripMenuItem_Click(object sender, EventArgs e) { } // RxProcess.SearchRxHistory
+        private void getRxStatusReportToolStripMenuItem_Click(object sender, EventArgs e) { } // GetStatus
+        private void tlstripMenuTransferedRxReport_Click(object sender, EventArgs e) { } // TransferredRxReport
+        private void viewRequestResponseToolStripMenuItem_Click(object sender, EventArgs e) { } // RequestResponseView
+        private void drugListinToolStripMenuItem_Click(object sender, EventArgs e) { } // DrugListReport
+        private void insuranceListingToolStripMenuItem_Click(object sender, EventArgs e) { } // InsuranceListReport
+        private void mergedPatientToolStripMenuItem_Click(object sender, EventArgs e) { } // MergePatient.MergePatient
+        private void mergedPrescriberToolStripMenuItem_Click(object sender, EventArgs e) { } // MergePrescriber.MergePrescriber
+        private void patienToolStripMenuItem_Click(object sender, EventArgs e) { } // InActivePatientReport
+        private void tlstripMenuDisplayPrescriberListing_Click_1(object sender, EventArgs e) { } // PrescriberListReport
+        private void sentFaxReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.FaxReport
+        private void pastDueReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.PastDueReport
+        private void listChargeAccPaymentToolStripMenuItem_Click(object sender, EventArgs e) { } // ListChargeAccBadDept
+        private void listChargeAccountToolStripMenuItem_Click(object sender, EventArgs e) { } // ListChargeAcc
+        private void chargeAccountPaymentHistoryToolStripMenuItem_Click(object sender, EventArgs e) { } // ChargeAccountPayHistory
+        private void rxCompoToolStripMenuItem_Click(object sender, EventArgs e) { } // CompoundRxReport
+        private void coPaymentReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.CopaymentReport
+        private void discontinuedRxReportToolStripMenuItem_Click(object sender, EventArgs e) { } // ManageInactiveRx
+        private void drugAWPACQCostReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.DrugAwpAcqReport
+        private void drugHistoryReportToolStripMenuItem_Click(object sender, EventArgs e) { } // DrugHistoryView
+        private void drugTrackingReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.DrugTrackingReport
+        private void inactivePatientReportToolStripMenuItem_Click(object sender, EventArgs e) { } // InActivePatientReport
+        private void inactiveRxReportToolStripMenuItem_Click(object sender, EventArgs e) { } // ManageInactiveRx
+        private void nursingHomeCopayReportToolStripMenuItem1_Click(object sender, EventArgs e) { } // BelmeRix.NursingHome.NursingHomeReport
+        private void MedicationVerificationReportmenuitem_Click(object sender, EventArgs e) { } // UnbilledVerificationLog
+        private void missingChargeAccPaymentToolStripMenuItem_Click(object sender, EventArgs e) { } // MissingChargeAccPay
+        private void missingDrugImprintReportToolStripMenuItem_Click(object sender, EventArgs e) { } // MissingDrugImprints
+        private void aaaToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.MissingRx
+        private void checkScanRxToolStripMenuItem_Click(object sender, EventArgs e) { } // CheckScanRx
+        private void newBusinessAddedToolStripMenuItem_Click(object sender, EventArgs e) { } // NewBusinessAdded
+        private void nonPaidReportToolStripMenuItem_Click(object sender, EventArgs e) { } // NonPaidReport
+        private void patientChangeHistoryToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Patients.PatientChangeHistoryPopup
+        private void patientReferenceReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.PatientReferenceReport
+        private void paymentStatusReportToolStripMenuItem_Click(object sender, EventArgs e) { } // PaymentStatus
+        private void vFIHistoryToolStripMenuItem_Click(object sender, EventArgs e) { } // VFISummary
+        private void sendDrugInfoToolStripMenuItem_Click(object sender, EventArgs e) { } // SendDrugInfo
+        private void allRxQueueToolStripMenuItem_Click(object sender, EventArgs e) { } // AllRxQ
+        private void ToolStripAutoRefillRxReportMenuItem_Click(object sender, EventArgs e) { } // RxAutoRefillReport
+        private void tlstripMenuCustomLog_Click(object sender, EventArgs e) { } // CustomLogs
+        private void tlstripMenuDailyLog_Click(object sender, EventArgs e) { } // CustomLog
+        private void tlstripMenuDailyRxAnlysis_Click(object sender, EventArgs e) { } // DailyRxAnalysis
+        private void tlstripMenuUnbilledPrescriptionLog_Click(object sender, EventArgs e) { } // UnbilledPrescriptionLog
+        private void newCustomLogTempToolStripMenuItem_Click(object sender, EventArgs e) { } // CustomLogFilterData
+        private void tlstripMenuMonthlyRxAnlyasis_Click(object sender, EventArgs e) { } // MonthlyRxAnalysis
+        private void tlstripMenuPaidPrescriptionLog_Click(object sender, EventArgs e) { } // PaidPrescriptionLog
+        private void tlstripMenuProfitReport_Click(object sender, EventArgs e) { } // ProfitReport
+        private void tlstripMenuDrSummary_Click(object sender, EventArgs e) { } // DrugUsageSummary
+        private void tlstripMenuPatientUsageSummary_Click(object sender, EventArgs e) { } // PatientUsageSummary
+        private void tlstripprescriberUsageSummary_Click(object sender, EventArgs e) { } // PrescriberUsageSummary
+        private void allRxQToolStripMenuItem1_Click(object sender, EventArgs e) { } // AllRxQ
+        private void autoRefillQToolStripMenuItem1_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.AutoRefillQueue
+        private void automaticTransmitQueueToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.AutoTransmitQueue
+        private void batchRefillToolStripMenuItem_Click(object sender, EventArgs e) { } // ListMaintainRx
+        private void fAXQToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.SaveRxFromFaxInbox
+        private void labelPrintQToolStripMenuItem1_Click(object sender, EventArgs e) { } // PrintQueue
+        private void pendingQToolStripMenuItem1_Click(object sender, EventArgs e) { } // PendingQueue
+        private void productVerficationToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.Rx_ProductBarcodeMatch
+        private void refillToolStripMenuItem_Click(object sender, EventArgs e) { } // Refills
+        private void autoRefillQToolStripMenuItem_Click(object sender, EventArgs e) { } // AutomaticRefillQueue
+        private void reversalRxToolStripMenuItem1_Click(object sender, EventArgs e) { } // BelmeRix.RxReveverse
+        private void rxDURToolStripMenuItem_Click(object sender, EventArgs e) { } // DURCodes
+        private void rxKeySureScriptMessageToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.RxKey_SureScriptMessage
+        private void testClaimToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxTransmit.ReadyToSubmitClaim
+        private void transferRxToolStripMenuItem1_Click(object sender, EventArgs e) { } // TransferIn.TransferOutRx
+        private void transmitQToolStripMenuItem_Click(object sender, EventArgs e) { } // RxTransmit
+        private void unbilledRejectedQToolStripMenuItem1_Click(object sender, EventArgs e) { } // UnbilledRejQ
+        private void verificationQueueToolStripMenuItem_Click(object sender, EventArgs e) { } // UnbilledVerificationLog
+        private void verifyRejectedQToolStripMenuItem_Click(object sender, EventArgs e) { } // RejectedVerificationLog
+        private void tlstripMenuDisplayProfile_Click(object sender, EventArgs e) { } // profile
+        private void tlstripMenuPrintProfile_Click(object sender, EventArgs e) { } // PrintProfile
+        private void refillRequestToolStripMenuItem1_Click(object sender, EventArgs e) { } // RefillRequest
+        private void addPrescriberToolStripMenuItem1_Click(object sender, EventArgs e) { } // BelmeRix.Prescriber.AddPrescriberFromNpiDB
+        private void sureToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.RxKey_SureScriptMessage
+        private void viewReceivedMessageToolStripMenuItem1_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.ShowSureScriptMessageTree
+        private void viewSentRequestToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.ShowSureScriptMessageTree
+        private void iVRReceivedMessageaToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.IVR.IVRListView
+        private void reconcile835ToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reconcile835.GetMessages
+        private void rxProductBarcodeMatchToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.Rx_ProductBarcodeMatch
+        private void patientToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.Patient
+        private void mergePatientToolStripMenuItem_Click(object sender, EventArgs e) { } // MergePatient.MergePatient
+        private void elogibilityVerificationToolStripMenuItem_Click(object sender, EventArgs e) { } // EligibilityVarification
+        private void patientReferialMasterToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Patients.PatientReferialMaster
+        private void centralStorePatientSearchToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.CentralManagement.PatientCentralSearch
+        private void sendMassMailToolStripMenuItem_Click(object sender, EventArgs e) { } // SendMassMail
+        private void prescriberFileToolStripMenuItem_Click(object sender, EventArgs e) { } // AddNewPrescriber
+        private void mergePrescriberToolStripMenuItem_Click(object sender, EventArgs e) { } // MergePrescriber.MergePrescriber
+        private void searchOnlinePrescriberToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Prescriber.AddPrescriberFromNpiDB
+        private void drugFileToolStripMenuItem1_Click(object sender, EventArgs e) { } // Drug
+        private void searchOnlineDrugToolStripMenuItem_Click(object sender, EventArgs e) { } // SearchOnlineDrug
+        private void drugCompoundMasterToolStripMenuItem_Click(object sender, EventArgs e) { } // DrugCompoundMaster
+        private void compoundDrugIngredientPrintToolStripMenuItem_Click(object sender, EventArgs e) { } // CompoundDrugIngredientPrint
+        private void tlstripMenuInsurancePlan_Click(object sender, EventArgs e) { } // InsurancePlan
+        private void toolStripMenuItem1_Click(object sender, EventArgs e) { } // NewPharmacyInfo
+        private void toolStripMenuItem10_Click(object sender, EventArgs e) { } // SwVender
+        private void rxSettingToolStripMenuItem_Click(object sender, EventArgs e) { } // PhrmRxProcessing
+        private void mscSettingToolStripMenuItem_Click(object sender, EventArgs e) { } // Miscellaneous
+        private void miscellaneousToolStripMenuItem1_Click(object sender, EventArgs e) { } // Printing
+        private void mARSettingToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.LTCMarReportSetting
+        #endregion
+
+        #region Menu items no first-commit screen does the job of
+
+        private void helpToolStripMenuItem1_Click(object sender, EventArgs e) { } // Help (the menu)
+        private void helpToolStripMenuItem_Click(object sender, EventArgs e) { } // Help: no help document ships
+        private void quickSupportToolStripMenuItem_Click(object sender, EventArgs e) { } // Quick Support: a remote support program, not a screen
+        private void priceCheckToolStripMenuItem_Click(object sender, EventArgs e) { } // Price Check
+        private void tempRequestToolStripMenuItem1_Click(object sender, EventArgs e) { } // Temp Request
+        private void elderMarkTestRequestToolStripMenuItem_Click(object sender, EventArgs e) { } // ElderMark Test Request
+        private void eldermarkRxToolStripMenuItem_Click(object sender, EventArgs e) { } // Eldermark Rx
+        private void iVRTestingToolStripMenuItem1_Click(object sender, EventArgs e) { } // IVR Testing
+        private void viewFacilityReceivedMessagesToolStripMenuItem_Click(object sender, EventArgs e) { } // View Facility Received Messages
+        private void wiaScannerTestToolStripMenuItem_Click(object sender, EventArgs e) { } // Wia Scanner Test
+        private void eMarToolStripMenuItem_Click(object sender, EventArgs e) { } // e-Mar Q
+        private void viewEMarSentMessagesToolStripMenuItem_Click(object sender, EventArgs e) { } // e-Mar View History
+        private void fsfsToolStripMenuItem_Click(object sender, EventArgs e) { } // Text Msg Report
+        #endregion
+    }
+}
