@@ -387,7 +387,7 @@ namespace GARLADOR
                         Addmode();
                         break;
                     case 2:
-                        if (!EditRx(RxRecordIDForEdit))
+                        if (!LoadRxForEdit(RxRecordIDForEdit))
                             FinishRx();
                         break;
                     case 3:
