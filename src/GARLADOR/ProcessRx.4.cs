@@ -150,6 +150,7 @@ namespace GARLADOR
             btnsearchiconDrug.Click += new EventHandler(drugFileToolStripMenuItem1_Click);
             btnsearchiconInsPlan.Click += new EventHandler(btnsearchiconInsPlan_Click);
             btn__Bal.Click += new EventHandler(btn__Bal_Click);
+            btnOrderDrug.Click += new EventHandler(orderInventoryToolStripMenuItem_Click);
             btn__TotalRx.Click += new EventHandler(tlstripMenuDisplayProfile_Click);
             panel___Container.ControlRemoved += new ControlEventHandler(panel___Container_ControlRemoved);
             btnRemarks__Patient.Click += new EventHandler(btnRemarks__Patient_Click);

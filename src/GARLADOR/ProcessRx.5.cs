@@ -111,8 +111,6 @@ namespace GARLADOR
             btnEdit.Enabled = mode == "" || mode == "Display";
             btnDelete.Enabled = (mode == "Edit" || mode == "Display") && RxRecordID != "";
             btnCancel.Enabled = mode != "";
-            lbl__RxStatus.Enabled = RxRecordID != "";
-            lbl__DispStatus.Enabled = RxRecordID != "";
             btn___PendingStatus.Visible = RxRecordID != "" && DtRx != null && DtRx.Rows.Count > 0 && DtRx.Rows[0]["pendingstatus"].ToString() == "1";
         }
 
