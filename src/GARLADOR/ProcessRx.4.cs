@@ -506,17 +506,15 @@ namespace GARLADOR
             ((ToolStripMenuItem)sender).ForeColor = Color.White;
         }
 
-        /// <summary>Items of the drop-downs: the one under the pointer is shown in bold.</summary>
+        /// <summary>Items of the drop-downs: the one under the pointer is shown in the menu's colour.</summary>
         private void MenuItem_MouseEnter(object sender, EventArgs e)
         {
-            ToolStripItem item = (ToolStripItem)sender;
-            item.Font = new Font(item.Font, FontStyle.Bold);
+            ((ToolStripItem)sender).ForeColor = Color.SteelBlue;
         }
 
         private void MenuItem_MouseLeave(object sender, EventArgs e)
         {
-            ToolStripItem item = (ToolStripItem)sender;
-            item.Font = new Font(item.Font, FontStyle.Regular);
+            ((ToolStripItem)sender).ForeColor = Color.Black;
         }
 
         private void tlstripMenuPatient_MouseEnter(object sender, EventArgs e) { MenuItem_MouseEnter(sender, e); }
