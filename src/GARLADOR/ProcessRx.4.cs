@@ -101,8 +101,7 @@ namespace GARLADOR
             }
             if (LoginMode == 1 && Visible)
             {
-                Hide();
-                ShowDialog();
+                Application.Run(this);
             }
         }
 
@@ -277,7 +276,7 @@ namespace GARLADOR
                 panel___Container.BringToFront();
                 frm.Show();
                 frm.BringToFront();
-                frm.Focus();
+                frm.SelectNextControl(null, true, true, true, true);
             }
             catch (Exception ex)
             {
@@ -300,10 +299,7 @@ namespace GARLADOR
                 Form top = TopScreen();
                 if (top != null)
                 {
-                    panel___Container.BringToFront();
-                    top.BringToFront();
-                    top.Select();
-                    top.Focus();
+                    ShowScreenAgain(top);
                 }
                 else
                 {
@@ -315,6 +311,20 @@ namespace GARLADOR
             {
                 Errorlog.WriteError("ProcessRx", "panel___Container_ControlRemoved", ex.Message, ex);
             }
+        }
+
+        /// <summary>
+        /// A screen under the one that closed comes back: to the front, with the cursor in it, and
+        /// its Enter raised, where the screens reload what the closed one changed. Focus coming
+        /// back to a screen hosted in a panel does not raise Enter everywhere (not under Mono), so
+        /// the window raises it.
+        /// </summary>
+        private void ShowScreenAgain(Form top)
+        {
+            panel___Container.BringToFront();
+            top.BringToFront();
+            top.SelectNextControl(null, true, true, true, true);
+            typeof(Control).GetMethod("OnEnter", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(top, new object[] { EventArgs.Empty });
         }
 
         /// <summary>The screen last opened in the window and still open, or null.</summary>
@@ -475,9 +485,7 @@ namespace GARLADOR
             if (handedOver && top != null)
             {
                 GlobalVariables.ControlRemoved = true;
-                panel___Container.BringToFront();
-                top.Select();
-                top.Focus();
+                ShowScreenAgain(top);
             }
         }
 
