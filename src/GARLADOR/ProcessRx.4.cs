@@ -620,6 +620,10 @@ namespace GARLADOR
                             if (DGVsearch.Visible) { DGVsearch.Visible = false; return true; }
                             if (RxMode != "") { btnCancel.PerformClick(); return true; }
                             break;
+                        case Keys.Enter:
+                            if (NextFieldOnEnter())
+                                return true;
+                            break;
                     }
                 }
                 else if (keyData == Keys.Escape)
@@ -637,6 +641,25 @@ namespace GARLADOR
                 Errorlog.WriteError("ProcessRx", "ProcessCmdKey", ex.Message, ex);
             }
             return base.ProcessCmdKey(ref msg, keyData);
+        }
+
+        /// <summary>
+        /// Enter in a field of an Rx being entered goes on to the next field, as Tab does; in a
+        /// search box whose list is open it takes the row (the box's own Enter).
+        /// </summary>
+        private bool NextFieldOnEnter()
+        {
+            if (RxMode != "Add" && RxMode != "Edit")
+                return false;
+            Control c = ActiveControl;
+            while (c is ContainerControl && ((ContainerControl)c).ActiveControl != null)
+                c = ((ContainerControl)c).ActiveControl;
+            if (!(c is TextBox) || ((TextBox)c).Multiline)
+                return false;
+            if (c.Parent is GARLADOR.Controls.SearchComboNew && DGVsearch.Visible)
+                return false;
+            Control field = c.Parent is GARLADOR.Controls.SearchComboNew || c.Parent is GARLADOR.Controls.NumGARLADORCtrl ? c.Parent : c;
+            return SelectNextControl(field, true, true, true, true);
         }
 
         #endregion
