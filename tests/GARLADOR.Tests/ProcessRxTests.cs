@@ -1,0 +1,187 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Reflection;
+using System.Windows.Forms;
+using GARLADOR;
+using GARLADOR.BLL;
+using GARLADOR.Controls;
+using GlobalData;
+using Xunit;
+
+namespace GARLADOR.Tests
+{
+    /// <summary>
+    /// Prescription entry on the main window (ProcessRx): a new Rx saved through the window's own
+    /// code reads back, is edited and displayed; the rules of the entry refuse what is missing.
+    /// </summary>
+    [Collection("Database")]
+    public class ProcessRxTests : MessageCapture
+    {
+        static string Insert(string sql, params object[] nameValues)
+        {
+            SqlCommand cmd = new SqlCommand(sql + "; select convert(int, scope_identity()) as 'ID'");
+            for (int i = 0; i + 1 < nameValues.Length; i += 2)
+                cmd.Parameters.AddWithValue((string)nameValues[i], nameValues[i + 1]);
+            return DB.GetData(cmd).Rows[0]["ID"].ToString();
+        }
+
+        static DataTable Rows(string sql, params object[] nameValues)
+        {
+            SqlCommand cmd = new SqlCommand(sql);
+            for (int i = 0; i + 1 < nameValues.Length; i += 2)
+                cmd.Parameters.AddWithValue((string)nameValues[i], nameValues[i + 1]);
+            return DB.GetData(cmd);
+        }
+
+        /// <summary>A patient, a prescriber and a drug, as their screens keep them.</summary>
+        static string[] Masters(string name)
+        {
+            string patient = Insert("insert into rx_patient (PName, FName, LName, DOB, Address, City, Phone, status) values (@N, 'ANN', @N, '01/15/1960', '12 MAIN ST', 'SPRINGFIELD', '5551234567', 1)", "@N", name);
+            string prescriber = Insert("insert into rx_prescriber (PrescriberName, FName, LName, NPI, DEA_Number, Office_Phone, Active_Presciber) values ('SMITH, JOHN', 'JOHN', 'SMITH', '1234567893', 'AS1234563', '5559876543', 1)");
+            string drug = Insert("insert into rx_drug (Drug_Name, NDC_ProductID, Manufacturer, Pkg_Size, Acquisition_Cost, Control_Class, Status) values ('LISINOPRIL 10 MG TABLET', '00093-7339-01', 'TEVA', 100, 0.5, 0, 1)");
+            return new string[] { patient, prescriber, drug };
+        }
+
+        static object Field(ProcessRx form, string name)
+        {
+            return typeof(ProcessRx).GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
+        }
+
+        static void Call(ProcessRx form, string method, params object[] args)
+        {
+            typeof(ProcessRx).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(form, args);
+        }
+
+        /// <summary>A record picked in a search box, and the box left (its details are read).</summary>
+        static void Pick(ProcessRx form, SearchComboNew box, string id, string text, string leaveHandler)
+        {
+            box.locktextchange = true;
+            box.TextBox1.Text = text;
+            box.Tag = id;
+            box.locktextchange = false;
+            Call(form, leaveHandler, box.TextBox1, EventArgs.Empty);
+        }
+
+        static void Type(ProcessRx form, string field, string text)
+        {
+            object c = Field(form, field);
+            if (c is NumGARLADORCtrl)
+                ((NumGARLADORCtrl)c).textBox1.Text = text;
+            else
+                ((Control)c).Text = text;
+        }
+
+        static ProcessRx OpenWindow()
+        {
+            ProcessRx form = new ProcessRx(0);
+            form.ProcessRx_Load_Once();
+            form.Show();
+            return form;
+        }
+
+        [Fact]
+        public void NewRxIsSavedReadsBackAndIsEditedAndDisplayed()
+        {
+            string[] m = Masters("DOE, ANN");
+            using (ProcessRx form = OpenWindow())
+            {
+                Call(form, "btnAdd_Click", form, EventArgs.Empty);
+                Pick(form, form.txtPatient, m[0], "DOE, ANN", "txtPatient_Leave");
+                Pick(form, form.txtPrescriber, m[1], "SMITH, JOHN", "txtPrescriber_Leave");
+                Pick(form, form.txtDrug, m[2], "LISINOPRIL 10 MG TABLET", "txtDrug_Leave");
+                Type(form, "txtQtyOrdered", "30");
+                Type(form, "txtQtyFilled", "30");
+                Call(form, "Amounts_Changed", Field(form, "txtQtyFilled"), EventArgs.Empty);
+                Type(form, "txtDays", "30");
+                Type(form, "txtRefill", "2");
+                Type(form, "txtSig", "1 TAB PO QD");
+                Call(form, "btnSaveRx_Click", form, EventArgs.Empty);
+
+                DataTable rx = Rows("select * from rx_process where patientid = @P", "@P", int.Parse(m[0]));
+                Assert.Equal(1, rx.Rows.Count);
+                DataRow r = rx.Rows[0];
+                Assert.Equal(m[1], r["prescriberid"].ToString());
+                Assert.Equal(m[2], r["drugid"].ToString());
+                Assert.Equal(30m, Convert.ToDecimal(r["QtyFilled"]));
+                Assert.Equal(30, Convert.ToInt32(r["days"]));
+                Assert.Equal(2m, Convert.ToDecimal(r["Refills_Display"]));
+                Assert.Equal(60m, Convert.ToDecimal(r["qtyrem"]));
+                Assert.Equal(15m, Convert.ToDecimal(r["RxTotal"]));
+                Assert.Equal("1 TAB PO QD", r["siginfo"].ToString());
+                Assert.Equal("5", r["rxstatus"].ToString());
+                Assert.Equal(r["rxgroupid"] + "-0", r["RxPrintID"].ToString());
+                Assert.Equal(r["recordid"].ToString(), r["parentrxid"].ToString());
+                Assert.Equal(1, Rows("select * from rx_patientprofile where rxid = @ID", "@ID", r["recordid"]).Rows.Count);
+                Assert.Equal(1, Rows("select * from PrintingLog where [No] = @No and Status = 1", "@No", r["recordid"].ToString()).Rows.Count);
+                Assert.Equal(r["RxPrintID"].ToString(), ((TextBox)Field(form, "txtRxNo")).Text);
+                Assert.Equal("Display", Field(form, "RxMode"));
+
+                Call(form, "btnEdit_Click", form, EventArgs.Empty);
+                Assert.Equal("Edit", Field(form, "RxMode"));
+                Type(form, "txtQtyFilled", "20");
+                Call(form, "btnSaveRx_Click", form, EventArgs.Empty);
+                Assert.Equal(20m, Convert.ToDecimal(Rows("select QtyFilled from rx_process where recordid = @ID", "@ID", r["recordid"]).Rows[0]["QtyFilled"]));
+                DataTable before = Rows("select h.QtyFilled from RX_History h inner join ttransactions t on convert(varchar(50), t.TransID) = h.transid where h.rxid = @ID and t.[Desc] = 'Rx Changed'", "@ID", r["recordid"]);
+                Assert.Equal(30m, Convert.ToDecimal(before.Rows[0]["QtyFilled"]));
+
+                Call(form, "btnCancel_Click", form, EventArgs.Empty);
+                Type(form, "txtRxNo", r["rxgroupid"].ToString());
+                Call(form, "btnDisplay_Click", form, EventArgs.Empty);
+                Assert.Equal("Display", Field(form, "RxMode"));
+                Assert.Equal("20", ((TextBox)Field(form, "txtQtyFilled")).Text);
+                Assert.Equal("DOE, ANN", form.txtPatient.TextBox1.Text);
+                Assert.Equal("LISINOPRIL 10 MG TABLET", form.txtDrug.TextBox1.Text);
+            }
+        }
+
+        [Fact]
+        public void RxWithoutPrescriberIsRefusedWithTheMessage()
+        {
+            string[] m = Masters("ROE, MAX");
+            using (ProcessRx form = OpenWindow())
+            {
+                Call(form, "btnAdd_Click", form, EventArgs.Empty);
+                Pick(form, form.txtPatient, m[0], "ROE, MAX", "txtPatient_Leave");
+                Pick(form, form.txtDrug, m[2], "LISINOPRIL 10 MG TABLET", "txtDrug_Leave");
+                Type(form, "txtQtyFilled", "30");
+                Type(form, "txtDays", "30");
+                Call(form, "btnSaveRx_Click", form, EventArgs.Empty);
+                Assert.Equal("Please select the Prescriber..!!", Messages[Messages.Count - 1]);
+                Assert.Equal(0, Rows("select * from rx_process where patientid = @P", "@P", int.Parse(m[0])).Rows.Count);
+                Assert.Equal("Add", Field(form, "RxMode"));
+            }
+        }
+
+        [Fact]
+        public void DeletedRxGoesToTheDeletedHistoryAndComesBackUnderItsNumber()
+        {
+            string[] m = Masters("POE, EVE");
+            Rxprocessing rx = new Rxprocessing();
+            rx.PatientID = m[0];
+            rx.PrescriberID = m[1];
+            rx.DrugID = m[2];
+            rx.QtyOrdered = 10;
+            rx.QtyFilled = 10;
+            rx.Days = 10;
+            rx.SigInfo = "TAKE ONE DAILY";
+            rx.RxStatus = "5";
+            DataTable saved = rx.SaveRx();
+            string id = saved.Rows[0]["RecordID"].ToString();
+            string printId = saved.Rows[0]["RxPrintID"].ToString();
+
+            Assert.True(rx.DeleteRx(id, "ENTERED TWICE", "1", "1"));
+            Assert.Equal(0, Rows("select * from rx_process where recordid = @ID", "@ID", int.Parse(id)).Rows.Count);
+            Assert.Equal(0, Rows("select * from rx_patientprofile where patientid = @P", "@P", int.Parse(m[0])).Rows.Count);
+            DataTable deleted = Rows("select t.TransID, h.Reason from ttransactions t inner join RX_History h on h.transid = convert(varchar(50), t.TransID) where t.[Desc] = 'Rx Deleted' and h.RxPrintID = @No", "@No", printId);
+            Assert.Equal("ENTERED TWICE", deleted.Rows[0]["Reason"].ToString());
+            Assert.Equal(1, rx.DeletedRxHistory(printId).Rows.Count);
+
+            string back = rx.RestoreRx(deleted.Rows[0]["TransID"].ToString(), "1", "1");
+            Assert.NotEqual("", back);
+            Assert.Equal(printId, rx.GetRxPrintID(back));
+            Assert.Equal(1, rx.DisplayProfileByRxID(printId.Split('-')[0]).Rows.Count);
+            Assert.Equal("", rx.RestoreRx(deleted.Rows[0]["TransID"].ToString(), "1", "1"));
+        }
+    }
+}
