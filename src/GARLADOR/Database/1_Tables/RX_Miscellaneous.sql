@@ -1,7 +1,7 @@
 CREATE TABLE dbo.RX_Miscellaneous
 (
     RecordID int IDENTITY(1,1) PRIMARY KEY,
-    ActiveTransmission bit NULL,
+    ActiveTransmission varchar(255) NULL,
     AllergyMandatory int NULL,
     Apply_Verification_Queue int NULL,
     AutoRefill varchar(255) NULL,

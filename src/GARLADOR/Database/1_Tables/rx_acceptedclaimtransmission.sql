@@ -6,9 +6,11 @@ CREATE TABLE dbo.rx_acceptedclaimtransmission
     ClaimTransmitID int NULL,
     CopayAmt money NULL,
     CostAmt money NULL,
+    CreatedBy int NULL,
+    CreatedDate datetime NULL DEFAULT GETDATE(),
     FeesAmt money NULL,
-    Iscob bit NULL,
-    isreversed bit NULL,
+    Iscob bit NULL DEFAULT 0,
+    isreversed bit NULL DEFAULT 0,
     PatInsPlanID varchar(255) NULL,
     rxid int NULL,
     TotalClaimAmt money NULL

@@ -1,0 +1,193 @@
+// Stand-in for the claim switch network: the plans' adjudication of each request from its own
+// fields. A claim (B1) is paid when the BIN, the cardholder ID and the product ID are present,
+// else rejected with the NCPDP reject code of each missing field; the plan pays the billed
+// ingredient cost, dispensing fee and incentive less the patient's flat copay, or, when other
+// payers already paid (coordination of benefits), the rest of the billed amount. A reversal (B2)
+// of a paid claim is approved. An eligibility check (E1) finds the patient covered when the BIN
+// and cardholder ID are present.
+using System;
+using System.Collections.Generic;
+using System.Text;
+
+namespace ClaimSwitchStandIn
+{
+    public class Adjudicator
+    {
+        private readonly PaidClaims paid;
+        private readonly decimal copay;
+
+        public Adjudicator(PaidClaims paid, decimal copay)
+        {
+            this.paid = paid;
+            this.copay = copay;
+        }
+
+        /// <summary>The response to one request.</summary>
+        public string Answer(string text)
+        {
+            NcpdpRequest request = Ncpdp.Read(text);
+            StringBuilder groups = new StringBuilder();
+            string transmission = "";
+            int count = 0;
+            switch (request.TransactionCode)
+            {
+                case "B1":
+                    foreach (List<NcpdpSegment> transaction in request.Transactions)
+                    {
+                        groups.Append(Ncpdp.GS).Append(Bill(request, transaction));
+                        count++;
+                    }
+                    break;
+                case "B2":
+                    foreach (List<NcpdpSegment> transaction in request.Transactions)
+                    {
+                        groups.Append(Ncpdp.GS).Append(Reverse(request, transaction));
+                        count++;
+                    }
+                    break;
+                case "E1":
+                    transmission = Eligibility(request, groups);
+                    count = 1;
+                    break;
+                default:
+                    NcpdpSegment message = new NcpdpSegment("20").Add("F4", "TRANSACTION CODE NOT SUPPORTED");
+                    groups.Append(Ncpdp.GS).Append(Rejected(new List<string> { "03" }));
+                    return Ncpdp.ResponseHeader(request, 1, "R") + message + groups;
+            }
+            return Ncpdp.ResponseHeader(request, Math.Max(count, 1), "A") + transmission + groups;
+        }
+
+        private string Bill(NcpdpRequest request, List<NcpdpSegment> transaction)
+        {
+            NcpdpSegment insurance = request.Find("04") ?? new NcpdpSegment("04");
+            NcpdpSegment claim = transaction.Find(s => s.Id == "07") ?? new NcpdpSegment("07");
+            NcpdpSegment pricing = transaction.Find(s => s.Id == "11") ?? new NcpdpSegment("11");
+            NcpdpSegment cob = transaction.Find(s => s.Id == "05");
+            List<string> rejects = new List<string>();
+            if (request.Bin == "")
+            {
+                rejects.Add("01");
+            }
+            if (insurance.Get("C2") == "")
+            {
+                rejects.Add("07");
+            }
+            if (claim.Get("D7") == "")
+            {
+                rejects.Add("21");
+            }
+            if (rejects.Count > 0)
+            {
+                return Rejected(rejects) + ClaimEcho(claim);
+            }
+            string key = Key(request, claim);
+            PaidClaim earlier = paid.Live(key);
+            if (earlier != null)
+            {
+                return Status("D", earlier.Authorization) + ClaimEcho(claim) + Pricing(earlier);
+            }
+            decimal ingredient = Ncpdp.Amount(pricing.Get("D9"));
+            decimal fee = Ncpdp.Amount(pricing.Get("DC"));
+            decimal incentive = Ncpdp.Amount(pricing.Get("E3"));
+            decimal gross = ingredient + fee + incentive;
+            decimal otherPaid = 0m;
+            if (cob != null)
+            {
+                foreach (string amount in cob.All("DV"))
+                {
+                    otherPaid += Ncpdp.Amount(amount);
+                }
+            }
+            PaidClaim result = new PaidClaim { Key = key, Authorization = paid.NextAuthorization(), IngredientCost = ingredient, DispensingFee = fee, Incentive = incentive };
+            if (otherPaid > 0)
+            {
+                result.Copay = 0m;
+                result.TotalPaid = Math.Max(0m, gross - otherPaid);
+                result.PatientPay = 0m;
+            }
+            else
+            {
+                result.Copay = Math.Min(copay, gross);
+                result.TotalPaid = gross - result.Copay;
+                result.PatientPay = result.Copay;
+            }
+            paid.Add(result);
+            return Status("P", result.Authorization) + ClaimEcho(claim) + Pricing(result);
+        }
+
+        private string Reverse(NcpdpRequest request, List<NcpdpSegment> transaction)
+        {
+            NcpdpSegment claim = transaction.Find(s => s.Id == "07") ?? new NcpdpSegment("07");
+            PaidClaim earlier = paid.Live(Key(request, claim));
+            if (earlier == null)
+            {
+                return Rejected(new List<string> { "87" }) + ClaimEcho(claim);
+            }
+            paid.Reverse(earlier);
+            return Status("A", paid.NextAuthorization()) + ClaimEcho(claim);
+        }
+
+        private string Eligibility(NcpdpRequest request, StringBuilder groups)
+        {
+            NcpdpSegment insurance = request.Find("04") ?? new NcpdpSegment("04");
+            NcpdpSegment patient = request.Find("01") ?? new NcpdpSegment("01");
+            List<string> rejects = new List<string>();
+            if (request.Bin == "")
+            {
+                rejects.Add("01");
+            }
+            if (insurance.Get("C2") == "")
+            {
+                rejects.Add("07");
+            }
+            if (rejects.Count > 0)
+            {
+                groups.Append(Ncpdp.GS).Append(Rejected(rejects));
+                return "";
+            }
+            groups.Append(Ncpdp.GS).Append(Status("A", paid.NextAuthorization()));
+            return new NcpdpSegment("20").Add("F4", "PATIENT ELIGIBLE").ToString()
+                + new NcpdpSegment("25").Add("C1", insurance.Get("C1")).Add("C2", insurance.Get("C2")).ToString()
+                + new NcpdpSegment("29").Add("CA", patient.Get("CA")).Add("CB", patient.Get("CB")).Add("C4", patient.Get("C4")).ToString();
+        }
+
+        /// <summary>A paid claim is known by pharmacy, BIN, Rx number and fill number.</summary>
+        private static string Key(NcpdpRequest request, NcpdpSegment claim)
+        {
+            return request.ProviderId + "/" + request.Bin + "/" + claim.Get("D2").TrimStart('0') + "/" + claim.Get("D3").TrimStart('0');
+        }
+
+        private static string Status(string status, string authorization)
+        {
+            return new NcpdpSegment("21").Add("AN", status).Add("F3", authorization).ToString();
+        }
+
+        private static string Rejected(List<string> codes)
+        {
+            NcpdpSegment status = new NcpdpSegment("21").Add("AN", "R").Add("FA", codes.Count.ToString());
+            foreach (string code in codes)
+            {
+                status.Add("FB", code);
+            }
+            return status.ToString();
+        }
+
+        private static string ClaimEcho(NcpdpSegment claim)
+        {
+            return new NcpdpSegment("22").Add("EM", claim.Get("EM") == "" ? "1" : claim.Get("EM")).Add("D2", claim.Get("D2")).ToString();
+        }
+
+        private static string Pricing(PaidClaim claim)
+        {
+            NcpdpSegment pricing = new NcpdpSegment("23")
+                .Add("F5", Ncpdp.Amount(claim.PatientPay))
+                .Add("F6", Ncpdp.Amount(claim.IngredientCost))
+                .Add("F7", Ncpdp.Amount(claim.DispensingFee));
+            if (claim.Incentive != 0)
+            {
+                pricing.Add("FL", Ncpdp.Amount(claim.Incentive));
+            }
+            return pricing.Add("F9", Ncpdp.Amount(claim.TotalPaid)).Add("FM", "01").Add("FI", Ncpdp.Amount(claim.Copay)).ToString();
+        }
+    }
+}
