@@ -246,5 +246,116 @@ namespace GARLADOR.BLL
         }
 
         #endregion
+            #region Claim transmissions
+
+        /// <summary>
+        /// A claim (or reversal) row of Rx_ClaimTransmission before the request is sent; returns
+        /// its record id. RxIDs is the list of Rx sent together, ParticularRequest this Rx's own
+        /// part of the request.
+        /// </summary>
+        public string RXP_Insert_ClaimTranmission(int IsCOB, string TransactionType, string PatientID, string PatInsPlanID, string RxID, string RxCount, string RxIDs, string ParticularRequest, string Request, string Response, string PName, string CreatedBy, string RPHID)
+        {
+            SqlCommand command = new SqlCommand("insert into Rx_ClaimTransmission (ISCOB, TransactionType, PatientID, PatInsPlanID, rxid, RxCount, RxIDs, ParticularRequest, Request, Response, " +
+                "PName, CreatedBy, RPHID, IsClaimAccepted, isreversed, IsPartialFill, CreatedDate) values (@IsCOB, @TransactionType, @PatientID, @PatInsPlanID, @RxID, @RxCount, @RxIDs, " +
+                "@ParticularRequest, @Request, @Response, @PName, @CreatedBy, @RPHID, 0, 0, 0, getdate()); select SCOPE_IDENTITY() as RecordID");
+            command.Parameters.AddWithValue("@IsCOB", IsCOB);
+            command.Parameters.AddWithValue("@TransactionType", TransactionType ?? "");
+            command.Parameters.AddWithValue("@PatientID", IdOrNull(PatientID));
+            command.Parameters.AddWithValue("@PatInsPlanID", IdOrNull(PatInsPlanID));
+            command.Parameters.AddWithValue("@RxID", IdOrNull(RxID));
+            command.Parameters.AddWithValue("@RxCount", IdOrNull(RxCount));
+            command.Parameters.AddWithValue("@RxIDs", RxIDs ?? "");
+            command.Parameters.AddWithValue("@ParticularRequest", ParticularRequest ?? "");
+            command.Parameters.AddWithValue("@Request", Request ?? "");
+            command.Parameters.AddWithValue("@Response", Response ?? "");
+            command.Parameters.AddWithValue("@PName", PName ?? "");
+            command.Parameters.AddWithValue("@CreatedBy", IdOrNull(CreatedBy));
+            command.Parameters.AddWithValue("@RPHID", IdOrNull(RPHID));
+            return ClsGeneral.GetDataField(GetData(command), "RecordID", 0);
+        }
+
+        /// <summary>
+        /// A claim row of the claim screen, with the amounts, product, service date and claim
+        /// codes (rx_master record ids) it is billed with; returns its record id.
+        /// </summary>
+        public string RXP_Insert_ClaimTranmission(string TransactionType, string PatientID, string PatInsPlanID, string RxID, string Request, string ParticularRequest, string Cost, string Markup, string Fee, string CompoundFee, string SSFee, string Total, string DIN, string ServiceDate, string ProductSelection, string SpecialAuthNo, string MedicalReasonRef, string MedicalCondition, string SSC, string InterventionCode, string PName, string CreatedBy, string RPHID)
+        {
+            string id = RXP_Insert_ClaimTranmission(0, TransactionType, PatientID, PatInsPlanID, RxID, "1", RxID, ParticularRequest, Request, "", PName, CreatedBy, RPHID);
+            SqlCommand command = new SqlCommand("update Rx_ClaimTransmission set IngredientCost = @Cost, Markup = @Markup, DispenseFees = @Fee, CompoundFee = @CompoundFee, SSFee = @SSFee, " +
+                "Total = @Total, DIN = @DIN, ServiceDate = @ServiceDate, ProductSelection = @ProductSelection, SpecialAuthNo = @SpecialAuthNo, MedicalReasonRef = @MedicalReasonRef, " +
+                "MedicalCondition = @MedicalCondition, SSC = @SSC, InterventionCode = @InterventionCode where recordid = @ID");
+            command.Parameters.AddWithValue("@Cost", Money(Cost));
+            command.Parameters.AddWithValue("@Markup", Money(Markup));
+            command.Parameters.AddWithValue("@Fee", Money(Fee));
+            command.Parameters.AddWithValue("@CompoundFee", Money(CompoundFee));
+            command.Parameters.AddWithValue("@SSFee", Money(SSFee));
+            command.Parameters.AddWithValue("@Total", Money(Total));
+            command.Parameters.AddWithValue("@DIN", DIN ?? "");
+            DateTime serviceDate;
+            command.Parameters.AddWithValue("@ServiceDate", DateTime.TryParse(ServiceDate, out serviceDate) ? (object)serviceDate : DBNull.Value);
+            command.Parameters.AddWithValue("@ProductSelection", ProductSelection ?? "");
+            command.Parameters.AddWithValue("@SpecialAuthNo", SpecialAuthNo ?? "");
+            command.Parameters.AddWithValue("@MedicalReasonRef", MedicalReasonRef ?? "");
+            command.Parameters.AddWithValue("@MedicalCondition", MedicalCondition ?? "");
+            command.Parameters.AddWithValue("@SSC", SSC ?? "");
+            command.Parameters.AddWithValue("@InterventionCode", InterventionCode ?? "");
+            command.Parameters.AddWithValue("@ID", IdOrNull(id));
+            SetData(command);
+            return id;
+        }
+
+        /// <summary>A claim row of the automatic transmission; as RXP_Insert_ClaimTranmission.</summary>
+        public static string RXP_InsertBatchClaimTranmission(int IsCOB, string TransactionType, string PatientID, string PatInsPlanID, string RxID, string RxCount, string RxIDs, string ParticularRequest, string Request, string Response, string PName, string CreatedBy, string RPHID)
+        {
+            return new DB().RXP_Insert_ClaimTranmission(IsCOB, TransactionType, PatientID, PatInsPlanID, RxID, RxCount, RxIDs, ParticularRequest, Request, Response, PName, CreatedBy, RPHID);
+        }
+
+        /// <summary>The switch's response to a claim row.</summary>
+        public void RXP_Update_ClaimTranmission(string ID, string Response)
+        {
+            SqlCommand command = new SqlCommand("update Rx_ClaimTransmission set Response = @Response where recordid = @ID");
+            command.Parameters.AddWithValue("@Response", Response ?? "");
+            command.Parameters.AddWithValue("@ID", IdOrNull(ID));
+            SetData(command);
+        }
+
+        /// <summary>An eligibility check (Rx_EligibilityTransmission) before it is sent; returns its record id.</summary>
+        public string RXP_Insert_EligibilityTranmission(int IsCOB, string TransactionType, string PatientID, string PlanID, string RxID, string RxCount, string RxIDs, string ParticularRequest, string Request, string Response, string PName, string CreatedBy, string RPHID)
+        {
+            SqlCommand command = new SqlCommand("insert into Rx_EligibilityTransmission (TransactionType, PatientID, PlanID, Request, Response, PName, CreatedBy, RPHID, CreatedDate) " +
+                "values (@TransactionType, @PatientID, @PlanID, @Request, @Response, @PName, @CreatedBy, @RPHID, getdate()); select SCOPE_IDENTITY() as RecordID");
+            command.Parameters.AddWithValue("@TransactionType", TransactionType ?? "");
+            command.Parameters.AddWithValue("@PatientID", IdOrNull(PatientID));
+            command.Parameters.AddWithValue("@PlanID", IdOrNull(PlanID));
+            command.Parameters.AddWithValue("@Request", Request ?? "");
+            command.Parameters.AddWithValue("@Response", Response ?? "");
+            command.Parameters.AddWithValue("@PName", PName ?? "");
+            command.Parameters.AddWithValue("@CreatedBy", IdOrNull(CreatedBy));
+            command.Parameters.AddWithValue("@RPHID", IdOrNull(RPHID));
+            return ClsGeneral.GetDataField(GetData(command), "RecordID", 0);
+        }
+
+        /// <summary>The switch's response to an eligibility check.</summary>
+        public void RXP_Update_EligibilityTranmission(string ID, string Response)
+        {
+            SqlCommand command = new SqlCommand("update Rx_EligibilityTransmission set Response = @Response where recordid = @ID");
+            command.Parameters.AddWithValue("@Response", Response ?? "");
+            command.Parameters.AddWithValue("@ID", IdOrNull(ID));
+            SetData(command);
+        }
+
+        static object IdOrNull(string id)
+        {
+            long value;
+            return long.TryParse((id ?? "").Trim(), out value) ? (object)value : DBNull.Value;
+        }
+
+        static object Money(string amount)
+        {
+            decimal value;
+            return decimal.TryParse((amount ?? "").Replace("$", "").Trim(), System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out value) ? (object)value : DBNull.Value;
+        }
+
+        #endregion
     }
 }
