@@ -246,7 +246,8 @@ namespace GARLADOR.BLL
         }
 
         #endregion
-            #region Claim transmissions
+
+        #region Claim transmissions
 
         /// <summary>
         /// A claim (or reversal) row of Rx_ClaimTransmission before the request is sent; returns
