@@ -26,7 +26,7 @@ namespace BelmeRix.RxProcess
             this.printPreviewDialog1 = new System.Windows.Forms.PrintPreviewDialog();
             this.printDialog1 = new System.Windows.Forms.PrintDialog();
             this.printDocument1 = new System.Drawing.Printing.PrintDocument();
-            this.webBrowser1 = new System.Windows.Forms.WebBrowser();
+            this.webBrowser1 = new GARLADOR.Controls.HtmlView();
             this.btnPrint = new System.Windows.Forms.Button();
             this.btnClose = new System.Windows.Forms.Button();
             this.btnUpdate = new System.Windows.Forms.Button();
@@ -122,7 +122,7 @@ namespace BelmeRix.RxProcess
 
         #endregion
 
-        private System.Windows.Forms.WebBrowser webBrowser1;
+        private GARLADOR.Controls.HtmlView webBrowser1;
         public System.Windows.Forms.Button btnPrint;
         public System.Windows.Forms.Button btnClose;
         private System.Windows.Forms.Button btnUpdate;

@@ -39,7 +39,7 @@ namespace BelmeRix.RxProcess
             this.printPreviewDialog1 = new System.Windows.Forms.PrintPreviewDialog();
             this.printDialog1 = new System.Windows.Forms.PrintDialog();
             this.printDocument1 = new System.Drawing.Printing.PrintDocument();
-            this.webBrowser1 = new System.Windows.Forms.WebBrowser();
+            this.webBrowser1 = new GARLADOR.Controls.HtmlView();
             this.btnPrint = new System.Windows.Forms.Button();
             this.btnClose = new System.Windows.Forms.Button();
             this.btnUpdate = new System.Windows.Forms.Button();
@@ -138,7 +138,7 @@ namespace BelmeRix.RxProcess
         private System.Windows.Forms.PrintPreviewDialog printPreviewDialog1;
         private System.Windows.Forms.PrintDialog printDialog1;
         private System.Drawing.Printing.PrintDocument printDocument1;
-        private System.Windows.Forms.WebBrowser webBrowser1;
+        private GARLADOR.Controls.HtmlView webBrowser1;
         public System.Windows.Forms.Button btnPrint;
         public System.Windows.Forms.Button btnClose;
         private System.Windows.Forms.Button btnUpdate;

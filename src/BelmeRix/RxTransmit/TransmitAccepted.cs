@@ -15,6 +15,147 @@ namespace BelmeRix.RxTransmit
 {
     public partial class TransmitAccepted : Form
     {
+        #region Variables
+
+        private System.ComponentModel.IContainer components = null;
+        /// <summary>The Rx whose accepted claims are shown; set before the form loads.</summary>
+        public string RxID = "";
+        /// <summary>Set when the user chose a payment option or the secondary claim asked for a new Rx.</summary>
+        public bool OpenNewRxMode = false;
+        /// <summary>When true, Close only closes; otherwise it also reopens the Rx form in add mode.</summary>
+        public bool fromRunQ = false;
+        public GARLADOR.ProcessRx mdiparent;
+
+        ClaimBillingProcess CBP;
+        ArrayList arr;
+        ArrayList arrRequest;
+        string Request = "";
+        string Response = "";
+        DataTable DtRxMaster;
+        DataTable DtResponseReport;
+        DataTable DtRejectedcodes;
+        DataRow[] tempDR;
+        string[] temp;
+
+        // Running totals of the accepted claims: submitted (S), received (R) and deductible.
+        double SCost = 0;
+        double SMarkup = 0;
+        double SFee = 0;
+        double SSSFee = 0;
+        double SCompoundFee = 0;
+        double STotal = 0;
+        double TDeduct = 0;
+        double RCost = 0;
+        double RMarkup = 0;
+        double RFee = 0;
+        double RCompoundFee = 0;
+        double RSSFee = 0;
+        double RTotal = 0;
+
+        string NullValue = "";
+        /// <summary>Splits one property value into several parts in GetClassProperty.</summary>
+        string Seperator = "#_V_S_#";
+        /// <summary>Separates label from value in the PatientPayAmount and TotalAmtPaid arguments of GetAllPropertyRows.</summary>
+        string[] seperatorvalue = new string[] { "|[##]|" };
+        string COPAYValuestyle = @"style=' background-color: whitesmoke ; font-weight: bold;color: red;'";
+        string spanstyle = @"style=' background-color: lightskyblue ; font-weight: bold;color: white;'";
+        string spanstyleForClassName = @"style=' background-color: gold ; font-weight: bold;font-size:13px;color: black;'";
+        string spanstyleForClassProperty = "style=' background-color: \tdodgerblue  ; font-weight: bold;color: white;'";
+        string classtablestyle = @"bgcolor = 'whitesmoke' style='font-size:11px; font-weight:bold;font-family:palatino linotype;  color:black; width:100%'";
+        /// <summary>Number of cells per HTML table row.</summary>
+        int TotalColinRow = 2;
+
+        #endregion
+
+        #region Constructor
+
+        public TransmitAccepted()
+        {
+            Tag = true;
+            InitializeComponent();
+        }
+
+        #endregion
+
+        #region Load
+
+        /// <summary>
+        /// Shows the Rx's accepted claims by plan with the totals, and the plan's response to the
+        /// newest of them.
+        /// </summary>
+        private void TransmitRejected_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                Cursor.Current = Cursors.WaitCursor;
+                LoadAcceptedPlan(RxID);
+                Label[] claimIds = new Label[] { lblClaimID4, lblClaimID3, lblClaimID2, lblClaimID1 };
+                foreach (Label claimId in claimIds)
+                {
+                    if (claimId.Text.Trim() != "")
+                    {
+                        SetReport(claimId.Text.Trim());
+                        break;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                v.MsgBox(ex.Message);
+                Errorlog.WriteError("TransmitAccepted", "TransmitRejected_Load", ex.Message, ex);
+            }
+            finally
+            {
+                Cursor.Current = Cursors.Arrow;
+                btnClose.Focus();
+                btnClose.Select();
+            }
+        }
+
+        private void btnClose_Enter(object sender, EventArgs e)
+        {
+            btnClose_MouseEnter(sender, e);
+        }
+
+        private void btnClose_Leave(object sender, EventArgs e)
+        {
+            btnClose_MouseLeave(sender, e);
+        }
+
+        private void btnClose_MouseEnter(object sender, EventArgs e)
+        {
+            ClsGeneral.MouseHoverSelect((Button)sender);
+        }
+
+        private void btnClose_MouseLeave(object sender, EventArgs e)
+        {
+            ClsGeneral.EnabledButton(new Button[] { (Button)sender }, ((Button)sender).Enabled);
+        }
+
+        /// <summary>
+        /// Inserts an implied decimal point before the last two characters, e.g. "12345" becomes
+        /// 123.45; a value that does not convert (one with a point already) is returned trimmed.
+        /// </summary>
+        private string formatNumericValue(string str)
+        {
+            string lastCh;
+            string comma;
+            string ch;
+            try
+            {
+                lastCh = str.Substring(str.Length - 1, 1);
+                comma = "." + str.Substring(str.Length - 2, 1);
+                ch = Convert.ToDecimal(str.Substring(0, str.Length - 2) + comma + lastCh).ToString();
+            }
+            catch
+            {
+                ch = str.Trim();
+            }
+            return ch;
+        }
+
+        #endregion
+
         private void SetReport(string ClaimIDs)
         {
             try

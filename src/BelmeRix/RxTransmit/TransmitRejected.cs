@@ -893,7 +893,7 @@ namespace BelmeRix.RxTransmit
         private Panel panel1;
         public Label label30___________________;
         private Panel panel2;
-        private WebBrowser webBrowser1;
+        private GARLADOR.Controls.HtmlView webBrowser1;
         private Button btnClose;
 
         protected override void Dispose(bool disposing)
@@ -910,7 +910,7 @@ namespace BelmeRix.RxTransmit
             this.panel1 = new System.Windows.Forms.Panel();
             this.label30___________________ = new System.Windows.Forms.Label();
             this.panel2 = new System.Windows.Forms.Panel();
-            this.webBrowser1 = new System.Windows.Forms.WebBrowser();
+            this.webBrowser1 = new GARLADOR.Controls.HtmlView();
             this.btnClose = new System.Windows.Forms.Button();
             this.panel1.SuspendLayout();
             this.panel2.SuspendLayout();
