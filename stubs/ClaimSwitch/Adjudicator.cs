@@ -151,10 +151,14 @@ namespace ClaimSwitchStandIn
                 + new NcpdpSegment("29").Add("CA", patient.Get("CA")).Add("CB", patient.Get("CB")).Add("C4", patient.Get("C4")).ToString();
         }
 
-        /// <summary>A paid claim is known by pharmacy, BIN, Rx number and fill number.</summary>
+        /// <summary>
+        /// A paid claim is known by pharmacy, plan (BIN and processor control number), cardholder,
+        /// Rx number and fill number.
+        /// </summary>
         private static string Key(NcpdpRequest request, NcpdpSegment claim)
         {
-            return request.ProviderId + "/" + request.Bin + "/" + claim.Get("D2").TrimStart('0') + "/" + claim.Get("D3").TrimStart('0');
+            NcpdpSegment insurance = request.Find("04") ?? new NcpdpSegment("04");
+            return request.ProviderId + "/" + request.Bin + "/" + request.Pcn + "/" + insurance.Get("C2") + "/" + claim.Get("D2").TrimStart('0') + "/" + claim.Get("D3").TrimStart('0');
         }
 
         private static string Status(string status, string authorization)
