@@ -27,6 +27,8 @@ namespace BelmeRix
         DataTable dtRxList;
         Control[] Allctrls;
         public ProcessRx mdiparent;
+        /// <summary>Set when the reversal is asked from the accepted claim screen, which is a dialog: the response then shows as a dialog too.</summary>
+        public bool FromAccpted = false;
         ArrayList arrResp;
         ShowResponse2 frmResonse;
 
@@ -855,7 +857,10 @@ namespace BelmeRix
                     // on it still being set at that point.
                     if (!(grdRxList.Rows.Count > 0))
                         Close();
-                    ((ProcessRx)this.ParentForm).LoadForm(frmResonse);
+                    if (FromAccpted)
+                        frmResonse.ShowDialog();
+                    else
+                        ((ProcessRx)this.ParentForm).LoadForm(frmResonse);
                     // ClaimResponse is cleared here so that the next send does not read this
                     // response.
                     GlobalVariables.ClaimResponse = "";

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using GARLADOR.BLL;
 using System.IO;
-using BLL.AdminPanel;
 using GARLADOR.ClaimProcess;
 
 namespace GARLADOR

@@ -600,7 +600,7 @@ namespace GARLADOR
                 CBP = new GARLADOR.ClaimProcess.ClaimBillingProcess(BillingType.ClaimTransaction, connectionstring);
                 foreach (string RXID in rxids)
                 {
-                    dt = GARLADOR.BLL.DB.GetDataByRxID(RXID);
+                    dt = ObjRxTransmission.GetDataByRxID(RXID);
 
                     if (dt.Rows.Count > 0)
                     {
@@ -617,7 +617,7 @@ namespace GARLADOR
                         return false;
                     }
 
-                    CReq += GARLADOR.BLL.DB.RXP_InsertBatchClaimTranmission(0, CBP.TransactionHeader.TRANSACTIONCODE, Patientid, PatientInsPlanID1, RXID, rxids.Length.ToString(), rxprintid, Request, Request, null, patientname, AutoMaticUserID, GlobalData.GlobalVariables.RPH_RecordID.ToString()) + ",";
+                    CReq += new GARLADOR.BLL.DB().RXP_Insert_ClaimTranmission(0, CBP.TransactionHeader.TRANSACTIONCODE, Patientid, PatientInsPlanID1, RXID, rxids.Length.ToString(), rxprintid, Request, Request, null, patientname, AutoMaticUserID, GlobalData.GlobalVariables.RPH_RecordID.ToString()) + ",";
 
                 }
                 if (CReq.Length > 0) CReq = CReq.Remove(CReq.Length - 1, 1);
@@ -672,7 +672,7 @@ namespace GARLADOR
                         ObjRxTransmission.ClaimTransID = CReq;
                         ObjRxTransmission.CreatedBy = AutoMaticUserID;
                         ObjRxTransmission.RPHID = GlobalData.GlobalVariables.RPH_RecordID;
-                        GARLADOR.BLL.DB.UpdateClaimTransID(ObjRxTransmission, "0", GlobalData.GlobalVariables.RPH_RecordID);
+                        ObjRxTransmission.UpdateClaimTransID(ObjRxTransmission, "0", GlobalData.GlobalVariables.RPH_RecordID);
                         claimResponse = "";
                     }
                 }
@@ -997,11 +997,11 @@ namespace GARLADOR
             arr.Add(objCob);
             if (IsDeleteExisting)
             {
-                GARLADOR.BLL.DB.COBProcess(GlobalData.GlobalVariables.RPH_RecordID, arr, RxId);
+                new RxCob().Process(GlobalData.GlobalVariables.RPH_RecordID, arr, RxId);
             }
             else
             {
-                GARLADOR.BLL.DB.ProcessCOB(GlobalData.GlobalVariables.RPH_RecordID, arr, RxId);
+                new RxCob().ProcessCOB(GlobalData.GlobalVariables.RPH_RecordID, arr, RxId);
             }
         }
 

@@ -13,7 +13,6 @@ using BelmeRix.Administration;
 using System.Drawing.Printing;
 using System.Reflection;
 using System.Collections;
-using GARLADOR.BLL.Enums;
 
 namespace GARLADOR
 {

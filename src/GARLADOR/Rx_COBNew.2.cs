@@ -7,10 +7,8 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using GlobalData;
-using ValidationFunctions;
 using GARLADOR.BLL;
 using GARLADOR.Utils;
-using GARLADOR.Reconcile835;
 
 #endregion
 

@@ -5,7 +5,6 @@ using GARLADORCustomControl;
 using GARLADOR.Controls;
 using System.Linq;
 using GARLADOR.BLL;
-using GARLADOR.PMP;
 using GlobalData;
 
 namespace GARLADOR

@@ -1,8 +1,9 @@
 // Stand-in for the claim switch network: the plans' adjudication of each request from its own
 // fields. A claim (B1) is paid when the BIN, the cardholder ID and the product ID are present,
 // else rejected with the NCPDP reject code of each missing field; the plan pays the billed
-// ingredient cost, dispensing fee and incentive less the patient's flat copay, or, when other
-// payers already paid (coordination of benefits), the rest of the billed amount. A reversal (B2)
+// ingredient cost, dispensing fee and incentive less the patient's flat copay. On a secondary
+// claim (coordination of benefits) it pays what the other payers left to the patient, or else
+// the rest of the billed amount after what they paid. A reversal (B2)
 // of a paid claim is approved. An eligibility check (E1) finds the patient covered when the BIN
 // and cardholder ID are present.
 using System;
@@ -91,15 +92,26 @@ namespace ClaimSwitchStandIn
             decimal incentive = Ncpdp.Amount(pricing.Get("E3"));
             decimal gross = ingredient + fee + incentive;
             decimal otherPaid = 0m;
+            decimal patientResponsibility = 0m;
             if (cob != null)
             {
                 foreach (string amount in cob.All("DV"))
                 {
                     otherPaid += Ncpdp.Amount(amount);
                 }
+                foreach (string amount in cob.All("NQ"))
+                {
+                    patientResponsibility += Ncpdp.Amount(amount);
+                }
             }
             PaidClaim result = new PaidClaim { Key = key, Authorization = paid.NextAuthorization(), IngredientCost = ingredient, DispensingFee = fee, Incentive = incentive };
-            if (otherPaid > 0)
+            if (patientResponsibility > 0)
+            {
+                result.Copay = 0m;
+                result.TotalPaid = patientResponsibility;
+                result.PatientPay = 0m;
+            }
+            else if (otherPaid > 0)
             {
                 result.Copay = 0m;
                 result.TotalPaid = Math.Max(0m, gross - otherPaid);

@@ -288,7 +288,7 @@ namespace BelmeRix.RxTransmit
                     {
                         // Failures while reopening the editor are logged under the current
                         // method's name rather than shown.
-                        BLL.Errorlog.WriteError("TransmitAccepted", new System.Diagnostics.StackTrace().GetFrame(0).GetMethod().Name, ex.Message, ex);
+                        Errorlog.WriteError("TransmitAccepted", new System.Diagnostics.StackTrace().GetFrame(0).GetMethod().Name, ex.Message, ex);
                     }
 
                 }

@@ -917,12 +917,12 @@ namespace BelmeRix.RxTransmit
             objtrnsmit.txtmarkup.textBox1.Text = txtBMarkup.Text.Trim();
             objtrnsmit.txtFees.textBox1.Text = txtBFee.Text.Trim();
             objtrnsmit.txtssFee.textBox1.Text = txtBSSFee.Text.Trim();
-            objtrnsmit.txtCompoundFee.textBox1.Text = txtBCost.Text.Trim();
+            objtrnsmit.txtCompoundFee.textBox1.Text = txtBMixture.Text.Trim();
             objtrnsmit.txtTotal.textBox1.Text = txtBTotal.Text.Trim();
             ClsGeneral.MDIFormSetting(objtrnsmit);
 
             ClsGeneral.FormSetting(objtrnsmit);
-            ((ProcessRx)this.ParentForm).LoadForm(objtrnsmit);
+            objtrnsmit.ShowDialog();
             // This form closes only when the secondary-claim screen asked for new-Rx mode, and the
             // flag is passed on to this form.
             if (objtrnsmit.OpenNewRxMode)

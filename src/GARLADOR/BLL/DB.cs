@@ -305,12 +305,6 @@ namespace GARLADOR.BLL
             return id;
         }
 
-        /// <summary>A claim row of the automatic transmission; as RXP_Insert_ClaimTranmission.</summary>
-        public static string RXP_InsertBatchClaimTranmission(int IsCOB, string TransactionType, string PatientID, string PatInsPlanID, string RxID, string RxCount, string RxIDs, string ParticularRequest, string Request, string Response, string PName, string CreatedBy, string RPHID)
-        {
-            return new DB().RXP_Insert_ClaimTranmission(IsCOB, TransactionType, PatientID, PatInsPlanID, RxID, RxCount, RxIDs, ParticularRequest, Request, Response, PName, CreatedBy, RPHID);
-        }
-
         /// <summary>The switch's response to a claim row.</summary>
         public void RXP_Update_ClaimTranmission(string ID, string Response)
         {

@@ -208,16 +208,22 @@ namespace GARLADOR.BLL
         }
 
         /// <summary>
-        /// The accepted claim (once per claim transmission) and the Rx's amounts: the copay the
-        /// patient pays now and what the plans approved in all.
+        /// The accepted claim (once per claim transmission) with what was billed and what the plan
+        /// allowed, and the Rx's amounts: the copay the patient pays now and what the plans
+        /// approved in all. A claim sent from the transmit queue has no screen amounts: the
+        /// billed ones are the Rx's, the allowed ones the plan's cost and fee.
         /// </summary>
         private static void RecordAcceptedClaim(RxCob cob, bool withReceived)
         {
             decimal paid = Number(cob.ApprovedByInsAmt);
             decimal copay = Number(cob.Copay);
             SqlCommand command = new SqlCommand("if not exists (select 1 from rx_acceptedclaimtransmission where ClaimTransmitID = @ClaimID) " +
-                "insert into rx_acceptedclaimtransmission (ClaimTransmitID, rxid, PatInsPlanID, AuthorizationNo, CostAmt, FeesAmt, CopayAmt, AmtApprovedByIns, TotalClaimAmt, Iscob, isreversed, CreatedDate) " +
-                "values (@ClaimID, @RxID, @PlanID, @AuthorizationNo, @Cost, @Fees, @Copay, @Paid, @Total, @IsCob, 0, getdate()); " +
+                "insert into rx_acceptedclaimtransmission (ClaimTransmitID, rxid, PatInsPlanID, AuthorizationNo, CostAmt, FeesAmt, CopayAmt, AmtApprovedByIns, TotalClaimAmt, Iscob, isreversed, Deduct, " +
+                "Submit_Cost, Submit_Markup, Submit_Fee, Submit_CompoundFee, Submit_SSFee, Submit_Total, Received_Cost, Received_Markup, Received_Fee, Received_CompoundFee, Received_SSFee, Received_Total, CreatedDate) " +
+                "select @ClaimID, @RxID, @PlanID, @AuthorizationNo, @Cost, @Fees, @Copay, @Paid, @Total, @IsCob, 0, @Deduct, " +
+                "isnull(@SubmitCost, p.TotalCost), isnull(@SubmitMarkup, p.Markup), isnull(@SubmitFee, p.Fee), isnull(@SubmitCompoundFee, 0), isnull(@SubmitSSFee, p.SSfee), isnull(@SubmitTotal, p.Total), " +
+                "isnull(@ReceivedCost, @Cost), isnull(@ReceivedMarkup, 0), isnull(@ReceivedFee, @Fees), isnull(@ReceivedCompoundFee, 0), isnull(@ReceivedSSFee, 0), isnull(@ReceivedTotal, @Cost + @Fees), getdate() " +
+                "from rx_process p where p.recordid = @RxID; " +
                 "update rx_process set Copay = @Copay, ApprovedByIns = (select convert(varchar(50), sum(isnull(AmtApprovedByIns,0))) from rx_acceptedclaimtransmission where rxid = @RxID and isnull(isreversed,0) = 0) where recordid = @RxID");
             command.Parameters.AddWithValue("@ClaimID", ToId(cob.ClaimTransmitID));
             command.Parameters.AddWithValue("@RxID", ToId(cob.RxID));
@@ -229,6 +235,19 @@ namespace GARLADOR.BLL
             command.Parameters.AddWithValue("@Paid", paid);
             command.Parameters.AddWithValue("@Total", paid + copay);
             command.Parameters.AddWithValue("@IsCob", cob.IsCob == "1" ? 1 : 0);
+            command.Parameters.AddWithValue("@Deduct", Number(cob.Deduct));
+            command.Parameters.Add("@SubmitCost", SqlDbType.Money).Value = Amount(cob.Submit_Cost);
+            command.Parameters.Add("@SubmitMarkup", SqlDbType.Money).Value = Amount(cob.Submit_Markup);
+            command.Parameters.Add("@SubmitFee", SqlDbType.Money).Value = Amount(cob.Submit_Fee);
+            command.Parameters.Add("@SubmitCompoundFee", SqlDbType.Money).Value = Amount(cob.Submit_CompoundFee);
+            command.Parameters.Add("@SubmitSSFee", SqlDbType.Money).Value = Amount(cob.Submit_SSFee);
+            command.Parameters.Add("@SubmitTotal", SqlDbType.Money).Value = Amount(cob.Submit_Total);
+            command.Parameters.Add("@ReceivedCost", SqlDbType.Money).Value = Amount(cob.Received_Cost);
+            command.Parameters.Add("@ReceivedMarkup", SqlDbType.Money).Value = Amount(cob.Received_Markup);
+            command.Parameters.Add("@ReceivedFee", SqlDbType.Money).Value = Amount(cob.Received_Fee);
+            command.Parameters.Add("@ReceivedCompoundFee", SqlDbType.Money).Value = Amount(cob.Received_CompoundFee);
+            command.Parameters.Add("@ReceivedSSFee", SqlDbType.Money).Value = Amount(cob.Received_SSFee);
+            command.Parameters.Add("@ReceivedTotal", SqlDbType.Money).Value = Amount(cob.Received_Total);
             DB.SetData(command);
             if (withReceived)
             {
@@ -253,6 +272,13 @@ namespace GARLADOR.BLL
         {
             decimal value;
             return decimal.TryParse((text ?? "").Replace("$", "").Trim(), NumberStyles.Any, CultureInfo.InvariantCulture, out value) ? value : 0m;
+        }
+
+        /// <summary>An amount given on the screen, or DBNull when none was.</summary>
+        private static object Amount(string text)
+        {
+            decimal value;
+            return decimal.TryParse((text ?? "").Replace("$", "").Trim(), NumberStyles.Any, CultureInfo.InvariantCulture, out value) ? (object)value : DBNull.Value;
         }
 
         private static long ToId(string id)
