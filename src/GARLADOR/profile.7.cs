@@ -23,7 +23,6 @@ using GARLADOR.UIProvider;
 using CrystalDecisions.Windows.Forms;
 using static GARLADOR.Validation;
 using GARLADOR.DAL;
-using GARLADOR.AutoCompleteTextBox;
 
 
 
