@@ -1,4 +1,8 @@
 using System.Collections;
+using System.Configuration;
+using System.Data;
+using System.Data.SqlClient;
+using GARLADOR.BLL;
 using GARLADOR.ClaimProcess;
 using Xunit;
 
@@ -73,6 +77,130 @@ namespace GARLADOR.Tests
             Assert.True(cbp.IsResponseAccepted(response, "11", "", false, ""));
             Assert.False(cbp.IsResponseAccepted(response, "01", "", false, ""));
             Assert.Equal("V", cbp.GetResponseCode(response, "11", "", false, ""));
+        }
+    }
+
+    /// <summary>Claim requests built through the program's ClaimBillingProcess from the database rows.</summary>
+    [Collection("Database")]
+    public class ClaimRequestTests
+    {
+        static string Insert(string sql, params object[] nameValues)
+        {
+            SqlCommand command = new SqlCommand(sql + "; select SCOPE_IDENTITY() as ID");
+            for (int i = 0; i + 1 < nameValues.Length; i += 2)
+            {
+                command.Parameters.AddWithValue((string)nameValues[i], nameValues[i + 1]);
+            }
+            return DB.GetData(command).Rows[0]["ID"].ToString();
+        }
+
+        static string Connection()
+        {
+            return ClsGeneral.DecodePassword(ConfigurationManager.ConnectionStrings["DSN"].ConnectionString);
+        }
+
+        /// <summary>A prescription of 30 tablets billed to a plan; returns the Rx's record id.</summary>
+        static string SamplePrescription(string cardId, out string patientPlanId)
+        {
+            if (DB.GetData("select count(*) as N from rx_pharmacy").Rows[0]["N"].ToString() == "0")
+            {
+                Insert("insert into rx_pharmacy (Name, NPI, NCPDP) values ('Main Street Pharmacy', '1234567893', '0512345')");
+            }
+            string plan = Insert("insert into rx_insurance (PlanCode, PlanName, Plan_Bin, Processor_Control, GroupNo, Status) values ('CLM', 'Claim Plan', @Bin, 'PCNCLM', 'GRP1', 1)", "@Bin", "610099");
+            string patient = Insert("insert into rx_patient (FName, LName, DOB, gender, Zip, PName) values ('Ann', 'Claimant', '03/04/1961', 879, '10001', 'Claimant, Ann')");
+            patientPlanId = Insert("insert into rx_insuranceplan (PatientID, Plan_ID, CardID, GroupNo, PersonCode, Relation, Status) values (@Patient, @Plan, @Card, 'GRP1', '01', 2243, 1)",
+                "@Patient", patient, "@Plan", plan, "@Card", cardId);
+            string prescriber = Insert("insert into rx_prescriber (FName, LName, NPI) values ('Rita', 'Prescott', '1999999992')");
+            string drug = Insert("insert into rx_drug (Drug_Name, NDC_ProductID) values ('Lisinopril 10mg', '00093-1111-01')");
+            string rx = Insert("insert into rx_process (patientid, prescriberid, drugid, InsurancePlanID, QtyFilled, days, fill_date, Written_Date, TotalCost, Markup, Fee, SSfee, Total, daw, Refills) " +
+                "values (@Patient, @Prescriber, @Drug, @PatPlan, 30, 30, '12/01/2026', '11/30/2026', 40.00, 5.50, 2.25, 0, 47.75, 2106, 3)",
+                "@Patient", patient, "@Prescriber", prescriber, "@Drug", drug, "@PatPlan", patientPlanId);
+            DB.GetData(new SqlCommand("update rx_process set RxPrintID = convert(varchar(20), recordid) + '-00' where recordid = " + rx));
+            return rx;
+        }
+
+        static object Segment(ArrayList arr, string className)
+        {
+            foreach (object o in arr)
+            {
+                if (o.GetType().Name == className)
+                {
+                    return o;
+                }
+            }
+            return null;
+        }
+
+        [Fact]
+        public void ClaimCarriesThePrescriptionPlanAndPrices()
+        {
+            string patientPlanId;
+            string rx = SamplePrescription("CARD777", out patientPlanId);
+            ClaimBillingProcess cbp = new ClaimBillingProcess(BillingType.NCPDP, Connection());
+
+            string request = cbp.GenerateRequest(new string[] { rx }, "");
+            ArrayList arr = cbp.ExtactRequest(request);
+
+            RequestTransactionHeader header = (RequestTransactionHeader)Segment(arr, "RequestTransactionHeader");
+            Assert.Equal("610099", header.BINNUMBER);
+            Assert.Equal("PCNCLM", header.PROCESSORCONTROLNUMBER);
+            Assert.Equal("B1", header.TRANSACTIONCODE);
+            Assert.Equal("20261201", header.DATEOFSERVICE);
+            Assert.Equal("1234567893", header.SERVICEPROVIDERID);
+            Insurance insurance = (Insurance)Segment(arr, "Insurance");
+            Assert.Equal("CARD777", insurance.CARDHOLDERID);
+            Assert.Equal("1", insurance.PATIENTRELATIONSHIPCODE);
+            Patient patient = (Patient)Segment(arr, "Patient");
+            Assert.Equal("19610304", patient.DATEOFBIRTH);
+            Assert.Equal("2", patient.PATIENTGENDERCODE);
+            Claim claim = (Claim)Segment(arr, "Claim");
+            Assert.Equal(rx, claim.PRESCRIPTIONSERVICEREFERENCENUMBER);
+            Assert.Equal("00093111101", claim.PRODUCTSERVICEID);
+            Assert.Equal("30000", claim.QUANTITYDISPENSED);
+            Assert.Equal("0", claim.DISPENSEASWRITTENDAWPRODUCTSELECTIONCODE);
+            Pricing pricing = (Pricing)Segment(arr, "Pricing");
+            Assert.Equal("45.50", pricing.INGREDIENTCOSTSUBMITTED);
+            Assert.Equal("2.25", pricing.DISPENSINGFEESUBMITTED);
+            Assert.Equal("01", ((Prescriber)Segment(arr, "Prescriber")).PRESCRIBERIDQUALIFIER);
+            Assert.Contains("\u001E\u001CAM11\u001CD9455{", request);
+        }
+
+        [Fact]
+        public void ClaimToASecondPlanCarriesWhatTheFirstPaid()
+        {
+            string firstPlanId;
+            string rx = SamplePrescription("CARD888", out firstPlanId);
+            string patientId = DB.GetData("select patientid from rx_process where recordid = " + rx).Rows[0]["patientid"].ToString();
+            string secondPlan = Insert("insert into rx_insurance (PlanCode, Plan_Bin, Processor_Control, Status) values ('SEC', '004336', 'PCNSEC', 1)");
+            string secondPlanId = Insert("insert into rx_insuranceplan (PatientID, Plan_ID, CardID, Status) values (@Patient, @Plan, 'SEC555', 1)", "@Patient", patientId, "@Plan", secondPlan);
+            DB DBi = new DB();
+            string firstClaim = DBi.RXP_Insert_ClaimTranmission(0, "B1", patientId, firstPlanId, rx, "1", rx, "", "", "", "Claimant, Ann", "1", "1");
+            Insert("insert into rx_acceptedclaimtransmission (ClaimTransmitID, rxid, PatInsPlanID, AmtApprovedByIns, CopayAmt, isreversed) values (@Claim, @Rx, @Plan, 37.75, 10.00, 0)",
+                "@Claim", firstClaim, "@Rx", rx, "@Plan", firstPlanId);
+            string secondClaim = DBi.RXP_Insert_ClaimTranmission("B1", patientId, secondPlanId, rx, "", "", "40.00", "5.50", "2.25", "0", "0", "47.75", "", "12/01/2026", "", "", "", "", "", "", "Claimant, Ann", "1", "1");
+            ClaimBillingProcess cbp = new ClaimBillingProcess(BillingType.PrimaryBilling, Connection());
+
+            ArrayList arr = cbp.ExtactRequest(cbp.GenerateRequest(secondClaim));
+
+            Assert.Equal("004336", ((RequestTransactionHeader)Segment(arr, "RequestTransactionHeader")).BINNUMBER);
+            Assert.Equal("2", ((Claim)Segment(arr, "Claim")).OTHERCOVERAGECODE);
+            Coordination_Of_Benefits_Other_Payments cob = (Coordination_Of_Benefits_Other_Payments)Segment(arr, "Coordination_Of_Benefits_Other_Payments");
+            Assert.Equal("610099", cob.OTHERPAYERID);
+            Assert.Equal("37.75", cob.OTHERPAYERAMOUNTPAID);
+            Assert.Equal("10.00", cob.OTHERPAYERPATIENTRESPONSIBILITYAMOUNT);
+        }
+
+        [Fact]
+        public void PrescriptionWithoutAPlanGivesTheErrorText()
+        {
+            string patientPlanId;
+            string rx = SamplePrescription("CARD999", out patientPlanId);
+            DB.GetData(new SqlCommand("update rx_process set InsurancePlanID = 0 where recordid = " + rx));
+
+            string request = new ClaimBillingProcess(BillingType.NCPDP, Connection()).GenerateRequest(new string[] { rx }, "");
+
+            Assert.StartsWith("$hlserror$", request);
+            Assert.Contains("Insurance plan not found", request);
         }
     }
 }
