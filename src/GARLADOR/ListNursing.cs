@@ -763,7 +763,7 @@ namespace GARLADOR
                 DataTable dtNHemar = new DataTable();
                 DataTable dtPrnotest = new DataTable();
                 DataTable dtEmarRx = new DataTable();
-                GARLADOR.HLSeven.Process HL7Object = new GARLADOR.HLSeven.Process(GARLADOR.HLSeven.ClsGeneral.DecodePassword(ConfigurationManager.ConnectionStrings["DSN"].ConnectionString));
+                GARLADOR.HLSeven.Process HL7Object = new GARLADOR.HLSeven.Process(ClsGeneral.DecodePassword(ConfigurationManager.ConnectionStrings["DSN"].ConnectionString));
                 BelmeRix.Properties.Classes.eMarConnect objEmar = new BelmeRix.Properties.Classes.eMarConnect();
                  
                 foreach (DataGridViewRow dr in dgvSearch.Rows)
@@ -797,7 +797,7 @@ namespace GARLADOR
                         {
                             
                             if (HL7Object == null)
-                                HL7Object = new GARLADOR.HLSeven.Process(GARLADOR.HLSeven.ClsGeneral.DecodePassword(ConfigurationManager.ConnectionStrings["DSN"].ConnectionString));
+                                HL7Object = new GARLADOR.HLSeven.Process(ClsGeneral.DecodePassword(ConfigurationManager.ConnectionStrings["DSN"].ConnectionString));
                             nursingID = dr.Cells["NursingId"].Value.ToString().Trim();
                             patientRecordID = dr.Cells["RecordID"].Value.ToString().Trim();
                             #endregion 

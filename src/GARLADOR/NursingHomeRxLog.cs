@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using BelmeRix.NursingHome;
-using BelmeRix.Reports.Summary;
 using GARLADOR.BLL;
 
 namespace GARLADOR

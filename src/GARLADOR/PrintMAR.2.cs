@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using GARLADORCom;
-using GARLADOR.BLL.GridCollection; 
 using GARLADOR;
 namespace GARLADOR
 {

@@ -6,7 +6,6 @@ using GARLADOR.BLL;
 using System.Data;
 using static GARLADOR.Validation;
 using Microsoft.Win32;
-using GARLADOR.Utils.Printer;
 using CrystalDecisions.Shared;
 using System.Data.SqlClient;
 

@@ -10,7 +10,6 @@ using System.Xml.Serialization;
 using GARLADOR.BLL;
 using GlobalData;
 
-using GARLADOR.Reconcile835;
 using GARLADOR.Controls;
 
 namespace GARLADOR

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Net.Mail;
 using System.Management;
-using AdvancedRx.Profile;
+using BelmeRix.Profile;
 using CrystalDecisions.Shared;
 using System.Threading;
 using System.Data;

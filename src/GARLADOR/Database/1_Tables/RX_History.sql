@@ -16,7 +16,7 @@ CREATE TABLE dbo.RX_History
     DiscountAmt varchar(255) NULL,
     Dispense_Status int NULL,
     DispenseFees money NULL,
-    dispillqty decimal(18,3) NULL,
+    dispillqty varchar(255) NULL,
     drugid int NULL,
     due_date datetime NULL,
     eMarID int NULL,
