@@ -56,6 +56,30 @@ namespace GARLADOR.Tests
         }
 
         [Fact]
+        public void NursingHomeMasterAddsAHomeWithItsMarFormAndWantsAName()
+        {
+            int form = Insert("insert into RX_FormType (Name, Type) values ('MAR TEST FORM', 1)");
+            using (NursingHome screen = new NursingHome())
+            {
+                screen.Show();
+                Click(screen, "btnSave_Click");
+                Assert.Contains("Please enter the nursing home name.", Messages);
+
+                Set(screen, "txtName", "MASTER TEST HOME");
+                Set(screen, "txtHighCopay", "25");
+                Set(screen, "txtMorning", "08:00 AM");
+                ((System.Windows.Forms.ComboBox)screen.GetType().GetField("cmbDefaultForm", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(screen)).SelectedValue = form;
+                Click(screen, "btnSave_Click");
+            }
+            DataTable home = DB.GetData("select * from RX_NursingHome where Nursing_HomeName = 'MASTER TEST HOME'");
+            Assert.Equal(1, home.Rows.Count);
+            Assert.Equal(form.ToString(), home.Rows[0]["DefaultForm"].ToString());
+            Assert.Equal(25m, Convert.ToDecimal(home.Rows[0]["HighCopayTrackLimit"]));
+            Assert.Equal("08:00 AM", home.Rows[0]["Morning"]);
+            Assert.Equal("1", home.Rows[0]["Status"].ToString());
+        }
+
+        [Fact]
         public void MarHoldsTheLastFillOfEachActiveRxOfTheHomeFilledByThePeriodsEnd()
         {
             int home = Home("MAR HOME A");
