@@ -230,7 +230,7 @@ namespace GARLADOR.BLL
             return names.Count == 0 ? " and 1 = 0" : " and " + column + " in (" + string.Join(",", names.ToArray()) + ")";
         }
 
-        /// <summary>The table with an unticked "Select" column after SNo (kept when the screens clone it).</summary>
+        /// <summary>The table with an unticked "Select" column before SNo (kept when the screens clone it).</summary>
         static DataTable WithSelect(DataTable dt)
         {
             DataColumn select = new DataColumn("Select", typeof(bool));
