@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using GARLADOR.ClaimProcess;
 using System.Data.SqlClient;
 using Validation = GARLADOR.Validation;
 using Masters = GARLADOR.BLL.Master;

@@ -11,17 +11,10 @@ using GARLADOR.BLL;
 using GARLADOR.Utils;
 using System.Net.Mail;
 
-using AdvancedRx.AccountReceivable;
-using AdvancedRx.ALLOP;
-using AdvancedRx.ML;
 using System.Management;
 using BelmeRix.AccountReceivables;
 using Microsoft.Office.Interop.Word;
-using GARLADOR.PMP;
-using GARLADOR.ClaimProcess;
 using CrystalDecisions.CrystalReports.Engine;
-using AdvancedRxWebServices;
-using GARLADOR.Reconcile835;
 namespace GARLADOR
 {
     public partial class ChargeAccountStatement : Form

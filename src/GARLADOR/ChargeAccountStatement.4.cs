@@ -3,7 +3,6 @@
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using GARLADOR.BLL;
-using Mackenson;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -3,11 +3,9 @@
 using System;
 using System.Windows.Forms;
 
-using DataModel;
 using GARLADORCustomControl;
 using AdvancedPOS.BLL;
 
-using GARLADOR.BLL.ControlsHelper;
 #endregion
 
 namespace GARLADOR

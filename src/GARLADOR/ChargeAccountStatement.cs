@@ -4,12 +4,7 @@ using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using GlobalData;
 using GARLADOR.Account_Receivables;
-using GARLADOR.Data.Utilities;
-using GARLADOR.DataAccess;
-using GARLADOR.InterStore;
-using GARLADORUtils;
 using Microsoft.VisualBasic;
-using PharmaSys;
 
 namespace GARLADOR
 {
