@@ -6,7 +6,7 @@ CREATE TABLE dbo.RX_ChargeAccTransaction
     billingid int NULL,
     createdby int NULL,
     CreatedDate datetime NULL DEFAULT GETDATE(),
-    IsPayment money NULL,
+    IsPayment int NULL,
     IsReturned bit NULL,
     Modifieddate datetime NULL,
     modifyby int NULL,
@@ -14,6 +14,8 @@ CREATE TABLE dbo.RX_ChargeAccTransaction
     perticular varchar(255) NULL,
     Remark varchar(max) NULL,
     rxid int NULL,
+    RxIDsAdjusted varchar(max) NULL,
+    RxIDsTotalAdustedAmt money NULL,
     Status int NULL,
     TransactionDate datetime NULL,
     TransType int NULL

@@ -1,5 +1,6 @@
 CREATE TABLE dbo.Rx_ChargeAccPaymentHistory
 (
+    TransID int IDENTITY(1,1) PRIMARY KEY,
     recordid int NULL,
     AmtCredited money NULL,
     AmtDebited money NULL,
@@ -16,6 +17,5 @@ CREATE TABLE dbo.Rx_ChargeAccPaymentHistory
     RxID int NULL,
     Status int NULL,
     transactiondate datetime NULL,
-    TransID varchar(255) NULL,
     Transtype int NULL
 )
