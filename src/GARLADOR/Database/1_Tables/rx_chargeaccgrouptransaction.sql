@@ -1,6 +1,8 @@
+-- Group payments share POS_CashLedger.refid and Rx_ChargeAccPaymentHistory.recordid with the
+-- patients' RX_ChargeAccTransaction rows: their ids start far above those so that they never meet.
 CREATE TABLE dbo.rx_chargeaccgrouptransaction
 (
-    recordid int IDENTITY(1,1) PRIMARY KEY,
+    recordid int IDENTITY(100000001,1) PRIMARY KEY,
     AmtCredited money NULL,
     AmtDebited money NULL,
     billingid int NULL,
