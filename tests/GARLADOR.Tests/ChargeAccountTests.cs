@@ -1,0 +1,190 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Reflection;
+using GARLADOR.Account_Receivables;
+using GARLADOR.BLL;
+using GlobalData;
+using Xunit;
+
+namespace GARLADOR.Tests
+{
+    [Collection("Database")]
+    public class ChargeAccountTests : MessageCapture
+    {
+        static long Insert(string sql, params object[] nameValues)
+        {
+            SqlCommand command = new SqlCommand(sql + "; select convert(bigint, scope_identity()) as 'ID'");
+            for (int i = 0; i + 1 < nameValues.Length; i += 2)
+            {
+                command.Parameters.AddWithValue((string)nameValues[i], nameValues[i + 1]);
+            }
+            return Convert.ToInt64(DB.GetData(command).Rows[0]["ID"]);
+        }
+
+        /// <summary>A charge account patient with an active paper account; the billing id.</summary>
+        static long OpenAccount(string name, long groupId)
+        {
+            long patient = Insert("insert into rx_patient (PName, chargeaccount, status, PatientType) values (@Name, 1, 1, 233)", "@Name", name);
+            return Insert("insert into rx_billing (patientid, Pname, Address, City, Zip, billingmode, isprimary, status, ChargeAccGroup) values (@P, @Name, '1 Main St', 'Austin', '78701', 884, 1, 1, @G)",
+                "@P", patient, "@Name", name, "@G", groupId);
+        }
+
+        /// <summary>An Rx of the account's patient whose copay is put on the account as ChangeRxStatusPopUp does.</summary>
+        static void ChargeCopay(long billingId, decimal copay, DateTime filled)
+        {
+            long patient = Convert.ToInt64(DB.GetData("select patientid from rx_billing where recordid = " + billingId).Rows[0][0]);
+            long rx = Insert("insert into rx_process (patientid, RxPrintID, Copay, InsurancePlanID, RxTotal, fill_date, rxstatus, status) values (@P, '7' + convert(varchar(10), @P), @Copay, 1, 99, @Filled, 1, 1)",
+                "@P", patient, "@Copay", copay, "@Filled", filled);
+            DB.GetData("SetCopaytoChargeAccount", "@Rxid", rx, "@Currentdate", filled.ToString("MM/dd/yyyy"));
+        }
+
+        static decimal Balance(long billingId)
+        {
+            return Convert.ToDecimal(DB.GetData("Rxp_GetPatientBillingBalance", "@BillingID", billingId).Rows[0]["Balance"]);
+        }
+
+        /// <summary>Opens the payment popup as the payment screens fill it, types the amount and saves.</summary>
+        void Pay(PatientPayment form, string amount, string mode)
+        {
+            typeof(PatientPayment).GetMethod("PatientPayment_Load", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+            Controls.NumGARLADORCtrl box = (Controls.NumGARLADORCtrl)typeof(PatientPayment).GetField("txtAmount", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            box.textBox1.Text = amount;
+            Set(form, "cmbPayMode", mode);
+            Click(form, "btnSave_Click");
+        }
+
+        [Fact]
+        public void CopayChargeAndTwoPaymentsMakeTheBalance()
+        {
+            long billing = OpenAccount("CHARGE, ANNA", 0);
+            ChargeCopay(billing, 40m, GlobalVariables.CurrentDate);
+            Assert.Equal(40m, Balance(billing));
+
+            foreach (string amount in new[] { "15", "10.50" })
+            {
+                using (PatientPayment form = new PatientPayment { BillingID = billing.ToString(), PName = "CHARGE, ANNA", PBalance = Balance(billing).ToString() })
+                {
+                    Pay(form, amount, "CASH");
+                    Assert.True(form.IsSaved);
+                    Assert.Equal("1", form.IsPaymentMade);
+                }
+            }
+            Assert.Equal(14.50m, Balance(billing));
+            Assert.Contains("Payment Saved Successfully..!!", Messages);
+
+            DataTable accounts = new AccReceivable().ChargeAccountStatement(billing.ToString(), "0", "0", "01/01/1990", GlobalVariables.CurrentDate.ToString("MM/dd/yyyy"), 0).Tables[0];
+            Assert.Equal(14.50m, Convert.ToDecimal(accounts.Rows[0]["Balance"]));
+            DataTable payments = DB.GetData("RXP_GetPayments", "@BillingID", billing);
+            Assert.Equal(2, payments.Rows.Count);
+            Assert.Equal("PAYMENT BY CASH", payments.Rows[0]["Particular"].ToString());
+            Assert.NotEqual("", payments.Rows[0]["RoutID"].ToString());
+        }
+
+        [Fact]
+        public void PaymentWithoutAmountIsRefused()
+        {
+            long billing = OpenAccount("NOAMOUNT, BEN", 0);
+            using (PatientPayment form = new PatientPayment { BillingID = billing.ToString(), PName = "NOAMOUNT, BEN" })
+            {
+                Pay(form, "", "CASH");
+                Assert.False(form.IsSaved);
+            }
+            Assert.Equal("Invalid Payment Amount..!!", Messages[Messages.Count - 1]);
+            Assert.Equal(0, DB.GetData("RXP_GetPayments", "@BillingID", billing).Rows.Count);
+        }
+
+        [Fact]
+        public void EditAndDeleteKeepThePaymentAsItWas()
+        {
+            long billing = OpenAccount("EDIT, CARA", 0);
+            ChargeCopay(billing, 30m, GlobalVariables.CurrentDate);
+            using (PatientPayment form = new PatientPayment { BillingID = billing.ToString(), PName = "EDIT, CARA" })
+            {
+                Pay(form, "20", "CHEQUE");
+            }
+            DataRow paid = DB.GetData("RXP_GetPayments", "@BillingID", billing).Rows[0];
+            using (PatientPayment form = new PatientPayment
+            {
+                type = "EditPayment",
+                recordid = paid["RecordID"].ToString(),
+                BillingID = billing.ToString(),
+                PatientID = paid["PatientID"].ToString(),
+                PName = "EDIT, CARA",
+                PBalance = paid["Amount Paid"].ToString(),
+                Paymode = paid["Particular"].ToString().Replace("PAYMENT BY", ""),
+                PaymentDate = paid["Dated"].ToString()
+            })
+            {
+                Pay(form, "25", "CHEQUE");
+                Assert.True(form.IsSaved);
+            }
+            Assert.Equal(5m, Balance(billing));
+            DataTable kept = DB.GetData("select ChargeAccEditType, AmtCredited from Rx_ChargeAccPaymentHistory where recordid = " + paid["RecordID"]);
+            Assert.Equal("EditChargeAcc", kept.Rows[0]["ChargeAccEditType"].ToString());
+            Assert.Equal(20m, Convert.ToDecimal(kept.Rows[0]["AmtCredited"]));
+            DataTable amounts = DB.GetData("select OriginalAmt, NewAmt from Rx_ChargeAccountPaymentHistory where patientid = " + paid["PatientID"]);
+            Assert.Equal(20m, Convert.ToDecimal(amounts.Rows[0]["OriginalAmt"]));
+            Assert.Equal(25m, Convert.ToDecimal(amounts.Rows[0]["NewAmt"]));
+            Assert.Equal(25m, Convert.ToDecimal(DB.GetData("select Amount from pos_cashledger where refid = " + paid["RecordID"]).Rows[0][0]));
+
+            using (PatientPayment form = new PatientPayment { type = "EditPayment", recordid = paid["RecordID"].ToString(), BillingID = billing.ToString(), PBalance = "25" })
+            {
+                typeof(PatientPayment).GetMethod("PatientPayment_Load", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                Click(form, "btnDelete_Click");
+            }
+            Assert.Equal(30m, Balance(billing));
+            Assert.Equal(1, DB.GetData("select * from Rx_ChargeAccPaymentHistory where ChargeAccEditType = 'DeleteChargeAcc' and AmtCredited = 25 and recordid = " + paid["RecordID"]).Rows.Count);
+            Assert.Equal(0, DB.GetData("select * from pos_cashledger where refid = " + paid["RecordID"]).Rows.Count);
+        }
+
+        [Fact]
+        public void StatementFiguresAgeTheBalanceByMonth()
+        {
+            long billing = OpenAccount("AGING, DAN", 0);
+            DateTime from = new DateTime(2026, 3, 1);
+            ChargeCopay(billing, 100m, from.AddDays(-45));
+            ChargeCopay(billing, 7m, from.AddDays(-100));
+            ChargeCopay(billing, 12m, from.AddDays(3));
+            using (PatientPayment form = new PatientPayment { BillingID = billing.ToString() })
+            {
+                Pay(form, "40", "CASH");
+            }
+            DB.GetData("update RX_ChargeAccTransaction set TransactionDate = '03/10/2026' where IsPayment = 1 and billingid = " + billing);
+
+            DataSet figures = new AccReceivable().AccBalanceReport(billing.ToString(), "0", from, new DateTime(2026, 3, 31), from.AddMonths(-1), from.AddMonths(-2), from.AddMonths(-3), from.AddMonths(-4), "1");
+            Assert.Equal(79m, Convert.ToDecimal(figures.Tables[0].Rows[0]["Total Balance"]));
+            Assert.Equal(40m, Convert.ToDecimal(figures.Tables[1].Rows[0]["Creadit"]));
+            Assert.Equal(12m, Convert.ToDecimal(figures.Tables[2].Rows[0]["Debit"]));
+            Assert.Equal(-28m, Convert.ToDecimal(figures.Tables[3].Rows[0]["0-30 Day Balance"]));
+            Assert.Equal(100m, Convert.ToDecimal(figures.Tables[5].Rows[0]["60-90 Day Balance"]));
+            Assert.Equal(0m, Convert.ToDecimal(figures.Tables[6].Rows[0]["90-120 Day Balance"]));
+            Assert.Equal(7m, Convert.ToDecimal(figures.Tables[7].Rows[0]["120 + Day Balance"]));
+            Assert.Equal(107m, Convert.ToDecimal(figures.Tables[9].Rows[0]["TotalPreviousBalance"]));
+            Assert.NotEqual("", figures.Tables[10].Rows[0]["InvoiceNo"].ToString());
+        }
+
+        [Fact]
+        public void GroupPaymentLowersTheGroupsDue()
+        {
+            long group = Insert("insert into rx_chargeaccountgroup (GroupName, status, BillingMode) values ('SUNRISE HOME', 1, 884)");
+            long first = OpenAccount("GROUP, EVA", group);
+            long second = OpenAccount("GROUP, FRED", group);
+            ChargeCopay(first, 10m, GlobalVariables.CurrentDate);
+            ChargeCopay(second, 20m, GlobalVariables.CurrentDate);
+            DataTable members = new AccReceivable().ChargeAccountGroupStatementForPayment(GlobalVariables.CurrentDate.ToString("MM/dd/yyyy"), group.ToString());
+            Assert.Equal(2, members.Rows.Count);
+
+            using (PatientPayment form = new PatientPayment { BillingID = group.ToString(), PName = "SUNRISE HOME", type = "groupPayment", IsFromGroupPayment = true, PBalance = "30" })
+            {
+                Pay(form, "25", "CASH");
+                Assert.True(form.IsSaved);
+            }
+            DateTime today = GlobalVariables.CurrentDate;
+            DataSet figures = new AccReceivable().AccBalanceGroupReport(first + "," + second, group.ToString(), today.AddDays(-1), today, today.AddMonths(-1), today.AddMonths(-2), today.AddMonths(-3), today.AddMonths(-4));
+            Assert.Equal(5m, Convert.ToDecimal(figures.Tables[0].Rows[0]["Total Balance"]));
+            Assert.Equal(1, DB.GetData("RXP_GetGroupPayments", "@BillingID", group).Rows.Count);
+            Assert.Equal(10m, Balance(first));
+        }
+    }
+}
