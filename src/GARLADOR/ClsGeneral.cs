@@ -489,10 +489,15 @@ namespace GARLADOR
 
         /// <summary>
         /// Common look of a grid: read-only rows selected whole, the given columns right- and
-        /// centre-aligned (comma lists).
+        /// centre-aligned (comma lists). An editable grid gets a Select check box column first
+        /// when its data has none: the screens tick rows there.
         /// </summary>
         public static void DgvSetting(DataGridView dgv, bool editable = false, string rightAligned = "", string centred = "")
         {
+            if (editable && !dgv.Columns.Contains("Select"))
+            {
+                dgv.Columns.Insert(0, new DataGridViewCheckBoxColumn { Name = "Select", HeaderText = "", Width = 25 });
+            }
             dgv.AllowUserToAddRows = false;
             dgv.AllowUserToDeleteRows = false;
             dgv.RowHeadersVisible = false;
