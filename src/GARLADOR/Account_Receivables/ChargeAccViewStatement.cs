@@ -620,7 +620,8 @@ namespace GARLADOR.Account_Receivables
                             {
                                 BID = BillingID;
                             }                            
-                            SetParameter1(PName, ds, Type, BID, IsSelectedInvoice, PatientID);
+                            if (!SetParameter1(PName, ds, Type, BID, IsSelectedInvoice, PatientID))
+                                return false;
                         }
                     }
                     else
@@ -649,7 +650,8 @@ namespace GARLADOR.Account_Receivables
                         {
                             BID = BillingID;
                         }                        
-                        SetParameter1(PName, ds, Type, BID, false, PatientID);
+                        if (!SetParameter1(PName, ds, Type, BID, false, PatientID))
+                            return false;
                     }
                 }
                 catch (Exception ex)
