@@ -1,7 +1,10 @@
 CREATE TABLE dbo.Rx_VerificationQueue
 (
     recordId int IDENTITY(1,1) PRIMARY KEY,
-    isVerified bit NULL,
+    CreatedDate datetime NULL DEFAULT GETDATE(),
+    isVerified int NULL,
+    Remarks varchar(max) NULL,
     RXId int NULL,
-    VerifiedBy int NULL
+    VerifiedBy int NULL,
+    VerifiedDate datetime NULL
 )

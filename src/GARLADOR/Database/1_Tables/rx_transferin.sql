@@ -2,11 +2,16 @@ CREATE TABLE dbo.rx_transferin
 (
     RecordID int IDENTITY(1,1) PRIMARY KEY,
     createddate datetime NULL DEFAULT GETDATE(),
+    CreatedBy int NULL,
     holdrxid int NULL,
+    IsAllRefills bit NULL,
     IsDeleted bit NULL,
     parentrxid int NULL,
+    PharmacyID int NULL,
     qtyRem decimal(18,3) NULL,
     QtyTransfered varchar(255) NULL,
+    Remarks varchar(max) NULL,
+    RPH varchar(255) NULL,
     rxid int NULL,
     type varchar(255) NULL
 )
