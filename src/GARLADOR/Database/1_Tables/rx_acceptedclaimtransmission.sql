@@ -11,5 +11,6 @@ CREATE TABLE dbo.rx_acceptedclaimtransmission
     isreversed bit NULL,
     PatInsPlanID varchar(255) NULL,
     rxid int NULL,
-    TotalClaimAmt money NULL
+    TotalClaimAmt money NULL,
+    ReconcileStatus int NULL
 )
