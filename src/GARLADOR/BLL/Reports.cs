@@ -629,5 +629,273 @@ namespace GARLADOR.BLL
         }
 
         #endregion
+        #region Rx logs
+
+        /// <summary>
+        /// Transferred Rx Report: the transfers made from through to of the filter text (" and
+        /// p.RxGroupID = ..." on the fill p), to another pharmacy (out) and from one (in).
+        /// </summary>
+        public DataSet TransferedRx(DateTime from, DateTime to, string query)
+        {
+            try
+            {
+                string common = "select convert(bit, 0) as 'Select', 0 as 'SNo', t.RecordID as 'RecordID', p.recordid as 'Rxid', p.parentrxid as 'parentrxid', " +
+                    "convert(varchar(10), p.fill_date, 101) as 'FillDate', p.RxPrintID as 'Rx#', pat.PName as 'PatientName', d.Drug_Name as 'DrugName', " +
+                    "convert(varchar(10), t.createddate, 101) as 'Transferred', ";
+                string joins = RxJoins.Replace(" from rx_process p ", " from rx_transferin t inner join rx_process p on p.recordid = t.rxid ") +
+                    "left join TransferPharmacy tp on tp.RecordId = t.PharmacyID where t.createddate >= @From and t.createddate < @ToNext ";
+                SqlCommand cmd = Command(common + "t.QtyTransfered as 'QtyTransfered', case when isnull(t.IsAllRefills, 0) = 1 then 'All' else 'Partial' end as 'Type', " +
+                    "isnull(t.Remarks, '') as 'Remark', isnull(t.RPH, '') as 'RPH', case when isnull(t.IsDeleted, 0) = 1 then 'Y' else 'N' end as 'Canceled', " +
+                    "isnull(tp.Name, '') as 'PharmacyName'" + joins + "and isnull(t.type, 'out') = 'out' " + query + " order by t.createddate, t.RecordID",
+                    "@From", from.Date, "@ToNext", to.Date.AddDays(1));
+                DataTable outgoing = Numbered(DB.GetData(cmd));
+                cmd.CommandText = common + "isnull(tp.Name, '') as 'PharmacyName', isnull(tp.Address, '') as 'Address', isnull(tp.City, '') as 'City'" + joins +
+                    "and t.type = 'in' " + query + " order by t.createddate, t.RecordID";
+                DataTable incoming = Numbered(DB.GetData(cmd));
+                return AsDataSet(outgoing, incoming);
+            }
+            catch (Exception ex)
+            {
+                Errorlog.WriteError("Reports", "TransferedRx", ex.Message, ex);
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Deleted Rx Report: the deleted fills (RX_History under their 'Rx Deleted' entry) of the
+        /// screen's filter (DynamicQuery, " Where ..." on d, the deleted fill, and pat, its patient).
+        /// </summary>
+        public DataSet DeletedRx()
+        {
+            try
+            {
+                string d = "select h.RecordID, h.patientid as 'PatientID', h.prescriberid as 'PrescriberId', h.drugid as 'DrugId', h.RxSearchID as 'rxsearchid', " +
+                    "h.RxPrintID, h.fill_date, h.Written_Date, h.QtyFilled, h.Refills, h.Reason, h.InsurancePlanID, isnull(ip.Plan_ID, 0) as 'Plan_ID', " +
+                    "t.TransID as 'transid', t.CreatedDate as 'CreatedDate', t.CreatedBy as 'CreatedBy', t.[Desc] as 'Desc' " +
+                    "from RX_History h inner join ttransactions t on convert(varchar(50), t.TransID) = h.transid left join RX_InsurancePlan ip on ip.recordid = h.InsurancePlanID";
+                string sql = "select convert(bit, 0) as 'select', 0 as 'SNo', convert(varchar(10), d.CreatedDate, 101) as 'Deleted On', isnull(u.UserID, d.CreatedBy) as 'Deleted By', " +
+                    "d.RxPrintID as 'Rx#', convert(varchar(10), d.fill_date, 101) as 'Fill Date', pat.PName as 'Patient Name', isnull(ins.PlanCode, 'CASH') as 'Ins Plan', " +
+                    "pr.PrescriberName as 'Prescriber', dr.Drug_Name as 'Drug', convert(decimal(18,2), isnull(d.QtyFilled, 0)) as 'QtyFilled', " +
+                    "convert(varchar(10), d.Written_Date, 101) as 'WrittenDate', convert(int, isnull(d.Refills, 0)) as 'Refills', isnull(d.Reason, '') as 'Reason', d.transid as 'transid' " +
+                    "from (" + d + ") d left join rx_patient pat on pat.recordid = d.PatientID left join rx_prescriber pr on pr.recordid = d.PrescriberId " +
+                    "left join rx_drug dr on dr.recordid = d.DrugId left join rx_insurance ins on ins.recordid = d.Plan_ID " +
+                    "left join rx_user u on convert(varchar(50), u.recordid) = d.CreatedBy " + DynamicQuery + " order by d.CreatedDate, d.transid";
+                return AsDataSet(Numbered(DB.GetData(sql)));
+            }
+            catch (Exception ex)
+            {
+                Errorlog.WriteError("Reports", "DeletedRx", ex.Message, ex);
+                throw;
+            }
+        }
+
+        /// <summary>Inactive Patient Report: the patients whose last fill was in FromDate through ToDate, with that fill.</summary>
+        public DataSet InactivePatient()
+        {
+            try
+            {
+                SqlCommand cmd = new SqlCommand();
+                cmd.CommandText = "select 0 as 'SNo', pat.recordid as 'RecordId', p.RxPrintID as 'Rx#', pat.PName as 'PatientName', isnull(pat.Address, '') as 'Address', " +
+                    "isnull(pat.City, '') as 'City', isnull(m.Code, '') as 'State', isnull(pat.Zip, '') as 'Zip', isnull(pat.Phone, '') as 'Phone', " +
+                    "convert(varchar(10), pat.DOB, 101) as 'DOB', case pat.gender when 1 then 'M' when 2 then 'F' else '' end as 'Sex', " +
+                    "convert(varchar(10), p.fill_date, 101) as 'Last Fill', convert(varchar(8), p.CreatedDate, 108) as 'Time', d.Drug_Name as 'Last Filled Drug', " +
+                    "d.NDC_ProductID as 'DIN', convert(decimal(18,2), isnull(p.QtyFilled, 0)) as 'Qty', " + PlanCode + " as 'PlanName', isnull(ins.Plan_Bin, '') as 'BIN', " +
+                    "isnull(ip.CardID, '') as 'CardID'" + RxJoins + "left join rx_master m on m.recordid = pat.state " +
+                    "where p.recordid = (select top 1 x.recordid from rx_process x where x.patientid = p.patientid order by x.fill_date desc, x.recordid desc)" +
+                    FillDates(cmd, FromDate, ToDate) + " order by p.fill_date, pat.PName";
+                return AsDataSet(Numbered(DB.GetData(cmd)));
+            }
+            catch (Exception ex)
+            {
+                Errorlog.WriteError("Reports", "InactivePatient", ex.Message, ex);
+                throw;
+            }
+        }
+
+        /// <summary>The fills of the custom log's filter: the days, drugs, patients, prescribers, plans and statuses chosen.</summary>
+        private SqlCommand CustomLogCommand(string columns)
+        {
+            SqlCommand cmd = new SqlCommand();
+            string sql = "select " + columns + RxJoins + "left join rx_rxother o on o.rxid = p.recordid where 1 = 1" + FillDates(cmd, FromDate, ToDate) +
+                InList(cmd, "p.drugid", NameOrNDC, "D") + InList(cmd, "p.patientid", PatientID, "P") + InList(cmd, "p.prescriberid", PrescriberID, "R") +
+                InList(cmd, "isnull(ip.Plan_ID, 0)", InsurancePlanID, "I") + InList(cmd, "p.rxstatus", RxStatus, "S");
+            cmd.CommandText = sql + " order by p.fill_date, p.recordid";
+            return cmd;
+        }
+
+        private const string CustomLogColumns =
+            "0 as 'SNo', p.recordid as 'RecordId', convert(varchar(10), p.fill_date, 101) as 'FillDate', p.RxPrintID as 'Rx#', pat.PName as 'Patient Name', " +
+            "isnull(pat.Address, '') as 'Address', d.Drug_Name as 'DrugName', convert(decimal(18,2), isnull(p.QtyFilled, 0)) as 'Qty', p.days as 'Days', " +
+            "isnull(p.siginfo, '') as 'Sig', pr.PrescriberName as 'Prescriber', isnull(pr.Address, '') as 'PrAddress', " + PlanCode + " as 'Plan', " +
+            "convert(int, isnull(p.Refills_Display, 0)) as 'Ref', isnull(s.Status, '') as 'RxStatus', ";
+
+        /// <summary>Daily Log: the fills of the filter (single ids) with their value.</summary>
+        public DataSet CustomLog()
+        {
+            try
+            {
+                return AsDataSet(Numbered(DB.GetData(CustomLogCommand(CustomLogColumns + "isnull(d.Drug_AWP, 0) as 'AWP', " + Fee + " as 'Fee', " +
+                    PatPaid + " as 'Copay', " + RxTotal + " as 'Total', " + MoneyColumns.Replace(RxTotal + " as 'Total', ", "").Replace(Fee + " as 'Fee', ", "")))));
+            }
+            catch (Exception ex)
+            {
+                Errorlog.WriteError("Reports", "CustomLog", ex.Message, ex);
+                throw;
+            }
+        }
+
+        /// <summary>Custom Log: the fills of the filter (lists of ids) with the time, refill authorization and money.</summary>
+        public DataSet CustomLogNew()
+        {
+            try
+            {
+                return AsDataSet(Numbered(DB.GetData(CustomLogCommand(CustomLogColumns + "convert(varchar(8), p.CreatedDate, 108) as 'Time', " +
+                    "convert(int, isnull(p.Refills, 0)) as 'RefAuth', " + MoneyColumns))));
+            }
+            catch (Exception ex)
+            {
+                Errorlog.WriteError("Reports", "CustomLogNew", ex.Message, ex);
+                throw;
+            }
+        }
+
+        #endregion
+
+        #region Refill reminder and missing Rx
+
+        /// <summary>
+        /// The last fill of each Rx with what the refill reminder's filter names (due_date, Fill_Date,
+        /// RxControlClass, RefiilRemind, autorefill, patienttype, PrintOnMar, isPRN, nursingid,
+        /// PlanId, Status, Refills_Display, Days), as the derived table rx.
+        /// </summary>
+        private const string ReminderRows =
+            "select p.recordid as 'RecordId', p.prescriberid as 'PrescriberID', p.parentrxid as 'parentrxid', p.rxstatus as 'RxStatus', p.RxPrintID as 'Rx#', " +
+            "isnull(p.siginfo, '') as 'Sig', p.patientid as 'PatientId', pat.PName as 'PatientName', isnull(pat.Phone, '') as 'Phone', " +
+            "convert(varchar(10), p.fill_date, 101) as 'LastFill', d.Drug_Name as 'DrugName', convert(decimal(18,2), isnull(p.QtyFilled, 0)) as 'Qty', p.days as 'days', " +
+            "convert(int, isnull(p.Refills_Display, 0)) as 'Ref', " + PlanCode + " as 'Plan', pr.PrescriberName as 'Prescriber', " +
+            "convert(varchar(10), p.due_date, 101) as 'DueDate', convert(bit, case when isnull(p.AutoRefill, 0) = 1 then 1 else 0 end) as 'IsAutoRefill', " +
+            "case when " + IsLtc + " then 'LTC' else 'RET' end as 'Type', isnull(nh.Nursing_HomeName, '') as 'LTC', case when isnull(p.PrintonMar, 0) = 1 then 'Y' else 'N' end as 'Mar', " +
+            "case when isnull(p.status, 1) = 1 then 'Y' else 'N' end as 'Active', isnull(pr.Sure_Scripts_SPI, '') as 'SPI', " +
+            "p.due_date, p.fill_date as 'Fill_Date', isnull(o.RXcontrolClass, 0) as 'RxControlClass', pat.RefiilRemind, p.AutoRefill as 'autorefill', " +
+            "case when " + IsLtc + " then 234 else 233 end as 'patienttype', p.PrintonMar as 'PrintOnMar', p.IsPRN as 'isPRN', isnull(pat.nursingid, 0) as 'nursingid', " +
+            "isnull(ip.Plan_ID, 0) as 'PlanId', isnull(p.status, 1) as 'Status', p.Refills_Display, p.days as 'Days', p.Refill_Exp_Date " +
+            RxJoins + "left join rx_rxother o on o.rxid = p.recordid inner join rx_patientprofile pp on pp.rxid = p.recordid ";
+
+        private const string ReminderColumns =
+            "convert(bit, 0) as 'Select', 0 as 'SNo', RecordId, PrescriberID, parentrxid, RxStatus, [Rx#], Sig, PatientId, PatientName, Phone, LastFill, DrugName, " +
+            "Qty, days, Ref, [Plan], Prescriber, DueDate, IsAutoRefill, Type, LTC, Mar, Active, SPI ";
+
+        /// <summary>
+        /// Refill Reminder, for the filter text (" and ..." on rx): the Rxs that can be refilled now
+        /// (refills left and not expired); those that need a refill request of their prescriber;
+        /// and those requests per prescriber.
+        /// </summary>
+        public DataSet RefillReminderNewReport(string where)
+        {
+            try
+            {
+                SqlCommand cmd = new SqlCommand();
+                cmd.Parameters.AddWithValue("@Today", DB.CurrentDateTime.Date);
+                string rows = "from (" + ReminderRows + ") rx where 1 = 1 " + where;
+                const string now = " and isnull(rx.Refills_Display, 0) > 0 and (rx.Refill_Exp_Date is null or rx.Refill_Exp_Date >= @Today)";
+                cmd.CommandText = "select " + ReminderColumns + rows + now + " order by rx.due_date, rx.RecordId";
+                DataTable refillable = Numbered(DB.GetData(cmd));
+                cmd.CommandText = "select " + ReminderColumns + rows + " and not (isnull(rx.Refills_Display, 0) > 0 and (rx.Refill_Exp_Date is null or rx.Refill_Exp_Date >= @Today))" +
+                    " order by rx.due_date, rx.RecordId";
+                DataTable request = Numbered(DB.GetData(cmd));
+                cmd.CommandText = "select convert(bit, 0) as 'Select', 0 as 'SNo', r.PrescriberID, pr.PrescriberName as 'Prescriber', isnull(pr.Address, '') as 'Address', " +
+                    "isnull(pr.City, '') as 'City', isnull(m.Code, '') as 'State', isnull(pr.Zip, '') as 'Zip', isnull(pr.Office_Phone, '') as 'Phone', isnull(pr.Fax_Phone, '') as 'Fax', " +
+                    "isnull(pr.Sure_Scripts_SPI, '') as 'SPI', case when isnull(pr.IsSureScript, 0) = 1 then 'Y' else 'N' end as 'SSActive', r.TotalRx from " +
+                    "(select rx.PrescriberID, count(*) as 'TotalRx' " + rows + " and not (isnull(rx.Refills_Display, 0) > 0 and (rx.Refill_Exp_Date is null or rx.Refill_Exp_Date >= @Today))" +
+                    " group by rx.PrescriberID) r left join rx_prescriber pr on pr.recordid = r.PrescriberID left join rx_master m on m.recordid = pr.state order by pr.PrescriberName";
+                DataTable prescribers = Numbered(DB.GetData(cmd));
+                return AsDataSet(refillable, request, prescribers);
+            }
+            catch (Exception ex)
+            {
+                Errorlog.WriteError("Reports", "RefillReminderNewReport", ex.Message, ex);
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Missing Rx Report, for one day of the first month (fillDate): the Rxs filled that day that
+        /// have no fill from toFirstDay up to toLastDay (the first day after the month compared),
+        /// of retail or LTC patients ("retail", "ltc", "" all), on the MAR or not ("1", "0", "" all),
+        /// of at least the days given, of the control classes listed ("1,2"), PRN or not ("1", "0").
+        /// </summary>
+        public DataSet MissingRx(DateTime fillDate, DateTime fromLastDay, DateTime toFirstDay, DateTime toLastDay, string patientType, string marType,
+            string status, string days, string controlClasses, string prn)
+        {
+            try
+            {
+                SqlCommand cmd = Command("", "@Day", fillDate.Date, "@DayNext", fillDate.Date.AddDays(1), "@ToFirst", toFirstDay.Date, "@ToLast", toLastDay.Date);
+                string sql = "select convert(bit, 0) as 'Select', 0 as 'SNo', p.recordid as 'Recordid', p.rxstatus as 'rxstatus', convert(varchar(10), p.fill_date, 101) as 'FillDate', " +
+                    "p.RxPrintID as 'RxPrintID', pat.PName as 'Patient Name', d.Drug_Name as 'DrugName', convert(decimal(18,2), isnull(p.QtyFilled, 0)) as 'Qty', p.days as 'Days', " +
+                    PlanCode + " as 'Plan', isnull(s.ShortDesc, '') as 'RxS', case when isnull(p.status, 1) = 1 then 'Y' else 'N' end as 'Active', " +
+                    PatPaid + " as 'PatPaid', " + RxTotal + " as 'Total', pr.PrescriberName as 'Prescriber'" + RxJoins + "left join rx_rxother o on o.rxid = p.recordid " +
+                    "where p.fill_date >= @Day and p.fill_date < @DayNext and isnull(p.status, 1) = 1 " +
+                    "and not exists (select 1 from rx_process n where n.parentrxid = p.parentrxid and n.fill_date >= @ToFirst and n.fill_date < @ToLast) " +
+                    "and not exists (select 1 from rx_process n where n.patientid = p.patientid and n.drugid = p.drugid and n.fill_date >= @ToFirst and n.fill_date < @ToLast)" +
+                    InList(cmd, "isnull(o.RXcontrolClass, 1)", controlClasses, "C");
+                if (patientType == "ltc")
+                    sql += " and " + IsLtc;
+                else if (patientType == "retail")
+                    sql += " and not " + IsLtc;
+                if (marType == "1" || marType == "0")
+                {
+                    sql += " and isnull(p.PrintonMar, 0) = @Mar";
+                    cmd.Parameters.AddWithValue("@Mar", Id(marType));
+                }
+                if (Id(days) > 0)
+                {
+                    sql += " and isnull(p.days, 0) >= @Days";
+                    cmd.Parameters.AddWithValue("@Days", Id(days));
+                }
+                if (prn == "1" || prn == "0")
+                {
+                    sql += " and isnull(p.IsPRN, 0) = @Prn";
+                    cmd.Parameters.AddWithValue("@Prn", prn == "1");
+                }
+                cmd.CommandText = sql + " order by p.recordid";
+                return AsDataSet(DB.GetData(cmd));
+            }
+            catch (Exception ex)
+            {
+                Errorlog.WriteError("Reports", "MissingRx", ex.Message, ex);
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// RTS/Will Call Report: the active fills not yet delivered or picked up, waiting to be
+        /// called for while their discard-after date has not passed (will call), and those past it,
+        /// to go back to stock.
+        /// </summary>
+        public DataSet StockReturnReport()
+        {
+            try
+            {
+                string sql = "select convert(bit, 0) as 'Select', 0 as 'SNo', p.recordid as 'RxID', p.patientid as 'PatientID', isnull(pat.Phone, '') as 'Phone', " +
+                    "p.RxPrintID as 'Rx#', convert(varchar(10), p.fill_date, 101) as 'FillDate', isnull(s.ShortDesc, '') as 'RxS', isnull(ds.ShortDesc, '') as 'DisS', " +
+                    "convert(decimal(18,2), isnull(p.QtyFilled, 0)) as 'Qty', convert(int, isnull(p.Refills_Display, 0)) as 'Ref', pat.PName as 'Patient', " +
+                    "pr.PrescriberName as 'Prescriber', d.Drug_Name as 'Drug', " + PlanCode + " as 'Plan', " + PatPaid + " as 'PatPaid', d.NDC_ProductID as 'DIN', " +
+                    "isnull(p.Rph, '') as 'RPH', convert(varchar(10), p.DiscardAfterDate, 101) as 'DiscardAfter'" + RxJoins +
+                    "where isnull(p.status, 1) = 1 and isnull(p.Dispense_Status, 1) not in (3) and p.rxstatus not in (6, 11, 12) and p.PickupDate is null ";
+                SqlCommand cmd = Command(sql + "and (p.DiscardAfterDate is null or p.DiscardAfterDate >= @Today) order by p.fill_date, p.recordid", "@Today", DB.CurrentDateTime.Date);
+                DataTable willCall = Numbered(DB.GetData(cmd));
+                cmd.CommandText = sql + "and p.DiscardAfterDate < @Today order by p.fill_date, p.recordid";
+                DataTable returnToStock = Numbered(DB.GetData(cmd));
+                returnToStock.Columns.Remove("Select");
+                return AsDataSet(willCall, returnToStock);
+            }
+            catch (Exception ex)
+            {
+                Errorlog.WriteError("Reports", "StockReturnReport", ex.Message, ex);
+                throw;
+            }
+        }
+
+        #endregion
     }
 }
