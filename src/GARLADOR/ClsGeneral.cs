@@ -622,6 +622,43 @@ namespace GARLADOR
             MyDataGridViewPrinter = new DataGridViewPrinter(dgv, document, title, "");
         }
 
+        /// <summary>
+        /// Exports the visible columns of the grid (header and rows, as shown) to a spreadsheet file
+        /// (comma separated, which Excel opens) that the user names, the bar counting the rows;
+        /// false when the user cancels.
+        /// </summary>
+        public static bool ExportReport(DataGridView dgv, string name, ProgressBar bar)
+        {
+            SaveFileDialog dialog = new SaveFileDialog();
+            dialog.Filter = "Excel (*.csv)|*.csv";
+            dialog.FileName = name + "_" + DateTime.Now.ToString("MMddyyyy") + ".csv";
+            if (dialog.ShowDialog() != DialogResult.OK)
+                return false;
+            List<DataGridViewColumn> columns = dgv.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible && !(c is DataGridViewCheckBoxColumn) && !(c is DataGridViewButtonColumn))
+                .OrderBy(c => c.DisplayIndex).ToList();
+            Func<string, string> cell = text => text.IndexOfAny(new char[] { ',', '"', '\r', '\n' }) < 0 ? text : "\"" + text.Replace("\"", "\"\"") + "\"";
+            if (bar != null)
+            {
+                bar.Minimum = 0;
+                bar.Maximum = Math.Max(dgv.Rows.Count, 1);
+                bar.Value = 0;
+                bar.Visible = true;
+            }
+            using (StreamWriter writer = new StreamWriter(dialog.FileName, false, Encoding.UTF8))
+            {
+                writer.WriteLine(string.Join(",", columns.Select(c => cell(c.HeaderText))));
+                foreach (DataGridViewRow row in dgv.Rows)
+                {
+                    writer.WriteLine(string.Join(",", columns.Select(c => cell(Convert.ToString(row.Cells[c.Index].FormattedValue)))));
+                    if (bar != null)
+                        bar.Value = Math.Min(bar.Maximum, row.Index + 1);
+                }
+            }
+            if (bar != null)
+                bar.Visible = false;
+            return true;
+        }
+
         #endregion
 
         #region Images

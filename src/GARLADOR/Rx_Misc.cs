@@ -332,7 +332,7 @@ namespace GARLADOR
             }
             catch (Exception ex)
             {
-                HLSCOM.Validation.v.MsgBox(ex.Message);
+                Validation.v.MsgBox(ex.Message);
                 GARLADOR.BLL.Errorlog.WriteError("Patient", "ChangeControlonEnter", ex.Message, ex);
             }
         }
@@ -433,7 +433,7 @@ namespace GARLADOR
 
             catch (Exception ex)
             {
-                HLSCOM.Validation.v.MsgBox(ex.Message);
+                Validation.v.MsgBox(ex.Message);
                 GARLADOR.BLL.Errorlog.WriteError("Patient", "ChangeControlonEnter", ex.Message, ex);
             }
         }
@@ -592,7 +592,7 @@ namespace GARLADOR
             catch (Exception ex)
             {
                 GARLADOR.BLL.Errorlog.WriteError("PharmacyInfo", "obj_TextChanged", ex.Message, ex);
-                HLSCOM.Validation.v.MsgBox(ex.Message);
+                Validation.v.MsgBox(ex.Message);
             }
         }
 
@@ -647,7 +647,7 @@ namespace GARLADOR
             catch (Exception ex)
             {
                 GARLADOR.BLL.Errorlog.WriteError("ProcessRx", "GetFocusOnNextControl", ex.Message, ex);
-                HLSCOM.Validation.v.MsgBox(ex.Message);
+                Validation.v.MsgBox(ex.Message);
             }
         }
 
@@ -686,7 +686,7 @@ namespace GARLADOR
             catch (Exception ex)
             {
                 GARLADOR.BLL.Errorlog.WriteError("ProcessRx", "obj_KeyDown", ex.Message, ex);
-                HLSCOM.Validation.v.MsgBox(ex.Message);
+                Validation.v.MsgBox(ex.Message);
             }
         }
 
@@ -712,7 +712,7 @@ namespace GARLADOR
             catch (Exception ex)
             {
                 GARLADOR.BLL.Errorlog.WriteError("ProcessRx", "Rx_Misc_Load", ex.Message, ex);
-                HLSCOM.Validation.v.MsgBox(ex.Message);
+                Validation.v.MsgBox(ex.Message);
             }
             finally
             {
