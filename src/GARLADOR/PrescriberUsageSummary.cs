@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using HL7;
 using static GARLADOR.Validation;
 
 namespace GARLADOR

@@ -1,4 +1,4 @@
-using AdvancedRx.GARLADORWebRef;
+using BelmeRix.GARLADORWebRef;
 using GARLADOR.BLL;
 using GARLADOR.Utils;
 using SerializeIT;

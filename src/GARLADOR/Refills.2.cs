@@ -6,7 +6,6 @@ using System.Linq;
 using GARLADOR.BLL;
 using GARLADOR.Controls;
 using GARLADOR.Utils;
-using GARLADOR.PMC;
 using System.Drawing.Printing;
 
 namespace GARLADOR

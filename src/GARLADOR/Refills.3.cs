@@ -1,4 +1,4 @@
-using AdvancedRx.Profile;
+using BelmeRix.Profile;
 using GARLADOR.BLL;
 using System;
 using System.Data;

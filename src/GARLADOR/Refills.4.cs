@@ -8,10 +8,8 @@ using GlobalData;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
 using GARLADOR.BLL;
-using AdvancedRx.Profile;
-using GARLADOR.UtilityClasses;
+using BelmeRix.Profile;
 using GARLADOR.Controls;
-using GARLADOR.ModuleInterface;
 using SystemValidation = GARLADOR.Validation;
 
 namespace GARLADOR

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using GARLADOR.Transaction;
 using System.Collections.Generic;
 
 

@@ -1,12 +1,6 @@
 namespace GARLADOR
 {
-    using DotNet4.BarcodeLib;
-    using GARLADOR.BlinkSDK;
-    using GARLADOR.BlinkSDK.Models.DTO;
     using GARLADOR.BLL;
-    using GARLADOR.Common;
-    using GARLADOR.Controls.FormsControls.Administration;
-    using GARLADOR.PMP;
     using GARLADOR.Utils;
     using System;
     using System.Data;

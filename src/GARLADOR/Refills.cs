@@ -2,7 +2,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using BelmeRix.Administration;
-using AdvancedRx.Profile;
+using BelmeRix.Profile;
 using CrystalDecisions.CrystalReports.Engine;
 using GARLADOR.BLL;
 using GARLADOR.Controls;

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using GARLADOR.BLL.SignalR.Hubs;
 using GARLADORCustomControl;
 using System.Threading;
 

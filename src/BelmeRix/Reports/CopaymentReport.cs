@@ -7,7 +7,6 @@ using GlobalData;
 using GARLADOR;
 using GARLADOR.BLL;
 using GARLADOR.Controls;
-using GARLADOR.PMP;
 using static GARLADOR.Validation;
 
 namespace BelmeRix.Reports
