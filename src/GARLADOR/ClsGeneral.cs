@@ -413,6 +413,16 @@ namespace GARLADOR
             form.MinimizeBox = false;
         }
 
+        /// <summary>The settings of MDIFormSetting for the form that holds the controls.</summary>
+        public static void MDIFormSetting(Control.ControlCollection controls)
+        {
+            Form form = controls.Owner as Form ?? (controls.Owner == null ? null : controls.Owner.FindForm());
+            if (form != null)
+            {
+                MDIFormSetting(form);
+            }
+        }
+
         /// <summary>Empties the text boxes and unchecks the boxes of the controls, deeply.</summary>
         public static void MDIFormClear(Control.ControlCollection controls)
         {
@@ -622,41 +632,46 @@ namespace GARLADOR
             MyDataGridViewPrinter = new DataGridViewPrinter(dgv, document, title, "");
         }
 
-        /// <summary>
-        /// Exports the visible columns of the grid (header and rows, as shown) to a spreadsheet file
-        /// (comma separated, which Excel opens) that the user names, the bar counting the rows;
-        /// false when the user cancels.
-        /// </summary>
-        public static bool ExportReport(DataGridView dgv, string name, ProgressBar bar)
+        /// <summary>The folder the grids are exported to (Export under the user's documents).</summary>
+        public static string ExportFolder
         {
-            SaveFileDialog dialog = new SaveFileDialog();
-            dialog.Filter = "Excel (*.csv)|*.csv";
-            dialog.FileName = name + "_" + DateTime.Now.ToString("MMddyyyy") + ".csv";
-            if (dialog.ShowDialog() != DialogResult.OK)
-                return false;
-            List<DataGridViewColumn> columns = dgv.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible && !(c is DataGridViewCheckBoxColumn) && !(c is DataGridViewButtonColumn))
-                .OrderBy(c => c.DisplayIndex).ToList();
-            Func<string, string> cell = text => text.IndexOfAny(new char[] { ',', '"', '\r', '\n' }) < 0 ? text : "\"" + text.Replace("\"", "\"\"") + "\"";
+            get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "GARLADOR", "Export"); }
+        }
+
+        /// <summary>
+        /// Writes the grid's visible columns and rows to a comma separated file named after the
+        /// report and the time in ExportFolder, stepping the progress bar; true when written.
+        /// </summary>
+        public static bool ExportReport(DataGridView dgv, string reportName, ProgressBar bar)
+        {
+            Directory.CreateDirectory(ExportFolder);
+            string file = Path.Combine(ExportFolder, reportName + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".csv");
+            List<DataGridViewColumn> columns = dgv.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible && !(c is DataGridViewCheckBoxColumn)).OrderBy(c => c.DisplayIndex).ToList();
             if (bar != null)
             {
                 bar.Minimum = 0;
-                bar.Maximum = Math.Max(dgv.Rows.Count, 1);
+                bar.Maximum = Math.Max(1, dgv.Rows.Count);
                 bar.Value = 0;
                 bar.Visible = true;
             }
-            using (StreamWriter writer = new StreamWriter(dialog.FileName, false, Encoding.UTF8))
+            using (StreamWriter writer = new StreamWriter(file, false, Encoding.UTF8))
             {
-                writer.WriteLine(string.Join(",", columns.Select(c => cell(c.HeaderText))));
+                writer.WriteLine(string.Join(",", columns.Select(c => Csv(c.HeaderText)).ToArray()));
                 foreach (DataGridViewRow row in dgv.Rows)
                 {
-                    writer.WriteLine(string.Join(",", columns.Select(c => cell(Convert.ToString(row.Cells[c.Index].FormattedValue)))));
-                    if (bar != null)
-                        bar.Value = Math.Min(bar.Maximum, row.Index + 1);
+                    if (row.IsNewRow) continue;
+                    writer.WriteLine(string.Join(",", columns.Select(c => Csv(Convert.ToString(row.Cells[c.Index].FormattedValue))).ToArray()));
+                    if (bar != null && bar.Value < bar.Maximum) bar.Value++;
                 }
             }
-            if (bar != null)
-                bar.Visible = false;
-            return true;
+            if (bar != null) bar.Visible = false;
+            return File.Exists(file);
+        }
+
+        static string Csv(string text)
+        {
+            text = text ?? "";
+            return text.IndexOfAny(new[] { ',', '"', '\r', '\n' }) >= 0 ? "\"" + text.Replace("\"", "\"\"") + "\"" : text;
         }
 
         #endregion
