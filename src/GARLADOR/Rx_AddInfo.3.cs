@@ -1003,7 +1003,7 @@ namespace GARLADOR
         /// Returns the trimmed text of the field. It returns an empty string for a null table, a
         /// table with no rows, DBNull, or blank text, and null only when an exception is caught.
         /// </summary>
-        private string GetDataField(DataTable Dt, string Field, int rowindex)
+        private string GetDataField(DataTable Dt, string Field, int rowindex = 0)
         {
             try
             {

@@ -269,15 +269,22 @@ namespace GARLADOR.Controls
             }
         }
 
-        public int AllowThreading
+        /// <summary>Whether the search runs on a thread of its own (Thread) or on the form's (NonThread, 0).</summary>
+        public enum NonThread
+        {
+            NonThread = 0,
+            Thread = 1
+        }
+
+        public NonThread AllowThreading
         {
             get
             {
-                return Allowthread;
+                return (NonThread)Allowthread;
             }
             set
             {
-                Allowthread = value;
+                Allowthread = (int)value;
             }
         }
 

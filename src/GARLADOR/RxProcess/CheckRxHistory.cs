@@ -50,7 +50,7 @@ namespace GARLADOR.RxProcess
             Flag = ClsGeneral.GetUserRights("234");
             if (Flag != "FullAccess" && Flag != "ReadOnly")
             {
-                GARLADORCustomControl.Validation.v.MsgBox("You are not Authorized. \n\r Please contact your Administrator");
+                Validation.v.MsgBox("You are not Authorized. \n\r Please contact your Administrator");
                 return false;
             }
             return true;
