@@ -68,7 +68,7 @@ namespace SerializeIT
 
         /// <summary>T-SQL that keeps the command, as ConnvertToString writes it, in the table
         /// SerializedCommand with the given status, to be sent again later.</summary>
-        public static string Save(SqlCommand command, string status)
+        public static string Save(this SqlCommand command, string status)
         {
             return "INSERT INTO SerializedCommand (CommandText, Status, CreatedDate) VALUES ("
                 + Literal(ConnvertToString(command), SqlDbType.NVarChar) + ", "
