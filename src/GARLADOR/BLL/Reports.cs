@@ -208,7 +208,7 @@ namespace GARLADOR.BLL
             {
                 SqlCommand cmd = new SqlCommand();
                 string sql = "select " + LogColumns + RxS + " as 'RxS', '' as 'Action', " +
-                    "(select convert(varchar(10), max(a.ToBeProcessedDate), 101) from Rx_AutoTransmitQueue a where a.rxid = p.recordid and isnull(a.status, 0) = 0) as 'AutoTransmitDate', " +
+                    "(select convert(varchar(10), max(a.ToBeProcessedDate), 101) from Rx_AutoTransmitQueue a where a.rxid = p.recordid and isnull(a.status, 1) = 1) as 'AutoTransmitDate', " +
                     "isnull(nh.Nursing_HomeName, '') as 'NhName'" + RxJoins + "where 1 = 1" + FillDates(cmd, from, to) + InList(cmd, "p.rxstatus", statusList, "S");
                 if (Id(planId) > 0)
                 {
