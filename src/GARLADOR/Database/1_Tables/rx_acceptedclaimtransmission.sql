@@ -25,5 +25,6 @@ CREATE TABLE dbo.rx_acceptedclaimtransmission
     Submit_Markup money NULL,
     Submit_SSFee money NULL,
     Submit_Total money NULL,
-    TotalClaimAmt money NULL
+    TotalClaimAmt money NULL,
+    ReconcileStatus int NULL
 )
