@@ -1,4 +1,3 @@
-using ClaimManager;
 using GlobalData;
 using System;
 using System.Data;

@@ -15,5 +15,29 @@ namespace BelmeRix.Properties
         {
             get { return true; }
         }
+
+        /// <summary>Address of the central web service (appSettings GARLADORWebServiceUrl).</summary>
+        public string BelmeRix_GARLADORWebRef_GARLADORWebService
+        {
+            get { return Setting("GARLADORWebServiceUrl", "http://127.0.0.1:14331/GARLADORWebService.asmx"); }
+        }
+
+        /// <summary>Address of the online drug catalogue service (appSettings SelnoRaWebServiceUrl).</summary>
+        public string BelmeRix_Selnoraonline_SelnoRaWebService
+        {
+            get { return Setting("SelnoRaWebServiceUrl", "http://127.0.0.1:14331/SelnoRaWebService.asmx"); }
+        }
+
+        /// <summary>Host of the central management service (appSettings CentralServiceHost).</summary>
+        public string CentralServiceHost
+        {
+            get { return Setting("CentralServiceHost", "127.0.0.1"); }
+        }
+
+        static string Setting(string key, string defaultValue)
+        {
+            string value = System.Configuration.ConfigurationManager.AppSettings[key];
+            return string.IsNullOrEmpty(value) ? defaultValue : value;
+        }
     }
 }
