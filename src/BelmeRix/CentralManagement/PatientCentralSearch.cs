@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.ServiceModel;
-using BelmeRix.ServiceReference1;
 using System.Net;
 using GARLADOR;
 using GARLADOR.BLL;
@@ -180,7 +179,7 @@ namespace BelmeRix.CentralManagement
                     #region "Set Proper IP Address"
                     String sUrl = proxy.Endpoint.ListenUri.AbsolutePath;
                     String sPort = proxy.Endpoint.Address.Uri.Port.ToString();
-                    proxy.Endpoint.Address = new System.ServiceModel.EndpointAddress("net.tcp://203.0.113.10:" + sPort + sUrl);
+                    proxy.Endpoint.Address = new System.ServiceModel.EndpointAddress("net.tcp://" + BelmeRix.Properties.Settings.Default.CentralServiceHost + ":" + sPort + sUrl);
                     #endregion
 
                     #region "Open Connection"

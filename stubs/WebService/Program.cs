@@ -1,0 +1,43 @@
+// Stand-in for the maker's central services, for running GARLADOR on this machine: the web
+// services (SOAP over HTTP) and the central management service, both answering from the central
+// database on the SQL Server stand-in.
+// Usage: WebService --port N --central-port M --central "connection string of the central database"
+using System;
+using System.Threading;
+
+namespace CentralServicesStandIn
+{
+    public static class Program
+    {
+        public static int Main(string[] args)
+        {
+            int port = 0, centralPort = 0;
+            string central = null;
+            for (int i = 0; i + 1 < args.Length; i += 2)
+            {
+                if (args[i] == "--port")
+                {
+                    port = int.Parse(args[i + 1]);
+                }
+                else if (args[i] == "--central-port")
+                {
+                    centralPort = int.Parse(args[i + 1]);
+                }
+                else if (args[i] == "--central")
+                {
+                    central = args[i + 1];
+                }
+            }
+            if (port <= 0 || central == null)
+            {
+                Console.Error.WriteLine("usage: WebService --port N [--central-port M] --central \"connection string\"");
+                return 2;
+            }
+            CentralDatabase database = new CentralDatabase(central);
+            new SoapService(database, port).Start();
+            Console.WriteLine("web services listening on 127.0.0.1:" + port);
+            Thread.Sleep(Timeout.Infinite);
+            return 0;
+        }
+    }
+}
