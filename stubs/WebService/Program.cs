@@ -36,6 +36,11 @@ namespace CentralServicesStandIn
             CentralDatabase database = new CentralDatabase(central);
             new SoapService(database, port).Start();
             Console.WriteLine("web services listening on 127.0.0.1:" + port);
+            if (centralPort > 0)
+            {
+                new CentralManagementService(database, central, centralPort).Start();
+                Console.WriteLine("central management service listening on 127.0.0.1:" + centralPort);
+            }
             Thread.Sleep(Timeout.Infinite);
             return 0;
         }

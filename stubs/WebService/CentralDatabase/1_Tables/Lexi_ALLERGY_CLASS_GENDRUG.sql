@@ -1,0 +1,6 @@
+CREATE TABLE dbo.Lexi_ALLERGY_CLASS_GENDRUG
+(
+    ALLERGY_CLASS_ID int NULL,
+    Drug_Id varchar(50) NULL,
+    UPDATE_DATE datetime NULL
+)

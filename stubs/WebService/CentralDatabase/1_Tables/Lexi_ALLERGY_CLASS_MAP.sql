@@ -1,0 +1,5 @@
+CREATE TABLE dbo.Lexi_ALLERGY_CLASS_MAP
+(
+    ALLERGY_CLASS_ID int NULL,
+    UPDATE_DATE datetime NULL
+)

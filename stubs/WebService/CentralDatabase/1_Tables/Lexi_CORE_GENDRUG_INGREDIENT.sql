@@ -1,0 +1,7 @@
+CREATE TABLE dbo.Lexi_CORE_GENDRUG_INGREDIENT
+(
+    CREATE_DATE datetime NULL,
+    DRUG_ID varchar(50) NULL,
+    INGREDIENT_DRUG_ID varchar(50) NULL,
+    UPDATE_DATE datetime NULL
+)

@@ -1,0 +1,7 @@
+CREATE TABLE dbo.Lexi_DRUGINT_INTERACTION_GENDRUG
+(
+    DRUG_ID_1 varchar(50) NULL,
+    DRUG_ID_2 varchar(50) NULL,
+    DRUG_INTERACTION_ID int NULL,
+    UPDATE_DATE datetime NULL
+)

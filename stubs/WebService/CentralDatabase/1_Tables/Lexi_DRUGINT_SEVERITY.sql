@@ -1,0 +1,5 @@
+CREATE TABLE dbo.Lexi_DRUGINT_SEVERITY
+(
+    INT_SEVERITY_ID int NULL,
+    UPDATE_DATE datetime NULL
+)

@@ -1,0 +1,6 @@
+CREATE TABLE dbo.Lexi_REF_WARNING_LABEL
+(
+    ENGLISH_SHORT_TEXT varchar(max) NULL,
+    UPDATE_DATE datetime NULL,
+    WARNING_LABEL_ID int NULL
+)

@@ -1,0 +1,6 @@
+CREATE TABLE dbo.Lexi_REF_WARNING_LABEL_GENPRODUCT
+(
+    genproduct_id int NULL,
+    UPDATE_DATE datetime NULL,
+    WARNING_LABEL_ID int NULL
+)
