@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using GARLADOR;
-using AdvancedRx.GARLADORWebRef;
+using BelmeRix.GARLADORWebRef;
 using GARLADOR.BLL;
 using SerializeIT;
 using System.Data.SqlClient;

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using GARLADOR.PMP;
 using System.Runtime.Serialization.Json;
 using System.ServiceModel;
 
