@@ -3,6 +3,7 @@ CREATE TABLE dbo.rx_pharmacy
     RecordID int IDENTITY(1,1) PRIMARY KEY,
     Address varchar(255) NULL,
     City varchar(255) NULL,
+    Createddate datetime NULL,
     DEA varchar(255) NULL,
     EmailId varchar(255) NULL,
     EzMarFacilityID varchar(255) NULL,
