@@ -1,0 +1,320 @@
+using System;
+using System.Configuration;
+using System.Data;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml;
+using BelmeRix.CentralManagement;
+using BelmeRix.Prescriber;
+using GARLADOR;
+using GARLADOR.BLL;
+using GlobalData;
+using Xunit;
+
+namespace GARLADOR.Tests
+{
+    /// <summary>
+    /// The maker's central server on this machine: a SQL Server stand-in holding the central
+    /// database (and, created on first use, the databases of other stores), and the central
+    /// services stand-in (web services and central management service) over it. The program's
+    /// settings (web service addresses, central management endpoint) are pointed at them.
+    /// </summary>
+    public sealed class CentralServicesFixture : IDisposable
+    {
+        readonly Process sqlServer;
+        readonly Process services;
+        readonly string dataDir;
+
+        public string CentralConnectionString { get; private set; }
+
+        public CentralServicesFixture()
+        {
+            string repo = FindRepo();
+            dataDir = Path.Combine(Path.GetTempPath(), "garlador-central-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dataDir);
+            int sqlPort = FreePort(), webPort = FreePort(), centralPort = FreePort();
+
+            sqlServer = Start(StandIn(repo, "SqlServer"), "--port " + sqlPort + " --data \"" + dataDir + "\" --scripts \"" + Path.Combine(repo, "src", "GARLADOR", "Database")
+                + "\" --scripts:GARLADORCentral \"" + Path.Combine(repo, "stubs", "WebService", "CentralDatabase") + "\"", "listening on 127.0.0.1:" + sqlPort);
+            CentralConnectionString = "Data Source=127.0.0.1," + sqlPort + ";Initial Catalog=GARLADORCentral;User ID=sa;Password=GARLADOR;Encrypt=False";
+            services = Start(StandIn(repo, "WebService"), "--port " + webPort + " --central-port " + centralPort + " --central \"" + CentralConnectionString + "\"", "central management service listening");
+
+            PointSettingsAt(webPort, centralPort);
+        }
+
+        /// <summary>Runs SQL on a database of the central server (the central database when none is named).</summary>
+        public DataTable Central(string sql, string database = "GARLADORCentral")
+        {
+            SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder(CentralConnectionString) { InitialCatalog = database };
+            return DB.GetData(sql, builder.ConnectionString);
+        }
+
+        static string StandIn(string repo, string name)
+        {
+            string config = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory).Parent.Name;
+            string dll = Path.Combine(repo, "stubs", name, "bin", config, "net10.0", name + ".dll");
+            return File.Exists(dll) ? dll : Path.Combine(repo, "stubs", name, "bin", "Debug", "net10.0", name + ".dll");
+        }
+
+        static Process Start(string dll, string arguments, string readyLine)
+        {
+            ProcessStartInfo start = new ProcessStartInfo("dotnet", "\"" + dll + "\" " + arguments);
+            start.UseShellExecute = false;
+            start.RedirectStandardOutput = true;
+            start.RedirectStandardError = true;
+            Process process = Process.Start(start);
+            ManualResetEvent ready = new ManualResetEvent(false);
+            process.OutputDataReceived += (s, e) =>
+            {
+                if (e.Data != null && e.Data.Contains(readyLine)) ready.Set();
+            };
+            process.ErrorDataReceived += (s, e) => { };
+            process.BeginOutputReadLine();
+            process.BeginErrorReadLine();
+            if (!ready.WaitOne(TimeSpan.FromSeconds(120)))
+            {
+                throw new InvalidOperationException("The stand-in did not start: " + dll);
+            }
+            return process;
+        }
+
+        /// <summary>Writes the services' addresses into the running configuration file and re-reads it.</summary>
+        static void PointSettingsAt(int webPort, int centralPort)
+        {
+            string file = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
+            XmlDocument doc = new XmlDocument();
+            doc.Load(file);
+            XmlElement root = doc.DocumentElement;
+            XmlElement settings = (XmlElement)root.SelectSingleNode("appSettings");
+            if (settings == null)
+            {
+                settings = doc.CreateElement("appSettings");
+                root.AppendChild(settings);
+            }
+            SetAppSetting(settings, "GARLADORWebServiceUrl", "http://127.0.0.1:" + webPort + "/GARLADORWebService.asmx");
+            SetAppSetting(settings, "SelnoRaWebServiceUrl", "http://127.0.0.1:" + webPort + "/SelnoRaWebService.asmx");
+            SetAppSetting(settings, "CentralServiceHost", "127.0.0.1");
+
+            XmlNode serviceModel = root.SelectSingleNode("system.serviceModel");
+            if (serviceModel != null)
+            {
+                root.RemoveChild(serviceModel);
+            }
+            XmlDocumentFragment fragment = doc.CreateDocumentFragment();
+            fragment.InnerXml = "<system.serviceModel><bindings><customBinding><binding name=\"NetTcpBinding_IHLSService\"><binaryMessageEncoding /><tcpTransport maxReceivedMessageSize=\"2147483647\" /></binding></customBinding></bindings>"
+                + "<client><endpoint address=\"net.tcp://127.0.0.1:" + centralPort + "/GARLADORService\" binding=\"customBinding\" bindingConfiguration=\"NetTcpBinding_IHLSService\" contract=\"CentralManagement.IHLSService\" name=\"NetTcpBinding_IHLSService\" /></client></system.serviceModel>";
+            root.AppendChild(fragment);
+            doc.Save(file);
+            ConfigurationManager.RefreshSection("appSettings");
+            // In a process without an entry assembly, as the test host is, Mono's System.Web puts
+            // its own configuration system (web.config of a web site) in place at the first web
+            // service proxy; the program's own stays in use.
+            FieldInfo configSystem = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
+            object system = configSystem?.GetValue(null);
+            new BelmeRix.GARLADORWebRef.GARLADORWebService().Dispose();
+            configSystem?.SetValue(null, system);
+            // Mono's configuration system keeps the file it read first; dropping it makes the
+            // next read load the file again.
+            system?.GetType().GetField("cfg", BindingFlags.NonPublic | BindingFlags.Instance)?.SetValue(system, null);
+        }
+
+        static void SetAppSetting(XmlElement settings, string key, string value)
+        {
+            XmlElement add = (XmlElement)settings.SelectSingleNode("add[@key='" + key + "']");
+            if (add == null)
+            {
+                add = settings.OwnerDocument.CreateElement("add");
+                add.SetAttribute("key", key);
+                settings.AppendChild(add);
+            }
+            add.SetAttribute("value", value);
+        }
+
+        static int FreePort()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        static string FindRepo()
+        {
+            DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (dir != null && !File.Exists(Path.Combine(dir.FullName, "GARLADOR.sln")))
+            {
+                dir = dir.Parent;
+            }
+            return dir.FullName;
+        }
+
+        public void Dispose()
+        {
+            foreach (Process process in new[] { services, sqlServer })
+            {
+                try
+                {
+                    if (process != null && !process.HasExited)
+                    {
+                        process.Kill();
+                        process.WaitForExit(10000);
+                    }
+                }
+                catch
+                {
+                }
+            }
+            try
+            {
+                Directory.Delete(dataDir, true);
+            }
+            catch
+            {
+            }
+        }
+    }
+
+    /// <summary>The screens that reach the maker's central services, as a user runs them.</summary>
+    [Collection("Database")]
+    public class CentralServicesTests : MessageCapture, IClassFixture<CentralServicesFixture>
+    {
+        readonly CentralServicesFixture central;
+
+        public CentralServicesTests(CentralServicesFixture central)
+        {
+            this.central = central;
+            // The service user of a new database, as Login loads it.
+            DataTable dt = DB.GetData("select * from mModuleConfig where ModuleName = 'GARLADORWebService'");
+            GlobalVariables.GARLADORWebServiceUsername = dt.Rows[0]["servicestimeinterval"].ToString();
+            GlobalVariables.GARLADORWebServicePassword = dt.Rows[0]["otherInfo"].ToString();
+        }
+
+        static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
+        }
+
+        [Fact]
+        public void AddPrescriberFromNpiFindsAndAddsAPrescriber()
+        {
+            central.Central("insert into NPI (NPI, LAST_NAME, FIRST_NAME, MIDDLE_NAME, MAILINGADDR_LINE1, MAILINGADDR_CITY, MAILINGADDR_ST, MAILINGADDR_POSTCODE, MAILINGADDR_PHONE, LICENSE_NO, TAXONOMY_DESC) "
+                + "values ('1881234567', 'NPITESTER', 'ANNA', 'B', '1 MAIN ST', 'SPRINGFIELD', 'IL', '62701', '2175550100', 'LIC-77', 'Family Medicine')");
+            central.Central("insert into NPI (NPI, LAST_NAME, FIRST_NAME) values ('1999999999', 'OTHERNAME', 'BOB')");
+
+            using (AddPrescriberFromNpiDB form = new AddPrescriberFromNpiDB())
+            {
+                form.Show();
+                Set(form, "txtLName", "NPITEST");
+                Click(form, "btnSearch_Click");
+                DataGridView grid = Field<DataGridView>(form, "dgvPrescriber");
+                Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal("1881234567", grid.Rows[0].Cells["NPI"].Value.ToString());
+
+                grid.Rows[0].Cells["Select"].Value = true;
+                Click(form, "btnAddPrescriber_Click");
+                Assert.Contains("Prescriber Added Successfully.", Messages);
+            }
+            DataTable added = DB.GetData("select FName, LName, PrescriberName, City, Office_Phone, State_License from rx_prescriber where NPI = '1881234567'");
+            Assert.Equal(1, added.Rows.Count);
+            Assert.Equal("NPITESTER,ANNA B", added.Rows[0]["PrescriberName"].ToString());
+            Assert.Equal("SPRINGFIELD", added.Rows[0]["City"].ToString());
+            Assert.Equal("LIC-77", added.Rows[0]["State_License"].ToString());
+        }
+
+        [Fact]
+        public void DrugLookUpFillsTheDrugsFieldsFromTheCentralDrugDatabase()
+        {
+            central.Central("insert into MasterDrugDB (DrugNDCID, Lexi_Drug_ID, Lexi_Genproduct_ID, DrugName, DrugClass, DrugDosageForm, DrugPackageSize, DrugStrength, DrugManufacturer, DrugRoute, DrugShape, DrugAwp_Price, AWPUpdatedDate, GenericStatus, RxIndicator, LastModified) "
+                + "values ('00093-4155-73', 'd00112', '7722', 'AMOXICILLIN 500 MG CAPSULE', 'R', 'CAPSULE', 100, '500 MG', 'TEVA', 'ORAL', 'OBLONG', 21.50, '2026-01-15', 'Generic', 'Yes', '2026-01-15')");
+            DataTable local = DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Acquisition_Cost, Drug_AWP, DrugStrength, DrugDosageForm, Status) values ('AMOXICILLIN', '00093415573', 0, 0, '', '', 1); select scope_identity()");
+            string drugId = local.Rows[0][0].ToString();
+
+            // As the drug screen's "update from online" does for a checked drug.
+            GARLADORDrugDBService obj = new GARLADORDrugDBService();
+            DataTable dtDrug = obj.GetDrugInfo("'00093415573'");
+            Assert.Equal(1, dtDrug.Rows.Count);
+            using (AutomaticDrugUpdate update = new AutomaticDrugUpdate())
+            {
+                update.ReteriveDrugFromMasterDB(dtDrug, DB.GetData("select * from RX_Drug where REPLACE(NDC_ProductID,'-','') ='00093415573'"), false, false, true);
+            }
+            Assert.True(obj.UpdateLexiID(drugId, true));
+
+            DataRow drug = DB.GetData("select * from rx_drug where RecordID = " + drugId).Rows[0];
+            Assert.Equal("500 MG", drug["DrugStrength"].ToString());
+            Assert.Equal("CAPSULE", drug["DrugDosageForm"].ToString());
+            Assert.Equal("ORAL", drug["DrugRoute"].ToString());
+            Assert.Equal("d00112", drug["Lexi_Drug_ID"].ToString());
+            Assert.Equal("7722", drug["Lexi_Genproduct_ID"].ToString());
+            Assert.Equal(21.50m, Convert.ToDecimal(drug["Drug_AWP"]));
+        }
+
+        [Fact]
+        public void EzmarDeliveryUploadedCanBeReadBackFromTheCentralDatabase()
+        {
+            GlobalVariables.PharmacyCode = "PH-DLV";
+            GlobalVariables.UserRID = "1";
+            central.Central("insert into RX_NursingHome (NHName, FacilityCode, PharmacyCode, Status) values ('SUNRISE CARE', 'NH-DLV', 'PH-DLV', '1')");
+            DataTable nh = DB.GetData("insert into rx_nursinghome (Nursing_HomeName, FacilityCode, Status) values ('SUNRISE CARE', 'NH-DLV', 1); select scope_identity()");
+            DataTable patient = DB.GetData("insert into rx_patient (PName, LName, FName, nursingid, status) values ('DELIVERY, DORA', 'DELIVERY', 'DORA', " + nh.Rows[0][0] + ", 1); select scope_identity()");
+            long patientId = Convert.ToInt64(patient.Rows[0][0]);
+
+            using (EzmarDelivery form = new EzmarDelivery())
+            {
+                form.Show();
+                ComboBox ltc = Field<ComboBox>(form, "cmbLTC");
+                Assert.Equal(2, ltc.Items.Count);
+                ltc.SelectedValue = "NH-DLV";
+                Field<ComboBox>(form, "cmbCycleType").SelectedIndex = 1;
+                DataGridView grid = Field<DataGridView>(form, "dgvRecord");
+                Assert.Equal(1, grid.Rows.Count);
+                grid.Rows[0].Cells["Check"].Value = true;
+                grid.Rows[0].Cells["NoOfPacks"].Value = "3";
+                Click(form, "btnDelivery_Click");
+                Assert.Contains("Delivered Successfully..!!", Messages);
+            }
+
+            DataTable delivered = central.Central("select PatientID, PharmacyID, CycleType, NoOfPacks, DeliveredBy from RX_Delivery where LTCID = 'NH-DLV'");
+            Assert.Equal(1, delivered.Rows.Count);
+            Assert.Equal(patientId, Convert.ToInt64(delivered.Rows[0]["PatientID"]));
+            Assert.Equal("PH-DLV", delivered.Rows[0]["PharmacyID"].ToString());
+            Assert.Equal("0", delivered.Rows[0]["CycleType"].ToString());
+            Assert.Equal(3, Convert.ToInt32(delivered.Rows[0]["NoOfPacks"]));
+            Assert.Equal(1, Convert.ToInt32(central.Central("select count(*) from RX_Alert where ReceiverID = 'NH-DLV' and SenderID = 'PH-DLV'").Rows[0][0]));
+        }
+
+        [Fact]
+        public void PatientCentralSearchListsTheStoresAndAStoresPatients()
+        {
+            central.Central("insert into Clients (ID, Name, NcpdpID, PharmacyName, GroupName, DatabaseName, Status) values ('S-NORTH', 'north-pc', '3300001', 'NORTH STORE', 'GROUP-PCS', 'StoreNorth', 1)");
+            central.Central("insert into Clients (ID, Name, NcpdpID, PharmacyName, GroupName, DatabaseName, Status) values ('S-ELSE', 'else-pc', '3300002', 'OTHER GROUP STORE', 'GROUP-OTHER', 'StoreElse', 1)");
+            central.Central("insert into rx_patient (PName, LName, FName, City, Zip, status) values ('CENTRAL, CARL', 'CENTRAL', 'CARL', 'DENVER', '80202', 1)", "StoreNorth");
+            central.Central("insert into rx_patient (PName, LName, FName, City, status) values ('ELSEWHERE, EVE', 'ELSEWHERE', 'EVE', 'DENVER', 1)", "StoreNorth");
+            DB.GetData("delete from rx_pharmacy; insert into rx_pharmacy (Name, StoreName, GroupName, NCPDP) values ('HOME PHARMACY', 'HOME', 'GROUP-PCS', '3300009')");
+
+            using (PatientCentralSearch form = new PatientCentralSearch())
+            {
+                form.Show();
+                ComboBox stores = Field<ComboBox>(form, "cmbStore");
+                DataTable storeList = (DataTable)stores.DataSource;
+                Assert.Equal(2, storeList.Rows.Count);
+                Assert.Equal("All", storeList.Rows[0]["Pharmacy"].ToString());
+                Assert.Equal("NORTH STORE", storeList.Rows[1]["Pharmacy"].ToString());
+
+                stores.SelectedIndex = 1;
+                Set(form, "txtLname", "CENTRAL");
+                Click(form, "btnSearch_Click");
+                DataTable patients = (DataTable)Field<DataGridView>(form, "dgvPatient").DataSource;
+                Assert.Equal(1, patients.Rows.Count);
+                Assert.Equal("CENTRAL, CARL", patients.Rows[0]["Patient"].ToString());
+                Assert.Equal("3300001", patients.Rows[0]["StoreNCPDPID"].ToString());
+            }
+        }
+    }
+}
