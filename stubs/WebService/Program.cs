@@ -1,7 +1,8 @@
 // Stand-in for the maker's central services, for running GARLADOR on this machine: the web
 // services (SOAP over HTTP) and the central management service, both answering from the central
 // database on the SQL Server stand-in.
-// Usage: WebService --port N --central-port M --central "connection string of the central database"
+// Usage: WebService --port N [--central-port M] --central "connection string of the central database"
+//        [--retail "connection string of the online retail drug catalogue database"]
 using System;
 using System.Threading;
 
@@ -12,7 +13,7 @@ namespace CentralServicesStandIn
         public static int Main(string[] args)
         {
             int port = 0, centralPort = 0;
-            string central = null;
+            string central = null, retail = null;
             for (int i = 0; i + 1 < args.Length; i += 2)
             {
                 if (args[i] == "--port")
@@ -27,14 +28,18 @@ namespace CentralServicesStandIn
                 {
                     central = args[i + 1];
                 }
+                else if (args[i] == "--retail")
+                {
+                    retail = args[i + 1];
+                }
             }
             if (port <= 0 || central == null)
             {
-                Console.Error.WriteLine("usage: WebService --port N [--central-port M] --central \"connection string\"");
+                Console.Error.WriteLine("usage: WebService --port N [--central-port M] --central \"connection string\" [--retail \"connection string\"]");
                 return 2;
             }
             CentralDatabase database = new CentralDatabase(central);
-            new SoapService(database, port).Start();
+            new SoapService(database, retail == null ? null : new CentralDatabase(retail), port).Start();
             Console.WriteLine("web services listening on 127.0.0.1:" + port);
             if (centralPort > 0)
             {

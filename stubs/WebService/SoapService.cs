@@ -2,7 +2,8 @@
 // SelnoRaWebService.asmx: answers their SOAP 1.1 calls over HTTP on a loopback port. Each call
 // brings a query (Base64 of its UTF-8 text, as the program's ClsGeneral.EncodePassword writes
 // it) or a command as SerializeIT writes it, with the service user and password; the query runs
-// on the central database and its first result set goes back as a DataTable.
+// on the central database (the retail drug catalogue database for SelnoRaWebService) and its
+// first result set goes back as a DataTable.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -21,11 +22,13 @@ namespace CentralServicesStandIn
         const string ServiceNs = "http://tempuri.org/";
 
         readonly CentralDatabase database;
+        readonly CentralDatabase retailDatabase;
         readonly HttpListener listener = new HttpListener();
 
-        public SoapService(CentralDatabase database, int port)
+        public SoapService(CentralDatabase database, CentralDatabase retailDatabase, int port)
         {
             this.database = database;
+            this.retailDatabase = retailDatabase;
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
         }
 
@@ -94,7 +97,11 @@ namespace CentralServicesStandIn
             {
                 throw new InvalidOperationException("No service at " + path);
             }
-            if (!database.IsServiceUser(Argument(arguments, "UserName"), Argument(arguments, "Password")))
+            if (retail && retailDatabase == null)
+            {
+                throw new InvalidOperationException("The online retail drug catalogue is not served here (no --retail database).");
+            }
+            if (!(retail ? retailDatabase : database).IsServiceUser(Argument(arguments, "UserName"), Argument(arguments, "Password")))
             {
                 throw new UnauthorizedAccessException("Invalid web service user name or password.");
             }
@@ -102,8 +109,9 @@ namespace CentralServicesStandIn
             {
                 case "GetDrugData":
                 case "GetDataEzMar":
-                case "Retail.GetRetailData":
                     return database.Run(Decode(Argument(arguments, "Query")));
+                case "Retail.GetRetailData":
+                    return retailDatabase.Run(Decode(Argument(arguments, "Query")));
                 case "GetMyCommand":
                     return database.Run(Argument(arguments, "Command"));
                 case "GetNPIData":
