@@ -4,6 +4,8 @@ using System.Data;
 using System.Data.SqlClient;
 using GARLADOR.BLL;
 using GARLADOR.ClaimProcess;
+using Insurance = GARLADOR.ClaimProcess.Insurance;
+using Prescriber = GARLADOR.ClaimProcess.Prescriber;
 using Xunit;
 
 namespace GARLADOR.Tests
