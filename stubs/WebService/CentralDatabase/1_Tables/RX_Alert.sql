@@ -1,5 +1,5 @@
 -- ezMAR: alerts between pharmacies and nursing homes (ReceiverID and SenderID are facility or
--- pharmacy codes; Status 0 new, 1 read, 2 deleted).
+-- pharmacy codes, 0 the site administrator; Status 1 new, 0 read, 2 deleted).
 CREATE TABLE dbo.RX_Alert
 (
     RecordID int IDENTITY(1,1) PRIMARY KEY,
@@ -8,5 +8,6 @@ CREATE TABLE dbo.RX_Alert
     Subject varchar(255) NULL,
     AlertContent varchar(max) NULL,
     Status varchar(1) NULL,
+    IsDownloaded bit NULL,
     CreatedDate datetime NULL DEFAULT GETDATE()
 )

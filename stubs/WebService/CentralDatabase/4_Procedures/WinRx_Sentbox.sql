@@ -1,0 +1,7 @@
+-- The mails a pharmacy sent, but the deleted ones.
+CREATE PROCEDURE dbo.WinRx_Sentbox
+    @SenderID varchar(50)
+AS
+BEGIN
+    SELECT row_number() over (order by CreatedDate desc) as SNo, cast(0 as bit) as [Select], RecordID, RecordID as ID, dbo.fn_EzMarName(SenderID) as [From], dbo.fn_EzMarName(ReceiverID) as [To], left(isnull(Subject, ''), 50) as sub, Subject, MailContent, ParentID, RStatus, SStatus, CreatedDate, SenderID, ReceiverID, IsDownloaded FROM RX_Mail WHERE SenderID = @SenderID AND SStatus <> '2' ORDER BY CreatedDate DESC
+END
