@@ -1,11 +1,11 @@
 CREATE TABLE dbo.RX_FormType
 (
     RecordID int IDENTITY(1,1) PRIMARY KEY,
+    Name varchar(255) NULL,
     CreatedDate datetime NULL DEFAULT GETDATE(),
     FormCode varchar(255) NULL,
     LeftMargin varchar(255) NULL,
     ModifiedDate datetime NULL,
-    Name varchar(255) NULL,
     PaperSource varchar(255) NULL,
     Printer varchar(255) NULL,
     RightMargin varchar(255) NULL,

@@ -1,6 +1,7 @@
 CREATE TABLE dbo.RX_NursingHome
 (
     recordid int IDENTITY(1,1) PRIMARY KEY,
+    Nursing_HomeName varchar(255) NULL,
     Address1 varchar(255) NULL,
     Address2 varchar(255) NULL,
     AdminFName varchar(255) NULL,
@@ -36,7 +37,6 @@ CREATE TABLE dbo.RX_NursingHome
     NONE varchar(255) NULL,
     NoonFrom varchar(255) NULL,
     NoonTo varchar(255) NULL,
-    Nursing_HomeName varchar(255) NULL,
     OneDay varchar(255) NULL,
     Phone varchar(255) NULL,
     PRN varchar(255) NULL,
