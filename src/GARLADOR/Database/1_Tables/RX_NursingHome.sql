@@ -28,7 +28,7 @@ CREATE TABLE dbo.RX_NursingHome
     FiveDay varchar(255) NULL,
     FourDay varchar(255) NULL,
     HighCopayTrackLimit money NULL,
-    IsDispillTimeSlot bit NULL,
+    IsDispillTimeSlot int NULL,
     IsPassMedicines bit NULL,
     LoadMarFromSig int NULL,
     Morning varchar(255) NULL,
