@@ -32,12 +32,12 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>A fill of Rx# group (a new group when group is 0) filled on the day given.</summary>
-        static int Fill(int patient, string drug, string timings, DateTime filled, int group = 0, int status = 1, int prn = 0)
+        static int Fill(int patient, string drug, string timings, DateTime filled, int group = 0, int status = 1, int prn = 0, int onMar = 1)
         {
             int drugID = Insert("insert into rx_drug (Drug_Name) values (@Drug)", "@Drug", drug);
-            int id = Insert("insert into rx_process (patientid, drugid, fill_date, Timings, siginfo, status, rxstatus, IsPRN, PRNType) " +
-                            "values (@Patient, @Drug, @Fill, @Timings, 'TAKE 1 TABLET', @Status, 1, @PRN, 'anyday')",
-                            "@Patient", patient, "@Drug", drugID, "@Fill", filled, "@Timings", timings, "@Status", status, "@PRN", prn);
+            int id = Insert("insert into rx_process (patientid, drugid, fill_date, Timings, siginfo, status, rxstatus, IsPRN, PRNType, PrintonMar) " +
+                            "values (@Patient, @Drug, @Fill, @Timings, 'TAKE 1 TABLET', @Status, 1, @PRN, 'anyday', @OnMar)",
+                            "@Patient", patient, "@Drug", drugID, "@Fill", filled, "@Timings", timings, "@Status", status, "@PRN", prn, "@OnMar", onMar);
             DB.ExecuteQuery("update rx_process set rxgroupid = '" + (group == 0 ? id : group) + "', RxPrintID = '" + (group == 0 ? id : group) + "-0', parentrxid = " + (group == 0 ? id : group) + " where recordid = " + id);
             return id;
         }
@@ -80,7 +80,7 @@ namespace GARLADOR.Tests
         }
 
         [Fact]
-        public void MarHoldsTheLastFillOfEachActiveRxOfTheHomeFilledByThePeriodsEnd()
+        public void MarHoldsTheLastFillOfEachActiveRxOnMarOfTheHomeFilledByThePeriodsEnd()
         {
             int home = Home("MAR HOME A");
             int other = Home("MAR HOME B");
@@ -93,6 +93,7 @@ namespace GARLADOR.Tests
             int lisinopril = Fill(bob, "MAR LISINOPRIL", "09:00 AM,,,,,", new DateTime(2026, 4, 20));
             Fill(bob, "MAR LATER", "09:00 AM,,,,,", new DateTime(2026, 6, 2));
             Fill(bob, "MAR INACTIVE", "09:00 AM,,,,,", new DateTime(2026, 4, 20), 0, 0);
+            Fill(bob, "MAR NOT ON MAR", "09:00 AM,,,,,", new DateTime(2026, 4, 20), 0, 1, 0, 0);
             Fill(carl, "MAR OTHER HOME", "09:00 AM,,,,,", new DateTime(2026, 4, 20));
 
             DataTable mar = Mar(home, "05/01/2026", "05/31/2026", "0").PrintMAR();

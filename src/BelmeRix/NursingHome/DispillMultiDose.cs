@@ -1700,7 +1700,7 @@ else '' end as 'Form',
                     rxids = rxids.Substring(0, rxids.Length - 1);
                 }
 
-                string dest = "c:\\GARLADORDispill";
+                string dest = Path.Combine(Path.GetPathRoot(Environment.CurrentDirectory), "GARLADORDispill");
                 string destpath = dest;
                 if (!System.IO.Directory.Exists(destpath))
                 {
@@ -1714,7 +1714,7 @@ else '' end as 'Form',
                     file.Delete();
                 }
                 string Filename = "DispillRx.txt";
-                destpath = destpath + "\\" + Filename;
+                destpath = Path.Combine(destpath, Filename);
 
                 st = DB.GetData("select * from rx_master where type='state'");
                 // Pharmacy line: P plus name, address, an empty second address field, city, state,

@@ -119,7 +119,7 @@ namespace GARLADOR.BLL
 
         /// <summary>
         /// The prescriptions that go on the MAR of the period FromDate..ToDate: the last fill of
-        /// each active Rx (not reversed or inactive) filled by ToDate, of the active patients of the
+        /// each active Rx printed on MAR (not reversed or inactive) filled by ToDate, of the active patients of the
         /// home (or of PatientID), PRN or scheduled as IsPRN says; a scheduled Rx comes when one of
         /// its timings is within FromTime..ToTime, or when it has none. Columns: Select, SNo, RX#,
         /// DrugName, Sig, Timings, PrescriberName, DiscontinueDate, PatientID, PatientName,
@@ -140,7 +140,7 @@ namespace GARLADOR.BLL
                              "from rx_process r inner join rx_patient p on p.recordid = r.patientid " +
                              "left join rx_drug d on d.recordid = r.drugid left join rx_prescriber pr on pr.recordid = r.prescriberid " +
                              "where isnull(p.nursingid,0) != 0 and isnull(p.status,0) = 1 and isnull(r.status,1) = 1 " +
-                             "and isnull(r.rxstatus,0) not in (2, 11) and isnull(r.IsPRN,0) = @IsPRN " +
+                             "and isnull(r.rxstatus,0) not in (2, 11) and isnull(r.PrintonMar,0) = 1 and isnull(r.IsPRN,0) = @IsPRN " +
                              "and not exists (select 1 from rx_process r2 where r2.rxgroupid = r.rxgroupid and r2.recordid > r.recordid) " +
                              "and r.fill_date < dateadd(day, 1, convert(datetime, @ToDate, 101))" +
                              HomeCondition(command, "p.nursingid");
