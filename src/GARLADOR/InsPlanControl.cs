@@ -44,7 +44,7 @@ namespace GARLADOR
         public bool FlagPrimaryPlan = false;
         public bool FlagSecondryPlan = false;
 
-        public InsurancePlan objInsuranceplan = new InsurancePlan();
+        public BLL.InsurancePlan objInsuranceplan = new BLL.InsurancePlan();
         Insurance objInsurance = new Insurance();
 
 

@@ -210,7 +210,7 @@ namespace GARLADOR
         public void Loaddata()
         {
             TextValidation();
-            objInsuranceplan = new InsurancePlan();
+            objInsuranceplan = new BLL.InsurancePlan();
             TemDt2.Clear();
             fillCombos();
         }

@@ -71,7 +71,7 @@ namespace GARLADOR
         private WaitPage myWaitPage;
         private Master objMaster = new Master();
         public string OriginalDueAmt = "0.00";
-        InsurancePlan objInsuranceplan = null;
+        BLL.InsurancePlan objInsuranceplan = null;
         DataTable TemDt2 = new DataTable();
         DataTable TemDt3 = new DataTable();
         public string RxId = "0";

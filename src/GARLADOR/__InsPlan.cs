@@ -21,7 +21,7 @@ namespace GARLADOR
         Verify objverify = new Verify();
         Master objMaster = new Master();
         Validation objValidation = new Validation();
-        InsurancePlan objInsuranceplan = new InsurancePlan();
+        BLL.InsurancePlan objInsuranceplan = new BLL.InsurancePlan();
         Insurance objInsurance = new Insurance();
         NumericTextBox objNumericTextBox= new NumericTextBox();
 

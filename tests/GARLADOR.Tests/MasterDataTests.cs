@@ -170,13 +170,13 @@ namespace GARLADOR.Tests
         {
             long patient = NewPatient("PLANHOLDER");
             DataTable ins = DB.GetData("insert into rx_insurance (PlanCode, PlanName, Plan_Bin, Processor_Control, Status) values ('TESTPLAN', 'TEST PLAN', '610014', 'PCNX', 1); select convert(int, SCOPE_IDENTITY())");
-            InsurancePlan plan = new InsurancePlan { PatientID = patient.ToString(), PName = "PLANHOLDER", Plan_ID = ins.Rows[0][0].ToString(), PlanCode = "P1", PlanName = "TESTPLAN",
+            GARLADOR.BLL.InsurancePlan plan = new GARLADOR.BLL.InsurancePlan { PatientID = patient.ToString(), PName = "PLANHOLDER", Plan_ID = ins.Rows[0][0].ToString(), PlanCode = "P1", PlanName = "TESTPLAN",
                 CardID = "CARD01", Relation = "0", Primaryplan = "1", Copay_Per_Brand = "10.00", Copay_Per_Gen = "", ExpiryDate = "12/31/2030", Status = "1" };
             Assert.Equal(Result.Success.ToString(), plan.Add(plan));
             plan.CardID = "CARD02";
             Assert.Equal(Result.Success.ToString(), plan.Update(plan));
 
-            DataTable combo = new InsurancePlan().ListCombo(patient.ToString());
+            DataTable combo = new GARLADOR.BLL.InsurancePlan().ListCombo(patient.ToString());
             Assert.Equal("TESTPLAN", combo.Rows[0]["PlanCode"].ToString());
             Assert.Equal("CARD02", DB.GetData("select CardID from RX_InsurancePlan where RecordID = " + plan.RecordID).Rows[0][0].ToString());
             Assert.Contains(new Insurance().ListCombo().Rows.Cast<DataRow>(), r => r["PlanCode"].ToString() == "TESTPLAN");
@@ -321,6 +321,48 @@ namespace GARLADOR.Tests
                 Assert.Equal("600", Field<TextBox>(form, "txtVR").Text);
             }
             Assert.Equal("300", new GARLADOR.BLL.Printing().GetID("TEST-WORKSTATION").Rows[0]["ScannerHR"].ToString());
+        }
+
+        [Fact]
+        public void InsurancePlanScreenAddsFindsEditsAndDeactivatesAPlan()
+        {
+            using (GARLADOR.InsurancePlan form = Open(new GARLADOR.InsurancePlan()))
+            {
+                Set(form, "txtInsPlanName", "NORTH STAR HEALTH");
+                Click(form, "btnSave_Click");
+                Assert.Equal("Invalid plan code", Messages[Messages.Count - 1]);
+
+                Set(form, "txtInsPlanCode", "nstar");
+                Set(form, "txtInsPlanBin", "610097");
+                Set(form, "txtInsPlanProcessorCode", "ns1");
+                Click(form, "btnSave_Click");
+                Assert.Equal("Insurance plan saved Successfully.", Messages[Messages.Count - 1]);
+            }
+            Assert.Contains(new Insurance().ListCombo().Rows.Cast<DataRow>(), r => r["PlanCode"].ToString() == "NSTAR");
+
+            using (GARLADOR.InsurancePlan form = new GARLADOR.InsurancePlan())
+            {
+                // A claim response's plan, named by BIN and processor control, opens the plan that is there.
+                form.txtInsPlanBin.Text = "610097";
+                form.txtInsPlanProcessorCode.Text = "NS1";
+                Open(form);
+                Assert.Equal("NORTH STAR HEALTH", Field<TextBox>(form, "txtInsPlanName").Text);
+
+                Click(form, "btnDisplay_Click");
+                Set(form, "txtSearch", "NST");
+                Click(form, "btnSearch_Click");
+                DataGridView grid = Field<DataGridView>(form, "dgvSearch");
+                Assert.Equal(1, grid.Rows.Count);
+                form.getData(grid.Rows[0].Cells["RecordID"].Value.ToString());
+                Set(form, "txtGroupNo", "G77");
+                Field<ComboBox>(form, "cmbStatus").SelectedIndex = 0;
+                Click(form, "btnSave_Click");
+                Assert.Equal("Insurance plan updated Successfully.", Messages[Messages.Count - 1]);
+            }
+            DataRow row = new Insurance().SearchBinPcn("610097", "NS1").Rows[0];
+            DataRow plan = new Insurance().GetID(Convert.ToInt64(row["RecordID"])).Rows[0];
+            Assert.Equal("G77", plan["GroupNo"].ToString());
+            Assert.Equal("0", plan["Status"].ToString());
         }
 
         static void Pick(GARLADOR.Controls.SearchCombo combo, long id, string text)

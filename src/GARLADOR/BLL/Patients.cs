@@ -4,9 +4,37 @@ using System.Data.SqlClient;
 
 namespace GARLADOR.BLL
 {
-    /// <summary>Patients (rx_patient): one patient by id and the patient search of the profiles.</summary>
+    /// <summary>
+    /// Patients (rx_patient): the patient's record, its allergies (Rx_PatientAlergyMaster) and
+    /// plans, one patient by id and the patient searches.
+    /// </summary>
     public class Patients
     {
+        #region Fields
+
+        public long RecordID;
+        public string LName = "";
+        public string FName = "";
+        public string MName = "";
+        public string DOB = "";
+        public string Gender = "";
+        public string PatientType = "";
+        public string Address = "";
+        public string AddressLine2 = "";
+        public string City = "";
+        public string State = "";
+        public string Zip = "";
+        public string Phone = "";
+        public string Cell_Phone = "";
+        public string EmailID = "";
+        public string ShortRemark = "";
+        public string Status = "1";
+
+        /// <summary>The patient's allergies: columns AlergyType (1 class, 2 drug, 3 other), AlergyID and AlergyText.</summary>
+        public DataTable Allergies;
+
+        #endregion
+
         const string ProfileColumns = "select p.RecordID, p.PName as 'Patient Name', convert(varchar(10),p.DOB,101) as 'DOB', p.Address, p.City, p.Phone from rx_patient p";
 
         #region Get
@@ -54,6 +82,144 @@ namespace GARLADOR.BLL
             {
                 Errorlog.WriteError("Patients", "ListBlank", ex.Message, ex);
                 return new DataTable();
+            }
+        }
+
+        /// <summary>Patients of every status but deleted whose name, phone or date of birth begins with the text, by name.</summary>
+        public DataTable Search(string Text)
+        {
+            try
+            {
+                SqlCommand command = new SqlCommand("select p.RecordID, p.PName as 'Patient Name', convert(varchar(10),p.DOB,101) as 'DOB', p.Address, p.City, p.Phone, " +
+                    "case isnull(p.Status,0) when 1 then 'Y' else 'N' end as 'Active' from rx_patient p where isnull(p.Status,0) in (0,1) and " +
+                    "(p.PName like @Text + '%' or p.LName like @Text + '%' or p.Phone like @Text + '%' or convert(varchar(10),p.DOB,101) = @Text) order by p.PName");
+                command.Parameters.AddWithValue("@Text", (Text ?? "").Trim());
+                return DbValue.Numbered(DB.GetData(command));
+            }
+            catch (Exception ex)
+            {
+                Errorlog.WriteError("Patients", "Search", ex.Message, ex);
+                return new DataTable();
+            }
+        }
+
+        /// <summary>The patient's allergies, as Allergies holds them.</summary>
+        public DataTable ListAllergy(long PatientID)
+        {
+            try
+            {
+                SqlCommand command = new SqlCommand("select alergytype as 'AlergyType', case alergytype when 1 then 'Allergy' when 2 then 'Drug Allergy' else 'Other' end as 'Type', " +
+                    "isnull(alergyid,0) as 'AlergyID', alergytext as 'AlergyText' from Rx_PatientAlergyMaster where patientid = @PatientID order by Recordid");
+                command.Parameters.AddWithValue("@PatientID", PatientID);
+                return DB.GetData(command);
+            }
+            catch (Exception ex)
+            {
+                Errorlog.WriteError("Patients", "ListAllergy", ex.Message, ex);
+                return new DataTable();
+            }
+        }
+
+        /// <summary>The patient's insurance plans (RX_InsurancePlan with the plan's codes).</summary>
+        public DataTable ListPlan(long PatientID)
+        {
+            try
+            {
+                SqlCommand command = new SqlCommand("select insp.RecordID, isnull(ins.PlanCode, insp.PlanName) as 'Plan', ins.Plan_Bin as 'BIN', ins.Processor_Control as 'PCN', " +
+                    "insp.CardID as 'Card ID', insp.Primaryplan as 'Plan Type', case isnull(insp.Status,0) when 1 then 'Y' else 'N' end as 'Active' " +
+                    "from RX_InsurancePlan insp left join rx_insurance ins on ins.recordid = insp.Plan_ID where insp.PatientID = @PatientID order by insp.RecordID");
+                command.Parameters.AddWithValue("@PatientID", PatientID);
+                return DB.GetData(command);
+            }
+            catch (Exception ex)
+            {
+                Errorlog.WriteError("Patients", "ListPlan", ex.Message, ex);
+                return new DataTable();
+            }
+        }
+
+        #endregion
+
+        #region Add / Update
+
+        object[] Columns(Patients p)
+        {
+            return new object[]
+            {
+                "LName", DbValue.Text(p.LName), "FName", DbValue.Text(p.FName), "MName", DbValue.Text(p.MName),
+                "PName", (p.LName ?? "").Trim() + "," + (p.FName ?? "").Trim(), "DOB", DbValue.Date(p.DOB), "Gender", DbValue.Int(p.Gender),
+                "PatientType", DbValue.Int(p.PatientType), "Address", DbValue.Text(p.Address), "AddressLine2", DbValue.Text(p.AddressLine2),
+                "City", DbValue.Text(p.City), "State", DbValue.Int(p.State), "Zip", DbValue.Text(p.Zip), "Phone", DbValue.Text(p.Phone),
+                "Cell_Phone", DbValue.Text(p.Cell_Phone), "EmailID", DbValue.Text(p.EmailID), "ShortRemark", DbValue.Text(p.ShortRemark),
+                "Status", DbValue.Int(p.Status), "ModifiedDate", DateTime.Now
+            };
+        }
+
+        /// <summary>Adds the patient with its allergies (Success when written); RecordID takes the new id.</summary>
+        public string Add(Patients _object)
+        {
+            try
+            {
+                _object.RecordID = DbValue.InsertID(DbValue.Insert("rx_patient", Columns(_object)));
+                SaveAllergy(_object);
+                return Utils.Result.Success.ToString();
+            }
+            catch (Exception ex)
+            {
+                Errorlog.WriteError("Patients", "Add", ex.Message, ex);
+                return ex.Message;
+            }
+        }
+
+        /// <summary>Writes the patient of RecordID and its allergies (Success when written).</summary>
+        public string Update(Patients _object)
+        {
+            try
+            {
+                DB.SetData(DbValue.Update("rx_patient", "RecordID", _object.RecordID, Columns(_object)));
+                SaveAllergy(_object);
+                return Utils.Result.Success.ToString();
+            }
+            catch (Exception ex)
+            {
+                Errorlog.WriteError("Patients", "Update", ex.Message, ex);
+                return ex.Message;
+            }
+        }
+
+        /// <summary>Sets the Status of the patient of RecordID (Success when written).</summary>
+        public string UpdateStatus(Patients _object)
+        {
+            try
+            {
+                DB.SetData(DbValue.Update("rx_patient", "RecordID", _object.RecordID, "Status", DbValue.Int(_object.Status), "ModifiedDate", DateTime.Now));
+                return Utils.Result.Success.ToString();
+            }
+            catch (Exception ex)
+            {
+                Errorlog.WriteError("Patients", "UpdateStatus", ex.Message, ex);
+                return ex.Message;
+            }
+        }
+
+        /// <summary>The patient's allergy rows become those of Allergies (left as they are when Allergies is null).</summary>
+        void SaveAllergy(Patients p)
+        {
+            if (p.Allergies == null)
+            {
+                return;
+            }
+            SqlCommand delete = new SqlCommand("delete from Rx_PatientAlergyMaster where patientid = @PatientID");
+            delete.Parameters.AddWithValue("@PatientID", p.RecordID);
+            DB.SetData(delete);
+            foreach (DataRow row in p.Allergies.Rows)
+            {
+                if (row.RowState == DataRowState.Deleted)
+                {
+                    continue;
+                }
+                DB.SetData(DbValue.Insert("Rx_PatientAlergyMaster", "patientid", p.RecordID, "alergytype", DbValue.Int(row["AlergyType"].ToString()),
+                    "alergyid", DbValue.Int(row["AlergyID"].ToString()), "alergytext", DbValue.Text(row["AlergyText"].ToString())));
             }
         }
 
