@@ -365,6 +365,27 @@ namespace GARLADOR.Tests
             Assert.Equal("0", plan["Status"].ToString());
         }
 
+        [Fact]
+        public void RxProcessingSettingsScreenSavesAndReloadsItsValues()
+        {
+            using (PhrmRxProcessing form = Open(new PhrmRxProcessing()))
+            {
+                Set(form, "txtNetCost", "85");
+                Click(form, "btnPhmySave_Click_1");
+                Assert.Equal("Invalid Net Cost", Messages[Messages.Count - 1]);
+
+                Set(form, "txtNetCost", "12");
+                Set(form, "txtDispenseFee", "4.25");
+                Click(form, "btnPhmySave_Click_1");
+                Assert.Contains(Messages, m => m == "Rx-processing added successfully." || m == "Rx-processing updated successfully.");
+            }
+            using (PhrmRxProcessing form = Open(new PhrmRxProcessing()))
+            {
+                Assert.Equal(12m, Convert.ToDecimal(Field<TextBox>(form, "txtNetCost").Text));
+                Assert.Equal(4.25m, Convert.ToDecimal(Field<TextBox>(form, "txtDispenseFee").Text));
+            }
+        }
+
         static void Pick(GARLADOR.Controls.SearchCombo combo, long id, string text)
         {
             combo.locktextchange = true;
