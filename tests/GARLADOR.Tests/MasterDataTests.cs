@@ -386,6 +386,69 @@ namespace GARLADOR.Tests
             }
         }
 
+        [Fact]
+        public void PatientScreenAddsFindsEditsAndDeactivatesAPatientWithAnAllergyAndAPlan()
+        {
+            DataTable ins = DB.GetData("insert into rx_insurance (PlanCode, PlanName, Plan_Bin, Processor_Control, Status, Active) values ('SCREENPLAN', 'SCREEN PLAN', '004336', 'ADV', 1, 1); select convert(int, SCOPE_IDENTITY())");
+            using (BelmeRix.Administration.Patient form = Open(new BelmeRix.Administration.Patient()))
+            {
+                Click(form, "btnSave_Click");
+                Assert.Equal("Invalid last name", Messages[Messages.Count - 1]);
+
+                Set(form, "txtLName", "Quill");
+                Set(form, "txtFName", "Ivy");
+                Field<DateTimePicker>(form, "dtpDOB").Value = new DateTime(1961, 4, 3);
+                Set(form, "txtCity", "Utica");
+                Field<ComboBox>(form, "cmbGender").SelectedValue = "879";
+                Field<ComboBox>(form, "cmbAllergyType").SelectedIndex = 2;
+                Set(form, "txtAllergy", "latex");
+                Click(form, "btnAddAllergy_Click");
+                Click(form, "btnSave_Click");
+                Assert.Equal("Patient details saved Successfully.", Messages[Messages.Count - 1]);
+            }
+            DataRow saved = DB.GetData("select * from rx_patient where LName = 'QUILL'").Rows[0];
+            string id = saved["RecordID"].ToString();
+            Assert.Equal("QUILL,IVY", saved["PName"].ToString());
+            Assert.Equal(879, Convert.ToInt32(saved["Gender"]));
+            Assert.Equal("LATEX", new Patients().ListAllergy(Convert.ToInt64(id)).Rows[0]["AlergyText"].ToString());
+
+            using (BelmeRix.InsurancePlan.PatientPlan plan = Open(new BelmeRix.InsurancePlan.PatientPlan { PatientID = id, PatientName = "QUILL,IVY" }))
+            {
+                Pick(Field<GARLADOR.Controls.SearchCombo>(plan, "txtInsPlan"), Convert.ToInt64(ins.Rows[0][0]), "SCREENPLAN");
+                Set(plan, "txtInsBIN", "004336");
+                Set(plan, "txtInsPCH", "ADV");
+                Click(plan, "btnPSave_Click");
+                Assert.Equal("Invalid card ID.", Messages[Messages.Count - 1]);
+                Set(plan, "txtCardID", "ZX9");
+                Click(plan, "btnPSave_Click");
+                Assert.Equal("Patient Plan saved successfully.", Messages[Messages.Count - 1]);
+            }
+
+            using (BelmeRix.Administration.Patient form = Open(new BelmeRix.Administration.Patient()))
+            {
+                Click(form, "btnDisplay_Click");
+                Set(form, "txtSearch", "QUIL");
+                Click(form, "btnSearch_Click");
+                DataGridView grid = Field<DataGridView>(form, "dgvSearch");
+                Assert.Equal(1, grid.Rows.Count);
+                form.getData(grid.Rows[0].Cells["RecordID"].Value.ToString());
+                Assert.Equal("UTICA", Field<TextBox>(form, "txtCity").Text);
+                Assert.Equal(1, Field<DataGridView>(form, "dgvAllergy").Rows.Count);
+                DataGridView plans = Field<DataGridView>(form, "dgvPlans");
+                Assert.Equal("ZX9", plans.Rows[0].Cells["Card ID"].Value.ToString());
+
+                Set(form, "txtCity", "Rome");
+                Field<ComboBox>(form, "cmbStatus").SelectedIndex = 0;
+                Click(form, "btnSave_Click");
+                Assert.Equal("Patient details updated Successfully.", Messages[Messages.Count - 1]);
+            }
+            DataRow edited = new Patients().GetID(id).Rows[0];
+            Assert.Equal("ROME", edited["City"].ToString());
+            Assert.Equal("0", edited["Status"].ToString());
+            Assert.Equal(1, new Patients().ListAllergy(Convert.ToInt64(id)).Rows.Count);
+            Assert.Equal("N", new Patients().Search("QUILL").Rows[0]["Active"].ToString());
+        }
+
         static void Pick(GARLADOR.Controls.SearchCombo combo, long id, string text)
         {
             combo.locktextchange = true;
