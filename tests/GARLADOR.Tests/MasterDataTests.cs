@@ -17,6 +17,11 @@ namespace GARLADOR.Tests
     [Collection("Database")]
     public class MasterDataTests : MessageCapture
     {
+        public MasterDataTests()
+        {
+            GridColumnNames.Install();
+        }
+
         static long NewPatient(string name)
         {
             DataTable dt = DB.GetData("insert into rx_patient (PName, FName, LName, DOB, Status) values ('" + name + "', 'X', '" + name + "', '01/02/1950', 1); select convert(int, SCOPE_IDENTITY())");
@@ -447,6 +452,31 @@ namespace GARLADOR.Tests
             Assert.Equal("0", edited["Status"].ToString());
             Assert.Equal(1, new Patients().ListAllergy(Convert.ToInt64(id)).Rows.Count);
             Assert.Equal("N", new Patients().Search("QUILL").Rows[0]["Active"].ToString());
+        }
+
+        [Fact]
+        public void QuantityOnHandScreenCountsAnInventoryAndKeepsTheCount()
+        {
+            long drug = Convert.ToInt64(DB.GetData("insert into rx_drug (Drug_Name, Qty_In_Hand, Status) values ('COUNTOLOL 5MG', 10, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0]);
+            long type = Convert.ToInt64(DB.GetData("insert into rx_inventorytype (InvType, InvDesc, status) values ('SHELF', 'SHELF', 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0]);
+            DB.ExecuteQuery("alter table rx_drugqty add [inv_" + type + "] float null");
+            DB.ExecuteQuery("insert into rx_drugqty (drugid, [inv_" + type + "]) values (" + drug + ", 4)");
+            using (BelmeRix.Drug.ViewAndUpdateQOH form = Open(new BelmeRix.Drug.ViewAndUpdateQOH { DrugID = drug.ToString() }))
+            {
+                DataGridView grid = Field<DataGridView>(form, "dgvSearch");
+                int column = grid.Columns["inv_" + type].Index;
+                Call(form, "dgvSearch_CellClick", grid, new DataGridViewCellEventArgs(column, 0));
+                Set(form, "txtQOH", "x");
+                Click(form, "btnUpdateQtyOnHand_Click");
+                Assert.Equal("Invalid QOH..!!", Messages[Messages.Count - 1]);
+                Set(form, "txtQOH", "7");
+                Click(form, "btnUpdateQtyOnHand_Click");
+                Assert.Equal("Qty in hand updated Successfully..!!", Messages[Messages.Count - 1]);
+            }
+            Assert.Equal(7d, Convert.ToDouble(DB.GetData("select [inv_" + type + "] from rx_drugqty where drugid = " + drug).Rows[0][0]));
+            DataRow audit = DB.GetData("select * from Rx_InventoryAudit where DrugID = " + drug).Rows[0];
+            Assert.Equal(4m, Convert.ToDecimal(audit["QtyInHand"]));
+            Assert.Equal(7m, Convert.ToDecimal(audit["NewQtyInHand"]));
         }
 
         static void Pick(GARLADOR.Controls.SearchCombo combo, long id, string text)
