@@ -4,6 +4,8 @@ using System.Data;
 using System.Data.SqlClient;
 using GARLADOR.BLL;
 using GARLADOR.ClaimProcess;
+using Insurance = GARLADOR.ClaimProcess.Insurance;
+using Prescriber = GARLADOR.ClaimProcess.Prescriber;
 using Xunit;
 
 namespace GARLADOR.Tests
@@ -147,7 +149,7 @@ namespace GARLADOR.Tests
             Assert.Equal("B1", header.TRANSACTIONCODE);
             Assert.Equal("20261201", header.DATEOFSERVICE);
             Assert.Equal("1234567893", header.SERVICEPROVIDERID);
-            GARLADOR.ClaimProcess.Insurance insurance = (GARLADOR.ClaimProcess.Insurance)Segment(arr, "Insurance");
+            Insurance insurance = (Insurance)Segment(arr, "Insurance");
             Assert.Equal("CARD777", insurance.CARDHOLDERID);
             Assert.Equal("1", insurance.PATIENTRELATIONSHIPCODE);
             Patient patient = (Patient)Segment(arr, "Patient");
@@ -161,7 +163,7 @@ namespace GARLADOR.Tests
             Pricing pricing = (Pricing)Segment(arr, "Pricing");
             Assert.Equal("45.50", pricing.INGREDIENTCOSTSUBMITTED);
             Assert.Equal("2.25", pricing.DISPENSINGFEESUBMITTED);
-            Assert.Equal("01", ((GARLADOR.ClaimProcess.Prescriber)Segment(arr, "Prescriber")).PRESCRIBERIDQUALIFIER);
+            Assert.Equal("01", ((Prescriber)Segment(arr, "Prescriber")).PRESCRIBERIDQUALIFIER);
             Assert.Contains("\u001E\u001CAM11\u001CD9455{", request);
         }
 
