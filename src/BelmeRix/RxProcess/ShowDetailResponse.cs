@@ -80,7 +80,7 @@ namespace BelmeRix.RxProcess
         private string NullValue = "";
         private string SpaceInKeyValue = "";
         private int TotalColinRow = 4;
-        private InsurancePlan objInsurancePlan;
+        private GARLADOR.InsurancePlan objInsurancePlan;
 
         string[] seperatorvalue = new string[] { "|[##]|" };
         private string[] PropInfo;
@@ -1699,7 +1699,7 @@ namespace BelmeRix.RxProcess
                         GlobalData.GlobalVariables.InsPlanRID = dt.Rows[0][0].ToString();
                     }
                     System.Windows.Forms.Cursor.Current = Cursors.Arrow;
-                    objInsurancePlan = new InsurancePlan();
+                    objInsurancePlan = new GARLADOR.InsurancePlan();
                     objInsurancePlan.txtInsPlanCode.Text = PCN;
                     objInsurancePlan.txtInsPlanBin.Text = BIN;
                     objInsurancePlan.txtInsPlanProcessorCode.Text = PCN;

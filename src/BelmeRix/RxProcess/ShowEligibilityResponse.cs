@@ -102,7 +102,7 @@ namespace BelmeRix.RxProcess
         public string PatientID = "";
         public string PrescriberID = "";
         private DataTable DtPatient;
-        private InsurancePlan objInsurancePlan;
+        private GARLADOR.InsurancePlan objInsurancePlan;
         public bool IsNewPlan = false;
 
         private string[] PropInfo;
@@ -1265,7 +1265,7 @@ namespace BelmeRix.RxProcess
                     }
                     Cursor.Current = Cursors.Arrow;
 
-                    objInsurancePlan = new InsurancePlan();
+                    objInsurancePlan = new GARLADOR.InsurancePlan();
                     objInsurancePlan.txtInsPlanCode.Text = PCN;
                     objInsurancePlan.txtInsPlanBin.Text = BIN;
                     objInsurancePlan.txtInsPlanProcessorCode.Text = PCN;

@@ -476,6 +476,43 @@ namespace GARLADOR.ClaimProcess
             return found.Count > 0 ? found : groups;
         }
 
+        /// <summary>
+        /// A request for a day's claim totals (transaction code 30) or claim records (31 to 33) of
+        /// the plan RecID (an rx_insurance record): the header to the plan's processor with the
+        /// transaction code and the adjudication date as the date of service.
+        /// </summary>
+        public string GenerateRequestForDetailRecords(string RecID, string TransactionCode, string AdjudicationDate, string TraceNo)
+        {
+            try
+            {
+                DataRow plan = data.Row("select * from rx_insurance where recordid = @ID", "@ID", ClaimData.ToId(RecID));
+                if (plan == null)
+                {
+                    return ErrorMarker + "Insurance plan not found.";
+                }
+                DataRow pharmacy = data.Pharmacy();
+                if (pharmacy == null)
+                {
+                    return ErrorMarker + "Pharmacy data not found.";
+                }
+                DateTime date;
+                if (!DateTime.TryParse(AdjudicationDate, out date))
+                {
+                    date = DateTime.Today;
+                }
+                RequestTransactionHeader header = new RequestTransactionHeader();
+                data.FillHeader(header, plan, pharmacy, date);
+                header.TRANSACTIONCODE = (TransactionCode ?? "").Trim();
+                TransactionHeader = header;
+                return NcpdpMessage.Build(header, new List<Segment>(), new List<IList<Segment>>());
+            }
+            catch (Exception ex)
+            {
+                GARLADOR.BLL.Errorlog.WriteError("ClaimBillingProcess", "GenerateRequestForDetailRecords", ex.Message, ex);
+                return ErrorMarker + ex.Message;
+            }
+        }
+
         #endregion
 
         #region Transmission
@@ -506,6 +543,58 @@ namespace GARLADOR.ClaimProcess
         public ArrayList ExtactResponse(string Response)
         {
             return NcpdpMessage.ReadResponseList(Response);
+        }
+
+        /// <summary>The response to a day's claim totals request, with the totals answer (ResponseOfDetailRecords).</summary>
+        public ArrayList ExtactResponseDetail(string Response)
+        {
+            ArrayList list = DetailResponse(Response);
+            ResponseClaimElements summary = (ResponseClaimElements)Find(NcpdpMessage.ReadResponseList(Response), typeof(ResponseClaimElements));
+            if (summary != null)
+            {
+                ResponseOfDetailRecords answer = new ResponseOfDetailRecords();
+                answer.TransactionCode = summary.TRANSACTIONCODE;
+                answer.ResponseStatus = summary.RESPONSESTATUS;
+                answer.ResponseCodes = summary.RESPONSECODES;
+                answer.TraceNumber = summary.TRACENUMBER;
+                answer.ReferenceNumber = summary.REFERENCENUMBER;
+                answer.AdjudicationDate = summary.ADJUDICATIONDATE;
+                list.Add(answer);
+            }
+            return list;
+        }
+
+        /// <summary>The response to a day's claim records request, with its answer (ResponseOfDetailedRecordRecords).</summary>
+        public ArrayList ExtactResponseForDetailedRecord(string Response)
+        {
+            ArrayList list = DetailResponse(Response);
+            ResponseClaimElements summary = (ResponseClaimElements)Find(NcpdpMessage.ReadResponseList(Response), typeof(ResponseClaimElements));
+            if (summary != null)
+            {
+                ResponseOfDetailedRecordRecords answer = new ResponseOfDetailedRecordRecords();
+                answer.TransactionCode = summary.TRANSACTIONCODE;
+                answer.ResponseStatus = summary.RESPONSESTATUS;
+                answer.ResponseCodes = summary.RESPONSECODES;
+                answer.TraceNumber = summary.TRACENUMBER;
+                answer.ReferenceNumber = summary.REFERENCENUMBER;
+                answer.AdjudicationDate = summary.ADJUDICATIONDATE;
+                list.Add(answer);
+            }
+            return list;
+        }
+
+        /// <summary>The response's segments without the claim summaries.</summary>
+        private static ArrayList DetailResponse(string response)
+        {
+            ArrayList list = new ArrayList();
+            foreach (object o in NcpdpMessage.ReadResponseList(response))
+            {
+                if (!(o is ResponseClaimElements))
+                {
+                    list.Add(o);
+                }
+            }
+            return list;
         }
 
         /// <summary>
