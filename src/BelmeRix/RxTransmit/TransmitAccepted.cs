@@ -705,8 +705,8 @@ namespace BelmeRix.RxTransmit
                         s = s + "<td>&nbsp;</td>";
                     }
                     s = "<tr>" + s + "</tr>";
-                    str = str + strtmp + s;
                 }
+                str = str + strtmp + s;
             }
             else
             {

@@ -699,8 +699,8 @@ namespace BelmeRix.RxTransmit
                     }
 
                     emptyspace = "<tr>" + emptyspace + "</tr>";
-                    rows = rows + ss + emptyspace;
                 }
+                rows = rows + ss + emptyspace;
             }
 
             else

@@ -67,6 +67,7 @@ namespace GARLADOR.Controls
             s = Regex.Replace(s, @"<br\s*/?>|</tr>|</table>|</p>|</div>|</h\d>", "\n", RegexOptions.IgnoreCase);
             s = Regex.Replace(s, @"</td>|</th>", "   ", RegexOptions.IgnoreCase);
             s = Regex.Replace(s, @"<[^>]*>", "");
+            s = Regex.Replace(s, @"&nbsp(?!;)", " ", RegexOptions.IgnoreCase);
             s = WebUtility.HtmlDecode(s).Replace('\u00A0', ' ');
             string[] lines = s.Split('\n');
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
