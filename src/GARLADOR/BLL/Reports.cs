@@ -441,13 +441,14 @@ namespace GARLADOR.BLL
             "p.drugid as 'DrugId', p.patientid as 'PatientID', p.prescriberid as 'PrescriberId', p.RxSearchID as 'RxsearchID', d.NDC_ProductID as 'DigCode', " +
             "case when " + IsLtc + " then 234 else 233 end as 'patienttype', isnull(p.IsRefill, 0) as 'IsRefill', " +
             "case when isnull(d.Compound_Drug, '') in ('1', 'Y', 'Yes', 'True') then 'Compound' when isnull(o.RXcontrolClass, 0) in (2, 3) then 'Narcotic' else 'Regular' end as 'RxType', " +
-            "convert(varchar(10), p.fill_date, 101) as 'FillDate', p.RxPrintID as 'Rx#', pat.PName as 'Pname', d.Drug_Name as 'DrugName', d.Pkg_Size as 'PkgSize', " +
+            "convert(varchar(10), p.fill_date, 101) as 'FillDate', p.RxPrintID as 'Rx#', pat.PName as 'Pname', d.Drug_Name as 'DrugName', d.Pkg_Size as 'PkgSize', isnull(d.Acquisition_Cost, 0) as 'PkgAcqCost', " +
             "convert(decimal(18,2), isnull(p.QtyFilled, 0)) as 'Qty', " + PlanCode + " as 'InsPlan', isnull(nh.Nursing_HomeName, '') as 'LTC', " + MoneyColumns + ", " +
             AcqCost + " * (100 - @NetCostPercent) / 100 as 'NetCost'" + RxJoins + "left join rx_rxother o on o.rxid = p.recordid ";
 
         /// <summary>
         /// Profit Report, for the filter text of the screen (" and rxstatus in (...) and ..."): the
-        /// fills with their profit; the new Rxs, the refills and all Rxs per Rx type; the money per Rx
+        /// fills with their profit (AcqCost the drug's package cost, which the screen prices for the
+        /// quantity by its package size); the new Rxs, the refills and all Rxs per Rx type; the money per Rx
         /// type for the chart; and whether the net cost setting applies (NetCostApply).
         /// </summary>
         public DataSet ProcessProfitReport(string dynamicQuery)
@@ -464,7 +465,7 @@ namespace GARLADOR.BLL
                 string profit = percent > 0 ? "InsPaid + PatPaid - NetCost" : "NetProfit";
 
                 cmd.CommandText = "select 0 as 'SNo', FillDate, Rx#, DrugName, InsPlan, Qty, convert(decimal(18,2), InsPaid) as 'InsPaid', convert(decimal(18,2), PatPaid) as 'PatPaid', " +
-                    "convert(decimal(18,2), Total) as 'Total', convert(decimal(18,2), AcqCost) as 'AcqCost', convert(decimal(18,2), NetCost) as 'NetCost', " +
+                    "convert(decimal(18,2), Total) as 'Total', convert(decimal(18,2), PkgAcqCost) as 'AcqCost', convert(decimal(18,2), NetCost) as 'NetCost', " +
                     "convert(decimal(18,2), " + profit + ") as 'NetProfit', convert(decimal(18,2), Fee) as 'Fee', '' as 'Profit (%)', " +
                     "case when Total = 0 then '0.00%' else convert(varchar(20), convert(decimal(18,2), AcqCost * 100 / Total)) + '%' end as 'AcqCost%', " +
                     "PkgSize, PatientID, Pname, LTC, NursingID from (" + rows + ") x order by Fill_Date, recordid";

@@ -100,7 +100,7 @@ BEGIN
     SET @NewID = SCOPE_IDENTITY()
 
     UPDATE rx_process SET rxid = @NewID, parentrxid = @ParentRxID WHERE recordid = @NewID
-    UPDATE rx_patientprofile SET rxid = @NewID, refills_display = @RefillsLeft WHERE ParentRxProfileID = @ParentRxID
+    UPDATE rx_patientprofile SET rxid = @NewID WHERE ParentRxProfileID = @ParentRxID
 
     INSERT INTO rx_rxother (rxid, RXcontrolClass, SigCode, IsAutoRefillRequest, RouteCode, OtherTimeFormat, OtherTimeInfo, OtherTimeQty, OtherTimeStartDate)
     SELECT @NewID, RXcontrolClass, SigCode, IsAutoRefillRequest, RouteCode, OtherTimeFormat, OtherTimeInfo, OtherTimeQty, OtherTimeStartDate
