@@ -6,7 +6,7 @@ using Xunit;
 
 namespace GARLADOR.Tests
 {
-    /// <summary>Refills of a prescription and the queue reports that list the fills.</summary>
+    /// <summary>Refills of a prescription (the batch refill of the Batch Refill screen) and a queue report's filter.</summary>
     [Collection("Database")]
     public class RefillTests
     {
@@ -21,14 +21,13 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
-        /// A patient with one prescription as the Rx screen saves it (its first fill, its profile row
-        /// and its other values): quantity 30, refills as given, on the patient's plan or cash.
+        /// A patient (on a plan, or cash) with one prescription saved as the Rx screen saves it:
+        /// quantity 30 for 30 days, with the refills given, filled on the day given; on a plan its
+        /// claim was accepted (3), else it was paid cash (5).
         /// </summary>
         static int NewRx(string patient, int refills, bool onPlan, DateTime fillDate)
         {
             int patientId = Scalar("insert into rx_patient (PName, Status) values (@N, 1); select convert(int, scope_identity())", "@N", patient);
-            int drugId = Scalar("insert into rx_drug (Drug_Name, NDC_ProductID, Status) values ('AMOXICILLIN 500MG CAP', '00093310905', 1); select convert(int, scope_identity())");
-            int prescriberId = Scalar("insert into rx_prescriber (PrescriberName, Status) values ('SMITH, JOHN', 1); select convert(int, scope_identity())");
             int planId = 0;
             if (onPlan)
             {
@@ -36,46 +35,64 @@ namespace GARLADOR.Tests
                 planId = Scalar("insert into RX_InsurancePlan (PatientID, Plan_ID, CardID, Status) values (@P, @I, 'C1', 1); select convert(int, scope_identity())",
                     "@P", patientId, "@I", insuranceId);
             }
-            int group = Scalar("select isnull(max(convert(int, rxgroupid)), 0) + 1 from rx_process");
-            int rxId = Scalar("insert into rx_process (patientid, drugid, prescriberid, InsurancePlanID, Written_Date, fill_date, due_date, Refill_Exp_Date, days, " +
-                "Orderedqty, QtyFilled, Refills, Refills_Display, qtyrem, RxTotal, Copay, AcqCost, rxstatus, Dispense_Status, status, pendingstatus, rxgroupid, RxPrintID, RxSearchID) " +
-                "values (@P, @D, @R, @Plan, @F, @F, dateadd(day, 30, @F), dateadd(year, 1, @F), 30, 30, 30, @Ref, @Ref, 30 * @Ref, 12, 3, 6, @S, 1, 1, 0, @G, @G + '-0', @G + '0'); " +
-                "select convert(int, scope_identity())", "@P", patientId, "@D", drugId, "@R", prescriberId, "@Plan", planId, "@F", fillDate.Date, "@Ref", refills,
-                "@S", onPlan ? 7 : 5, "@G", group.ToString());
-            Scalar("update rx_process set rxid = @ID, parentrxid = @ID where recordid = @ID; " +
-                "insert into rx_patientprofile (patientid, rxid, ParentRxProfileID, rxgroupid, refills_display) values (@P, @ID, @ID, @G, @Ref); " +
-                "insert into rx_rxother (rxid, RXcontrolClass, SigCode) values (@ID, 1, '1T'); select 1", "@ID", rxId, "@P", patientId, "@G", group.ToString(), "@Ref", refills);
-            return rxId;
+            Rxprocessing rx = new Rxprocessing();
+            rx.PatientID = patientId.ToString();
+            rx.DrugID = Scalar("insert into rx_drug (Drug_Name, NDC_ProductID, Status) values ('AMOXICILLIN 500MG CAP', '00093310905', 1); select convert(int, scope_identity())").ToString();
+            rx.PrescriberID = Scalar("insert into rx_prescriber (PrescriberName, Status) values ('SMITH, JOHN', 1); select convert(int, scope_identity())").ToString();
+            rx.InsurancePlanID = planId.ToString();
+            rx.WrittenDate = fillDate.Date;
+            rx.FillDate = fillDate.Date;
+            rx.ExpiryDate = fillDate.Date.AddYears(1);
+            rx.Days = 30;
+            rx.QtyOrdered = 30;
+            rx.QtyFilled = 30;
+            rx.Refills = refills;
+            rx.Total = 12;
+            rx.Copay = onPlan ? 3 : 12;
+            rx.RxStatus = onPlan ? "3" : "5";
+            rx.UserID = "1";
+            return Convert.ToInt32(rx.SaveRx().Rows[0]["RecordID"]);
         }
 
-        /// <summary>The quick refill of the refill screen: the next refill's quantity and refills, then the refill itself.</summary>
-        static int Refill(int rxId)
+        static bool BatchRefill(int rxId, out string result)
         {
-            DataTable calc = DB.GetData("RXP_RefillCalculate", "@ParentRxID", rxId.ToString());
-            DataTable dt = DB.AutoRefillProcess(rxId.ToString(), calc.Rows[0]["RefillReM"].ToString(), calc.Rows[0]["qtyReM"].ToString().Replace(".00", ""),
-                "123456789012", "u1", "1", "admin", 1, "0", 0, DateTime.Now.Date, "1");
-            return Convert.ToInt32(dt.Rows[0][0]);
+            string rxNo = new Rxprocessing().GetRxPrintID(rxId.ToString());
+            return new RxBatchRefill().BatchRefillProcess("1", rxId.ToString(), rxNo, 0, DateTime.Today, out result);
         }
 
         [Fact]
-        public void RefillsAreUsedUpAndNoneIsMadeWhenNoQuantityRemains()
+        public void ARefillIsMadeOnceADayWhileRefillsRemain()
         {
             int rxId = NewRx("REFILL, ONE", 1, true, DateTime.Today.AddDays(-40));
 
-            int refillId = Refill(rxId);
+            string result;
+            Assert.True(BatchRefill(rxId, out result), result);
 
-            Assert.NotEqual(0, refillId);
-            DataTable fill = DB.GetData(new SqlCommand("select RxPrintID, parentrxid, Refills_Display, QtyFilled, rxstatus from rx_process where recordid = " + refillId));
+            int refillId = Scalar("select rxid from rx_patientprofile where ParentRxProfileID = " + rxId);
+            Assert.NotEqual(rxId, refillId);
+            DataTable fill = DB.GetData(new SqlCommand("select RxPrintID, Refills_Display, rxstatus, convert(varchar(10), fill_date, 101) as 'Filled' from rx_process where recordid = " + refillId));
+            Assert.Equal("Refilled Rx# : " + fill.Rows[0]["RxPrintID"], result);
             Assert.EndsWith("-1", fill.Rows[0]["RxPrintID"].ToString());
-            Assert.Equal(rxId, Convert.ToInt32(fill.Rows[0]["parentrxid"]));
             Assert.Equal(0m, Convert.ToDecimal(fill.Rows[0]["Refills_Display"]));
-            Assert.Equal(7, Convert.ToInt32(fill.Rows[0]["rxstatus"]));
-            Assert.Equal(refillId, Scalar("select rxid from rx_patientprofile where ParentRxProfileID = " + rxId));
+            Assert.Equal(DateTime.Today.ToString("MM/dd/yyyy"), fill.Rows[0]["Filled"]);
             Assert.Equal(1, Scalar("select count(*) from TransmissionLog where RxID = " + refillId + " and Status = 1"));
-            Assert.Equal(0m, Convert.ToDecimal(DB.GetData("RXP_RefillQtyAllowed", "@ParentRxID", rxId.ToString()).Rows[0]["TotalQTYRem"]));
 
-            Assert.Equal(0, Refill(rxId));
+            // Filled today: a second refill the same day is refused.
+            Assert.False(BatchRefill(refillId, out result));
+            Assert.StartsWith("Already filled", result);
             Assert.Equal(2, Scalar("select count(*) from rx_process where parentrxid = " + rxId));
+        }
+
+        [Fact]
+        public void NoRefillIsMadeWhenNoneRemains()
+        {
+            int rxId = NewRx("REFILL, NONE", 0, false, DateTime.Today.AddDays(-40));
+
+            string result;
+            Assert.False(BatchRefill(rxId, out result));
+
+            Assert.Equal("No Refill Left", result);
+            Assert.Equal(1, Scalar("select count(*) from rx_process where parentrxid = " + rxId));
         }
 
         [Fact]
