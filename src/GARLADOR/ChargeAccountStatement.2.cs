@@ -719,6 +719,10 @@ namespace GARLADOR
                         // therefore run after the payment label is set above and before anything
                         // else changes that label.
                         GetTotalBalance(dt);
+                        // The Pay column of a patient statement run would stand first and take
+                        // the ticks of Select All.
+                        if (dgvDisplayPrint.Columns["btnPayment"] != null)
+                            dgvDisplayPrint.Columns.Remove("btnPayment");
                         dgvDisplayPrint.DataSource = dt;
                         dgvDisplayPrint.BringToFront();
                         ClsGeneral.DgvSetting(dgvDisplayPrint, true, "Balance,TotalDue", "Select,SNo,Remark");
@@ -771,7 +775,7 @@ namespace GARLADOR
                     {
                         // The Pay button column from an earlier run is removed before rebinding.
                         // Without this, each search would add another "btnPayment" column.
-                        if (dgvDisplayPrint.Columns.Count > 1)
+                        if (dgvDisplayPrint.Columns["btnPayment"] != null)
                         {
                             dgvDisplayPrint.Columns.Remove("btnPayment");
                         }

@@ -437,7 +437,7 @@ namespace GARLADOR.Account_Receivables
                 {
                     // The action columns are removed before rebinding. Otherwise a second Generate
                     // or a return from edit mode would stack another Pay column.
-                    if (dgvDisplayPrint.Columns.Count > 1)
+                    if (dgvDisplayPrint.Columns.Count > 0)
                     {
                         if (dgvDisplayPrint.Columns["btnPayment"] != null)
                             dgvDisplayPrint.Columns.Remove("btnPayment");

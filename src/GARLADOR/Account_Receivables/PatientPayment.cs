@@ -268,36 +268,36 @@ namespace GARLADOR.Account_Receivables
             + "insert into RX_ChargeAccTransaction (billingid, patientid, perticular, TransactionDate, AmtDebited, amtcredited, Remark, Status, CreatedDate, createdby, IsPayment, IsReturned, TransType, RxIDsAdjusted, RxIDsTotalAdustedAmt) "
             + "values (@BillingID, @PatientID, @Perticular, @Date, '0.00', @Amount, @Remark, 1, getdate(), @User, 1, 0, 0, @RxIDs, @RxAmt); "
             + "declare @NewID int; set @NewID = scope_identity(); "
-            + "insert into pos_cashledger (refid, TransactionDate, Amount, PaymentModedesc, Remark, CreatedBy, CreatedDate, RphID) values (@NewID, @Date, @Amount, @Mode, @Remark, @User, getdate(), @Rph); "
+            + "insert into pos_cashledger (refid, TransDate, Amount, PaymentModedesc, Remark, CreatedBy, CreatedDate, RphID) values (@NewID, @Date, @Amount, @Mode, @Remark, @User, getdate(), @Rph); "
             + "declare @Ledger int; set @Ledger = scope_identity(); "
-            + "insert into POS_tTransation (TransationId, refid, Description, CreateDate, CreateBy, RphID) values (14, @Ledger, 'Charge Account Payment Received of Amount: ' + convert(varchar(20), @Amount), getdate(), @User, @RphID); "
+            + "insert into POS_tTransation (TransationId, refid, Description, CreateDate, CreateBy, RphID) values (14, @Ledger, 'Charge Account Payment Received of Amount: ' + convert(varchar(20), convert(money, @Amount)), getdate(), @User, @RphID); "
             + "commit;";
 
         const string NewGroupPaymentSql = "set nocount on; begin tran; "
             + "insert into rx_chargeaccgrouptransaction (billingid, PatientID, Perticular, transactiondate, AmtDebited, AmtCredited, Remark, status, CreatedDate, CreatedBy, Isreturned, Transtype) "
             + "values (@BillingID, nullif(@Patient,0), @Perticular, @Date, 0, @Amount, @Remark, 1, getdate(), @User, 0, 0); "
             + "declare @NewID int; set @NewID = scope_identity(); "
-            + "insert into pos_cashledger (refid, TransactionDate, Amount, PaymentModedesc, Remark, CreatedBy, CreatedDate, RphID) values (@NewID, @Date, @Amount, @Mode, @Remark, @User, getdate(), @Rph); "
+            + "insert into pos_cashledger (refid, TransDate, Amount, PaymentModedesc, Remark, CreatedBy, CreatedDate, RphID) values (@NewID, @Date, @Amount, @Mode, @Remark, @User, getdate(), @Rph); "
             + "declare @Ledger int; set @Ledger = scope_identity(); "
-            + "insert into POS_tTransation (TransationId, refid, Description, CreateDate, CreateBy, RphID) values (14, @Ledger, 'Group Charge Account Payment Received of Amount: ' + convert(varchar(20), @Amount), getdate(), @User, @RphID); "
+            + "insert into POS_tTransation (TransationId, refid, Description, CreateDate, CreateBy, RphID) values (14, @Ledger, 'Group Charge Account Payment Received of Amount: ' + convert(varchar(20), convert(money, @Amount)), getdate(), @User, @RphID); "
             + "commit;";
 
         const string EditPaymentSql = "set nocount on; begin tran; "
             + "declare @Old money; declare @PatientID int; "
             + "select @Old = isnull(amtcredited,0), @PatientID = patientid from RX_ChargeAccTransaction where recordid = @ID; "
             + "exec dbo.RXP_ChargeAccPaymentHistory @ID, 'EditChargeAcc', @User; "
-            + "insert into Rx_ChargeAccountPaymentHistory ([Action], ModifiedDate, NewAmt, OriginalAmt, patientid, [user]) values ('Edited', getdate(), convert(varchar(50), @Amount), convert(varchar(50), @Old), @PatientID, @User); "
+            + "insert into Rx_ChargeAccountPaymentHistory ([Action], ModifiedDate, NewAmt, OriginalAmt, patientid, [user]) values ('Edited', getdate(), convert(varchar(50), convert(money, @Amount)), convert(varchar(50), @Old), @PatientID, @User); "
             + "update RX_ChargeAccTransaction set amtcredited = @Amount, perticular = @Perticular, TransactionDate = @Date, Remark = @Remark, RxIDsAdjusted = @RxIDs, RxIDsTotalAdustedAmt = @RxAmt, modifyby = @User, Modifieddate = getdate() where recordid = @ID; "
-            + "update pos_cashledger set Amount = @Amount, PaymentModedesc = @Mode, TransactionDate = @Date, Remark = @Remark where refid = @ID; "
+            + "update pos_cashledger set Amount = @Amount, PaymentModedesc = @Mode, TransDate = @Date, Remark = @Remark where refid = @ID; "
             + "declare @Pos int; select @Pos = max(t.recordid) from POS_tTransation t inner join pos_cashledger l on l.recordid = t.refid where l.refid = @ID; "
-            + "if @Pos is not null insert into POS_tTransation (TransationId, refid, Description, CreateDate, CreateBy, RphID) values (16, @Pos, 'Charge Account Payment Edited from Amount: ' + convert(varchar(20), @Old) + ' to ' + convert(varchar(20), @Amount), getdate(), @User, @RphID); "
+            + "if @Pos is not null insert into POS_tTransation (TransationId, refid, Description, CreateDate, CreateBy, RphID) values (16, @Pos, 'Charge Account Payment Edited from Amount: ' + convert(varchar(20), @Old) + ' to ' + convert(varchar(20), convert(money, @Amount)), getdate(), @User, @RphID); "
             + "commit;";
 
         const string EditGroupPaymentSql = "set nocount on; begin tran; "
             + "insert into Rx_ChargeAccPaymentHistory (ChargeAccEditType, recordid, RxID, billingid, PatientID, Perticular, transactiondate, AmtDebited, AmtCredited, Remark, Status, CreatedDate, Isreturned, Transtype, createdby, Modifieddate, modifyby) "
             + "select 'EditGroupChargeAcc', recordid, RxID, billingid, PatientID, Perticular, transactiondate, AmtDebited, AmtCredited, Remark, status, CreatedDate, Isreturned, Transtype, CreatedBy, getdate(), @User from rx_chargeaccgrouptransaction where recordid = @ID; "
             + "update rx_chargeaccgrouptransaction set AmtCredited = @Amount, Perticular = @Perticular, transactiondate = @Date, Remark = @Remark, modifyby = @User, Modifieddate = getdate() where recordid = @ID; "
-            + "update pos_cashledger set Amount = @Amount, PaymentModedesc = @Mode, TransactionDate = @Date, Remark = @Remark where refid = @ID; "
+            + "update pos_cashledger set Amount = @Amount, PaymentModedesc = @Mode, TransDate = @Date, Remark = @Remark where refid = @ID; "
             + "commit;";
 
         const string DeletePaymentSql = "set nocount on; begin tran; "

@@ -9,5 +9,5 @@ CREATE TABLE dbo.pos_cashledger
     Remark varchar(max) NULL,
     RphID varchar(50) NULL,
     RxID int NULL,
-    TransactionDate datetime NULL
+    TransDate datetime NULL
 )

@@ -52,12 +52,12 @@ namespace AdvancedPOS.BLL.POS
                         creditId = credit.ExecuteScalar() ?? DBNull.Value;
                     }
 
-                    SqlCommand ledger = new SqlCommand("INSERT INTO POS_CashLedger (RefID, RxID, TransactionDate, Amount, PaymentModeDesc, Remark, CreatedBy, "
-                        + "CreatedDate, RphID) VALUES (@RefID, @RxID, @TransactionDate, @Amount, @PaymentModeDesc, @Remark, @CreatedBy, GETDATE(), @RphID)",
+                    SqlCommand ledger = new SqlCommand("INSERT INTO POS_CashLedger (RefID, RxID, TransDate, Amount, PaymentModeDesc, Remark, CreatedBy, "
+                        + "CreatedDate, RphID) VALUES (@RefID, @RxID, @TransDate, @Amount, @PaymentModeDesc, @Remark, @CreatedBy, GETDATE(), @RphID)",
                         connection, transaction);
                     ledger.Parameters.Add("@RefID", SqlDbType.BigInt).Value = creditId is DBNull ? creditId : Convert.ToInt64(creditId);
                     ledger.Parameters.Add("@RxID", SqlDbType.BigInt).Value = rxRecordId;
-                    ledger.Parameters.Add("@TransactionDate", SqlDbType.DateTime).Value = businessDate.Date;
+                    ledger.Parameters.Add("@TransDate", SqlDbType.DateTime).Value = businessDate.Date;
                     ledger.Parameters.Add("@Amount", SqlDbType.Money).Value = -amount;
                     ledger.Parameters.Add("@PaymentModeDesc", SqlDbType.VarChar).Value = !string.IsNullOrEmpty(paymentMode) ? paymentMode : (charged ? "Charge Account" : "Cash");
                     ledger.Parameters.Add("@Remark", SqlDbType.VarChar).Value = remark ?? "";
