@@ -9,19 +9,8 @@ using System.Drawing.Printing;
 using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using BelmeRix.Reports;
-using Peter;
-using STL;
 using BelmeRix;
 using BelmeRix.Drug;
-using AdvancedRx.Claims;
-using AdvancedRx.Security;
-using AdvancedRx.RefDB;
-using AdvancedRx.Settings;
-using AdvancedRx.Utils;
-using AdvancedRx.GlobaDB;
-using AdvancedRx.DataLogic.DrugUpdate;
-using AdvancedRx.DataLogic.DrugUpdate.GARLADORDrugDB;
-using AdvancedRx.UserLogin;
 using GARLADOR;
 using GARLADOR.BLL;
 using GlobalData;
@@ -1137,7 +1126,7 @@ namespace GARLADOR
             {
                 try
                 {
-                    BelmeRix.Drug.Drug ctrl = new BelmeRix.Drug.Drug();
+                    GARLADOR.Drug ctrl = new GARLADOR.Drug();
                     ctrl.iDrugId = txtSearchParentDrug.Tag.ToString();
                     GlobalVariables.ControlRemoved = false;
                     ((ProcessRx)this.ParentForm).LoadForm(ctrl);
