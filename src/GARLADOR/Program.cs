@@ -14,6 +14,7 @@ namespace GARLADOR
         {
             Application.EnableVisualStyles();
             ComboValueMatch.Install();
+            GridColumnNames.Install();
             Program.StartApplication();
         }
 

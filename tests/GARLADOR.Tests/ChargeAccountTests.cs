@@ -12,11 +12,6 @@ namespace GARLADOR.Tests
     [Collection("Database")]
     public class ChargeAccountTests : MessageCapture
     {
-        public ChargeAccountTests()
-        {
-            GridColumnNames.Install();
-        }
-
         static long Insert(string sql, params object[] nameValues)
         {
             SqlCommand command = new SqlCommand(sql + "; select convert(bigint, scope_identity()) as 'ID'");
