@@ -7,8 +7,9 @@ namespace GARLADOR
     /// <summary>
     /// Lets a grid find its columns by name whatever the case, the way the .NET Framework's
     /// DataGridView does (the screens ask for "recordid", "Select" and "select" of one column).
-    /// Mono's column collection compares names exactly, so Columns[name] gives null and
-    /// Contains(name) false where the Framework finds the column; this looks again ignoring case.
+    /// Mono's column collection compares names exactly, so Columns[name] gives null, Contains(name)
+    /// false and grid[name, row] no cell where the Framework finds the column; this looks again
+    /// ignoring case.
     /// Install once at start.
     /// </summary>
     public static class GridColumnNames
@@ -27,6 +28,8 @@ namespace GARLADOR
                 postfix: new HarmonyMethod(typeof(GridColumnNames), "AfterItem"));
             harmony.Patch(AccessTools.Method(typeof(DataGridViewColumnCollection), "Contains", new Type[] { typeof(string) }),
                 postfix: new HarmonyMethod(typeof(GridColumnNames), "AfterContains"));
+            harmony.Patch(AccessTools.Method(typeof(DataGridView), "get_Item", new Type[] { typeof(string), typeof(int) }),
+                prefix: new HarmonyMethod(typeof(GridColumnNames), "BeforeGridItem"));
         }
 
         static DataGridViewColumn Find(DataGridViewColumnCollection columns, string name)
@@ -50,6 +53,16 @@ namespace GARLADOR
             if (__result == null)
             {
                 __result = Find(__instance, __0);
+            }
+        }
+
+        /// <summary>grid[name, row]: the column's own name.</summary>
+        static void BeforeGridItem(DataGridView __instance, ref string __0)
+        {
+            DataGridViewColumn column = Find(__instance.Columns, __0);
+            if (column != null)
+            {
+                __0 = column.Name;
             }
         }
 
