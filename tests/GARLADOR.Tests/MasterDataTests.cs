@@ -17,6 +17,11 @@ namespace GARLADOR.Tests
     [Collection("Database")]
     public class MasterDataTests : MessageCapture
     {
+        public MasterDataTests()
+        {
+            GridColumnNames.Install();
+        }
+
         static long NewPatient(string name)
         {
             DataTable dt = DB.GetData("insert into rx_patient (PName, FName, LName, DOB, Status) values ('" + name + "', 'X', '" + name + "', '01/02/1950', 1); select convert(int, SCOPE_IDENTITY())");
@@ -170,13 +175,13 @@ namespace GARLADOR.Tests
         {
             long patient = NewPatient("PLANHOLDER");
             DataTable ins = DB.GetData("insert into rx_insurance (PlanCode, PlanName, Plan_Bin, Processor_Control, Status) values ('TESTPLAN', 'TEST PLAN', '610014', 'PCNX', 1); select convert(int, SCOPE_IDENTITY())");
-            InsurancePlan plan = new InsurancePlan { PatientID = patient.ToString(), PName = "PLANHOLDER", Plan_ID = ins.Rows[0][0].ToString(), PlanCode = "P1", PlanName = "TESTPLAN",
+            GARLADOR.BLL.InsurancePlan plan = new GARLADOR.BLL.InsurancePlan { PatientID = patient.ToString(), PName = "PLANHOLDER", Plan_ID = ins.Rows[0][0].ToString(), PlanCode = "P1", PlanName = "TESTPLAN",
                 CardID = "CARD01", Relation = "0", Primaryplan = "1", Copay_Per_Brand = "10.00", Copay_Per_Gen = "", ExpiryDate = "12/31/2030", Status = "1" };
             Assert.Equal(Result.Success.ToString(), plan.Add(plan));
             plan.CardID = "CARD02";
             Assert.Equal(Result.Success.ToString(), plan.Update(plan));
 
-            DataTable combo = new InsurancePlan().ListCombo(patient.ToString());
+            DataTable combo = new GARLADOR.BLL.InsurancePlan().ListCombo(patient.ToString());
             Assert.Equal("TESTPLAN", combo.Rows[0]["PlanCode"].ToString());
             Assert.Equal("CARD02", DB.GetData("select CardID from RX_InsurancePlan where RecordID = " + plan.RecordID).Rows[0][0].ToString());
             Assert.Contains(new Insurance().ListCombo().Rows.Cast<DataRow>(), r => r["PlanCode"].ToString() == "TESTPLAN");
@@ -321,6 +326,157 @@ namespace GARLADOR.Tests
                 Assert.Equal("600", Field<TextBox>(form, "txtVR").Text);
             }
             Assert.Equal("300", new GARLADOR.BLL.Printing().GetID("TEST-WORKSTATION").Rows[0]["ScannerHR"].ToString());
+        }
+
+        [Fact]
+        public void InsurancePlanScreenAddsFindsEditsAndDeactivatesAPlan()
+        {
+            using (GARLADOR.InsurancePlan form = Open(new GARLADOR.InsurancePlan()))
+            {
+                Set(form, "txtInsPlanName", "NORTH STAR HEALTH");
+                Click(form, "btnSave_Click");
+                Assert.Equal("Invalid plan code", Messages[Messages.Count - 1]);
+
+                Set(form, "txtInsPlanCode", "nstar");
+                Set(form, "txtInsPlanBin", "610097");
+                Set(form, "txtInsPlanProcessorCode", "ns1");
+                Click(form, "btnSave_Click");
+                Assert.Equal("Insurance plan saved Successfully.", Messages[Messages.Count - 1]);
+            }
+            Assert.Contains(new Insurance().ListCombo().Rows.Cast<DataRow>(), r => r["PlanCode"].ToString() == "NSTAR");
+
+            using (GARLADOR.InsurancePlan form = new GARLADOR.InsurancePlan())
+            {
+                // A claim response's plan, named by BIN and processor control, opens the plan that is there.
+                form.txtInsPlanBin.Text = "610097";
+                form.txtInsPlanProcessorCode.Text = "NS1";
+                Open(form);
+                Assert.Equal("NORTH STAR HEALTH", Field<TextBox>(form, "txtInsPlanName").Text);
+
+                Click(form, "btnDisplay_Click");
+                Set(form, "txtSearch", "NST");
+                Click(form, "btnSearch_Click");
+                DataGridView grid = Field<DataGridView>(form, "dgvSearch");
+                Assert.Equal(1, grid.Rows.Count);
+                form.getData(grid.Rows[0].Cells["RecordID"].Value.ToString());
+                Set(form, "txtGroupNo", "G77");
+                Field<ComboBox>(form, "cmbStatus").SelectedIndex = 0;
+                Click(form, "btnSave_Click");
+                Assert.Equal("Insurance plan updated Successfully.", Messages[Messages.Count - 1]);
+            }
+            DataRow row = new Insurance().SearchBinPcn("610097", "NS1").Rows[0];
+            DataRow plan = new Insurance().GetID(Convert.ToInt64(row["RecordID"])).Rows[0];
+            Assert.Equal("G77", plan["GroupNo"].ToString());
+            Assert.Equal("0", plan["Status"].ToString());
+        }
+
+        [Fact]
+        public void RxProcessingSettingsScreenSavesAndReloadsItsValues()
+        {
+            using (PhrmRxProcessing form = Open(new PhrmRxProcessing()))
+            {
+                Set(form, "txtNetCost", "85");
+                Click(form, "btnPhmySave_Click_1");
+                Assert.Equal("Invalid Net Cost", Messages[Messages.Count - 1]);
+
+                Set(form, "txtNetCost", "12");
+                Set(form, "txtDispenseFee", "4.25");
+                Click(form, "btnPhmySave_Click_1");
+                Assert.Contains(Messages, m => m == "Rx-processing added successfully." || m == "Rx-processing updated successfully.");
+            }
+            using (PhrmRxProcessing form = Open(new PhrmRxProcessing()))
+            {
+                Assert.Equal(12m, Convert.ToDecimal(Field<TextBox>(form, "txtNetCost").Text));
+                Assert.Equal(4.25m, Convert.ToDecimal(Field<TextBox>(form, "txtDispenseFee").Text));
+            }
+        }
+
+        [Fact]
+        public void PatientScreenAddsFindsEditsAndDeactivatesAPatientWithAnAllergyAndAPlan()
+        {
+            DataTable ins = DB.GetData("insert into rx_insurance (PlanCode, PlanName, Plan_Bin, Processor_Control, Status, Active) values ('SCREENPLAN', 'SCREEN PLAN', '004336', 'ADV', 1, 1); select convert(int, SCOPE_IDENTITY())");
+            using (BelmeRix.Administration.Patient form = Open(new BelmeRix.Administration.Patient()))
+            {
+                Click(form, "btnSave_Click");
+                Assert.Equal("Invalid last name", Messages[Messages.Count - 1]);
+
+                Set(form, "txtLName", "Quill");
+                Set(form, "txtFName", "Ivy");
+                Field<DateTimePicker>(form, "dtpDOB").Value = new DateTime(1961, 4, 3);
+                Set(form, "txtCity", "Utica");
+                Field<ComboBox>(form, "cmbGender").SelectedValue = "879";
+                Field<ComboBox>(form, "cmbAllergyType").SelectedIndex = 2;
+                Set(form, "txtAllergy", "latex");
+                Click(form, "btnAddAllergy_Click");
+                Click(form, "btnSave_Click");
+                Assert.Equal("Patient details saved Successfully.", Messages[Messages.Count - 1]);
+            }
+            DataRow saved = DB.GetData("select * from rx_patient where LName = 'QUILL'").Rows[0];
+            string id = saved["RecordID"].ToString();
+            Assert.Equal("QUILL,IVY", saved["PName"].ToString());
+            Assert.Equal(879, Convert.ToInt32(saved["Gender"]));
+            Assert.Equal("LATEX", new Patients().ListAllergy(Convert.ToInt64(id)).Rows[0]["AlergyText"].ToString());
+
+            using (BelmeRix.InsurancePlan.PatientPlan plan = Open(new BelmeRix.InsurancePlan.PatientPlan { PatientID = id, PatientName = "QUILL,IVY" }))
+            {
+                Pick(Field<GARLADOR.Controls.SearchCombo>(plan, "txtInsPlan"), Convert.ToInt64(ins.Rows[0][0]), "SCREENPLAN");
+                Set(plan, "txtInsBIN", "004336");
+                Set(plan, "txtInsPCH", "ADV");
+                Click(plan, "btnPSave_Click");
+                Assert.Equal("Invalid card ID.", Messages[Messages.Count - 1]);
+                Set(plan, "txtCardID", "ZX9");
+                Click(plan, "btnPSave_Click");
+                Assert.Equal("Patient Plan saved successfully.", Messages[Messages.Count - 1]);
+            }
+
+            using (BelmeRix.Administration.Patient form = Open(new BelmeRix.Administration.Patient()))
+            {
+                Click(form, "btnDisplay_Click");
+                Set(form, "txtSearch", "QUIL");
+                Click(form, "btnSearch_Click");
+                DataGridView grid = Field<DataGridView>(form, "dgvSearch");
+                Assert.Equal(1, grid.Rows.Count);
+                form.getData(grid.Rows[0].Cells["RecordID"].Value.ToString());
+                Assert.Equal("UTICA", Field<TextBox>(form, "txtCity").Text);
+                Assert.Equal(1, Field<DataGridView>(form, "dgvAllergy").Rows.Count);
+                DataGridView plans = Field<DataGridView>(form, "dgvPlans");
+                Assert.Equal("ZX9", plans.Rows[0].Cells["Card ID"].Value.ToString());
+
+                Set(form, "txtCity", "Rome");
+                Field<ComboBox>(form, "cmbStatus").SelectedIndex = 0;
+                Click(form, "btnSave_Click");
+                Assert.Equal("Patient details updated Successfully.", Messages[Messages.Count - 1]);
+            }
+            DataRow edited = new Patients().GetID(id).Rows[0];
+            Assert.Equal("ROME", edited["City"].ToString());
+            Assert.Equal("0", edited["Status"].ToString());
+            Assert.Equal(1, new Patients().ListAllergy(Convert.ToInt64(id)).Rows.Count);
+            Assert.Equal("N", new Patients().Search("QUILL").Rows[0]["Active"].ToString());
+        }
+
+        [Fact]
+        public void QuantityOnHandScreenCountsAnInventoryAndKeepsTheCount()
+        {
+            long drug = Convert.ToInt64(DB.GetData("insert into rx_drug (Drug_Name, Qty_In_Hand, Status) values ('COUNTOLOL 5MG', 10, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0]);
+            long type = Convert.ToInt64(DB.GetData("insert into rx_inventorytype (InvType, InvDesc, status) values ('SHELF', 'SHELF', 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0]);
+            DB.ExecuteQuery("alter table rx_drugqty add [inv_" + type + "] float null");
+            DB.ExecuteQuery("insert into rx_drugqty (drugid, [inv_" + type + "]) values (" + drug + ", 4)");
+            using (BelmeRix.Drug.ViewAndUpdateQOH form = Open(new BelmeRix.Drug.ViewAndUpdateQOH { DrugID = drug.ToString() }))
+            {
+                DataGridView grid = Field<DataGridView>(form, "dgvSearch");
+                int column = grid.Columns["inv_" + type].Index;
+                Call(form, "dgvSearch_CellClick", grid, new DataGridViewCellEventArgs(column, 0));
+                Set(form, "txtQOH", "x");
+                Click(form, "btnUpdateQtyOnHand_Click");
+                Assert.Equal("Invalid QOH..!!", Messages[Messages.Count - 1]);
+                Set(form, "txtQOH", "7");
+                Click(form, "btnUpdateQtyOnHand_Click");
+                Assert.Equal("Qty in hand updated Successfully..!!", Messages[Messages.Count - 1]);
+            }
+            Assert.Equal(7d, Convert.ToDouble(DB.GetData("select [inv_" + type + "] from rx_drugqty where drugid = " + drug).Rows[0][0]));
+            DataRow audit = DB.GetData("select * from Rx_InventoryAudit where DrugID = " + drug).Rows[0];
+            Assert.Equal(4m, Convert.ToDecimal(audit["QtyInHand"]));
+            Assert.Equal(7m, Convert.ToDecimal(audit["NewQtyInHand"]));
         }
 
         static void Pick(GARLADOR.Controls.SearchCombo combo, long id, string text)
