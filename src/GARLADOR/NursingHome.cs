@@ -10,20 +10,21 @@ namespace GARLADOR
     /// <summary>
     /// Nursing Home Master (LTC menu): adds, edits, lists and deletes the nursing homes (LTC
     /// facilities) whose patients the LTC screens list, with the MAR form the home's MARs print on,
-    /// its medication schedule, its eMAR, its high copay limit and its multi-dose pack slots.
+    /// its medication schedule, its eMAR, its high copay limit and its multi-dose pack slots; and
+    /// the home's patients (residents) with their room and bed.
     /// </summary>
     public class NursingHome : Form
     {
         #region Controls
 
         private Label lblHeader;
-        private TextBox txtName, txtPhone, txtFax, txtHighCopay, txtSearch;
-        private ComboBox cmbDefaultForm, cmbEMar;
+        private TextBox txtName, txtPhone, txtFax, txtHighCopay, txtSearch, txtRoom, txtBed;
+        private ComboBox cmbDefaultForm, cmbEMar, cmbPatient;
         private CheckBox chkActive, chkLoadMarFromSig, chkDispillTimeSlot;
         private TextBox txtOneDay, txtTwoDay, txtThreeDay, txtFourDay, txtFiveDay, txtSixDay, txtMorning, txtBedtime, txtBeforeMeals, txtAfterMeals, txtPRN, txtNONE;
         private TextBox txtMorningFrom, txtMorningTo, txtNoonFrom, txtNoonTo, txtEveningFrom, txtEveningTo, txtBedFrom, txtBedTo;
-        private Button btnAdd, btnSave, btnDelete, btnCancel, btnSearch;
-        private DataGridView dgvList;
+        private Button btnAdd, btnSave, btnDelete, btnCancel, btnSearch, btnAddPatient, btnRemovePatient;
+        private DataGridView dgvList, dgvPatients;
         private ToolTip toolTip1;
 
         #endregion
@@ -51,7 +52,7 @@ namespace GARLADOR
             this.toolTip1 = new ToolTip();
             this.SuspendLayout();
             this.Text = "NursingHome";
-            this.ClientSize = new Size(900, 620);
+            this.ClientSize = new Size(900, 760);
             this.KeyPreview = true;
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Font = new Font("Microsoft Sans Serif", 8.25F);
@@ -96,22 +97,26 @@ namespace GARLADOR
             txtBedFrom = Field("Bed", 650, 250, 70);
             txtBedTo = Field("", 805, 250, 70);
 
-            btnAdd = AddButton("&Add", 12, 290, btnAdd_Click);
-            btnSave = AddButton("&Save", 102, 290, btnSave_Click);
-            btnDelete = AddButton("D&elete", 192, 290, btnDelete_Click);
-            btnCancel = AddButton("&Cancel", 282, 290, btnCancel_Click);
-            txtSearch = Field("Find", 400, 294, 200);
-            btnSearch = AddButton("Displa&y", 705, 290, btnSearch_Click);
+            cmbPatient = Combo("Patient", 12, 286);
+            cmbPatient.DropDownStyle = ComboBoxStyle.DropDown;
+            cmbPatient.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
+            cmbPatient.AutoCompleteSource = AutoCompleteSource.ListItems;
+            cmbPatient.Size = new Size(250, 21);
+            txtRoom = Field("Room", 400, 286, 60);
+            txtBed = Field("Bed", 580, 286, 60);
+            btnAddPatient = AddButton("Add &Patient", 720, 284, btnAddPatient_Click);
+            btnRemovePatient = AddButton("&Remove", 805, 284, btnRemovePatient_Click);
+            dgvPatients = Grid(12, 314, 130);
 
-            dgvList = new DataGridView();
-            dgvList.Location = new Point(12, 326);
-            dgvList.Size = new Size(876, 282);
-            dgvList.ReadOnly = true;
-            dgvList.AllowUserToAddRows = false;
-            dgvList.AllowUserToDeleteRows = false;
-            dgvList.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            btnAdd = AddButton("&Add", 12, 456, btnAdd_Click);
+            btnSave = AddButton("&Save", 102, 456, btnSave_Click);
+            btnDelete = AddButton("D&elete", 192, 456, btnDelete_Click);
+            btnCancel = AddButton("&Cancel", 282, 456, btnCancel_Click);
+            txtSearch = Field("Find", 400, 460, 200);
+            btnSearch = AddButton("Displa&y", 705, 456, btnSearch_Click);
+
+            dgvList = Grid(12, 492, 256);
             dgvList.CellClick += new DataGridViewCellEventHandler(dgvList_CellClick);
-            this.Controls.Add(dgvList);
 
             this.Load += new EventHandler(NursingHome_Load);
             this.KeyDown += new KeyEventHandler(NursingHome_KeyDown);
@@ -163,6 +168,19 @@ namespace GARLADOR
             return check;
         }
 
+        private DataGridView Grid(int x, int y, int height)
+        {
+            DataGridView grid = new DataGridView();
+            grid.Location = new Point(x, y);
+            grid.Size = new Size(876, height);
+            grid.ReadOnly = true;
+            grid.AllowUserToAddRows = false;
+            grid.AllowUserToDeleteRows = false;
+            grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            this.Controls.Add(grid);
+            return grid;
+        }
+
         private Button AddButton(string caption, int x, int y, EventHandler click)
         {
             Button button = new Button();
@@ -200,6 +218,10 @@ namespace GARLADOR
                 cmbEMar.DataSource = dtEMar;
                 cmbEMar.DisplayMember = "Name";
                 cmbEMar.ValueMember = "recordid";
+
+                cmbPatient.DataSource = objNursing.ListPatientCombo();
+                cmbPatient.DisplayMember = "PName";
+                cmbPatient.ValueMember = "RecordID";
 
                 ListHomes();
                 BlankForm();
@@ -292,6 +314,7 @@ namespace GARLADOR
                     Validation.v.MsgBox("Record saved successfully.");
                     RecordID = objNursing.RecordID;
                     ListHomes();
+                    ListPatients();
                 }
                 else
                 {
@@ -341,6 +364,68 @@ namespace GARLADOR
             ListHomes();
         }
 
+        /// <summary>Puts the chosen patient in this home (an LTC patient of it), in the room and bed given.</summary>
+        private void btnAddPatient_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (RecordID == 0)
+                {
+                    Validation.v.MsgBox("Please save the nursing home first.");
+                    txtName.Focus();
+                    return;
+                }
+                if (cmbPatient.SelectedIndex < 0 || cmbPatient.SelectedValue == null || cmbPatient.Text.Trim() != cmbPatient.GetItemText(cmbPatient.SelectedItem))
+                {
+                    Validation.v.MsgBox("Invalid patient.");
+                    cmbPatient.Focus();
+                    return;
+                }
+                objNursing.RecordID = RecordID;
+                string result = objNursing.AssignPatient(Convert.ToInt64(cmbPatient.SelectedValue), txtRoom.Text, txtBed.Text);
+                if (result == Result.Success.ToString())
+                {
+                    txtRoom.Text = "";
+                    txtBed.Text = "";
+                    ListPatients();
+                }
+                else
+                {
+                    Validation.v.MsgBox(result);
+                }
+            }
+            catch (Exception ex)
+            {
+                Validation.v.MsgBox(ex.Message);
+                Errorlog.WriteError("NursingHome", "btnAddPatient_Click", ex.Message, ex);
+            }
+        }
+
+        /// <summary>Takes the selected patient out of this home.</summary>
+        private void btnRemovePatient_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (dgvPatients.CurrentRow == null)
+                {
+                    Validation.v.MsgBox("No record selected..!!");
+                    return;
+                }
+                if (Validation.v.MsgBoxWarningYesNo("Do you want to remove " + dgvPatients.CurrentRow.Cells["Patient Name"].Value.ToString().Trim() + " from " + txtName.Text.Trim() + " ?") == DialogResult.Yes)
+                {
+                    if (objNursing.RemovePatient(Convert.ToInt64(dgvPatients.CurrentRow.Cells["RecordID"].Value)) == Result.Success.ToString())
+                    {
+                        ListPatients();
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                Validation.v.MsgBox(ex.Message);
+                Errorlog.WriteError("NursingHome", "btnRemovePatient_Click", ex.Message, ex);
+            }
+        }
+
         private void dgvList_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             try
@@ -360,6 +445,17 @@ namespace GARLADOR
         #endregion
 
         #region Data
+
+        private void ListPatients()
+        {
+            dgvPatients.DataSource = objNursing.ListPatients(RecordID);
+            if (dgvPatients.Columns.Contains("RecordID"))
+            {
+                dgvPatients.Columns["RecordID"].Visible = false;
+                dgvPatients.Columns["SNo"].Width = 40;
+                dgvPatients.Columns["Patient Name"].Width = 250;
+            }
+        }
 
         private void ListHomes()
         {
@@ -399,6 +495,7 @@ namespace GARLADOR
                 boxes[i].Text = dr[columns[i]].ToString();
             }
             chkDispillTimeSlot.Checked = dr["IsDispillTimeSlot"] != DBNull.Value && Convert.ToBoolean(dr["IsDispillTimeSlot"]);
+            ListPatients();
         }
 
         private void BlankForm()
@@ -416,6 +513,7 @@ namespace GARLADOR
             chkDispillTimeSlot.Checked = false;
             if (cmbDefaultForm.Items.Count > 0) cmbDefaultForm.SelectedIndex = 0;
             if (cmbEMar.Items.Count > 0) cmbEMar.SelectedIndex = 0;
+            ListPatients();
             txtName.Focus();
         }
 

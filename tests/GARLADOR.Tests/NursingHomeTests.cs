@@ -21,6 +21,11 @@ namespace GARLADOR.Tests
             return Convert.ToInt32(DB.GetData(command).Rows[0]["ID"]);
         }
 
+        static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+        }
+
         static int Home(string name)
         {
             return Insert("insert into RX_NursingHome (Nursing_HomeName, Status) values (@Name, 1)", "@Name", name);
@@ -56,9 +61,10 @@ namespace GARLADOR.Tests
         }
 
         [Fact]
-        public void NursingHomeMasterAddsAHomeWithItsMarFormAndWantsAName()
+        public void NursingHomeMasterAddsAHomeWithItsMarFormAndPatientsAndWantsAName()
         {
             int form = Insert("insert into RX_FormType (Name, Type) values ('MAR TEST FORM', 1)");
+            int eve = Insert("insert into rx_patient (PName, status) values ('MASTER, EVE', 1)");
             using (NursingHome screen = new NursingHome())
             {
                 screen.Show();
@@ -68,8 +74,13 @@ namespace GARLADOR.Tests
                 Set(screen, "txtName", "MASTER TEST HOME");
                 Set(screen, "txtHighCopay", "25");
                 Set(screen, "txtMorning", "08:00 AM");
-                ((System.Windows.Forms.ComboBox)screen.GetType().GetField("cmbDefaultForm", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(screen)).SelectedValue = form;
+                Field<System.Windows.Forms.ComboBox>(screen, "cmbDefaultForm").SelectedValue = form;
                 Click(screen, "btnSave_Click");
+
+                Field<System.Windows.Forms.ComboBox>(screen, "cmbPatient").SelectedValue = eve;
+                Set(screen, "txtRoom", "12");
+                Click(screen, "btnAddPatient_Click");
+                Assert.Equal(1, Field<System.Windows.Forms.DataGridView>(screen, "dgvPatients").Rows.Count);
             }
             DataTable home = DB.GetData("select * from RX_NursingHome where Nursing_HomeName = 'MASTER TEST HOME'");
             Assert.Equal(1, home.Rows.Count);
@@ -77,6 +88,34 @@ namespace GARLADOR.Tests
             Assert.Equal(25m, Convert.ToDecimal(home.Rows[0]["HighCopayTrackLimit"]));
             Assert.Equal("08:00 AM", home.Rows[0]["Morning"]);
             Assert.Equal("1", home.Rows[0]["Status"].ToString());
+            DataTable patient = DB.GetData("select nursingid, RoomNo, PatientType from rx_patient where recordid = " + eve);
+            Assert.Equal(home.Rows[0]["recordid"].ToString(), patient.Rows[0]["nursingid"].ToString());
+            Assert.Equal("12", patient.Rows[0]["RoomNo"]);
+            Assert.Equal("234", patient.Rows[0]["PatientType"].ToString());
+        }
+
+        [Fact]
+        public void RxLogShowsTheHomesFillsOfTheDateRangeOnly()
+        {
+            int home = Home("RX LOG HOME");
+            int fay = Patient("RXLOG, FAY", home);
+            int april = Fill(fay, "RXLOG APRIL", "08:00 AM,,,,,", new DateTime(2026, 4, 10));
+            Fill(fay, "RXLOG MAY", "08:00 AM,,,,,", new DateTime(2026, 5, 10));
+            using (NursingHomeRxLog screen = new NursingHomeRxLog())
+            {
+                screen.Show();
+                Field<System.Windows.Forms.ComboBox>(screen, "cmbNursingHome").SelectedValue = home;
+                Field<System.Windows.Forms.DateTimePicker>(screen, "DtpFrom").Value = new DateTime(2026, 4, 1);
+                Field<System.Windows.Forms.DateTimePicker>(screen, "DtpTo").Value = new DateTime(2026, 4, 30);
+                Click(screen, "btnGenReport_Click_1");
+                System.Windows.Forms.DataGridView grid = Field<System.Windows.Forms.DataGridView>(screen, "dgvSearch");
+                Assert.Equal(new[] { april }, grid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Select(r => Convert.ToInt32(r.Cells["RecordId"].Value)).ToArray());
+
+                Field<System.Windows.Forms.DateTimePicker>(screen, "DtpFrom").Value = new DateTime(2026, 3, 1);
+                Field<System.Windows.Forms.DateTimePicker>(screen, "DtpTo").Value = new DateTime(2026, 3, 31);
+                Click(screen, "btnGenReport_Click_1");
+                Assert.Equal("Record not found..!!", Messages[Messages.Count - 1]);
+            }
         }
 
         [Fact]

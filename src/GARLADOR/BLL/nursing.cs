@@ -112,6 +112,84 @@ namespace GARLADOR.BLL
 
         #endregion
 
+        #region Patients of the home
+
+        /// <summary>Makes the patient an LTC patient of the home of RecordID, in the room and bed given.</summary>
+        public string AssignPatient(long patientID, string room, string bed)
+        {
+            try
+            {
+                SqlCommand command = new SqlCommand("update rx_patient set nursingid = @Home, PatientType = @LTC, RoomNo = @Room, BedNo = @Bed, ModifiedDate = getdate() where recordid = @Patient");
+                command.Parameters.AddWithValue("@Home", RecordID);
+                command.Parameters.AddWithValue("@LTC", LTCPatientType);
+                command.Parameters.AddWithValue("@Room", (room ?? "").Trim());
+                command.Parameters.AddWithValue("@Bed", (bed ?? "").Trim());
+                command.Parameters.AddWithValue("@Patient", patientID);
+                DB.SetData(command);
+                return Utils.Result.Success.ToString();
+            }
+            catch (Exception ex)
+            {
+                Errorlog.WriteError("nursing", "AssignPatient", ex.Message, ex);
+                return ex.Message;
+            }
+        }
+
+        /// <summary>Takes the patient out of its nursing home.</summary>
+        public string RemovePatient(long patientID)
+        {
+            try
+            {
+                SqlCommand command = new SqlCommand("update rx_patient set nursingid = 0, ModifiedDate = getdate() where recordid = @Patient");
+                command.Parameters.AddWithValue("@Patient", patientID);
+                DB.SetData(command);
+                return Utils.Result.Success.ToString();
+            }
+            catch (Exception ex)
+            {
+                Errorlog.WriteError("nursing", "RemovePatient", ex.Message, ex);
+                return ex.Message;
+            }
+        }
+
+        /// <summary>The patients of the home, by name: SNo, RecordID, Patient Name, DOB, Room, Bed, Active.</summary>
+        public DataTable ListPatients(long homeID)
+        {
+            try
+            {
+                SqlCommand command = new SqlCommand("select convert(varchar(10), row_number() over (order by PName, recordid)) as 'SNo', recordid as 'RecordID', " +
+                                                    "isnull(PName,'') as 'Patient Name', isnull(convert(varchar(10), DOB, 101),'') as 'DOB', isnull(RoomNo,'') as 'Room', " +
+                                                    "isnull(BedNo,'') as 'Bed', case isnull(status,0) when 1 then 'Yes' else 'No' end as 'Active' " +
+                                                    "from rx_patient where nursingid = @Home and @Home != 0 and isnull(status,0) != 2 order by PName, recordid");
+                command.Parameters.AddWithValue("@Home", homeID);
+                return DB.GetData(command);
+            }
+            catch (Exception ex)
+            {
+                Errorlog.WriteError("nursing", "ListPatients", ex.Message, ex);
+                return new DataTable();
+            }
+        }
+
+        /// <summary>The active patients by name (RecordID, PName), to pick the home's patients from.</summary>
+        public DataTable ListPatientCombo()
+        {
+            try
+            {
+                return DB.GetData(new SqlCommand("select recordid as 'RecordID', PName from rx_patient where isnull(status,0) = 1 and isnull(PName,'') != '' order by PName, recordid"));
+            }
+            catch (Exception ex)
+            {
+                Errorlog.WriteError("nursing", "ListPatientCombo", ex.Message, ex);
+                return new DataTable();
+            }
+        }
+
+        /// <summary>The rx_master PatientType of long term care patients.</summary>
+        const int LTCPatientType = 234;
+
+        #endregion
+
         #region Get
 
         /// <summary>The home's RX_NursingHome row (no row for an unknown id).</summary>
