@@ -123,10 +123,10 @@ namespace GARLADOR
         private void homeToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.HomePage
         private void mARSetting2ToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.LTCMarReportSetting
         private void mTSLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.MTSLabelSetting
-        private void nHLabelSettingToolStripMenuItem1_Click(object sender, EventArgs e) { } // BelmeRix.Administration.NHLabelDesignSetting
-        private void cSETLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.CASLabelSetting
-        private void oPUSLogLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.OPUSLogLabel
-        private void retailCassetteLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.RetailCassetLabelDesign
+        private void nHLabelSettingToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.NHLabelDesignSetting()); }
+        private void cSETLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.CASLabelSetting()); }
+        private void oPUSLogLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.OPUSLogLabel()); }
+        private void retailCassetteLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.RetailCassetLabelDesign()); }
         private void pharmacyLogLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.PharmacyLogLabelSetting
         private void rxOPUSLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.RxOPUSLabelSetting
         private void setChargeAccountOpeningBalToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.AccountReceivables.ChargeAccAdjustment
@@ -186,21 +186,21 @@ namespace GARLADOR
         private void regularInventoryManagmentToolStripMenuItem_Click(object sender, EventArgs e) { } // Inventory.ReturnInventory
         private void transferDrugQuantityToolStripMenuItem_Click(object sender, EventArgs e) { } // InventoryTransferRx
         private void tlstripMenuInventoryUpdate_Click(object sender, EventArgs e) { } // VendorFile
-        private void defalutPriceStructureToolStripMenuItem_Click(object sender, EventArgs e) { } // RePackingCharges
-        private void tlstripMenuNursingHomeFromManager_Click(object sender, EventArgs e) { } // NursingHomeFormManager
+        private void defalutPriceStructureToolStripMenuItem_Click(object sender, EventArgs e) { } // no first-commit screen sets a default price structure
+        private void tlstripMenuNursingHomeFromManager_Click(object sender, EventArgs e) { LoadForm(new NursingHomeFormManager()); }
         private void goToEzmarToolStripMenuItem_Click(object sender, EventArgs e) { } // EzMarLogin
-        private void multiDosePackagingToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.NursingHome.DispillMultiDose
+        private void multiDosePackagingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.NursingHome.DispillMultiDose()); }
         private void MTSMultiDose_Click(object sender, EventArgs e) { } // BelmeRix.NursingHome.MTSDispillMultiDose
-        private void tlstripMenuNursingHome_Click(object sender, EventArgs e) { } // ListNursing
-        private void tlstripMenuNursingHomeListing_Click(object sender, EventArgs e) { } // BelmeRix.NursingHome.NursingHomeReport
-        private void tlstripMenuNursingHomeRxLog_Click(object sender, EventArgs e) { } // NursingHomeRxLog
-        private void tlstripMenuPrintMAR_Click(object sender, EventArgs e) { } // PrintMAR
+        private void tlstripMenuNursingHome_Click(object sender, EventArgs e) { LoadForm(new NursingHome()); }
+        private void tlstripMenuNursingHomeListing_Click(object sender, EventArgs e) { LoadForm(new ListNursing()); }
+        private void tlstripMenuNursingHomeRxLog_Click(object sender, EventArgs e) { LoadForm(new NursingHomeRxLog()); }
+        private void tlstripMenuPrintMAR_Click(object sender, EventArgs e) { LoadForm(new PrintMAR()); }
         private void goToEzmarMailBoxToolStripMenuItem1_Click(object sender, EventArgs e) { } // EzMarAlertBox
         private void ezmarDeliveryToolStripMenuItem_Click(object sender, EventArgs e) { } // EzmarDelivery
         private void goToEzmarMailBoxToolStripMenuItem_Click(object sender, EventArgs e) { } // EzmarMailBox
         private void ezMarRefillRequestToolStripMenuItem_Click(object sender, EventArgs e) { } // MngRefillRequest
-        private void mARSettingToolStripMenuItem1_Click(object sender, EventArgs e) { } // BelmeRix.Administration.LTCMarReportSetting
-        private void phicianOrderSheetToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.PhysicianOrderSheet
+        private void mARSettingToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.LTCMarReportSetting()); }
+        private void phicianOrderSheetToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.PhysicianOrderSheet()); }
         private void dailyTramitedRecordToolStripMenuItem_Click(object sender, EventArgs e) { } // DetailRecordsCheck
         private void dailyToolStripMenuItem_Click(object sender, EventArgs e) { } // DynamicReport
         private void tlstripMenuInsuranceBillingReport_Click(object sender, EventArgs e) { } // InsuranceBillingReport
@@ -241,7 +241,7 @@ namespace GARLADOR
         private void drugTrackingReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.DrugTrackingReport
         private void inactivePatientReportToolStripMenuItem_Click(object sender, EventArgs e) { } // InActivePatientReport
         private void inactiveRxReportToolStripMenuItem_Click(object sender, EventArgs e) { } // ManageInactiveRx
-        private void nursingHomeCopayReportToolStripMenuItem1_Click(object sender, EventArgs e) { } // BelmeRix.NursingHome.NursingHomeReport
+        private void nursingHomeCopayReportToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.NursingHome.NursingHomeReport()); }
         private void MedicationVerificationReportmenuitem_Click(object sender, EventArgs e) { } // UnbilledVerificationLog
         private void missingChargeAccPaymentToolStripMenuItem_Click(object sender, EventArgs e) { } // MissingChargeAccPay
         private void missingDrugImprintReportToolStripMenuItem_Click(object sender, EventArgs e) { } // MissingDrugImprints
@@ -287,7 +287,7 @@ namespace GARLADOR
         private void verificationQueueToolStripMenuItem_Click(object sender, EventArgs e) { } // UnbilledVerificationLog
         private void verifyRejectedQToolStripMenuItem_Click(object sender, EventArgs e) { } // RejectedVerificationLog
         private void tlstripMenuDisplayProfile_Click(object sender, EventArgs e) { } // profile
-        private void tlstripMenuPrintProfile_Click(object sender, EventArgs e) { } // PrintProfile
+        private void tlstripMenuPrintProfile_Click(object sender, EventArgs e) { LoadForm(new PrintProfile()); }
         private void refillRequestToolStripMenuItem1_Click(object sender, EventArgs e) { } // RefillRequest
         private void addPrescriberToolStripMenuItem1_Click(object sender, EventArgs e) { } // BelmeRix.Prescriber.AddPrescriberFromNpiDB
         private void sureToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.RxKey_SureScriptMessage
@@ -315,7 +315,7 @@ namespace GARLADOR
         private void rxSettingToolStripMenuItem_Click(object sender, EventArgs e) { } // PhrmRxProcessing
         private void mscSettingToolStripMenuItem_Click(object sender, EventArgs e) { } // Miscellaneous
         private void miscellaneousToolStripMenuItem1_Click(object sender, EventArgs e) { } // Printing
-        private void mARSettingToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.LTCMarReportSetting
+        private void mARSettingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.LTCMarReportSetting()); }
         #endregion
 
         #region Menu items no first-commit screen does the job of
