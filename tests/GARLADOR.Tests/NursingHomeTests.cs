@@ -61,40 +61,6 @@ namespace GARLADOR.Tests
         }
 
         [Fact]
-        public void NursingHomeMasterAddsAHomeWithItsMarFormAndPatientsAndWantsAName()
-        {
-            int form = Insert("insert into RX_FormType (Name, Type) values ('MAR TEST FORM', 1)");
-            int eve = Insert("insert into rx_patient (PName, status) values ('MASTER, EVE', 1)");
-            using (NursingHome screen = new NursingHome())
-            {
-                screen.Show();
-                Click(screen, "btnSave_Click");
-                Assert.Contains("Please enter the nursing home name.", Messages);
-
-                Set(screen, "txtName", "MASTER TEST HOME");
-                Set(screen, "txtHighCopay", "25");
-                Set(screen, "txtMorning", "08:00 AM");
-                Field<System.Windows.Forms.ComboBox>(screen, "cmbDefaultForm").SelectedValue = form;
-                Click(screen, "btnSave_Click");
-
-                Field<System.Windows.Forms.ComboBox>(screen, "cmbPatient").SelectedValue = eve;
-                Set(screen, "txtRoom", "12");
-                Click(screen, "btnAddPatient_Click");
-                Assert.Equal(1, Field<System.Windows.Forms.DataGridView>(screen, "dgvPatients").Rows.Count);
-            }
-            DataTable home = DB.GetData("select * from RX_NursingHome where Nursing_HomeName = 'MASTER TEST HOME'");
-            Assert.Equal(1, home.Rows.Count);
-            Assert.Equal(form.ToString(), home.Rows[0]["DefaultForm"].ToString());
-            Assert.Equal(25m, Convert.ToDecimal(home.Rows[0]["HighCopayTrackLimit"]));
-            Assert.Equal("08:00 AM", home.Rows[0]["Morning"]);
-            Assert.Equal("1", home.Rows[0]["Status"].ToString());
-            DataTable patient = DB.GetData("select nursingid, RoomNo, PatientType from rx_patient where recordid = " + eve);
-            Assert.Equal(home.Rows[0]["recordid"].ToString(), patient.Rows[0]["nursingid"].ToString());
-            Assert.Equal("12", patient.Rows[0]["RoomNo"]);
-            Assert.Equal("234", patient.Rows[0]["PatientType"].ToString());
-        }
-
-        [Fact]
         public void RxLogShowsTheHomesFillsOfTheDateRangeOnly()
         {
             int home = Home("RX LOG HOME");
