@@ -18,7 +18,7 @@ namespace GARLADOR
         #region "Variable Declaration"
         private IContainer components = null;
         Insurance objInsurance = new Insurance();
-        Reports objReport = new Reports();
+        BLL.Reports objReport = new BLL.Reports();
         DataTable dtTotal = new DataTable();
         String strRXStatus = string.Empty;        
         string planId = string.Empty;

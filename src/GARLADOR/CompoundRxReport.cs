@@ -10,7 +10,7 @@ namespace GARLADOR
 {
     public partial class CompoundRxReport : Form
     {
-        Reports objReports = new Reports();
+        BLL.Reports objReports = new BLL.Reports();
         public string Flag = "";
         System.Data.DataTable dt = new System.Data.DataTable();
 

@@ -13,7 +13,7 @@ namespace GARLADOR
         #region | Global decleration |
 
         private Master objMaster = new Master();
-        private Reports objReport = new Reports();
+        private BLL.Reports objReport = new BLL.Reports();
 
         DataTable dtTotal = new DataTable();
         DataTable dtSource = new DataTable();

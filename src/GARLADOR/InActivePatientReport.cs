@@ -11,7 +11,7 @@ namespace GARLADOR
     public partial class InActivePatientReport : Form
     {
         Control[] Allctrls;
-        Reports objReport = new Reports();
+        BLL.Reports objReport = new BLL.Reports();
         public string Flag = "";
         string AllVisibleColumns = "";
         /// <summary>

@@ -14,7 +14,7 @@ namespace GARLADOR
     {
         Control[] Allctrls;
         Validation objValidation = new Validation();
-        Reports objReport = new Reports();
+        BLL.Reports objReport = new BLL.Reports();
         Control[] ctrlCmb;
         ComboBox cmb;
         Insurance objInsurance = new Insurance();

@@ -8,7 +8,7 @@ namespace GARLADOR
 {
     public partial class ListChargeAccBadDept : Form
     {
-        Reports objReports = new Reports();
+        BLL.Reports objReports = new BLL.Reports();
         public string Flag = "";
         int differenceInDays = 0;
         DataTable dt = new DataTable();

@@ -16,7 +16,7 @@ namespace GARLADOR
 {
     public partial class NewBusinessAdded : Form
     {
-        private GARLADOR.BLL.Reports objReports = new Reports();
+        private GARLADOR.BLL.Reports objReports = new BLL.Reports();
 
 
         public string Flag = "";

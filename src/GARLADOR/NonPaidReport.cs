@@ -36,7 +36,7 @@ namespace GARLADOR
             }
         }
 
-        Reports objReports = new Reports();
+        BLL.Reports objReports = new BLL.Reports();
         public string Flag = "";
         
 

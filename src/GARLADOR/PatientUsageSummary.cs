@@ -13,7 +13,7 @@ namespace GARLADOR
         #region Variable Declaration
         Prescriber objPrescriber = new Prescriber();
         Insurance objInsurance = new Insurance();
-        Reports objReport = new Reports();
+        BLL.Reports objReport = new BLL.Reports();
         public string Flag = "";
         string dynamicquery = string.Empty;
         DataSet dsSummary = new DataSet();

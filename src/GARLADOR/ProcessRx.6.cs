@@ -162,9 +162,9 @@ namespace GARLADOR
         private void iMedicareToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.iMedicareReport
         private void automaticDrugPriceUpdateToolStripMenuItem_Click(object sender, EventArgs e) { } // AutomaticDrugUpdate
         private void manualDrugPriceUpdateToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Inventory.ImportDrugPriceUpdate
-        private void missingPDMPReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.MissingPdmpRxReport
-        private void pMPReportSendManuallyToolStripMenuItem_Click(object sender, EventArgs e) { } // Reports.PMPSendManually
-        private void pMPReportSentToolStripMenuItem_Click(object sender, EventArgs e) { } // Reports.PMPSendedReport
+        private void missingPDMPReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reports.MissingPdmpRxReport()); }
+        private void pMPReportSendManuallyToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new GARLADOR.Reports.PMPSendManually()); }
+        private void pMPReportSentToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new GARLADOR.Reports.PMPSendedReport()); }
         private void sendPOToolStripMenuItem_Click(object sender, EventArgs e) { } // OrderProcessing
         private void invoiceUpdatedHistoryToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.VendorAutoInvoiceList
         private void viewReceivedInvoiceToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Inventory.AutomaticVendorInvoiceUpdate

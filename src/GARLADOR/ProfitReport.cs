@@ -11,7 +11,7 @@ namespace GARLADOR
     public partial class ProfitReport : Form
     {
         #region VariableDefinations
-        Reports objReports = new Reports();
+        BLL.Reports objReports = new BLL.Reports();
         Master objMaster = new Master();
         NumericTextBox objNumericTextBox = new NumericTextBox();
         Insurance objIns = new Insurance();

@@ -14,7 +14,7 @@ namespace GARLADOR
     internal partial class RefillReminder : Form
     {
         Control[] Allctrls;
-        Reports objreport = new Reports();
+        BLL.Reports objreport = new BLL.Reports();
         public string Flag = "";
         private string AllVisibleColumns = "";
         private string selectedRecord = "";

@@ -11,7 +11,7 @@ namespace GARLADOR
         Insurance objInsurance = new Insurance();
         private ProcessRx frmRx;
         private string[] arrrxid;
-        Reports objReport=new Reports();
+        BLL.Reports objReport=new BLL.Reports();
         private RefillAction[] arrRx;
         DataTable dt;
         DataTable dtTotal = new DataTable();

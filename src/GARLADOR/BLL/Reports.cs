@@ -898,5 +898,132 @@ namespace GARLADOR.BLL
         }
 
         #endregion
+
+        #region PDMP reports
+
+        /// <summary>
+        /// The prescription monitoring screens' report control numbers (for a void, each method
+        /// tells which of TransControlNo and RefTCN is the void and which the report it voids)
+        /// and the fill.
+        /// </summary>
+        public string TransControlNo = "";
+        public string RefTCN = "";
+        public string RxPrintId = "";
+        public string TransHeader = "";
+        public string TransDetail = "";
+        public string TransSummary = "";
+        /// <summary>01 a report, 04 the void of an earlier one.</summary>
+        public string Type = "";
+        public string IsSent = "0";
+        public string CreatedBy = "";
+        /// <summary>The fills (rx_process records) a report was sent for, a comma list.</summary>
+        public string AllRxId = "";
+
+        /// <summary>
+        /// View History: the reports sent on the days from through to, newest first, one row a
+        /// report (Reported, Zero Report or Reversed) with its fills and whether the program
+        /// accepted it.
+        /// </summary>
+        public DataSet PMPSendedReport(DateTime from, DateTime to)
+        {
+            try
+            {
+                SqlCommand cmd = Command("select 0 as 'SNo', TransControlNo as 'Transaction Control No.', " +
+                    "case when max(isnull(Type, '01')) = '04' then 'Reversed' when sum(case when isnull(RXID, 0) > 0 then 1 else 0 end) = 0 then 'Zero Report' else 'Reported' end as 'TransType', " +
+                    "sum(case when isnull(RXID, 0) > 0 then 1 else 0 end) as 'Total Rx', convert(varchar(10), max(CreatedDate), 101) as 'Sent Date', " +
+                    "convert(varchar(10), max(FromDate), 101) as 'From Date', convert(varchar(10), max(ToDate), 101) as 'To Date', max(isnull(AllRxId, '')) as 'AllRxId', " +
+                    "case when max(convert(int, isnull(IsAccepted, 0))) = 1 then 'Yes' else 'No' end as 'IsAccepted' " +
+                    "from rx_pmpprocess where isnull(IsSent, 0) = 1 and CreatedDate >= @From and CreatedDate < @ToNext " +
+                    "group by TransControlNo order by max(recordid) desc", "@From", from.Date, "@ToNext", to.Date.AddDays(1));
+                return AsDataSet(Numbered(DB.GetData(cmd)));
+            }
+            catch (Exception ex)
+            {
+                Errorlog.WriteError("Reports", "PMPSendedReport", ex.Message, ex);
+                throw;
+            }
+        }
+
+        /// <summary>The fills of a report (rxIds, a comma list of rx_process records) to choose from for its void.</summary>
+        public DataSet PMPSendedAllRx(string rxIds)
+        {
+            try
+            {
+                SqlCommand cmd = new SqlCommand();
+                string filter = InList(cmd, "p.recordid", rxIds, "Rx");
+                cmd.CommandText = "select 0 as 'SNo', p.recordid as 'RecordID', p.RxPrintID as 'Rx #', convert(varchar(10), p.fill_date, 101) as 'FillDate', " +
+                    "pat.PName as 'PatientName', d.Drug_Name as 'Drug Name', pr.PrescriberName as 'Prescriber'" + RxJoins +
+                    "where 1 = 1" + (filter == "" ? " and 1 = 0" : filter) + " order by p.recordid";
+                return AsDataSet(Numbered(DB.GetData(cmd)));
+            }
+            catch (Exception ex)
+            {
+                Errorlog.WriteError("Reports", "PMPSendedAllRx", ex.Message, ex);
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Keeps the void (Type 04, not sent yet) of the fill RXNo under the new control number
+        /// TransControlNo, with the segments given and the dates of the report RefTCN it voids.
+        /// </summary>
+        public bool PMPReverseSave(Reports obj)
+        {
+            try
+            {
+                DB.SetData(Command("insert into rx_pmpprocess (TransControlNo, RXID, RxPrintId, TransHeader, TransDetail, TransSummary, Type, IsSent, " +
+                    "IsAccepted, IsReveresed, active, RefTCN, CreatedBy, CreatedDate, FromDate, ToDate) " +
+                    "select top 1 @TCN, @RXID, @RxPrintId, @Header, @Detail, @Summary, @Type, @IsSent, 0, 0, 1, @RefTCN, @CreatedBy, getdate(), FromDate, ToDate " +
+                    "from rx_pmpprocess where TransControlNo = @RefTCN and RXID = @RXID order by recordid",
+                    "@TCN", obj.TransControlNo, "@RXID", obj.RXNo, "@RxPrintId", obj.RxPrintId, "@Header", obj.TransHeader, "@Detail", obj.TransDetail,
+                    "@Summary", obj.TransSummary, "@Type", obj.Type, "@IsSent", Id(obj.IsSent), "@RefTCN", obj.RefTCN, "@CreatedBy", Id(obj.CreatedBy)));
+                return true;
+            }
+            catch (Exception ex)
+            {
+                Errorlog.WriteError("Reports", "PMPReverseSave", ex.Message, ex);
+                throw;
+            }
+        }
+
+        /// <summary>The fill RXNo of the report RefTCN keeps the control number of the void made for it.</summary>
+        public bool PMPReverseUpdate(Reports obj)
+        {
+            try
+            {
+                DB.SetData(Command("update rx_pmpprocess set RefTCN = @TCN where TransControlNo = @RefTCN and RXID = @RXID",
+                    "@TCN", obj.TransControlNo, "@RefTCN", obj.RefTCN, "@RXID", obj.RXNo));
+                return true;
+            }
+            catch (Exception ex)
+            {
+                Errorlog.WriteError("Reports", "PMPReverseUpdate", ex.Message, ex);
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// After the void RefTCN was uploaded: it counts as sent, and the fills AllRxId of the
+        /// report TransControlNo it voids count as reversed (to be resent).
+        /// </summary>
+        public bool PMPUpdateAfterFTP()
+        {
+            try
+            {
+                SqlCommand cmd = Command("update rx_pmpprocess set IsSent = 1 where TransControlNo = @RefTCN", "@RefTCN", RefTCN, "@TCN", TransControlNo);
+                string filter = InList(cmd, "RXID", AllRxId, "Rx");
+                if (filter != "")
+                    cmd.CommandText += "; update rx_pmpprocess set IsReveresed = 1 where TransControlNo = @TCN" + filter;
+                DB.SetData(cmd);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                Errorlog.WriteError("Reports", "PMPUpdateAfterFTP", ex.Message, ex);
+                throw;
+            }
+        }
+
+        #endregion
     }
 }

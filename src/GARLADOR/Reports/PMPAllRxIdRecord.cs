@@ -91,9 +91,6 @@ namespace GARLADOR.Reports
                 }
                 groupBox1.Width = 719;
                 dgvDisplay.Width = 719;
-                // The Reverse button is disabled on every load whether or not isrevered is set.
-                // Enabling it is left to ClsGeneral or other callers.
-                ClsGeneral.EnabledButton(new Button[] { btnReverse }, false);
             }
             catch (Exception ex)
             {

@@ -837,7 +837,7 @@ namespace GARLADOR.Reports
             GlobalVariables.ControlRemoved = false;
                 if (dgvSearch.Rows[rowindex].Cells["invalidreason"].Value.ToString().ToLower() == "Patient".ToLower())
                 {
-                    ((GARLADOR.Forms.ProcessRx)this.ParentForm).addPATINET("Add", dgvSearch.Rows[rowindex].Cells["InvalidRecordID"].Value.ToString().Trim());              
+                    ((GARLADOR.ProcessRx)this.ParentForm).addPATINET("Add", dgvSearch.Rows[rowindex].Cells["InvalidRecordID"].Value.ToString().Trim());              
                 }
                 else if (dgvSearch.Rows[rowindex].Cells["invalidreason"].Value.ToString().ToLower() == "Prescriber".ToLower())
                 {
@@ -845,7 +845,7 @@ namespace GARLADOR.Reports
                     // GlobalVariables.PrescriberRID, not from an argument, so this must be set
                     // before addprescriber is called.
                     GlobalVariables.PrescriberRID = dgvSearch.Rows[rowindex].Cells["InvalidRecordID"].Value.ToString().Trim();
-                    ((GARLADOR.Forms.ProcessRx)this.ParentForm).addprescriber("Add");
+                    ((GARLADOR.ProcessRx)this.ParentForm).addprescriber("Add");
                 }
         }
 

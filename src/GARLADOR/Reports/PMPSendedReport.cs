@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Data.SqlTypes;
 using System.Windows.Forms;
-using GARLADOR.InsuranceTableAdapters;
 using static GARLADOR.Validation;
 using GlobalData;
 using GARLADOR.BLL;
@@ -76,7 +75,7 @@ namespace GARLADOR.Reports
 				// objPMP is created here and not in the constructor, so the Request and
 				// ReadResponse buttons depend on Load having run without an exception.
 				objPMP = new PMBProcess(ClsGeneral.DecodePassword(ConfigurationManager.ConnectionStrings["DSN"].ConnectionString));
-				ClsGeneral.EnabledButton(new Button[] { btnResend }, false);
+				ClsGeneral.EnabledButton(new Button[] { btnResend }, true);
 			}
 			catch (Exception ex)
 			{

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using System.Security.Cryptography;
 using System.Configuration;
 using System.Data.SqlClient;
+using System.Net;
 using GARLADOR.PMP;
 using GARLADOR.BLL;
 
@@ -45,10 +46,53 @@ namespace GARLADOR.Reports
         }
 
         #region General Events
+        /// <summary>
+        /// Reports the chosen reversed Rx again, as new, for the dates of its earlier report, and
+        /// uploads the file to the PDMP FTP server of the settings under a name not yet there.
+        /// </summary>
         private void btnSend_Click(object sender, EventArgs e)
         {
-            Validation.v.MsgBox("Not Implemented ");
-            cmbRxId.Focus();
+            try
+            {
+                if (cmbRxId.SelectedIndex < 1)
+                {
+                    Validation.v.MsgBox("Please Select Rx # ..!!");
+                    cmbRxId.Focus();
+                    return;
+                }
+                DataTable dtFTP = GARLADOR.BLL.DB.GetData("Select top 1 convert(varchar,getdate(),112) as Date,* from RX_PhrmRxProsessing");
+                if (dtFTP.Rows.Count == 0 || dtFTP.Rows[0]["PMPFTPURL"].ToString().Trim() == "")
+                {
+                    Validation.v.MsgBox("InValid PDMP URL..!!");
+                    return;
+                }
+                this.Cursor = Cursors.WaitCursor;
+                SqlCommand cmd = new SqlCommand("select top 1 isnull(FromDate, CreatedDate) as FromDate, isnull(ToDate, CreatedDate) as ToDate from RX_PMPProcess where recordid = @RecordID");
+                cmd.Parameters.AddWithValue("@RecordID", Convert.ToInt32(cmbRxId.SelectedValue));
+                DataTable dtReport = GARLADOR.BLL.DB.GetData(cmd);
+                string Version = dtFTP.Rows[0]["PDMPVersion"].ToString().Trim() == "" ? "4.2" : dtFTP.Rows[0]["PDMPVersion"].ToString().Trim();
+                string FileName = dtFTP.Rows[0]["Date"].ToString();
+                objPMP.GenerateRequest(Version, ((DataRowView)cmbRxId.SelectedItem)["RxId"].ToString(), Convert.ToDateTime(dtReport.Rows[0]["FromDate"]),
+                    Convert.ToDateTime(dtReport.Rows[0]["ToDate"]), true, "", ref FileName);
+
+                string ftpServer = dtFTP.Rows[0]["PMPFTPURL"].ToString().Trim() + "//";
+                string userName = dtFTP.Rows[0]["FTPUserName"].ToString().Trim();
+                string password = dtFTP.Rows[0]["FTPPassword"].ToString().Trim();
+                using (WebClient client = new WebClient())
+                {
+                    client.Credentials = new NetworkCredential(userName, password);
+                    client.UploadFile(ftpServer + objPMP.GetNonExistingFileName(ftpServer, userName, password, FileName), FileName);
+                }
+                this.Cursor = Cursors.Default;
+                Validation.v.MsgBox("PDMP Report of Rx # " + cmbRxId.Text + " sent successfully..!!");
+                BindCombo();
+            }
+            catch (Exception exp)
+            {
+                this.Cursor = Cursors.Default;
+                Validation.v.MsgBox(exp.Message);
+                Errorlog.WriteError("ResendReversePMPReport", "btnSend_Click", exp.Message, exp);
+            }
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
