@@ -99,7 +99,7 @@ namespace GARLADOR.Tests
         public void AllRxQueueListsTheFillsOfItsFilterAndNoneOfAnother()
         {
             int rxId = NewRx("QUEUE, CASH", 2, false, DateTime.Today.AddDays(-3));
-            Reports reports = new Reports();
+            BLL.Reports reports = new BLL.Reports();
 
             DataTable rows = reports.AllRxReport("", DateTime.Today.AddDays(-3), DateTime.Today, "5").Tables[0];
             DataTable none = reports.AllRxReport("", DateTime.Today.AddDays(-3), DateTime.Today, "6").Tables[0];

@@ -1,0 +1,198 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using GARLADOR.BLL;
+using GARLADOR.PMP;
+using Xunit;
+
+namespace GARLADOR.Tests
+{
+    /// <summary>Prescription monitoring (PDMP) reports: the report file, View History, the program's answer, a void and its resend.</summary>
+    [Collection("Database")]
+    public class PmpTests
+    {
+        static int Scalar(string sql, params object[] nameValues)
+        {
+            SqlCommand cmd = new SqlCommand(sql);
+            for (int i = 0; i + 1 < nameValues.Length; i += 2)
+            {
+                cmd.Parameters.AddWithValue((string)nameValues[i], nameValues[i + 1]);
+            }
+            return Convert.ToInt32(DB.GetData(cmd).Rows[0][0]);
+        }
+
+        static PMBProcess Process()
+        {
+            return new PMBProcess(DB.ConnectionString);
+        }
+
+        static string NewFolder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "pdmp-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(folder);
+            return folder;
+        }
+
+        /// <summary>
+        /// The pharmacy, and a cash prescription of a schedule II drug (oxycodone, 30 tablets for
+        /// 10 days, written on March 1st, filled on March 4th 2024) saved as the Rx screen saves it.
+        /// </summary>
+        static int NewControlledRx(string patientLastName)
+        {
+            int illinois = Scalar("select RecordID from rx_master where Type = 'State' and Code = 'IL'");
+            DB.GetData(Command("delete from rx_pharmacy; insert into rx_pharmacy (Name, NPI, NCPDP, DEA, Address, City, State, Zip, Phone) " +
+                "values ('MAIN STREET PHARMACY', '1234567893', '0512345', 'FM1234563', '12 MAIN ST', 'SPRINGFIELD', @S, '62701', '(217) 555-0100')", "@S", illinois));
+            Rxprocessing rx = new Rxprocessing();
+            rx.PatientID = Scalar("insert into rx_patient (PName, LName, FName, Address, City, state, Zip, Phone, DOB, gender, Status) " +
+                "values (@L + ', JANE', @L, 'JANE', '5 OAK AVE', 'SPRINGFIELD', @S, '62702', '217-555-0111', '1980-04-02', 879, 1); select convert(int, scope_identity())",
+                "@L", patientLastName, "@S", illinois).ToString();
+            rx.PrescriberID = Scalar("insert into rx_prescriber (PrescriberName, LName, FName, NPI, DEA_Number, State_License, Office_Phone, Status) " +
+                "values ('SMITH, JOHN', 'SMITH', 'JOHN', '1003000126', 'BS1234563', 'IL-036', '217-555-0123', 1); select convert(int, scope_identity())").ToString();
+            rx.DrugID = Scalar("insert into rx_drug (Drug_Name, NDC_ProductID, Control_Class, Unit_Of_Measure, Status) " +
+                "values ('OXYCODONE HCL 5MG TAB', '00406-0552-01', 3, 2310, 1); select convert(int, scope_identity())").ToString();
+            rx.WrittenDate = new DateTime(2024, 3, 1);
+            rx.FillDate = new DateTime(2024, 3, 4);
+            rx.Days = 10;
+            rx.QtyOrdered = 30;
+            rx.QtyFilled = 30;
+            rx.Refills = 0;
+            rx.RxOrigin = "1";
+            rx.Total = 18;
+            rx.Copay = 18;
+            rx.RxStatus = "5";
+            rx.ControlClass = "3";
+            rx.UserID = "1";
+            return Convert.ToInt32(rx.SaveRx().Rows[0]["RecordID"]);
+        }
+
+        static SqlCommand Command(string sql, params object[] nameValues)
+        {
+            SqlCommand cmd = new SqlCommand(sql);
+            for (int i = 0; i + 1 < nameValues.Length; i += 2)
+            {
+                cmd.Parameters.AddWithValue((string)nameValues[i], nameValues[i + 1]);
+            }
+            return cmd;
+        }
+
+        [Fact]
+        public void AControlledFillIsReportedSegmentBySegment()
+        {
+            int rxId = NewControlledRx("DOE");
+            string patientId = DB.GetData("select patientid from rx_process where recordid = " + rxId).Rows[0][0].ToString();
+            string rxNo = DB.GetData("select rxgroupid from rx_process where recordid = " + rxId).Rows[0][0].ToString();
+            string folder = NewFolder();
+            string fileName = "20240305";
+
+            string tcn = Process().GenerateRequest("4.2", rxId.ToString(), new DateTime(2024, 3, 4), new DateTime(2024, 3, 4), true, folder, ref fileName);
+
+            Assert.Matches(@"^20240305\d{6}\.dat$", fileName);
+            string[] segments = File.ReadAllText(folder + fileName).Split('~');
+            Assert.Matches(@"^TH\*4\.2\*" + tcn + @"\*01\*\*\d{8}\*\d{6}\*P\*\*$", segments[0]);
+            Assert.Equal(new[]
+            {
+                "",
+                "IS*0512345*MAIN STREET PHARMACY*",
+                "PHA*1234567893*0512345*FM1234563*MAIN STREET PHARMACY*12 MAIN ST**SPRINGFIELD*IL*62701*2175550100**",
+                "PAT**03*" + patientId + "****DOE*JANE****5 OAK AVE**SPRINGFIELD*IL*62702*2175550111*19800402*F*01***",
+                "DSP*00*" + rxNo + "*20240301*0*20240304*0*01*00406055201*30*10*01*01*00***01*****",
+                "PRE*1003000126*BS1234563**IL-036*SMITH*JOHN**2175550123",
+                "TP*5",
+                "TT*" + tcn + "*8",
+                ""
+            }, segments.Skip(1).ToArray());
+
+            // Recorded as sent, and View History reads the request back into named segments.
+            DataTable sent = DB.GetData(Command("select RXID, Type, convert(int, IsSent) as IsSent from rx_pmpprocess where TransControlNo = @T", "@T", tcn));
+            Assert.Single(sent.Rows);
+            Assert.Equal(rxId, Convert.ToInt32(sent.Rows[0]["RXID"]));
+            Assert.Equal(1, Convert.ToInt32(sent.Rows[0]["IsSent"]));
+            string text = Process().WriteToText(Process().ExtractRequest(tcn));
+            Assert.Contains("DSP  Dispensing Record", text);
+            Assert.Contains("    DSP08  Product ID : 00406055201", text);
+            Assert.Contains("    TT02  Segment Count : 8", text);
+        }
+
+        [Fact]
+        public void WithNoFillAZeroReportIsSentForTheDates()
+        {
+            string fileName = "20240308";
+
+            string tcn = Process().GenerateRequest("4.2", "0", new DateTime(2024, 3, 1), new DateTime(2024, 3, 7), true, NewFolder(), ref fileName);
+
+            string request = Process().ReadData(tcn, "CompleteRequest");
+            Assert.Contains("*#20240301#-#20240307#~PHA*", request);
+            Assert.Contains("~PAT*******REPORT*ZERO***************~DSP*****" + DateTime.Now.ToString("yyyyMMdd") + "****************~PRE~CDI~AIR~TP*7~TT*" + tcn + "*10~", request);
+            DataRow listed = new BLL.Reports().PMPSendedReport(DateTime.Today, DateTime.Today).Tables[0].Select("[Transaction Control No.] = '" + tcn + "'").Single();
+            Assert.Equal("Zero Report", listed["TransType"]);
+            Assert.Equal(0, Convert.ToInt32(listed["Total Rx"]));
+        }
+
+        [Fact]
+        public void TheProgramsAnswerTellsWhetherTheReportWasAccepted()
+        {
+            ArrayList accepted = Process().ExtractSegmentRequest("TH*4.2*R100*02*T100*20240305*101500*P**~~TT*R100*2~", "ResponseSeg");
+            ArrayList rejected = Process().ExtractSegmentRequest("TH*4.2*R101*03*T100*20240305*101500*P**~~TT*R101*2~", "ResponseSeg");
+
+            ResponseSegment header = (ResponseSegment)accepted[0];
+            Assert.Equal("A", header.AcknowledgmentType);
+            Assert.Equal("T100", header.ResponseID);
+            Assert.Equal("TT", ((PMPSegment)accepted[1]).SegmentID);
+            Assert.Equal("R", ((ResponseSegment)rejected[0]).AcknowledgmentType);
+        }
+
+        [Fact]
+        public void AVoidedFillWaitsToBeResentUntilReportedAgain()
+        {
+            int rxId = NewControlledRx("ROE");
+            string fileName = "20240305";
+            string tcn = Process().GenerateRequest("4.2", rxId.ToString(), new DateTime(2024, 3, 4), new DateTime(2024, 3, 4), true, NewFolder(), ref fileName);
+            DataRow sent = DB.GetData(Command("select RxPrintId, TransHeader, TransDetail, TransSummary from rx_pmpprocess where TransControlNo = @T", "@T", tcn)).Rows[0];
+
+            // The void, as the report's Reverse button makes and sends it.
+            BLL.Reports report = new BLL.Reports();
+            report.TransControlNo = "V" + tcn;
+            report.RxPrintId = sent["RxPrintId"].ToString();
+            report.TransHeader = sent["TransHeader"].ToString().Replace("TH*4.2*" + tcn + "*01", "TH*4.2*V" + tcn + "*04");
+            report.TransDetail = sent["TransDetail"].ToString().Replace("~DSP*00", "~DSP*02");
+            report.TransSummary = sent["TransSummary"].ToString().Replace("~TT*" + tcn, "~TT*V" + tcn);
+            report.RXNo = rxId;
+            report.Type = "04";
+            report.IsSent = "0";
+            report.RefTCN = tcn;
+            report.PMPReverseSave(report);
+            report.PMPReverseUpdate(report);
+            report.RefTCN = "V" + tcn;
+            report.AllRxId = rxId.ToString();
+            report.TransControlNo = tcn;
+            report.PMPUpdateAfterFTP();
+
+            DataRow listed = report.PMPSendedReport(DateTime.Today, DateTime.Today).Tables[0].Select("[Transaction Control No.] = 'V" + tcn + "'").Single();
+            Assert.Equal("Reversed", listed["TransType"]);
+            Assert.Contains("~DSP*02*", DB.GetData(Command("select TransDetail from rx_pmpprocess where TransControlNo = @T", "@T", "V" + tcn)).Rows[0][0].ToString());
+            Assert.Contains(rxId.ToString(), ReversedRxOfResendScreen());
+
+            // Resent as new: it no longer waits.
+            fileName = "20240306";
+            Process().GenerateRequest("4.2", rxId.ToString(), new DateTime(2024, 3, 4), new DateTime(2024, 3, 4), true, NewFolder(), ref fileName);
+            Assert.DoesNotContain(rxId.ToString(), ReversedRxOfResendScreen());
+        }
+
+        /// <summary>The reversed fills the Resend Reversed PMP Report screen offers.</summary>
+        static string[] ReversedRxOfResendScreen()
+        {
+            using (GARLADOR.Reports.ResendReversePMPReport form = new GARLADOR.Reports.ResendReversePMPReport())
+            {
+                typeof(GARLADOR.Reports.ResendReversePMPReport).GetMethod("ResendReversePMPReport_Load", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                ComboBox combo = (ComboBox)typeof(GARLADOR.Reports.ResendReversePMPReport).GetField("cmbRxId", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                return ((DataTable)combo.DataSource).Rows.Cast<DataRow>().Skip(1).Select(r => r["RxId"].ToString()).ToArray();
+            }
+        }
+    }
+}
