@@ -91,6 +91,8 @@ namespace GARLADOR.Reports
                 }
                 groupBox1.Width = 719;
                 dgvDisplay.Width = 719;
+                // A report can be voided unless it is itself a void.
+                ClsGeneral.EnabledButton(new Button[] { btnReverse }, !isrevered);
             }
             catch (Exception ex)
             {
