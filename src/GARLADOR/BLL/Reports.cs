@@ -804,6 +804,7 @@ namespace GARLADOR.BLL
                 cmd.CommandText = "select " + ReminderColumns + rows + " and not (isnull(rx.Refills_Display, 0) > 0 and (rx.Refill_Exp_Date is null or rx.Refill_Exp_Date >= @Today))" +
                     " order by rx.due_date, rx.RecordId";
                 DataTable request = Numbered(DB.GetData(cmd));
+                request.Columns["PatientId"].ColumnName = "PatientID";
                 cmd.CommandText = "select convert(bit, 0) as 'Select', 0 as 'SNo', r.PrescriberID, pr.PrescriberName as 'Prescriber', isnull(pr.Address, '') as 'Address', " +
                     "isnull(pr.City, '') as 'City', isnull(m.Code, '') as 'State', isnull(pr.Zip, '') as 'Zip', isnull(pr.Office_Phone, '') as 'Phone', isnull(pr.Fax_Phone, '') as 'Fax', " +
                     "isnull(pr.Sure_Scripts_SPI, '') as 'SPI', case when isnull(pr.IsSureScript, 0) = 1 then 'Y' else 'N' end as 'SSActive', r.TotalRx from " +

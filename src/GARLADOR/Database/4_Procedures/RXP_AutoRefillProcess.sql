@@ -28,6 +28,7 @@ BEGIN
     DECLARE @Ordered decimal(18,3)
     DECLARE @Refills decimal(18,3)
     DECLARE @Filled decimal(18,3)
+    DECLARE @Out decimal(18,3)
     DECLARE @Rem decimal(18,3)
     DECLARE @RefillsLeft decimal(18,3)
     DECLARE @FillDate datetime
@@ -53,7 +54,9 @@ BEGIN
     FROM rx_process WHERE parentrxid = @ParentRxID ORDER BY recordid DESC
 
     SELECT @Filled = SUM(ISNULL(QtyFilled, 0)) FROM rx_process WHERE parentrxid = @ParentRxID AND ISNULL(rxstatus, 0) NOT IN (6, 11)
-    SET @Rem = @Ordered * (@Refills + 1) - ISNULL(@Filled, 0)
+    SELECT @Out = SUM(CASE WHEN ISNUMERIC(QtyTransfered) = 1 THEN CONVERT(decimal(18,3), QtyTransfered) ELSE 0 END)
+    FROM rx_transferin WHERE parentrxid = @ParentRxID AND ISNULL(IsDeleted, 0) = 0 AND ISNULL(type, 'out') = 'out'
+    SET @Rem = @Ordered * (@Refills + 1) - ISNULL(@Filled, 0) - ISNULL(@Out, 0)
 
     IF ISNUMERIC(@RefillQty) = 1
         SET @Qty = CONVERT(decimal(18,3), @RefillQty)
