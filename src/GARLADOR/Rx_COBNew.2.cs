@@ -208,7 +208,7 @@ namespace GARLADOR
         public void Loaddata()
         {
             TextValidation();
-            objInsuranceplan = new InsurancePlan();
+            objInsuranceplan = new BLL.InsurancePlan();
             TemDt2.Clear();
             fillCombos();
         }
