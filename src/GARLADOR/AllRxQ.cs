@@ -346,7 +346,9 @@ namespace GARLADOR
                 dgvSearch.Columns["Patient"].Width = 90;
                 dgvSearch.Columns["Drug"].Width = 90;
                 dgvSearch.Columns["Dispensed QTY"].Width = 50;
-                dgvSearch.Columns["Dispensed QTY"].HeaderText = "DisQty";
+                // Column lookup by name ignores case, so "Dispensed Qty" finds the "Dispensed QTY"
+                // column.
+                dgvSearch.Columns["Dispensed Qty"].HeaderText = "DisQty";
                 dgvSearch.Columns["Rem QTY"].Width = 50;
                 dgvSearch.Columns["Rem QTY"].HeaderText = "RemQty";
                 dgvSearch.Columns["QtyInHand"].Visible = false;

@@ -769,7 +769,7 @@ namespace GARLADOR
                 // These names must exist in the report result. A missing column throws, and the
                 // error is reported by the catch block.
                 dgvSearch.Columns["Prescriber"].Visible = false;
-                dgvSearch.Columns["RxID"].Visible = false;
+                dgvSearch.Columns["rxid"].Visible = false;
                 // ClaimTransmitID stays hidden but is read when a claim response is opened.
                 dgvSearch.Columns["ClaimTransmitID"].Visible = false;
 
@@ -963,11 +963,11 @@ namespace GARLADOR
             {
                 // The check column is hidden while each page is drawn and shown again afterwards,
                 // so it never appears on paper.
-                dgvSearch.Columns["Select"].Visible = false;
+                dgvSearch.Columns["select"].Visible = false;
                 bool more = ClsGeneral.MyDataGridViewPrinter.DrawDataGridView(e.Graphics);
                 // HasMorePages makes the print document raise PrintPage again for the next page.
                 if (more) e.HasMorePages = true;
-                dgvSearch.Columns["Select"].Visible = true;
+                dgvSearch.Columns["select"].Visible = true;
             }
             catch (Exception ex)
             {

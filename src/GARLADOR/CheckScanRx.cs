@@ -155,7 +155,7 @@ namespace GARLADOR
             this.dgvNonPaid.DefaultCellStyle.Font = new Font(this.dgvNonPaid.DefaultCellStyle.Font.FontFamily, 6.75f, FontStyle.Regular);
             this.dgvNonPaid.Columns["PatientName"].Width = 200;
             this.dgvNonPaid.Columns["Rx#"].Width = 70;
-            this.dgvNonPaid.Columns["SNo"].Width = 30;
+            this.dgvNonPaid.Columns["Sno"].Width = 30;
             this.dgvNonPaid.Columns["FillDate"].Width = 70;
             this.dgvNonPaid.Columns["DrugName"].Width = 150;
             this.dgvNonPaid.Columns["Plan"].Width = 50;

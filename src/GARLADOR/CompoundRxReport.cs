@@ -174,7 +174,7 @@ namespace GARLADOR
             dgvNonPaid.DefaultCellStyle.Font = new Font(dgvNonPaid.DefaultCellStyle.Font.FontFamily, 6.75F, FontStyle.Regular);
             dgvNonPaid.Columns["PatientName"].Width = 130;
             dgvNonPaid.Columns["Rx#"].Width = 40;
-            dgvNonPaid.Columns["SNo"].Width = 30;
+            dgvNonPaid.Columns["Sno"].Width = 30;
             dgvNonPaid.Columns["FillDate"].Width = 40;
             dgvNonPaid.Columns["DrugName"].Width = 150;
             dgvNonPaid.Columns["PrescriberName"].Width = 150;

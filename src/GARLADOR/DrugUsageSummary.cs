@@ -349,7 +349,7 @@ namespace GARLADOR
                     dt.DefaultView.RowFilter = "";
                     dgvReport.DataSource = dt;
                     ClsGeneral.DgvSetting(dgvReport, false, "", "");
-                    this.dgvReport.Columns["SNo"].Width = 35;
+                    this.dgvReport.Columns["Sno"].Width = 35;
                     this.dgvReport.DefaultCellStyle.Font = new System.Drawing.Font(dgvReport.DefaultCellStyle.Font.FontFamily, 6.75f, System.Drawing.FontStyle.Regular);
                     this.dgvReport.Columns["Drug Name"].Width = 200;
                     this.dgvReport.Columns["DIN"].Width = 80;

@@ -261,8 +261,8 @@ namespace GARLADOR
             dgvNonPaid.Columns["PatientName"].Width = 130;
             dgvNonPaid.Columns["PatientName"].HeaderText = "Patient";
             dgvNonPaid.Columns["Rx#"].Width = 56;
-            dgvNonPaid.Columns["SNo"].Width = 30;
-            dgvNonPaid.Columns["SNo"].HeaderText = "";
+            dgvNonPaid.Columns["Sno"].Width = 30;
+            dgvNonPaid.Columns["Sno"].HeaderText = "";
             dgvNonPaid.Columns["FillDate"].Width = 65;
             dgvNonPaid.Columns["DrugName"].Width = 177;
             dgvNonPaid.Columns["DrugName"].HeaderText = "Drug";

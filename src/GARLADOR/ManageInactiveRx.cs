@@ -562,9 +562,9 @@ namespace GARLADOR
             dgvNonPaid.Columns["Rx#"].Width = 70;
             // Column lookup by name in a DataGridView ignores case, so "Sno" finds the SNo column
             // and "MOdifiedDate" finds ModifiedDate.
-            dgvNonPaid.Columns["SNo"].Width = 30;
+            dgvNonPaid.Columns["Sno"].Width = 30;
             dgvNonPaid.Columns["FillDate"].Width = 70;
-            dgvNonPaid.Columns["ModifiedDate"].Width = 70;
+            dgvNonPaid.Columns["MOdifiedDate"].Width = 70;
             dgvNonPaid.Columns["DrugName"].Width = 150;
             dgvNonPaid.Columns["Plan"].Width = 50;
             dgvNonPaid.Columns["RxS"].Width = 50;

@@ -150,7 +150,7 @@ namespace GARLADOR
         {
             ClsGeneral.DgvSetting(dgvNonPaid, true, "", "");
             dgvNonPaid.DefaultCellStyle.Font = new Font(dgvNonPaid.DefaultCellStyle.Font.FontFamily, 6.75f, FontStyle.Regular);
-            dgvNonPaid.Columns["SNo"].Width = 40;
+            dgvNonPaid.Columns["Sno"].Width = 40;
             // "Select" is not a query column. A missing column name yields null here, and setting
             // Width on null throws.
             dgvNonPaid.Columns["Select"].Width = 40;

@@ -264,8 +264,8 @@ namespace GARLADOR
             dgvNonPaid.Columns["Patient"].Width = 200;
             dgvNonPaid.Columns["CaRx"].Width = 80;
             dgvNonPaid.Columns["RxCount"].Width = 55;
-            dgvNonPaid.Columns["SNo"].Width = 35;
-            dgvNonPaid.Columns["Copay"].Width = 70;
+            dgvNonPaid.Columns["Sno"].Width = 35;
+            dgvNonPaid.Columns["CoPay"].Width = 70;
             dgvNonPaid.Columns["Total"].Width = 100;
         }
 

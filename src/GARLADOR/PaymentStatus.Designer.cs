@@ -477,7 +477,7 @@ namespace GARLADOR
             dgvGetRx.Columns["SNo"].HeaderText = "";
             dgvGetRx.Columns["FillDate"].Width = 70;
 
-            dgvGetRx.Columns["RX#"].Width = 70;
+            dgvGetRx.Columns["Rx#"].Width = 70;
             dgvGetRx.Columns["Patient"].Width = 200;
             dgvGetRx.Columns["Drug"].Width = 220;
             dgvGetRx.Columns["Plan"].Width = 70;

@@ -134,11 +134,11 @@ namespace GARLADOR
                 DgvName.DefaultCellStyle.Font = new System.Drawing.Font(DgvName.DefaultCellStyle.Font.FontFamily, 6.75F, FontStyle.Bold);
                 prefix = "";
                 DgvName.Width = 1150;
-                DgvName.Columns["RecordId"].Visible = false;
-                DgvName.Columns["Rxid"].Visible = false;
+                DgvName.Columns["recordid"].Visible = false;
+                DgvName.Columns["rxid"].Visible = false;
                 DgvName.Columns["parentrxid"].Visible = false;
-                DgvName.Columns["PrescriberId"].Visible = false;
-                DgvName.Columns["Patient"].Visible = false;
+                DgvName.Columns["PrescriberID"].Visible = false;
+                DgvName.Columns["patient"].Visible = false;
                 if (DgvName.Columns["sortdate"] != null) DgvName.Columns["sortdate"].Visible = false;
                 DgvName.Columns["SNo"].Width = 25;
                 DgvName.Columns["SNo"].HeaderText = "";

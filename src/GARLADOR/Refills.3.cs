@@ -22,7 +22,7 @@ namespace GARLADOR
                 try { dgvPatient.Columns["SNo"].Width = 30; }
                 catch (Exception ex) { }
 
-                dgvPatient.Columns["select"].Width = 20;
+                dgvPatient.Columns["Select"].Width = 20;
                 dgvPatient.Columns["Patient"].Width = 115;
                 dgvPatient.Columns["RxPrintID"].Width = 50;
                 dgvPatient.Columns["FillDate"].Width = 60;
@@ -52,7 +52,7 @@ namespace GARLADOR
                 // not on Rx-number searches.
                 if (dgvPatient.Columns["SortID"] != null)
                     dgvPatient.Columns["SortID"].Visible = false;
-                dgvPatient.Columns["RxPrintID"].HeaderText = "Rx #";
+                dgvPatient.Columns["RxprintID"].HeaderText = "Rx #";
                 dgvPatient.Columns["select"].HeaderText = "";
                 dgvPatient.Columns["pendingstatus"].Visible = false;
                 dgvPatient.Columns["Status"].Visible = false;

@@ -885,7 +885,7 @@ namespace GARLADOR
             {
                 // The checkbox column is hidden while the page is drawn, and the finally block
                 // always shows it again, even after an error.
-                dgvPatient.Columns["select"].Visible = false;
+                dgvPatient.Columns["Select"].Visible = false;
                 bool more = ClsGeneral.MyDataGridViewPrinter.DrawDataGridView(e.Graphics);
                 if (more == true) e.HasMorePages = true;
             }
@@ -898,7 +898,7 @@ namespace GARLADOR
             }
             finally
             {
-                dgvPatient.Columns["select"].Visible = true;
+                dgvPatient.Columns["Select"].Visible = true;
             }
         }
 

@@ -422,13 +422,13 @@ namespace GARLADOR
             {
                 // The checkbox column is hidden just while each page is drawn and shown again
                 // afterwards, so it never reaches paper.
-                dgvSearch.Columns["Select"].Visible = false;
+                dgvSearch.Columns["select"].Visible = false;
                 bool more = ClsGeneral.MyDataGridViewPrinter.DrawDataGridView(e.Graphics);
                 // HasMorePages is only ever set to true here. When the printer helper reports no
                 // more rows, it keeps its default of false and the page run ends.
                 if (more == true)
                     e.HasMorePages = true;
-                dgvSearch.Columns["Select"].Visible = true;
+                dgvSearch.Columns["select"].Visible = true;
             }
             catch (Exception ex)
             {

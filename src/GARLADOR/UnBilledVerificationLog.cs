@@ -388,10 +388,10 @@ namespace GARLADOR
             {
                 // The select column is hidden only while a page is being drawn, then shown again.
                 // The check boxes never print, and the on-screen grid looks unchanged afterwards.
-                dgvSearch.Columns["Select"].Visible = false;
+                dgvSearch.Columns["select"].Visible = false;
                 bool morePages = ClsGeneral.MyDataGridViewPrinter.DrawDataGridView(e.Graphics);
                 if (morePages == true) e.HasMorePages = true;
-                dgvSearch.Columns["Select"].Visible = true;
+                dgvSearch.Columns["select"].Visible = true;
             }
             catch (Exception exp)
             {

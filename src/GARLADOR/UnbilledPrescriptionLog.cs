@@ -612,14 +612,14 @@ namespace GARLADOR
             {
                 // The Select column is hidden only while each page is drawn and is shown again
                 // straight after, so the checkboxes never appear on paper.
-                dgvSearch.Columns["Select"].Visible = false;
+                dgvSearch.Columns["select"].Visible = false;
 
                 bool more = ClsGeneral.MyDataGridViewPrinter.DrawDataGridView(e.Graphics);
                 // HasMorePages is set only when the printer reports more rows. Otherwise it stays
                 // false and printing ends.
                 if (more == true)
                     e.HasMorePages = true;
-                dgvSearch.Columns["Select"].Visible = true;
+                dgvSearch.Columns["select"].Visible = true;
 
             }
             catch (Exception ex)

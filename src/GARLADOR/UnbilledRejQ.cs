@@ -426,11 +426,11 @@ namespace GARLADOR
             try
             {
                 // The Select column is hidden only while a page is drawn, then shown again.
-                dgvSearch.Columns["Select"].Visible = false;
+                dgvSearch.Columns["select"].Visible = false;
                 bool more = ClsGeneral.MyDataGridViewPrinter.DrawDataGridView(e.Graphics);
                 if (more == true)
                     e.HasMorePages = true;
-                dgvSearch.Columns["Select"].Visible = true;
+                dgvSearch.Columns["select"].Visible = true;
             }
             catch (Exception ex)
             {

@@ -218,7 +218,7 @@ namespace BelmeRix.Reports
             dgvList.Columns["SNo"].HeaderText = "";
             dgvList.Columns["Patient"].Width = 300;
             dgvList.Columns["Copay"].Width = 180;
-            dgvList.Columns["CaRx"].Width = 180;
+            dgvList.Columns["CaRX"].Width = 180;
             dgvList.Columns["Total"].Width = 180;
         }
 

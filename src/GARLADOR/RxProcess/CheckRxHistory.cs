@@ -93,7 +93,7 @@ namespace GARLADOR.RxProcess
             dgvSearchRx.Columns["SNo"].Visible = false;
             // "select" and "Select" both name the checkbox column, because DataGridView column
             // lookup by name ignores case.
-            dgvSearchRx.Columns["select"].Width = 25;
+            dgvSearchRx.Columns["Select"].Width = 25;
             dgvSearchRx.Columns["Rx#"].Width = 45;
             dgvSearchRx.Columns["FillDate"].Width = 55;
             dgvSearchRx.Columns["DrugName"].Width = 150;
@@ -242,7 +242,7 @@ namespace GARLADOR.RxProcess
         {
             try
             {
-                dgvSearchRx.Columns["RecordId"].Visible = false;
+                dgvSearchRx.Columns["RecordID"].Visible = false;
             }
             catch (Exception m)
             {
