@@ -203,24 +203,24 @@ namespace GARLADOR
         private void phicianOrderSheetToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.PhysicianOrderSheet()); }
         private void dailyTramitedRecordToolStripMenuItem_Click(object sender, EventArgs e) { } // DetailRecordsCheck
         private void dailyToolStripMenuItem_Click(object sender, EventArgs e) { } // DynamicReport
-        private void tlstripMenuInsuranceBillingReport_Click(object sender, EventArgs e) { } // InsuranceBillingReport
+        private void tlstripMenuInsuranceBillingReport_Click(object sender, EventArgs e) { LoadForm(new InsuranceBillingReport()); }
         private void tlstripMenuPaymentReconcillation_Click(object sender, EventArgs e) { } // PaymentReconciliation
         private void switchUsesReportToolStripMenuItem_Click(object sender, EventArgs e) { } // DynamicReport
-        private void autoRefillTransmittedReportToolStripMenuItem_Click(object sender, EventArgs e) { } // RxAutoRefillReport
+        private void autoRefillTransmittedReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new RxAutoRefillReport()); }
         private void tlstripMenuDurPrescription_Click(object sender, EventArgs e) { } // DURCodes
         private void tlstripMenuDeletedRxReport_Click(object sender, EventArgs e) { } // DeletedRxReport
         private void drugDispenseReportToolStripMenuItem1_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.DispenseStatusReport
         private void InterStoreTransferOutRxReporttoolStripMenuItem4_Click(object sender, EventArgs e) { } // TransferOutRxInfo
         private void InterStoreTransferInRxtoolStripMenuItem4_Click(object sender, EventArgs e) { } // TransferIN
-        private void toolStripMenuItem2_Click(object sender, EventArgs e) { } // PatientInterection
-        private void stockReturnWillCallReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.StockReturn
+        private void toolStripMenuItem2_Click(object sender, EventArgs e) { LoadForm(new PatientInterection()); }
+        private void stockReturnWillCallReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reports.StockReturn()); }
         private void tlstripMenuRefillReminder_Click(object sender, EventArgs e) { } // RefillReminder
-        private void retailPriceChangeHistoryToolStripMenuItem_Click(object sender, EventArgs e) { } // RetailPriceChangeReport
+        private void retailPriceChangeHistoryToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new RetailPriceChangeReport()); }
         private void rxChangedHistoryToolStripMenuItem1_Click(object sender, EventArgs e) { } // RxProcess.CheckRxHistory
         private void toolStripMenuItem49_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.DispenseStatusReport
         private void rxHistoryReportToolStripMenuItem_Click(object sender, EventArgs e) { } // RxProcess.SearchRxHistory
-        private void getRxStatusReportToolStripMenuItem_Click(object sender, EventArgs e) { } // GetStatus
-        private void tlstripMenuTransferedRxReport_Click(object sender, EventArgs e) { } // TransferredRxReport
+        private void getRxStatusReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new GetStatus()); }
+        private void tlstripMenuTransferedRxReport_Click(object sender, EventArgs e) { LoadForm(new TransferredRxReport()); }
         private void viewRequestResponseToolStripMenuItem_Click(object sender, EventArgs e) { } // RequestResponseView
         private void drugListinToolStripMenuItem_Click(object sender, EventArgs e) { } // DrugListReport
         private void insuranceListingToolStripMenuItem_Click(object sender, EventArgs e) { } // InsuranceListReport
@@ -229,44 +229,44 @@ namespace GARLADOR
         private void patienToolStripMenuItem_Click(object sender, EventArgs e) { } // InActivePatientReport
         private void tlstripMenuDisplayPrescriberListing_Click_1(object sender, EventArgs e) { } // PrescriberListReport
         private void sentFaxReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.FaxReport
-        private void pastDueReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.PastDueReport
+        private void pastDueReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reports.PastDueReport()); }
         private void listChargeAccPaymentToolStripMenuItem_Click(object sender, EventArgs e) { } // ListChargeAccBadDept
         private void listChargeAccountToolStripMenuItem_Click(object sender, EventArgs e) { } // ListChargeAcc
         private void chargeAccountPaymentHistoryToolStripMenuItem_Click(object sender, EventArgs e) { } // ChargeAccountPayHistory
-        private void rxCompoToolStripMenuItem_Click(object sender, EventArgs e) { } // CompoundRxReport
-        private void coPaymentReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.CopaymentReport
-        private void discontinuedRxReportToolStripMenuItem_Click(object sender, EventArgs e) { } // ManageInactiveRx
-        private void drugAWPACQCostReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.DrugAwpAcqReport
-        private void drugHistoryReportToolStripMenuItem_Click(object sender, EventArgs e) { } // DrugHistoryView
+        private void rxCompoToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new CompoundRxReport()); }
+        private void coPaymentReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reports.CopaymentReport()); }
+        private void discontinuedRxReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new ManageInactiveRx()); }
+        private void drugAWPACQCostReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reports.DrugAwpAcqReport()); }
+        private void drugHistoryReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new DrugHistoryView()); }
         private void drugTrackingReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.DrugTrackingReport
-        private void inactivePatientReportToolStripMenuItem_Click(object sender, EventArgs e) { } // InActivePatientReport
-        private void inactiveRxReportToolStripMenuItem_Click(object sender, EventArgs e) { } // ManageInactiveRx
+        private void inactivePatientReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new InActivePatientReport()); }
+        private void inactiveRxReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new ManageInactiveRx()); }
         private void nursingHomeCopayReportToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.NursingHome.NursingHomeReport()); }
         private void MedicationVerificationReportmenuitem_Click(object sender, EventArgs e) { } // UnbilledVerificationLog
         private void missingChargeAccPaymentToolStripMenuItem_Click(object sender, EventArgs e) { } // MissingChargeAccPay
         private void missingDrugImprintReportToolStripMenuItem_Click(object sender, EventArgs e) { } // MissingDrugImprints
         private void aaaToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.MissingRx
-        private void checkScanRxToolStripMenuItem_Click(object sender, EventArgs e) { } // CheckScanRx
-        private void newBusinessAddedToolStripMenuItem_Click(object sender, EventArgs e) { } // NewBusinessAdded
-        private void nonPaidReportToolStripMenuItem_Click(object sender, EventArgs e) { } // NonPaidReport
+        private void checkScanRxToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new CheckScanRx()); }
+        private void newBusinessAddedToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new NewBusinessAdded()); }
+        private void nonPaidReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new NonPaidReport()); }
         private void patientChangeHistoryToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Patients.PatientChangeHistoryPopup
-        private void patientReferenceReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.PatientReferenceReport
-        private void paymentStatusReportToolStripMenuItem_Click(object sender, EventArgs e) { } // PaymentStatus
+        private void patientReferenceReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reports.PatientReferenceReport()); }
+        private void paymentStatusReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new PaymentStatus()); }
         private void vFIHistoryToolStripMenuItem_Click(object sender, EventArgs e) { } // VFISummary
         private void sendDrugInfoToolStripMenuItem_Click(object sender, EventArgs e) { } // SendDrugInfo
         private void allRxQueueToolStripMenuItem_Click(object sender, EventArgs e) { } // AllRxQ
-        private void ToolStripAutoRefillRxReportMenuItem_Click(object sender, EventArgs e) { } // RxAutoRefillReport
-        private void tlstripMenuCustomLog_Click(object sender, EventArgs e) { } // CustomLogs
-        private void tlstripMenuDailyLog_Click(object sender, EventArgs e) { } // CustomLog
-        private void tlstripMenuDailyRxAnlysis_Click(object sender, EventArgs e) { } // DailyRxAnalysis
+        private void ToolStripAutoRefillRxReportMenuItem_Click(object sender, EventArgs e) { LoadForm(new RxAutoRefillReport()); }
+        private void tlstripMenuCustomLog_Click(object sender, EventArgs e) { LoadForm(new CustomLogs()); }
+        private void tlstripMenuDailyLog_Click(object sender, EventArgs e) { LoadForm(new CustomLog()); }
+        private void tlstripMenuDailyRxAnlysis_Click(object sender, EventArgs e) { LoadForm(new DailyRxAnalysis()); }
         private void tlstripMenuUnbilledPrescriptionLog_Click(object sender, EventArgs e) { } // UnbilledPrescriptionLog
         private void newCustomLogTempToolStripMenuItem_Click(object sender, EventArgs e) { } // CustomLogFilterData
-        private void tlstripMenuMonthlyRxAnlyasis_Click(object sender, EventArgs e) { } // MonthlyRxAnalysis
-        private void tlstripMenuPaidPrescriptionLog_Click(object sender, EventArgs e) { } // PaidPrescriptionLog
-        private void tlstripMenuProfitReport_Click(object sender, EventArgs e) { } // ProfitReport
-        private void tlstripMenuDrSummary_Click(object sender, EventArgs e) { } // DrugUsageSummary
-        private void tlstripMenuPatientUsageSummary_Click(object sender, EventArgs e) { } // PatientUsageSummary
-        private void tlstripprescriberUsageSummary_Click(object sender, EventArgs e) { } // PrescriberUsageSummary
+        private void tlstripMenuMonthlyRxAnlyasis_Click(object sender, EventArgs e) { LoadForm(new MonthlyRxAnalysis()); }
+        private void tlstripMenuPaidPrescriptionLog_Click(object sender, EventArgs e) { LoadForm(new PaidPrescriptionLog()); }
+        private void tlstripMenuProfitReport_Click(object sender, EventArgs e) { LoadForm(new ProfitReport()); }
+        private void tlstripMenuDrSummary_Click(object sender, EventArgs e) { LoadForm(new DrugUsageSummary("211", "Drug Usage Summary")); }
+        private void tlstripMenuPatientUsageSummary_Click(object sender, EventArgs e) { LoadForm(new PatientUsageSummary()); }
+        private void tlstripprescriberUsageSummary_Click(object sender, EventArgs e) { LoadForm(new PrescriberUsageSummary()); }
         private void allRxQToolStripMenuItem1_Click(object sender, EventArgs e) { } // AllRxQ
         private void autoRefillQToolStripMenuItem1_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.AutoRefillQueue
         private void automaticTransmitQueueToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.AutoTransmitQueue
@@ -276,7 +276,7 @@ namespace GARLADOR
         private void pendingQToolStripMenuItem1_Click(object sender, EventArgs e) { } // PendingQueue
         private void productVerficationToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.Rx_ProductBarcodeMatch
         private void refillToolStripMenuItem_Click(object sender, EventArgs e) { } // Refills
-        private void autoRefillQToolStripMenuItem_Click(object sender, EventArgs e) { } // AutomaticRefillQueue
+        private void autoRefillQToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new AutomaticRefillQueue()); }
         private void reversalRxToolStripMenuItem1_Click(object sender, EventArgs e) { } // BelmeRix.RxReveverse
         private void rxDURToolStripMenuItem_Click(object sender, EventArgs e) { } // DURCodes
         private void rxKeySureScriptMessageToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.RxKey_SureScriptMessage
@@ -288,7 +288,7 @@ namespace GARLADOR
         private void verifyRejectedQToolStripMenuItem_Click(object sender, EventArgs e) { } // RejectedVerificationLog
         private void tlstripMenuDisplayProfile_Click(object sender, EventArgs e) { } // profile
         private void tlstripMenuPrintProfile_Click(object sender, EventArgs e) { LoadForm(new PrintProfile()); }
-        private void refillRequestToolStripMenuItem1_Click(object sender, EventArgs e) { } // RefillRequest
+        private void refillRequestToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new RefillRequest()); }
         private void addPrescriberToolStripMenuItem1_Click(object sender, EventArgs e) { } // BelmeRix.Prescriber.AddPrescriberFromNpiDB
         private void sureToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.RxKey_SureScriptMessage
         private void viewReceivedMessageToolStripMenuItem1_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.ShowSureScriptMessageTree
