@@ -828,7 +828,7 @@ namespace GARLADOR
                     {
                         // The queued Shift+T is handled only after Load returns, and ProcessCmdKey
                         // swallows it.
-                        SendKeys.Send("+{T}");
+                        SendKeys.Send("+T");
                         // The name arrives as "LAST,FIRST,MIDDLE". For example, "SMITH, JOHN, A"
                         // gives SMITH / JOHN / A. Parts after the third are ignored, and a name
                         // with no comma fills the last name only, because Split always returns at
@@ -862,7 +862,7 @@ namespace GARLADOR
                     }
                     else
                     {
-                        SendKeys.Send("+{A}");
+                        SendKeys.Send("+A");
                         // btnAdd_Click runs before the name is filled in, so its reset does not
                         // wipe the pre-filled name.
                         btnAdd_Click(btnAdd, new EventArgs());
@@ -891,7 +891,7 @@ namespace GARLADOR
                     // PrescriberRID_2 is not cleared here, so it stays set for later openings.
                     if (GlobalData.GlobalVariables.PrescriberRID_2 != "" && GlobalData.GlobalVariables.PrescriberRID_2 != null)
                     {
-                        SendKeys.Send("+{T}");
+                        SendKeys.Send("+T");
                         // This value is replaced straight after by the split parts.
                         txtLastName.Text = GlobalData.GlobalVariables.Prescriber_Name;
                         string[] PName = GlobalData.GlobalVariables.Prescriber_Name.Split(',');
@@ -935,7 +935,7 @@ namespace GARLADOR
                         }
                         txtLastName.Focus();
                         txtLastName.Select();
-                        SendKeys.Send("+{A}");
+                        SendKeys.Send("+A");
                     }
                 }
             }

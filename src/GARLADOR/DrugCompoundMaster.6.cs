@@ -228,7 +228,6 @@ namespace GARLADOR
                 cmbDIControlClass.DataSource = Enum.GetValues(typeof(GARLADOR.Utils.DrugClass));
                 cmbDIControlClass.DisplayMember = Enum.GetValues(typeof(GARLADOR.Utils.DrugClass)).ToString();
                 ComboFiller(cmbDIUnitOfMes, GARLADOR.Utils.MasterType.Inv_Drug_Unit.ToString());
-                cmbDIUnitOfMes.DisplayMember = Enum.GetValues(typeof(GARLADOR.Utils.UnitOfMeasure)).ToString();
                 FillDrugSupplyCombo();
                 txtSearch.CtrlType = "compoundformula";
             }

@@ -387,9 +387,8 @@ namespace GARLADOR
                     
                 }
                 Modifiercode = txtModifierCode1.Text.Trim();
-                // The row is created from dts's schema but added to dt_Main. This works only
-                // because both tables come from the same query and share identical columns.
-                DataRow dr = dts.NewRow();
+                // The new row is made by dt_Main, the table it is added to.
+                DataRow dr = dt_Main.NewRow();
 
                 dr["DrugID"] = DrugNameId;
                 dr["DrugName"] = txtCDDNamePId1.TextBox1.Text.ToString().ToUpper();

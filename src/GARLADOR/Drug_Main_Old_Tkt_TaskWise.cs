@@ -386,7 +386,6 @@ namespace GARLADOR
                 cmbDIControlClass.DataSource = Enum.GetValues(typeof(DrugClass));
                 cmbDIControlClass.DisplayMember = Enum.GetValues(typeof(DrugClass)).ToString();
                 ComboFiller(cmbDIUnitOfMes, MasterType.DRUGUNITOFMEASURE.ToString(), "code");
-                cmbDIUnitOfMes.DisplayMember = Enum.GetValues(typeof(UnitOfMeasure)).ToString();
                 FillDrugSupplyCombo();
                 txtSearch.CtrlType = "alldrug";
             }
