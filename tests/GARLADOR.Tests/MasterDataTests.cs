@@ -189,20 +189,6 @@ namespace GARLADOR.Tests
         }
 
         [Fact]
-        public void MergingMovesTheFirstPatientsPrescriptionsToTheSecond()
-        {
-            long from = NewPatient("MERGEFROM");
-            long to = NewPatient("MERGETO");
-            DB.ExecuteQuery("insert into rx_process (patientid, RxPrintID) values (" + from + ", 'M1'); insert into rx_process (patientid, RxPrintID) values (" + from + ", 'M2')");
-            MergePatient merge = new MergePatient { FromPatientID = from.ToString(), ToPatientID = to.ToString(), PatientName = "MERGETO", Address = "", UserID = "1", RPHID = "1" };
-            Assert.True(merge.UpdateMergePatient(merge));
-            Assert.Equal(2, Convert.ToInt32(DB.GetData("select count(*) from rx_process where patientid = " + to).Rows[0][0]));
-            Assert.Equal(0, Convert.ToInt32(DB.GetData("select count(*) from rx_process where patientid = " + from).Rows[0][0]));
-            Assert.Equal("0", new Patients().GetID(from.ToString()).Rows[0]["Status"].ToString());
-            Assert.False(merge.UpdateMergePatient(new MergePatient { FromPatientID = to.ToString(), ToPatientID = to.ToString() }));
-        }
-
-        [Fact]
         public void PatientSearchOfTheProfilesFindsActivePatientsOnly()
         {
             long id = NewPatient("PROFILEFIND");
@@ -477,6 +463,42 @@ namespace GARLADOR.Tests
             DataRow audit = DB.GetData("select * from Rx_InventoryAudit where DrugID = " + drug).Rows[0];
             Assert.Equal(4m, Convert.ToDecimal(audit["QtyInHand"]));
             Assert.Equal(7m, Convert.ToDecimal(audit["NewQtyInHand"]));
+        }
+
+        [Fact]
+        public void MergePatientScreenMovesTheFirstPatientsPrescriptionsToTheSecond()
+        {
+            KeepConfigurationAtWebProxies();
+            long from = NewPatient("TWINA");
+            long to = NewPatient("TWINB");
+            DB.ExecuteQuery("insert into rx_process (patientid, RxPrintID, Status, RxStatus) values (" + from + ", 'T1', 1, 1)");
+            using (GARLADOR.MergePatient.MergePatient form = Open(new GARLADOR.MergePatient.MergePatient()))
+            {
+                Click(form, "BtnMergePatient_Click");
+                Assert.Equal("Invaild patient", Messages[Messages.Count - 1]);
+
+                Pick(Field<GARLADOR.Controls.SearchCombo>(form, "txtFromPatientName"), from, "TWINA");
+                Click(form, "txtPatientName_Leave");
+                Pick(Field<GARLADOR.Controls.SearchCombo>(form, "txtToPName"), to, "TWINB");
+                Click(form, "txtPName_Leave");
+                Assert.Equal(1, Field<DataGridView>(form, "DgvSearch").Rows.Count);
+                Click(form, "BtnMergePatient_Click");
+                Assert.Equal("Patient merged Successfully", Messages[Messages.Count - 1]);
+            }
+            Assert.Equal(to.ToString(), DB.GetData("select patientid from rx_process where RxPrintID = 'T1'").Rows[0][0].ToString());
+            Assert.Equal("0", new Patients().GetID(from.ToString()).Rows[0]["Status"].ToString());
+        }
+
+        /// <summary>
+        /// The test host has no entry assembly, so Mono's System.Web puts its own configuration
+        /// system in place at the first web service proxy; the program's own is put back.
+        /// </summary>
+        static void KeepConfigurationAtWebProxies()
+        {
+            FieldInfo configSystem = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
+            object system = configSystem?.GetValue(null);
+            new BelmeRix.GARLADORWebRef.GARLADORWebService().Dispose();
+            configSystem?.SetValue(null, system);
         }
 
         static void Pick(GARLADOR.Controls.SearchCombo combo, long id, string text)
