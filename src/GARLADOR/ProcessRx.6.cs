@@ -185,7 +185,7 @@ namespace GARLADOR
         private void returnInventoryToolStripMenuItem_Click(object sender, EventArgs e) { } // RecorderInventoryReport
         private void regularInventoryManagmentToolStripMenuItem_Click(object sender, EventArgs e) { } // Inventory.ReturnInventory
         private void transferDrugQuantityToolStripMenuItem_Click(object sender, EventArgs e) { } // InventoryTransferRx
-        private void tlstripMenuInventoryUpdate_Click(object sender, EventArgs e) { } // VendorFile
+        private void tlstripMenuInventoryUpdate_Click(object sender, EventArgs e) { LoadForm(new VendorFile()); }
         private void defalutPriceStructureToolStripMenuItem_Click(object sender, EventArgs e) { } // no first-commit screen sets a default price structure
         private void tlstripMenuNursingHomeFromManager_Click(object sender, EventArgs e) { LoadForm(new NursingHomeFormManager()); }
         private void goToEzmarToolStripMenuItem_Click(object sender, EventArgs e) { } // EzMarLogin
@@ -207,7 +207,7 @@ namespace GARLADOR
         private void tlstripMenuPaymentReconcillation_Click(object sender, EventArgs e) { } // PaymentReconciliation
         private void switchUsesReportToolStripMenuItem_Click(object sender, EventArgs e) { } // DynamicReport
         private void autoRefillTransmittedReportToolStripMenuItem_Click(object sender, EventArgs e) { } // RxAutoRefillReport
-        private void tlstripMenuDurPrescription_Click(object sender, EventArgs e) { } // DURCodes
+        private void tlstripMenuDurPrescription_Click(object sender, EventArgs e) { LoadForm(new DURCodes()); }
         private void tlstripMenuDeletedRxReport_Click(object sender, EventArgs e) { } // DeletedRxReport
         private void drugDispenseReportToolStripMenuItem1_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.DispenseStatusReport
         private void InterStoreTransferOutRxReporttoolStripMenuItem4_Click(object sender, EventArgs e) { } // TransferOutRxInfo
@@ -222,12 +222,12 @@ namespace GARLADOR
         private void getRxStatusReportToolStripMenuItem_Click(object sender, EventArgs e) { } // GetStatus
         private void tlstripMenuTransferedRxReport_Click(object sender, EventArgs e) { } // TransferredRxReport
         private void viewRequestResponseToolStripMenuItem_Click(object sender, EventArgs e) { } // RequestResponseView
-        private void drugListinToolStripMenuItem_Click(object sender, EventArgs e) { } // DrugListReport
-        private void insuranceListingToolStripMenuItem_Click(object sender, EventArgs e) { } // InsuranceListReport
-        private void mergedPatientToolStripMenuItem_Click(object sender, EventArgs e) { } // MergePatient.MergePatient
-        private void mergedPrescriberToolStripMenuItem_Click(object sender, EventArgs e) { } // MergePrescriber.MergePrescriber
+        private void drugListinToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new DrugListReport("", "Drug Listing")); }
+        private void insuranceListingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new InsuranceListReport("", "Insurance Listing")); }
+        private void mergedPatientToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new MergePatient.MergePatient()); }
+        private void mergedPrescriberToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new MergePrescriber.MergePrescriber()); }
         private void patienToolStripMenuItem_Click(object sender, EventArgs e) { } // InActivePatientReport
-        private void tlstripMenuDisplayPrescriberListing_Click_1(object sender, EventArgs e) { } // PrescriberListReport
+        private void tlstripMenuDisplayPrescriberListing_Click_1(object sender, EventArgs e) { LoadForm(new PrescriberListReport("", "Prescriber Listing")); }
         private void sentFaxReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.FaxReport
         private void pastDueReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.PastDueReport
         private void listChargeAccPaymentToolStripMenuItem_Click(object sender, EventArgs e) { } // ListChargeAccBadDept
@@ -249,7 +249,7 @@ namespace GARLADOR
         private void checkScanRxToolStripMenuItem_Click(object sender, EventArgs e) { } // CheckScanRx
         private void newBusinessAddedToolStripMenuItem_Click(object sender, EventArgs e) { } // NewBusinessAdded
         private void nonPaidReportToolStripMenuItem_Click(object sender, EventArgs e) { } // NonPaidReport
-        private void patientChangeHistoryToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Patients.PatientChangeHistoryPopup
+        private void patientChangeHistoryToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Patients.PatientChangeHistoryPopup()); }
         private void patientReferenceReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.PatientReferenceReport
         private void paymentStatusReportToolStripMenuItem_Click(object sender, EventArgs e) { } // PaymentStatus
         private void vFIHistoryToolStripMenuItem_Click(object sender, EventArgs e) { } // VFISummary
@@ -278,7 +278,7 @@ namespace GARLADOR
         private void refillToolStripMenuItem_Click(object sender, EventArgs e) { } // Refills
         private void autoRefillQToolStripMenuItem_Click(object sender, EventArgs e) { } // AutomaticRefillQueue
         private void reversalRxToolStripMenuItem1_Click(object sender, EventArgs e) { } // BelmeRix.RxReveverse
-        private void rxDURToolStripMenuItem_Click(object sender, EventArgs e) { } // DURCodes
+        private void rxDURToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new DURCodes()); }
         private void rxKeySureScriptMessageToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.RxKey_SureScriptMessage
         private void testClaimToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxTransmit.ReadyToSubmitClaim
         private void transferRxToolStripMenuItem1_Click(object sender, EventArgs e) { } // TransferIn.TransferOutRx
@@ -296,25 +296,25 @@ namespace GARLADOR
         private void iVRReceivedMessageaToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.IVR.IVRListView
         private void reconcile835ToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reconcile835.GetMessages
         private void rxProductBarcodeMatchToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.Rx_ProductBarcodeMatch
-        private void patientToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.Patient
-        private void mergePatientToolStripMenuItem_Click(object sender, EventArgs e) { } // MergePatient.MergePatient
+        private void patientToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.Patient()); }
+        private void mergePatientToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new MergePatient.MergePatient()); }
         private void elogibilityVerificationToolStripMenuItem_Click(object sender, EventArgs e) { } // EligibilityVarification
-        private void patientReferialMasterToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Patients.PatientReferialMaster
+        private void patientReferialMasterToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Patients.PatientReferialMaster()); }
         private void centralStorePatientSearchToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.CentralManagement.PatientCentralSearch
         private void sendMassMailToolStripMenuItem_Click(object sender, EventArgs e) { } // SendMassMail
         private void prescriberFileToolStripMenuItem_Click(object sender, EventArgs e) { } // AddNewPrescriber
-        private void mergePrescriberToolStripMenuItem_Click(object sender, EventArgs e) { } // MergePrescriber.MergePrescriber
+        private void mergePrescriberToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new MergePrescriber.MergePrescriber()); }
         private void searchOnlinePrescriberToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Prescriber.AddPrescriberFromNpiDB
         private void drugFileToolStripMenuItem1_Click(object sender, EventArgs e) { } // Drug
         private void searchOnlineDrugToolStripMenuItem_Click(object sender, EventArgs e) { } // SearchOnlineDrug
         private void drugCompoundMasterToolStripMenuItem_Click(object sender, EventArgs e) { } // DrugCompoundMaster
         private void compoundDrugIngredientPrintToolStripMenuItem_Click(object sender, EventArgs e) { } // CompoundDrugIngredientPrint
-        private void tlstripMenuInsurancePlan_Click(object sender, EventArgs e) { } // InsurancePlan
+        private void tlstripMenuInsurancePlan_Click(object sender, EventArgs e) { LoadForm(new InsurancePlan()); }
         private void toolStripMenuItem1_Click(object sender, EventArgs e) { } // NewPharmacyInfo
-        private void toolStripMenuItem10_Click(object sender, EventArgs e) { } // SwVender
-        private void rxSettingToolStripMenuItem_Click(object sender, EventArgs e) { } // PhrmRxProcessing
-        private void mscSettingToolStripMenuItem_Click(object sender, EventArgs e) { } // Miscellaneous
-        private void miscellaneousToolStripMenuItem1_Click(object sender, EventArgs e) { } // Printing
+        private void toolStripMenuItem10_Click(object sender, EventArgs e) { LoadForm(new SwVender()); }
+        private void rxSettingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new PhrmRxProcessing()); }
+        private void mscSettingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new Miscellaneous()); }
+        private void miscellaneousToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new Printing()); }
         private void mARSettingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.LTCMarReportSetting()); }
         #endregion
 

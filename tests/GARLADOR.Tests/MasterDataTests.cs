@@ -489,6 +489,138 @@ namespace GARLADOR.Tests
             Assert.Equal("0", new Patients().GetID(from.ToString()).Rows[0]["Status"].ToString());
         }
 
+        [Fact]
+        public void DrugScreenAddsFindsEditsAndDeactivatesADrug()
+        {
+            KeepConfigurationAtWebProxies();
+            ClsGeneral.LoadDrug();
+            using (GARLADOR.Drug form = Open(new GARLADOR.Drug()))
+            {
+                Click(form, "btnAdd_Click");
+                Click(form, "btnDISave_Click");
+                Assert.Equal("Invalid drug name.", Messages[Messages.Count - 1]);
+
+                Set(form, "txtDIDrugDesc", "SCREENOLOL 25MG TAB");
+                Set(form, "txtDIProductID", "55555-0101-01");
+                Field<ComboBox>(form, "cmbDIUnitOfMes").SelectedIndex = 1;
+                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtPackageSize").textBox1.Text = "100";
+                Field<ComboBox>(form, "cmbDIDrugType").SelectedIndex = 1;
+                Field<ComboBox>(form, "cmbDIControlClass").SelectedIndex = 1;
+                Field<ComboBox>(form, "cmbRifillExp").SelectedIndex = 1;
+                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtAcquisitionCost").textBox1.Text = "9.75";
+                Messages.Clear();
+                Field<Button>(form, "btnDISave").Focus();
+                Call(form, "btnDISave_Click", Field<Button>(form, "btnDISave"), EventArgs.Empty);
+                Assert.Empty(Messages);
+            }
+            DataRow saved = DB.GetData("select * from rx_drug where Drug_Name = 'SCREENOLOL 25MG TAB'").Rows[0];
+            string id = saved["RecordID"].ToString();
+            Assert.Equal("55555010101", saved["NDC_ProductID"].ToString());
+            Assert.Equal(9.75m, Convert.ToDecimal(saved["Acquisition_Cost"]));
+
+            using (GARLADOR.Drug form = Open(new GARLADOR.Drug()))
+            {
+                Click(form, "btnDisplay_Click");
+                Field<GARLADOR.Controls.SearchCombo>(form, "txtSearch").TextBox1.Text = "SCREENOLOL";
+                Click(form, "btnSearch_Click");
+                DataGridView list = Field<DataGridView>(form, "dgvList");
+                Assert.Equal(1, list.Rows.Count);
+                Call(form, "dgvList_CellDoubleClick", list, new DataGridViewCellEventArgs(1, 0));
+                Assert.Equal("SCREENOLOL 25MG TAB", Field<TextBox>(form, "txtDIDrugDesc").Text);
+                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtAcquisitionCost").textBox1.Text = "10.10";
+                Field<ComboBox>(form, "cmbDIActiveDrug").SelectedIndex = 0;
+                Messages.Clear();
+                Field<Button>(form, "btnDISave").Focus();
+                Call(form, "btnDISave_Click", Field<Button>(form, "btnDISave"), EventArgs.Empty);
+                Assert.Empty(Messages);
+            }
+            DataRow edited = new GARLADOR.BLL.Drug().GetID(Convert.ToInt64(id)).Rows[0];
+            Assert.Equal(10.10m, Convert.ToDecimal(edited["Acquisition_Cost"]));
+            Assert.Equal("0", edited["Active_Drug"].ToString());
+        }
+
+        [Fact]
+        public void CompoundFormulaScreenAddsAFormulaWithItsIngredient()
+        {
+            KeepConfigurationAtWebProxies();
+            ClsGeneral.LoadDrug();
+            long parent = Convert.ToInt64(DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Status, Active_Drug) values ('BASE CREAM', '11111222233', 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0]);
+            long part = Convert.ToInt64(DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Status, Active_Drug) values ('HYDRO POWDER', '44444555566', 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0]);
+            using (DrugCompoundMaster form = Open(new DrugCompoundMaster()))
+            {
+                Set(form, "txtFormulaName", "MAGIC CREAM");
+                Field<Button>(form, "btnDISave").Focus();
+                Call(form, "btnDISave_Click", Field<Button>(form, "btnDISave"), EventArgs.Empty);
+                Assert.Equal("Enter a Parent drug for this formula..!!", Messages[Messages.Count - 1]);
+
+                Pick(Field<GARLADOR.Controls.SearchCombo>(form, "txtSearchParentDrug"), parent, "BASE CREAM");
+                Click(form, "txtSearchParentDrug_Leave");
+                Set(form, "txtFormulaName", "MAGIC CREAM");
+                Set(form, "txtDIProductID", "99999-0001-01");
+                Field<ComboBox>(form, "cmbDIUnitOfMes").SelectedIndex = 1;
+                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtPackageSize").textBox1.Text = "30";
+                Field<ComboBox>(form, "cmbDIDrugType").SelectedIndex = 1;
+                Field<ComboBox>(form, "cmbDIControlClass").SelectedIndex = 3;
+                Field<ComboBox>(form, "cmbCompoundDrug").SelectedIndex = 1;
+                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtDIDrugAWP").textBox1.Text = "5.00";
+
+                Pick(Field<GARLADOR.Controls.SearchCombo>(form, "txtCDDNamePId1"), part, "HYDRO POWDER");
+                Set(form, "txtQuantity1", "2");
+                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtCost1").textBox1.Text = "1.50";
+                Field<ComboBox>(form, "cmbCDBCost1").SelectedIndex = 1;
+                Click(form, "btnCmdAdd_Click");
+                Assert.Equal(1, Field<DataGridView>(form, "dgvCompound").Rows.Count);
+
+                Messages.Clear();
+                Field<Button>(form, "btnDISave").Focus();
+                Call(form, "btnDISave_Click", Field<Button>(form, "btnDISave"), EventArgs.Empty);
+            }
+            Assert.Empty(Messages);
+            DataRow formula = DB.GetData("select * from rx_drug where Drug_Name = 'MAGIC CREAM'").Rows[0];
+            Assert.True(Convert.ToBoolean(formula["IsFormula"]));
+            Assert.Equal(parent.ToString(), formula["ParentDrugID"].ToString());
+            Assert.Equal(part.ToString(), DB.GetData("select DrugID from Rx_DrugCmdDtlCost where refrecordid = " + formula["RecordID"]).Rows[0][0].ToString());
+        }
+
+        [Fact]
+        public void PrescriberScreenAddsFindsAndEditsAPrescriber()
+        {
+            using (AddNewPrescriber form = Open(new AddNewPrescriber()))
+            {
+                Click(form, "btnAdd_Click");
+                Click(form, "btnSave_Click_1");
+                Assert.Equal("Invalid prescriber name", Messages[Messages.Count - 1]);
+
+                Set(form, "txtLastName", "HALE");
+                Set(form, "txtFName", "ROSA");
+                Set(form, "txtAddress", "9 ELM ST");
+                Set(form, "txtCity", "ALBANY");
+                Field<ComboBox>(form, "cmbState").SelectedValue = "2032";
+                Set(form, "txtZip", "12207");
+                Set(form, "txtDeaNumber", "BH1234563");
+                Messages.Clear();
+                Click(form, "btnSave_Click_1");
+                Assert.Empty(Messages);
+            }
+            DataRow saved = DB.GetData("select * from RX_prescriber where LName = 'HALE'").Rows[0];
+            Assert.Equal("BH1234563", saved["DEA_Number"].ToString());
+            Assert.Equal(2032, Convert.ToInt32(saved["State"]));
+
+            using (AddNewPrescriber form = Open(new AddNewPrescriber()))
+            {
+                Click(form, "btnDisplay_Click");
+                Click(form, "btnDispayAll_Click");
+                DataGridView list = Field<DataGridView>(form, "dgvList");
+                int row = list.Rows.Cast<DataGridViewRow>().First(r => r.Cells["RecordId"].Value.ToString() == saved["RecordID"].ToString()).Index;
+                Call(form, "dgvList_CellDoubleClick", list, new DataGridViewCellEventArgs(1, row));
+                Assert.Equal("ALBANY", Field<TextBox>(form, "txtCity").Text);
+                Set(form, "txtCity", "TROY");
+                Messages.Clear();
+                Click(form, "btnSave_Click_1");
+            }
+            Assert.Equal("TROY", new Prescriber().GetId(Convert.ToInt64(saved["RecordID"])).Rows[0]["City"].ToString());
+        }
+
         /// <summary>
         /// The test host has no entry assembly, so Mono's System.Web puts its own configuration
         /// system in place at the first web service proxy; the program's own is put back.
