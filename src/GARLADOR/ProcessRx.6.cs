@@ -289,7 +289,7 @@ namespace GARLADOR
         private void tlstripMenuDisplayProfile_Click(object sender, EventArgs e) { } // profile
         private void tlstripMenuPrintProfile_Click(object sender, EventArgs e) { LoadForm(new PrintProfile()); }
         private void refillRequestToolStripMenuItem1_Click(object sender, EventArgs e) { } // RefillRequest
-        private void addPrescriberToolStripMenuItem1_Click(object sender, EventArgs e) { } // BelmeRix.Prescriber.AddPrescriberFromNpiDB
+        private void addPrescriberToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Prescriber.AddPrescriberFromNpiDB()); }
         private void sureToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.RxKey_SureScriptMessage
         private void viewReceivedMessageToolStripMenuItem1_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.ShowSureScriptMessageTree
         private void viewSentRequestToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.ShowSureScriptMessageTree
@@ -302,12 +302,12 @@ namespace GARLADOR
         private void patientReferialMasterToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Patients.PatientReferialMaster()); }
         private void centralStorePatientSearchToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.CentralManagement.PatientCentralSearch
         private void sendMassMailToolStripMenuItem_Click(object sender, EventArgs e) { } // SendMassMail
-        private void prescriberFileToolStripMenuItem_Click(object sender, EventArgs e) { } // AddNewPrescriber
+        private void prescriberFileToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new AddNewPrescriber()); }
         private void mergePrescriberToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new MergePrescriber.MergePrescriber()); }
-        private void searchOnlinePrescriberToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Prescriber.AddPrescriberFromNpiDB
-        private void drugFileToolStripMenuItem1_Click(object sender, EventArgs e) { } // Drug
+        private void searchOnlinePrescriberToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Prescriber.AddPrescriberFromNpiDB()); }
+        private void drugFileToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new Drug()); }
         private void searchOnlineDrugToolStripMenuItem_Click(object sender, EventArgs e) { } // SearchOnlineDrug
-        private void drugCompoundMasterToolStripMenuItem_Click(object sender, EventArgs e) { } // DrugCompoundMaster
+        private void drugCompoundMasterToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new DrugCompoundMaster()); }
         private void compoundDrugIngredientPrintToolStripMenuItem_Click(object sender, EventArgs e) { } // CompoundDrugIngredientPrint
         private void tlstripMenuInsurancePlan_Click(object sender, EventArgs e) { LoadForm(new InsurancePlan()); }
         private void toolStripMenuItem1_Click(object sender, EventArgs e) { } // NewPharmacyInfo
