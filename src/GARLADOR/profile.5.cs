@@ -884,7 +884,7 @@ namespace GARLADOR
                 DataTable dtProfile = null;
                 dtProfile = BLL.DB.GetData("Rx_ReportPatientProfile", "@rxid", Rxid);
 
-                obj = new RefillRequest();
+                obj = new BelmeRix.Profile.RefillRequest();
                 obj.SetDataSource(dtProfile);
 
                 if (isPrint || IsFax)
@@ -948,7 +948,7 @@ namespace GARLADOR
                 DataTable dtProfile = null;
                 dtProfile = BLL.DB.GetData("Rx_ReportPatientProfile", "@rxid", Rxid);
 
-                obj = new RefillRequest();
+                obj = new BelmeRix.Profile.RefillRequest();
                 obj.SetDataSource(dtProfile);
 
                 objReportview.Rpt.ReportSource = obj;

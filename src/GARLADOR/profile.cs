@@ -138,7 +138,7 @@ namespace GARLADOR
         /// A single refill request instance is shared by every refill action started from this
         /// form.
         /// </summary>
-        BelmeRix.Profile.RefillRequest obj = new RefillRequest();
+        BelmeRix.Profile.RefillRequest obj = new BelmeRix.Profile.RefillRequest();
 
         System.Data.DataTable DtTemp4;
         #endregion
