@@ -585,6 +585,8 @@ namespace GARLADOR
                 tabControl1.Visible = true;
                 tabControl1.SelectedIndex = 0;
                 preflag = "1";
+                // An existing prescriber can be made inactive or active again.
+                cmbActivePrescriber.Enabled = true;
                 EditPrescriberDetail(presriberID);
 
             }
@@ -1056,8 +1058,6 @@ namespace GARLADOR
                 // An empty Tag means nothing was picked from the list, so nothing is copied.
                 if (txtCopyFrom.Tag.ToString() == "") return;
                 editprescriber(txtCopyFrom.Tag.ToString());
-                // After copying, the active flag is enabled again, since editprescriber alone does
-                // not set it.
                 cmbActivePrescriber.Enabled = true;
             }
         }

@@ -583,7 +583,7 @@ namespace GARLADOR.Tests
         }
 
         [Fact]
-        public void PrescriberScreenAddsFindsAndEditsAPrescriber()
+        public void PrescriberScreenAddsFindsEditsAndDeactivatesAPrescriber()
         {
             using (AddNewPrescriber form = Open(new AddNewPrescriber()))
             {
@@ -615,10 +615,15 @@ namespace GARLADOR.Tests
                 Call(form, "dgvList_CellDoubleClick", list, new DataGridViewCellEventArgs(1, row));
                 Assert.Equal("ALBANY", Field<TextBox>(form, "txtCity").Text);
                 Set(form, "txtCity", "TROY");
+                ComboBox active = Field<ComboBox>(form, "cmbActivePrescriber");
+                Assert.True(active.Enabled);
+                active.SelectedIndex = 0;
                 Messages.Clear();
                 Click(form, "btnSave_Click_1");
             }
-            Assert.Equal("TROY", new Prescriber().GetId(Convert.ToInt64(saved["RecordID"])).Rows[0]["City"].ToString());
+            DataRow edited = new Prescriber().GetId(Convert.ToInt64(saved["RecordID"])).Rows[0];
+            Assert.Equal("TROY", edited["City"].ToString());
+            Assert.Equal("0", edited["Active_Presciber"].ToString());
         }
 
         /// <summary>
