@@ -142,7 +142,7 @@ namespace GARLADOR.Tests
         public void DrugIsAddedEditedListedAndDeleted()
         {
             GARLADOR.BLL.Drug d = new GARLADOR.BLL.Drug { DrugDescruption = "TESTOLOL 10MG TAB", NDCProductID = "12345-6789-01", PkgSize = "100", UnitOfMeasure = "0",
-                AcquisitionCost = "12.50", DrugType = "1", ControlClass = "0", GenericDrug = "1", CompoundDrug = "0", ActiveDrug = "1", Status = "1",
+                AcquisitionCost = "12.50", DrugType = "1", ControlClass = "1", GenericDrug = "1", CompoundDrug = "0", ActiveDrug = "1", Status = "1",
                 CurrentQtyOnHand = "0", MinimumQtyOnHand = "0", zeromarkup = 0, CreatedBy = "1" };
             GARLADOR.BLL.Drug compound = new GARLADOR.BLL.Drug { CompoundType = "", CompoundTime = "5" };
             GARLADOR.BLL.Drug links = new GARLADOR.BLL.Drug { genericdrug = new GenericDrug[0] };

@@ -642,7 +642,7 @@ namespace GARLADOR.BLL
         {
             string sql = "select D.RecordID as 'RecordId', isnull(D.Control_Class,0) as 'Class', isnull(D.Drug_Name,'') as 'Drug Name', isnull(D.NDC_ProductID,'') as 'NDC', "
                 + "isnull(D.Qty_In_Hand,'0') as 'QOH', isnull(D.Manufacturer,'') as 'Manufacturer' from rx_drug D where isnull(D.Status,1) <> 2 and "
-                + (narcotic ? "isnull(D.Control_Class,0) > 0" : "isnull(D.Control_Class,0) = 0");
+                + (narcotic ? "isnull(D.Control_Class,0) > 1" : "isnull(D.Control_Class,0) <= 1");
             SqlCommand command = new SqlCommand();
             if (drugID > 0)
             {

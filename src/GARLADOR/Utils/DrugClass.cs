@@ -1,14 +1,19 @@
 namespace GARLADOR.Utils
 {
-    /// <summary>rx_drug.Control_Class: 0 not controlled, else the schedule.</summary>
+    /// <summary>
+    /// rx_drug.Control_Class: 1 not controlled (Regular), 2 to 7 the schedules C1 to C6 (as the
+    /// labels and the narcotic inventory read it); 0 none chosen yet, the first item of the drug
+    /// screens' class list, which they refuse.
+    /// </summary>
     public enum DrugClass
     {
-        Regular = 0,
-        C1 = 1,
-        C2 = 2,
-        C3 = 3,
-        C4 = 4,
-        C5 = 5,
-        C6 = 6
+        Select = 0,
+        Regular = 1,
+        C1 = 2,
+        C2 = 3,
+        C3 = 4,
+        C4 = 5,
+        C5 = 6,
+        C6 = 7
     }
 }
