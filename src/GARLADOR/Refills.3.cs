@@ -773,7 +773,7 @@ namespace GARLADOR
             {
                 if (rxid.Length > 0)
                 {
-                    BelmeRix.PopUp.Rx_AddInfo objAddInfo = new BelmeRix.PopUp.Rx_AddInfo();
+                    Rx_AddInfo objAddInfo = new Rx_AddInfo();
                     objAddInfo.isMARTimingChange = true;
                     objAddInfo.Rxid = rxid.Trim();
                     objAddInfo.CancelButton = null;

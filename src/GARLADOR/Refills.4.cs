@@ -549,7 +549,7 @@ namespace GARLADOR
                 ProfileReportDataSet myDS = new ProfileReportDataSet();
                 DataTable DtTemp = null;
                 DtTemp = DB.GetData("Rx_ReportPatientProfile", "@rxid", Rxid);
-                obj = new RefillRequest();
+                obj = new BelmeRix.Profile.RefillRequest();
                 obj.SetDataSource(DtTemp);
                 
                 
@@ -605,7 +605,7 @@ namespace GARLADOR
                 ProfileReportDataSet myDS = new ProfileReportDataSet();
                 DataTable DtTemp = null;
                 DtTemp = DB.GetData("Rx_ReportPatientProfile", "@rxid", Rxid);
-                obj = new RefillRequest();
+                obj = new BelmeRix.Profile.RefillRequest();
                 obj.SetDataSource(DtTemp);
                 objReportview.Rpt.ReportSource = obj;
                 if (isPrint)

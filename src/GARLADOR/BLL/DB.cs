@@ -230,6 +230,21 @@ namespace GARLADOR.BLL
 
         #endregion
 
+        #region Label print queue
+
+        /// <summary>
+        /// After the label of Rx RxID is printed: its row in the label print queue (PrintingLog,
+        /// waiting 1) is printed (2).
+        /// </summary>
+        public static void PrintQSetting(string RxID, string UserID, string RPHID)
+        {
+            SqlCommand command = new SqlCommand("update PrintingLog set Status = 2 where ltrim(rtrim([No])) = @No and isnull(Status, 1) = 1");
+            command.Parameters.AddWithValue("@No", (RxID ?? "").Trim());
+            SetData(command);
+        }
+
+        #endregion
+
         #region Modules and keys
 
         /// <summary>A module is active when mModuleConfig holds a row for it.</summary>
