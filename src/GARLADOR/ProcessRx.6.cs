@@ -244,7 +244,7 @@ namespace GARLADOR
         private void nursingHomeCopayReportToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.NursingHome.NursingHomeReport()); }
         private void MedicationVerificationReportmenuitem_Click(object sender, EventArgs e) { } // UnbilledVerificationLog
         private void missingChargeAccPaymentToolStripMenuItem_Click(object sender, EventArgs e) { } // MissingChargeAccPay
-        private void missingDrugImprintReportToolStripMenuItem_Click(object sender, EventArgs e) { } // MissingDrugImprints
+        private void missingDrugImprintReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new MissingDrugImprints()); }
         private void aaaToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.MissingRx
         private void checkScanRxToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new CheckScanRx()); }
         private void newBusinessAddedToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new NewBusinessAdded()); }
@@ -268,12 +268,12 @@ namespace GARLADOR
         private void tlstripMenuPatientUsageSummary_Click(object sender, EventArgs e) { LoadForm(new PatientUsageSummary()); }
         private void tlstripprescriberUsageSummary_Click(object sender, EventArgs e) { LoadForm(new PrescriberUsageSummary()); }
         private void allRxQToolStripMenuItem1_Click(object sender, EventArgs e) { } // AllRxQ
-        private void autoRefillQToolStripMenuItem1_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.AutoRefillQueue
-        private void automaticTransmitQueueToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.AutoTransmitQueue
+        private void autoRefillQToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.RxProcess.AutoRefillQueue()); }
+        private void automaticTransmitQueueToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.RxProcess.AutoTransmitQueue()); }
         private void batchRefillToolStripMenuItem_Click(object sender, EventArgs e) { } // ListMaintainRx
         private void fAXQToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.SaveRxFromFaxInbox
         private void labelPrintQToolStripMenuItem1_Click(object sender, EventArgs e) { } // PrintQueue
-        private void pendingQToolStripMenuItem1_Click(object sender, EventArgs e) { } // PendingQueue
+        private void pendingQToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new PendingQueue()); }
         private void productVerficationToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.Rx_ProductBarcodeMatch
         private void refillToolStripMenuItem_Click(object sender, EventArgs e) { } // Refills
         private void autoRefillQToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new AutomaticRefillQueue()); }
@@ -284,8 +284,8 @@ namespace GARLADOR
         private void transferRxToolStripMenuItem1_Click(object sender, EventArgs e) { } // TransferIn.TransferOutRx
         private void transmitQToolStripMenuItem_Click(object sender, EventArgs e) { } // RxTransmit
         private void unbilledRejectedQToolStripMenuItem1_Click(object sender, EventArgs e) { } // UnbilledRejQ
-        private void verificationQueueToolStripMenuItem_Click(object sender, EventArgs e) { } // UnbilledVerificationLog
-        private void verifyRejectedQToolStripMenuItem_Click(object sender, EventArgs e) { } // RejectedVerificationLog
+        private void verificationQueueToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new UnbilledVerificationLog(true, "Verification Queue")); }
+        private void verifyRejectedQToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new RejectedVerificationLog(true, "Verify Rejected Queue")); }
         private void tlstripMenuDisplayProfile_Click(object sender, EventArgs e) { } // profile
         private void tlstripMenuPrintProfile_Click(object sender, EventArgs e) { LoadForm(new PrintProfile()); }
         private void refillRequestToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new RefillRequest()); }

@@ -298,7 +298,13 @@ namespace GARLADOR.BLL
                     "where v.recordId in (select max(q.recordId) from Rx_VerificationQueue q group by q.RXId) and isnull(v.isVerified, 0) in (" + states + ")" +
                     FillDates(cmd, from, to) + " order by p.fill_date, p.recordid";
                 cmd.CommandText = sql;
-                return AsDataSet(Numbered(DB.GetData(cmd)));
+                DataTable dt = Numbered(DB.GetData(cmd));
+                if (states != "2")
+                {
+                    dt.Columns.Remove("VRecordID");
+                    dt.Columns.Remove("Remarks");
+                }
+                return AsDataSet(dt);
             }
             catch (Exception ex)
             {
