@@ -77,6 +77,17 @@ namespace GARLADOR
         /// the corner, the buttons' handlers. The administrator's window, shown by Program, stays up
         /// here until it is closed, so that Program comes back to the sign-in screen after it.
         /// </summary>
+        /// <summary>The signed-in user's initials as Login sets them (its user id when it has none).</summary>
+        private static string TechName()
+        {
+            string tech = (GlobalVariables.TechName ?? "").Trim();
+            if (tech == "")
+                tech = (GlobalVariables.UserId ?? "").Trim();
+            if (tech == "")
+                tech = (GlobalVariables.LoggedInUserID ?? "").Trim();
+            return tech;
+        }
+
         public void ProcessRx_Load_Once()
         {
             try
@@ -87,11 +98,12 @@ namespace GARLADOR
                 GlobalVariables.DTRxMaster = DtMaster;
                 DtDefaultRxSettings = DB.GetData("select top 1 * from RX_PhrmRxProsessing");
                 FillCombos();
-                label14.Text = GlobalVariables.UserId;
+                label14.Text = TechName();
                 label16.Text = GlobalVariables.CurrentDate.ToString("MM/dd/yyyy");
                 label19.Text = GlobalVariables.PharmacyName;
-                btn__Tech.Text = "Tech : " + GlobalVariables.UserId;
+                btn__Tech.Text = "Tech : " + TechName();
                 this.Text = "Rx Processing - " + GlobalVariables.PharmacyName;
+                ClearRx();
                 SetRxMode("");
             }
             catch (Exception ex)

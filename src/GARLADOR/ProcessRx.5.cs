@@ -45,20 +45,30 @@ namespace GARLADOR
 
         private void FillCombos()
         {
-            cmbDaw.DataSource = MasterRows("DAW", true);
-            cmbDaw.DisplayMember = "description";
-            cmbDaw.ValueMember = "code";
-            cmbRxOrigin.DataSource = MasterRows("RXOriginCode", false);
-            cmbRxOrigin.DisplayMember = "description";
-            cmbRxOrigin.ValueMember = "code";
-            cmbRxStatus.DataSource = DB.GetData("select ID, Status from mrxstatus order by ID");
-            cmbRxStatus.DisplayMember = "Status";
-            cmbRxStatus.ValueMember = "ID";
-            cmbRxDispenseStatus.DataSource = DB.GetData("select ID, Status from mrxdeliverystatus order by ID");
-            cmbRxDispenseStatus.DisplayMember = "Status";
-            cmbRxDispenseStatus.ValueMember = "ID";
-            cmbPrintonMar.Items.Clear();
-            cmbPrintonMar.Items.AddRange(new object[] { "No", "Yes" });
+            bool filling = IsFilling;
+            IsFilling = true;
+            try
+            {
+                BindCombo(cmbDaw, MasterRows("DAW", true), "description", "code");
+                BindCombo(cmbRxOrigin, MasterRows("RXOriginCode", false), "description", "code");
+                BindCombo(cmbRxStatus, DB.GetData("select ID, Status from mrxstatus order by ID"), "Status", "ID");
+                BindCombo(cmbRxDispenseStatus, DB.GetData("select ID, Status from mrxdeliverystatus order by ID"), "Status", "ID");
+                cmbPrintonMar.Items.Clear();
+                cmbPrintonMar.Items.AddRange(new object[] { "No", "Yes" });
+            }
+            finally
+            {
+                IsFilling = filling;
+            }
+        }
+
+        /// <summary>Members first, then the rows, so the list never shows the row objects.</summary>
+        private static void BindCombo(ComboBox cmb, DataTable dt, string display, string value)
+        {
+            cmb.DataSource = null;
+            cmb.DisplayMember = display;
+            cmb.ValueMember = value;
+            cmb.DataSource = dt;
         }
 
         /// <summary>The rx_master rows of a type, as "code - description" when asked.</summary>
@@ -962,7 +972,7 @@ namespace GARLADOR
             rx.ControlClass = ClsGeneral.IsInteger(cmbControlClass.Text) ? cmbControlClass.Text : "0";
             rx.ScanRx = string.Join(",", ScanPages);
             rx.UserID = GlobalVariables.UserRID;
-            rx.Tech = GlobalVariables.UserId;
+            rx.Tech = TechName();
             rx.RPH = GlobalVariables.RPH_RecordID;
             rx.RxStatus = NewRxStatus(rx.InsurancePlanID);
             DataTable dt = rx.SaveRx();
