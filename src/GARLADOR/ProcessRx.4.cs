@@ -656,8 +656,8 @@ namespace GARLADOR
         }
 
         /// <summary>
-        /// Enter in a field of an Rx being entered goes on to the next field, as Tab does; in a
-        /// search box whose list is open it takes the row (the box's own Enter).
+        /// Enter in a field of an Rx being entered (a box, list, date or tick) goes on to the next
+        /// field, as Tab does; in a search box or list that is open it takes the row.
         /// </summary>
         private bool NextFieldOnEnter()
         {
@@ -666,7 +666,12 @@ namespace GARLADOR
             Control c = ActiveControl;
             while (c is ContainerControl && ((ContainerControl)c).ActiveControl != null)
                 c = ((ContainerControl)c).ActiveControl;
-            if (!(c is TextBox) || ((TextBox)c).Multiline)
+            if (c is ComboBox)
+            {
+                if (((ComboBox)c).DroppedDown)
+                    return false;
+            }
+            else if (!(c is DateTimePicker) && !(c is CheckBox) && (!(c is TextBox) || ((TextBox)c).Multiline))
                 return false;
             if (c.Parent is GARLADOR.Controls.SearchComboNew && DGVsearch.Visible)
                 return false;

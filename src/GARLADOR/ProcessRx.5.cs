@@ -152,7 +152,8 @@ namespace GARLADOR
                 cmbInsPlan.DataSource = null;
                 cmbInsPlan.Items.Clear();
                 cmbControlClass.SelectedIndex = -1;
-                cmbCostBasis.SelectedIndex = 0;
+                cmbCostBasis.SelectedIndex = DefaultCostBasis();
+                SigOfSigInfo = "";
                 cmbDiscardAfter.SelectedIndex = 0;
                 cmbeMar.SelectedIndex = 0;
                 chkActive.Checked = true;
@@ -334,6 +335,7 @@ namespace GARLADOR
                 SelectValue(cmbDaw, r["daw"].ToString().Trim() == "" ? "0" : r["daw"].ToString().Trim());
                 txtSig.Text = r["SigCode"].ToString();
                 txtSigInfo.Text = r["siginfo"].ToString();
+                SigOfSigInfo = r["SigCode"].ToString().Trim();
                 txtRemarks.Text = r["Remarks"].ToString();
                 cmbControlClass.Text = r["RXcontrolClass"].ToString();
                 txtCost.textBox1.Text = MoneyText(r["IngredientCost"]);
@@ -683,7 +685,7 @@ namespace GARLADOR
                 return;
             DataRow r = dt.Rows[0];
             _____lblPresAddress.Text = r["Address"].ToString();
-            _____lblPresAddress2.Text = r["Address2"].ToString();
+            _____lblPresAddress2.Text = r["Address2"].ToString().Trim().TrimStart(',').Trim();
             _____lblDea.Text = "DEA : " + r["DEA_Number"].ToString() + "   NPI : " + r["NPI"].ToString();
             _____lblPrescriberFax.Text = "Ph : " + r["Office_Phone"].ToString() + "  Fax : " + r["Fax_Phone"].ToString();
             lblERx.Text = r["IsSureScript"].ToString() == "1" ? "e-Rx" : "";
@@ -733,7 +735,7 @@ namespace GARLADOR
             if (daw != "")
                 SelectValue(cmbDaw, daw);
             if (cmbCostBasis.SelectedIndex <= 0)
-                cmbCostBasis.SelectedIndex = 1;
+                cmbCostBasis.SelectedIndex = DefaultCostBasis();
             CalculateCost();
             if (GlobalVariables.IsDrugIntraction && !CheckInteractions())
             {
@@ -807,6 +809,18 @@ namespace GARLADOR
             CalculateQtyRemaining();
         }
 
+        /// <summary>
+        /// The pharmacy's cost basis (CostBasisSelect of its Rx settings, a position in the list,
+        /// as Miscellaneous keeps it); acquisition cost when it has none.
+        /// </summary>
+        private int DefaultCostBasis()
+        {
+            int i;
+            if (!int.TryParse(DefaultSetting("CostBasisSelect").Split('.')[0], out i) || i <= 0 || i >= cmbCostBasis.Items.Count)
+                i = 1;
+            return i;
+        }
+
         private void cmbCostBasis_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (IsFilling)
@@ -815,20 +829,34 @@ namespace GARLADOR
         }
 
         /// <summary>
-        /// The price of the quantity filled at the chosen cost basis (acquisition, ODB or unit cost
-        /// per unit of the drug), and its acquisition cost.
+        /// The price of the quantity filled at the chosen cost basis (acquisition cost of the
+        /// package over its size, as the order screen counts it; ODB or unit cost per unit), and
+        /// its acquisition cost.
         /// </summary>
         private void CalculateCost()
         {
             decimal qty = Dec(txtQtyFilled.Text);
             if (DrugRow != null)
             {
-                txt__AcqCost.Text = Money(Math.Round(qty * Dec(DrugRow["Acquisition_Cost"].ToString()), 2));
+                txt__AcqCost.Text = Money(Math.Round(qty * UnitPrice("Acquisition_Cost"), 2));
                 string column = cmbCostBasis.SelectedIndex == 1 ? "Acquisition_Cost" : cmbCostBasis.SelectedIndex == 2 ? "ODBCost" : cmbCostBasis.SelectedIndex == 3 ? "UnitCost" : "";
                 if (column != "")
-                    txtCost.textBox1.Text = Money(Math.Round(qty * Dec(DrugRow[column].ToString()), 2));
+                    txtCost.textBox1.Text = Money(Math.Round(qty * UnitPrice(column), 2));
             }
             CalculateTotal();
+        }
+
+        /// <summary>The drug's price of one unit: the package's acquisition cost over its size, the others as they are.</summary>
+        private decimal UnitPrice(string column)
+        {
+            decimal price = Dec(DrugRow[column].ToString());
+            if (column == "Acquisition_Cost")
+            {
+                decimal size = Dec(DrugRow["Pkg_Size"].ToString());
+                if (size > 0)
+                    price = price / size;
+            }
+            return price;
         }
 
         /// <summary>Total = cost + fees + markup + SS fee - discount; the cash patient pays it all.</summary>
@@ -1196,16 +1224,27 @@ namespace GARLADOR
 
         #region Fields' handlers
 
-        /// <summary>A sig code typed: its expansion (mSig) fills the sig info.</summary>
+        /// <summary>The sig the sig info was last made from (its expansion, or the sig itself).</summary>
+        private string SigOfSigInfo = "";
+
+        /// <summary>
+        /// A sig code typed: its expansion (mSig) fills the sig info; a sig with no codes in it
+        /// becomes the sig info when that was empty or made from the sig before.
+        /// </summary>
         private void txtSig_Leave(object sender, EventArgs e)
         {
             try
             {
                 if (IsFilling || txtSig.Text.Trim() == "")
                     return;
-                string text = objRx.ExpandSig(txtSig.Text.Trim());
+                string sig = txtSig.Text.Trim();
+                string text = objRx.ExpandSig(sig);
+                string info = txtSigInfo.Text.Trim();
                 if (text != "")
                     txtSigInfo.Text = text;
+                else if (info == "" || info == SigOfSigInfo || (SigOfSigInfo != "" && info == objRx.ExpandSig(SigOfSigInfo)))
+                    txtSigInfo.Text = sig;
+                SigOfSigInfo = sig;
             }
             catch (Exception ex)
             {
