@@ -115,38 +115,57 @@ namespace GARLADOR
             prescriberFileToolStripMenuItem_Click(this, EventArgs.Empty);
         }
 
+        /// <summary>
+        /// The right the listing and summary reports are opened with (they check the one their
+        /// caller gives them). The first commit has no caller of them and no list of rights, so
+        /// its number is not known: this is the right most of its reports check ("236").
+        /// </summary>
+        private const string RightOfListing = "236";
+
+        /// <summary>
+        /// A report of DynamicReport, which reads its query and fields from Rx_reportdetail and
+        /// Rx_ReportControl by the report's number (2 patients, 7 merged patients, 8 merged
+        /// prescribers, as the screen itself names them).
+        /// </summary>
+        private void LoadDynamicReport(int reportId, string name)
+        {
+            DynamicReport frm = new DynamicReport(RightOfListing, name);
+            frm.Reportid = reportId;
+            LoadForm(frm);
+        }
+
         #endregion
 
         #region Menu items whose screens are not in the build yet
 
         private void compoundLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.CompundLabelSetting
         private void homeToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.HomePage
-        private void mARSetting2ToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.LTCMarReportSetting
+        private void mARSetting2ToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.LTCMarReportSetting()); }
         private void mTSLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.MTSLabelSetting
         private void nHLabelSettingToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.NHLabelDesignSetting()); }
         private void cSETLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.CASLabelSetting()); }
         private void oPUSLogLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.OPUSLogLabel()); }
         private void retailCassetteLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.RetailCassetLabelDesign()); }
-        private void pharmacyLogLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.PharmacyLogLabelSetting
+        private void pharmacyLogLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.PharmacyLogLabelSetting()); }
         private void rxOPUSLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.RxOPUSLabelSetting
-        private void setChargeAccountOpeningBalToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.AccountReceivables.ChargeAccAdjustment
-        private void chargeAccountGroupToolStripMenuItem_Click(object sender, EventArgs e) { } // ChargeAccGroup
-        private void tlstripMenuGroupAccountBalance_Click(object sender, EventArgs e) { } // Account_Receivables.ChargeAccGroupPayment
-        private void chargeAccountPaymentReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.AccountReceivables.ChargeAccountPaymentReport
-        private void chargeAccountPaymentReceiveReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.AccountReceivables.ChgAccPaymentReceiveReport
+        private void setChargeAccountOpeningBalToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.AccountReceivables.ChargeAccAdjustment()); }
+        private void chargeAccountGroupToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new ChargeAccGroup()); }
+        private void tlstripMenuGroupAccountBalance_Click(object sender, EventArgs e) { LoadForm(new Account_Receivables.ChargeAccGroupPayment()); }
+        private void chargeAccountPaymentReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.AccountReceivables.ChargeAccountPaymentReport()); }
+        private void chargeAccountPaymentReceiveReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.AccountReceivables.ChgAccPaymentReceiveReport()); }
         private void tlstripMenuChargeAccountStatement_Click(object sender, EventArgs e) { } // ChargeAccountStatement
-        private void chargeAccountDetailToolStripMenuItem_Click(object sender, EventArgs e) { } // ChargeAccReportDetail
-        private void chargeAccountTransactionTransferToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.AccountReceivables.ChgAccTransactionTransfer
-        private void tlstripMenuAccountBalance_Click(object sender, EventArgs e) { } // Account_Receivables.ChargeAccPayment
-        private void patientOverdueBalanceToolStripMenuItem_Click(object sender, EventArgs e) { } // PatientOverdueBalance
-        private void chargeAccPaymentHistoryToolStripMenuItem_Click(object sender, EventArgs e) { } // ChargeAccountPayHistory
+        private void chargeAccountDetailToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new ChargeAccReportDetail()); }
+        private void chargeAccountTransactionTransferToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.AccountReceivables.ChgAccTransactionTransfer()); }
+        private void tlstripMenuAccountBalance_Click(object sender, EventArgs e) { LoadForm(new Account_Receivables.ChargeAccPayment()); }
+        private void patientOverdueBalanceToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new PatientOverdueBalance()); }
+        private void chargeAccPaymentHistoryToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new ChargeAccountPayHistory()); }
         private void chargeAccountListingToolStripMenuItem_Click(object sender, EventArgs e) { } // ListChargeAcc
-        private void chargeAccountPaymentHistoryToolStripMenuItem2_Click(object sender, EventArgs e) { } // BelmeRix.AccountReceivables.ChargeAccPaymentHistoryReport
-        private void chargeAccHistoryReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.AccountReceivables.ChargeAccPaymentHistoryReport
-        private void chargeAccountPaymentReportToolStripMenuItem1_Click(object sender, EventArgs e) { } // BelmeRix.AccountReceivables.ChargeAccountPaymentReport
-        private void chargeAccountStatementHistoryToolStripMenuItem_Click(object sender, EventArgs e) { } // ChargeAccReportDetail
-        private void missingChargeAccPaymentReportToolStripMenuItem_Click(object sender, EventArgs e) { } // MissingChargeAccPay
-        private void vFIHistoryToolStripMenuItem1_Click(object sender, EventArgs e) { } // BelmeRix.Reports.VFIHistory
+        private void chargeAccountPaymentHistoryToolStripMenuItem2_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.AccountReceivables.ChargeAccPaymentHistoryReport()); }
+        private void chargeAccHistoryReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.AccountReceivables.ChargeAccPaymentHistoryReport()); }
+        private void chargeAccountPaymentReportToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.AccountReceivables.ChargeAccountPaymentReport()); }
+        private void chargeAccountStatementHistoryToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new ChargeAccReportDetail()); }
+        private void missingChargeAccPaymentReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new MissingChargeAccPay()); }
+        private void vFIHistoryToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reports.VFIHistory()); }
         private void backUpDataToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.DatabaseBackup
         private void drugPriceUpdateToolStripMenuItem1_Click(object sender, EventArgs e) { } // BelmeRix.Inventory.ImportDrugPriceUpdate
         private void importMckessonCatalogToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Inventory.AutoVendorDrugPriceUpdate
@@ -156,11 +175,9 @@ namespace GARLADOR
         private void rxNotesToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.RxNote
         private void rxNetPriceListToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.RxNetReadFile
         private void showResponceToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.ShowDetailResponse
-        private void showResponse2ToolStripMenuItem_Click(object sender, EventArgs e) { } // ShowResponse2
         private void sigisItemUpdateToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.SigisItemUpdate
         private void userRightsToolStripMenuItem1_Click(object sender, EventArgs e) { } // AddNewUser (its rights)
         private void iMedicareToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.iMedicareReport
-        private void automaticDrugPriceUpdateToolStripMenuItem_Click(object sender, EventArgs e) { } // AutomaticDrugUpdate
         private void manualDrugPriceUpdateToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Inventory.ImportDrugPriceUpdate
         private void missingPDMPReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.MissingPdmpRxReport
         private void pMPReportSendManuallyToolStripMenuItem_Click(object sender, EventArgs e) { } // Reports.PMPSendManually
@@ -176,7 +193,7 @@ namespace GARLADOR
         private void deliveryLogToolStripMenuItem_Click(object sender, EventArgs e) { } // DispenceDelivery.DeliveryLog
         private void deliveryReportToolStripMenuItem1_Click(object sender, EventArgs e) { } // DeliveryReport
         private void deliveryTempToolStripMenuItem_Click(object sender, EventArgs e) { } // DispenceDelivery.ChangeStatus
-        private void ticketToolStripMenuItem_Click(object sender, EventArgs e) { } // Tickets
+        private void ticketToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new Tickets()); }
         private void inventoryTypeMasterToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Inventory.InventoryType
         private void tlstripMenuVendorFile_Click(object sender, EventArgs e) { } // InventoryUpdate
         private void tlstripMenuMarcoticInventoryManagement_Click(object sender, EventArgs e) { } // NarcoticInvMgmt
@@ -185,100 +202,98 @@ namespace GARLADOR
         private void returnInventoryToolStripMenuItem_Click(object sender, EventArgs e) { } // RecorderInventoryReport
         private void regularInventoryManagmentToolStripMenuItem_Click(object sender, EventArgs e) { } // Inventory.ReturnInventory
         private void transferDrugQuantityToolStripMenuItem_Click(object sender, EventArgs e) { } // InventoryTransferRx
-        private void tlstripMenuInventoryUpdate_Click(object sender, EventArgs e) { } // VendorFile
-        private void defalutPriceStructureToolStripMenuItem_Click(object sender, EventArgs e) { } // no first-commit screen sets a default price structure
+        private void tlstripMenuInventoryUpdate_Click(object sender, EventArgs e) { LoadForm(new VendorFile()); }
         private void tlstripMenuNursingHomeFromManager_Click(object sender, EventArgs e) { LoadForm(new NursingHomeFormManager()); }
-        private void goToEzmarToolStripMenuItem_Click(object sender, EventArgs e) { } // EzMarLogin
         private void multiDosePackagingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.NursingHome.DispillMultiDose()); }
         private void MTSMultiDose_Click(object sender, EventArgs e) { } // BelmeRix.NursingHome.MTSDispillMultiDose
         private void tlstripMenuNursingHome_Click(object sender, EventArgs e) { LoadForm(new NursingHome()); }
         private void tlstripMenuNursingHomeListing_Click(object sender, EventArgs e) { LoadForm(new ListNursing()); }
         private void tlstripMenuNursingHomeRxLog_Click(object sender, EventArgs e) { LoadForm(new NursingHomeRxLog()); }
         private void tlstripMenuPrintMAR_Click(object sender, EventArgs e) { LoadForm(new PrintMAR()); }
-        private void goToEzmarMailBoxToolStripMenuItem1_Click(object sender, EventArgs e) { } // EzMarAlertBox
-        private void ezmarDeliveryToolStripMenuItem_Click(object sender, EventArgs e) { } // EzmarDelivery
-        private void goToEzmarMailBoxToolStripMenuItem_Click(object sender, EventArgs e) { } // EzmarMailBox
+        private void goToEzmarMailBoxToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new EzMarAlertBox(0)); }
+        private void ezmarDeliveryToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new EzmarDelivery()); }
+        private void goToEzmarMailBoxToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new EzmarMailBox(0)); }
         private void ezMarRefillRequestToolStripMenuItem_Click(object sender, EventArgs e) { } // MngRefillRequest
         private void mARSettingToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.LTCMarReportSetting()); }
         private void phicianOrderSheetToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.PhysicianOrderSheet()); }
         private void dailyTramitedRecordToolStripMenuItem_Click(object sender, EventArgs e) { } // DetailRecordsCheck
-        private void dailyToolStripMenuItem_Click(object sender, EventArgs e) { } // DynamicReport
-        private void tlstripMenuInsuranceBillingReport_Click(object sender, EventArgs e) { } // InsuranceBillingReport
+        private void dailyToolStripMenuItem_Click(object sender, EventArgs e) { } // DynamicReport: which of its reports (Rx_reportdetail id) is the daily usage one is not known
+        private void tlstripMenuInsuranceBillingReport_Click(object sender, EventArgs e) { LoadForm(new InsuranceBillingReport()); }
         private void tlstripMenuPaymentReconcillation_Click(object sender, EventArgs e) { } // PaymentReconciliation
-        private void switchUsesReportToolStripMenuItem_Click(object sender, EventArgs e) { } // DynamicReport
-        private void autoRefillTransmittedReportToolStripMenuItem_Click(object sender, EventArgs e) { } // RxAutoRefillReport
-        private void tlstripMenuDurPrescription_Click(object sender, EventArgs e) { } // DURCodes
+        private void switchUsesReportToolStripMenuItem_Click(object sender, EventArgs e) { } // DynamicReport: which of its reports (Rx_reportdetail id) is the switch usage one is not known
+        private void autoRefillTransmittedReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new RxAutoRefillReport()); }
+        private void tlstripMenuDurPrescription_Click(object sender, EventArgs e) { LoadForm(new DURCodes()); }
         private void tlstripMenuDeletedRxReport_Click(object sender, EventArgs e) { } // DeletedRxReport
         private void drugDispenseReportToolStripMenuItem1_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.DispenseStatusReport
         private void InterStoreTransferOutRxReporttoolStripMenuItem4_Click(object sender, EventArgs e) { } // TransferOutRxInfo
         private void InterStoreTransferInRxtoolStripMenuItem4_Click(object sender, EventArgs e) { } // TransferIN
-        private void toolStripMenuItem2_Click(object sender, EventArgs e) { } // PatientInterection
-        private void stockReturnWillCallReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.StockReturn
+        private void toolStripMenuItem2_Click(object sender, EventArgs e) { LoadForm(new PatientInterection()); }
+        private void stockReturnWillCallReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reports.StockReturn()); }
         private void tlstripMenuRefillReminder_Click(object sender, EventArgs e) { } // RefillReminder
-        private void retailPriceChangeHistoryToolStripMenuItem_Click(object sender, EventArgs e) { } // RetailPriceChangeReport
+        private void retailPriceChangeHistoryToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new RetailPriceChangeReport()); }
         private void rxChangedHistoryToolStripMenuItem1_Click(object sender, EventArgs e) { } // RxProcess.CheckRxHistory
         private void toolStripMenuItem49_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.DispenseStatusReport
         private void rxHistoryReportToolStripMenuItem_Click(object sender, EventArgs e) { } // RxProcess.SearchRxHistory
-        private void getRxStatusReportToolStripMenuItem_Click(object sender, EventArgs e) { } // GetStatus
-        private void tlstripMenuTransferedRxReport_Click(object sender, EventArgs e) { } // TransferredRxReport
-        private void viewRequestResponseToolStripMenuItem_Click(object sender, EventArgs e) { } // RequestResponseView
-        private void drugListinToolStripMenuItem_Click(object sender, EventArgs e) { } // DrugListReport
-        private void insuranceListingToolStripMenuItem_Click(object sender, EventArgs e) { } // InsuranceListReport
-        private void mergedPatientToolStripMenuItem_Click(object sender, EventArgs e) { } // MergePatient.MergePatient
-        private void mergedPrescriberToolStripMenuItem_Click(object sender, EventArgs e) { } // MergePrescriber.MergePrescriber
-        private void patienToolStripMenuItem_Click(object sender, EventArgs e) { } // InActivePatientReport
-        private void tlstripMenuDisplayPrescriberListing_Click_1(object sender, EventArgs e) { } // PrescriberListReport
+        private void getRxStatusReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new GetStatus()); }
+        private void tlstripMenuTransferedRxReport_Click(object sender, EventArgs e) { LoadForm(new TransferredRxReport()); }
+        private void viewRequestResponseToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new RequestResponseView()); }
+        private void drugListinToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new DrugListReport(RightOfListing, "Drug List")); }
+        private void insuranceListingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new InsuranceListReport(RightOfListing, "Insurance List")); }
+        private void mergedPatientToolStripMenuItem_Click(object sender, EventArgs e) { LoadDynamicReport(7, "Merged Patient"); }
+        private void mergedPrescriberToolStripMenuItem_Click(object sender, EventArgs e) { LoadDynamicReport(8, "Merged Prescriber"); }
+        private void patienToolStripMenuItem_Click(object sender, EventArgs e) { LoadDynamicReport(2, "Patient List"); }
+        private void tlstripMenuDisplayPrescriberListing_Click_1(object sender, EventArgs e) { LoadForm(new PrescriberListReport(RightOfListing, "Prescriber List")); }
         private void sentFaxReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.FaxReport
-        private void pastDueReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.PastDueReport
-        private void listChargeAccPaymentToolStripMenuItem_Click(object sender, EventArgs e) { } // ListChargeAccBadDept
+        private void pastDueReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reports.PastDueReport()); }
+        private void listChargeAccPaymentToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new ListChargeAccBadDept()); }
         private void listChargeAccountToolStripMenuItem_Click(object sender, EventArgs e) { } // ListChargeAcc
-        private void chargeAccountPaymentHistoryToolStripMenuItem_Click(object sender, EventArgs e) { } // ChargeAccountPayHistory
-        private void rxCompoToolStripMenuItem_Click(object sender, EventArgs e) { } // CompoundRxReport
-        private void coPaymentReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.CopaymentReport
-        private void discontinuedRxReportToolStripMenuItem_Click(object sender, EventArgs e) { } // ManageInactiveRx
-        private void drugAWPACQCostReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.DrugAwpAcqReport
-        private void drugHistoryReportToolStripMenuItem_Click(object sender, EventArgs e) { } // DrugHistoryView
+        private void chargeAccountPaymentHistoryToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new ChargeAccountPayHistory()); }
+        private void rxCompoToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new CompoundRxReport()); }
+        private void coPaymentReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reports.CopaymentReport()); }
+        private void discontinuedRxReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new ManageInactiveRx()); }
+        private void drugAWPACQCostReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reports.DrugAwpAcqReport()); }
+        private void drugHistoryReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new DrugHistoryView()); }
         private void drugTrackingReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.DrugTrackingReport
-        private void inactivePatientReportToolStripMenuItem_Click(object sender, EventArgs e) { } // InActivePatientReport
-        private void inactiveRxReportToolStripMenuItem_Click(object sender, EventArgs e) { } // ManageInactiveRx
+        private void inactivePatientReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new InActivePatientReport()); }
+        private void inactiveRxReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new ManageInactiveRx()); }
         private void nursingHomeCopayReportToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.NursingHome.NursingHomeReport()); }
         private void MedicationVerificationReportmenuitem_Click(object sender, EventArgs e) { } // UnbilledVerificationLog
-        private void missingChargeAccPaymentToolStripMenuItem_Click(object sender, EventArgs e) { } // MissingChargeAccPay
+        private void missingChargeAccPaymentToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new MissingChargeAccPay()); }
         private void missingDrugImprintReportToolStripMenuItem_Click(object sender, EventArgs e) { } // MissingDrugImprints
         private void aaaToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.MissingRx
-        private void checkScanRxToolStripMenuItem_Click(object sender, EventArgs e) { } // CheckScanRx
-        private void newBusinessAddedToolStripMenuItem_Click(object sender, EventArgs e) { } // NewBusinessAdded
-        private void nonPaidReportToolStripMenuItem_Click(object sender, EventArgs e) { } // NonPaidReport
-        private void patientChangeHistoryToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Patients.PatientChangeHistoryPopup
-        private void patientReferenceReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.PatientReferenceReport
-        private void paymentStatusReportToolStripMenuItem_Click(object sender, EventArgs e) { } // PaymentStatus
-        private void vFIHistoryToolStripMenuItem_Click(object sender, EventArgs e) { } // VFISummary
+        private void checkScanRxToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new CheckScanRx()); }
+        private void newBusinessAddedToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new NewBusinessAdded()); }
+        private void nonPaidReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new NonPaidReport()); }
+        private void patientChangeHistoryToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Patients.PatientChangeHistoryPopup()); }
+        private void patientReferenceReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reports.PatientReferenceReport()); }
+        private void paymentStatusReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new PaymentStatus()); }
+        private void vFIHistoryToolStripMenuItem_Click(object sender, EventArgs e) { } // RePackingCharges (its title: Re Packaging Report)
         private void sendDrugInfoToolStripMenuItem_Click(object sender, EventArgs e) { } // SendDrugInfo
         private void allRxQueueToolStripMenuItem_Click(object sender, EventArgs e) { } // AllRxQ
-        private void ToolStripAutoRefillRxReportMenuItem_Click(object sender, EventArgs e) { } // RxAutoRefillReport
-        private void tlstripMenuCustomLog_Click(object sender, EventArgs e) { } // CustomLogs
-        private void tlstripMenuDailyLog_Click(object sender, EventArgs e) { } // CustomLog
-        private void tlstripMenuDailyRxAnlysis_Click(object sender, EventArgs e) { } // DailyRxAnalysis
+        private void ToolStripAutoRefillRxReportMenuItem_Click(object sender, EventArgs e) { LoadForm(new RxAutoRefillReport()); }
+        private void tlstripMenuCustomLog_Click(object sender, EventArgs e) { LoadForm(new CustomLogs()); }
+        private void tlstripMenuDailyLog_Click(object sender, EventArgs e) { LoadForm(new CustomLog()); }
+        private void tlstripMenuDailyRxAnlysis_Click(object sender, EventArgs e) { LoadForm(new DailyRxAnalysis()); }
         private void tlstripMenuUnbilledPrescriptionLog_Click(object sender, EventArgs e) { } // UnbilledPrescriptionLog
-        private void newCustomLogTempToolStripMenuItem_Click(object sender, EventArgs e) { } // CustomLogFilterData
-        private void tlstripMenuMonthlyRxAnlyasis_Click(object sender, EventArgs e) { } // MonthlyRxAnalysis
-        private void tlstripMenuPaidPrescriptionLog_Click(object sender, EventArgs e) { } // PaidPrescriptionLog
-        private void tlstripMenuProfitReport_Click(object sender, EventArgs e) { } // ProfitReport
-        private void tlstripMenuDrSummary_Click(object sender, EventArgs e) { } // DrugUsageSummary
-        private void tlstripMenuPatientUsageSummary_Click(object sender, EventArgs e) { } // PatientUsageSummary
-        private void tlstripprescriberUsageSummary_Click(object sender, EventArgs e) { } // PrescriberUsageSummary
+        private void newCustomLogTempToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new CustomLogFilterData()); }
+        private void tlstripMenuMonthlyRxAnlyasis_Click(object sender, EventArgs e) { LoadForm(new MonthlyRxAnalysis()); }
+        private void tlstripMenuPaidPrescriptionLog_Click(object sender, EventArgs e) { LoadForm(new PaidPrescriptionLog()); }
+        private void tlstripMenuProfitReport_Click(object sender, EventArgs e) { LoadForm(new ProfitReport()); }
+        private void tlstripMenuDrSummary_Click(object sender, EventArgs e) { LoadForm(new DrugUsageSummary(RightOfListing, "Drug Usage Summary")); }
+        private void tlstripMenuPatientUsageSummary_Click(object sender, EventArgs e) { LoadForm(new PatientUsageSummary()); }
+        private void tlstripprescriberUsageSummary_Click(object sender, EventArgs e) { LoadForm(new PrescriberUsageSummary()); }
         private void allRxQToolStripMenuItem1_Click(object sender, EventArgs e) { } // AllRxQ
         private void autoRefillQToolStripMenuItem1_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.AutoRefillQueue
         private void automaticTransmitQueueToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.AutoTransmitQueue
         private void batchRefillToolStripMenuItem_Click(object sender, EventArgs e) { } // ListMaintainRx
         private void fAXQToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.SaveRxFromFaxInbox
-        private void labelPrintQToolStripMenuItem1_Click(object sender, EventArgs e) { } // PrintQueue
+        private void labelPrintQToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new PrintQueue()); }
         private void pendingQToolStripMenuItem1_Click(object sender, EventArgs e) { } // PendingQueue
         private void productVerficationToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.Rx_ProductBarcodeMatch
         private void refillToolStripMenuItem_Click(object sender, EventArgs e) { } // Refills
-        private void autoRefillQToolStripMenuItem_Click(object sender, EventArgs e) { } // AutomaticRefillQueue
+        private void autoRefillQToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new AutomaticRefillQueue()); }
         private void reversalRxToolStripMenuItem1_Click(object sender, EventArgs e) { } // BelmeRix.RxReveverse
-        private void rxDURToolStripMenuItem_Click(object sender, EventArgs e) { } // DURCodes
+        private void rxDURToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new DURCodes()); }
         private void rxKeySureScriptMessageToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.RxKey_SureScriptMessage
         private void testClaimToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxTransmit.ReadyToSubmitClaim
         private void transferRxToolStripMenuItem1_Click(object sender, EventArgs e) { } // TransferIn.TransferOutRx
@@ -288,38 +303,42 @@ namespace GARLADOR
         private void verifyRejectedQToolStripMenuItem_Click(object sender, EventArgs e) { } // RejectedVerificationLog
         private void tlstripMenuDisplayProfile_Click(object sender, EventArgs e) { } // profile
         private void tlstripMenuPrintProfile_Click(object sender, EventArgs e) { LoadForm(new PrintProfile()); }
-        private void refillRequestToolStripMenuItem1_Click(object sender, EventArgs e) { } // RefillRequest
-        private void addPrescriberToolStripMenuItem1_Click(object sender, EventArgs e) { } // BelmeRix.Prescriber.AddPrescriberFromNpiDB
+        private void refillRequestToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new RefillRequest()); }
+        private void addPrescriberToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Prescriber.AddPrescriberFromNpiDB()); }
         private void sureToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.RxKey_SureScriptMessage
         private void viewReceivedMessageToolStripMenuItem1_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.ShowSureScriptMessageTree
         private void viewSentRequestToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.ShowSureScriptMessageTree
         private void iVRReceivedMessageaToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.IVR.IVRListView
         private void reconcile835ToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reconcile835.GetMessages
         private void rxProductBarcodeMatchToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.Rx_ProductBarcodeMatch
-        private void patientToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.Patient
+        private void patientToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.Patient()); }
         private void mergePatientToolStripMenuItem_Click(object sender, EventArgs e) { } // MergePatient.MergePatient
         private void elogibilityVerificationToolStripMenuItem_Click(object sender, EventArgs e) { } // EligibilityVarification
-        private void patientReferialMasterToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Patients.PatientReferialMaster
-        private void centralStorePatientSearchToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.CentralManagement.PatientCentralSearch
+        private void patientReferialMasterToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Patients.PatientReferialMaster()); }
+        private void centralStorePatientSearchToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.CentralManagement.PatientCentralSearch()); }
         private void sendMassMailToolStripMenuItem_Click(object sender, EventArgs e) { } // SendMassMail
         private void prescriberFileToolStripMenuItem_Click(object sender, EventArgs e) { } // AddNewPrescriber
-        private void mergePrescriberToolStripMenuItem_Click(object sender, EventArgs e) { } // MergePrescriber.MergePrescriber
-        private void searchOnlinePrescriberToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Prescriber.AddPrescriberFromNpiDB
-        private void drugFileToolStripMenuItem1_Click(object sender, EventArgs e) { } // Drug
-        private void searchOnlineDrugToolStripMenuItem_Click(object sender, EventArgs e) { } // SearchOnlineDrug
+        private void mergePrescriberToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new MergePrescriber.MergePrescriber()); }
+        private void searchOnlinePrescriberToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Prescriber.AddPrescriberFromNpiDB()); }
+        private void drugFileToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new GARLADOR.Drug()); }
+        private void searchOnlineDrugToolStripMenuItem_Click(object sender, EventArgs e) { SearchOnlineDrug frm = new SearchOnlineDrug(); frm.FromRx = "0"; LoadForm(frm); }
         private void drugCompoundMasterToolStripMenuItem_Click(object sender, EventArgs e) { } // DrugCompoundMaster
         private void compoundDrugIngredientPrintToolStripMenuItem_Click(object sender, EventArgs e) { } // CompoundDrugIngredientPrint
-        private void tlstripMenuInsurancePlan_Click(object sender, EventArgs e) { } // InsurancePlan
+        private void tlstripMenuInsurancePlan_Click(object sender, EventArgs e) { LoadForm(new GARLADOR.InsurancePlan()); }
         private void toolStripMenuItem1_Click(object sender, EventArgs e) { } // NewPharmacyInfo
-        private void toolStripMenuItem10_Click(object sender, EventArgs e) { } // SwVender
-        private void rxSettingToolStripMenuItem_Click(object sender, EventArgs e) { } // PhrmRxProcessing
-        private void mscSettingToolStripMenuItem_Click(object sender, EventArgs e) { } // Miscellaneous
-        private void miscellaneousToolStripMenuItem1_Click(object sender, EventArgs e) { } // Printing
+        private void toolStripMenuItem10_Click(object sender, EventArgs e) { LoadForm(new SwVender()); }
+        private void rxSettingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new PhrmRxProcessing()); }
+        private void mscSettingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new Miscellaneous()); }
+        private void miscellaneousToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new Printing()); }
         private void mARSettingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.LTCMarReportSetting()); }
         #endregion
 
         #region Menu items no first-commit screen does the job of
 
+        private void showResponse2ToolStripMenuItem_Click(object sender, EventArgs e) { } // Show Response 2: ShowResponse2 shows the claim response its caller hands it (RxResponseArray); there is none from the menu
+        private void automaticDrugPriceUpdateToolStripMenuItem_Click(object sender, EventArgs e) { } // Automatic Drug Price Update: AutomaticDrugUpdate shows the changed drugs its caller fetched (dtChangeddata, dtNewData); no first-commit code fetches them (GARLADORDrugDBService has no such call)
+        private void defalutPriceStructureToolStripMenuItem_Click(object sender, EventArgs e) { } // Default Price Structure: no first-commit screen sets a default price structure
+        private void goToEzmarToolStripMenuItem_Click(object sender, EventArgs e) { } // Go To Ezmar: EzMarLogin only downloads the pharmacy from ezMAR at first start; nothing opens ezMAR itself
         private void helpToolStripMenuItem1_Click(object sender, EventArgs e) { } // Help (the menu)
         private void helpToolStripMenuItem_Click(object sender, EventArgs e) { } // Help: no help document ships
         private void quickSupportToolStripMenuItem_Click(object sender, EventArgs e) { } // Quick Support: a remote support program, not a screen

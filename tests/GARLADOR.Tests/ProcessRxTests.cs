@@ -39,7 +39,7 @@ namespace GARLADOR.Tests
         {
             string patient = Insert("insert into rx_patient (PName, FName, LName, DOB, Address, City, Phone, status) values (@N, 'ANN', @N, '01/15/1960', '12 MAIN ST', 'SPRINGFIELD', '5551234567', 1)", "@N", name);
             string prescriber = Insert("insert into rx_prescriber (PrescriberName, FName, LName, NPI, DEA_Number, Office_Phone, Active_Presciber) values ('SMITH, JOHN', 'JOHN', 'SMITH', '1234567893', 'AS1234563', '5559876543', 1)");
-            string drug = Insert("insert into rx_drug (Drug_Name, NDC_ProductID, Manufacturer, Pkg_Size, Acquisition_Cost, Control_Class, Status) values ('LISINOPRIL 10 MG TABLET', '00093-7339-01', 'TEVA', 100, 0.5, 0, 1)");
+            string drug = Insert("insert into rx_drug (Drug_Name, NDC_ProductID, Manufacturer, Pkg_Size, Acquisition_Cost, Control_Class, Status) values ('LISINOPRIL 10 MG TABLET', '00093-7339-01', 'TEVA', 100, 50, 0, 1)");
             return new string[] { patient, prescriber, drug };
         }
 
@@ -92,6 +92,10 @@ namespace GARLADOR.Tests
                 Pick(form, form.txtDrug, m[2], "LISINOPRIL 10 MG TABLET", "txtDrug_Leave");
                 Type(form, "txtQtyOrdered", "30");
                 Type(form, "txtQtyFilled", "30");
+                // priced at acquisition cost (the package's 50.00 over its 100 units) with no fee,
+                // whatever the pharmacy's settings choose
+                ((ComboBox)Field(form, "cmbCostBasis")).SelectedIndex = 1;
+                Type(form, "txtFees", "0.00");
                 Call(form, "Amounts_Changed", Field(form, "txtQtyFilled"), EventArgs.Empty);
                 Type(form, "txtDays", "30");
                 Type(form, "txtRefill", "2");
