@@ -6,6 +6,7 @@ using System.IO;
 using System.Windows.Forms;
 using GARLADOR.BLL;
 using GlobalData;
+using GARLADOR.Utils;
 using SearchComboNew = GARLADOR.Controls.SearchComboNew;
 using NumGARLADORCtrl = GARLADOR.Controls.NumGARLADORCtrl;
 
@@ -713,7 +714,8 @@ namespace GARLADOR
             _____lblQty.Text = "QOH : " + DrugRow["Qty_In_Hand"].ToString();
             lblBrandName.Text = DrugRow["Generic_Drug"].ToString().Trim() == "1" || DrugRow["Generic_Drug"].ToString().Trim().ToUpper() == "Y" ? "GENERIC" : "BRAND";
             string cls = DrugRow["Control_Class"].ToString().Trim();
-            _____lblControlClass.Text = cls != "" && cls != "0" ? "C-" + cls : "";
+            int schedule;
+            _____lblControlClass.Text = int.TryParse(cls, out schedule) && schedule > (int)DrugClass.Regular && Enum.IsDefined(typeof(DrugClass), schedule) ? ((DrugClass)schedule).ToString() : "";
             string image = DrugRow["DrugImage"].ToString().Trim();
             if (image != "" && File.Exists(image))
             {

@@ -115,25 +115,6 @@ namespace GARLADOR
             prescriberFileToolStripMenuItem_Click(this, EventArgs.Empty);
         }
 
-        /// <summary>
-        /// The right the listing and summary reports are opened with (they check the one their
-        /// caller gives them). The first commit has no caller of them and no list of rights, so
-        /// its number is not known: this is the right most of its reports check ("236").
-        /// </summary>
-        private const string RightOfListing = "236";
-
-        /// <summary>
-        /// A report of DynamicReport, which reads its query and fields from Rx_reportdetail and
-        /// Rx_ReportControl by the report's number (2 patients, 7 merged patients, 8 merged
-        /// prescribers, as the screen itself names them).
-        /// </summary>
-        private void LoadDynamicReport(int reportId, string name)
-        {
-            DynamicReport frm = new DynamicReport(RightOfListing, name);
-            frm.Reportid = reportId;
-            LoadForm(frm);
-        }
-
         #endregion
 
         #region Menu items whose screens are not in the build yet
@@ -206,7 +187,7 @@ namespace GARLADOR
         private void tlstripMenuNursingHomeFromManager_Click(object sender, EventArgs e) { LoadForm(new NursingHomeFormManager()); }
         private void multiDosePackagingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.NursingHome.DispillMultiDose()); }
         private void MTSMultiDose_Click(object sender, EventArgs e) { } // BelmeRix.NursingHome.MTSDispillMultiDose
-        private void tlstripMenuNursingHome_Click(object sender, EventArgs e) { LoadForm(new NursingHome()); }
+        private void tlstripMenuNursingHome_Click(object sender, EventArgs e) { } // no first-commit screen adds nursing homes: they come with the ezMAR sign-in
         private void tlstripMenuNursingHomeListing_Click(object sender, EventArgs e) { LoadForm(new ListNursing()); }
         private void tlstripMenuNursingHomeRxLog_Click(object sender, EventArgs e) { LoadForm(new NursingHomeRxLog()); }
         private void tlstripMenuPrintMAR_Click(object sender, EventArgs e) { LoadForm(new PrintMAR()); }
@@ -237,12 +218,12 @@ namespace GARLADOR
         private void getRxStatusReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new GetStatus()); }
         private void tlstripMenuTransferedRxReport_Click(object sender, EventArgs e) { LoadForm(new TransferredRxReport()); }
         private void viewRequestResponseToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new RequestResponseView()); }
-        private void drugListinToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new DrugListReport(RightOfListing, "Drug List")); }
-        private void insuranceListingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new InsuranceListReport(RightOfListing, "Insurance List")); }
-        private void mergedPatientToolStripMenuItem_Click(object sender, EventArgs e) { LoadDynamicReport(7, "Merged Patient"); }
-        private void mergedPrescriberToolStripMenuItem_Click(object sender, EventArgs e) { LoadDynamicReport(8, "Merged Prescriber"); }
-        private void patienToolStripMenuItem_Click(object sender, EventArgs e) { LoadDynamicReport(2, "Patient List"); }
-        private void tlstripMenuDisplayPrescriberListing_Click_1(object sender, EventArgs e) { LoadForm(new PrescriberListReport(RightOfListing, "Prescriber List")); }
+        private void drugListinToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new DrugListReport("", "Drug Listing")); }
+        private void insuranceListingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new InsuranceListReport("", "Insurance Listing")); }
+        private void mergedPatientToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new MergePatient.MergePatient()); }
+        private void mergedPrescriberToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new MergePrescriber.MergePrescriber()); }
+        private void patienToolStripMenuItem_Click(object sender, EventArgs e) { } // InActivePatientReport
+        private void tlstripMenuDisplayPrescriberListing_Click_1(object sender, EventArgs e) { LoadForm(new PrescriberListReport("", "Prescriber Listing")); }
         private void sentFaxReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.FaxReport
         private void pastDueReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reports.PastDueReport()); }
         private void listChargeAccPaymentToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new ListChargeAccBadDept()); }
@@ -279,7 +260,7 @@ namespace GARLADOR
         private void tlstripMenuMonthlyRxAnlyasis_Click(object sender, EventArgs e) { LoadForm(new MonthlyRxAnalysis()); }
         private void tlstripMenuPaidPrescriptionLog_Click(object sender, EventArgs e) { LoadForm(new PaidPrescriptionLog()); }
         private void tlstripMenuProfitReport_Click(object sender, EventArgs e) { LoadForm(new ProfitReport()); }
-        private void tlstripMenuDrSummary_Click(object sender, EventArgs e) { LoadForm(new DrugUsageSummary(RightOfListing, "Drug Usage Summary")); }
+        private void tlstripMenuDrSummary_Click(object sender, EventArgs e) { LoadForm(new DrugUsageSummary("", "Drug Usage Summary")); }
         private void tlstripMenuPatientUsageSummary_Click(object sender, EventArgs e) { LoadForm(new PatientUsageSummary()); }
         private void tlstripprescriberUsageSummary_Click(object sender, EventArgs e) { LoadForm(new PrescriberUsageSummary()); }
         private void allRxQToolStripMenuItem1_Click(object sender, EventArgs e) { } // AllRxQ
@@ -312,19 +293,19 @@ namespace GARLADOR
         private void reconcile835ToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reconcile835.GetMessages
         private void rxProductBarcodeMatchToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.Rx_ProductBarcodeMatch
         private void patientToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.Patient()); }
-        private void mergePatientToolStripMenuItem_Click(object sender, EventArgs e) { } // MergePatient.MergePatient
+        private void mergePatientToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new MergePatient.MergePatient()); }
         private void elogibilityVerificationToolStripMenuItem_Click(object sender, EventArgs e) { } // EligibilityVarification
         private void patientReferialMasterToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Patients.PatientReferialMaster()); }
         private void centralStorePatientSearchToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.CentralManagement.PatientCentralSearch()); }
         private void sendMassMailToolStripMenuItem_Click(object sender, EventArgs e) { } // SendMassMail
-        private void prescriberFileToolStripMenuItem_Click(object sender, EventArgs e) { } // AddNewPrescriber
+        private void prescriberFileToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new AddNewPrescriber()); }
         private void mergePrescriberToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new MergePrescriber.MergePrescriber()); }
         private void searchOnlinePrescriberToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Prescriber.AddPrescriberFromNpiDB()); }
-        private void drugFileToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new GARLADOR.Drug()); }
+        private void drugFileToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new Drug()); }
         private void searchOnlineDrugToolStripMenuItem_Click(object sender, EventArgs e) { SearchOnlineDrug frm = new SearchOnlineDrug(); frm.FromRx = "0"; LoadForm(frm); }
-        private void drugCompoundMasterToolStripMenuItem_Click(object sender, EventArgs e) { } // DrugCompoundMaster
+        private void drugCompoundMasterToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new DrugCompoundMaster()); }
         private void compoundDrugIngredientPrintToolStripMenuItem_Click(object sender, EventArgs e) { } // CompoundDrugIngredientPrint
-        private void tlstripMenuInsurancePlan_Click(object sender, EventArgs e) { LoadForm(new GARLADOR.InsurancePlan()); }
+        private void tlstripMenuInsurancePlan_Click(object sender, EventArgs e) { LoadForm(new InsurancePlan()); }
         private void toolStripMenuItem1_Click(object sender, EventArgs e) { } // NewPharmacyInfo
         private void toolStripMenuItem10_Click(object sender, EventArgs e) { LoadForm(new SwVender()); }
         private void rxSettingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new PhrmRxProcessing()); }
