@@ -215,15 +215,15 @@ namespace BelmeRix.RxTransmit
                 // Keeps a private copy of the shared master table so later changes to the global
                 // table do not touch this form.
                 this.DtMaster = GlobalData.GlobalVariables.DTRxMaster.Copy();
-                this.ComboFiller(this.cmbPriorAuthType, MasterType.PriorAuth.ToString(), "code");
+                this.ComboFiller(this.cmbPriorAuthType, MasterType.PriorAuthType.ToString(), "code");
                 this.ComboFiller(this.cmbDigcodeQul1, MasterType.DiagnosisCodeQualifier.ToString(), "code");
-                this.ComboFiller(this.cmbSSC, MasterType.ClaimCOB.ToString(), "code");
-                this.ComboFiller(this.cmdIntervention, MasterType.Intervention.ToString(), "code");
+                this.ComboFiller(this.cmbSSC, MasterType.SSC.ToString(), "code");
+                this.ComboFiller(this.cmdIntervention, MasterType.InterventionCode.ToString(), "code");
                 this.ComboFiller(this.cmbDaw, MasterType.DAW.ToString(), "code");
                 // Lists the patient's active plans on this prescription, leaving out any plan that
                 // already holds an accepted claim on the prescription that has not been reversed,
                 // so a plan cannot be billed twice while its earlier acceptance stands.
-                DataTable data = DB.GetData("select RecordID,(select Plancode + ' - ' + Primaryplan from RX_Insurance where RX_Insurance.RecordID=RX_InsurancePlan.Plan_ID) PlanCode from RX_InsurancePlan where isnull(status,0)=1 and PatientID in (select PatientID from RX_Process where RecordID='" + SqlText(this.RxID) + "') and RX_InsurancePlan.Plan_ID not in (select distinct PatInsPlanID from Rx_AcceptedClaimTransmission where RxID='" + SqlText(this.RxID) + "' and isnull(isreversed,0) = 0 )");
+                DataTable data = DB.GetData("select RecordID,(select Plancode + ' - ' + Primaryplan from RX_Insurance where RX_Insurance.RecordID=RX_InsurancePlan.Plan_ID) PlanCode from RX_InsurancePlan where isnull(status,0)=1 and PatientID in (select PatientID from RX_Process where RecordID='" + SqlText(this.RxID) + "') and RX_InsurancePlan.RecordID not in (select distinct PatInsPlanID from Rx_AcceptedClaimTransmission where RxID='" + SqlText(this.RxID) + "' and isnull(isreversed,0) = 0 )");
                 if (data.Rows.Count > 0)
                 {
                     this.cmbInsPlan.DataSource = (object)data;
