@@ -45,18 +45,26 @@ namespace GARLADOR.BLL
         }
 
         /// <summary>
+        /// The Rx's auto refill, active and new/refill marks as the transmit and reversal lists
+        /// show them.
+        /// </summary>
+        const string ListFlags = "case when isnull(p.AutoRefill,0) = 1 then 'Y' else 'N' end as 'AutoRef', case when isnull(p.status,1) = 0 then 'N' else 'Y' end as 'Active', " +
+            "case when isnull(p.IsRefill,0) = 1 then 'Refill' else 'New' end as 'Type', ";
+
+        /// <summary>
         /// The queue ("Transmission"): each waiting Rx with its patient, plan and fill date, the
         /// oldest first.
         /// </summary>
         public DataTable GetAllTransmission(string type)
         {
             return DB.GetData(new SqlCommand("select convert(bit,0) as 'Select', row_number() over (order by t.recordid) as 'SNo', t.recordid as 'RecordID', t.RxID as 'RxID', " +
-                "p.RxPrintID as 'rxprintid', p.patientid as 'PatientID', isnull(pat.PName, t.PatientName) as 'Patient', isnull(d.Drug_Name, t.DrugName) as 'Drug', " +
-                "p.InsurancePlanID as 'InsuranceID', convert(varchar(10), p.fill_date, 101) as 'FillDate', 'Waiting' as 'Status', " +
-                "convert(varchar(10), t.CreatedDate, 101) as 'Transmit Date', convert(varchar(8), t.CreatedDate, 108) as 'Transmit Time', " +
+                "p.RxPrintID as 'rxprintid', p.RxPrintID as 'Rx#', p.patientid as 'PatientID', isnull(pat.PName, t.PatientName) as 'Patient', isnull(d.Drug_Name, t.DrugName) as 'Drug', " +
+                "ins.PlanCode as 'Ins Plan', p.InsurancePlanID as 'InsuranceID', convert(varchar(10), p.fill_date, 101) as 'FillDate', " + ListFlags +
+                "'Waiting' as 'Status', convert(varchar(10), t.CreatedDate, 101) as 'Transmit Date', convert(varchar(8), t.CreatedDate, 108) as 'Transmit Time', " +
                 "0 as 'IsCOB', 0 as 'IsPartialFill', p.fill_date as 'ToBeProcessedDate' " +
                 "from TransmissionLog t inner join rx_process p on p.recordid = t.RxID left join rx_patient pat on pat.recordid = p.patientid " +
-                "left join rx_drug d on d.recordid = p.drugid where isnull(t.Status,1) = 1 order by t.recordid"));
+                "left join rx_drug d on d.recordid = p.drugid left join rx_insuranceplan ip on ip.recordid = p.InsurancePlanID left join rx_insurance ins on ins.recordid = ip.Plan_ID " +
+                "where isnull(t.Status,1) = 1 order by t.recordid"));
         }
 
         /// <summary>
@@ -67,13 +75,14 @@ namespace GARLADOR.BLL
         {
             string where = type == "ReversalbyPatientName"
                 ? "p.patientid = @V"
-                : "(p.RxPrintID = @V or convert(varchar(20), p.RxSearchID) = replace(@V, '-', ''))";
+                : "(p.RxPrintID in (select value from dbo.fn_ParseDelimitedStrings(@V, ',')) or convert(varchar(20), p.RxSearchID) in (select replace(value, '-', '') from dbo.fn_ParseDelimitedStrings(@V, ',')))";
             SqlCommand cmd = new SqlCommand("select convert(bit,0) as 'Select', row_number() over (order by c.recordid desc) as 'SNo', c.recordid as 'RecordID', c.rxid as 'RxID', " +
-                "p.RxPrintID as 'rxprintid', p.patientid as 'PatientID', pat.PName as 'Patient', d.Drug_Name as 'Drug', c.PatInsPlanID as 'InsuranceID', " +
-                "convert(varchar(10), p.fill_date, 101) as 'FillDate', 'Accepted' as 'Status', convert(varchar(10), c.CreatedDate, 101) as 'Transmit Date', " +
+                "p.RxPrintID as 'rxprintid', p.RxPrintID as 'Rx#', p.patientid as 'PatientID', pat.PName as 'Patient', d.Drug_Name as 'Drug', ins.PlanCode as 'Ins Plan', c.PatInsPlanID as 'InsuranceID', " +
+                "convert(varchar(10), p.fill_date, 101) as 'FillDate', " + ListFlags + "'Accepted' as 'Status', convert(varchar(10), c.CreatedDate, 101) as 'Transmit Date', " +
                 "convert(varchar(8), c.CreatedDate, 108) as 'Transmit Time', isnull(c.ISCOB,0) as 'IsCOB', isnull(c.IsPartialFill,0) as 'IsPartialFill' " +
                 "from Rx_ClaimTransmission c inner join rx_process p on p.recordid = c.rxid left join rx_patient pat on pat.recordid = p.patientid " +
-                "left join rx_drug d on d.recordid = p.drugid where isnull(c.IsClaimAccepted,0) = 1 and isnull(c.isreversed,0) = 0 and " + where + " order by c.recordid desc");
+                "left join rx_drug d on d.recordid = p.drugid left join rx_insuranceplan ip on ip.recordid = c.PatInsPlanID left join rx_insurance ins on ins.recordid = ip.Plan_ID " +
+                "where isnull(c.IsClaimAccepted,0) = 1 and isnull(c.isreversed,0) = 0 and " + where + " order by c.recordid desc");
             cmd.Parameters.AddWithValue("@V", (value ?? "").Trim());
             return DB.GetData(cmd);
         }
