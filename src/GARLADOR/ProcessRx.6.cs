@@ -129,24 +129,24 @@ namespace GARLADOR
         private void retailCassetteLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.RetailCassetLabelDesign()); }
         private void pharmacyLogLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.PharmacyLogLabelSetting
         private void rxOPUSLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.RxOPUSLabelSetting
-        private void setChargeAccountOpeningBalToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.AccountReceivables.ChargeAccAdjustment
-        private void chargeAccountGroupToolStripMenuItem_Click(object sender, EventArgs e) { } // ChargeAccGroup
-        private void tlstripMenuGroupAccountBalance_Click(object sender, EventArgs e) { } // Account_Receivables.ChargeAccGroupPayment
-        private void chargeAccountPaymentReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.AccountReceivables.ChargeAccountPaymentReport
-        private void chargeAccountPaymentReceiveReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.AccountReceivables.ChgAccPaymentReceiveReport
+        private void setChargeAccountOpeningBalToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.AccountReceivables.ChargeAccAdjustment()); }
+        private void chargeAccountGroupToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new ChargeAccGroup()); }
+        private void tlstripMenuGroupAccountBalance_Click(object sender, EventArgs e) { LoadForm(new Account_Receivables.ChargeAccGroupPayment()); }
+        private void chargeAccountPaymentReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.AccountReceivables.ChargeAccountPaymentReport()); }
+        private void chargeAccountPaymentReceiveReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.AccountReceivables.ChgAccPaymentReceiveReport()); }
         private void tlstripMenuChargeAccountStatement_Click(object sender, EventArgs e) { } // ChargeAccountStatement
-        private void chargeAccountDetailToolStripMenuItem_Click(object sender, EventArgs e) { } // ChargeAccReportDetail
-        private void chargeAccountTransactionTransferToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.AccountReceivables.ChgAccTransactionTransfer
-        private void tlstripMenuAccountBalance_Click(object sender, EventArgs e) { } // Account_Receivables.ChargeAccPayment
-        private void patientOverdueBalanceToolStripMenuItem_Click(object sender, EventArgs e) { } // PatientOverdueBalance
-        private void chargeAccPaymentHistoryToolStripMenuItem_Click(object sender, EventArgs e) { } // ChargeAccountPayHistory
+        private void chargeAccountDetailToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new ChargeAccReportDetail()); }
+        private void chargeAccountTransactionTransferToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.AccountReceivables.ChgAccTransactionTransfer()); }
+        private void tlstripMenuAccountBalance_Click(object sender, EventArgs e) { LoadForm(new Account_Receivables.ChargeAccPayment()); }
+        private void patientOverdueBalanceToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new PatientOverdueBalance()); }
+        private void chargeAccPaymentHistoryToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new ChargeAccountPayHistory()); }
         private void chargeAccountListingToolStripMenuItem_Click(object sender, EventArgs e) { } // ListChargeAcc
-        private void chargeAccountPaymentHistoryToolStripMenuItem2_Click(object sender, EventArgs e) { } // BelmeRix.AccountReceivables.ChargeAccPaymentHistoryReport
-        private void chargeAccHistoryReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.AccountReceivables.ChargeAccPaymentHistoryReport
-        private void chargeAccountPaymentReportToolStripMenuItem1_Click(object sender, EventArgs e) { } // BelmeRix.AccountReceivables.ChargeAccountPaymentReport
-        private void chargeAccountStatementHistoryToolStripMenuItem_Click(object sender, EventArgs e) { } // ChargeAccReportDetail
-        private void missingChargeAccPaymentReportToolStripMenuItem_Click(object sender, EventArgs e) { } // MissingChargeAccPay
-        private void vFIHistoryToolStripMenuItem1_Click(object sender, EventArgs e) { } // BelmeRix.Reports.VFIHistory
+        private void chargeAccountPaymentHistoryToolStripMenuItem2_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.AccountReceivables.ChargeAccPaymentHistoryReport()); }
+        private void chargeAccHistoryReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.AccountReceivables.ChargeAccPaymentHistoryReport()); }
+        private void chargeAccountPaymentReportToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.AccountReceivables.ChargeAccountPaymentReport()); }
+        private void chargeAccountStatementHistoryToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new ChargeAccReportDetail()); }
+        private void missingChargeAccPaymentReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new MissingChargeAccPay()); }
+        private void vFIHistoryToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reports.VFIHistory()); }
         private void backUpDataToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.DatabaseBackup
         private void drugPriceUpdateToolStripMenuItem1_Click(object sender, EventArgs e) { } // BelmeRix.Inventory.ImportDrugPriceUpdate
         private void importMckessonCatalogToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Inventory.AutoVendorDrugPriceUpdate
@@ -230,9 +230,9 @@ namespace GARLADOR
         private void tlstripMenuDisplayPrescriberListing_Click_1(object sender, EventArgs e) { } // PrescriberListReport
         private void sentFaxReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.FaxReport
         private void pastDueReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.PastDueReport
-        private void listChargeAccPaymentToolStripMenuItem_Click(object sender, EventArgs e) { } // ListChargeAccBadDept
+        private void listChargeAccPaymentToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new ListChargeAccBadDept()); }
         private void listChargeAccountToolStripMenuItem_Click(object sender, EventArgs e) { } // ListChargeAcc
-        private void chargeAccountPaymentHistoryToolStripMenuItem_Click(object sender, EventArgs e) { } // ChargeAccountPayHistory
+        private void chargeAccountPaymentHistoryToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new ChargeAccountPayHistory()); }
         private void rxCompoToolStripMenuItem_Click(object sender, EventArgs e) { } // CompoundRxReport
         private void coPaymentReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.CopaymentReport
         private void discontinuedRxReportToolStripMenuItem_Click(object sender, EventArgs e) { } // ManageInactiveRx
@@ -243,7 +243,7 @@ namespace GARLADOR
         private void inactiveRxReportToolStripMenuItem_Click(object sender, EventArgs e) { } // ManageInactiveRx
         private void nursingHomeCopayReportToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.NursingHome.NursingHomeReport()); }
         private void MedicationVerificationReportmenuitem_Click(object sender, EventArgs e) { } // UnbilledVerificationLog
-        private void missingChargeAccPaymentToolStripMenuItem_Click(object sender, EventArgs e) { } // MissingChargeAccPay
+        private void missingChargeAccPaymentToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new MissingChargeAccPay()); }
         private void missingDrugImprintReportToolStripMenuItem_Click(object sender, EventArgs e) { } // MissingDrugImprints
         private void aaaToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.MissingRx
         private void checkScanRxToolStripMenuItem_Click(object sender, EventArgs e) { } // CheckScanRx
