@@ -134,13 +134,13 @@ namespace GARLADOR
         private void tlstripMenuGroupAccountBalance_Click(object sender, EventArgs e) { LoadForm(new Account_Receivables.ChargeAccGroupPayment()); }
         private void chargeAccountPaymentReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.AccountReceivables.ChargeAccountPaymentReport()); }
         private void chargeAccountPaymentReceiveReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.AccountReceivables.ChgAccPaymentReceiveReport()); }
-        private void tlstripMenuChargeAccountStatement_Click(object sender, EventArgs e) { } // ChargeAccountStatement
+        private void tlstripMenuChargeAccountStatement_Click(object sender, EventArgs e) { LoadForm(new ChargeAccountStatement()); }
         private void chargeAccountDetailToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new ChargeAccReportDetail()); }
         private void chargeAccountTransactionTransferToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.AccountReceivables.ChgAccTransactionTransfer()); }
         private void tlstripMenuAccountBalance_Click(object sender, EventArgs e) { LoadForm(new Account_Receivables.ChargeAccPayment()); }
         private void patientOverdueBalanceToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new PatientOverdueBalance()); }
         private void chargeAccPaymentHistoryToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new ChargeAccountPayHistory()); }
-        private void chargeAccountListingToolStripMenuItem_Click(object sender, EventArgs e) { } // ListChargeAcc
+        private void chargeAccountListingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new ListChargeAcc()); }
         private void chargeAccountPaymentHistoryToolStripMenuItem2_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.AccountReceivables.ChargeAccPaymentHistoryReport()); }
         private void chargeAccHistoryReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.AccountReceivables.ChargeAccPaymentHistoryReport()); }
         private void chargeAccountPaymentReportToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.AccountReceivables.ChargeAccountPaymentReport()); }
@@ -231,7 +231,7 @@ namespace GARLADOR
         private void sentFaxReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.FaxReport
         private void pastDueReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.PastDueReport
         private void listChargeAccPaymentToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new ListChargeAccBadDept()); }
-        private void listChargeAccountToolStripMenuItem_Click(object sender, EventArgs e) { } // ListChargeAcc
+        private void listChargeAccountToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new ListChargeAcc()); }
         private void chargeAccountPaymentHistoryToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new ChargeAccountPayHistory()); }
         private void rxCompoToolStripMenuItem_Click(object sender, EventArgs e) { } // CompoundRxReport
         private void coPaymentReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.CopaymentReport
