@@ -1001,7 +1001,7 @@ namespace BelmeRix
                 {
                     string strRequest = "";
                     string OrderNo = ClsGeneral.GenerateUniqueIntegerID().ToString().Substring(0, 9);
-                    GARLADOR.Mackenson.Process objPro = new GARLADOR.Mackenson.Process(GARLADOR.Mackenson.ClsGeneral.DecodePassword(System.Configuration.ConfigurationManager.ConnectionStrings["DSN"].ConnectionString));
+                    GARLADOR.Mackenson.Process objPro = new GARLADOR.Mackenson.Process(GARLADOR.ClsGeneral.DecodePassword(System.Configuration.ConfigurationManager.ConnectionStrings["DSN"].ConnectionString));
                   
                     strRequest = objPro.GeneratePurchaseOrderRequest(tblCopy, OrderNo,dtSetting);
 

@@ -10,7 +10,6 @@ using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using GlobalData;
 using GARLADOR;
-using GARLADOR.ClassDAL;
 using GARLADOR.BLL;
 using GARLADORCustomControl;
 

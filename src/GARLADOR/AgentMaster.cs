@@ -12,7 +12,7 @@ namespace GARLADOR
     {
         long iRecord;
         Control[] Allctrls = null;
-        DeliveryDriver objDriver = null;
+        BLL.DeliveryDriver objDriver = null;
         NumericTextBox objNumericTextBox = null;
         Validation objValidation = null;
         Master objMaster = null;
@@ -70,7 +70,7 @@ namespace GARLADOR
         {
             // The helper objects are created before the try so the handlers below and the finally
             // block can rely on them being non-null.
-            objDriver = new DeliveryDriver();
+            objDriver = new BLL.DeliveryDriver();
             objNumericTextBox = new NumericTextBox();
             objValidation = new Validation();
             objMaster = new GARLADOR.BLL.Master();

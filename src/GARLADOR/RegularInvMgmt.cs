@@ -338,7 +338,7 @@ namespace GARLADOR
                 DataSet ds = new DataSet();
                 txtSerialNo1.Focus();
                 txtSerialNo1.SelectAll();
-                InventoryUpdate objInventoryUpdate = new InventoryUpdate();
+                BLL.InventoryUpdate objInventoryUpdate = new BLL.InventoryUpdate();
                 ds = objInventoryUpdate.GetAllRecordNorcotic(selectedvalue);
                 dt = ds.Tables[0];
                 if (dt.Rows.Count > 0)
@@ -388,7 +388,7 @@ namespace GARLADOR
                 // Drug record ids are left-padded with "0" to 11 characters before any lookup. For
                 // example, "123" becomes "00000000123".
                 selectedvalue = ClsGeneral.AddStringToLeft(selectedvalue, 11, "0");
-                InventoryUpdate objInventoryUpdate = new InventoryUpdate();
+                BLL.InventoryUpdate objInventoryUpdate = new BLL.InventoryUpdate();
                 // This fetches the totals from 01/01/1900 up to the day before From, which gives
                 // the opening balance. For example, with From = 03/01/2024 the range ends
                 // 02/29/2024, so no movement on the first day is counted twice.

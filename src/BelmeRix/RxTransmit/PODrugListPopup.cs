@@ -4,9 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
 using GARLADOR;
-using GARLADOR.Reconcile835;
 using static GARLADOR.Validation;
-using GARLADOR.PMP;
 
 namespace BelmeRix.RxTransmit
 {

@@ -11,7 +11,7 @@ namespace GARLADOR.DispenceDelivery
         #region "Variable Declearation"
 
         private Control[] Allctrls;
-        DeliveryDriver objDriver = new DeliveryDriver();
+        BLL.DeliveryDriver objDriver = new BLL.DeliveryDriver();
         DB objDb = new DB();
         public string Flag = "";
 

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using GlobalData;
 using GARLADOR.BLL;
-using GARLADOR.BLL.HostingTableAdapters;
 using System.Collections.Generic;
 
 namespace GARLADOR.DispenceDelivery
@@ -77,7 +76,7 @@ namespace GARLADOR.DispenceDelivery
         {
             try
             {
-                DataTable dt = new DeliveryDriver().DeliveryDriverList();
+                DataTable dt = new BLL.DeliveryDriver().DeliveryDriverList();
                 if (dt != null)
                 {
                     // The placeholder is written by column position: column 1 holds the value "0"

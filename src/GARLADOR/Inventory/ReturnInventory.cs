@@ -38,7 +38,7 @@ namespace GARLADOR.Inventory
         private Label lblHeaderInventory;
         private System.Drawing.Printing.PrintDocument printDocument1;
 
-        private InventoryUpdate objInventoryUpdate = new InventoryUpdate();
+        private BLL.InventoryUpdate objInventoryUpdate = new BLL.InventoryUpdate();
 
         string vendorid = "";
         Label label1;

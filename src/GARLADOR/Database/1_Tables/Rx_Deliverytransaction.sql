@@ -6,5 +6,5 @@ CREATE TABLE dbo.Rx_Deliverytransaction
     DeliveryDate datetime NULL,
     DeliveryStatus int NULL,
     PatientId int NULL,
-    rxNo varchar(255) NULL
+    rxNo int NULL
 )

@@ -1,5 +1,5 @@
 CREATE TABLE dbo.rx_drugqty
 (
-    drugid int NULL,
-    x987654321 varchar(255) NULL
+    RecordID int IDENTITY(1,1) PRIMARY KEY,
+    DrugID int NULL
 )

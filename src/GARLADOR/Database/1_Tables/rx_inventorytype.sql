@@ -4,6 +4,6 @@ CREATE TABLE dbo.rx_inventorytype
     CreatedBy varchar(255) NULL,
     CreatedDate datetime NULL DEFAULT GETDATE(),
     InvDesc varchar(max) NULL,
-    InvType int NULL,
+    InvType varchar(255) NULL,
     status int NULL
 )

@@ -2,6 +2,9 @@ CREATE TABLE dbo.rx_inventoryupdate
 (
     recordid int IDENTITY(1,1) PRIMARY KEY,
     AcqCost money NULL,
+    AuditQty decimal(18,3) NULL,
+    CreatedBy varchar(255) NULL,
+    CreatedDate datetime NULL DEFAULT GETDATE(),
     drugid int NULL,
     DrugName varchar(255) NULL,
     FormNo varchar(255) NULL,
@@ -10,12 +13,14 @@ CREATE TABLE dbo.rx_inventoryupdate
     NDC_ProductID varchar(20) NULL,
     Perticular varchar(255) NULL,
     PurchaseDate datetime NULL,
-    QtyCredited money NULL,
-    QtyDebited money NULL,
+    QtyCredited decimal(18,2) NULL,
+    QtyDebited decimal(18,2) NULL,
     RefRecordid int NULL,
     Remark varchar(max) NULL,
-    returnedQty decimal(18,3) NULL,
+    returnedQty decimal(18,2) NULL,
+    Status int NULL,
     Type varchar(255) NULL,
     VendorID int NULL,
-    VendorName varchar(255) NULL
+    VendorName varchar(255) NULL,
+    WholesalerProductID varchar(255) NULL
 )

@@ -1,7 +1,8 @@
--- Dispense (delivery) statuses by the ids the code tests (3 delivered with a recipient; 4, 5 and 9 not delivered).
-INSERT INTO dbo.mrxdeliverystatus (ID, ShortDesc, Status) VALUES (1, 'NEW', 'Not Dispensed')
-INSERT INTO dbo.mrxdeliverystatus (ID, ShortDesc, Status) VALUES (2, 'RFD', 'Ready For Delivery')
-INSERT INTO dbo.mrxdeliverystatus (ID, ShortDesc, Status) VALUES (3, 'DEL', 'Delivered')
-INSERT INTO dbo.mrxdeliverystatus (ID, ShortDesc, Status) VALUES (4, 'OFD', 'Out For Delivery')
-INSERT INTO dbo.mrxdeliverystatus (ID, ShortDesc, Status) VALUES (5, 'RET', 'Returned')
-INSERT INTO dbo.mrxdeliverystatus (ID, ShortDesc, Status) VALUES (9, 'ND', 'Not Delivered')
+-- Dispense (delivery) statuses by the ids the code sets and tests: 1 picked up, 2 not picked up,
+-- 3 delivered, 4 not delivered, 5 to be delivered, 9 out for delivery.
+INSERT INTO dbo.mrxdeliverystatus (ID, ShortDesc, Status) VALUES (1, 'P', 'Picked Up')
+INSERT INTO dbo.mrxdeliverystatus (ID, ShortDesc, Status) VALUES (2, 'NP', 'Non-PickedUp')
+INSERT INTO dbo.mrxdeliverystatus (ID, ShortDesc, Status) VALUES (3, 'D', 'Delivered')
+INSERT INTO dbo.mrxdeliverystatus (ID, ShortDesc, Status) VALUES (4, 'ND', 'Non-Delivered')
+INSERT INTO dbo.mrxdeliverystatus (ID, ShortDesc, Status) VALUES (5, 'TBD', 'To Be Delivered')
+INSERT INTO dbo.mrxdeliverystatus (ID, ShortDesc, Status) VALUES (9, 'OFD', 'Out For Delivery')
