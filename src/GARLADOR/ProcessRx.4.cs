@@ -77,6 +77,17 @@ namespace GARLADOR
         /// the corner, the buttons' handlers. The administrator's window, shown by Program, stays up
         /// here until it is closed, so that Program comes back to the sign-in screen after it.
         /// </summary>
+        /// <summary>The signed-in user's initials as Login sets them (its user id when it has none).</summary>
+        private static string TechName()
+        {
+            string tech = (GlobalVariables.TechName ?? "").Trim();
+            if (tech == "")
+                tech = (GlobalVariables.UserId ?? "").Trim();
+            if (tech == "")
+                tech = (GlobalVariables.LoggedInUserID ?? "").Trim();
+            return tech;
+        }
+
         public void ProcessRx_Load_Once()
         {
             try
@@ -87,11 +98,12 @@ namespace GARLADOR
                 GlobalVariables.DTRxMaster = DtMaster;
                 DtDefaultRxSettings = DB.GetData("select top 1 * from RX_PhrmRxProsessing");
                 FillCombos();
-                label14.Text = GlobalVariables.UserId;
+                label14.Text = TechName();
                 label16.Text = GlobalVariables.CurrentDate.ToString("MM/dd/yyyy");
                 label19.Text = GlobalVariables.PharmacyName;
-                btn__Tech.Text = "Tech : " + GlobalVariables.UserId;
+                btn__Tech.Text = "Tech : " + TechName();
                 this.Text = "Rx Processing - " + GlobalVariables.PharmacyName;
+                ClearRx();
                 SetRxMode("");
             }
             catch (Exception ex)
@@ -644,8 +656,8 @@ namespace GARLADOR
         }
 
         /// <summary>
-        /// Enter in a field of an Rx being entered goes on to the next field, as Tab does; in a
-        /// search box whose list is open it takes the row (the box's own Enter).
+        /// Enter in a field of an Rx being entered (a box, list, date or tick) goes on to the next
+        /// field, as Tab does; in a search box or list that is open it takes the row.
         /// </summary>
         private bool NextFieldOnEnter()
         {
@@ -654,7 +666,12 @@ namespace GARLADOR
             Control c = ActiveControl;
             while (c is ContainerControl && ((ContainerControl)c).ActiveControl != null)
                 c = ((ContainerControl)c).ActiveControl;
-            if (!(c is TextBox) || ((TextBox)c).Multiline)
+            if (c is ComboBox)
+            {
+                if (((ComboBox)c).DroppedDown)
+                    return false;
+            }
+            else if (!(c is DateTimePicker) && !(c is CheckBox) && (!(c is TextBox) || ((TextBox)c).Multiline))
                 return false;
             if (c.Parent is GARLADOR.Controls.SearchComboNew && DGVsearch.Visible)
                 return false;

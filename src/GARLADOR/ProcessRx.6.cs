@@ -121,32 +121,32 @@ namespace GARLADOR
 
         private void compoundLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.CompundLabelSetting
         private void homeToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.HomePage
-        private void mARSetting2ToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.LTCMarReportSetting
+        private void mARSetting2ToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.LTCMarReportSetting()); }
         private void mTSLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.MTSLabelSetting
         private void nHLabelSettingToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.NHLabelDesignSetting()); }
         private void cSETLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.CASLabelSetting()); }
         private void oPUSLogLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.OPUSLogLabel()); }
         private void retailCassetteLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.RetailCassetLabelDesign()); }
-        private void pharmacyLogLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.PharmacyLogLabelSetting
+        private void pharmacyLogLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.PharmacyLogLabelSetting()); }
         private void rxOPUSLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.RxOPUSLabelSetting
-        private void setChargeAccountOpeningBalToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.AccountReceivables.ChargeAccAdjustment
-        private void chargeAccountGroupToolStripMenuItem_Click(object sender, EventArgs e) { } // ChargeAccGroup
-        private void tlstripMenuGroupAccountBalance_Click(object sender, EventArgs e) { } // Account_Receivables.ChargeAccGroupPayment
-        private void chargeAccountPaymentReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.AccountReceivables.ChargeAccountPaymentReport
-        private void chargeAccountPaymentReceiveReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.AccountReceivables.ChgAccPaymentReceiveReport
-        private void tlstripMenuChargeAccountStatement_Click(object sender, EventArgs e) { } // ChargeAccountStatement
-        private void chargeAccountDetailToolStripMenuItem_Click(object sender, EventArgs e) { } // ChargeAccReportDetail
-        private void chargeAccountTransactionTransferToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.AccountReceivables.ChgAccTransactionTransfer
-        private void tlstripMenuAccountBalance_Click(object sender, EventArgs e) { } // Account_Receivables.ChargeAccPayment
-        private void patientOverdueBalanceToolStripMenuItem_Click(object sender, EventArgs e) { } // PatientOverdueBalance
-        private void chargeAccPaymentHistoryToolStripMenuItem_Click(object sender, EventArgs e) { } // ChargeAccountPayHistory
-        private void chargeAccountListingToolStripMenuItem_Click(object sender, EventArgs e) { } // ListChargeAcc
-        private void chargeAccountPaymentHistoryToolStripMenuItem2_Click(object sender, EventArgs e) { } // BelmeRix.AccountReceivables.ChargeAccPaymentHistoryReport
-        private void chargeAccHistoryReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.AccountReceivables.ChargeAccPaymentHistoryReport
-        private void chargeAccountPaymentReportToolStripMenuItem1_Click(object sender, EventArgs e) { } // BelmeRix.AccountReceivables.ChargeAccountPaymentReport
-        private void chargeAccountStatementHistoryToolStripMenuItem_Click(object sender, EventArgs e) { } // ChargeAccReportDetail
-        private void missingChargeAccPaymentReportToolStripMenuItem_Click(object sender, EventArgs e) { } // MissingChargeAccPay
-        private void vFIHistoryToolStripMenuItem1_Click(object sender, EventArgs e) { } // BelmeRix.Reports.VFIHistory
+        private void setChargeAccountOpeningBalToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.AccountReceivables.ChargeAccAdjustment()); }
+        private void chargeAccountGroupToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new ChargeAccGroup()); }
+        private void tlstripMenuGroupAccountBalance_Click(object sender, EventArgs e) { LoadForm(new Account_Receivables.ChargeAccGroupPayment()); }
+        private void chargeAccountPaymentReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.AccountReceivables.ChargeAccountPaymentReport()); }
+        private void chargeAccountPaymentReceiveReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.AccountReceivables.ChgAccPaymentReceiveReport()); }
+        private void tlstripMenuChargeAccountStatement_Click(object sender, EventArgs e) { LoadForm(new ChargeAccountStatement()); }
+        private void chargeAccountDetailToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new ChargeAccReportDetail()); }
+        private void chargeAccountTransactionTransferToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.AccountReceivables.ChgAccTransactionTransfer()); }
+        private void tlstripMenuAccountBalance_Click(object sender, EventArgs e) { LoadForm(new Account_Receivables.ChargeAccPayment()); }
+        private void patientOverdueBalanceToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new PatientOverdueBalance()); }
+        private void chargeAccPaymentHistoryToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new ChargeAccountPayHistory()); }
+        private void chargeAccountListingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new ListChargeAcc()); }
+        private void chargeAccountPaymentHistoryToolStripMenuItem2_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.AccountReceivables.ChargeAccPaymentHistoryReport()); }
+        private void chargeAccHistoryReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.AccountReceivables.ChargeAccPaymentHistoryReport()); }
+        private void chargeAccountPaymentReportToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.AccountReceivables.ChargeAccountPaymentReport()); }
+        private void chargeAccountStatementHistoryToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new ChargeAccReportDetail()); }
+        private void missingChargeAccPaymentReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new MissingChargeAccPay()); }
+        private void vFIHistoryToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reports.VFIHistory()); }
         private void backUpDataToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.DatabaseBackup
         private void drugPriceUpdateToolStripMenuItem1_Click(object sender, EventArgs e) { } // BelmeRix.Inventory.ImportDrugPriceUpdate
         private void importMckessonCatalogToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Inventory.AutoVendorDrugPriceUpdate
@@ -156,11 +156,9 @@ namespace GARLADOR
         private void rxNotesToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.RxNote
         private void rxNetPriceListToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.RxNetReadFile
         private void showResponceToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.ShowDetailResponse
-        private void showResponse2ToolStripMenuItem_Click(object sender, EventArgs e) { } // ShowResponse2
         private void sigisItemUpdateToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.SigisItemUpdate
         private void userRightsToolStripMenuItem1_Click(object sender, EventArgs e) { } // AddNewUser (its rights)
         private void iMedicareToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.iMedicareReport
-        private void automaticDrugPriceUpdateToolStripMenuItem_Click(object sender, EventArgs e) { } // AutomaticDrugUpdate
         private void manualDrugPriceUpdateToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Inventory.ImportDrugPriceUpdate
         private void missingPDMPReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.MissingPdmpRxReport
         private void pMPReportSendManuallyToolStripMenuItem_Click(object sender, EventArgs e) { } // Reports.PMPSendManually
@@ -176,7 +174,7 @@ namespace GARLADOR
         private void deliveryLogToolStripMenuItem_Click(object sender, EventArgs e) { } // DispenceDelivery.DeliveryLog
         private void deliveryReportToolStripMenuItem1_Click(object sender, EventArgs e) { } // DeliveryReport
         private void deliveryTempToolStripMenuItem_Click(object sender, EventArgs e) { } // DispenceDelivery.ChangeStatus
-        private void ticketToolStripMenuItem_Click(object sender, EventArgs e) { } // Tickets
+        private void ticketToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new Tickets()); }
         private void inventoryTypeMasterToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Inventory.InventoryType
         private void tlstripMenuVendorFile_Click(object sender, EventArgs e) { } // InventoryUpdate
         private void tlstripMenuMarcoticInventoryManagement_Click(object sender, EventArgs e) { } // NarcoticInvMgmt
@@ -186,26 +184,24 @@ namespace GARLADOR
         private void regularInventoryManagmentToolStripMenuItem_Click(object sender, EventArgs e) { } // Inventory.ReturnInventory
         private void transferDrugQuantityToolStripMenuItem_Click(object sender, EventArgs e) { } // InventoryTransferRx
         private void tlstripMenuInventoryUpdate_Click(object sender, EventArgs e) { LoadForm(new VendorFile()); }
-        private void defalutPriceStructureToolStripMenuItem_Click(object sender, EventArgs e) { } // no first-commit screen sets a default price structure
         private void tlstripMenuNursingHomeFromManager_Click(object sender, EventArgs e) { LoadForm(new NursingHomeFormManager()); }
-        private void goToEzmarToolStripMenuItem_Click(object sender, EventArgs e) { } // EzMarLogin
         private void multiDosePackagingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.NursingHome.DispillMultiDose()); }
         private void MTSMultiDose_Click(object sender, EventArgs e) { } // BelmeRix.NursingHome.MTSDispillMultiDose
         private void tlstripMenuNursingHome_Click(object sender, EventArgs e) { } // no first-commit screen adds nursing homes: they come with the ezMAR sign-in
         private void tlstripMenuNursingHomeListing_Click(object sender, EventArgs e) { LoadForm(new ListNursing()); }
         private void tlstripMenuNursingHomeRxLog_Click(object sender, EventArgs e) { LoadForm(new NursingHomeRxLog()); }
         private void tlstripMenuPrintMAR_Click(object sender, EventArgs e) { LoadForm(new PrintMAR()); }
-        private void goToEzmarMailBoxToolStripMenuItem1_Click(object sender, EventArgs e) { } // EzMarAlertBox
-        private void ezmarDeliveryToolStripMenuItem_Click(object sender, EventArgs e) { } // EzmarDelivery
-        private void goToEzmarMailBoxToolStripMenuItem_Click(object sender, EventArgs e) { } // EzmarMailBox
+        private void goToEzmarMailBoxToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new EzMarAlertBox(0)); }
+        private void ezmarDeliveryToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new EzmarDelivery()); }
+        private void goToEzmarMailBoxToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new EzmarMailBox(0)); }
         private void ezMarRefillRequestToolStripMenuItem_Click(object sender, EventArgs e) { } // MngRefillRequest
         private void mARSettingToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.LTCMarReportSetting()); }
         private void phicianOrderSheetToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.PhysicianOrderSheet()); }
         private void dailyTramitedRecordToolStripMenuItem_Click(object sender, EventArgs e) { } // DetailRecordsCheck
-        private void dailyToolStripMenuItem_Click(object sender, EventArgs e) { } // DynamicReport
+        private void dailyToolStripMenuItem_Click(object sender, EventArgs e) { } // DynamicReport: which of its reports (Rx_reportdetail id) is the daily usage one is not known
         private void tlstripMenuInsuranceBillingReport_Click(object sender, EventArgs e) { LoadForm(new InsuranceBillingReport()); }
         private void tlstripMenuPaymentReconcillation_Click(object sender, EventArgs e) { } // PaymentReconciliation
-        private void switchUsesReportToolStripMenuItem_Click(object sender, EventArgs e) { } // DynamicReport
+        private void switchUsesReportToolStripMenuItem_Click(object sender, EventArgs e) { } // DynamicReport: which of its reports (Rx_reportdetail id) is the switch usage one is not known
         private void autoRefillTransmittedReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new RxAutoRefillReport()); }
         private void tlstripMenuDurPrescription_Click(object sender, EventArgs e) { LoadForm(new DURCodes()); }
         private void tlstripMenuDeletedRxReport_Click(object sender, EventArgs e) { } // DeletedRxReport
@@ -221,7 +217,7 @@ namespace GARLADOR
         private void rxHistoryReportToolStripMenuItem_Click(object sender, EventArgs e) { } // RxProcess.SearchRxHistory
         private void getRxStatusReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new GetStatus()); }
         private void tlstripMenuTransferedRxReport_Click(object sender, EventArgs e) { LoadForm(new TransferredRxReport()); }
-        private void viewRequestResponseToolStripMenuItem_Click(object sender, EventArgs e) { } // RequestResponseView
+        private void viewRequestResponseToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new RequestResponseView()); }
         private void drugListinToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new DrugListReport("", "Drug Listing")); }
         private void insuranceListingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new InsuranceListReport("", "Insurance Listing")); }
         private void mergedPatientToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new MergePatient.MergePatient()); }
@@ -230,9 +226,9 @@ namespace GARLADOR
         private void tlstripMenuDisplayPrescriberListing_Click_1(object sender, EventArgs e) { LoadForm(new PrescriberListReport("", "Prescriber Listing")); }
         private void sentFaxReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.FaxReport
         private void pastDueReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reports.PastDueReport()); }
-        private void listChargeAccPaymentToolStripMenuItem_Click(object sender, EventArgs e) { } // ListChargeAccBadDept
-        private void listChargeAccountToolStripMenuItem_Click(object sender, EventArgs e) { } // ListChargeAcc
-        private void chargeAccountPaymentHistoryToolStripMenuItem_Click(object sender, EventArgs e) { } // ChargeAccountPayHistory
+        private void listChargeAccPaymentToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new ListChargeAccBadDept()); }
+        private void listChargeAccountToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new ListChargeAcc()); }
+        private void chargeAccountPaymentHistoryToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new ChargeAccountPayHistory()); }
         private void rxCompoToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new CompoundRxReport()); }
         private void coPaymentReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reports.CopaymentReport()); }
         private void discontinuedRxReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new ManageInactiveRx()); }
@@ -243,7 +239,7 @@ namespace GARLADOR
         private void inactiveRxReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new ManageInactiveRx()); }
         private void nursingHomeCopayReportToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.NursingHome.NursingHomeReport()); }
         private void MedicationVerificationReportmenuitem_Click(object sender, EventArgs e) { } // UnbilledVerificationLog
-        private void missingChargeAccPaymentToolStripMenuItem_Click(object sender, EventArgs e) { } // MissingChargeAccPay
+        private void missingChargeAccPaymentToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new MissingChargeAccPay()); }
         private void missingDrugImprintReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new MissingDrugImprints()); }
         private void aaaToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.MissingRx
         private void checkScanRxToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new CheckScanRx()); }
@@ -252,7 +248,7 @@ namespace GARLADOR
         private void patientChangeHistoryToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Patients.PatientChangeHistoryPopup()); }
         private void patientReferenceReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reports.PatientReferenceReport()); }
         private void paymentStatusReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new PaymentStatus()); }
-        private void vFIHistoryToolStripMenuItem_Click(object sender, EventArgs e) { } // VFISummary
+        private void vFIHistoryToolStripMenuItem_Click(object sender, EventArgs e) { } // RePackingCharges (its title: Re Packaging Report)
         private void sendDrugInfoToolStripMenuItem_Click(object sender, EventArgs e) { } // SendDrugInfo
         private void allRxQueueToolStripMenuItem_Click(object sender, EventArgs e) { } // AllRxQ
         private void ToolStripAutoRefillRxReportMenuItem_Click(object sender, EventArgs e) { LoadForm(new RxAutoRefillReport()); }
@@ -260,11 +256,11 @@ namespace GARLADOR
         private void tlstripMenuDailyLog_Click(object sender, EventArgs e) { LoadForm(new CustomLog()); }
         private void tlstripMenuDailyRxAnlysis_Click(object sender, EventArgs e) { LoadForm(new DailyRxAnalysis()); }
         private void tlstripMenuUnbilledPrescriptionLog_Click(object sender, EventArgs e) { } // UnbilledPrescriptionLog
-        private void newCustomLogTempToolStripMenuItem_Click(object sender, EventArgs e) { } // CustomLogFilterData
+        private void newCustomLogTempToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new CustomLogFilterData()); }
         private void tlstripMenuMonthlyRxAnlyasis_Click(object sender, EventArgs e) { LoadForm(new MonthlyRxAnalysis()); }
         private void tlstripMenuPaidPrescriptionLog_Click(object sender, EventArgs e) { LoadForm(new PaidPrescriptionLog()); }
         private void tlstripMenuProfitReport_Click(object sender, EventArgs e) { LoadForm(new ProfitReport()); }
-        private void tlstripMenuDrSummary_Click(object sender, EventArgs e) { LoadForm(new DrugUsageSummary("211", "Drug Usage Summary")); }
+        private void tlstripMenuDrSummary_Click(object sender, EventArgs e) { LoadForm(new DrugUsageSummary("", "Drug Usage Summary")); }
         private void tlstripMenuPatientUsageSummary_Click(object sender, EventArgs e) { LoadForm(new PatientUsageSummary()); }
         private void tlstripprescriberUsageSummary_Click(object sender, EventArgs e) { LoadForm(new PrescriberUsageSummary()); }
         private void allRxQToolStripMenuItem1_Click(object sender, EventArgs e) { } // AllRxQ
@@ -272,7 +268,7 @@ namespace GARLADOR
         private void automaticTransmitQueueToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.RxProcess.AutoTransmitQueue()); }
         private void batchRefillToolStripMenuItem_Click(object sender, EventArgs e) { } // ListMaintainRx
         private void fAXQToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.SaveRxFromFaxInbox
-        private void labelPrintQToolStripMenuItem1_Click(object sender, EventArgs e) { } // PrintQueue
+        private void labelPrintQToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new PrintQueue()); }
         private void pendingQToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new PendingQueue()); }
         private void productVerficationToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.Rx_ProductBarcodeMatch
         private void refillToolStripMenuItem_Click(object sender, EventArgs e) { } // Refills
@@ -300,13 +296,13 @@ namespace GARLADOR
         private void mergePatientToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new MergePatient.MergePatient()); }
         private void elogibilityVerificationToolStripMenuItem_Click(object sender, EventArgs e) { } // EligibilityVarification
         private void patientReferialMasterToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Patients.PatientReferialMaster()); }
-        private void centralStorePatientSearchToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.CentralManagement.PatientCentralSearch
+        private void centralStorePatientSearchToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.CentralManagement.PatientCentralSearch()); }
         private void sendMassMailToolStripMenuItem_Click(object sender, EventArgs e) { } // SendMassMail
         private void prescriberFileToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new AddNewPrescriber()); }
         private void mergePrescriberToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new MergePrescriber.MergePrescriber()); }
         private void searchOnlinePrescriberToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Prescriber.AddPrescriberFromNpiDB()); }
         private void drugFileToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new Drug()); }
-        private void searchOnlineDrugToolStripMenuItem_Click(object sender, EventArgs e) { } // SearchOnlineDrug
+        private void searchOnlineDrugToolStripMenuItem_Click(object sender, EventArgs e) { SearchOnlineDrug frm = new SearchOnlineDrug(); frm.FromRx = "0"; LoadForm(frm); }
         private void drugCompoundMasterToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new DrugCompoundMaster()); }
         private void compoundDrugIngredientPrintToolStripMenuItem_Click(object sender, EventArgs e) { } // CompoundDrugIngredientPrint
         private void tlstripMenuInsurancePlan_Click(object sender, EventArgs e) { LoadForm(new InsurancePlan()); }
@@ -320,6 +316,10 @@ namespace GARLADOR
 
         #region Menu items no first-commit screen does the job of
 
+        private void showResponse2ToolStripMenuItem_Click(object sender, EventArgs e) { } // Show Response 2: ShowResponse2 shows the claim response its caller hands it (RxResponseArray); there is none from the menu
+        private void automaticDrugPriceUpdateToolStripMenuItem_Click(object sender, EventArgs e) { } // Automatic Drug Price Update: AutomaticDrugUpdate shows the changed drugs its caller fetched (dtChangeddata, dtNewData); no first-commit code fetches them (GARLADORDrugDBService has no such call)
+        private void defalutPriceStructureToolStripMenuItem_Click(object sender, EventArgs e) { } // Default Price Structure: no first-commit screen sets a default price structure
+        private void goToEzmarToolStripMenuItem_Click(object sender, EventArgs e) { } // Go To Ezmar: EzMarLogin only downloads the pharmacy from ezMAR at first start; nothing opens ezMAR itself
         private void helpToolStripMenuItem1_Click(object sender, EventArgs e) { } // Help (the menu)
         private void helpToolStripMenuItem_Click(object sender, EventArgs e) { } // Help: no help document ships
         private void quickSupportToolStripMenuItem_Click(object sender, EventArgs e) { } // Quick Support: a remote support program, not a screen
