@@ -200,20 +200,20 @@ namespace GARLADOR
         private void dailyTramitedRecordToolStripMenuItem_Click(object sender, EventArgs e) { } // DetailRecordsCheck
         private void dailyToolStripMenuItem_Click(object sender, EventArgs e) { } // DynamicReport: which of its reports (Rx_reportdetail id) is the daily usage one is not known
         private void tlstripMenuInsuranceBillingReport_Click(object sender, EventArgs e) { LoadForm(new InsuranceBillingReport()); }
-        private void tlstripMenuPaymentReconcillation_Click(object sender, EventArgs e) { } // PaymentReconciliation
+        private void tlstripMenuPaymentReconcillation_Click(object sender, EventArgs e) { LoadForm(new PaymentReconciliation()); }
         private void switchUsesReportToolStripMenuItem_Click(object sender, EventArgs e) { } // DynamicReport: which of its reports (Rx_reportdetail id) is the switch usage one is not known
         private void autoRefillTransmittedReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new RxAutoRefillReport()); }
         private void tlstripMenuDurPrescription_Click(object sender, EventArgs e) { LoadForm(new DURCodes()); }
         private void tlstripMenuDeletedRxReport_Click(object sender, EventArgs e) { } // DeletedRxReport
-        private void drugDispenseReportToolStripMenuItem1_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.DispenseStatusReport
+        private void drugDispenseReportToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.RxProcess.DispenseStatusReport()); }
         private void InterStoreTransferOutRxReporttoolStripMenuItem4_Click(object sender, EventArgs e) { } // TransferOutRxInfo
         private void InterStoreTransferInRxtoolStripMenuItem4_Click(object sender, EventArgs e) { } // TransferIN
         private void toolStripMenuItem2_Click(object sender, EventArgs e) { LoadForm(new PatientInterection()); }
         private void stockReturnWillCallReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reports.StockReturn()); }
         private void tlstripMenuRefillReminder_Click(object sender, EventArgs e) { } // RefillReminder
         private void retailPriceChangeHistoryToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new RetailPriceChangeReport()); }
-        private void rxChangedHistoryToolStripMenuItem1_Click(object sender, EventArgs e) { } // RxProcess.CheckRxHistory
-        private void toolStripMenuItem49_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.DispenseStatusReport
+        private void rxChangedHistoryToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new RxProcess.CheckRxHistory()); }
+        private void toolStripMenuItem49_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.RxProcess.DispenseStatusReport()); }
         private void rxHistoryReportToolStripMenuItem_Click(object sender, EventArgs e) { } // RxProcess.SearchRxHistory
         private void getRxStatusReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new GetStatus()); }
         private void tlstripMenuTransferedRxReport_Click(object sender, EventArgs e) { LoadForm(new TransferredRxReport()); }
