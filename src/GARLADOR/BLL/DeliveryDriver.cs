@@ -141,7 +141,7 @@ namespace GARLADOR.BLL
         const string LogColumns = "select convert(bit, 0) as 'Select', '' as 'SNo', isnull(p.RxPrintID,'') as 'Rx#', convert(varchar(10), p.fill_date, 101) as 'Fill Date', "
             + "isnull(pat.PName,'') as 'Patient Name', isnull(d.Drug_Name,'') as 'Drug', isnull(p.QtyFilled,0) as 'Qty', isnull(s.ShortDesc,'') as 'RStatus', "
             + "isnull(ds.ShortDesc,'') as 'Dstatus', isnull(p.Copay,0) as 'PatPaid', "
-            + "(select count(*) from rx_process x where x.patientid = p.patientid and isnull(x.Dispense_Status,0) in (4,5,9)) as 'TotalRx', "
+            + "(select count(*) from rx_process x where x.patientid = p.patientid and isnull(x.Dispense_Status,0) not in (1,3,9)) as 'TotalRx', "
             + "case when isnull(p.SendToMobile,0) = 1 then 'Sent' else '' end as 'SendToMobile', isnull(nh.Nursing_HomeName,'') as 'LTC', "
             + "p.patientid as 'PatientId', p.recordid as 'RecordID', isnull(pat.NursingID,0) as 'NursingID'";
 
@@ -245,7 +245,7 @@ namespace GARLADOR.BLL
         public DataSet ChangeDeliveryStatusData(string where)
         {
             DataSet ds = new DataSet();
-            ds.Tables.Add(DB.GetData("select convert(bit, 0) as 'Select', '' as 'SNo', isnull(P.RxPrintID,'') as 'Rx#', convert(varchar(10), P.fill_date, 101) as 'FillDate', "
+            ds.Tables.Add(DB.GetData("select convert(bit, 0) as 'Select', convert(varchar(10), row_number() over (order by P.fill_date, P.RxPrintID)) as 'SNo', isnull(P.RxPrintID,'') as 'Rx#', convert(varchar(10), P.fill_date, 101) as 'FillDate', "
                 + "convert(varchar(10), (select top 1 t.DeliveryDate from Rx_Deliverytransaction t where t.rxNo = P.recordid order by t.ID desc), 101) as 'DeliveryDate', "
                 + "case isnull(P.Dispense_Status,0) when 3 then 'Delivered By ' + isnull((select top 1 dr.DriverName from Rx_Deliverytransaction t inner join RX_DeliveryDriver dr "
                 + "on dr.RecordID = t.DeliveredBy where t.rxNo = P.recordid and t.DeliveryStatus = 3 order by t.ID desc),'') when 4 then 'Non-Delivered' "
