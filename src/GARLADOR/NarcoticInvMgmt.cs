@@ -13,7 +13,7 @@ namespace GARLADOR
 {
     public partial class NarcoticInvMgmt : Form
     {
-        Drug objDrug = new Drug();
+        BLL.Drug objDrug = new BLL.Drug();
         DataTable dtNorotic = new DataTable();
 
         public String Flag = "";

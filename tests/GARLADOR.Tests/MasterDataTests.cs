@@ -17,6 +17,11 @@ namespace GARLADOR.Tests
     [Collection("Database")]
     public class MasterDataTests : MessageCapture
     {
+        public MasterDataTests()
+        {
+            GridColumnNames.Install();
+        }
+
         static long NewPatient(string name)
         {
             DataTable dt = DB.GetData("insert into rx_patient (PName, FName, LName, DOB, Status) values ('" + name + "', 'X', '" + name + "', '01/02/1950', 1); select convert(int, SCOPE_IDENTITY())");
@@ -137,7 +142,7 @@ namespace GARLADOR.Tests
         public void DrugIsAddedEditedListedAndDeleted()
         {
             GARLADOR.BLL.Drug d = new GARLADOR.BLL.Drug { DrugDescruption = "TESTOLOL 10MG TAB", NDCProductID = "12345-6789-01", PkgSize = "100", UnitOfMeasure = "0",
-                AcquisitionCost = "12.50", DrugType = "1", ControlClass = "0", GenericDrug = "1", CompoundDrug = "0", ActiveDrug = "1", Status = "1",
+                AcquisitionCost = "12.50", DrugType = "1", ControlClass = "1", GenericDrug = "1", CompoundDrug = "0", ActiveDrug = "1", Status = "1",
                 CurrentQtyOnHand = "0", MinimumQtyOnHand = "0", zeromarkup = 0, CreatedBy = "1" };
             GARLADOR.BLL.Drug compound = new GARLADOR.BLL.Drug { CompoundType = "", CompoundTime = "5" };
             GARLADOR.BLL.Drug links = new GARLADOR.BLL.Drug { genericdrug = new GenericDrug[0] };
@@ -170,31 +175,17 @@ namespace GARLADOR.Tests
         {
             long patient = NewPatient("PLANHOLDER");
             DataTable ins = DB.GetData("insert into rx_insurance (PlanCode, PlanName, Plan_Bin, Processor_Control, Status) values ('TESTPLAN', 'TEST PLAN', '610014', 'PCNX', 1); select convert(int, SCOPE_IDENTITY())");
-            InsurancePlan plan = new InsurancePlan { PatientID = patient.ToString(), PName = "PLANHOLDER", Plan_ID = ins.Rows[0][0].ToString(), PlanCode = "P1", PlanName = "TESTPLAN",
+            GARLADOR.BLL.InsurancePlan plan = new GARLADOR.BLL.InsurancePlan { PatientID = patient.ToString(), PName = "PLANHOLDER", Plan_ID = ins.Rows[0][0].ToString(), PlanCode = "P1", PlanName = "TESTPLAN",
                 CardID = "CARD01", Relation = "0", Primaryplan = "1", Copay_Per_Brand = "10.00", Copay_Per_Gen = "", ExpiryDate = "12/31/2030", Status = "1" };
             Assert.Equal(Result.Success.ToString(), plan.Add(plan));
             plan.CardID = "CARD02";
             Assert.Equal(Result.Success.ToString(), plan.Update(plan));
 
-            DataTable combo = new InsurancePlan().ListCombo(patient.ToString());
+            DataTable combo = new GARLADOR.BLL.InsurancePlan().ListCombo(patient.ToString());
             Assert.Equal("TESTPLAN", combo.Rows[0]["PlanCode"].ToString());
             Assert.Equal("CARD02", DB.GetData("select CardID from RX_InsurancePlan where RecordID = " + plan.RecordID).Rows[0][0].ToString());
             Assert.Contains(new Insurance().ListCombo().Rows.Cast<DataRow>(), r => r["PlanCode"].ToString() == "TESTPLAN");
             Assert.Equal("TESTPLAN", new Insurance().List().Select("RecordID = " + ins.Rows[0][0])[0][2].ToString());
-        }
-
-        [Fact]
-        public void MergingMovesTheFirstPatientsPrescriptionsToTheSecond()
-        {
-            long from = NewPatient("MERGEFROM");
-            long to = NewPatient("MERGETO");
-            DB.ExecuteQuery("insert into rx_process (patientid, RxPrintID) values (" + from + ", 'M1'); insert into rx_process (patientid, RxPrintID) values (" + from + ", 'M2')");
-            MergePatient merge = new MergePatient { FromPatientID = from.ToString(), ToPatientID = to.ToString(), PatientName = "MERGETO", Address = "", UserID = "1", RPHID = "1" };
-            Assert.True(merge.UpdateMergePatient(merge));
-            Assert.Equal(2, Convert.ToInt32(DB.GetData("select count(*) from rx_process where patientid = " + to).Rows[0][0]));
-            Assert.Equal(0, Convert.ToInt32(DB.GetData("select count(*) from rx_process where patientid = " + from).Rows[0][0]));
-            Assert.Equal("0", new Patients().GetID(from.ToString()).Rows[0]["Status"].ToString());
-            Assert.False(merge.UpdateMergePatient(new MergePatient { FromPatientID = to.ToString(), ToPatientID = to.ToString() }));
         }
 
         [Fact]
@@ -321,6 +312,330 @@ namespace GARLADOR.Tests
                 Assert.Equal("600", Field<TextBox>(form, "txtVR").Text);
             }
             Assert.Equal("300", new GARLADOR.BLL.Printing().GetID("TEST-WORKSTATION").Rows[0]["ScannerHR"].ToString());
+        }
+
+        [Fact]
+        public void InsurancePlanScreenAddsFindsEditsAndDeactivatesAPlan()
+        {
+            using (GARLADOR.InsurancePlan form = Open(new GARLADOR.InsurancePlan()))
+            {
+                Set(form, "txtInsPlanName", "NORTH STAR HEALTH");
+                Click(form, "btnSave_Click");
+                Assert.Equal("Invalid plan code", Messages[Messages.Count - 1]);
+
+                Set(form, "txtInsPlanCode", "nstar");
+                Set(form, "txtInsPlanBin", "610097");
+                Set(form, "txtInsPlanProcessorCode", "ns1");
+                Click(form, "btnSave_Click");
+                Assert.Equal("Insurance plan saved Successfully.", Messages[Messages.Count - 1]);
+            }
+            Assert.Contains(new Insurance().ListCombo().Rows.Cast<DataRow>(), r => r["PlanCode"].ToString() == "NSTAR");
+
+            using (GARLADOR.InsurancePlan form = new GARLADOR.InsurancePlan())
+            {
+                // A claim response's plan, named by BIN and processor control, opens the plan that is there.
+                form.txtInsPlanBin.Text = "610097";
+                form.txtInsPlanProcessorCode.Text = "NS1";
+                Open(form);
+                Assert.Equal("NORTH STAR HEALTH", Field<TextBox>(form, "txtInsPlanName").Text);
+
+                Click(form, "btnDisplay_Click");
+                Set(form, "txtSearch", "NST");
+                Click(form, "btnSearch_Click");
+                DataGridView grid = Field<DataGridView>(form, "dgvSearch");
+                Assert.Equal(1, grid.Rows.Count);
+                form.getData(grid.Rows[0].Cells["RecordID"].Value.ToString());
+                Set(form, "txtGroupNo", "G77");
+                Field<ComboBox>(form, "cmbStatus").SelectedIndex = 0;
+                Click(form, "btnSave_Click");
+                Assert.Equal("Insurance plan updated Successfully.", Messages[Messages.Count - 1]);
+            }
+            DataRow row = new Insurance().SearchBinPcn("610097", "NS1").Rows[0];
+            DataRow plan = new Insurance().GetID(Convert.ToInt64(row["RecordID"])).Rows[0];
+            Assert.Equal("G77", plan["GroupNo"].ToString());
+            Assert.Equal("0", plan["Status"].ToString());
+        }
+
+        [Fact]
+        public void RxProcessingSettingsScreenSavesAndReloadsItsValues()
+        {
+            using (PhrmRxProcessing form = Open(new PhrmRxProcessing()))
+            {
+                Set(form, "txtNetCost", "85");
+                Click(form, "btnPhmySave_Click_1");
+                Assert.Equal("Invalid Net Cost", Messages[Messages.Count - 1]);
+
+                Set(form, "txtNetCost", "12");
+                Set(form, "txtDispenseFee", "4.25");
+                Click(form, "btnPhmySave_Click_1");
+                Assert.Contains(Messages, m => m == "Rx-processing added successfully." || m == "Rx-processing updated successfully.");
+            }
+            using (PhrmRxProcessing form = Open(new PhrmRxProcessing()))
+            {
+                Assert.Equal(12m, Convert.ToDecimal(Field<TextBox>(form, "txtNetCost").Text));
+                Assert.Equal(4.25m, Convert.ToDecimal(Field<TextBox>(form, "txtDispenseFee").Text));
+            }
+        }
+
+        [Fact]
+        public void PatientScreenAddsFindsEditsAndDeactivatesAPatientWithAnAllergyAndAPlan()
+        {
+            DataTable ins = DB.GetData("insert into rx_insurance (PlanCode, PlanName, Plan_Bin, Processor_Control, Status, Active) values ('SCREENPLAN', 'SCREEN PLAN', '004336', 'ADV', 1, 1); select convert(int, SCOPE_IDENTITY())");
+            using (BelmeRix.Administration.Patient form = Open(new BelmeRix.Administration.Patient()))
+            {
+                Click(form, "btnSave_Click");
+                Assert.Equal("Invalid last name", Messages[Messages.Count - 1]);
+
+                Set(form, "txtLName", "Quill");
+                Set(form, "txtFName", "Ivy");
+                Field<DateTimePicker>(form, "dtpDOB").Value = new DateTime(1961, 4, 3);
+                Set(form, "txtCity", "Utica");
+                Field<ComboBox>(form, "cmbGender").SelectedValue = "879";
+                Field<ComboBox>(form, "cmbAllergyType").SelectedIndex = 2;
+                Set(form, "txtAllergy", "latex");
+                Click(form, "btnAddAllergy_Click");
+                Click(form, "btnSave_Click");
+                Assert.Equal("Patient details saved Successfully.", Messages[Messages.Count - 1]);
+            }
+            DataRow saved = DB.GetData("select * from rx_patient where LName = 'QUILL'").Rows[0];
+            string id = saved["RecordID"].ToString();
+            Assert.Equal("QUILL,IVY", saved["PName"].ToString());
+            Assert.Equal(879, Convert.ToInt32(saved["Gender"]));
+            Assert.Equal("LATEX", new Patients().ListAllergy(Convert.ToInt64(id)).Rows[0]["AlergyText"].ToString());
+
+            using (BelmeRix.InsurancePlan.PatientPlan plan = Open(new BelmeRix.InsurancePlan.PatientPlan { PatientID = id, PatientName = "QUILL,IVY" }))
+            {
+                Pick(Field<GARLADOR.Controls.SearchCombo>(plan, "txtInsPlan"), Convert.ToInt64(ins.Rows[0][0]), "SCREENPLAN");
+                Set(plan, "txtInsBIN", "004336");
+                Set(plan, "txtInsPCH", "ADV");
+                Click(plan, "btnPSave_Click");
+                Assert.Equal("Invalid card ID.", Messages[Messages.Count - 1]);
+                Set(plan, "txtCardID", "ZX9");
+                Click(plan, "btnPSave_Click");
+                Assert.Equal("Patient Plan saved successfully.", Messages[Messages.Count - 1]);
+            }
+
+            using (BelmeRix.Administration.Patient form = Open(new BelmeRix.Administration.Patient()))
+            {
+                Click(form, "btnDisplay_Click");
+                Set(form, "txtSearch", "QUIL");
+                Click(form, "btnSearch_Click");
+                DataGridView grid = Field<DataGridView>(form, "dgvSearch");
+                Assert.Equal(1, grid.Rows.Count);
+                form.getData(grid.Rows[0].Cells["RecordID"].Value.ToString());
+                Assert.Equal("UTICA", Field<TextBox>(form, "txtCity").Text);
+                Assert.Equal(1, Field<DataGridView>(form, "dgvAllergy").Rows.Count);
+                DataGridView plans = Field<DataGridView>(form, "dgvPlans");
+                Assert.Equal("ZX9", plans.Rows[0].Cells["Card ID"].Value.ToString());
+
+                Set(form, "txtCity", "Rome");
+                Field<ComboBox>(form, "cmbStatus").SelectedIndex = 0;
+                Click(form, "btnSave_Click");
+                Assert.Equal("Patient details updated Successfully.", Messages[Messages.Count - 1]);
+            }
+            DataRow edited = new Patients().GetID(id).Rows[0];
+            Assert.Equal("ROME", edited["City"].ToString());
+            Assert.Equal("0", edited["Status"].ToString());
+            Assert.Equal(1, new Patients().ListAllergy(Convert.ToInt64(id)).Rows.Count);
+            Assert.Equal("N", new Patients().Search("QUILL").Rows[0]["Active"].ToString());
+        }
+
+        [Fact]
+        public void QuantityOnHandScreenCountsAnInventoryAndKeepsTheCount()
+        {
+            long drug = Convert.ToInt64(DB.GetData("insert into rx_drug (Drug_Name, Qty_In_Hand, Status) values ('COUNTOLOL 5MG', 10, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0]);
+            long type = Convert.ToInt64(DB.GetData("insert into rx_inventorytype (InvType, InvDesc, status) values ('SHELF', 'SHELF', 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0]);
+            DB.ExecuteQuery("alter table rx_drugqty add [inv_" + type + "] float null");
+            DB.ExecuteQuery("insert into rx_drugqty (drugid, [inv_" + type + "]) values (" + drug + ", 4)");
+            using (BelmeRix.Drug.ViewAndUpdateQOH form = Open(new BelmeRix.Drug.ViewAndUpdateQOH { DrugID = drug.ToString() }))
+            {
+                DataGridView grid = Field<DataGridView>(form, "dgvSearch");
+                int column = grid.Columns["inv_" + type].Index;
+                Call(form, "dgvSearch_CellClick", grid, new DataGridViewCellEventArgs(column, 0));
+                Set(form, "txtQOH", "x");
+                Click(form, "btnUpdateQtyOnHand_Click");
+                Assert.Equal("Invalid QOH..!!", Messages[Messages.Count - 1]);
+                Set(form, "txtQOH", "7");
+                Click(form, "btnUpdateQtyOnHand_Click");
+                Assert.Equal("Qty in hand updated Successfully..!!", Messages[Messages.Count - 1]);
+            }
+            Assert.Equal(7d, Convert.ToDouble(DB.GetData("select [inv_" + type + "] from rx_drugqty where drugid = " + drug).Rows[0][0]));
+            DataRow audit = DB.GetData("select * from Rx_InventoryAudit where DrugID = " + drug).Rows[0];
+            Assert.Equal(4m, Convert.ToDecimal(audit["QtyInHand"]));
+            Assert.Equal(7m, Convert.ToDecimal(audit["NewQtyInHand"]));
+        }
+
+        [Fact]
+        public void MergePatientScreenMovesTheFirstPatientsPrescriptionsToTheSecond()
+        {
+            KeepConfigurationAtWebProxies();
+            long from = NewPatient("TWINA");
+            long to = NewPatient("TWINB");
+            DB.ExecuteQuery("insert into rx_process (patientid, RxPrintID, Status, RxStatus) values (" + from + ", 'T1', 1, 1)");
+            using (GARLADOR.MergePatient.MergePatient form = Open(new GARLADOR.MergePatient.MergePatient()))
+            {
+                Click(form, "BtnMergePatient_Click");
+                Assert.Equal("Invaild patient", Messages[Messages.Count - 1]);
+
+                Pick(Field<GARLADOR.Controls.SearchCombo>(form, "txtFromPatientName"), from, "TWINA");
+                Click(form, "txtPatientName_Leave");
+                Pick(Field<GARLADOR.Controls.SearchCombo>(form, "txtToPName"), to, "TWINB");
+                Click(form, "txtPName_Leave");
+                Assert.Equal(1, Field<DataGridView>(form, "DgvSearch").Rows.Count);
+                Click(form, "BtnMergePatient_Click");
+                Assert.Equal("Patient merged Successfully", Messages[Messages.Count - 1]);
+            }
+            Assert.Equal(to.ToString(), DB.GetData("select patientid from rx_process where RxPrintID = 'T1'").Rows[0][0].ToString());
+            Assert.Equal("0", new Patients().GetID(from.ToString()).Rows[0]["Status"].ToString());
+        }
+
+        [Fact]
+        public void DrugScreenAddsFindsEditsAndDeactivatesADrug()
+        {
+            KeepConfigurationAtWebProxies();
+            ClsGeneral.LoadDrug();
+            using (GARLADOR.Drug form = Open(new GARLADOR.Drug()))
+            {
+                Click(form, "btnAdd_Click");
+                Click(form, "btnDISave_Click");
+                Assert.Equal("Invalid drug name.", Messages[Messages.Count - 1]);
+
+                Set(form, "txtDIDrugDesc", "SCREENOLOL 25MG TAB");
+                Set(form, "txtDIProductID", "55555-0101-01");
+                Field<ComboBox>(form, "cmbDIUnitOfMes").SelectedIndex = 1;
+                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtPackageSize").textBox1.Text = "100";
+                Field<ComboBox>(form, "cmbDIDrugType").SelectedIndex = 1;
+                Field<ComboBox>(form, "cmbDIControlClass").SelectedIndex = 1;
+                Field<ComboBox>(form, "cmbRifillExp").SelectedIndex = 1;
+                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtAcquisitionCost").textBox1.Text = "9.75";
+                Messages.Clear();
+                Field<Button>(form, "btnDISave").Focus();
+                Call(form, "btnDISave_Click", Field<Button>(form, "btnDISave"), EventArgs.Empty);
+                Assert.Empty(Messages);
+            }
+            DataRow saved = DB.GetData("select * from rx_drug where Drug_Name = 'SCREENOLOL 25MG TAB'").Rows[0];
+            string id = saved["RecordID"].ToString();
+            Assert.Equal("55555010101", saved["NDC_ProductID"].ToString());
+            Assert.Equal(9.75m, Convert.ToDecimal(saved["Acquisition_Cost"]));
+
+            using (GARLADOR.Drug form = Open(new GARLADOR.Drug()))
+            {
+                Click(form, "btnDisplay_Click");
+                Field<GARLADOR.Controls.SearchCombo>(form, "txtSearch").TextBox1.Text = "SCREENOLOL";
+                Click(form, "btnSearch_Click");
+                DataGridView list = Field<DataGridView>(form, "dgvList");
+                Assert.Equal(1, list.Rows.Count);
+                Call(form, "dgvList_CellDoubleClick", list, new DataGridViewCellEventArgs(1, 0));
+                Assert.Equal("SCREENOLOL 25MG TAB", Field<TextBox>(form, "txtDIDrugDesc").Text);
+                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtAcquisitionCost").textBox1.Text = "10.10";
+                Field<ComboBox>(form, "cmbDIActiveDrug").SelectedIndex = 0;
+                Messages.Clear();
+                Field<Button>(form, "btnDISave").Focus();
+                Call(form, "btnDISave_Click", Field<Button>(form, "btnDISave"), EventArgs.Empty);
+                Assert.Empty(Messages);
+            }
+            DataRow edited = new GARLADOR.BLL.Drug().GetID(Convert.ToInt64(id)).Rows[0];
+            Assert.Equal(10.10m, Convert.ToDecimal(edited["Acquisition_Cost"]));
+            Assert.Equal("0", edited["Active_Drug"].ToString());
+        }
+
+        [Fact]
+        public void CompoundFormulaScreenAddsAFormulaWithItsIngredient()
+        {
+            KeepConfigurationAtWebProxies();
+            ClsGeneral.LoadDrug();
+            long parent = Convert.ToInt64(DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Status, Active_Drug) values ('BASE CREAM', '11111222233', 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0]);
+            long part = Convert.ToInt64(DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Status, Active_Drug) values ('HYDRO POWDER', '44444555566', 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0]);
+            using (DrugCompoundMaster form = Open(new DrugCompoundMaster()))
+            {
+                Set(form, "txtFormulaName", "MAGIC CREAM");
+                Field<Button>(form, "btnDISave").Focus();
+                Call(form, "btnDISave_Click", Field<Button>(form, "btnDISave"), EventArgs.Empty);
+                Assert.Equal("Enter a Parent drug for this formula..!!", Messages[Messages.Count - 1]);
+
+                Pick(Field<GARLADOR.Controls.SearchCombo>(form, "txtSearchParentDrug"), parent, "BASE CREAM");
+                Click(form, "txtSearchParentDrug_Leave");
+                Set(form, "txtFormulaName", "MAGIC CREAM");
+                Set(form, "txtDIProductID", "99999-0001-01");
+                Field<ComboBox>(form, "cmbDIUnitOfMes").SelectedIndex = 1;
+                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtPackageSize").textBox1.Text = "30";
+                Field<ComboBox>(form, "cmbDIDrugType").SelectedIndex = 1;
+                Field<ComboBox>(form, "cmbDIControlClass").SelectedIndex = 3;
+                Field<ComboBox>(form, "cmbCompoundDrug").SelectedIndex = 1;
+                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtDIDrugAWP").textBox1.Text = "5.00";
+
+                Pick(Field<GARLADOR.Controls.SearchCombo>(form, "txtCDDNamePId1"), part, "HYDRO POWDER");
+                Set(form, "txtQuantity1", "2");
+                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtCost1").textBox1.Text = "1.50";
+                Field<ComboBox>(form, "cmbCDBCost1").SelectedIndex = 1;
+                Click(form, "btnCmdAdd_Click");
+                Assert.Equal(1, Field<DataGridView>(form, "dgvCompound").Rows.Count);
+
+                Messages.Clear();
+                Field<Button>(form, "btnDISave").Focus();
+                Call(form, "btnDISave_Click", Field<Button>(form, "btnDISave"), EventArgs.Empty);
+            }
+            Assert.Empty(Messages);
+            DataRow formula = DB.GetData("select * from rx_drug where Drug_Name = 'MAGIC CREAM'").Rows[0];
+            Assert.True(Convert.ToBoolean(formula["IsFormula"]));
+            Assert.Equal(parent.ToString(), formula["ParentDrugID"].ToString());
+            Assert.Equal(part.ToString(), DB.GetData("select DrugID from Rx_DrugCmdDtlCost where refrecordid = " + formula["RecordID"]).Rows[0][0].ToString());
+        }
+
+        [Fact]
+        public void PrescriberScreenAddsFindsEditsAndDeactivatesAPrescriber()
+        {
+            using (AddNewPrescriber form = Open(new AddNewPrescriber()))
+            {
+                Click(form, "btnAdd_Click");
+                Click(form, "btnSave_Click_1");
+                Assert.Equal("Invalid prescriber name", Messages[Messages.Count - 1]);
+
+                Set(form, "txtLastName", "HALE");
+                Set(form, "txtFName", "ROSA");
+                Set(form, "txtAddress", "9 ELM ST");
+                Set(form, "txtCity", "ALBANY");
+                Field<ComboBox>(form, "cmbState").SelectedValue = "2032";
+                Set(form, "txtZip", "12207");
+                Set(form, "txtDeaNumber", "BH1234563");
+                Messages.Clear();
+                Click(form, "btnSave_Click_1");
+                Assert.Empty(Messages);
+            }
+            DataRow saved = DB.GetData("select * from RX_prescriber where LName = 'HALE'").Rows[0];
+            Assert.Equal("BH1234563", saved["DEA_Number"].ToString());
+            Assert.Equal(2032, Convert.ToInt32(saved["State"]));
+
+            using (AddNewPrescriber form = Open(new AddNewPrescriber()))
+            {
+                Click(form, "btnDisplay_Click");
+                Click(form, "btnDispayAll_Click");
+                DataGridView list = Field<DataGridView>(form, "dgvList");
+                int row = list.Rows.Cast<DataGridViewRow>().First(r => r.Cells["RecordId"].Value.ToString() == saved["RecordID"].ToString()).Index;
+                Call(form, "dgvList_CellDoubleClick", list, new DataGridViewCellEventArgs(1, row));
+                Assert.Equal("ALBANY", Field<TextBox>(form, "txtCity").Text);
+                Set(form, "txtCity", "TROY");
+                ComboBox active = Field<ComboBox>(form, "cmbActivePrescriber");
+                Assert.True(active.Enabled);
+                active.SelectedIndex = 0;
+                Messages.Clear();
+                Click(form, "btnSave_Click_1");
+            }
+            DataRow edited = new Prescriber().GetId(Convert.ToInt64(saved["RecordID"])).Rows[0];
+            Assert.Equal("TROY", edited["City"].ToString());
+            Assert.Equal("0", edited["Active_Presciber"].ToString());
+        }
+
+        /// <summary>
+        /// The test host has no entry assembly, so Mono's System.Web puts its own configuration
+        /// system in place at the first web service proxy; the program's own is put back.
+        /// </summary>
+        static void KeepConfigurationAtWebProxies()
+        {
+            FieldInfo configSystem = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
+            object system = configSystem?.GetValue(null);
+            new BelmeRix.GARLADORWebRef.GARLADORWebService().Dispose();
+            configSystem?.SetValue(null, system);
         }
 
         static void Pick(GARLADOR.Controls.SearchCombo combo, long id, string text)

@@ -48,7 +48,7 @@ namespace GARLADOR.Inventory
         Button btnSearch;
         Label lblDrug;
         SearchCombo txtDrugSearch;
-        Drug objDrug = new Drug();
+        BLL.Drug objDrug = new BLL.Drug();
         DataTable dtDrug = new DataTable();
         Button btnPrint;
         Panel grpDisplayResult;

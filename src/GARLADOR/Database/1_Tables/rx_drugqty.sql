@@ -1,5 +1,5 @@
 CREATE TABLE dbo.rx_drugqty
 (
-    RecordID int IDENTITY(1,1) PRIMARY KEY,
-    DrugID int NULL
+    ID int IDENTITY(1,1) PRIMARY KEY,
+    drugid int NULL
 )
