@@ -148,8 +148,8 @@ namespace GARLADOR
         private void missingChargeAccPaymentReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new MissingChargeAccPay()); }
         private void vFIHistoryToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reports.VFIHistory()); }
         private void backUpDataToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.DatabaseBackup
-        private void drugPriceUpdateToolStripMenuItem1_Click(object sender, EventArgs e) { } // BelmeRix.Inventory.ImportDrugPriceUpdate
-        private void importMckessonCatalogToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Inventory.AutoVendorDrugPriceUpdate
+        private void drugPriceUpdateToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Inventory.ImportDrugPriceUpdate()); }
+        private void importMckessonCatalogToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Inventory.AutoVendorDrugPriceUpdate()); }
         private void addUpdateUserToolStripMenuItem_Click(object sender, EventArgs e) { } // AddNewUser
         private void netrxToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.NetRxReport
         private void notesToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.RxNote
@@ -159,30 +159,29 @@ namespace GARLADOR
         private void sigisItemUpdateToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.SigisItemUpdate
         private void userRightsToolStripMenuItem1_Click(object sender, EventArgs e) { } // AddNewUser (its rights)
         private void iMedicareToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.iMedicareReport
-        private void manualDrugPriceUpdateToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Inventory.ImportDrugPriceUpdate
+        private void manualDrugPriceUpdateToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Inventory.ImportDrugPriceUpdate()); }
         private void missingPDMPReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.MissingPdmpRxReport
         private void pMPReportSendManuallyToolStripMenuItem_Click(object sender, EventArgs e) { } // Reports.PMPSendManually
         private void pMPReportSentToolStripMenuItem_Click(object sender, EventArgs e) { } // Reports.PMPSendedReport
-        private void sendPOToolStripMenuItem_Click(object sender, EventArgs e) { } // OrderProcessing
-        private void invoiceUpdatedHistoryToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.VendorAutoInvoiceList
-        private void viewReceivedInvoiceToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Inventory.AutomaticVendorInvoiceUpdate
-        private void viewSentPOToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.ViewSentPORequest
-        private void wholesalerInvoiceImportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Inventory.WholsellerInvoiceImport
-        private void changeDeliveryStatusToolStripMenuItem_Click(object sender, EventArgs e) { } // DispenceDelivery.ChangeDeliveryStatus
-        private void deliveryAgentMasterToolStripMenuItem_Click(object sender, EventArgs e) { } // AgentMaster
-        private void tlstripMenuDeliveryPrescription_Click(object sender, EventArgs e) { } // DeliveryDriver
-        private void deliveryLogToolStripMenuItem_Click(object sender, EventArgs e) { } // DispenceDelivery.DeliveryLog
-        private void deliveryReportToolStripMenuItem1_Click(object sender, EventArgs e) { } // DeliveryReport
-        private void deliveryTempToolStripMenuItem_Click(object sender, EventArgs e) { } // DispenceDelivery.ChangeStatus
+        private void sendPOToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Supplier()); }
+        private void invoiceUpdatedHistoryToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.VendorAutoInvoiceList()); }
+        private void viewReceivedInvoiceToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Inventory.AutomaticVendorInvoiceUpdate()); }
+        private void viewSentPOToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.ViewSentPORequest()); }
+        private void wholesalerInvoiceImportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Inventory.WholsellerInvoiceImport()); }
+        private void changeDeliveryStatusToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new DispenceDelivery.ChangeDeliveryStatus()); }
+        private void deliveryAgentMasterToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new AgentMaster()); }
+        private void tlstripMenuDeliveryPrescription_Click(object sender, EventArgs e) { LoadForm(new DeliveryDriver()); }
+        private void deliveryLogToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new DispenceDelivery.DeliveryLog()); }
+        private void deliveryReportToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new DeliveryReport()); }
         private void ticketToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new Tickets()); }
-        private void inventoryTypeMasterToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Inventory.InventoryType
-        private void tlstripMenuVendorFile_Click(object sender, EventArgs e) { } // InventoryUpdate
-        private void tlstripMenuMarcoticInventoryManagement_Click(object sender, EventArgs e) { } // NarcoticInvMgmt
-        private void orderInventoryToolStripMenuItem_Click(object sender, EventArgs e) { } // OrderProcessing
-        private void tlstripMenuRecorderReport_Click(object sender, EventArgs e) { } // RegularInvMgmt
-        private void returnInventoryToolStripMenuItem_Click(object sender, EventArgs e) { } // RecorderInventoryReport
-        private void regularInventoryManagmentToolStripMenuItem_Click(object sender, EventArgs e) { } // Inventory.ReturnInventory
-        private void transferDrugQuantityToolStripMenuItem_Click(object sender, EventArgs e) { } // InventoryTransferRx
+        private void inventoryTypeMasterToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Inventory.InventoryType()); }
+        private void tlstripMenuVendorFile_Click(object sender, EventArgs e) { LoadForm(new InventoryUpdate()); }
+        private void tlstripMenuMarcoticInventoryManagement_Click(object sender, EventArgs e) { LoadForm(new NarcoticInvMgmt()); }
+        private void orderInventoryToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new OrderProcessing()); }
+        private void tlstripMenuRecorderReport_Click(object sender, EventArgs e) { LoadForm(new RegularInvMgmt()); }
+        private void returnInventoryToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new RecorderInventoryReport()); }
+        private void regularInventoryManagmentToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new Inventory.ReturnInventory()); }
+        private void transferDrugQuantityToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new InventoryTransferRx()); }
         private void tlstripMenuInventoryUpdate_Click(object sender, EventArgs e) { LoadForm(new VendorFile()); }
         private void tlstripMenuNursingHomeFromManager_Click(object sender, EventArgs e) { LoadForm(new NursingHomeFormManager()); }
         private void multiDosePackagingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.NursingHome.DispillMultiDose()); }
@@ -333,6 +332,7 @@ namespace GARLADOR
         private void eMarToolStripMenuItem_Click(object sender, EventArgs e) { } // e-Mar Q
         private void viewEMarSentMessagesToolStripMenuItem_Click(object sender, EventArgs e) { } // e-Mar View History
         private void fsfsToolStripMenuItem_Click(object sender, EventArgs e) { } // Text Msg Report
+        private void deliveryTempToolStripMenuItem_Click(object sender, EventArgs e) { } // DeliveryTemp (a hidden item): ChangeStatus, the status of one Rx, opens only from a chosen Rx (Change Delivery Status)
         #endregion
     }
 }
