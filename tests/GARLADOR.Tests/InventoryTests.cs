@@ -1,0 +1,247 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GARLADOR.BLL;
+using GARLADOR.Controls;
+using GlobalData;
+using Xunit;
+
+namespace GARLADOR.Tests
+{
+    /// <summary>
+    /// Stock of the drugs as the inventory screens keep it: received from a vendor invoice, counted
+    /// by an audit, moved between inventory types after the password, each in the drug's quantity
+    /// on hand and its inventory type's quantity.
+    /// </summary>
+    [Collection("Database")]
+    public class InventoryTests : MessageCapture
+    {
+        public InventoryTests()
+        {
+            GridColumnNames.Install();
+            GlobalVariables.CurrentDate = DateTime.Now.Date;
+            GlobalVariables.UserId = "ADMIN";
+            GlobalVariables.UserRID = DB.GetData("select RecordID from rx_user where UserID = 'admin'").Rows[0][0].ToString();
+        }
+
+        static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
+        }
+
+        static void Call(object form, string method, params object[] args)
+        {
+            form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(form, args);
+        }
+
+        static T Open<T>(T form) where T : Form
+        {
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        /// <summary>An inventory type made on its master screen; its id.</summary>
+        string NewInventoryType(string name)
+        {
+            using (BelmeRix.Inventory.InventoryType form = Open(new BelmeRix.Inventory.InventoryType()))
+            {
+                Click(form, "btnAdd_Click");
+                Set(form, "txtInventoryType", name);
+                Set(form, "txtDescription", name + " stock");
+                Click(form, "btnSave_Click");
+            }
+            return DB.GetData("select recordid from rx_inventorytype where InvType = '" + name + "'").Rows[0][0].ToString();
+        }
+
+        static string NewDrug(string name, int controlClass)
+        {
+            return DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Control_Class, Qty_In_Hand, Acquisition_Cost, Status) values ('" + name + "', '00406-0552-01', "
+                + controlClass + ", '0', 1.25, 1); select convert(int, scope_identity())").Rows[0][0].ToString();
+        }
+
+        static decimal OnHand(string drug)
+        {
+            return Convert.ToDecimal(DB.GetData("select Qty_In_Hand from rx_drug where recordid = " + drug).Rows[0][0]);
+        }
+
+        static decimal OfType(string drug, string type)
+        {
+            return Convert.ToDecimal(DB.GetData("select inv_" + type + " from rx_drugqty where drugid = " + drug).Rows[0][0]);
+        }
+
+        /// <summary>A purchase of qty into the type, as the Inventory Update screen records it.</summary>
+        static void Receive(string drug, string type, string qty)
+        {
+            BLL.InventoryUpdate purchase = new BLL.InventoryUpdate { DrugNDC = drug, DrugName = "X", InventoryType = type, QtyPurchase = qty, Type = "Purchased", InvoiceNO = "INV", AcqCost = "1", PurchaseDate = GlobalVariables.CurrentDate };
+            Assert.Equal("Success", purchase.AddInventoryUpdateDetail(purchase));
+        }
+
+        [Fact]
+        public void ReceivingStockFromAVendorInvoiceRaisesTheQuantityOnHand()
+        {
+            string shelf = NewInventoryType("RECEIVING");
+            string drug = NewDrug("OXYCODONE 5MG RECEIVE", 3);
+            Vendor vendor = new Vendor { VendorName = "NORTHWIND RX", VendorAccNo = "NW-7", Status = "1" };
+            vendor.AddVendor(vendor);
+            using (GARLADOR.InventoryUpdate form = Open(new GARLADOR.InventoryUpdate()))
+            {
+                SearchCombo box = Field<SearchCombo>(form, "txtDrugName");
+                box.TextBox1.Text = "OXYCODONE 5MG RECEIVE";
+                box.Tag = drug;
+                Call(form, "txtDrugName_Leave", null, EventArgs.Empty);
+                Field<ComboBox>(form, "cmbVendor").SelectedValue = vendor.RecordId.ToString();
+                Set(form, "txtInvoiceNo", "INV-100");
+                Field<NumGARLADORCtrl>(form, "txtCredited").textBox1.Text = "100";
+                Field<NumGARLADORCtrl>(form, "txtAcqCost").textBox1.Text = "2.50";
+                Field<ComboBox>(form, "cmbInventoryType").SelectedValue = shelf;
+
+                Click(form, "btnSave_Click_1");
+                Assert.Equal("Invaild 222 Form No.", Messages.Last());
+                Assert.Equal(0m, OnHand(drug));
+
+                Set(form, "txt222FormNo", "222-55");
+                Click(form, "btnSave_Click_1");
+                Assert.Equal("Inventory saved successfully...!!", Messages.Last());
+            }
+            Assert.Equal(100m, OnHand(drug));
+            Assert.Equal(100m, OfType(drug, shelf));
+            DataRow row = DB.GetData("select * from rx_inventoryupdate where drugid = " + drug).Rows[0];
+            Assert.Equal("NORTHWIND RX", row["VendorName"].ToString());
+            Assert.Equal(2.5m, Convert.ToDecimal(DB.GetData("select Acquisition_Cost from rx_drug where recordid = " + drug).Rows[0][0]));
+        }
+
+        [Fact]
+        public void AuditSetsTheCountedQuantityAndItsDeleteUndoesIt()
+        {
+            string shelf = NewInventoryType("AUDITED");
+            string drug = NewDrug("MORPHINE 15MG AUDIT", 3);
+            Receive(drug, shelf, "40");
+
+            using (Audit form = new Audit { openMode = "Audit", DrugId = drug, InventoryType = shelf })
+            {
+                form.txtDrug.TextBox1.Text = "MORPHINE 15MG AUDIT";
+                Open(form);
+                Assert.Equal("40", form.txtQtyInHand.Text);
+                form.txtNewQtyinHand.textBox1.Text = "37";
+                Set(form, "txtRemarks", "3 TABLETS BROKEN");
+                Click(form, "btnSaveExit_Click");
+                Assert.Equal("Qty in hand saved Successfully.", Messages.Last());
+            }
+            Assert.Equal(37m, OnHand(drug));
+            Assert.Equal(37m, OfType(drug, shelf));
+            DataRow audit = new BLL.InventoryUpdate().GetAllRecordNorcotic(drug).Tables[0].Rows[0];
+            Assert.Equal("Audited", audit["Type"].ToString());
+            Assert.Equal("Audited by ADMIN : 3 TABLETS BROKEN", audit["Particular"].ToString());
+            Assert.Equal(3m, Convert.ToDecimal(audit["Qty Debited"]));
+
+            InventoryAudit delete = new InventoryAudit { auditMode = "3", editRecordID = audit["RecordId"].ToString() };
+            Assert.Equal("Success", delete.InsertAudit(delete));
+            Assert.Equal(40m, OnHand(drug));
+            Assert.Equal(40m, OfType(drug, shelf));
+        }
+
+        [Fact]
+        public void TransferMovesQuantityBetweenInventoryTypesAndIsChangedAndUndone()
+        {
+            string shelf = NewInventoryType("FROMSHELF");
+            string vault = NewInventoryType("TOVAULT");
+            string drug = NewDrug("FENTANYL PATCH TRANSFER", 3);
+            Receive(drug, shelf, "50");
+
+            BLL.InventoryUpdate transfer = new BLL.InventoryUpdate { FromNDC = drug, ToNDC = drug, DrugNameFrom = "F", DrugNameTo = "F", Quantity = 10, openMode = "0",
+                FromInventoryType = long.Parse(shelf), ToInventoryType = long.Parse(vault) };
+            Assert.Equal("", transfer.TransferQtyDetail(transfer));
+            Assert.Equal(40m, OfType(drug, shelf));
+            Assert.Equal(10m, OfType(drug, vault));
+            Assert.Equal(50m, OnHand(drug));
+
+            DataTable rows = new BLL.Drug().SearchInventory(drug, "Transfered.Data");
+            Assert.Equal(new[] { "From", "To" }, rows.Rows.Cast<DataRow>().Select(r => r["TransferType"].ToString()).OrderBy(t => t).ToArray());
+            transfer.EditedRecordID = rows.Rows[0]["RecordID"].ToString();
+            transfer.openMode = "1";
+            transfer.Quantity = 4;
+            Assert.Equal("", transfer.TransferQtyDetail(transfer));
+            Assert.Equal(46m, OfType(drug, shelf));
+            Assert.Equal(4m, OfType(drug, vault));
+
+            transfer.openMode = "2";
+            Assert.Equal("", transfer.TransferQtyDetail(transfer));
+            Assert.Equal(50m, OfType(drug, shelf));
+            Assert.Equal(0m, OfType(drug, vault));
+            Assert.Equal(0, new BLL.Drug().SearchInventory(drug, "Transfered.Data").Rows.Count);
+        }
+
+        /// <summary>
+        /// The transfer screen moves a narcotic's count only after the signed-in user's password: a
+        /// wrong one is refused and, the dialog cancelled, nothing moves; the right one moves it.
+        /// </summary>
+        [Fact]
+        public void TransferWaitsForThePasswordAndAWrongOneIsRefused()
+        {
+            string shelf = NewInventoryType("PWSHELF");
+            string vault = NewInventoryType("PWVAULT");
+            string drug = NewDrug("HYDROCODONE PASSWORD", 3);
+            Receive(drug, shelf, "20");
+
+            using (InventoryTransferRx form = Open(new InventoryTransferRx()))
+            {
+                Field<ComboBox>(form, "cmbFromInventoryType").SelectedValue = shelf;
+                Field<ComboBox>(form, "cmbToInventoryType").SelectedValue = vault;
+                foreach (string side in new[] { "From", "To" })
+                {
+                    SearchCombo box = Field<SearchCombo>(form, "txtTransfer" + side);
+                    box.TextBox1.Text = "HYDROCODONE PASSWORD";
+                    box.Tag = drug;
+                    Call(form, "txtTransfer" + side + "_Leave", box, EventArgs.Empty);
+                }
+                Field<NumGARLADORCtrl>(form, "txtQty").textBox1.Text = "5";
+
+                AnswerPassword(form, "WRONG", false);
+                Assert.Contains("Invalid password.", Messages);
+                Assert.Equal(20m, OfType(drug, shelf));
+
+                AnswerPassword(form, "admin", true);
+                Assert.Equal("Drug quantity transfered successfully", Messages.Last());
+            }
+            Assert.Equal(15m, OfType(drug, shelf));
+            Assert.Equal(5m, OfType(drug, vault));
+        }
+
+        /// <summary>Clicks Transfer and answers the password dialog it shows; a refused answer is followed by Cancel.</summary>
+        static void AnswerPassword(InventoryTransferRx form, string password, bool right)
+        {
+            bool answered = false;
+            using (Timer timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Inventory.VerifyCredential dialog = Application.OpenForms.OfType<Inventory.VerifyCredential>().FirstOrDefault(f => f.Visible);
+                    if (dialog == null)
+                    {
+                        return;
+                    }
+                    if (!answered)
+                    {
+                        answered = true;
+                        dialog.txtPassword.Text = password;
+                        Call(dialog, "btnVerify_Click", null, EventArgs.Empty);
+                        if (right)
+                        {
+                            timer.Stop();
+                        }
+                    }
+                    else
+                    {
+                        timer.Stop();
+                        Call(dialog, "btnCancel_Click", null, EventArgs.Empty);
+                    }
+                };
+                timer.Start();
+                Call(form, "btnTransfer_Click", null, EventArgs.Empty);
+            }
+        }
+    }
+}
