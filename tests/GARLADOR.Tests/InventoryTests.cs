@@ -84,7 +84,7 @@ namespace GARLADOR.Tests
         {
             string shelf = NewInventoryType("RECEIVING");
             string drug = NewDrug("OXYCODONE 5MG RECEIVE", 3);
-            Vendor vendor = new Vendor { VendorName = "NORTHWIND RX", VendorAccNo = "NW-7", Status = "1" };
+            Vendor vendor = new Vendor { VendorName = "ROCKLAND WHOLESALE", VendorAccNo = "RW-7", Status = "1" };
             vendor.AddVendor(vendor);
             using (GARLADOR.InventoryUpdate form = Open(new GARLADOR.InventoryUpdate()))
             {
@@ -109,7 +109,7 @@ namespace GARLADOR.Tests
             Assert.Equal(100m, OnHand(drug));
             Assert.Equal(100m, OfType(drug, shelf));
             DataRow row = DB.GetData("select * from rx_inventoryupdate where drugid = " + drug).Rows[0];
-            Assert.Equal("NORTHWIND RX", row["VendorName"].ToString());
+            Assert.Equal("ROCKLAND WHOLESALE", row["VendorName"].ToString());
             Assert.Equal(2.5m, Convert.ToDecimal(DB.GetData("select Acquisition_Cost from rx_drug where recordid = " + drug).Rows[0][0]));
         }
 

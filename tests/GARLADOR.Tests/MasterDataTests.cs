@@ -460,9 +460,9 @@ namespace GARLADOR.Tests
                 Assert.Equal("Qty in hand updated Successfully..!!", Messages[Messages.Count - 1]);
             }
             Assert.Equal(7d, Convert.ToDouble(DB.GetData("select [inv_" + type + "] from rx_drugqty where drugid = " + drug).Rows[0][0]));
-            DataRow audit = DB.GetData("select * from Rx_InventoryAudit where DrugID = " + drug).Rows[0];
-            Assert.Equal(4m, Convert.ToDecimal(audit["QtyInHand"]));
-            Assert.Equal(7m, Convert.ToDecimal(audit["NewQtyInHand"]));
+            DataRow audit = DB.GetData("select * from rx_inventoryupdate where Type = 'Audited' and drugid = " + drug).Rows[0];
+            Assert.Equal(3m, Convert.ToDecimal(audit["QtyCredited"]));
+            Assert.Equal(7m, Convert.ToDecimal(audit["AuditQty"]));
         }
 
         [Fact]
