@@ -651,7 +651,16 @@ namespace GARLADOR
         public static bool ExportReport(DataGridView dgv, string reportName, ProgressBar bar)
         {
             Directory.CreateDirectory(ExportFolder);
-            string file = Path.Combine(ExportFolder, reportName + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".csv");
+            return ExportReportAtDir(dgv, reportName + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".csv", ExportFolder, bar);
+        }
+
+        /// <summary>
+        /// Writes the grid's visible columns and rows, comma separated, to the file of that name in
+        /// the folder, stepping the progress bar; true when written.
+        /// </summary>
+        public static bool ExportReportAtDir(DataGridView dgv, string fileName, string folder, ProgressBar bar)
+        {
+            string file = Path.Combine(folder, fileName);
             List<DataGridViewColumn> columns = dgv.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible && !(c is DataGridViewCheckBoxColumn)).OrderBy(c => c.DisplayIndex).ToList();
             if (bar != null)
             {

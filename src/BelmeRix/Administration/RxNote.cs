@@ -266,12 +266,12 @@ namespace BelmeRix.Administration
                     }
                     catch (Exception ex) { throw ex; }
                 }
-                string FileName = "Rx_Note_" + DateTime.Now.ToString("MM_dd_yyyy_hh_mm_ss") + ".xlsx";
+                string FileName = "Rx_Note_" + DateTime.Now.ToString("MM_dd_yyyy_hh_mm_ss") + ".csv";
                 while (true)
                 {
                     if (System.IO.File.Exists(path + "\\" + FileName))
                     {
-                        FileName = "Rx_Note_" + DateTime.Now.ToString("MM_dd_yyyy_hh_mm_ss") + ".xlsx";
+                        FileName = "Rx_Note_" + DateTime.Now.ToString("MM_dd_yyyy_hh_mm_ss") + ".csv";
                     }
                     else break;
                 }

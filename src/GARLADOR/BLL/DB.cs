@@ -230,6 +230,23 @@ namespace GARLADOR.BLL
 
         #endregion
 
+        #region Print queue
+
+        /// <summary>
+        /// The Rx's labels are printed: its waiting rows of the label print queue (PrintingLog,
+        /// Status 1) are marked printed (Status 2) under the pharmacist who printed them.
+        /// </summary>
+        public static bool PrintQSetting(string RxID, string UserID, string RPHID)
+        {
+            int rph;
+            SqlCommand command = new SqlCommand("update PrintingLog set Status = 2, RPHID = isnull(@RPHID, RPHID) where ltrim(rtrim([No])) = @No and isnull(Status,1) = 1");
+            command.Parameters.AddWithValue("@No", (RxID ?? "").Trim());
+            command.Parameters.AddWithValue("@RPHID", int.TryParse((RPHID ?? "").Trim(), out rph) ? (object)rph : DBNull.Value);
+            return SetData(command);
+        }
+
+        #endregion
+
         #region Modules and keys
 
         /// <summary>A module is active when mModuleConfig holds a row for it.</summary>

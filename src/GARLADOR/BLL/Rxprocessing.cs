@@ -569,5 +569,41 @@ namespace GARLADOR.BLL
         }
 
         #endregion
+
+        #region Rx status
+
+        /// <summary>
+        /// Marks an unbilled (or rejected, reversed) fill as transmission accepted by hand: the
+        /// fill takes the amounts and the new status, and an accepted claim of those amounts is
+        /// kept for it (a claim row and its accepted row), so that it can be reversed as any
+        /// accepted claim can; logged in ttransactions.
+        /// </summary>
+        public bool ChangeRxStatus(string rphId, string recordId, string rxStatus, string copay, string insApproved, string fees, string cost, string userId)
+        {
+            decimal copayAmt = Convert.ToDecimal(copay, CultureInfo.InvariantCulture);
+            decimal insAmt = Convert.ToDecimal(insApproved, CultureInfo.InvariantCulture);
+            SqlCommand cmd = new SqlCommand("declare @ClaimID int " +
+                "update rx_process set rxstatus = @Status, Copay = @Copay, [Pat Paid] = @Copay, ApprovedByIns = @InsText, DispenseFees = @Fees, IngredientCost = @Cost, " +
+                "ModifiedBy = @User, modifieddate = getdate() where recordid = @ID " +
+                "insert into Rx_ClaimTransmission (rxid, PatientID, PatInsPlanID, ServiceDate, TransactionType, IsClaimAccepted, isreversed, DispenseFees, IngredientCost, Total, CreatedBy, RPHID, CreatedDate) " +
+                "select recordid, patientid, InsurancePlanID, fill_date, 'B1', 1, 0, @Fees, @Cost, @Total, @User, @RPH, getdate() from rx_process where recordid = @ID " +
+                "set @ClaimID = scope_identity() " +
+                "insert into rx_acceptedclaimtransmission (rxid, ClaimTransmitID, PatInsPlanID, AmtApprovedByIns, CopayAmt, FeesAmt, CostAmt, TotalClaimAmt, isreversed, CreatedDate) " +
+                "select recordid, @ClaimID, convert(varchar(255), InsurancePlanID), @Ins, @Copay, @Fees, @Cost, @Total, 0, getdate() from rx_process where recordid = @ID " +
+                "insert into ttransactions (rphid, TransID, RefID, ClaimID, [Desc], CreatedDate, CreatedBy) values (@RPH, 43, @ID, @ClaimID, 'Unbilled To Transmission Accepted', getdate(), @User)");
+            cmd.Parameters.AddWithValue("@ID", Id(recordId));
+            cmd.Parameters.AddWithValue("@Status", Id(rxStatus));
+            cmd.Parameters.AddWithValue("@Copay", copayAmt);
+            cmd.Parameters.AddWithValue("@Ins", insAmt);
+            cmd.Parameters.AddWithValue("@InsText", insAmt.ToString("0.00", CultureInfo.InvariantCulture));
+            cmd.Parameters.AddWithValue("@Fees", Convert.ToDecimal(fees, CultureInfo.InvariantCulture));
+            cmd.Parameters.AddWithValue("@Cost", Convert.ToDecimal(cost, CultureInfo.InvariantCulture));
+            cmd.Parameters.AddWithValue("@Total", copayAmt + insAmt);
+            cmd.Parameters.AddWithValue("@User", Id(userId));
+            cmd.Parameters.AddWithValue("@RPH", Id(rphId));
+            return DB.SetData(cmd);
+        }
+
+        #endregion
     }
 }
