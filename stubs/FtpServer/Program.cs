@@ -1,7 +1,8 @@
 // Stand-in for the FTP servers the program uploads files to (a wholesaler's purchase order inbox,
-// reached through FtpWebRequest). It listens on a loopback port, signs in one user, and keeps each
-// file stored (STOR, passive mode) under its folder in the root folder; it can list and give back
-// what it keeps (LIST, NLST, RETR).
+// the state's prescription monitoring program; reached through FtpWebRequest and WebClient). It
+// listens on a loopback port, signs in one user, and keeps each file stored (STOR, passive mode)
+// under its folder in the root folder; it can list, give back and rename what it keeps (LIST, NLST,
+// RETR, RNFR/RNTO).
 using System;
 using System.IO;
 using System.Net;
@@ -41,7 +42,7 @@ namespace FtpServerStandIn
             using (StreamReader reader = new StreamReader(stream, Encoding.ASCII))
             using (StreamWriter writer = new StreamWriter(stream, Encoding.ASCII) { NewLine = "\r\n", AutoFlush = true })
             {
-                string cwd = "/", given = "";
+                string cwd = "/", given = "", renaming = null;
                 bool signedIn = false;
                 TcpListener passive = null;
                 writer.WriteLine("220 FTP stand-in ready");
@@ -116,6 +117,17 @@ namespace FtpServerStandIn
                         case "SIZE":
                             string sized = Local(root, Combine(cwd, arg));
                             writer.WriteLine(File.Exists(sized) ? "213 " + new FileInfo(sized).Length : "550 No such file");
+                            break;
+                        case "RNFR":
+                            renaming = Local(root, Combine(cwd, arg));
+                            writer.WriteLine(File.Exists(renaming) ? "350 Ready for RNTO" : "550 No such file");
+                            if (!File.Exists(renaming)) renaming = null;
+                            break;
+                        case "RNTO":
+                            if (renaming == null) { writer.WriteLine("503 Use RNFR first"); break; }
+                            File.Move(renaming, Local(root, Combine(cwd, arg)), true);
+                            renaming = null;
+                            writer.WriteLine("250 Renamed");
                             break;
                         case "QUIT": writer.WriteLine("221 Bye"); return;
                         default: writer.WriteLine("502 Command not implemented"); break;
