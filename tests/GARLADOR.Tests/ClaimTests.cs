@@ -148,7 +148,8 @@ namespace GARLADOR.Tests
             Assert.Equal("PCNCLM", header.PROCESSORCONTROLNUMBER);
             Assert.Equal("B1", header.TRANSACTIONCODE);
             Assert.Equal("20261201", header.DATEOFSERVICE);
-            Assert.Equal("1234567893", header.SERVICEPROVIDERID);
+            DataRow pharmacy = DB.GetData("select top 1 NPI, NCPDP from rx_pharmacy order by RecordID").Rows[0];
+            Assert.Equal(pharmacy["NPI"].ToString() != "" ? pharmacy["NPI"].ToString() : pharmacy["NCPDP"].ToString(), header.SERVICEPROVIDERID);
             Insurance insurance = (Insurance)Segment(arr, "Insurance");
             Assert.Equal("CARD777", insurance.CARDHOLDERID);
             Assert.Equal("1", insurance.PATIENTRELATIONSHIPCODE);
