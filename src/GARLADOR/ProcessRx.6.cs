@@ -196,7 +196,7 @@ namespace GARLADOR
         private void ezMarRefillRequestToolStripMenuItem_Click(object sender, EventArgs e) { } // MngRefillRequest
         private void mARSettingToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.LTCMarReportSetting()); }
         private void phicianOrderSheetToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.PhysicianOrderSheet()); }
-        private void dailyTramitedRecordToolStripMenuItem_Click(object sender, EventArgs e) { } // DetailRecordsCheck
+        private void dailyTramitedRecordToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new DetailRecordsCheck()); }
         private void dailyToolStripMenuItem_Click(object sender, EventArgs e) { } // DynamicReport: which of its reports (Rx_reportdetail id) is the daily usage one is not known
         private void tlstripMenuInsuranceBillingReport_Click(object sender, EventArgs e) { LoadForm(new InsuranceBillingReport()); }
         private void tlstripMenuPaymentReconcillation_Click(object sender, EventArgs e) { LoadForm(new PaymentReconciliation()); }
@@ -272,12 +272,37 @@ namespace GARLADOR
         private void productVerficationToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.Rx_ProductBarcodeMatch
         private void refillToolStripMenuItem_Click(object sender, EventArgs e) { } // Refills
         private void autoRefillQToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new AutomaticRefillQueue()); }
-        private void reversalRxToolStripMenuItem1_Click(object sender, EventArgs e) { } // BelmeRix.RxReveverse
+        private void reversalRxToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            BelmeRix.RxReveverse frm = new BelmeRix.RxReveverse();
+            frm.mdiparent = this;
+            LoadForm(frm);
+        }
         private void rxDURToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new DURCodes()); }
         private void rxKeySureScriptMessageToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.RxKey_SureScriptMessage
-        private void testClaimToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxTransmit.ReadyToSubmitClaim
+        /// <summary>
+        /// Hidden menu item: the claim dialog for the prescription on screen and its plan.
+        /// Nothing happens when no saved prescription is shown or it has no plan.
+        /// </summary>
+        private void testClaimToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (RxRecordID == "" || PlanID() == "0")
+                return;
+            BelmeRix.RxTransmit.ReadyToSubmitClaim frm = new BelmeRix.RxTransmit.ReadyToSubmitClaim();
+            frm.RxID = RxRecordID;
+            frm.InsurancePlanID = PlanID();
+            frm.mdiparent = this;
+            ClsGeneral.MDIFormSetting(frm);
+            ClsGeneral.FormSetting(frm);
+            frm.ShowDialog();
+        }
         private void transferRxToolStripMenuItem1_Click(object sender, EventArgs e) { } // TransferIn.TransferOutRx
-        private void transmitQToolStripMenuItem_Click(object sender, EventArgs e) { } // RxTransmit
+        private void transmitQToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            RxTransmit frm = new RxTransmit("Transmission");
+            frm.mdiparent = this;
+            LoadForm(frm);
+        }
         private void unbilledRejectedQToolStripMenuItem1_Click(object sender, EventArgs e) { } // UnbilledRejQ
         private void verificationQueueToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new UnbilledVerificationLog(true, "Verification Queue")); }
         private void verifyRejectedQToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new RejectedVerificationLog(true, "Verify Rejected Queue")); }
@@ -293,7 +318,7 @@ namespace GARLADOR
         private void rxProductBarcodeMatchToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.Rx_ProductBarcodeMatch
         private void patientToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.Patient()); }
         private void mergePatientToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new MergePatient.MergePatient()); }
-        private void elogibilityVerificationToolStripMenuItem_Click(object sender, EventArgs e) { } // EligibilityVarification
+        private void elogibilityVerificationToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new EligibilityVarification()); }
         private void patientReferialMasterToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Patients.PatientReferialMaster()); }
         private void centralStorePatientSearchToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.CentralManagement.PatientCentralSearch()); }
         private void sendMassMailToolStripMenuItem_Click(object sender, EventArgs e) { } // SendMassMail
