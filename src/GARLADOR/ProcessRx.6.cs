@@ -151,7 +151,7 @@ namespace GARLADOR
         private void drugPriceUpdateToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Inventory.ImportDrugPriceUpdate()); }
         private void importMckessonCatalogToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Inventory.AutoVendorDrugPriceUpdate()); }
         private void addUpdateUserToolStripMenuItem_Click(object sender, EventArgs e) { } // AddNewUser
-        private void netrxToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.NetRxReport
+        private void netrxToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.NetRxReport()); }
         private void notesToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.RxNote
         private void rxNotesToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.RxNote
         private void rxNetPriceListToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.RxNetReadFile

@@ -550,7 +550,9 @@ namespace BelmeRix.Administration
                 // every file left in it is then uploaded. So at most the file built in this run is
                 // sent. If no claim produced a line, the folder stays empty and no claim is marked
                 // as sent.
-                var directoty = @"c:\NetRx";
+                // c:\NetRx on Windows; where there is no drive c: (Mono on Linux, which takes the
+                // backslash as part of a name) the NetRx folder under the temporary folder.
+                var directoty = Path.DirectorySeparatorChar == '\\' ? @"c:\NetRx" : Path.Combine(Path.GetTempPath(), "NetRx");
                 if (!Directory.Exists(directoty))
                 {
                     Directory.CreateDirectory(directoty);
@@ -570,7 +572,7 @@ namespace BelmeRix.Administration
                     // 2:05 PM gives "0205", the same as 2:05 AM. Two runs in the same minute
                     // produce the same name.
                     string sPath = "PRESCRIPTIONS_" + dttemp.Rows[0]["ncpdp"].ToString().Trim() + "_" + System.DateTime.Now.ToString("MMddyyyy") + "_" + System.DateTime.Now.ToString("hhmm") + ".csv";
-                    File.WriteAllText(directoty + "\\" + sPath, content);
+                    File.WriteAllText(Path.Combine(directoty, sPath), content);
                 }
 
                 DirectoryInfo d = new DirectoryInfo(directoty);

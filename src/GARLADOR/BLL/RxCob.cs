@@ -224,7 +224,11 @@ namespace GARLADOR.BLL
                 "isnull(@SubmitCost, p.TotalCost), isnull(@SubmitMarkup, p.Markup), isnull(@SubmitFee, p.Fee), isnull(@SubmitCompoundFee, 0), isnull(@SubmitSSFee, p.SSfee), isnull(@SubmitTotal, p.Total), " +
                 "isnull(@ReceivedCost, @Cost), isnull(@ReceivedMarkup, 0), isnull(@ReceivedFee, @Fees), isnull(@ReceivedCompoundFee, 0), isnull(@ReceivedSSFee, 0), isnull(@ReceivedTotal, @Cost + @Fees), getdate() " +
                 "from rx_process p where p.recordid = @RxID; " +
-                "update rx_process set Copay = @Copay, ApprovedByIns = (select convert(varchar(50), sum(isnull(AmtApprovedByIns,0))) from rx_acceptedclaimtransmission where rxid = @RxID and isnull(isreversed,0) = 0) where recordid = @RxID");
+                "update rx_process set Copay = @Copay, ApprovedByIns = (select convert(varchar(50), sum(isnull(AmtApprovedByIns,0))) from rx_acceptedclaimtransmission where rxid = @RxID and isnull(isreversed,0) = 0) where recordid = @RxID; " +
+                // With a live NetRx setting the paid claim waits in Rx_NetRx for the NetRx upload
+                // (BelmeRix.Administration.NetRxReport), which reads its request and response.
+                "if exists (select 1 from NetRx_setting where isnull(IsLive,0) <> 0) and not exists (select 1 from Rx_NetRx where AcceptedClaimID = @ClaimID) " +
+                "insert into Rx_NetRx (AcceptedClaimID, issent, Rxid, TransmissionDate) values (@ClaimID, 0, @RxID, getdate())");
             command.Parameters.AddWithValue("@ClaimID", ToId(cob.ClaimTransmitID));
             command.Parameters.AddWithValue("@RxID", ToId(cob.RxID));
             command.Parameters.AddWithValue("@PlanID", cob.InsurancePlanId ?? "");
