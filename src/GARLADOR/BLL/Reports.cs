@@ -686,7 +686,8 @@ namespace GARLADOR.BLL
                     "convert(varchar(10), d.Written_Date, 101) as 'WrittenDate', convert(int, isnull(d.Refills, 0)) as 'Refills', isnull(d.Reason, '') as 'Reason', d.transid as 'transid' " +
                     "from (" + d + ") d left join rx_patient pat on pat.recordid = d.PatientID left join rx_prescriber pr on pr.recordid = d.PrescriberId " +
                     "left join rx_drug dr on dr.recordid = d.DrugId left join rx_insurance ins on ins.recordid = d.Plan_ID " +
-                    "left join rx_user u on convert(varchar(50), u.recordid) = d.CreatedBy " + DynamicQuery + " order by d.CreatedDate, d.transid";
+                    "left join rx_user u on convert(varchar(50), u.recordid) = d.CreatedBy " + DynamicQuery +
+                    ((DynamicQuery ?? "").IndexOf("order by", StringComparison.OrdinalIgnoreCase) >= 0 ? "" : " order by d.CreatedDate, d.transid");
                 return AsDataSet(Numbered(DB.GetData(sql)));
             }
             catch (Exception ex)
