@@ -230,17 +230,19 @@ namespace GARLADOR.BLL
 
         #endregion
 
-        #region Label print queue
+        #region Print queue
 
         /// <summary>
-        /// After the label of Rx RxID is printed: its row in the label print queue (PrintingLog,
-        /// waiting 1) is printed (2).
+        /// The Rx's labels are printed: its waiting rows of the label print queue (PrintingLog,
+        /// Status 1) are marked printed (Status 2) under the pharmacist who printed them.
         /// </summary>
-        public static void PrintQSetting(string RxID, string UserID, string RPHID)
+        public static bool PrintQSetting(string RxID, string UserID, string RPHID)
         {
-            SqlCommand command = new SqlCommand("update PrintingLog set Status = 2 where ltrim(rtrim([No])) = @No and isnull(Status, 1) = 1");
+            int rph;
+            SqlCommand command = new SqlCommand("update PrintingLog set Status = 2, RPHID = isnull(@RPHID, RPHID) where ltrim(rtrim([No])) = @No and isnull(Status,1) = 1");
             command.Parameters.AddWithValue("@No", (RxID ?? "").Trim());
-            SetData(command);
+            command.Parameters.AddWithValue("@RPHID", int.TryParse((RPHID ?? "").Trim(), out rph) ? (object)rph : DBNull.Value);
+            return SetData(command);
         }
 
         #endregion

@@ -570,52 +570,38 @@ namespace GARLADOR.BLL
 
         #endregion
 
-        #region Status change by hand
+        #region Rx status
 
         /// <summary>
-        /// The Rx status changed by hand (Change Rx Status popup of the Rx history search): the
-        /// fill takes the status and the amounts the pharmacist gives; changed to accepted (3), the
-        /// claim the plan accepted outside the program is recorded as an accepted claim (no claim
-        /// transmission) with those amounts, so the billed reports count it. The change goes into
-        /// the Rx's history (ttransactions).
+        /// Marks an unbilled (or rejected, reversed) fill as transmission accepted by hand: the
+        /// fill takes the amounts and the new status, and an accepted claim of those amounts is
+        /// kept for it (a claim row and its accepted row), so that it can be reversed as any
+        /// accepted claim can; logged in ttransactions.
         /// </summary>
-        public void ChangeRxStatus(string rphId, string rxRecordId, string rxStatus, string copay, string insApproved, string fees, string cost, string userId)
+        public bool ChangeRxStatus(string rphId, string recordId, string rxStatus, string copay, string insApproved, string fees, string cost, string userId)
         {
-            try
-            {
-                decimal copayAmt = Amount(copay), paid = Amount(insApproved), feesAmt = Amount(fees), costAmt = Amount(cost);
-                SqlCommand cmd = new SqlCommand(
-                    "declare @From int; select @From = rxstatus from rx_process where recordid = @RxID; " +
-                    "update rx_process set rxstatus = @Status, Copay = @Copay, ApprovedByIns = convert(varchar(50), @Paid), DispenseFees = @Fees, IngredientCost = @Cost, " +
-                    "ModifiedBy = @User, modifieddate = getdate() where recordid = @RxID; " +
-                    "if @Status = 3 insert into rx_acceptedclaimtransmission (ClaimTransmitID, rxid, PatInsPlanID, CostAmt, FeesAmt, CopayAmt, AmtApprovedByIns, TotalClaimAmt, Iscob, isreversed, " +
-                    "Received_Cost, Received_Fee, Received_Total, CreatedDate) select 0, p.recordid, convert(varchar(50), p.InsurancePlanID), @Cost, @Fees, @Copay, @Paid, @Copay + @Paid, 0, 0, " +
-                    "@Cost, @Fees, @Cost + @Fees, getdate() from rx_process p where p.recordid = @RxID; " +
-                    "declare @TransID int; select @TransID = isnull(max(TransID), 0) + 1 from ttransactions; " +
-                    "insert into ttransactions (TransID, [Desc], RefID, CreatedBy, rphid, CreatedDate) select @TransID, " +
-                    "isnull(f.Status, 'Unknown') + ' To ' + isnull(t.Status, 'Unknown') + ' (status changed)', @RxID, @User, @RPH, getdate() " +
-                    "from (select 1 as one) x left join mrxstatus f on f.ID = @From left join mrxstatus t on t.ID = @Status");
-                cmd.Parameters.AddWithValue("@RxID", Id(rxRecordId));
-                cmd.Parameters.AddWithValue("@Status", Id(rxStatus));
-                cmd.Parameters.AddWithValue("@Copay", copayAmt);
-                cmd.Parameters.AddWithValue("@Paid", paid);
-                cmd.Parameters.AddWithValue("@Fees", feesAmt);
-                cmd.Parameters.AddWithValue("@Cost", costAmt);
-                cmd.Parameters.AddWithValue("@User", Id(userId));
-                cmd.Parameters.AddWithValue("@RPH", Id(rphId));
-                DB.SetData(cmd);
-            }
-            catch (Exception ex)
-            {
-                Errorlog.WriteError("Rxprocessing", "ChangeRxStatus", ex.Message, ex);
-                throw;
-            }
-        }
-
-        private static decimal Amount(string s)
-        {
-            decimal d;
-            return decimal.TryParse((s ?? "").Trim(), NumberStyles.Number, CultureInfo.InvariantCulture, out d) ? d : 0m;
+            decimal copayAmt = Convert.ToDecimal(copay, CultureInfo.InvariantCulture);
+            decimal insAmt = Convert.ToDecimal(insApproved, CultureInfo.InvariantCulture);
+            SqlCommand cmd = new SqlCommand("declare @ClaimID int " +
+                "update rx_process set rxstatus = @Status, Copay = @Copay, [Pat Paid] = @Copay, ApprovedByIns = @InsText, DispenseFees = @Fees, IngredientCost = @Cost, " +
+                "ModifiedBy = @User, modifieddate = getdate() where recordid = @ID " +
+                "insert into Rx_ClaimTransmission (rxid, PatientID, PatInsPlanID, ServiceDate, TransactionType, IsClaimAccepted, isreversed, DispenseFees, IngredientCost, Total, CreatedBy, RPHID, CreatedDate) " +
+                "select recordid, patientid, InsurancePlanID, fill_date, 'B1', 1, 0, @Fees, @Cost, @Total, @User, @RPH, getdate() from rx_process where recordid = @ID " +
+                "set @ClaimID = scope_identity() " +
+                "insert into rx_acceptedclaimtransmission (rxid, ClaimTransmitID, PatInsPlanID, AmtApprovedByIns, CopayAmt, FeesAmt, CostAmt, TotalClaimAmt, isreversed, CreatedDate) " +
+                "select recordid, @ClaimID, convert(varchar(255), InsurancePlanID), @Ins, @Copay, @Fees, @Cost, @Total, 0, getdate() from rx_process where recordid = @ID " +
+                "insert into ttransactions (rphid, TransID, RefID, ClaimID, [Desc], CreatedDate, CreatedBy) values (@RPH, 43, @ID, @ClaimID, 'Unbilled To Transmission Accepted', getdate(), @User)");
+            cmd.Parameters.AddWithValue("@ID", Id(recordId));
+            cmd.Parameters.AddWithValue("@Status", Id(rxStatus));
+            cmd.Parameters.AddWithValue("@Copay", copayAmt);
+            cmd.Parameters.AddWithValue("@Ins", insAmt);
+            cmd.Parameters.AddWithValue("@InsText", insAmt.ToString("0.00", CultureInfo.InvariantCulture));
+            cmd.Parameters.AddWithValue("@Fees", Convert.ToDecimal(fees, CultureInfo.InvariantCulture));
+            cmd.Parameters.AddWithValue("@Cost", Convert.ToDecimal(cost, CultureInfo.InvariantCulture));
+            cmd.Parameters.AddWithValue("@Total", copayAmt + insAmt);
+            cmd.Parameters.AddWithValue("@User", Id(userId));
+            cmd.Parameters.AddWithValue("@RPH", Id(rphId));
+            return DB.SetData(cmd);
         }
 
         #endregion
