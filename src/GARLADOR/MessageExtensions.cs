@@ -9,5 +9,10 @@ namespace GARLADOR
         {
             return Validation.v.MsgBox(text);
         }
+
+        public static DialogResult MsgBoxWarningYesNo(this string text)
+        {
+            return Validation.v.MsgBoxWarningYesNo(text);
+        }
     }
 }

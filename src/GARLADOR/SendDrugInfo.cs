@@ -20,7 +20,6 @@ using PDFManage;
 using PdfSharp.Pdf;
 using Image = System.Drawing.Image;
 using MessageBox = System.Windows.Forms.MessageBox;
-using GARLADOR.PMP;
 
 
 namespace GARLADOR

@@ -3,11 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using GARLADOR;
-using GARLADOR.Reconcile835;
 using static GARLADOR.Validation;
-
-using AdvancedRx.Security;
-using GARLADOR.PMP;
 
 
 namespace BelmeRix.Reconcile835

@@ -899,5 +899,51 @@ namespace GARLADOR.BLL
         }
 
         #endregion
+
+        #region Fax
+
+        /// <summary>
+        /// Sent Fax Report. Inbox (function "GetInBoxFaxReport"): the faxes received on the days
+        /// dateFrom to dateTo, the processed ones too with process, the deleted ones alone with
+        /// IsDeleted. Outbox ("GetOutBoxFaxReport"): the faxes queued on those days whose status is
+        /// in the list status (-1 all), of the patients that the screen's filter custom
+        /// (" and ... Pat...") keeps.
+        /// </summary>
+        public DataSet GetAllFaxReport(DateTime dateFrom, DateTime dateTo, string status, bool process, string function, bool IsDeleted, string custom)
+        {
+            try
+            {
+                SqlCommand cmd = Command("", "@From", dateFrom.Date, "@ToNext", dateTo.Date.AddDays(1), "@Deleted", IsDeleted ? 1 : 0, "@Processed", process ? 1 : 0);
+                if (function == "GetInBoxFaxReport")
+                {
+                    cmd.CommandText = "select convert(bit, 0) as 'Select', 0 as 'SNo', f.recordid as 'RecordID', isnull(f.FileName, '') as 'FileName', isnull(f.CallerID, '') as 'CallerID', " +
+                        "isnull(f.CSID, '') as 'CSID', isnull(f.NoOfPages, 0) as 'NoOfPages', isnull(f.SenderName, '') as 'SenderName', isnull(f.SenderFaxNumber, '') as 'SenderFaxNumber', " +
+                        "isnull(f.Subject, '') as 'Subject', f.ReceivedDate as 'Date', isnull(f.ProcessedRxS, '') as 'ProcessedRxS', " +
+                        "case when isnull(f.IsDelete, 0) = 1 then 'Y' else 'N' end as 'Deleted', case when isnull(f.IsProcessed, 0) = 1 then 'Y' else 'N' end as 'Processed', 'View' as 'ViewFax' " +
+                        "from Rx_FaxReceived f where f.ReceivedDate >= @From and f.ReceivedDate < @ToNext and isnull(f.IsDelete, 0) = @Deleted " +
+                        "and (@Processed = 1 or isnull(f.IsProcessed, 0) = 0) order by f.ReceivedDate desc, f.recordid desc";
+                }
+                else
+                {
+                    string statuses = Array.IndexOf((status ?? "").Split(','), "-1") >= 0 ? "" : InList(cmd, "isnull(f.status, 0)", status, "s");
+                    cmd.CommandText = "select convert(bit, 0) as 'Select', 0 as 'SNo', isnull(f.BatchID, 0) as 'BatchID', isnull(f.FileName, '') as 'File', isnull(p.RxPrintID, '') as 'Rx#', " +
+                        "isnull(f.Batch, '') as 'Rx', f.RXID as 'RxID', isnull(f.Batch, '') as 'Batch', isnull(d.Drug_Name, '') as 'DrugName', isnull(Pat.PName, '') as 'Pname', " +
+                        "isnull(f.PrName, '') as 'PrescriberName', isnull(f.PrFax, '') as 'PrFax', isnull(f.IsMultiple, 0) as 'ismultiple', " +
+                        "case isnull(f.status, 0) when 1 then 'SENT' when 2 then 'IN PROGRESS' when 3 then 'ERROR' when 4 then 'DELETED' else 'PENDING' end as 'Status', " +
+                        "isnull(f.jobid, 0) as 'JobID', f.CreatedDate as 'Date', f.StartTime as 'Start', f.EndTime as 'End', case when isnull(f.Type, 0) = 1 then 'Y' else 'N' end as 'Auto', " +
+                        "'View' as 'ViewFax', case when isnull(f.IsRefReq, 0) = 1 then 'Y' else 'N' end as 'RefReq' from Rx_FaxSentDetails f " +
+                        "left join rx_process p on p.recordid = f.RXID left join rx_patient Pat on Pat.recordid = p.patientid left join rx_drug d on d.recordid = p.drugid " +
+                        "where f.CreatedDate >= @From and f.CreatedDate < @ToNext" + statuses + (custom ?? "") + " order by f.CreatedDate desc, f.recordid desc";
+                }
+                return AsDataSet(Numbered(DB.GetData(cmd)));
+            }
+            catch (Exception ex)
+            {
+                Errorlog.WriteError("Reports", "GetAllFaxReport", ex.Message, ex);
+                throw;
+            }
+        }
+
+        #endregion
     }
 }

@@ -15,5 +15,7 @@ CREATE TABLE dbo.Rx_FaxSentDetails
     RXID int NULL,
     Status int NULL,
     Type int NULL,
-    userID varchar(255) NULL
+    userID varchar(255) NULL,
+    StartTime datetime NULL,
+    EndTime datetime NULL
 )
