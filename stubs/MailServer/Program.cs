@@ -1,0 +1,40 @@
+// Stand-in for the mail (SMTP) server. The served SmtpServer package speaks SMTP on a loopback
+// port; every mail it takes is written, as sent (headers, body and attachments in MIME), to an
+// .eml file in a folder. Any user name and password is taken, with or without TLS asked for.
+using System;
+using System.IO;
+using System.Threading;
+using SmtpServer;
+using SmtpServer.ComponentModel;
+
+namespace MailServerStandIn
+{
+    public static class Program
+    {
+        /// <summary>MailServer port [folder]: the loopback port and the folder the mails go to.</summary>
+        public static int Main(string[] args)
+        {
+            int port;
+            if (args.Length < 1 || !int.TryParse(args[0], out port))
+            {
+                Console.Error.WriteLine("usage: MailServer <port> [mail folder]");
+                return 2;
+            }
+            string folder = args.Length > 1 ? args[1] : Path.Combine(Environment.CurrentDirectory, "mail");
+            Directory.CreateDirectory(folder);
+            ISmtpServerOptions options = new SmtpServerOptionsBuilder()
+                .ServerName("127.0.0.1")
+                .Endpoint(builder => builder.Endpoint(new System.Net.IPEndPoint(System.Net.IPAddress.Loopback, port)).AllowUnsecureAuthentication(true).AuthenticationRequired(false))
+                .Build();
+            ServiceProvider services = new ServiceProvider();
+            services.Add(new FolderMessageStore(folder));
+            services.Add(new AnyUserAuthenticator());
+            SmtpServer.SmtpServer server = new SmtpServer.SmtpServer(options, services);
+            server.SessionCreated += (s, e) => { };
+            System.Threading.Tasks.Task run = server.StartAsync(CancellationToken.None);
+            Console.WriteLine("SMTP server listening on 127.0.0.1:" + port);
+            run.Wait();
+            return 0;
+        }
+    }
+}

@@ -1,0 +1,72 @@
+// Stand-in for the SMS gateway (an HTTP service that passes text messages on to phones). It takes
+// the program's form posts (user, password, type, sender, to, text, schedule) on a loopback port,
+// records each message as a line of messages.txt in a folder (time, id, user, sender, phone,
+// text) and answers "OK <id>"; a post without a phone number or text is answered 400 "ERROR".
+using System;
+using System.Collections.Specialized;
+using System.IO;
+using System.Net;
+using System.Text;
+using System.Web;
+
+namespace SmsGatewayStandIn
+{
+    public static class Program
+    {
+        /// <summary>SmsGateway port [folder]: the loopback port and the folder of messages.txt.</summary>
+        public static int Main(string[] args)
+        {
+            int port;
+            if (args.Length < 1 || !int.TryParse(args[0], out port))
+            {
+                Console.Error.WriteLine("usage: SmsGateway <port> [messages folder]");
+                return 2;
+            }
+            string folder = args.Length > 1 ? args[1] : Path.Combine(Environment.CurrentDirectory, "sms-messages");
+            Directory.CreateDirectory(folder);
+            string log = Path.Combine(folder, "messages.txt");
+            HttpListener listener = new HttpListener();
+            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            listener.Start();
+            Console.WriteLine("SMS gateway listening on 127.0.0.1:" + port);
+            int count = 0;
+            while (true)
+            {
+                HttpListenerContext context = listener.GetContext();
+                string answer;
+                try
+                {
+                    string body;
+                    using (StreamReader reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
+                    {
+                        body = reader.ReadToEnd();
+                    }
+                    NameValueCollection form = HttpUtility.ParseQueryString(body);
+                    string to = form["to"] ?? "", text = form["text"] ?? "";
+                    if (to.Trim() == "" || text.Trim() == "")
+                    {
+                        context.Response.StatusCode = 400;
+                        answer = "ERROR " + (to.Trim() == "" ? "no phone number (to)" : "no text");
+                    }
+                    else
+                    {
+                        count++;
+                        string id = DateTime.Now.ToString("yyyyMMddHHmmss") + count.ToString("D4");
+                        File.AppendAllText(log, DateTime.Now.ToString("s") + "\t" + id + "\t" + form["user"] + "\t" + form["sender"] + "\t" + to + "\t"
+                            + text.Replace("\r", " ").Replace("\n", " ") + Environment.NewLine);
+                        answer = "OK " + id;
+                    }
+                }
+                catch (Exception ex)
+                {
+                    context.Response.StatusCode = 500;
+                    answer = "ERROR " + ex.Message;
+                }
+                byte[] bytes = Encoding.UTF8.GetBytes(answer);
+                context.Response.ContentType = "text/plain; charset=utf-8";
+                context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                context.Response.Close();
+            }
+        }
+    }
+}
