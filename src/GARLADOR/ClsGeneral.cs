@@ -750,7 +750,8 @@ namespace GARLADOR
 
         /// <summary>
         /// Sends a text message through the HTTP gateway of the settings (form post of user,
-        /// password, type, sender stamp, phone and text); false with the reason in errMsg.
+        /// password, type, sender stamp, phone and text), kept in Rx_SMS for the patient; false
+        /// with the reason in errMsg.
         /// </summary>
         public static bool sendSMS(string userID, string password, string msgType, string url, string stamp, string phone, string message,
             string scheduleDate, int count, string patientID, ref string errMsg)
@@ -769,6 +770,15 @@ namespace GARLADOR
                     form.Add("schedule", scheduleDate);
                     string answer = Encoding.UTF8.GetString(client.UploadValues(url, form));
                     errMsg = answer;
+                    // The sent message is kept as its kind (count: 1 refill reminder, 2 will call),
+                    // which the screens look up before they text the patient again.
+                    if (IsInteger(patientID))
+                    {
+                        SqlCommand cmd = new SqlCommand("insert into Rx_SMS (MessageType, PatientID) values (@MessageType, @PatientID)");
+                        cmd.Parameters.AddWithValue("@MessageType", count);
+                        cmd.Parameters.AddWithValue("@PatientID", Convert.ToInt64(patientID));
+                        DB.SetData(cmd);
+                    }
                     return true;
                 }
             }

@@ -35,6 +35,7 @@ namespace GARLADOR
                         double top = margin;
                         if (!string.IsNullOrEmpty(appendText) && appendText.Trim() != "")
                         {
+                            PDFManage.FontResolver.Install();
                             XFont font = new XFont("Arial", 10);
                             gfx.DrawString(appendText.Trim(), font, XBrushes.Black, new XRect(margin, margin, page.Width.Point - 2 * margin, 14), XStringFormats.TopLeft);
                             top += 20;

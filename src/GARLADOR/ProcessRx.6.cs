@@ -249,7 +249,7 @@ namespace GARLADOR
         private void patientReferenceReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reports.PatientReferenceReport()); }
         private void paymentStatusReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new PaymentStatus()); }
         private void vFIHistoryToolStripMenuItem_Click(object sender, EventArgs e) { } // RePackingCharges (its title: Re Packaging Report)
-        private void sendDrugInfoToolStripMenuItem_Click(object sender, EventArgs e) { } // SendDrugInfo
+        private void sendDrugInfoToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new SendDrugInfo()); }
         private void allRxQueueToolStripMenuItem_Click(object sender, EventArgs e) { } // AllRxQ
         private void ToolStripAutoRefillRxReportMenuItem_Click(object sender, EventArgs e) { LoadForm(new RxAutoRefillReport()); }
         private void tlstripMenuCustomLog_Click(object sender, EventArgs e) { LoadForm(new CustomLogs()); }
@@ -275,7 +275,7 @@ namespace GARLADOR
         private void autoRefillQToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new AutomaticRefillQueue()); }
         private void reversalRxToolStripMenuItem1_Click(object sender, EventArgs e) { } // BelmeRix.RxReveverse
         private void rxDURToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new DURCodes()); }
-        private void rxKeySureScriptMessageToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.RxKey_SureScriptMessage
+        private void rxKeySureScriptMessageToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.RxProcess.RxKey_SureScriptMessage()); }
         private void testClaimToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxTransmit.ReadyToSubmitClaim
         private void transferRxToolStripMenuItem1_Click(object sender, EventArgs e) { } // TransferIn.TransferOutRx
         private void transmitQToolStripMenuItem_Click(object sender, EventArgs e) { } // RxTransmit
@@ -286,18 +286,18 @@ namespace GARLADOR
         private void tlstripMenuPrintProfile_Click(object sender, EventArgs e) { LoadForm(new PrintProfile()); }
         private void refillRequestToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new RefillRequest()); }
         private void addPrescriberToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Prescriber.AddPrescriberFromNpiDB()); }
-        private void sureToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.RxKey_SureScriptMessage
-        private void viewReceivedMessageToolStripMenuItem1_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.ShowSureScriptMessageTree
-        private void viewSentRequestToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.ShowSureScriptMessageTree
-        private void iVRReceivedMessageaToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.IVR.IVRListView
-        private void reconcile835ToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reconcile835.GetMessages
+        private void sureToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.RxProcess.RxKey_SureScriptMessage()); }
+        private void viewReceivedMessageToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.RxProcess.RxKey_SureScriptMessage()); }
+        private void viewSentRequestToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.RxProcess.RxKey_SureScriptMessage()); }
+        private void iVRReceivedMessageaToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.IVR.IVRListView()); }
+        private void reconcile835ToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reconcile835.GetMessages()); }
         private void rxProductBarcodeMatchToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.Rx_ProductBarcodeMatch
         private void patientToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.Patient()); }
         private void mergePatientToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new MergePatient.MergePatient()); }
         private void elogibilityVerificationToolStripMenuItem_Click(object sender, EventArgs e) { } // EligibilityVarification
         private void patientReferialMasterToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Patients.PatientReferialMaster()); }
         private void centralStorePatientSearchToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.CentralManagement.PatientCentralSearch()); }
-        private void sendMassMailToolStripMenuItem_Click(object sender, EventArgs e) { } // SendMassMail
+        private void sendMassMailToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new SendMassMail()); }
         private void prescriberFileToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new AddNewPrescriber()); }
         private void mergePrescriberToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new MergePrescriber.MergePrescriber()); }
         private void searchOnlinePrescriberToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Prescriber.AddPrescriberFromNpiDB()); }
@@ -306,7 +306,7 @@ namespace GARLADOR
         private void drugCompoundMasterToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new DrugCompoundMaster()); }
         private void compoundDrugIngredientPrintToolStripMenuItem_Click(object sender, EventArgs e) { } // CompoundDrugIngredientPrint
         private void tlstripMenuInsurancePlan_Click(object sender, EventArgs e) { LoadForm(new InsurancePlan()); }
-        private void toolStripMenuItem1_Click(object sender, EventArgs e) { } // NewPharmacyInfo
+        private void toolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new NewPharmacyInfo()); }
         private void toolStripMenuItem10_Click(object sender, EventArgs e) { LoadForm(new SwVender()); }
         private void rxSettingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new PhrmRxProcessing()); }
         private void mscSettingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new Miscellaneous()); }

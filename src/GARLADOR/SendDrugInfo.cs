@@ -1105,7 +1105,7 @@ namespace GARLADOR
                         if (!File.Exists(f.filename))
                             continue;
 
-                        Image image = Image.FromFile(f.filename);
+                        Image image = Image.FromStream(new MemoryStream(File.ReadAllBytes(f.filename)));
                         int frameCount = image.GetFrameCount(FrameDimension.Page);
                         PdfPage page = null;
                         try
@@ -1136,7 +1136,7 @@ namespace GARLADOR
                             page = null;
                         }
                     }
-                    string Path = "C:\\GARLADORExcel";
+                    string Path = System.IO.Path.Combine(System.IO.Path.GetPathRoot(Environment.CurrentDirectory), "GARLADORExcel");
                     if (!Directory.Exists(Path))
                     {
                         try

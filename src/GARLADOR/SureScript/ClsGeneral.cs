@@ -1,5 +1,4 @@
 using System;
-using System.Configuration;
 using System.Data;
 using System.Data.SqlClient;
 using System.IO;
@@ -15,7 +14,7 @@ namespace GARLADOR.SureScript
 {
     /// <summary>
     /// SCRIPT messages of the pharmacy with the e-prescribing network: made as XML, posted to the
-    /// network's address (setting SureScriptURL, with the SureScripts user and password of the Rx
+    /// network's address (SS_URL of ss_setting, with the SureScripts user and password of the Rx
     /// settings), and kept with the answer in Rx_MigrateSureScript.
     /// </summary>
     public class ClsGeneral
@@ -108,15 +107,15 @@ namespace GARLADOR.SureScript
         #region Send
 
         /// <summary>
-        /// Posts the message to the network (setting SureScriptURL) and gives the answer's XML;
+        /// Posts the message to the network (SS_URL of ss_setting) and gives the answer's XML;
         /// the user and password are the SureScripts account of the Rx settings.
         /// </summary>
         public string SendMessage(string xml)
         {
-            string url = ConfigurationManager.AppSettings["SureScriptURL"];
-            if (string.IsNullOrEmpty(url))
+            string url = GARLADOR.ClsGeneral.GetDataField(DB.GetData("select top 1 isnull(SS_URL,'') as 'SS_URL' from ss_setting", ConnectionString), "SS_URL", 0);
+            if (url.Trim() == "")
             {
-                throw new Exception("No SureScripts address is set (SureScriptURL).");
+                throw new Exception("No SureScripts address is set (ss_setting).");
             }
             DataTable dt = DB.GetData("select top 1 isnull(SureScriptUserName,'') as 'UserName', isnull(SureScriptPassword,'') as 'Password' from RX_PhrmRxProsessing", ConnectionString);
             using (WebClient client = new WebClient())
@@ -132,17 +131,18 @@ namespace GARLADOR.SureScript
         }
 
         /// <summary>
-        /// Sends a refill request for the Rx (record ID) to its prescriber and keeps the request
-        /// (sent) and the network's answer (received) in Rx_MigrateSureScript; the answer.
+        /// Sends a refill request for the Rx (record ID), with the pharmacist's note if any, to its
+        /// prescriber and keeps the request (sent) and the network's answer (received) in
+        /// Rx_MigrateSureScript; the answer.
         /// </summary>
-        public Message SendRefillRequest(string RxID)
+        public Message SendRefillRequest(string RxID, string Notes)
         {
             SqlCommand cmd = new SqlCommand("select p.RecordID, p.RxPrintID, p.QtyFilled, p.days, p.siginfo, p.qtyrem, p.Written_Date, p.fill_date, " +
                 "isnull(p.SureScriptOrderNo,'') as 'SureScriptOrderNo', isnull(p.SureScriptMsgID,'') as 'SureScriptMsgID', " +
-                "pat.LName as 'PatLName', pat.FName as 'PatFName', pat.gender, pat.DOB, pat.Address as 'PatAddress', pat.City as 'PatCity', isnull(ps.Code,'') as 'PatState', pat.Zip as 'PatZip', " +
+                "pat.LName as 'PatLName', pat.FName as 'PatFName', isnull(g.Code,'U') as 'gender', pat.DOB, pat.Address as 'PatAddress', pat.City as 'PatCity', isnull(ps.Code,'') as 'PatState', pat.Zip as 'PatZip', " +
                 "pr.Sure_Scripts_SPI, pr.NPI, pr.DEA_Number, pr.LName as 'PrLName', pr.FName as 'PrFName', pr.Address as 'PrAddress', pr.City as 'PrCity', isnull(prs.Code,'') as 'PrState', pr.Zip as 'PrZip', " +
                 "pr.Office_Phone, pr.Fax_Phone, d.Drug_Name, d.NDC_ProductID " +
-                "from rx_process p left join rx_patient pat on pat.RecordID = p.patientid left join rx_master ps on ps.recordid = pat.state " +
+                "from rx_process p left join rx_patient pat on pat.RecordID = p.patientid left join rx_master ps on ps.recordid = pat.state left join rx_master g on g.recordid = pat.gender " +
                 "left join rx_prescriber pr on pr.RecordID = p.prescriberid left join rx_master prs on prs.recordid = pr.state " +
                 "left join rx_drug d on d.RecordID = p.drugid where p.RecordID = @RxID");
             cmd.Parameters.AddWithValue("@RxID", Convert.ToInt64(RxID));
@@ -184,6 +184,7 @@ namespace GARLADOR.SureScript
             request.MedicationDispensed.Refills = new Refills { Qualifier = "R", Value = Text(row, "qtyrem") ?? "0" };
             request.MedicationDispensed.WrittenDate = new DateValue { Date = FormatDate(row["Written_Date"]) };
             request.MedicationDispensed.LastFillDate = new DateValue { Date = FormatDate(row["fill_date"]) };
+            request.Note = string.IsNullOrEmpty(Notes) || Notes.Trim() == "" ? null : Notes.Trim();
 
             Message message = new Message();
             message.Header = NewHeader(request.Prescriber.Identification.SPI, GlobalVariables.PharmacyNCPDP);

@@ -1,0 +1,276 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using GARLADOR.BLL;
+using GlobalData;
+using UglyToad.PdfPig;
+using Xunit;
+
+namespace GARLADOR.Tests
+{
+    /// <summary>
+    /// The networks the program sends messages to, on this machine: the SureScripts network, the
+    /// mail server and the SMS gateway stand-ins, started once on free loopback ports with a
+    /// folder each; the settings rows (ss_setting, RX_Miscellaneous) point at them.
+    /// </summary>
+    public static class MessagingStandIns
+    {
+        static readonly object Gate = new object();
+        static bool started;
+        public static string Folder;
+        public static int SureScriptsPort, MailPort, SmsPort;
+
+        public static void Start()
+        {
+            lock (Gate)
+            {
+                if (!started)
+                {
+                    Folder = Path.Combine(Path.GetTempPath(), "garlador-messaging-" + Guid.NewGuid().ToString("N"));
+                    SureScriptsPort = Run("SureScripts", "listening");
+                    MailPort = Run("MailServer", "listening");
+                    SmsPort = Run("SmsGateway", "listening");
+                    AppDomain.CurrentDomain.ProcessExit += (s, e) => Stop();
+                    started = true;
+                }
+                SqlCommand cmd = new SqlCommand("update ss_setting set SS_Live = '1', SS_URL = @SS; update RX_Miscellaneous set SMTPServer = '127.0.0.1', SMTPPort = @Mail, EnableSsl = 0, SMSURL = @Sms");
+                cmd.Parameters.AddWithValue("@SS", "http://127.0.0.1:" + SureScriptsPort + "/");
+                cmd.Parameters.AddWithValue("@Mail", MailPort.ToString());
+                cmd.Parameters.AddWithValue("@Sms", "http://127.0.0.1:" + SmsPort + "/");
+                DB.SetData(cmd);
+            }
+        }
+
+        static readonly System.Collections.Generic.List<Process> Processes = new System.Collections.Generic.List<Process>();
+
+        static int Run(string name, string readyWord)
+        {
+            DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(dir.FullName, "GARLADOR.sln")))
+            {
+                dir = dir.Parent;
+            }
+            string config = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory).Parent.Name;
+            string dll = Path.Combine(dir.FullName, "stubs", name, "bin", config, "net10.0", name + ".dll");
+            if (!File.Exists(dll))
+            {
+                dll = Path.Combine(dir.FullName, "stubs", name, "bin", "Debug", "net10.0", name + ".dll");
+            }
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            ProcessStartInfo start = new ProcessStartInfo("dotnet", "\"" + dll + "\" " + port + " \"" + Path.Combine(Folder, name) + "\"");
+            start.UseShellExecute = false;
+            start.RedirectStandardOutput = true;
+            start.RedirectStandardError = true;
+            Process process = Process.Start(start);
+            ManualResetEvent ready = new ManualResetEvent(false);
+            process.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.Contains(readyWord)) ready.Set(); };
+            process.ErrorDataReceived += (s, e) => { };
+            process.BeginOutputReadLine();
+            process.BeginErrorReadLine();
+            Processes.Add(process);
+            if (!ready.WaitOne(TimeSpan.FromSeconds(60)))
+            {
+                throw new InvalidOperationException("The stand-in did not start: " + dll);
+            }
+            return port;
+        }
+
+        static void Stop()
+        {
+            foreach (Process process in Processes)
+            {
+                try
+                {
+                    if (!process.HasExited)
+                    {
+                        process.Kill();
+                    }
+                }
+                catch
+                {
+                }
+            }
+        }
+    }
+
+    [Collection("Database")]
+    public class MessagingTests : MessageCapture
+    {
+        public MessagingTests()
+        {
+            MessagingStandIns.Start();
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+        }
+
+        static long Insert(string sql, params object[] nameValues)
+        {
+            SqlCommand command = new SqlCommand(sql + "; select convert(bigint, scope_identity()) as 'ID'");
+            for (int i = 0; i + 1 < nameValues.Length; i += 2)
+            {
+                command.Parameters.AddWithValue((string)nameValues[i], nameValues[i + 1]);
+            }
+            return Convert.ToInt64(DB.GetData(command).Rows[0]["ID"]);
+        }
+
+        static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
+        }
+
+        static T Open<T>(T form) where T : Form
+        {
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        /// <summary>An Rx of a new patient, drug and prescriber (with a SureScripts SPI when given); the Rx record id.</summary>
+        static long NewRx(string rxNo, string patient, string phone, string spi, long nursingId = 0)
+        {
+            long pat = Insert("insert into rx_patient (PName, LName, FName, Phone, DOB, gender, Address, City, Zip, status, PatientType, nursingid) values (@N, @L, 'TEST', @Phone, '01/02/1950', 879, '1 Main St', 'Austin', '78701', 1, @Type, @NH)",
+                "@N", patient + ", TEST", "@L", patient, "@Phone", phone, "@Type", nursingId == 0 ? 233 : 234, "@NH", nursingId);
+            long drug = Insert("insert into rx_drug (Drug_Name, NDC_ProductID, status) values ('AMOXICILLIN 500 MG CAP', '00093310905', 1)");
+            long pr = Insert("insert into rx_prescriber (PrescriberName, LName, FName, NPI, Sure_Scripts_SPI, IsSureScript, Status) values ('WELBY, MARCUS', 'WELBY', 'MARCUS', '1234567893', @Spi, 1, 1)", "@Spi", spi);
+            long rx = Insert("insert into rx_process (patientid, drugid, prescriberid, RxPrintID, QtyFilled, days, siginfo, qtyrem, Written_Date, fill_date, rxstatus, Dispense_Status, status, RxTotal) " +
+                "values (@P, @D, @Pr, @No, 30, 10, 'TAKE 1 CAPSULE 3 TIMES A DAY', 2, @Today, @Today, 1, 1, 1, 20)",
+                "@P", pat, "@D", drug, "@Pr", pr, "@No", rxNo, "@Today", DateTime.Today);
+            DB.SetData(new SqlCommand("update rx_process set rxgroupid = recordid, RxSearchID = recordid, parentrxid = recordid, rxid = recordid where recordid = " + rx));
+            return rx;
+        }
+
+        [Fact]
+        public void RefillRequestGoesToTheNetworkAndItsAnswerIsListedWithTheRx()
+        {
+            long rx = NewRx("5101", "SCRIPT", "512-555-0101", "6543210987001");
+            GlobalVariables.PharmacyNCPDP = "4455667";
+            GlobalVariables.PharmacyName = "TEST PHARMACY";
+
+            SureScript.Classes.Message answer = new SureScript.ClsGeneral(DB.ConnectionString).SendRefillRequest(rx.ToString(), "Patient asks for a refill");
+
+            Assert.Equal("010", answer.Body.Status.Code);
+            string sent = Directory.GetFiles(Path.Combine(MessagingStandIns.Folder, "SureScripts"), "*-in.xml").Select(File.ReadAllText).Single(x => x.Contains("<RxReferenceNumber>5101<"));
+            Assert.Contains("<SPI>6543210987001</SPI>", sent);
+            Assert.Contains("<DrugDescription>AMOXICILLIN 500 MG CAP</DrugDescription>", sent);
+
+            GlobalVariables.RxID = rx.ToString();
+            using (BelmeRix.RxProcess.RxKey_SureScriptMessage list = Open(new BelmeRix.RxProcess.RxKey_SureScriptMessage()))
+            {
+                DataGridView grid = Field<DataGridView>(list, "dgvMessageList");
+                Assert.Equal(new[] { "RefillRequest", "Status" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["MessageType"].Value.ToString()).OrderBy(t => t).ToArray());
+                DataGridViewRow received = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["MessageType"].Value.ToString() == "Status");
+                using (BelmeRix.RxProcess.ShowSureScriptMessageTree tree = new BelmeRix.RxProcess.ShowSureScriptMessageTree())
+                {
+                    tree.XmlData = received.Cells["MessageData"].Value.ToString();
+                    tree.Show();
+                    Application.DoEvents();
+                    Assert.Equal("Message", tree.treeView1.Nodes[0].Text);
+                    Assert.Contains(tree.treeView1.Nodes[0].Nodes.Cast<TreeNode>(), n => n.Text == "Body" && n.Nodes[0].Text == "Status");
+                }
+            }
+        }
+
+        [Fact]
+        public void RefillRequestOfAPrescriberWithoutSpiIsNotSent()
+        {
+            long rx = NewRx("5102", "NOSPI", "", "");
+            Exception ex = Assert.Throws<Exception>(() => new SureScript.ClsGeneral(DB.ConnectionString).SendRefillRequest(rx.ToString(), ""));
+            Assert.Contains("not eligible for surescript", ex.Message);
+            Assert.Equal(0, DB.GetData("select * from Rx_MigrateSureScript where RxRecordID = " + rx).Rows.Count);
+        }
+
+        [Fact]
+        public void WillCallTextMessageIsRecordedByTheGateway()
+        {
+            long rx = NewRx("5201", "TEXTER", "512-555-0177", "");
+            string patientId = DB.GetData("select patientid from rx_process where recordid = " + rx).Rows[0][0].ToString();
+            GlobalVariables.SMSFacility = true;
+            using (BelmeRix.Reports.StockReturn form = Open(new BelmeRix.Reports.StockReturn()))
+            {
+                Click(form, "btnGenerate_Click");
+                DataGridView grid = Field<DataGridView>(form, "dgvWillCall");
+                grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Rx#"].Value.ToString() == "5201").Cells["select"].Value = true;
+                Click(form, "btnSendSmS_Click");
+            }
+            string log = File.ReadAllText(Path.Combine(MessagingStandIns.Folder, "SmsGateway", "messages.txt"));
+            Assert.Contains("\t5125550177\t", log);
+            Assert.Contains("Text msg sent successfully..!!", Messages);
+            Assert.Equal(1, DB.GetData("select * from Rx_SMS where MessageType = 2 and PatientID = " + patientId).Rows.Count);
+        }
+
+        [Fact]
+        public void RemittanceOf835PutsThePaidAmountOnTheReconciliation()
+        {
+            long rx = NewRx("5301", "REMIT", "", "");
+            Insert("insert into rx_acceptedclaimtransmission (rxid, TotalClaimAmt, AmtApprovedByIns, CopayAmt, ReconcileStatus, isreversed) values (@Rx, 20, 0, 0, 0, 0)", "@Rx", rx);
+            string remittance = "ISA*00*          *00*          *ZZ*PAYER          *ZZ*PHARMACY       *261213*1200*^*00501*000000001*0*P*:~" +
+                "GS*HP*PAYER*PHARMACY*20261213*1200*1*X*005010X221A1~ST*835*0001~BPR*I*17.50*C*ACH~TRN*1*EFT7788*1512345678~" +
+                "CLP*5301*1*20.00*17.50*2.50*MC*PAYERCLAIM01~CLP*9999*1*5.00*5.00*0*MC*PAYERCLAIM02~SE*6*0001~GE*1*1~IEA*1*000000001~";
+            using (BelmeRix.Reconcile835.GetMessages form = Open(new BelmeRix.Reconcile835.GetMessages()))
+            {
+                Field<TextBox>(form, "txtMessage").Text = remittance;
+                Click(form, "btnGetResponse_Click");
+            }
+            Assert.Contains("2 claim(s) read from the 835, 1 reconciled with their Rx#.", Messages);
+            DataTable recon = new Reports { DynamicQuery = " where RxID = " + rx }.PaymentRecon().Tables[0];
+            Assert.Equal(17.50m, Convert.ToDecimal(recon.Rows[0]["PaidByIns"]));
+            Assert.Equal(2.50m, Convert.ToDecimal(recon.Rows[0]["Copay"]));
+            Assert.Equal("PAYERCLAIM01", recon.Rows[0]["Ref#"].ToString());
+        }
+
+        [Fact]
+        public void TextThatIsNoRemittanceIsRefused()
+        {
+            Exception ex = Assert.Throws<Exception>(() => BelmeRix.Reconcile835.Process.ReadClaims("CLP*5301*1*20*17.5~"));
+            Assert.Contains("no ISA segment", ex.Message);
+        }
+
+        [Fact]
+        public void SendDrugInfoWritesOnePdfPagePerChosenImage()
+        {
+            string scans = Path.Combine(MessagingStandIns.Folder, "ScanRx");
+            Directory.CreateDirectory(scans);
+            foreach (string name in new[] { "rx_a.png", "rx_b.png" })
+            {
+                using (Bitmap page = new Bitmap(200, 300))
+                {
+                    page.Save(Path.Combine(scans, name), System.Drawing.Imaging.ImageFormat.Png);
+                }
+            }
+            GlobalVariables.SaveScanRxPath = scans;
+            long home = Insert("insert into RX_NursingHome (Nursing_HomeName, Status) values ('SUNNY ACRES', 1)");
+            long rx = NewRx("5401", "DRUGINFO", "", "", home);
+            Insert("insert into rx_rxother (rxid) values (@Rx)", "@Rx", rx);
+            DB.SetData(new SqlCommand("update rx_process set scanrx = 'thumb_rx_a.png,rx_b.png' where recordid = " + rx));
+            string pdfFolder = Path.Combine(Path.GetPathRoot(Environment.CurrentDirectory), "GARLADORExcel");
+            string[] before = Directory.Exists(pdfFolder) ? Directory.GetFiles(pdfFolder, "*.pdf") : new string[0];
+
+            using (SendDrugInfo form = Open(new SendDrugInfo()))
+            {
+                Click(form, "btnGenerateReport_Click");
+                DataGridView grid = Field<DataGridView>(form, "dgvNonPaid");
+                grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Rx#"].Value.ToString() == "5401").Cells["Select"].Value = true;
+                Field<CheckBox>(form, "ChkScanImage").Checked = true;
+                Field<CheckBox>(form, "chkDrugMono").Checked = false;
+                Click(form, "btnExport_Click");
+            }
+            string pdf = Directory.GetFiles(pdfFolder, "*.pdf").Except(before).Single();
+            using (PdfDocument document = PdfDocument.Open(pdf))
+            {
+                Assert.Equal(2, document.NumberOfPages);
+                Assert.Contains("5401", document.GetPage(1).Text);
+            }
+        }
+    }
+}
