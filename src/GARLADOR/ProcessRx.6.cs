@@ -148,8 +148,8 @@ namespace GARLADOR
         private void missingChargeAccPaymentReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new MissingChargeAccPay()); }
         private void vFIHistoryToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reports.VFIHistory()); }
         private void backUpDataToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.DatabaseBackup
-        private void drugPriceUpdateToolStripMenuItem1_Click(object sender, EventArgs e) { } // BelmeRix.Inventory.ImportDrugPriceUpdate
-        private void importMckessonCatalogToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Inventory.AutoVendorDrugPriceUpdate
+        private void drugPriceUpdateToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Inventory.ImportDrugPriceUpdate()); }
+        private void importMckessonCatalogToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Inventory.AutoVendorDrugPriceUpdate()); }
         private void addUpdateUserToolStripMenuItem_Click(object sender, EventArgs e) { } // AddNewUser
         private void netrxToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.NetRxReport
         private void notesToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.RxNote
@@ -159,30 +159,29 @@ namespace GARLADOR
         private void sigisItemUpdateToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.SigisItemUpdate
         private void userRightsToolStripMenuItem1_Click(object sender, EventArgs e) { } // AddNewUser (its rights)
         private void iMedicareToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.iMedicareReport
-        private void manualDrugPriceUpdateToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Inventory.ImportDrugPriceUpdate
-        private void missingPDMPReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.MissingPdmpRxReport
-        private void pMPReportSendManuallyToolStripMenuItem_Click(object sender, EventArgs e) { } // Reports.PMPSendManually
-        private void pMPReportSentToolStripMenuItem_Click(object sender, EventArgs e) { } // Reports.PMPSendedReport
-        private void sendPOToolStripMenuItem_Click(object sender, EventArgs e) { } // OrderProcessing
-        private void invoiceUpdatedHistoryToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.VendorAutoInvoiceList
-        private void viewReceivedInvoiceToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Inventory.AutomaticVendorInvoiceUpdate
-        private void viewSentPOToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.ViewSentPORequest
-        private void wholesalerInvoiceImportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Inventory.WholsellerInvoiceImport
-        private void changeDeliveryStatusToolStripMenuItem_Click(object sender, EventArgs e) { } // DispenceDelivery.ChangeDeliveryStatus
-        private void deliveryAgentMasterToolStripMenuItem_Click(object sender, EventArgs e) { } // AgentMaster
-        private void tlstripMenuDeliveryPrescription_Click(object sender, EventArgs e) { } // DeliveryDriver
-        private void deliveryLogToolStripMenuItem_Click(object sender, EventArgs e) { } // DispenceDelivery.DeliveryLog
-        private void deliveryReportToolStripMenuItem1_Click(object sender, EventArgs e) { } // DeliveryReport
-        private void deliveryTempToolStripMenuItem_Click(object sender, EventArgs e) { } // DispenceDelivery.ChangeStatus
+        private void manualDrugPriceUpdateToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Inventory.ImportDrugPriceUpdate()); }
+        private void missingPDMPReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reports.MissingPdmpRxReport()); }
+        private void pMPReportSendManuallyToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new GARLADOR.Reports.PMPSendManually()); }
+        private void pMPReportSentToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new GARLADOR.Reports.PMPSendedReport()); }
+        private void sendPOToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Supplier()); }
+        private void invoiceUpdatedHistoryToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.VendorAutoInvoiceList()); }
+        private void viewReceivedInvoiceToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Inventory.AutomaticVendorInvoiceUpdate()); }
+        private void viewSentPOToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.ViewSentPORequest()); }
+        private void wholesalerInvoiceImportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Inventory.WholsellerInvoiceImport()); }
+        private void changeDeliveryStatusToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new DispenceDelivery.ChangeDeliveryStatus()); }
+        private void deliveryAgentMasterToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new AgentMaster()); }
+        private void tlstripMenuDeliveryPrescription_Click(object sender, EventArgs e) { LoadForm(new DeliveryDriver()); }
+        private void deliveryLogToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new DispenceDelivery.DeliveryLog()); }
+        private void deliveryReportToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new DeliveryReport()); }
         private void ticketToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new Tickets()); }
-        private void inventoryTypeMasterToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Inventory.InventoryType
-        private void tlstripMenuVendorFile_Click(object sender, EventArgs e) { } // InventoryUpdate
-        private void tlstripMenuMarcoticInventoryManagement_Click(object sender, EventArgs e) { } // NarcoticInvMgmt
-        private void orderInventoryToolStripMenuItem_Click(object sender, EventArgs e) { } // OrderProcessing
-        private void tlstripMenuRecorderReport_Click(object sender, EventArgs e) { } // RegularInvMgmt
-        private void returnInventoryToolStripMenuItem_Click(object sender, EventArgs e) { } // RecorderInventoryReport
-        private void regularInventoryManagmentToolStripMenuItem_Click(object sender, EventArgs e) { } // Inventory.ReturnInventory
-        private void transferDrugQuantityToolStripMenuItem_Click(object sender, EventArgs e) { } // InventoryTransferRx
+        private void inventoryTypeMasterToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Inventory.InventoryType()); }
+        private void tlstripMenuVendorFile_Click(object sender, EventArgs e) { LoadForm(new InventoryUpdate()); }
+        private void tlstripMenuMarcoticInventoryManagement_Click(object sender, EventArgs e) { LoadForm(new NarcoticInvMgmt()); }
+        private void orderInventoryToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new OrderProcessing()); }
+        private void tlstripMenuRecorderReport_Click(object sender, EventArgs e) { LoadForm(new RegularInvMgmt()); }
+        private void returnInventoryToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new RecorderInventoryReport()); }
+        private void regularInventoryManagmentToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new Inventory.ReturnInventory()); }
+        private void transferDrugQuantityToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new InventoryTransferRx()); }
         private void tlstripMenuInventoryUpdate_Click(object sender, EventArgs e) { LoadForm(new VendorFile()); }
         private void tlstripMenuNursingHomeFromManager_Click(object sender, EventArgs e) { LoadForm(new NursingHomeFormManager()); }
         private void multiDosePackagingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.NursingHome.DispillMultiDose()); }
@@ -200,20 +199,20 @@ namespace GARLADOR
         private void dailyTramitedRecordToolStripMenuItem_Click(object sender, EventArgs e) { } // DetailRecordsCheck
         private void dailyToolStripMenuItem_Click(object sender, EventArgs e) { } // DynamicReport: which of its reports (Rx_reportdetail id) is the daily usage one is not known
         private void tlstripMenuInsuranceBillingReport_Click(object sender, EventArgs e) { LoadForm(new InsuranceBillingReport()); }
-        private void tlstripMenuPaymentReconcillation_Click(object sender, EventArgs e) { } // PaymentReconciliation
+        private void tlstripMenuPaymentReconcillation_Click(object sender, EventArgs e) { LoadForm(new PaymentReconciliation()); }
         private void switchUsesReportToolStripMenuItem_Click(object sender, EventArgs e) { } // DynamicReport: which of its reports (Rx_reportdetail id) is the switch usage one is not known
         private void autoRefillTransmittedReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new RxAutoRefillReport()); }
         private void tlstripMenuDurPrescription_Click(object sender, EventArgs e) { LoadForm(new DURCodes()); }
         private void tlstripMenuDeletedRxReport_Click(object sender, EventArgs e) { } // DeletedRxReport
-        private void drugDispenseReportToolStripMenuItem1_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.DispenseStatusReport
+        private void drugDispenseReportToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.RxProcess.DispenseStatusReport()); }
         private void InterStoreTransferOutRxReporttoolStripMenuItem4_Click(object sender, EventArgs e) { } // TransferOutRxInfo
         private void InterStoreTransferInRxtoolStripMenuItem4_Click(object sender, EventArgs e) { } // TransferIN
         private void toolStripMenuItem2_Click(object sender, EventArgs e) { LoadForm(new PatientInterection()); }
         private void stockReturnWillCallReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reports.StockReturn()); }
         private void tlstripMenuRefillReminder_Click(object sender, EventArgs e) { } // RefillReminder
         private void retailPriceChangeHistoryToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new RetailPriceChangeReport()); }
-        private void rxChangedHistoryToolStripMenuItem1_Click(object sender, EventArgs e) { } // RxProcess.CheckRxHistory
-        private void toolStripMenuItem49_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.DispenseStatusReport
+        private void rxChangedHistoryToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new RxProcess.CheckRxHistory()); }
+        private void toolStripMenuItem49_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.RxProcess.DispenseStatusReport()); }
         private void rxHistoryReportToolStripMenuItem_Click(object sender, EventArgs e) { } // RxProcess.SearchRxHistory
         private void getRxStatusReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new GetStatus()); }
         private void tlstripMenuTransferedRxReport_Click(object sender, EventArgs e) { LoadForm(new TransferredRxReport()); }
@@ -240,7 +239,7 @@ namespace GARLADOR
         private void nursingHomeCopayReportToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.NursingHome.NursingHomeReport()); }
         private void MedicationVerificationReportmenuitem_Click(object sender, EventArgs e) { } // UnbilledVerificationLog
         private void missingChargeAccPaymentToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new MissingChargeAccPay()); }
-        private void missingDrugImprintReportToolStripMenuItem_Click(object sender, EventArgs e) { } // MissingDrugImprints
+        private void missingDrugImprintReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new MissingDrugImprints()); }
         private void aaaToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.MissingRx
         private void checkScanRxToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new CheckScanRx()); }
         private void newBusinessAddedToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new NewBusinessAdded()); }
@@ -264,12 +263,12 @@ namespace GARLADOR
         private void tlstripMenuPatientUsageSummary_Click(object sender, EventArgs e) { LoadForm(new PatientUsageSummary()); }
         private void tlstripprescriberUsageSummary_Click(object sender, EventArgs e) { LoadForm(new PrescriberUsageSummary()); }
         private void allRxQToolStripMenuItem1_Click(object sender, EventArgs e) { } // AllRxQ
-        private void autoRefillQToolStripMenuItem1_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.AutoRefillQueue
-        private void automaticTransmitQueueToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.AutoTransmitQueue
+        private void autoRefillQToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.RxProcess.AutoRefillQueue()); }
+        private void automaticTransmitQueueToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.RxProcess.AutoTransmitQueue()); }
         private void batchRefillToolStripMenuItem_Click(object sender, EventArgs e) { } // ListMaintainRx
         private void fAXQToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.SaveRxFromFaxInbox
         private void labelPrintQToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new PrintQueue()); }
-        private void pendingQToolStripMenuItem1_Click(object sender, EventArgs e) { } // PendingQueue
+        private void pendingQToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new PendingQueue()); }
         private void productVerficationToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.Rx_ProductBarcodeMatch
         private void refillToolStripMenuItem_Click(object sender, EventArgs e) { } // Refills
         private void autoRefillQToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new AutomaticRefillQueue()); }
@@ -280,8 +279,8 @@ namespace GARLADOR
         private void transferRxToolStripMenuItem1_Click(object sender, EventArgs e) { } // TransferIn.TransferOutRx
         private void transmitQToolStripMenuItem_Click(object sender, EventArgs e) { } // RxTransmit
         private void unbilledRejectedQToolStripMenuItem1_Click(object sender, EventArgs e) { } // UnbilledRejQ
-        private void verificationQueueToolStripMenuItem_Click(object sender, EventArgs e) { } // UnbilledVerificationLog
-        private void verifyRejectedQToolStripMenuItem_Click(object sender, EventArgs e) { } // RejectedVerificationLog
+        private void verificationQueueToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new UnbilledVerificationLog(true, "Verification Queue")); }
+        private void verifyRejectedQToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new RejectedVerificationLog(true, "Verify Rejected Queue")); }
         private void tlstripMenuDisplayProfile_Click(object sender, EventArgs e) { } // profile
         private void tlstripMenuPrintProfile_Click(object sender, EventArgs e) { LoadForm(new PrintProfile()); }
         private void refillRequestToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new RefillRequest()); }
@@ -333,6 +332,7 @@ namespace GARLADOR
         private void eMarToolStripMenuItem_Click(object sender, EventArgs e) { } // e-Mar Q
         private void viewEMarSentMessagesToolStripMenuItem_Click(object sender, EventArgs e) { } // e-Mar View History
         private void fsfsToolStripMenuItem_Click(object sender, EventArgs e) { } // Text Msg Report
+        private void deliveryTempToolStripMenuItem_Click(object sender, EventArgs e) { } // DeliveryTemp (a hidden item): ChangeStatus, the status of one Rx, opens only from a chosen Rx (Change Delivery Status)
         #endregion
     }
 }
