@@ -223,7 +223,7 @@ namespace GARLADOR
         private void mergedPrescriberToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new MergePrescriber.MergePrescriber()); }
         private void patienToolStripMenuItem_Click(object sender, EventArgs e) { } // InActivePatientReport
         private void tlstripMenuDisplayPrescriberListing_Click_1(object sender, EventArgs e) { LoadForm(new PrescriberListReport("", "Prescriber Listing")); }
-        private void sentFaxReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.FaxReport
+        private void sentFaxReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reports.FaxReport()); }
         private void pastDueReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reports.PastDueReport()); }
         private void listChargeAccPaymentToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new ListChargeAccBadDept()); }
         private void listChargeAccountToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new ListChargeAcc()); }
@@ -266,7 +266,7 @@ namespace GARLADOR
         private void autoRefillQToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.RxProcess.AutoRefillQueue()); }
         private void automaticTransmitQueueToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.RxProcess.AutoTransmitQueue()); }
         private void batchRefillToolStripMenuItem_Click(object sender, EventArgs e) { } // ListMaintainRx
-        private void fAXQToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.SaveRxFromFaxInbox
+        private void fAXQToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reports.FaxReport()); }
         private void labelPrintQToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new PrintQueue()); }
         private void pendingQToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new PendingQueue()); }
         private void productVerficationToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.Rx_ProductBarcodeMatch

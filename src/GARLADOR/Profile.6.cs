@@ -835,6 +835,13 @@ namespace GARLADOR
                     {
                         Validation.v.MsgBox("Prescriber not eligible for surescript,\r\n\r\n since it is not added to Surescript.");
                     }
+                    else
+                    {
+                        // The refill request goes to the prescriber through SureScripts; the
+                        // network's answer is kept with the Rx (View Received Messages).
+                        SureScript.Classes.Message answer = new SureScript.ClsGeneral(BLL.DB.ConnectionString).SendRefillRequest(RxId, Notes);
+                        Validation.v.MsgBox(answer.Body.Error != null ? "Refill request not sent: " + answer.Body.Error.Description : "Refill request sent: " + (answer.Body.Status != null ? answer.Body.Status.Description : ""));
+                    }
                 }
             }
         }

@@ -111,6 +111,13 @@ namespace GARLADOR.Tests
         public MessagingTests()
         {
             MessagingStandIns.Start();
+            // The test host has no entry assembly, so Mono's System.Web puts its own configuration
+            // system in place at the first web service proxy (the profile makes one); the
+            // program's own is put back.
+            FieldInfo configSystem = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
+            object system = configSystem?.GetValue(null);
+            new BelmeRix.GARLADORWebRef.GARLADORWebService().Dispose();
+            configSystem?.SetValue(null, system);
             GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
         }
 
@@ -157,9 +164,16 @@ namespace GARLADOR.Tests
             GlobalVariables.PharmacyNCPDP = "4455667";
             GlobalVariables.PharmacyName = "TEST PHARMACY";
 
-            SureScript.Classes.Message answer = new SureScript.ClsGeneral(DB.ConnectionString).SendRefillRequest(rx.ToString(), "Patient asks for a refill");
+            GlobalVariables.SureScriptEnabled = "1";
+            DataTable chosen = new DataTable();
+            chosen.Columns.Add("RxId");
+            chosen.Rows.Add(rx.ToString());
+            using (profile patientProfile = new profile())
+            {
+                patientProfile.RefillActions("e-prescribe", chosen, new ProgressBar());
+            }
 
-            Assert.Equal("010", answer.Body.Status.Code);
+            Assert.Contains(Messages, m => m.StartsWith("Refill request sent: Delivered to 6543210987001"));
             string sent = Directory.GetFiles(Path.Combine(MessagingStandIns.Folder, "SureScripts"), "*-in.xml").Select(File.ReadAllText).Single(x => x.Contains("<RxReferenceNumber>5101<"));
             Assert.Contains("<SPI>6543210987001</SPI>", sent);
             Assert.Contains("<DrugDescription>AMOXICILLIN 500 MG CAP</DrugDescription>", sent);
@@ -223,7 +237,7 @@ namespace GARLADOR.Tests
                 Click(form, "btnGetResponse_Click");
             }
             Assert.Contains("2 claim(s) read from the 835, 1 reconciled with their Rx#.", Messages);
-            DataTable recon = new Reports { DynamicQuery = " where RxID = " + rx }.PaymentRecon().Tables[0];
+            DataTable recon = new GARLADOR.BLL.Reports { DynamicQuery = " where RxID = " + rx }.PaymentRecon().Tables[0];
             Assert.Equal(17.50m, Convert.ToDecimal(recon.Rows[0]["PaidByIns"]));
             Assert.Equal(2.50m, Convert.ToDecimal(recon.Rows[0]["Copay"]));
             Assert.Equal("PAYERCLAIM01", recon.Rows[0]["Ref#"].ToString());
