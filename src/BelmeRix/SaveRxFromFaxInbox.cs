@@ -170,7 +170,7 @@ namespace BelmeRix
               }
               else
               {
-                Image image = Image.FromFile(path);
+                Image image = Image.FromStream(new MemoryStream(File.ReadAllBytes(path)));
                 // A single-page image gives 1 here, which leaves Next Page disabled.
                 this.pageCount = image.GetFrameCount(FrameDimension.Page);
                 this.curPage = 0;

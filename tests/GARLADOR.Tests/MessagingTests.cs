@@ -286,5 +286,66 @@ namespace GARLADOR.Tests
                 Assert.Contains("5401", document.GetPage(1).Text);
             }
         }
+
+        [Fact]
+        public void FaxFromTheInboxIsSavedAsTheImageOfANewRx()
+        {
+            string root = Path.Combine(MessagingStandIns.Folder, "Barcoded");
+            Directory.CreateDirectory(Path.Combine(root, "FAX", "IncomingFax"));
+            using (Bitmap page = new Bitmap(170, 220))
+            {
+                page.Save(Path.Combine(root, "FAX", "IncomingFax", "fax5501.png"), System.Drawing.Imaging.ImageFormat.Png);
+            }
+            GlobalVariables.BarcodededRxPath = root;
+            long fax = Insert("insert into Rx_FaxReceived (FileName, ReceivedDate, SenderName, SenderFaxNumber, NoOfPages, IsDelete, IsProcessed) values ('fax5501.png', @Now, 'DR WELBY', '5125550199', 1, 0, 0)", "@Now", DateTime.Now);
+            long rx = NewRx("5501", "FAXED", "", "");
+            DataRow masters = DB.GetData("select patientid, prescriberid, drugid from rx_process where recordid = " + rx).Rows[0];
+
+            ProcessRx window = new ProcessRx(0);
+            window.ProcessRx_Load_Once();
+            window.Show();
+            using (window)
+            {
+                BelmeRix.Reports.FaxReport report = new BelmeRix.Reports.FaxReport();
+                window.LoadForm(report);
+                DataGridView inbox = Field<DataGridView>(report, "dgvInbox");
+                inbox.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordID"].Value.ToString() == fax.ToString()).Cells["Select"].Value = true;
+                Click(report, "btnLinkRx_Click");
+                Panel container = Field<Panel>(window, "panel___Container");
+                BelmeRix.SaveRxFromFaxInbox linked = container.Controls.OfType<BelmeRix.SaveRxFromFaxInbox>().Single();
+                Assert.Equal(fax.ToString(), Field<PictureBox>(linked, "picFaxImage").Tag);
+                Click(linked, "btnAddNewRx_Click");
+
+                Pick(window, window.txtPatient, masters["patientid"].ToString(), "FAXED, TEST", "txtPatient_Leave");
+                Pick(window, window.txtPrescriber, masters["prescriberid"].ToString(), "WELBY, MARCUS", "txtPrescriber_Leave");
+                Pick(window, window.txtDrug, masters["drugid"].ToString(), "AMOXICILLIN 500 MG CAP", "txtDrug_Leave");
+                foreach (string[] typed in new[] { new[] { "txtQtyOrdered", "30" }, new[] { "txtQtyFilled", "30" }, new[] { "txtDays", "10" }, new[] { "txtRefill", "0" }, new[] { "txtSig", "1 CAP PO TID" } })
+                {
+                    object box = Field<object>(window, typed[0]);
+                    if (box is Controls.NumGARLADORCtrl)
+                        ((Controls.NumGARLADORCtrl)box).textBox1.Text = typed[1];
+                    else
+                        ((Control)box).Text = typed[1];
+                }
+                Call(window, "btnSaveRx_Click", window, EventArgs.Empty);
+            }
+            DataTable saved = DB.GetData("select scanrx from rx_process where patientid = " + masters["patientid"] + " and recordid <> " + rx);
+            Assert.Equal(1, saved.Rows.Count);
+            Assert.EndsWith("fax5501.png", saved.Rows[0]["scanrx"].ToString());
+        }
+
+        static void Call(object form, string method, params object[] args)
+        {
+            form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(form, args);
+        }
+
+        static void Pick(ProcessRx form, Controls.SearchComboNew box, string id, string text, string leaveHandler)
+        {
+            box.locktextchange = true;
+            box.TextBox1.Text = text;
+            box.Tag = id;
+            box.locktextchange = false;
+            Call(form, leaveHandler, box.TextBox1, EventArgs.Empty);
+        }
     }
 }
