@@ -119,6 +119,9 @@ namespace GARLADOR.Tests
             new BelmeRix.GARLADORWebRef.GARLADORWebService().Dispose();
             configSystem?.SetValue(null, system);
             GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            // as the sign-in sets them from the pharmacy's row
+            GlobalVariables.PharmacyName = "TEST PHARMACY";
+            GlobalVariables.PharmacyNCPDP = "4455667";
         }
 
         static long Insert(string sql, params object[] nameValues)
@@ -161,8 +164,6 @@ namespace GARLADOR.Tests
         public void RefillRequestGoesToTheNetworkAndItsAnswerIsListedWithTheRx()
         {
             long rx = NewRx("5101", "SCRIPT", "512-555-0101", "6543210987001");
-            GlobalVariables.PharmacyNCPDP = "4455667";
-            GlobalVariables.PharmacyName = "TEST PHARMACY";
 
             GlobalVariables.SureScriptEnabled = "1";
             DataTable chosen = new DataTable();
@@ -332,6 +333,41 @@ namespace GARLADOR.Tests
             DataTable saved = DB.GetData("select scanrx from rx_process where patientid = " + masters["patientid"] + " and recordid <> " + rx);
             Assert.Equal(1, saved.Rows.Count);
             Assert.EndsWith("fax5501.png", saved.Rows[0]["scanrx"].ToString());
+        }
+
+        [Fact]
+        public void EmailedStatementReachesTheMailServerWithItsPdf()
+        {
+            long patient = Insert("insert into rx_patient (PName, chargeaccount, status, PatientType) values ('MAILER, DAN', 1, 1, 233)");
+            long billing = Insert("insert into rx_billing (patientid, Pname, Address, City, Zip, billingmode, EmailID, isprimary, status, ChargeAccGroup) values (@P, 'MAILER, DAN', '1 Main St', 'Austin', '78701', 885, 'dan@example.org', 1, 1, 0)", "@P", patient);
+            long rx = Insert("insert into rx_process (patientid, RxPrintID, Copay, InsurancePlanID, RxTotal, fill_date, rxstatus, status) values (@P, '5601', 25, 1, 99, @Filled, 1, 1)", "@P", patient, "@Filled", DateTime.Today);
+            DB.GetData("SetCopaytoChargeAccount", "@Rxid", rx, "@Currentdate", DateTime.Today.ToString("MM/dd/yyyy"));
+            string[] before = Directory.Exists(Path.Combine(MessagingStandIns.Folder, "MailServer")) ? Directory.GetFiles(Path.Combine(MessagingStandIns.Folder, "MailServer")) : new string[0];
+
+            using (ChargeAccountStatement form = Open(new ChargeAccountStatement()))
+            {
+                Click(form, "btnGenStatement_Click");
+                DataGridView grid = Field<DataGridView>(form, "dgvDisplayPrint");
+                grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["BillingId"].Value.ToString() == billing.ToString()).Cells["Select"].Value = true;
+                // The sent report opens as a dialog: closed as soon as it shows.
+                using (System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 200 })
+                {
+                    closer.Tick += (s, e) =>
+                    {
+                        foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                        {
+                            open.Close();
+                        }
+                    };
+                    closer.Start();
+                    Click(form, "btnEmail_Click");
+                }
+            }
+            Assert.Empty(Messages);
+            string mail = File.ReadAllText(Directory.GetFiles(Path.Combine(MessagingStandIns.Folder, "MailServer"), "*.eml").Except(before).Single());
+            Assert.Contains("To: dan@example.org", mail);
+            Assert.Contains("Invoice Statement", mail);
+            Assert.Contains("application/pdf", mail);
         }
 
         static void Call(object form, string method, params object[] args)
