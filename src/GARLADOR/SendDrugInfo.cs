@@ -20,7 +20,6 @@ using PDFManage;
 using PdfSharp.Pdf;
 using Image = System.Drawing.Image;
 using MessageBox = System.Windows.Forms.MessageBox;
-using GARLADOR.PMP;
 
 
 namespace GARLADOR
@@ -1106,7 +1105,7 @@ namespace GARLADOR
                         if (!File.Exists(f.filename))
                             continue;
 
-                        Image image = Image.FromFile(f.filename);
+                        Image image = Image.FromStream(new MemoryStream(File.ReadAllBytes(f.filename)));
                         int frameCount = image.GetFrameCount(FrameDimension.Page);
                         PdfPage page = null;
                         try
@@ -1137,7 +1136,7 @@ namespace GARLADOR
                             page = null;
                         }
                     }
-                    string Path = "C:\\GARLADORExcel";
+                    string Path = System.IO.Path.Combine(System.IO.Path.GetPathRoot(Environment.CurrentDirectory), "GARLADORExcel");
                     if (!Directory.Exists(Path))
                     {
                         try
