@@ -183,7 +183,7 @@ namespace GARLADOR
                         GARLADOR.BLL.DB.GetData(sql);
 
                         sql = "update rx_rxother set OtherTimeFormat=" + cmbOtherTime.SelectedIndex + ", OtherTimeStartDate= '" + dtOtherTimeStartDate.Value.ToString("MM/dd/yyyy") +
-                            "', OtherTimeInfo='" + cmbOtherTime1.Text.Replace("'", "''") + " " + cmbOtherShift1.Text.Replace("'", "''") + "', OtherTimeQty='" + txtOtherQty1.Text.Trim().Replace("'", "''") + "' where recordid="
+                            "', OtherTimeInfo='" + cmbOtherTime1.Text.Replace("'", "''") + " " + cmbOtherShift1.Text.Replace("'", "''") + "', OtherTimeQty='" + txtOtherQty1.Text.Trim().Replace("'", "''") + "' where rxid="
                             + Rxid.Trim();
                         GARLADOR.BLL.DB.GetData(sql);
                         if(objRxProcess==null) objRxProcess = new Rxprocessing();
@@ -207,7 +207,7 @@ namespace GARLADOR
                         GARLADOR.BLL.DB.GetData(sql);
 
                         sql = "update rx_rxother set OtherTimeFormat=" + cmbOtherTime.SelectedIndex + ", OtherTimeStartDate= '" + dtOtherTimeStartDate.Value.ToString("MM/dd/yyyy") +
-                           "', OtherTimeInfo='" + cmbOtherTime1.Text.Replace("'", "''") + " " + cmbOtherShift1.Text.Replace("'", "''") + "', OtherTimeQty='" + txtOtherQty1.Text.Trim().Replace("'", "''") + "' where recordid="
+                           "', OtherTimeInfo='" + cmbOtherTime1.Text.Replace("'", "''") + " " + cmbOtherShift1.Text.Replace("'", "''") + "', OtherTimeQty='" + txtOtherQty1.Text.Trim().Replace("'", "''") + "' where rxid="
                            + Rxid.Trim();
                         GARLADOR.BLL.DB.GetData(sql);
                         if (objRxProcess == null) objRxProcess = new Rxprocessing();
@@ -621,7 +621,7 @@ namespace GARLADOR
                     + "Rxp_DispillProcess " + Rxid.Trim() + "; exec ManageMarRx  " + Rxid + "   ";
 
                     string sqlOther = "update rx_rxother set OtherTimeFormat=" + cmbOtherTime.SelectedIndex + ", OtherTimeStartDate= '" + dtOtherTimeStartDate.Value.ToString("MM/dd/yyyy") +
-                           "', OtherTimeInfo='" + cmbOtherTime1.Text.Replace("'", "''") + " " + cmbOtherShift1.Text.Replace("'", "''") + "', OtherTimeQty='" + txtOtherQty1.Text.Trim().Replace("'", "''") + "' where recordid="
+                           "', OtherTimeInfo='" + cmbOtherTime1.Text.Replace("'", "''") + " " + cmbOtherShift1.Text.Replace("'", "''") + "', OtherTimeQty='" + txtOtherQty1.Text.Trim().Replace("'", "''") + "' where rxid="
                            + Rxid.Trim();
                     GARLADOR.BLL.DB.GetData(sqlOther);
 

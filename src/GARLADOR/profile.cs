@@ -145,10 +145,13 @@ namespace GARLADOR
 
 
         /// <summary>
-        /// These dialogs and helpers are created once with the form and reused for its whole
-        /// lifetime. Each opening of the profile screen reuses the same instances.
+        /// The main window the profile is shown in (its parent form), taken when an Rx is opened
+        /// there for refill or edit.
         /// </summary>
-        ProcessRx frmRx = new ProcessRx();
+        ProcessRx frmRx;
+        /// <summary>
+        /// This popup is created once with the form and reused for its whole lifetime.
+        /// </summary>
         ProfilePopUp objProfilePopUp = new ProfilePopUp();
 
         /// <summary>
