@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Data;
+using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using GARLADOR.BLL;
@@ -232,7 +233,11 @@ namespace GARLADOR
             try
             {
                 DefaultSettings();
-                DataTable dt = DB.GetData("select isnull(Username,'') as 'Username',isnull(Rph_Initials,'') as 'Rph' from rx_user where recordid='" + Convert.ToString(GlobalData.GlobalVariables.LoggedInUserID).Replace("'", "''") + "'");
+                // The signed-in user as UpdatePassword finds it: by record id, or by user id for the
+                // built-in admin (LoggedInUserID "admin").
+                SqlCommand command = new SqlCommand("select isnull(Username,'') as 'Username',isnull(Rph_Initials,'') as 'Rph' from rx_user where convert(varchar(50),recordid) = @User or UserID = @User");
+                command.Parameters.AddWithValue("@User", Convert.ToString(GlobalData.GlobalVariables.LoggedInUserID));
+                DataTable dt = DB.GetData(command);
                 if (dt.Rows.Count > 0)
                 {
                     txtUserId.Text = dt.Rows[0]["Username"].ToString().Trim() != "" ? dt.Rows[0]["Username"].ToString().Trim() : dt.Rows[0]["Rph"].ToString().Trim();

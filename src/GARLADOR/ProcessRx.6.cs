@@ -120,7 +120,7 @@ namespace GARLADOR
         #region Menu items whose screens are not in the build yet
 
         private void compoundLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.CompundLabelSetting
-        private void homeToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.HomePage
+        private void homeToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.HomePage()); }
         private void mARSetting2ToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.LTCMarReportSetting()); }
         private void mTSLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.MTSLabelSetting
         private void nHLabelSettingToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.NHLabelDesignSetting()); }
@@ -147,18 +147,17 @@ namespace GARLADOR
         private void chargeAccountStatementHistoryToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new ChargeAccReportDetail()); }
         private void missingChargeAccPaymentReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new MissingChargeAccPay()); }
         private void vFIHistoryToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reports.VFIHistory()); }
-        private void backUpDataToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.DatabaseBackup
+        private void backUpDataToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.DatabaseBackup()); }
         private void drugPriceUpdateToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Inventory.ImportDrugPriceUpdate()); }
         private void importMckessonCatalogToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Inventory.AutoVendorDrugPriceUpdate()); }
-        private void addUpdateUserToolStripMenuItem_Click(object sender, EventArgs e) { } // AddNewUser
-        private void netrxToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.NetRxReport
+        private void addUpdateUserToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new AddNewUser()); }
+        private void netrxToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.NetRxReport()); }
         private void notesToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.RxNote
         private void rxNotesToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.RxNote
-        private void rxNetPriceListToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.RxNetReadFile
+        private void rxNetPriceListToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.RxNetReadFile()); }
         private void showResponceToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.ShowDetailResponse
-        private void sigisItemUpdateToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.SigisItemUpdate
-        private void userRightsToolStripMenuItem1_Click(object sender, EventArgs e) { } // AddNewUser (its rights)
-        private void iMedicareToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.iMedicareReport
+        private void sigisItemUpdateToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.SigisItemUpdate()); }
+        private void iMedicareToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.iMedicareReport()); }
         private void manualDrugPriceUpdateToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Inventory.ImportDrugPriceUpdate()); }
         private void missingPDMPReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.MissingPdmpRxReport
         private void pMPReportSendManuallyToolStripMenuItem_Click(object sender, EventArgs e) { } // Reports.PMPSendManually
@@ -205,8 +204,6 @@ namespace GARLADOR
         private void tlstripMenuDurPrescription_Click(object sender, EventArgs e) { LoadForm(new DURCodes()); }
         private void tlstripMenuDeletedRxReport_Click(object sender, EventArgs e) { } // DeletedRxReport
         private void drugDispenseReportToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.RxProcess.DispenseStatusReport()); }
-        private void InterStoreTransferOutRxReporttoolStripMenuItem4_Click(object sender, EventArgs e) { } // TransferOutRxInfo
-        private void InterStoreTransferInRxtoolStripMenuItem4_Click(object sender, EventArgs e) { } // TransferIN
         private void toolStripMenuItem2_Click(object sender, EventArgs e) { LoadForm(new PatientInterection()); }
         private void stockReturnWillCallReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reports.StockReturn()); }
         private void tlstripMenuRefillReminder_Click(object sender, EventArgs e) { } // RefillReminder
@@ -233,7 +230,7 @@ namespace GARLADOR
         private void discontinuedRxReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new ManageInactiveRx()); }
         private void drugAWPACQCostReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reports.DrugAwpAcqReport()); }
         private void drugHistoryReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new DrugHistoryView()); }
-        private void drugTrackingReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.DrugTrackingReport
+        private void drugTrackingReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reports.DrugTrackingReport()); }
         private void inactivePatientReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new InActivePatientReport()); }
         private void inactiveRxReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new ManageInactiveRx()); }
         private void nursingHomeCopayReportToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.NursingHome.NursingHomeReport()); }
@@ -247,7 +244,7 @@ namespace GARLADOR
         private void patientChangeHistoryToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Patients.PatientChangeHistoryPopup()); }
         private void patientReferenceReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reports.PatientReferenceReport()); }
         private void paymentStatusReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new PaymentStatus()); }
-        private void vFIHistoryToolStripMenuItem_Click(object sender, EventArgs e) { } // RePackingCharges (its title: Re Packaging Report)
+        private void vFIHistoryToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new RePackingCharges()); }
         private void sendDrugInfoToolStripMenuItem_Click(object sender, EventArgs e) { } // SendDrugInfo
         private void allRxQueueToolStripMenuItem_Click(object sender, EventArgs e) { } // AllRxQ
         private void ToolStripAutoRefillRxReportMenuItem_Click(object sender, EventArgs e) { LoadForm(new RxAutoRefillReport()); }
@@ -269,14 +266,14 @@ namespace GARLADOR
         private void fAXQToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.SaveRxFromFaxInbox
         private void labelPrintQToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new PrintQueue()); }
         private void pendingQToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new PendingQueue()); }
-        private void productVerficationToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.Rx_ProductBarcodeMatch
+        private void productVerficationToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.RxProcess.Rx_ProductBarcodeMatch()); }
         private void refillToolStripMenuItem_Click(object sender, EventArgs e) { } // Refills
         private void autoRefillQToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new AutomaticRefillQueue()); }
         private void reversalRxToolStripMenuItem1_Click(object sender, EventArgs e) { } // BelmeRix.RxReveverse
         private void rxDURToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new DURCodes()); }
         private void rxKeySureScriptMessageToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.RxKey_SureScriptMessage
         private void testClaimToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxTransmit.ReadyToSubmitClaim
-        private void transferRxToolStripMenuItem1_Click(object sender, EventArgs e) { } // TransferIn.TransferOutRx
+        private void transferRxToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new TransferIn.TransferOutRx()); }
         private void transmitQToolStripMenuItem_Click(object sender, EventArgs e) { } // RxTransmit
         private void unbilledRejectedQToolStripMenuItem1_Click(object sender, EventArgs e) { } // UnbilledRejQ
         private void verificationQueueToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new UnbilledVerificationLog(true, "Verification Queue")); }
@@ -290,7 +287,7 @@ namespace GARLADOR
         private void viewSentRequestToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.ShowSureScriptMessageTree
         private void iVRReceivedMessageaToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.IVR.IVRListView
         private void reconcile835ToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reconcile835.GetMessages
-        private void rxProductBarcodeMatchToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.Rx_ProductBarcodeMatch
+        private void rxProductBarcodeMatchToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.RxProcess.Rx_ProductBarcodeMatch()); }
         private void patientToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.Patient()); }
         private void mergePatientToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new MergePatient.MergePatient()); }
         private void elogibilityVerificationToolStripMenuItem_Click(object sender, EventArgs e) { } // EligibilityVarification
@@ -303,7 +300,7 @@ namespace GARLADOR
         private void drugFileToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new Drug()); }
         private void searchOnlineDrugToolStripMenuItem_Click(object sender, EventArgs e) { SearchOnlineDrug frm = new SearchOnlineDrug(); frm.FromRx = "0"; LoadForm(frm); }
         private void drugCompoundMasterToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new DrugCompoundMaster()); }
-        private void compoundDrugIngredientPrintToolStripMenuItem_Click(object sender, EventArgs e) { } // CompoundDrugIngredientPrint
+        private void compoundDrugIngredientPrintToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new CompoundDrugIngredientPrint()); }
         private void tlstripMenuInsurancePlan_Click(object sender, EventArgs e) { LoadForm(new InsurancePlan()); }
         private void toolStripMenuItem1_Click(object sender, EventArgs e) { } // NewPharmacyInfo
         private void toolStripMenuItem10_Click(object sender, EventArgs e) { LoadForm(new SwVender()); }
@@ -333,6 +330,9 @@ namespace GARLADOR
         private void viewEMarSentMessagesToolStripMenuItem_Click(object sender, EventArgs e) { } // e-Mar View History
         private void fsfsToolStripMenuItem_Click(object sender, EventArgs e) { } // Text Msg Report
         private void deliveryTempToolStripMenuItem_Click(object sender, EventArgs e) { } // DeliveryTemp (a hidden item): ChangeStatus, the status of one Rx, opens only from a chosen Rx (Change Delivery Status)
+        private void InterStoreTransferInRxtoolStripMenuItem4_Click(object sender, EventArgs e) { } // InterStore TransferIn Rx: no first-commit screen lists the Rx other stores sent (InterStore_TransferRx); TransferIN is the transfer-in details dialog of a new Rx
+        private void InterStoreTransferOutRxReporttoolStripMenuItem4_Click(object sender, EventArgs e) { } // InterStore Transfer Out Rx Report: no first-commit screen lists the transfers sent to other stores (TransferOutRxInfo is the dialog of one transfer out, opened from Transfer Rx)
+        private void userRightsToolStripMenuItem1_Click(object sender, EventArgs e) { } // User Rights: no first-commit screen sets a user's rights (rx_userrights, read by ClsGeneral.GetUserRights); Manage User has no rights part
         #endregion
     }
 }
