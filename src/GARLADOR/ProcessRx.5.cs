@@ -964,6 +964,8 @@ namespace GARLADOR
                 holdReason = objHoldRx.Reason;
             }
             bool isNew = RxMode == "Add";
+            if (isNew && RxOriginCode() == TransferInOrigin && !GetTransferIn())
+                return "";
             Rxprocessing rx = new Rxprocessing();
             rx.RecordID = isNew ? "0" : RxRecordID;
             rx.ParentRxID = IsRefillEntry ? ParentRxID : "0";
@@ -982,7 +984,7 @@ namespace GARLADOR
             rx.DAW = cmbDaw.SelectedValue == null ? "0" : cmbDaw.SelectedValue.ToString();
             rx.SigCode = txtSig.Text.Trim();
             rx.SigInfo = txtSigInfo.Text.Trim() == "" ? txtSig.Text.Trim() : txtSigInfo.Text.Trim();
-            rx.RxOrigin = cmbRxOrigin.SelectedValue == null ? "" : cmbRxOrigin.SelectedValue.ToString();
+            rx.RxOrigin = RxOriginCode();
             rx.Labels = txtLabelPrint.textBox1.Text.Trim() == "" ? "1" : txtLabelPrint.textBox1.Text.Trim();
             rx.Cost = Dec(txtCost.textBox1.Text);
             rx.Fees = Dec(txtFees.textBox1.Text);
@@ -1012,6 +1014,8 @@ namespace GARLADOR
                 return "";
             }
             string id = dt.Rows[0]["RecordID"].ToString();
+            if (isNew && rx.RxOrigin == TransferInOrigin)
+                RecordTransferIn(id);
             if (isNew && rx.RxStatus == "7")
                 AddToTransmitQueue(id);
             else if (isNew && rx.RxStatus == "5")

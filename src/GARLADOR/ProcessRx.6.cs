@@ -117,6 +117,59 @@ namespace GARLADOR
 
         #endregion
 
+        #region Rx transferred in
+
+        /// <summary>The Rx origin code of an Rx transferred in from another pharmacy ("Pharmacy").</summary>
+        const string TransferInOrigin = "5";
+
+        /// <summary>The details of the last Rx transferred in; the next one starts from its pharmacy.</summary>
+        TransferIN objTransferIN = null;
+
+        private string RxOriginCode()
+        {
+            return cmbRxOrigin.SelectedValue == null ? "" : cmbRxOrigin.SelectedValue.ToString();
+        }
+
+        /// <summary>
+        /// A new Rx whose origin is another pharmacy: the transfer's details are asked for before it
+        /// is saved (TransferIN); false when no pharmacy it came from was chosen.
+        /// </summary>
+        private bool GetTransferIn()
+        {
+            TransferIN last = objTransferIN;
+            objTransferIN = new TransferIN();
+            if (last != null)
+            {
+                objTransferIN.pharmacytag = last.pharmacytag;
+                objTransferIN.pharmacytext = last.pharmacytext;
+                last.Dispose();
+            }
+            objTransferIN.dtpReturn.Value = dtWrittenDate.Value.Date;
+            objTransferIN.dtpTransfer.Value = GlobalVariables.CurrentDate.Date;
+            ClsGeneral.BackGroundPopup(objTransferIN);
+            if (objTransferIN.txtPharmacy.Tag == null || objTransferIN.txtPharmacy.Tag.ToString().Trim() == "")
+            {
+                Validation.v.MsgBox("Please select the Pharmacy the Rx is transferred from..!!");
+                cmbRxOrigin.Focus();
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>The saved Rx's transfer in, with the details GetTransferIn took.</summary>
+        private void RecordTransferIn(string rxId)
+        {
+            string res;
+            if (new RxTransfer().TransferInRx(rxId, objTransferIN.txtPharmacy.Tag.ToString().Trim(), objTransferIN.txtTFRxNo.Text.Trim(), objTransferIN.dtpTransfer.Value,
+                objTransferIN.dtpReturn.Value, objTransferIN.chkRxFilled.Checked ? (DateTime?)null : objTransferIN.dtpRefill.Value, objTransferIN.txtRefillRem.textBox1.Text.Trim(),
+                objTransferIN.txtRPH.Text.Trim(), GlobalVariables.UserRID, out res) != "1")
+            {
+                Validation.v.MsgBox("The transfer in of the Rx could not be recorded..!!");
+            }
+        }
+
+        #endregion
+
         #region Menu items whose screens are not in the build yet
 
         private void compoundLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.CompundLabelSetting

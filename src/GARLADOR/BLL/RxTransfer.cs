@@ -5,7 +5,8 @@ using System.Data.SqlClient;
 namespace GARLADOR.BLL
 {
     /// <summary>
-    /// Transfers of prescriptions to other pharmacies (rx_transferin rows of type 'out').
+    /// Transfers of prescriptions to other pharmacies (rx_transferin rows of type 'out') and from
+    /// them (rows of type 'in').
     /// </summary>
     public class RxTransfer
     {
@@ -73,6 +74,45 @@ namespace GARLADOR.BLL
             catch (Exception ex)
             {
                 Errorlog.WriteError("RxTransfer", "TransferOutRx", ex.Message, ex);
+                return "0";
+            }
+        }
+
+        #endregion
+
+        #region Transfer In
+
+        /// <summary>
+        /// Records that the new Rx RxID came in from pharmacy PharmacyID (TransferPharmacy), where it
+        /// was Rx# TFRxNo written on WrittenDate with RefillRem refills left, last filled on
+        /// LastRefillDate (null when it was never filled), transferred on TransferDate by the
+        /// pharmacist RPH: an rx_transferin row of type 'in'. Returns "1" with the row's record id
+        /// in res, or "0" when it failed.
+        /// </summary>
+        public string TransferInRx(string RxID, string PharmacyID, string TFRxNo, DateTime TransferDate, DateTime WrittenDate, DateTime? LastRefillDate,
+            string RefillRem, string RPH, string CreatedBy, out string res)
+        {
+            res = "0";
+            try
+            {
+                SqlCommand cmd = new SqlCommand("insert into rx_transferin (rxid, parentrxid, QtyTransfered, type, PharmacyID, TFRxNo, TransferDate, WrittenDate, LastRefillDate, RefillRem, RPH, IsDeleted, CreatedBy, createddate) " +
+                    "select recordid, parentrxid, convert(varchar(50), QtyFilled), 'in', @PharmacyID, @TFRxNo, @TransferDate, @WrittenDate, @LastRefillDate, @RefillRem, @RPH, 0, @CreatedBy, getdate() " +
+                    "from rx_process where recordid = @RxID; select convert(int, SCOPE_IDENTITY()) as 'RecordID'");
+                cmd.Parameters.AddWithValue("@RxID", Convert.ToInt32(RxID));
+                cmd.Parameters.AddWithValue("@PharmacyID", Convert.ToInt32(PharmacyID));
+                cmd.Parameters.AddWithValue("@TFRxNo", TFRxNo ?? "");
+                cmd.Parameters.AddWithValue("@TransferDate", TransferDate.Date);
+                cmd.Parameters.AddWithValue("@WrittenDate", WrittenDate.Date);
+                cmd.Parameters.AddWithValue("@LastRefillDate", LastRefillDate.HasValue ? (object)LastRefillDate.Value.Date : DBNull.Value);
+                cmd.Parameters.AddWithValue("@RefillRem", ClsGeneral.IsNumeric(RefillRem) ? (object)Convert.ToInt32(Convert.ToDecimal(RefillRem)) : DBNull.Value);
+                cmd.Parameters.AddWithValue("@RPH", RPH ?? "");
+                cmd.Parameters.AddWithValue("@CreatedBy", ClsGeneral.IsNumeric(CreatedBy) ? (object)Convert.ToInt32(CreatedBy) : DBNull.Value);
+                res = ClsGeneral.GetDataField(DB.GetData(cmd), "RecordID", 0);
+                return ClsGeneral.IsNumeric(res) ? "1" : "0";
+            }
+            catch (Exception ex)
+            {
+                Errorlog.WriteError("RxTransfer", "TransferInRx", ex.Message, ex);
                 return "0";
             }
         }

@@ -144,6 +144,7 @@ namespace SqlServerStandIn.Engine
                 case SetTextSizeStatement _: case SetStatisticsStatement _: case SetErrorLevelStatement _:
                     break;
                 case UseStatement us: ChangeDatabase(us.DatabaseName.Value); break;
+                case BackupDatabaseStatement bk: Backup(bk); break;
                 case DeclareCursorStatement dc: cursors[dc.Name.Value] = new Cursor { Select = dc.CursorDefinition.Select }; break;
                 case OpenCursorStatement oc: OpenCursor(CursorOf(oc)); break;
                 case FetchCursorStatement fc: Fetch(fc); break;
@@ -616,6 +617,42 @@ namespace SqlServerStandIn.Engine
                 i = j;
             }
             return sb.ToString();
+        }
+
+        /// <summary>
+        /// BACKUP DATABASE (the one in use) TO DISK = file: a copy of the database as this stand-in
+        /// keeps it (an SQLite file, VACUUM INTO), not SQL Server's backup format. A Windows path's
+        /// backslashes are taken as the folder separators of this machine; the folder must exist and
+        /// the file must not, unless WITH INIT is given.
+        /// </summary>
+        void Backup(BackupDatabaseStatement s)
+        {
+            string name = s.DatabaseName.Identifier != null ? s.DatabaseName.Identifier.Value : Conv.Text(Eval(s.DatabaseName.ValueExpression).value, null, 0);
+            if (!string.Equals(name, db.Name, StringComparison.OrdinalIgnoreCase))
+                throw new TsqlError(3013, "BACKUP DATABASE of '" + name + "' is not supported here: only the database in use can be backed up. BACKUP DATABASE is terminating abnormally.", 16);
+            if (trancount > 0)
+                throw new TsqlError(3021, "Cannot perform a backup or restore operation within a transaction.", 16);
+            bool init = s.Options.Any(o => o.OptionKind == BackupOptionKind.Init || o.OptionKind == BackupOptionKind.Format);
+            foreach (DeviceInfo device in s.Devices)
+            {
+                if (device.PhysicalDevice == null || device.DeviceType != DeviceType.Disk)
+                    throw new TsqlError(3013, "Only a backup TO DISK = file is supported here. BACKUP DATABASE is terminating abnormally.", 16);
+                string file = Conv.Text(Eval(device.PhysicalDevice).value, null, 0) ?? "";
+                if (System.IO.Path.DirectorySeparatorChar != '\\') file = file.Replace('\\', System.IO.Path.DirectorySeparatorChar);
+                string folder = System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(file));
+                if (!System.IO.Directory.Exists(folder))
+                    throw new TsqlError(3201, "Cannot open backup device '" + file + "'. Operating system error 3(The system cannot find the path specified.).", 16);
+                if (System.IO.File.Exists(file))
+                {
+                    if (!init) throw new TsqlError(3201, "Cannot open backup device '" + file + "': the file exists (use WITH INIT to overwrite it).", 16);
+                    System.IO.File.Delete(file);
+                }
+                using var cmd = conn.CreateCommand();
+                cmd.CommandText = "VACUUM INTO $file";
+                cmd.Parameters.AddWithValue("$file", file);
+                cmd.ExecuteNonQuery();
+                sink.Info(3014, "BACKUP DATABASE successfully processed the database '" + db.Name + "' to '" + file + "'.");
+            }
         }
 
         Cursor CursorOf(CursorStatement s) =>

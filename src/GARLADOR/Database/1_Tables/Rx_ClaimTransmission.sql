@@ -6,7 +6,6 @@ CREATE TABLE dbo.Rx_ClaimTransmission
     CreatedDate datetime NULL DEFAULT GETDATE(),
     DIN varchar(255) NULL,
     DispenseFees money NULL,
-    DOB datetime NULL,
     IngredientCost money NULL,
     InterventionCode varchar(255) NULL,
     IsClaimAccepted bit NULL DEFAULT 0,
@@ -21,7 +20,6 @@ CREATE TABLE dbo.Rx_ClaimTransmission
     PatInsPlanID int NULL,
     PName varchar(255) NULL,
     ProductSelection varchar(255) NULL,
-    refills_display decimal(18,3) NULL,
     Request varchar(max) NULL,
     Response varchar(max) NULL,
     ReversalClaimID int NULL,
@@ -34,6 +32,5 @@ CREATE TABLE dbo.Rx_ClaimTransmission
     SSC varchar(255) NULL,
     SSFee money NULL,
     Total money NULL,
-    TransactionType varchar(255) NULL,
-    Written_Date datetime NULL
+    TransactionType varchar(255) NULL
 )

@@ -6,12 +6,17 @@ CREATE TABLE dbo.rx_transferin
     holdrxid int NULL,
     IsAllRefills bit NULL,
     IsDeleted bit NULL,
+    LastRefillDate datetime NULL,
     parentrxid int NULL,
     PharmacyID int NULL,
     qtyRem decimal(18,3) NULL,
     QtyTransfered varchar(255) NULL,
+    RefillRem int NULL,
     Remarks varchar(max) NULL,
     RPH varchar(255) NULL,
+    TFRxNo varchar(255) NULL,
+    TransferDate datetime NULL,
     rxid int NULL,
-    type varchar(255) NULL
+    type varchar(255) NULL,
+    WrittenDate datetime NULL
 )

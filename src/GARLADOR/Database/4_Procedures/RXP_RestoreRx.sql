@@ -36,9 +36,9 @@ BEGIN
     IF EXISTS (SELECT 1 FROM rx_patientprofile WHERE ParentRxProfileID = @ParentRxID)
         UPDATE rx_patientprofile SET rxid = (SELECT MAX(recordid) FROM rx_process WHERE parentrxid = @ParentRxID) WHERE ParentRxProfileID = @ParentRxID
     ELSE
-        INSERT INTO rx_patientprofile (patientid, rxid, ParentRxProfileID, rxgroupid, refills_display, isPRN, DOB)
-        SELECT p.patientid, p.recordid, @ParentRxID, p.rxgroupid, p.Refills_Display, 0, pat.DOB
-        FROM rx_process p LEFT JOIN rx_patient pat ON pat.recordid = p.patientid
+        INSERT INTO rx_patientprofile (patientid, rxid, ParentRxProfileID, rxgroupid, isPRN)
+        SELECT p.patientid, p.recordid, @ParentRxID, p.rxgroupid, 0
+        FROM rx_process p
         WHERE p.recordid = @RecordID
 
     INSERT INTO rx_rxother (rxid, RXcontrolClass)

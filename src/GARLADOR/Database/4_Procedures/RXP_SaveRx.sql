@@ -121,10 +121,10 @@ BEGIN
         UPDATE rx_process SET rxid = @RecordID, parentrxid = CASE WHEN @ParentRxID = 0 THEN @RecordID ELSE @ParentRxID END WHERE recordid = @RecordID
 
         IF @ParentRxID = 0
-            INSERT INTO rx_patientprofile (patientid, rxid, ParentRxProfileID, rxgroupid, refills_display, isPRN, DOB)
-            SELECT @PatientID, @RecordID, @RecordID, CONVERT(varchar(50), @GroupID), @RefillsLeft, 0, DOB FROM rx_patient WHERE recordid = @PatientID
+            INSERT INTO rx_patientprofile (patientid, rxid, ParentRxProfileID, rxgroupid, isPRN)
+            VALUES (@PatientID, @RecordID, @RecordID, CONVERT(varchar(50), @GroupID), 0)
         ELSE
-            UPDATE rx_patientprofile SET rxid = @RecordID, refills_display = @RefillsLeft WHERE ParentRxProfileID = @ParentRxID
+            UPDATE rx_patientprofile SET rxid = @RecordID WHERE ParentRxProfileID = @ParentRxID
 
         INSERT INTO rx_rxother (rxid, RXcontrolClass, SigCode, IsAutoRefillRequest)
         VALUES (@RecordID, @ControlClass, @SigCode, @AutoRefillRequest)
@@ -156,7 +156,7 @@ BEGIN
             ModifiedBy = @UserID, modifieddate = GETDATE()
         WHERE recordid = @RecordID
 
-        UPDATE rx_patientprofile SET patientid = @PatientID, refills_display = @RefillsLeft WHERE rxid = @RecordID
+        UPDATE rx_patientprofile SET patientid = @PatientID WHERE rxid = @RecordID
         IF EXISTS (SELECT 1 FROM rx_rxother WHERE rxid = @RecordID)
             UPDATE rx_rxother SET RXcontrolClass = @ControlClass, SigCode = @SigCode, IsAutoRefillRequest = @AutoRefillRequest WHERE rxid = @RecordID
         ELSE

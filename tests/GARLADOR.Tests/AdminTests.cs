@@ -1,0 +1,283 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GARLADOR.BLL;
+using GARLADOR.Utils;
+using GlobalData;
+using Xunit;
+
+namespace GARLADOR.Tests
+{
+    /// <summary>
+    /// The Administration screens and the transfers as a signed-in administrator runs them: users
+    /// added and their passwords, prescriptions transferred out and in, the backup, and the reports
+    /// and lists of the Administration menu.
+    /// </summary>
+    [Collection("Database")]
+    public class AdminTests : MessageCapture
+    {
+        public AdminTests()
+        {
+            // The test host has no entry assembly, so Mono's System.Web puts its own configuration
+            // system in place at the first web service proxy (the main window has one); the
+            // program's own is put back.
+            FieldInfo configSystem = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
+            object system = configSystem?.GetValue(null);
+            new BelmeRix.GARLADORWebRef.GARLADORWebService().Dispose();
+            configSystem?.SetValue(null, system);
+            GridColumnNames.Install();
+            GlobalVariables.CurrentDate = DateTime.Now.Date;
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            GlobalVariables.LoggedInUserID = "admin";
+            GlobalVariables.UserId = "";
+            GlobalVariables.UserRID = DB.GetData("select RecordID from rx_user where UserID = 'admin'").Rows[0][0].ToString();
+        }
+
+        #region Helpers
+
+        static string Insert(string sql, params object[] nameValues)
+        {
+            SqlCommand cmd = new SqlCommand(sql + "; select convert(int, scope_identity()) as 'ID'");
+            for (int i = 0; i + 1 < nameValues.Length; i += 2)
+                cmd.Parameters.AddWithValue((string)nameValues[i], nameValues[i + 1]);
+            return DB.GetData(cmd).Rows[0]["ID"].ToString();
+        }
+
+        static DataTable Rows(string sql, params object[] nameValues)
+        {
+            SqlCommand cmd = new SqlCommand(sql);
+            for (int i = 0; i + 1 < nameValues.Length; i += 2)
+                cmd.Parameters.AddWithValue((string)nameValues[i], nameValues[i + 1]);
+            return DB.GetData(cmd);
+        }
+
+        static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
+        }
+
+        static object Call(object form, string method, params object[] args)
+        {
+            return form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(form, args);
+        }
+
+        static T Open<T>(T form) where T : Form
+        {
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        /// <summary>A patient, a prescriber and a drug; their ids.</summary>
+        static string[] Masters(string patient, string drug, string ndc)
+        {
+            return new[]
+            {
+                Insert("insert into rx_patient (PName, FName, LName, DOB, Address, City, Phone, status) values (@N, 'ANN', @N, '01/15/1960', '12 MAIN ST', 'SPRINGFIELD', '5551234567', 1)", "@N", patient),
+                Insert("insert into rx_prescriber (PrescriberName, FName, LName, NPI, Active_Presciber) values ('SMITH, JOHN', 'JOHN', 'SMITH', '1234567893', 1)"),
+                Insert("insert into rx_drug (Drug_Name, NDC_ProductID, Manufacturer, Pkg_Size, Acquisition_Cost, Status) values (@D, @NDC, 'TEVA', 100, 50, 1)", "@D", drug, "@NDC", ndc)
+            };
+        }
+
+        /// <summary>A cash Rx of qty with refills, filled on the date, saved as the Rx screen saves it; its record id.</summary>
+        static string NewRx(string[] m, decimal qty, decimal refills, DateTime fill)
+        {
+            Rxprocessing rx = new Rxprocessing
+            {
+                RecordID = "0", ParentRxID = "0", PatientID = m[0], PrescriberID = m[1], DrugID = m[2], InsurancePlanID = "0",
+                WrittenDate = fill, FillDate = fill, ExpiryDate = fill.AddYears(1), Days = 30, QtyOrdered = qty, QtyFilled = qty, Refills = refills,
+                DAW = "0", SigCode = "1 TAB PO QD", SigInfo = "1 TAB PO QD", RxOrigin = "1", Labels = "1", Cost = 15, Total = 15, Copay = 15,
+                Status = "1", ProfileOnly = "0", AutoRefill = "0", AutoRefillRequest = "0", PrintOnMar = "0", ControlClass = "0", RxStatus = "5",
+                UserID = GlobalVariables.UserRID, Tech = "ADMIN", RPH = GlobalVariables.UserRID
+            };
+            return rx.SaveRx().Rows[0]["RecordID"].ToString();
+        }
+
+        /// <summary>Runs the click while a timer answers the dialog of type T that it opens.</summary>
+        static void WithDialog<T>(Action<T> answer, Action click) where T : Form
+        {
+            bool answered = false;
+            using (Timer timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                    if (dialog == null || answered)
+                        return;
+                    answered = true;
+                    timer.Stop();
+                    answer(dialog);
+                };
+                timer.Start();
+                click();
+            }
+            Assert.True(answered, typeof(T).Name + " was not shown");
+        }
+
+        #endregion
+
+        /// <summary>
+        /// Manage User adds a pharmacist who then signs in with the password given there; a second
+        /// user can't have the same access code.
+        /// </summary>
+        [Fact]
+        public void ManageUserAddsAUserWhoThenSignsIn()
+        {
+            using (AddNewUser form = Open(new AddNewUser()))
+            {
+                Set(form, "txtLName", "NURSE");
+                Set(form, "txtFName", "JOY");
+                Set(form, "txtUserId", "JNR");
+                Field<ComboBox>(form, "cmbUserType").SelectedIndex = (int)NewUserType.RPH;
+                Set(form, "txtPwd", "secret1");
+                Set(form, "txtConfirmPwd", "secret1");
+                Set(form, "txtAccessCode", "5123");
+                Click(form, "btnUSave_Click_1");
+                Assert.Equal("User Added Successfully.", Messages.Last());
+            }
+            Assert.Equal(Result.True.ToString(), new Admins().Auth("JNR", "SECRET1"));
+            Assert.Equal("2", new Admins().Auth("JNR", "SECRET2"));
+
+            using (AddNewUser form = Open(new AddNewUser()))
+            {
+                Set(form, "txtLName", "OTHER");
+                Set(form, "txtFName", "ONE");
+                Set(form, "txtUserId", "OTH");
+                Field<ComboBox>(form, "cmbUserType").SelectedIndex = (int)NewUserType.TECH;
+                Set(form, "txtPwd", "secret2");
+                Set(form, "txtConfirmPwd", "secret2");
+                Set(form, "txtAccessCode", "5123");
+                Click(form, "btnUSave_Click_1");
+                Assert.Equal("This Access Code Already exist..!!", Messages.Last());
+            }
+            Assert.Equal("1", new Admins().Auth("OTH", "SECRET2"));
+        }
+
+        /// <summary>
+        /// Change Password for the built-in administrator (signed in as "admin", no record id) shows
+        /// the user and changes the password only with the old one.
+        /// </summary>
+        [Fact]
+        public void ChangePasswordOfTheBuiltInAdministrator()
+        {
+            using (ChangePassword form = Open(new ChangePassword()))
+            {
+                Assert.Empty(Messages);
+                Assert.Equal("admin", form.txtUserId.Text);
+                Set(form, "txtUOldPwd", "admin");
+                Set(form, "txtNewPwd", "admin2");
+                Set(form, "txtConfirmPwd", "admin2");
+                Click(form, "btnChangePwd_Click");
+                Assert.Equal("Your Password Changed Successfully", Messages.Last());
+            }
+            Assert.Equal(Result.True.ToString(), new Admins().Auth("ADMIN", "ADMIN2"));
+            Assert.Equal(Result.Transaction_successful.ToString(), new Admins().UpdatePassword("admin", "admin", "admin2"));
+            Assert.Equal(Result.True.ToString(), new Admins().Auth("ADMIN", "ADMIN"));
+        }
+
+        /// <summary>
+        /// Transfer Rx lists the patient's Rx with what it still allows; Transfer One sends one fill
+        /// (the ordered 30 of the 60 left) to the pharmacy chosen in the details dialog, and the
+        /// Transferred Rx Report shows it.
+        /// </summary>
+        [Fact]
+        public void TransferRxSendsOneFillToAnotherPharmacyAndTheReportShowsIt()
+        {
+            string[] m = Masters("OUTBOUND, ANN", "METFORMIN 500 MG TABLET", "00093-1048-01");
+            string rx = NewRx(m, 30, 2, GlobalVariables.CurrentDate);
+            string printId = new Rxprocessing().GetRxPrintID(rx);
+            string pharmacy = Insert("insert into TransferPharmacy (Name, Address, City) values ('WEST PHARMACY', '9 WEST ST', 'SPRINGFIELD')");
+
+            using (TransferIn.TransferOutRx form = Open(new TransferIn.TransferOutRx()))
+            {
+                Field<Controls.SearchCombo>(form, "txtTransferOutRx").Tag = m[0];
+                form.GetType().GetField("PName", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, m[0]);
+                Call(form, "getdata", true);
+                DataGridView grid = Field<DataGridView>(form, "dgvSearch");
+                Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal("60", grid.Rows[0].Cells["QtyRem"].Value.ToString());
+
+                grid.Rows[0].Cells["select"].Value = true;
+                WithDialog<TransferOutRxInfo>(d =>
+                {
+                    d.txtPharmacy.Tag = pharmacy;
+                    d.txtPharmacy.TextBox1.Text = "WEST PHARMACY";
+                    d.txtRPH.Text = "J. WEST";
+                    Call(d, "btnOk_Click", null, EventArgs.Empty);
+                }, () => Call(form, "btnTransferOne_Click_1", null, EventArgs.Empty));
+                Assert.Equal("Rx # " + printId + " transfered out successfully..!!", Messages.Last());
+            }
+
+            DataRow t = Rows("select * from rx_transferin where rxid = @Rx and type = 'out'", "@Rx", int.Parse(rx)).Rows[0];
+            Assert.Equal("30", t["QtyTransfered"].ToString());
+            Assert.Equal(pharmacy, t["PharmacyID"].ToString());
+            Assert.Equal(30m, Convert.ToDecimal(DB.GetData("RXP_RefillQtyAllowed", "@ParentRxID", rx).Rows[0]["TotalQTYRem"]));
+            DataTable shown = new Reports().TransferedRx(GlobalVariables.CurrentDate, GlobalVariables.CurrentDate, "").Tables[0];
+            Assert.Contains(shown.Rows.Cast<DataRow>(), r => r["Rx#"].ToString() == printId && r["PharmacyName"].ToString() == "WEST PHARMACY" && r["RPH"].ToString() == "J. WEST");
+        }
+
+        /// <summary>
+        /// A new Rx whose origin is another pharmacy asks for the transfer's details when it is
+        /// saved: without the pharmacy it came from it is not saved; with it the transfer in is kept
+        /// with the Rx and the Transferred Rx Report shows it.
+        /// </summary>
+        [Fact]
+        public void RxTransferredInKeepsWhereItCameFrom()
+        {
+            string[] m = Masters("INBOUND, BEN", "ATORVASTATIN 20 MG TABLET", "00378-3950-77");
+            string pharmacy = Insert("insert into TransferPharmacy (Name, Address, City) values ('EAST PHARMACY', '4 EAST ST', 'SHELBYVILLE')");
+            using (ProcessRx form = new ProcessRx(0))
+            {
+                form.ProcessRx_Load_Once();
+                form.Show();
+                Call(form, "btnAdd_Click", form, EventArgs.Empty);
+                Pick(form, form.txtPatient, m[0], "INBOUND, BEN", "txtPatient_Leave");
+                Pick(form, form.txtPrescriber, m[1], "SMITH, JOHN", "txtPrescriber_Leave");
+                Pick(form, form.txtDrug, m[2], "ATORVASTATIN 20 MG TABLET", "txtDrug_Leave");
+                Field<TextBox>(form, "txtQtyOrdered").Text = "30";
+                Field<TextBox>(form, "txtQtyFilled").Text = "30";
+                Field<Controls.NumGARLADORCtrl>(form, "txtDays").textBox1.Text = "30";
+                Field<TextBox>(form, "txtRefill").Text = "1";
+                Field<TextBox>(form, "txtSig").Text = "1 TAB PO QD";
+                Field<ComboBox>(form, "cmbRxOrigin").SelectedValue = "5";
+
+                WithDialog<TransferIN>(d => d.btnCancel.PerformClick(), () => Call(form, "btnSaveRx_Click", form, EventArgs.Empty));
+                Assert.Equal("Please select the Pharmacy the Rx is transferred from..!!", Messages.Last());
+                Assert.Equal(0, Rows("select * from rx_process where patientid = @P", "@P", int.Parse(m[0])).Rows.Count);
+
+                WithDialog<TransferIN>(d =>
+                {
+                    d.txtPharmacy.Tag = pharmacy;
+                    d.txtPharmacy.TextBox1.Text = "EAST PHARMACY";
+                    d.txtTFRxNo.Text = "77123";
+                    d.txtRefillRem.textBox1.Text = "1";
+                    d.txtRPH.Text = "K. EAST";
+                    d.btnCancel.PerformClick();
+                }, () => Call(form, "btnSaveRx_Click", form, EventArgs.Empty));
+            }
+
+            DataRow rx = Rows("select * from rx_process where patientid = @P", "@P", int.Parse(m[0])).Rows[0];
+            DataRow t = Rows("select * from rx_transferin where rxid = @Rx", "@Rx", rx["recordid"]).Rows[0];
+            Assert.Equal("in", t["type"].ToString());
+            Assert.Equal(pharmacy, t["PharmacyID"].ToString());
+            Assert.Equal("77123", t["TFRxNo"].ToString());
+            Assert.Equal(1, Convert.ToInt32(t["RefillRem"]));
+            DataTable shown = new Reports().TransferedRx(GlobalVariables.CurrentDate, GlobalVariables.CurrentDate, "").Tables[1];
+            Assert.Contains(shown.Rows.Cast<DataRow>(), r => r["Rx#"].ToString() == rx["RxPrintID"].ToString() && r["PharmacyName"].ToString() == "EAST PHARMACY");
+        }
+
+        /// <summary>A record picked in a search box of the Rx screen, and the box left.</summary>
+        static void Pick(ProcessRx form, Controls.SearchComboNew box, string id, string text, string leaveHandler)
+        {
+            box.locktextchange = true;
+            box.TextBox1.Text = text;
+            box.Tag = id;
+            box.locktextchange = false;
+            Call(form, leaveHandler, box.TextBox1, EventArgs.Empty);
+        }
+    }
+}
