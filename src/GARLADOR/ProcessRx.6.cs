@@ -212,9 +212,9 @@ namespace GARLADOR
         private void sigisItemUpdateToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.SigisItemUpdate()); }
         private void iMedicareToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.iMedicareReport()); }
         private void manualDrugPriceUpdateToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Inventory.ImportDrugPriceUpdate()); }
-        private void missingPDMPReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.MissingPdmpRxReport
-        private void pMPReportSendManuallyToolStripMenuItem_Click(object sender, EventArgs e) { } // Reports.PMPSendManually
-        private void pMPReportSentToolStripMenuItem_Click(object sender, EventArgs e) { } // Reports.PMPSendedReport
+        private void missingPDMPReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reports.MissingPdmpRxReport()); }
+        private void pMPReportSendManuallyToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new GARLADOR.Reports.PMPSendManually()); }
+        private void pMPReportSentToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new GARLADOR.Reports.PMPSendedReport()); }
         private void sendPOToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Supplier()); }
         private void invoiceUpdatedHistoryToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.VendorAutoInvoiceList()); }
         private void viewReceivedInvoiceToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Inventory.AutomaticVendorInvoiceUpdate()); }

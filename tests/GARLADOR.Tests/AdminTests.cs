@@ -216,7 +216,7 @@ namespace GARLADOR.Tests
             Assert.Equal("30", t["QtyTransfered"].ToString());
             Assert.Equal(pharmacy, t["PharmacyID"].ToString());
             Assert.Equal(30m, Convert.ToDecimal(DB.GetData("RXP_RefillQtyAllowed", "@ParentRxID", rx).Rows[0]["TotalQTYRem"]));
-            DataTable shown = new Reports().TransferedRx(GlobalVariables.CurrentDate, GlobalVariables.CurrentDate, "").Tables[0];
+            DataTable shown = new BLL.Reports().TransferedRx(GlobalVariables.CurrentDate, GlobalVariables.CurrentDate, "").Tables[0];
             Assert.Contains(shown.Rows.Cast<DataRow>(), r => r["Rx#"].ToString() == printId && r["PharmacyName"].ToString() == "WEST PHARMACY" && r["RPH"].ToString() == "J. WEST");
         }
 
@@ -266,7 +266,7 @@ namespace GARLADOR.Tests
             Assert.Equal(pharmacy, t["PharmacyID"].ToString());
             Assert.Equal("77123", t["TFRxNo"].ToString());
             Assert.Equal(1, Convert.ToInt32(t["RefillRem"]));
-            DataTable shown = new Reports().TransferedRx(GlobalVariables.CurrentDate, GlobalVariables.CurrentDate, "").Tables[1];
+            DataTable shown = new BLL.Reports().TransferedRx(GlobalVariables.CurrentDate, GlobalVariables.CurrentDate, "").Tables[1];
             Assert.Contains(shown.Rows.Cast<DataRow>(), r => r["Rx#"].ToString() == rx["RxPrintID"].ToString() && r["PharmacyName"].ToString() == "EAST PHARMACY");
         }
 
