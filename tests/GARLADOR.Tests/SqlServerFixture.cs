@@ -10,6 +10,11 @@ using System.Xml;
 using GARLADOR;
 using Xunit;
 
+// One test at a time: the screens share the program's static state (Validation.v.Hook,
+// GlobalVariables), and Mono's System.Drawing (libgdiplus and pango) crashes when forms are made
+// on two threads at once.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace GARLADOR.Tests
 {
     /// <summary>
