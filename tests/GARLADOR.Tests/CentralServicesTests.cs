@@ -111,17 +111,7 @@ namespace GARLADOR.Tests
                 + "<client><endpoint address=\"net.tcp://127.0.0.1:" + centralPort + "/GARLADORService\" binding=\"customBinding\" bindingConfiguration=\"NetTcpBinding_IHLSService\" contract=\"CentralManagement.IHLSService\" name=\"NetTcpBinding_IHLSService\" /></client></system.serviceModel>";
             root.AppendChild(fragment);
             doc.Save(file);
-            ConfigurationManager.RefreshSection("appSettings");
-            // In a process without an entry assembly, as the test host is, Mono's System.Web puts
-            // its own configuration system (web.config of a web site) in place at the first web
-            // service proxy; the program's own stays in use.
-            FieldInfo configSystem = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
-            object system = configSystem?.GetValue(null);
-            new BelmeRix.GARLADORWebRef.GARLADORWebService().Dispose();
-            configSystem?.SetValue(null, system);
-            // Mono's configuration system keeps the file it read first; dropping it makes the
-            // next read load the file again.
-            system?.GetType().GetField("cfg", BindingFlags.NonPublic | BindingFlags.Instance)?.SetValue(system, null);
+            SqlServerFixture.ReadConfiguration();
         }
 
         static void SetAppSetting(XmlElement settings, string key, string value)

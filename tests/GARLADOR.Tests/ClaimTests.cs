@@ -101,13 +101,10 @@ namespace GARLADOR.Tests
             return ClsGeneral.DecodePassword(ConfigurationManager.ConnectionStrings["DSN"].ConnectionString);
         }
 
-        /// <summary>A prescription of 30 tablets billed to a plan; returns the Rx's record id.</summary>
+        /// <summary>The pharmacy, and a prescription of 30 tablets billed to a plan; returns the Rx's record id.</summary>
         static string SamplePrescription(string cardId, out string patientPlanId)
         {
-            if (DB.GetData("select count(*) as N from rx_pharmacy").Rows[0]["N"].ToString() == "0")
-            {
-                Insert("insert into rx_pharmacy (Name, NPI, NCPDP) values ('Main Street Pharmacy', '1234567893', '0512345')");
-            }
+            DB.GetData("delete from rx_pharmacy; insert into rx_pharmacy (Name, NPI, NCPDP) values ('Main Street Pharmacy', '1234567893', '0512345')");
             string plan = Insert("insert into rx_insurance (PlanCode, PlanName, Plan_Bin, Processor_Control, GroupNo, Status) values ('CLM', 'Claim Plan', @Bin, 'PCNCLM', 'GRP1', 1)", "@Bin", "610099");
             string patient = Insert("insert into rx_patient (FName, LName, DOB, gender, Zip, PName) values ('Ann', 'Claimant', '03/04/1961', 879, '10001', 'Claimant, Ann')");
             patientPlanId = Insert("insert into rx_insuranceplan (PatientID, Plan_ID, CardID, GroupNo, PersonCode, Relation, Status) values (@Patient, @Plan, @Card, 'GRP1', '01', 2243, 1)",

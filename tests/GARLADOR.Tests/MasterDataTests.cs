@@ -468,7 +468,6 @@ namespace GARLADOR.Tests
         [Fact]
         public void MergePatientScreenMovesTheFirstPatientsPrescriptionsToTheSecond()
         {
-            KeepConfigurationAtWebProxies();
             long from = NewPatient("TWINA");
             long to = NewPatient("TWINB");
             DB.ExecuteQuery("insert into rx_process (patientid, RxPrintID, Status, RxStatus) values (" + from + ", 'T1', 1, 1)");
@@ -492,7 +491,6 @@ namespace GARLADOR.Tests
         [Fact]
         public void DrugScreenAddsFindsEditsAndDeactivatesADrug()
         {
-            KeepConfigurationAtWebProxies();
             ClsGeneral.LoadDrug();
             using (GARLADOR.Drug form = Open(new GARLADOR.Drug()))
             {
@@ -542,7 +540,6 @@ namespace GARLADOR.Tests
         [Fact]
         public void CompoundFormulaScreenAddsAFormulaWithItsIngredient()
         {
-            KeepConfigurationAtWebProxies();
             ClsGeneral.LoadDrug();
             long parent = Convert.ToInt64(DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Status, Active_Drug) values ('BASE CREAM', '11111222233', 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0]);
             long part = Convert.ToInt64(DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Status, Active_Drug) values ('HYDRO POWDER', '44444555566', 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0]);
@@ -624,18 +621,6 @@ namespace GARLADOR.Tests
             DataRow edited = new Prescriber().GetId(Convert.ToInt64(saved["RecordID"])).Rows[0];
             Assert.Equal("TROY", edited["City"].ToString());
             Assert.Equal("0", edited["Active_Presciber"].ToString());
-        }
-
-        /// <summary>
-        /// The test host has no entry assembly, so Mono's System.Web puts its own configuration
-        /// system in place at the first web service proxy; the program's own is put back.
-        /// </summary>
-        static void KeepConfigurationAtWebProxies()
-        {
-            FieldInfo configSystem = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
-            object system = configSystem?.GetValue(null);
-            new BelmeRix.GARLADORWebRef.GARLADORWebService().Dispose();
-            configSystem?.SetValue(null, system);
         }
 
         static void Pick(GARLADOR.Controls.SearchCombo combo, long id, string text)

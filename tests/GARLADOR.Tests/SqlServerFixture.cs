@@ -5,6 +5,7 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Xml;
 using GARLADOR;
@@ -20,7 +21,7 @@ namespace GARLADOR.Tests
     /// <summary>
     /// Starts the SQL Server stand-in on a free loopback port with a fresh database made from
     /// src/GARLADOR/Database, and points the program's DSN at it (the test host's configuration
-    /// file is rewritten and re-read). Stops it at the end.
+    /// file is rewritten and re-read, see ReadConfiguration). Stops it at the end.
     /// </summary>
     public sealed class SqlServerFixture : IDisposable
     {
@@ -98,14 +99,34 @@ namespace GARLADOR.Tests
             add.SetAttribute("connectionString", ClsGeneral.EncodePassword(connectionString));
             add.SetAttribute("providerName", "System.Data.SqlClient");
             doc.Save(file);
-            ConfigurationManager.RefreshSection("connectionStrings");
-            // Mono's configuration system keeps the file it read first; dropping it makes the
-            // next read load the file again.
-            object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static)?.GetValue(null);
-            system?.GetType().GetField("cfg", BindingFlags.NonPublic | BindingFlags.Instance)?.SetValue(system, null);
+            ReadConfiguration();
             if (ClsGeneral.DecodePassword(ConfigurationManager.ConnectionStrings["DSN"].ConnectionString) != connectionString)
             {
                 throw new InvalidOperationException("The DSN of " + file + " could not be pointed at the stand-in.");
+            }
+        }
+
+        /// <summary>
+        /// Makes ConfigurationManager read the test host's configuration file anew, and keep
+        /// reading it when a screen makes a web service proxy. The tests run in an application
+        /// domain without an entry assembly; there the configuration system that Mono's System.Web
+        /// puts in place once (HttpRuntime's static constructor, run by the first proxy) reads a web
+        /// site's web.config instead, where DSN and the settings are missing. That change is made
+        /// here first, and a new reader of the file put in its place.
+        /// </summary>
+        public static void ReadConfiguration()
+        {
+            RuntimeHelpers.RunClassConstructor(typeof(System.Web.HttpRuntime).TypeHandle);
+            FieldInfo configSystem = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
+            Type clientSystem = typeof(ConfigurationManager).Assembly.GetType("System.Configuration.ClientConfigurationSystem");
+            if (configSystem != null && clientSystem != null)
+            {
+                configSystem.SetValue(null, Activator.CreateInstance(clientSystem, true));
+            }
+            else
+            {
+                ConfigurationManager.RefreshSection("connectionStrings");
+                ConfigurationManager.RefreshSection("appSettings");
             }
         }
 
