@@ -1,8 +1,10 @@
 // Stand-in for Microsoft SQL Server (not the real product): listens for TDS clients on a loopback
 // port and serves each connection with a session of the T-SQL engine over SQLite.
-// Usage: SqlServer --port N --data DIR --scripts DIR [--scripts:DBNAME DIR ...]
+// Usage: SqlServer --port N --data DIR --scripts DIR [--scripts:DBNAME DIR ...] [--parent-pid PID]
+// (with --parent-pid it ends when that process has ended, as a test run that started it)
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -34,6 +36,10 @@ namespace SqlServerStandIn
                 {
                     scripts = value;
                 }
+                else if (name == "--parent-pid")
+                {
+                    ExitWithProcess(int.Parse(value));
+                }
                 else if (name.StartsWith("--scripts:", StringComparison.Ordinal))
                 {
                     scriptsByDatabase[name.Substring("--scripts:".Length)] = value;
@@ -46,7 +52,7 @@ namespace SqlServerStandIn
             }
             if (port <= 0 || data == null || scripts == null)
             {
-                Console.Error.WriteLine("usage: SqlServer --port N --data DIR --scripts DIR [--scripts:DBNAME DIR ...]");
+                Console.Error.WriteLine("usage: SqlServer --port N --data DIR --scripts DIR [--scripts:DBNAME DIR ...] [--parent-pid PID]");
                 return 2;
             }
             IEngine engine = new Engine.SqliteEngine(data, scripts, scriptsByDatabase);
@@ -62,6 +68,26 @@ namespace SqlServerStandIn
                 Thread thread = new Thread(connection.Run) { IsBackground = true };
                 thread.Start();
             }
+        }
+
+        /// <summary>Ends this process when the given one has ended (or is gone already).</summary>
+        static void ExitWithProcess(int pid)
+        {
+            Process parent;
+            try
+            {
+                parent = Process.GetProcessById(pid);
+            }
+            catch (ArgumentException)
+            {
+                Environment.Exit(0);
+                return;
+            }
+            new Thread(() =>
+            {
+                parent.WaitForExit();
+                Environment.Exit(0);
+            }) { IsBackground = true }.Start();
         }
     }
 }

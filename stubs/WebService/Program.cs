@@ -2,8 +2,10 @@
 // services (SOAP over HTTP) and the central management service, both answering from the central
 // database on the SQL Server stand-in.
 // Usage: WebService --port N [--central-port M] --central "connection string of the central database"
-//        [--retail "connection string of the online retail drug catalogue database"]
+//        [--retail "connection string of the online retail drug catalogue database"] [--parent-pid PID]
+// (with --parent-pid it ends when that process has ended, as a test run that started it)
 using System;
+using System.Diagnostics;
 using System.Threading;
 
 namespace CentralServicesStandIn
@@ -32,10 +34,14 @@ namespace CentralServicesStandIn
                 {
                     retail = args[i + 1];
                 }
+                else if (args[i] == "--parent-pid")
+                {
+                    ExitWithProcess(int.Parse(args[i + 1]));
+                }
             }
             if (port <= 0 || central == null)
             {
-                Console.Error.WriteLine("usage: WebService --port N [--central-port M] --central \"connection string\" [--retail \"connection string\"]");
+                Console.Error.WriteLine("usage: WebService --port N [--central-port M] --central \"connection string\" [--retail \"connection string\"] [--parent-pid PID]");
                 return 2;
             }
             CentralDatabase database = new CentralDatabase(central);
@@ -48,6 +54,26 @@ namespace CentralServicesStandIn
             }
             Thread.Sleep(Timeout.Infinite);
             return 0;
+        }
+
+        /// <summary>Ends this process when the given one has ended (or is gone already).</summary>
+        static void ExitWithProcess(int pid)
+        {
+            Process parent;
+            try
+            {
+                parent = Process.GetProcessById(pid);
+            }
+            catch (ArgumentException)
+            {
+                Environment.Exit(0);
+                return;
+            }
+            new Thread(() =>
+            {
+                parent.WaitForExit();
+                Environment.Exit(0);
+            }) { IsBackground = true }.Start();
         }
     }
 }

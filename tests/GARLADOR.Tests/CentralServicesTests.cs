@@ -4,10 +4,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 using BelmeRix.CentralManagement;
@@ -38,12 +35,12 @@ namespace GARLADOR.Tests
             string repo = FindRepo();
             dataDir = Path.Combine(Path.GetTempPath(), "garlador-central-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dataDir);
-            int sqlPort = FreePort(), webPort = FreePort(), centralPort = FreePort();
-
-            sqlServer = Start(StandIn(repo, "SqlServer"), "--port " + sqlPort + " --data \"" + dataDir + "\" --scripts \"" + Path.Combine(repo, "src", "GARLADOR", "Database")
-                + "\" --scripts:GARLADORCentral \"" + Path.Combine(repo, "stubs", "WebService", "CentralDatabase") + "\"", "listening on 127.0.0.1:" + sqlPort);
-            CentralConnectionString = "Data Source=127.0.0.1," + sqlPort + ";Initial Catalog=GARLADORCentral;User ID=sa;Password=GARLADOR;Encrypt=False";
-            services = Start(StandIn(repo, "WebService"), "--port " + webPort + " --central-port " + centralPort + " --central \"" + CentralConnectionString + "\"", "central management service listening");
+            int[] sqlPort, ports;
+            sqlServer = SqlServerFixture.StartStandIn("SqlServer", 1, p => "--port " + p[0] + " --data \"" + dataDir + "\" --scripts \"" + Path.Combine(repo, "src", "GARLADOR", "Database")
+                + "\" --scripts:GARLADORCentral \"" + Path.Combine(repo, "stubs", "WebService", "CentralDatabase") + "\"", "listening on 127.0.0.1:", out sqlPort);
+            CentralConnectionString = "Data Source=127.0.0.1," + sqlPort[0] + ";Initial Catalog=GARLADORCentral;User ID=sa;Password=GARLADOR;Encrypt=False";
+            services = SqlServerFixture.StartStandIn("WebService", 2, p => "--port " + p[0] + " --central-port " + p[1] + " --central \"" + CentralConnectionString + "\"", "central management service listening", out ports);
+            int webPort = ports[0], centralPort = ports[1];
 
             PointSettingsAt(webPort, centralPort);
         }
@@ -53,35 +50,6 @@ namespace GARLADOR.Tests
         {
             SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder(CentralConnectionString) { InitialCatalog = database };
             return DB.GetData(sql, builder.ConnectionString);
-        }
-
-        static string StandIn(string repo, string name)
-        {
-            string config = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory).Parent.Name;
-            string dll = Path.Combine(repo, "stubs", name, "bin", config, "net10.0", name + ".dll");
-            return File.Exists(dll) ? dll : Path.Combine(repo, "stubs", name, "bin", "Debug", "net10.0", name + ".dll");
-        }
-
-        static Process Start(string dll, string arguments, string readyLine)
-        {
-            ProcessStartInfo start = new ProcessStartInfo("dotnet", "\"" + dll + "\" " + arguments);
-            start.UseShellExecute = false;
-            start.RedirectStandardOutput = true;
-            start.RedirectStandardError = true;
-            Process process = Process.Start(start);
-            ManualResetEvent ready = new ManualResetEvent(false);
-            process.OutputDataReceived += (s, e) =>
-            {
-                if (e.Data != null && e.Data.Contains(readyLine)) ready.Set();
-            };
-            process.ErrorDataReceived += (s, e) => { };
-            process.BeginOutputReadLine();
-            process.BeginErrorReadLine();
-            if (!ready.WaitOne(TimeSpan.FromSeconds(120)))
-            {
-                throw new InvalidOperationException("The stand-in did not start: " + dll);
-            }
-            return process;
         }
 
         /// <summary>Writes the services' addresses into the running configuration file and re-reads it.</summary>
@@ -124,15 +92,6 @@ namespace GARLADOR.Tests
                 settings.AppendChild(add);
             }
             add.SetAttribute("value", value);
-        }
-
-        static int FreePort()
-        {
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
         }
 
         static string FindRepo()

@@ -6,6 +6,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Runtime.CompilerServices;
+using System.Text;
 using System.Threading;
 using System.Xml;
 using GARLADOR;
@@ -33,36 +34,20 @@ namespace GARLADOR.Tests
         public SqlServerFixture()
         {
             string repo = FindRepo();
-            string config = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory).Parent.Name;
-            string dll = Path.Combine(repo, "stubs", "SqlServer", "bin", config, "net10.0", "SqlServer.dll");
-            if (!File.Exists(dll))
-            {
-                dll = Path.Combine(repo, "stubs", "SqlServer", "bin", "Debug", "net10.0", "SqlServer.dll");
-            }
             dataDir = Path.Combine(Path.GetTempPath(), "garlador-test-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dataDir);
-            Port = FreePort();
-
-            ProcessStartInfo start = new ProcessStartInfo("dotnet",
-                "\"" + dll + "\" --port " + Port + " --data \"" + dataDir + "\" --scripts \"" + Path.Combine(repo, "src", "GARLADOR", "Database") + "\"");
-            start.UseShellExecute = false;
-            start.RedirectStandardOutput = true;
-            start.RedirectStandardError = true;
-            server = Process.Start(start);
-            server.ErrorDataReceived += (s, e) => { };
-            server.BeginErrorReadLine();
-
-            ManualResetEvent ready = new ManualResetEvent(false);
-            server.OutputDataReceived += (s, e) =>
+            int[] ports;
+            try
             {
-                if (e.Data != null && e.Data.Contains("listening on 127.0.0.1:" + Port)) ready.Set();
-            };
-            server.BeginOutputReadLine();
-            if (!ready.WaitOne(TimeSpan.FromSeconds(120)))
+                server = StartStandIn("SqlServer", 1, p => "--port " + p[0] + " --data \"" + dataDir + "\" --scripts \"" + Path.Combine(repo, "src", "GARLADOR", "Database") + "\"",
+                    "listening on 127.0.0.1:", out ports);
+            }
+            catch
             {
                 Dispose();
-                throw new InvalidOperationException("The SQL Server stand-in did not start: " + dll);
+                throw;
             }
+            Port = ports[0];
 
             ComboValueMatch.Install();
             GridColumnNames.Install();
@@ -130,6 +115,81 @@ namespace GARLADOR.Tests
             }
         }
 
+        /// <summary>
+        /// Starts a stand-in of stubs/ (its net10.0 build) with the arguments made for the given
+        /// number of free loopback ports, and waits for the line it writes when it is ready. Should a
+        /// port be taken by another program meanwhile, the stand-in ends and is started again on other
+        /// ports. The stand-in ends by itself when the test host has ended (--parent-pid), also when
+        /// the host ends without disposing the fixtures.
+        /// </summary>
+        public static Process StartStandIn(string name, int portCount, Func<int[], string> arguments, string readyLine, out int[] ports)
+        {
+            string repo = FindRepo();
+            string config = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory).Parent.Name;
+            string dll = Path.Combine(repo, "stubs", name, "bin", config, "net10.0", name + ".dll");
+            if (!File.Exists(dll))
+            {
+                dll = Path.Combine(repo, "stubs", name, "bin", "Debug", "net10.0", name + ".dll");
+            }
+            string errors = "";
+            for (int attempt = 0; attempt < 3; attempt++)
+            {
+                ports = new int[portCount];
+                for (int i = 0; i < portCount; i++)
+                {
+                    ports[i] = FreePort();
+                }
+                ProcessStartInfo start = new ProcessStartInfo("dotnet", "\"" + dll + "\" " + arguments(ports) + " --parent-pid " + Process.GetCurrentProcess().Id);
+                start.UseShellExecute = false;
+                start.RedirectStandardOutput = true;
+                start.RedirectStandardError = true;
+                Process process = Process.Start(start);
+                ManualResetEvent ready = new ManualResetEvent(false);
+                StringBuilder error = new StringBuilder();
+                process.OutputDataReceived += (s, e) =>
+                {
+                    if (e.Data != null && e.Data.Contains(readyLine)) ready.Set();
+                };
+                process.ErrorDataReceived += (s, e) =>
+                {
+                    lock (error)
+                    {
+                        error.AppendLine(e.Data);
+                    }
+                };
+                process.BeginOutputReadLine();
+                process.BeginErrorReadLine();
+                Stopwatch waited = Stopwatch.StartNew();
+                while (!ready.WaitOne(200))
+                {
+                    if (process.HasExited || waited.Elapsed > TimeSpan.FromSeconds(120))
+                    {
+                        break;
+                    }
+                }
+                if (ready.WaitOne(0))
+                {
+                    return process;
+                }
+                try
+                {
+                    if (!process.HasExited)
+                    {
+                        process.Kill();
+                    }
+                    process.WaitForExit(10000);
+                }
+                catch
+                {
+                }
+                lock (error)
+                {
+                    errors = error.ToString();
+                }
+            }
+            throw new InvalidOperationException("The stand-in did not start: " + dll + Environment.NewLine + errors);
+        }
+
         static int FreePort()
         {
             TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
@@ -154,7 +214,7 @@ namespace GARLADOR.Tests
         {
             try
             {
-                if (!server.HasExited)
+                if (server != null && !server.HasExited)
                 {
                     server.Kill();
                     server.WaitForExit(10000);
