@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.Configuration;
 using System.Data;
@@ -188,6 +189,38 @@ namespace GARLADOR.Tests
             Assert.Equal("610099", cob.OTHERPAYERID);
             Assert.Equal("37.75", cob.OTHERPAYERAMOUNTPAID);
             Assert.Equal("10.00", cob.OTHERPAYERPATIENTRESPONSIBILITYAMOUNT);
+        }
+
+        [Fact]
+        public void RxStatusFollowsItsClaimsRejectedAcceptedReversed()
+        {
+            string patientPlanId;
+            string rx = SamplePrescription("", out patientPlanId);
+            string patientId = DB.GetData("select patientid from rx_process where recordid = " + rx).Rows[0]["patientid"].ToString();
+            DB DBi = new DB();
+            ClaimBillingProcess cbp = new ClaimBillingProcess(BillingType.TransmitClaim, Connection());
+            Func<string> status = () => DB.GetData("select rxstatus from rx_process where recordid = " + rx).Rows[0]["rxstatus"].ToString();
+
+            // Rejected for the missing cardholder ID.
+            DBi.RXP_Insert_ClaimTranmission(0, "B1", patientId, patientPlanId, rx, "1", rx, "", "", "", "Claimant, Ann", "1", "1");
+            const string FS = "\u001C", SS = "\u001E";
+            string rejected = "D0B11A011234567890     20261201" + SS + FS + "AM21" + FS + "ANR" + FS + "FA1" + FS + "FB07" + SS + FS + "AM22" + FS + "EM1" + FS + "D2" + rx;
+            Assert.False(cbp.IsResponseAccepted(rejected, "01", rx, false, patientPlanId));
+            Assert.Equal("4", status());
+
+            // Paid once the card is on file; the accepted claim is recorded as the claim screens do.
+            string paidClaim = DBi.RXP_Insert_ClaimTranmission(0, "B1", patientId, patientPlanId, rx, "1", rx, "", "", "", "Claimant, Ann", "1", "1");
+            DB.GetData(new SqlCommand("update Rx_ClaimTransmission set IsClaimAccepted = 1 where recordid = " + paidClaim));
+            RxCob cob = new RxCob { RxID = rx, InsurancePlanId = patientPlanId, ClaimTransmitID = paidClaim, IsClaimAcceptedUpdated = "1", Copay = "10.00", ApprovedByInsAmt = "37.75", Status = "A" };
+            Assert.True(new RxCob().ProcessAcceptedClaim("1", new ArrayList { cob }, rx));
+            Assert.Equal("3", status());
+            Assert.Equal("37.75", DB.GetData("select ApprovedByIns from rx_process where recordid = " + rx).Rows[0]["ApprovedByIns"].ToString());
+
+            // Reversed: the reversal row is linked to the paid claim.
+            string reversal = DBi.RXP_Insert_ClaimTranmission(0, "11", patientId, patientPlanId, rx, "1", rx, "", "", "", "Claimant, Ann", "1", "1");
+            DB.GetData("UpdateClaimStatus", "ClaimTransmitID", paidClaim, "ID", reversal);
+            Assert.Equal("2", status());
+            Assert.Equal("0", DB.GetData("select ApprovedByIns from rx_process where recordid = " + rx).Rows[0]["ApprovedByIns"].ToString());
         }
 
         [Fact]

@@ -228,7 +228,8 @@ namespace GARLADOR.BLL
                 // With a live NetRx setting the paid claim waits in Rx_NetRx for the NetRx upload
                 // (BelmeRix.Administration.NetRxReport), which reads its request and response.
                 "if exists (select 1 from NetRx_setting where isnull(IsLive,0) <> 0) and not exists (select 1 from Rx_NetRx where AcceptedClaimID = @ClaimID) " +
-                "insert into Rx_NetRx (AcceptedClaimID, issent, Rxid, TransmissionDate) values (@ClaimID, 0, @RxID, getdate())");
+                "insert into Rx_NetRx (AcceptedClaimID, issent, Rxid, TransmissionDate) values (@ClaimID, 0, @RxID, getdate()); " +
+                "exec Rxp_UpdateStatus @RxID");
             command.Parameters.AddWithValue("@ClaimID", ToId(cob.ClaimTransmitID));
             command.Parameters.AddWithValue("@RxID", ToId(cob.RxID));
             command.Parameters.AddWithValue("@PlanID", cob.InsurancePlanId ?? "");

@@ -630,11 +630,28 @@ namespace GARLADOR.ClaimProcess
 
         /// <summary>
         /// Whether the prescription's transaction was accepted: a claim ("01"/B1) paid, captured
-        /// or a duplicate of a paid claim; a reversal ("11"/B2) approved.
+        /// or a duplicate of a paid claim; a reversal ("11"/B2) approved. A primary claim that was
+        /// not accepted makes the Rx rejected (Rxp_UpdateStatus) unless another claim of it is
+        /// still paid; an accepted one becomes the Rx's status when its accepted claim is
+        /// recorded (BLL.RxCob).
         /// </summary>
         public bool IsResponseAccepted(string Response, string TransactionCode, string RxID, bool IsCOB, string PatInsPlanID)
         {
-            return CheckResponseStatus(TransactionFor(Response, RxID), TransactionCode, RxID, IsCOB, PatInsPlanID);
+            bool accepted = CheckResponseStatus(TransactionFor(Response, RxID), TransactionCode, RxID, IsCOB, PatInsPlanID);
+            bool claim = TransactionCode == "01" || (TransactionCode ?? "").ToUpper() == "B1";
+            long rx;
+            if (!accepted && claim && !IsCOB && long.TryParse((RxID ?? "").Trim(), out rx) && rx > 0)
+            {
+                try
+                {
+                    data.Query("exec Rxp_UpdateStatus @RxId", "@RxId", rx);
+                }
+                catch (Exception ex)
+                {
+                    GARLADOR.BLL.Errorlog.WriteError("ClaimBillingProcess", "IsResponseAccepted", ex.Message, ex);
+                }
+            }
+            return accepted;
         }
 
         /// <summary>IsResponseAccepted for one prescription's already read transaction.</summary>
