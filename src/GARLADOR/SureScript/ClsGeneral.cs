@@ -181,7 +181,7 @@ namespace GARLADOR.SureScript
             request.MedicationDispensed.Quantity = new Quantity { Value = Text(row, "QtyFilled"), CodeListQualifier = "38" };
             request.MedicationDispensed.DaysSupply = Text(row, "days");
             request.MedicationDispensed.Directions = Text(row, "siginfo");
-            request.MedicationDispensed.Refills = new Refills { Qualifier = "R", Value = Text(row, "qtyrem") ?? "0" };
+            request.MedicationDispensed.Refills = new Classes.Refills { Qualifier = "R", Value = Text(row, "qtyrem") ?? "0" };
             request.MedicationDispensed.WrittenDate = new DateValue { Date = FormatDate(row["Written_Date"]) };
             request.MedicationDispensed.LastFillDate = new DateValue { Date = FormatDate(row["fill_date"]) };
             request.Note = string.IsNullOrEmpty(Notes) || Notes.Trim() == "" ? null : Notes.Trim();
