@@ -91,7 +91,6 @@ CREATE TABLE dbo.rx_process
     status int NULL,
     SureScriptMsgID varchar(255) NULL,
     SureScriptOrderNo varchar(255) NULL,
-    Suspended varchar(255) NULL,
     Tech varchar(255) NULL,
     TextFormatTimings varchar(255) NULL,
     Timings varchar(255) NULL,
