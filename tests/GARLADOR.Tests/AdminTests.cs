@@ -22,13 +22,6 @@ namespace GARLADOR.Tests
     {
         public AdminTests()
         {
-            // The test host has no entry assembly, so Mono's System.Web puts its own configuration
-            // system in place at the first web service proxy (the main window has one); the
-            // program's own is put back.
-            FieldInfo configSystem = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
-            object system = configSystem?.GetValue(null);
-            new BelmeRix.GARLADORWebRef.GARLADORWebService().Dispose();
-            configSystem?.SetValue(null, system);
             GridColumnNames.Install();
             GlobalVariables.CurrentDate = DateTime.Now.Date;
             GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");

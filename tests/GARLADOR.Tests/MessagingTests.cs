@@ -5,10 +5,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using GARLADOR.BLL;
 using GlobalData;
@@ -20,7 +17,8 @@ namespace GARLADOR.Tests
     /// <summary>
     /// The networks the program sends messages to, on this machine: the SureScripts network, the
     /// mail server and the SMS gateway stand-ins, started once on free loopback ports with a
-    /// folder each; the settings rows (ss_setting, RX_Miscellaneous) point at them.
+    /// folder each; the settings rows (ss_setting, RX_Miscellaneous) point at them, with the
+    /// pharmacy's mail account.
     /// </summary>
     public static class MessagingStandIns
     {
@@ -42,7 +40,8 @@ namespace GARLADOR.Tests
                     AppDomain.CurrentDomain.ProcessExit += (s, e) => Stop();
                     started = true;
                 }
-                SqlCommand cmd = new SqlCommand("update ss_setting set SS_Live = '1', SS_URL = @SS; update RX_Miscellaneous set SMTPServer = '127.0.0.1', SMTPPort = @Mail, EnableSsl = 0, SMSURL = @Sms");
+                SqlCommand cmd = new SqlCommand("update ss_setting set SS_Live = '1', SS_URL = @SS; update RX_Miscellaneous set EmailFrom = 'pharmacy@localhost', EmailPassword = @Password, SMTPServer = '127.0.0.1', SMTPPort = @Mail, EnableSsl = 0, SMSURL = @Sms");
+                cmd.Parameters.AddWithValue("@Password", ClsGeneral.EncodePassword("pharmacy"));
                 cmd.Parameters.AddWithValue("@SS", "http://127.0.0.1:" + SureScriptsPort + "/");
                 cmd.Parameters.AddWithValue("@Mail", MailPort.ToString());
                 cmd.Parameters.AddWithValue("@Sms", "http://127.0.0.1:" + SmsPort + "/");
@@ -54,37 +53,9 @@ namespace GARLADOR.Tests
 
         static int Run(string name, string readyWord)
         {
-            DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!File.Exists(Path.Combine(dir.FullName, "GARLADOR.sln")))
-            {
-                dir = dir.Parent;
-            }
-            string config = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory).Parent.Name;
-            string dll = Path.Combine(dir.FullName, "stubs", name, "bin", config, "net10.0", name + ".dll");
-            if (!File.Exists(dll))
-            {
-                dll = Path.Combine(dir.FullName, "stubs", name, "bin", "Debug", "net10.0", name + ".dll");
-            }
-            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            int port = ((IPEndPoint)free.LocalEndpoint).Port;
-            free.Stop();
-            ProcessStartInfo start = new ProcessStartInfo("dotnet", "\"" + dll + "\" " + port + " \"" + Path.Combine(Folder, name) + "\"");
-            start.UseShellExecute = false;
-            start.RedirectStandardOutput = true;
-            start.RedirectStandardError = true;
-            Process process = Process.Start(start);
-            ManualResetEvent ready = new ManualResetEvent(false);
-            process.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.Contains(readyWord)) ready.Set(); };
-            process.ErrorDataReceived += (s, e) => { };
-            process.BeginOutputReadLine();
-            process.BeginErrorReadLine();
-            Processes.Add(process);
-            if (!ready.WaitOne(TimeSpan.FromSeconds(60)))
-            {
-                throw new InvalidOperationException("The stand-in did not start: " + dll);
-            }
-            return port;
+            int[] ports;
+            Processes.Add(SqlServerFixture.StartStandIn(name, 1, p => p[0] + " \"" + Path.Combine(Folder, name) + "\"", readyWord, out ports));
+            return ports[0];
         }
 
         static void Stop()
@@ -111,13 +82,6 @@ namespace GARLADOR.Tests
         public MessagingTests()
         {
             MessagingStandIns.Start();
-            // The test host has no entry assembly, so Mono's System.Web puts its own configuration
-            // system in place at the first web service proxy (the profile makes one); the
-            // program's own is put back.
-            FieldInfo configSystem = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
-            object system = configSystem?.GetValue(null);
-            new BelmeRix.GARLADORWebRef.GARLADORWebService().Dispose();
-            configSystem?.SetValue(null, system);
             GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
             // as the sign-in sets them from the pharmacy's row
             GlobalVariables.PharmacyName = "TEST PHARMACY";

@@ -119,18 +119,15 @@ namespace GARLADOR.Tests
         /// Starts a stand-in of stubs/ (its net10.0 build) with the arguments made for the given
         /// number of free loopback ports, and waits for the line it writes when it is ready. Should a
         /// port be taken by another program meanwhile, the stand-in ends and is started again on other
-        /// ports. The stand-in ends by itself when the test host has ended (--parent-pid), also when
-        /// the host ends without disposing the fixtures.
+        /// ports. StandInWatch, loaded into it, ends it when the test host has ended, also when the
+        /// host ends without disposing the fixtures.
         /// </summary>
         public static Process StartStandIn(string name, int portCount, Func<int[], string> arguments, string readyLine, out int[] ports)
         {
             string repo = FindRepo();
             string config = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory).Parent.Name;
-            string dll = Path.Combine(repo, "stubs", name, "bin", config, "net10.0", name + ".dll");
-            if (!File.Exists(dll))
-            {
-                dll = Path.Combine(repo, "stubs", name, "bin", "Debug", "net10.0", name + ".dll");
-            }
+            string dll = Build(repo, "stubs", name, config);
+            string watch = Build(repo, "tests", "StandInWatch", config);
             string errors = "";
             for (int attempt = 0; attempt < 3; attempt++)
             {
@@ -139,7 +136,9 @@ namespace GARLADOR.Tests
                 {
                     ports[i] = FreePort();
                 }
-                ProcessStartInfo start = new ProcessStartInfo("dotnet", "\"" + dll + "\" " + arguments(ports) + " --parent-pid " + Process.GetCurrentProcess().Id);
+                ProcessStartInfo start = new ProcessStartInfo("dotnet", "\"" + dll + "\" " + arguments(ports));
+                start.EnvironmentVariables["DOTNET_STARTUP_HOOKS"] = watch;
+                start.EnvironmentVariables["GARLADOR_TEST_HOST"] = Process.GetCurrentProcess().Id.ToString();
                 start.UseShellExecute = false;
                 start.RedirectStandardOutput = true;
                 start.RedirectStandardError = true;
@@ -188,6 +187,13 @@ namespace GARLADOR.Tests
                 }
             }
             throw new InvalidOperationException("The stand-in did not start: " + dll + Environment.NewLine + errors);
+        }
+
+        /// <summary>The net10.0 build of a project (of the test run's configuration, else Debug).</summary>
+        static string Build(string repo, string folder, string name, string config)
+        {
+            string dll = Path.Combine(repo, folder, name, "bin", config, "net10.0", name + ".dll");
+            return File.Exists(dll) ? dll : Path.Combine(repo, folder, name, "bin", "Debug", "net10.0", name + ".dll");
         }
 
         static int FreePort()
