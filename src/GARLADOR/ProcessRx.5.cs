@@ -1020,6 +1020,10 @@ namespace GARLADOR
                 AddToTransmitQueue(id);
             else if (isNew && rx.RxStatus == "5")
                 AddToPrintQueue(id, "1");
+            // with the Verification Q on, a new Rx# waits for the pharmacist, and a refill too
+            // unless only new Rx#s are verified
+            if (isNew && (!IsRefillEntry || !GlobalVariables.IsNewRxInVerfyQ) && objRx.IsVerificationQueueApplied())
+                objRx.AddToVerificationQueue(id);
             InactiveReasonforInactivecurrentRx = "";
             return id;
         }

@@ -339,6 +339,12 @@ namespace GARLADOR.BLL
             return Query("select RxID from TransmissionLog where RxID = @ID and isnull(Status,1) = 1", "@ID", Id(recordId)).Rows.Count > 0;
         }
 
+        /// <summary>The pharmacy's "Verification Q" setting (RX_Miscellaneous.Apply_Verification_Queue).</summary>
+        public bool IsVerificationQueueApplied()
+        {
+            return Field(Query("select top 1 Apply_Verification_Queue from RX_Miscellaneous where [Status] != '2'"), "Apply_Verification_Queue") == "1";
+        }
+
         /// <summary>The fill to the pharmacist's verification queue (Verify Q), once.</summary>
         public bool AddToVerificationQueue(string recordId)
         {

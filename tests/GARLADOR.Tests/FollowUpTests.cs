@@ -1,0 +1,108 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Reflection;
+using System.Windows.Forms;
+using GARLADOR;
+using GARLADOR.BLL;
+using GARLADOR.Controls;
+using GlobalData;
+using Xunit;
+
+namespace GARLADOR.Tests
+{
+    /// <summary>
+    /// Rules the main window's save rests on: what it sends to the pharmacist's Verify Q, and the
+    /// drug's class kept on each Rx entered one after another.
+    /// </summary>
+    [Collection("Database")]
+    public class FollowUpTests : MessageCapture
+    {
+        static DataTable Rows(string sql, params object[] nameValues)
+        {
+            SqlCommand cmd = new SqlCommand(sql);
+            for (int i = 0; i + 1 < nameValues.Length; i += 2)
+                cmd.Parameters.AddWithValue((string)nameValues[i], nameValues[i + 1]);
+            return DB.GetData(cmd);
+        }
+
+        static string Insert(string sql)
+        {
+            return Rows(sql + "; select convert(int, scope_identity()) as 'ID'").Rows[0]["ID"].ToString();
+        }
+
+        static void Call(ProcessRx form, string method, params object[] args)
+        {
+            typeof(ProcessRx).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+        }
+
+        static object Field(ProcessRx form, string name)
+        {
+            return typeof(ProcessRx).GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
+        }
+
+        /// <summary>A record picked in a search box and the box left, as a scanner or the search grid fills it.</summary>
+        static void Pick(ProcessRx form, SearchComboNew box, string id, string text, string leaveHandler)
+        {
+            box.locktextchange = true;
+            box.TextBox1.Text = text;
+            box.Tag = id;
+            box.locktextchange = false;
+            Call(form, leaveHandler, box.TextBox1, EventArgs.Empty);
+        }
+
+        /// <summary>A new Rx of the patient, prescriber and drug given, entered and saved on the window; its record id.</summary>
+        static string EnterRx(ProcessRx form, string patient, string prescriber, string drug)
+        {
+            Call(form, "btnAdd_Click", form, EventArgs.Empty);
+            Pick(form, form.txtPatient, patient, "QUEUE, PAT", "txtPatient_Leave");
+            Pick(form, form.txtPrescriber, prescriber, "SMITH, JOHN", "txtPrescriber_Leave");
+            Pick(form, form.txtDrug, drug, "ATENOLOL 25 MG TABLET", "txtDrug_Leave");
+            ((TextBox)Field(form, "txtQtyOrdered")).Text = "30";
+            ((TextBox)Field(form, "txtQtyFilled")).Text = "30";
+            ((NumGARLADORCtrl)Field(form, "txtDays")).textBox1.Text = "30";
+            ((TextBox)Field(form, "txtRefill")).Text = "3";
+            ((TextBox)Field(form, "txtSig")).Text = "1 TAB PO QD";
+            Call(form, "btnSaveRx_Click", form, EventArgs.Empty);
+            return Rows("select max(recordid) as 'ID' from rx_process where patientid = @P", "@P", int.Parse(patient)).Rows[0]["ID"].ToString();
+        }
+
+        [Fact]
+        public void SavedRxWaitsInTheVerifyQAndARefillOnlyWhenNotOnlyNewRxAreVerified()
+        {
+            string patient = Insert("insert into rx_patient (PName, DOB, status) values ('QUEUE, PAT', '02/02/1950', 1)");
+            string prescriber = Insert("insert into rx_prescriber (PrescriberName, NPI, DEA_Number, Active_Presciber) values ('SMITH, JOHN', '1234567893', 'AS1234563', 1)");
+            string drug = Insert("insert into rx_drug (Drug_Name, NDC_ProductID, Pkg_Size, Acquisition_Cost, Control_Class, Status) values ('ATENOLOL 25 MG TABLET', '00378-0218-01', 100, 10, 1, 1)");
+            Rows("update RX_Miscellaneous set Apply_Verification_Queue = 1, Status = 1");
+            GlobalVariables.IsNewRxInVerfyQ = true;
+            try
+            {
+                using (ProcessRx form = new ProcessRx(0))
+                {
+                    form.ProcessRx_Load_Once();
+                    form.Show();
+                    string rx = EnterRx(form, patient, prescriber, drug);
+                    Assert.Equal(1, Rows("select * from Rx_VerificationQueue where RXId = @ID and isnull(isVerified, 0) = 0", "@ID", int.Parse(rx)).Rows.Count);
+
+                    foreach (bool onlyNewRx in new bool[] { true, false })
+                    {
+                        GlobalVariables.IsNewRxInVerfyQ = onlyNewRx;
+                        form.OpenMode = 4;
+                        form.RxRecordIDForEdit = rx;
+                        form.LoadRxForm();
+                        Call(form, "btnSaveRx_Click", form, EventArgs.Empty);
+                        string refill = Rows("select max(recordid) as 'ID' from rx_process where patientid = @P", "@P", int.Parse(patient)).Rows[0]["ID"].ToString();
+                        Assert.NotEqual(rx, refill);
+                        Assert.Equal(onlyNewRx ? 0 : 1, Rows("select * from Rx_VerificationQueue where RXId = @ID", "@ID", int.Parse(refill)).Rows.Count);
+                        rx = refill;
+                    }
+                }
+            }
+            finally
+            {
+                Rows("update RX_Miscellaneous set Apply_Verification_Queue = null, Status = null");
+                GlobalVariables.IsNewRxInVerfyQ = false;
+            }
+        }
+    }
+}
