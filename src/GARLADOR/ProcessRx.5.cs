@@ -141,6 +141,7 @@ namespace GARLADOR
                     s.locktextchange = true;
                     s.TextBox1.Text = "";
                     s.Tag = "";
+                    s.TextBox1.Tag = "";
                     s.locktextchange = false;
                 }
                 DGVsearch.Visible = false;

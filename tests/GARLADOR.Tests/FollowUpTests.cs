@@ -104,5 +104,24 @@ namespace GARLADOR.Tests
                 GlobalVariables.IsNewRxInVerfyQ = false;
             }
         }
+
+        [Fact]
+        public void SecondRxOfTheSameDrugKeepsTheDrugsClass()
+        {
+            string patient = Insert("insert into rx_patient (PName, DOB, status) values ('QUEUE, PAT', '02/02/1950', 1)");
+            string prescriber = Insert("insert into rx_prescriber (PrescriberName, NPI, DEA_Number, Active_Presciber) values ('SMITH, JOHN', '1234567893', 'AS1234563', 1)");
+            string drug = Insert("insert into rx_drug (Drug_Name, NDC_ProductID, Pkg_Size, Acquisition_Cost, Control_Class, Status) values ('ATENOLOL 25 MG TABLET', '00378-0218-01', 100, 10, 1, 1)");
+            using (ProcessRx form = new ProcessRx(0))
+            {
+                form.ProcessRx_Load_Once();
+                form.Show();
+                EnterRx(form, patient, prescriber, drug);
+                EnterRx(form, patient, prescriber, drug);
+            }
+            DataTable classes = Rows("select o.RXcontrolClass from rx_process p left join rx_rxother o on o.rxid = p.recordid where p.patientid = @P", "@P", int.Parse(patient));
+            Assert.Equal(2, classes.Rows.Count);
+            foreach (DataRow r in classes.Rows)
+                Assert.Equal("1", r["RXcontrolClass"].ToString());
+        }
     }
 }
