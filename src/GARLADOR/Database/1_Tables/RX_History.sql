@@ -52,7 +52,7 @@ CREATE TABLE dbo.RX_History
     PickupDate datetime NULL,
     prescriberid int NULL,
     PrintonMar int NULL,
-    PRNDays int NULL,
+    PRNDays varchar(255) NULL,
     PRNType varchar(255) NULL,
     profileonly int NULL,
     QtyFilled decimal(18,3) NULL,

@@ -58,7 +58,7 @@ CREATE TABLE dbo.rx_process
     PrescriberZip varchar(255) NULL,
     PrintDiscardAfter varchar(255) NULL,
     PrintonMar int NULL,
-    PRNDays int NULL,
+    PRNDays varchar(255) NULL,
     PRNType varchar(255) NULL,
     profileonly int NULL,
     QtyFilled decimal(18,2) NULL,
