@@ -123,5 +123,24 @@ namespace GARLADOR.Tests
             foreach (DataRow r in classes.Rows)
                 Assert.Equal("1", r["RXcontrolClass"].ToString());
         }
+
+        [Fact]
+        public void NewBusinessAddedCountsTheFirstRxOfAPatientAddedInTheDays()
+        {
+            string patient = Insert("insert into rx_patient (PName, DOB, status, CreatedDate) values ('NEWBIZ, NINA', '03/03/1970', 1, getdate())");
+            Rows("insert into rx_process (patientid, drugid, fill_date, rxstatus, isrefill, status, InsurancePlanID, RxTotal, Total, Copay) values (@P, 0, getdate(), 5, 0, 1, 0, 12, 12, 12)", "@P", int.Parse(patient));
+            using (NewBusinessAdded form = new NewBusinessAdded())
+            {
+                form.Show();
+                // the To day counts from its midnight, so a patient added today is in up to tomorrow
+                ((DateTimePicker)typeof(NewBusinessAdded).GetField("dtpTo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Value = DateTime.Today.AddDays(1);
+                typeof(NewBusinessAdded).GetMethod("genReport", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+                DataTable dt = (DataTable)((DataGridView)typeof(NewBusinessAdded).GetField("dgvNonPaid", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).DataSource;
+                DataRow[] rows = dt.Select("Patient = 'NEWBIZ, NINA'");
+                Assert.Single(rows);
+                Assert.Equal(1, Convert.ToInt32(rows[0]["RxCount"]));
+                Assert.Equal(12.0, Convert.ToDouble(rows[0]["CaRx"]));
+            }
+        }
     }
 }

@@ -329,17 +329,8 @@ namespace SqlServerStandIn.Engine
         {
             string name = body.VariableName.Value;
             if (F.Vars.TryGetValue(name, out var existing) && existing.DeclaredBy == by) return existing.Table;
-            var shape = FromDefinition(name, body.Definition);
-            string sig = TableDdl(shape, "x", true);
-            var td = freeTableVars.FirstOrDefault(t => TableDdl(t, "x", true) == sig);
-            if (td != null) freeTableVars.Remove(td);
-            else
-            {
-                shape.SqliteName = "@" + (++tableVarSeq) + name;
-                Raw(TableDdl(shape, shape.SqliteName, true));
-                if (shape.IdentityColumn != null && shape.IdentityColumn.Seed != 1) Reseed(shape);
-                td = shape;
-            }
+            var td = FreeTableVar(body);
+            freeTableVars.Remove(td);
             if (td.IdentityColumn != null)
                 try { Raw("DELETE FROM temp.sqlite_sequence WHERE name = " + Translator.Str(td.SqliteName)); if (td.IdentityColumn.Seed != 1) Reseed(td); }
                 catch (SqliteException) { }
@@ -347,6 +338,21 @@ namespace SqlServerStandIn.Engine
             Declare(name, null, by).Table = td;
             F.TableVars.Add(td);
             return td;
+        }
+
+        /// <summary>A free table of the variable's shape, made when none is free. A query that calls a
+        /// table-valued function gets its table before it runs: a table made while a SQLite
+        /// statement runs aborts that statement.</summary>
+        internal TableDef FreeTableVar(DeclareTableVariableBody body)
+        {
+            var shape = FromDefinition(body.VariableName.Value, body.Definition);
+            string sig = TableDdl(shape, "x", true);
+            var td = freeTableVars.FirstOrDefault(t => TableDdl(t, "x", true) == sig);
+            if (td != null) return td;
+            shape.SqliteName = "@" + (++tableVarSeq) + body.VariableName.Value;
+            Raw(TableDdl(shape, shape.SqliteName, true));
+            freeTableVars.Add(shape);
+            return shape;
         }
 
         #endregion

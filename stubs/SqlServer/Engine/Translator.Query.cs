@@ -354,6 +354,7 @@ namespace SqlServerStandIn.Engine
                     var r = ses.FindRoutine(ft.SchemaObject.BaseIdentifier.Value);
                     if (r == null || r.Type != "IF" && r.Type != "TF") throw TsqlError.InvalidObject(string.Join(".", ft.SchemaObject.Identifiers.Select(i => i.Value)));
                     var def = (FunctionStatementBody)ses.RoutineBody(r);
+                    if (def.ReturnType is TableValuedFunctionReturnType tv) ses.FreeTableVar(tv.DeclareTableVariableBody);
                     var cols = ses.FunctionColumns(r);
                     var args = ft.Parameters.Select(p => Scalar(p, sc)).ToList();
                     if (args.Count != def.Parameters.Count)
