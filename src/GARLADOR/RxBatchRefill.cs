@@ -530,13 +530,13 @@ namespace GARLADOR
                     {
                         if (REQ.Trim() != string.Empty && REQ.Trim() != "0")
                         {
-                            new DB().RXP_Update_ClaimTranmission(REQ, claimResponse.Contains("'") ? claimResponse.Replace("'", "''") : claimResponse);
+                            new DB().RXP_Update_ClaimTranmission(REQ, claimResponse);
                         }
                     }
                 }
                 else
                 {
-                    new DB().RXP_Update_ClaimTranmission(ID, claimResponse.Contains("'") ? claimResponse.Replace("'", "''") : claimResponse);
+                    new DB().RXP_Update_ClaimTranmission(ID, claimResponse);
                 }
             }
             catch (Exception ex)
