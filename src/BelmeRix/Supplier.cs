@@ -1007,7 +1007,7 @@ namespace BelmeRix
 
                     if (strRequest != "")
                     {
-                        string strFilePath = "C:\\VendorPO\\";
+                        string strFilePath = ClsGeneral.LocalPath("C:\\VendorPO\\");
                         try
                         {
                             if (!System.IO.Directory.Exists(strFilePath))

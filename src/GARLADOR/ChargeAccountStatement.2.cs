@@ -59,7 +59,7 @@ namespace GARLADOR
         string ftppassword = "";
 
         #endregion
-        string VFIDirPath = "C:\\";
+        string VFIDirPath = ClsGeneral.LocalPath("C:\\");
         string VFI_Dir = "VFIStatement";
         #region CONSTRUCTORS
 

@@ -364,6 +364,20 @@ namespace GARLADOR
             return "";
         }
 
+        /// <summary>
+        /// A fixed Windows path of the program (C:\PDMP\, c:\iMedicare): the path itself on
+        /// Windows; elsewhere, where a drive letter makes a folder of that name, the same folders
+        /// under the temporary folder ("/tmp/PDMP/").
+        /// </summary>
+        public static string LocalPath(string windowsPath)
+        {
+            if (Path.DirectorySeparatorChar == '\\' || windowsPath.Length < 2 || windowsPath[1] != ':')
+            {
+                return windowsPath;
+            }
+            return Path.Combine(Path.GetTempPath(), windowsPath.Substring(2).Replace('\\', '/').TrimStart('/'));
+        }
+
         #endregion
 
         #region User rights

@@ -1129,7 +1129,7 @@ namespace GARLADOR
                 DB.GetData("insert into rx_SubmitedOrder (CustomerAccNo,MckessonAccNo,PoOrderNo,SentString,createddate,CreatedUserId,TotalItemsent) values ('" + CustomerAccno.Replace("'", "''") + "','" + No.Replace("'", "''") + "','" + OrderNo.Replace("'", "''") + "' ,'" + SentItem.Replace("'", "''") + "', getdate()," + GlobalVariables.RPH_RecordID + "," + totalitem + ")");
                 try
                 {
-                    string RootPath = "C:\\PharmaXL\\MckessonOrder"; 
+                    string RootPath = ClsGeneral.LocalPath("C:\\PharmaXL\\MckessonOrder"); 
                     string Path = RootPath + "\\MEDIS.ORD";
                     if (System.IO.File.Exists(Path))
                     {

@@ -1136,7 +1136,7 @@ namespace GARLADOR
                             page = null;
                         }
                     }
-                    string Path = System.IO.Path.Combine(System.IO.Path.GetPathRoot(Environment.CurrentDirectory), "GARLADORExcel");
+                    string Path = ClsGeneral.LocalPath("C:\\GARLADORExcel");
                     if (!Directory.Exists(Path))
                     {
                         try

@@ -268,7 +268,7 @@ namespace GARLADOR.Tests
             long rx = NewRx("5401", "DRUGINFO", "", "", home);
             Insert("insert into rx_rxother (rxid) values (@Rx)", "@Rx", rx);
             DB.SetData(new SqlCommand("update rx_process set scanrx = 'thumb_rx_a.png,rx_b.png' where recordid = " + rx));
-            string pdfFolder = Path.Combine(Path.GetPathRoot(Environment.CurrentDirectory), "GARLADORExcel");
+            string pdfFolder = ClsGeneral.LocalPath("C:\\GARLADORExcel");
             string[] before = Directory.Exists(pdfFolder) ? Directory.GetFiles(pdfFolder, "*.pdf") : new string[0];
 
             using (SendDrugInfo form = Open(new SendDrugInfo()))

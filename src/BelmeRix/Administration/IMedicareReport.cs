@@ -214,7 +214,7 @@ namespace BelmeRix.Administration
 
                 }
                 #region Create Csv File
-                string csvPath = @"c:\iMedicare";
+                string csvPath = ClsGeneral.LocalPath(@"c:\iMedicare");
                 if (!Directory.Exists(csvPath))
                 {
                     Directory.CreateDirectory(csvPath);

@@ -552,7 +552,7 @@ namespace BelmeRix.Administration
                 // as sent.
                 // c:\NetRx on Windows; where there is no drive c: (Mono on Linux, which takes the
                 // backslash as part of a name) the NetRx folder under the temporary folder.
-                var directoty = Path.DirectorySeparatorChar == '\\' ? @"c:\NetRx" : Path.Combine(Path.GetTempPath(), "NetRx");
+                var directoty = ClsGeneral.LocalPath(@"c:\NetRx");
                 if (!Directory.Exists(directoty))
                 {
                     Directory.CreateDirectory(directoty);

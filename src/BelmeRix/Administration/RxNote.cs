@@ -257,7 +257,7 @@ namespace BelmeRix.Administration
             try
             {
                 Cursor.Current = Cursors.WaitCursor;
-                string path = "C:\\GARLADORExcel";
+                string path = GARLADOR.ClsGeneral.LocalPath("C:\\GARLADORExcel");
                 if (!System.IO.Directory.Exists(path))
                 {
                     try

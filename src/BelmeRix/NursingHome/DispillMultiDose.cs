@@ -1700,7 +1700,7 @@ else '' end as 'Form',
                     rxids = rxids.Substring(0, rxids.Length - 1);
                 }
 
-                string dest = Path.Combine(Path.GetPathRoot(Environment.CurrentDirectory), "GARLADORDispill");
+                string dest = ClsGeneral.LocalPath("c:\\GARLADORDispill");
                 string destpath = dest;
                 if (!System.IO.Directory.Exists(destpath))
                 {

@@ -2814,13 +2814,13 @@ namespace GARLADOR.DispenceDelivery
                     return;
                 }
 
-                string SqlLiteDBPath = @"C:\AdvancedRx\DeliveryEsign\";
+                string SqlLiteDBPath = ClsGeneral.LocalPath(@"C:\AdvancedRx\DeliveryEsign\");
 
                 if (!Directory.Exists(SqlLiteDBPath))
                 {
                     Directory.CreateDirectory(SqlLiteDBPath);
                 }
-                SqlLiteDBPath = @"C:\AdvancedRx\DeliveryEsign\hlsesign.db";
+                SqlLiteDBPath = ClsGeneral.LocalPath(@"C:\AdvancedRx\DeliveryEsign\hlsesign.db");
                 FileInfo fi = new FileInfo(SqlLiteDBPath);
                 if (!fi.Exists)
                 {
@@ -2831,7 +2831,7 @@ namespace GARLADOR.DispenceDelivery
                 }
 
                 Boolean ISDelDevice = false;
-                string SqlLiteExportFilePath = @"C:\AdvancedRx\DeliveryEsignDevice\Import\";
+                string SqlLiteExportFilePath = ClsGeneral.LocalPath(@"C:\AdvancedRx\DeliveryEsignDevice\Import\");
 
                 DataTable dtGetExportPath = DB.GetData("select top 1 isnull(IsDeliveryEsign,0) as 'IsDeliveryEsign', isnull(EsignImportPath,'') as 'EsignImportPath', isnull(EsignExportPath,'') as 'EsignExportPath', isnull(DeliveryDeviceBImportPath,'') as 'DeliveryDeviceBImportPath', isnull(DeliveryDeviceCImportPath,'') as 'DeliveryDeviceCImportPath', isnull(DeliveryDeviceDImportPath,'') as 'DeliveryDeviceDImportPath',TotalRxAllowedInEsignApp from RX_Miscellaneous");
                 if (dtGetExportPath.Rows.Count > 0)
@@ -2929,7 +2929,7 @@ namespace GARLADOR.DispenceDelivery
                         {
                             if (SystemValidation.v.MsgBoxWarningYesNo("Access Denied to write file at path " + SqlLiteExportFilePath + " \r\n Do You want to write file at Local system.") == DialogResult.Yes)
                             {
-                                SqlLiteExportFilePath = @"C:\AdvancedRx\GARLADOREsignature\Import\";
+                                SqlLiteExportFilePath = ClsGeneral.LocalPath(@"C:\AdvancedRx\GARLADOREsignature\Import\");
                                 if (!Directory.Exists(SqlLiteExportFilePath))
                                 {
                                     Directory.CreateDirectory(SqlLiteExportFilePath);

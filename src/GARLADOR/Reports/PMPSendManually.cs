@@ -26,7 +26,7 @@ namespace GARLADOR.Reports
         #region Local Variable
         public string Flag = "";        
         Control[] Allctrls;
-        public string pdmpdirectory = @"C:\PDMP\";
+        public string pdmpdirectory = ClsGeneral.LocalPath(@"C:\PDMP\");
         PMBProcess objPMP;
         DataTable dtFTP;
 
@@ -183,7 +183,7 @@ namespace GARLADOR.Reports
 
                     // The path is reset on every run. If C:\PDMP cannot be created, files fall
                     // back to the root of C:.
-                    pdmpdirectory = @"C:\PDMP\";
+                    pdmpdirectory = ClsGeneral.LocalPath(@"C:\PDMP\");
                     try
                     {
                         if (!Directory.Exists(pdmpdirectory))
@@ -194,7 +194,7 @@ namespace GARLADOR.Reports
                     catch { }
                     if (!Directory.Exists(pdmpdirectory))
                     {
-                        pdmpdirectory = @"C:\";
+                        pdmpdirectory = ClsGeneral.LocalPath(@"C:\");
                     }
 
                     // This block keeps the files from the previous run as a single backup. The
