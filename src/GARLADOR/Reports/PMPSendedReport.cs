@@ -127,6 +127,7 @@ namespace GARLADOR.Reports
 					// a first load has no columns yet.
 					if (dgvReport.Columns.Count > 1)
 					{
+						dgvReport.CurrentCell = null;
 						dgvReport.Columns.Remove("Request");
 						dgvReport.Columns.Remove("ReadResponse");
 						dgvReport.Columns.Remove("AddResponse");
