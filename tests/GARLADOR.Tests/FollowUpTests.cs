@@ -73,6 +73,7 @@ namespace GARLADOR.Tests
             string patient = Insert("insert into rx_patient (PName, DOB, status) values ('QUEUE, PAT', '02/02/1950', 1)");
             string prescriber = Insert("insert into rx_prescriber (PrescriberName, NPI, DEA_Number, Active_Presciber) values ('SMITH, JOHN', '1234567893', 'AS1234563', 1)");
             string drug = Insert("insert into rx_drug (Drug_Name, NDC_ProductID, Pkg_Size, Acquisition_Cost, Control_Class, Status) values ('ATENOLOL 25 MG TABLET', '00378-0218-01', 100, 10, 1, 1)");
+            DataTable settings = Rows("select RecordID, Apply_Verification_Queue, Status from RX_Miscellaneous");
             Rows("update RX_Miscellaneous set Apply_Verification_Queue = 1, Status = 1");
             GlobalVariables.IsNewRxInVerfyQ = true;
             try
@@ -100,7 +101,8 @@ namespace GARLADOR.Tests
             }
             finally
             {
-                Rows("update RX_Miscellaneous set Apply_Verification_Queue = null, Status = null");
+                foreach (DataRow r in settings.Rows)
+                    Rows("update RX_Miscellaneous set Apply_Verification_Queue = @A, Status = @S where RecordID = @ID", "@A", r["Apply_Verification_Queue"], "@S", r["Status"], "@ID", r["RecordID"]);
                 GlobalVariables.IsNewRxInVerfyQ = false;
             }
         }
@@ -140,6 +142,24 @@ namespace GARLADOR.Tests
                 Assert.Single(rows);
                 Assert.Equal(1, Convert.ToInt32(rows[0]["RxCount"]));
                 Assert.Equal(12.0, Convert.ToDouble(rows[0]["CaRx"]));
+            }
+        }
+
+        [Fact]
+        public void PmpHistoryKeepsItsButtonsWhenReloadedFromAnAddResponseClick()
+        {
+            Rows("insert into rx_pmpprocess (TransControlNo, IsSent, CreatedDate, FromDate, ToDate, IsAccepted) values ('FU0001', 1, getdate(), getdate(), getdate(), 0)");
+            using (GARLADOR.Reports.PMPSendedReport form = new GARLADOR.Reports.PMPSendedReport())
+            {
+                form.Show();
+                DataGridView grid = (DataGridView)typeof(GARLADOR.Reports.PMPSendedReport).GetField("dgvReport", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                MethodInfo getData = typeof(GARLADOR.Reports.PMPSendedReport).GetMethod("GetData", BindingFlags.NonPublic | BindingFlags.Instance);
+                getData.Invoke(form, null);
+                // the Add Response button clicked: its cell is the current one when the list is read again
+                grid.CurrentCell = grid.Rows[0].Cells["AddResponse"];
+                getData.Invoke(form, null);
+                Assert.True(grid.Columns.Contains("Request") && grid.Columns.Contains("ReadResponse") && grid.Columns.Contains("AddResponse"));
+                Assert.Empty(Messages);
             }
         }
     }
