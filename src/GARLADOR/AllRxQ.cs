@@ -631,7 +631,7 @@ namespace GARLADOR
                 GetData(false);
                 txtSNo.Focus();
                 txtSNo.Select();
-                SendKeys.Send("%{f}");
+                SendKeys.Send("%f");
                 GlobalData.GlobalVariables.ControlRemoved = false;
             }
         }
