@@ -10,11 +10,6 @@ using System.Net;
 using GARLADOR;
 using GARLADOR.BLL;
 using GARLADOR.ClaimProcess;
-using GARLADOR.Reconcile835;
-using GARLADOR.PMP;
-using GARLADOR.SureScript;
-using GARLADOR.HLSeven;
-using IVR;
 
 namespace BelmeRix.Administration
 {
