@@ -384,4 +384,66 @@ namespace GARLADOR.Tests
             Call(form, leaveHandler, box.TextBox1, EventArgs.Empty);
         }
     }
+    /// <summary>The ezMAR registration of a new pharmacy on the central services, with its mail.</summary>
+    [Collection("Database")]
+    public class PharmacyRegistrationTests : MessageCapture, IClassFixture<CentralServicesFixture>
+    {
+        readonly CentralServicesFixture central;
+
+        public PharmacyRegistrationTests(CentralServicesFixture central)
+        {
+            this.central = central;
+            MessagingStandIns.Start();
+            central.Central("update WinRx_EzMarEmail set SMTPServer = '127.0.0.1', PORT = '" + MessagingStandIns.MailPort + "'");
+            GlobalVariables.GARLADORWebServiceUsername = "GARLADOR";
+            GlobalVariables.GARLADORWebServicePassword = "GARLADOR";
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+        }
+
+        static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
+        }
+
+        [Fact]
+        public void RegistrationMailOfANewPharmacyHoldsItsSignIn()
+        {
+            GlobalVariables.IsEzMARImplemented = true;
+            string mailFolder = Path.Combine(MessagingStandIns.Folder, "MailServer");
+            string[] before = Directory.Exists(mailFolder) ? Directory.GetFiles(mailFolder) : new string[0];
+            using (NewPharmacyInfo form = new NewPharmacyInfo())
+            {
+                form.Show();
+                Application.DoEvents();
+                Click(form, "btnClear_Click");
+                // The ezMAR registration details, which the screen hides on load, filled in.
+                Field<Panel>(form, "grpEzMAr").Visible = true;
+                Set(form, "txtPharmacyName", "REGISTERED DRUGS");
+                Set(form, "txtPhrmNameAddress", "5 Elm St");
+                Set(form, "txtPhrmCity", "Austin");
+                Set(form, "txtPhrmZip", "78701");
+                Set(form, "txtPhrmNPI", "1234567893");
+                Set(form, "txtEmailID", "owner@example.org");
+                ComboBox service = Field<ComboBox>(form, "cmbPharmacyServiceType");
+                service.SelectedIndex = service.Items.Count - 1;
+                Set(form, "txtLastName", "OWNER");
+                Set(form, "txtFirstName", "OLIVIA");
+                Set(form, "txtUserName", "oowner");
+                Set(form, "txtpass", "s3cret!");
+                Click(form, "btnPhmySaveExit_Click");
+            }
+            GlobalVariables.IsEzMARImplemented = false;
+            DB.SetData(new SqlCommand("delete from rx_pharmacy where Name = 'REGISTERED DRUGS'"));
+
+            Assert.Contains("Pharmacy added successfully.", Messages);
+            Assert.Equal(1, central.Central("select * from RX_Admin where Username = 'oowner' and [type] = '3'").Rows.Count);
+            string mail = File.ReadAllText(Directory.GetFiles(mailFolder, "*.eml").Except(before).Single());
+            Assert.Contains("To: owner@example.org", mail);
+            Assert.Contains("EzMaronline Registration Info", mail);
+            string body = mail.Replace("=\r\n", "").Replace("=3D", "=");
+            Assert.Contains("oowner", body);
+            Assert.Contains("s3cret!", body);
+            Assert.Contains("REGISTERED DRUGS", body);
+        }
+    }
 }
