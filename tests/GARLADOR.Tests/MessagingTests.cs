@@ -20,7 +20,8 @@ namespace GARLADOR.Tests
     /// <summary>
     /// The networks the program sends messages to, on this machine: the SureScripts network, the
     /// mail server and the SMS gateway stand-ins, started once on free loopback ports with a
-    /// folder each; the settings rows (ss_setting, RX_Miscellaneous) point at them.
+    /// folder each; the settings rows (ss_setting, RX_Miscellaneous as the settings screen saves
+    /// it) point at them.
     /// </summary>
     public static class MessagingStandIns
     {
@@ -42,7 +43,13 @@ namespace GARLADOR.Tests
                     AppDomain.CurrentDomain.ProcessExit += (s, e) => Stop();
                     started = true;
                 }
-                SqlCommand cmd = new SqlCommand("update ss_setting set SS_Live = '1', SS_URL = @SS; update RX_Miscellaneous set SMTPServer = '127.0.0.1', SMTPPort = @Mail, EnableSsl = 0, SMSURL = @Sms");
+                if (new GARLADOR.BLL.Miscellaneous().GetID().Rows.Count == 0)
+                {
+                    GARLADOR.BLL.Miscellaneous settings = new GARLADOR.BLL.Miscellaneous();
+                    settings.Add(settings);
+                }
+                SqlCommand cmd = new SqlCommand("update ss_setting set SS_Live = '1', SS_URL = @SS; update RX_Miscellaneous set SMTPServer = '127.0.0.1', SMTPPort = @Mail, EnableSsl = 0, " +
+                    "EmailFrom = 'pharmacy@localhost', EmailPassword = 'cGhhcm1hY3k=', SMSURL = @Sms");
                 cmd.Parameters.AddWithValue("@SS", "http://127.0.0.1:" + SureScriptsPort + "/");
                 cmd.Parameters.AddWithValue("@Mail", MailPort.ToString());
                 cmd.Parameters.AddWithValue("@Sms", "http://127.0.0.1:" + SmsPort + "/");
@@ -370,6 +377,29 @@ namespace GARLADOR.Tests
             Assert.Contains("application/pdf", mail);
         }
 
+        [Fact]
+        public void MessageOfThePhoneSystemIsListedAndShownInFull()
+        {
+            // as the IVR phone system writes a refill request it took
+            Insert("insert into IVRIncomingMessage (createddate, IncomingMessage, MessageType, RxNumber) values (@Now, 'Refill request for Rx 5701 from 512-555-0123, pickup tomorrow', 'LT', '5701')", "@Now", DateTime.Now);
+            ProcessRx window = new ProcessRx(0);
+            window.ProcessRx_Load_Once();
+            window.Show();
+            using (window)
+            {
+                BelmeRix.IVR.IVRListView list = new BelmeRix.IVR.IVRListView();
+                window.LoadForm(list);
+                Field<ComboBox>(list, "cmbMsgType").SelectedIndex = 1;
+                Click(list, "btnSearch_Click");
+                DataGridView grid = Field<DataGridView>(list, "dgvList");
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RxNumber"].Value.ToString() == "5701");
+                Call(list, "dgvList_CellClick", grid, new DataGridViewCellEventArgs(grid.Columns["View"].Index, row.Index));
+                Panel container = Field<Panel>(window, "panel___Container");
+                BelmeRix.IVR.IVRViewMessage shown = container.Controls.OfType<BelmeRix.IVR.IVRViewMessage>().Single();
+                Assert.Equal("Refill request for Rx 5701 from 512-555-0123, pickup tomorrow", Field<TextBox>(shown, "txtMessage").Text);
+            }
+        }
+
         static void Call(object form, string method, params object[] args)
         {
             form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(form, args);
@@ -411,11 +441,17 @@ namespace GARLADOR.Tests
             GlobalVariables.IsEzMARImplemented = true;
             string mailFolder = Path.Combine(MessagingStandIns.Folder, "MailServer");
             string[] before = Directory.Exists(mailFolder) ? Directory.GetFiles(mailFolder) : new string[0];
+            // The screen shows the pharmacy of the database when there is one alone; with none or
+            // several it opens blank, for a new pharmacy.
+            bool second = Convert.ToInt32(DB.GetData("select count(*) from rx_pharmacy").Rows[0][0]) == 1;
+            if (second)
+            {
+                DB.SetData(new SqlCommand("insert into rx_pharmacy (Name, status) values ('SECOND STORE', 1)"));
+            }
             using (NewPharmacyInfo form = new NewPharmacyInfo())
             {
                 form.Show();
                 Application.DoEvents();
-                Click(form, "btnClear_Click");
                 // The ezMAR registration details, which the screen hides on load, filled in.
                 Field<Panel>(form, "grpEzMAr").Visible = true;
                 Set(form, "txtPharmacyName", "REGISTERED DRUGS");
@@ -433,7 +469,7 @@ namespace GARLADOR.Tests
                 Click(form, "btnPhmySaveExit_Click");
             }
             GlobalVariables.IsEzMARImplemented = false;
-            DB.SetData(new SqlCommand("delete from rx_pharmacy where Name = 'REGISTERED DRUGS'"));
+            DB.SetData(new SqlCommand("delete from rx_pharmacy where Name in ('REGISTERED DRUGS', 'SECOND STORE')"));
 
             Assert.Contains("Pharmacy added successfully.", Messages);
             Assert.Equal(1, central.Central("select * from RX_Admin where Username = 'oowner' and [type] = '3'").Rows.Count);

@@ -1,7 +1,0 @@
--- The pharmacy's settings row at first start: mail goes to the SMTP server on this machine
--- (stubs/MailServer, port 15825, no SSL) and text messages to the SMS gateway on this machine
--- (stubs/SmsGateway, port 15826). The mail password is "pharmacy", encoded as ClsGeneral.EncodePassword
--- keeps it. The settings screen (Miscellaneous) changes them.
-INSERT INTO RX_Miscellaneous (EmailFrom, EmailPassword, SMTPServer, SMTPPort, EnableSsl, SMSURL, SMSUserID, Password, MsgType, StampToSend)
-VALUES ('pharmacy@localhost', 'cGhhcm1hY3k=', '127.0.0.1', '15825', 0, 'http://127.0.0.1:15826/', 'pharmacy', '', 'text', 'PHARMACY')
-GO
