@@ -441,13 +441,10 @@ namespace GARLADOR.Tests
             GlobalVariables.IsEzMARImplemented = true;
             string mailFolder = Path.Combine(MessagingStandIns.Folder, "MailServer");
             string[] before = Directory.Exists(mailFolder) ? Directory.GetFiles(mailFolder) : new string[0];
-            // The screen shows the pharmacy of the database when there is one alone; with none or
-            // several it opens blank, for a new pharmacy.
-            bool second = Convert.ToInt32(DB.GetData("select count(*) from rx_pharmacy").Rows[0][0]) == 1;
-            if (second)
-            {
-                DB.SetData(new SqlCommand("insert into rx_pharmacy (Name, status) values ('SECOND STORE', 1)"));
-            }
+            // The screen registers the pharmacy of a database that has none yet (else it shows the
+            // first active one): the pharmacies of other tests are set aside meanwhile.
+            DataTable active = DB.GetData("select RecordID, status from rx_pharmacy where isnull(status,1) = 1");
+            DB.SetData(new SqlCommand("update rx_pharmacy set status = 2 where isnull(status,1) = 1"));
             using (NewPharmacyInfo form = new NewPharmacyInfo())
             {
                 form.Show();
@@ -460,6 +457,7 @@ namespace GARLADOR.Tests
                 Set(form, "txtPhrmZip", "78701");
                 Set(form, "txtPhrmNPI", "1234567893");
                 Set(form, "txtEmailID", "owner@example.org");
+                Field<ComboBox>(form, "cmbPhrmState").SelectedIndex = Field<ComboBox>(form, "cmbPhrmState").Items.Count - 1;
                 ComboBox service = Field<ComboBox>(form, "cmbPharmacyServiceType");
                 service.SelectedIndex = service.Items.Count - 1;
                 Set(form, "txtLastName", "OWNER");
@@ -469,7 +467,14 @@ namespace GARLADOR.Tests
                 Click(form, "btnPhmySaveExit_Click");
             }
             GlobalVariables.IsEzMARImplemented = false;
-            DB.SetData(new SqlCommand("delete from rx_pharmacy where Name in ('REGISTERED DRUGS', 'SECOND STORE')"));
+            DB.SetData(new SqlCommand("delete from rx_pharmacy where Name = 'REGISTERED DRUGS'"));
+            foreach (DataRow row in active.Rows)
+            {
+                SqlCommand back = new SqlCommand("update rx_pharmacy set status = @Status where RecordID = @ID");
+                back.Parameters.AddWithValue("@Status", row["status"]);
+                back.Parameters.AddWithValue("@ID", row["RecordID"]);
+                DB.SetData(back);
+            }
 
             Assert.Contains("Pharmacy added successfully.", Messages);
             Assert.Equal(1, central.Central("select * from RX_Admin where Username = 'oowner' and [type] = '3'").Rows.Count);
