@@ -117,18 +117,71 @@ namespace GARLADOR
 
         #endregion
 
+        #region Rx transferred in
+
+        /// <summary>The Rx origin code of an Rx transferred in from another pharmacy ("Pharmacy").</summary>
+        const string TransferInOrigin = "5";
+
+        /// <summary>The details of the last Rx transferred in; the next one starts from its pharmacy.</summary>
+        TransferIN objTransferIN = null;
+
+        private string RxOriginCode()
+        {
+            return cmbRxOrigin.SelectedValue == null ? "" : cmbRxOrigin.SelectedValue.ToString();
+        }
+
+        /// <summary>
+        /// A new Rx whose origin is another pharmacy: the transfer's details are asked for before it
+        /// is saved (TransferIN); false when no pharmacy it came from was chosen.
+        /// </summary>
+        private bool GetTransferIn()
+        {
+            TransferIN last = objTransferIN;
+            objTransferIN = new TransferIN();
+            if (last != null)
+            {
+                objTransferIN.pharmacytag = last.pharmacytag;
+                objTransferIN.pharmacytext = last.pharmacytext;
+                last.Dispose();
+            }
+            objTransferIN.dtpReturn.Value = dtWrittenDate.Value.Date;
+            objTransferIN.dtpTransfer.Value = GlobalVariables.CurrentDate.Date;
+            ClsGeneral.BackGroundPopup(objTransferIN);
+            if (objTransferIN.txtPharmacy.Tag == null || objTransferIN.txtPharmacy.Tag.ToString().Trim() == "")
+            {
+                Validation.v.MsgBox("Please select the Pharmacy the Rx is transferred from..!!");
+                cmbRxOrigin.Focus();
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>The saved Rx's transfer in, with the details GetTransferIn took.</summary>
+        private void RecordTransferIn(string rxId)
+        {
+            string res;
+            if (new RxTransfer().TransferInRx(rxId, objTransferIN.txtPharmacy.Tag.ToString().Trim(), objTransferIN.txtTFRxNo.Text.Trim(), objTransferIN.dtpTransfer.Value,
+                objTransferIN.dtpReturn.Value, objTransferIN.chkRxFilled.Checked ? (DateTime?)null : objTransferIN.dtpRefill.Value, objTransferIN.txtRefillRem.textBox1.Text.Trim(),
+                objTransferIN.txtRPH.Text.Trim(), GlobalVariables.UserRID, out res) != "1")
+            {
+                Validation.v.MsgBox("The transfer in of the Rx could not be recorded..!!");
+            }
+        }
+
+        #endregion
+
         #region Menu items whose screens are not in the build yet
 
-        private void compoundLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.CompundLabelSetting
-        private void homeToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.HomePage
+        private void compoundLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.CompundLabelSetting()); }
+        private void homeToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.HomePage()); }
         private void mARSetting2ToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.LTCMarReportSetting()); }
-        private void mTSLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.MTSLabelSetting
+        private void mTSLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.MTSLabelSetting()); }
         private void nHLabelSettingToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.NHLabelDesignSetting()); }
         private void cSETLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.CASLabelSetting()); }
         private void oPUSLogLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.OPUSLogLabel()); }
         private void retailCassetteLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.RetailCassetLabelDesign()); }
         private void pharmacyLogLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.PharmacyLogLabelSetting()); }
-        private void rxOPUSLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.RxOPUSLabelSetting
+        private void rxOPUSLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.RxOPUSLabelSetting()); }
         private void setChargeAccountOpeningBalToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.AccountReceivables.ChargeAccAdjustment()); }
         private void chargeAccountGroupToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new ChargeAccGroup()); }
         private void tlstripMenuGroupAccountBalance_Click(object sender, EventArgs e) { LoadForm(new Account_Receivables.ChargeAccGroupPayment()); }
@@ -147,18 +200,17 @@ namespace GARLADOR
         private void chargeAccountStatementHistoryToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new ChargeAccReportDetail()); }
         private void missingChargeAccPaymentReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new MissingChargeAccPay()); }
         private void vFIHistoryToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reports.VFIHistory()); }
-        private void backUpDataToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.DatabaseBackup
+        private void backUpDataToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.DatabaseBackup()); }
         private void drugPriceUpdateToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Inventory.ImportDrugPriceUpdate()); }
         private void importMckessonCatalogToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Inventory.AutoVendorDrugPriceUpdate()); }
-        private void addUpdateUserToolStripMenuItem_Click(object sender, EventArgs e) { } // AddNewUser
-        private void netrxToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.NetRxReport
-        private void notesToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.RxNote
-        private void rxNotesToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.RxNote
+        private void addUpdateUserToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new AddNewUser()); }
+        private void netrxToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.NetRxReport()); }
+        private void notesToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.RxNote()); }
+        private void rxNotesToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.RxNote()); }
         private void rxNetPriceListToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.RxNetReadFile()); }
         private void showResponceToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.ShowDetailResponse
-        private void sigisItemUpdateToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.SigisItemUpdate
-        private void userRightsToolStripMenuItem1_Click(object sender, EventArgs e) { } // AddNewUser (its rights)
-        private void iMedicareToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.iMedicareReport
+        private void sigisItemUpdateToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.SigisItemUpdate()); }
+        private void iMedicareToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.iMedicareReport()); }
         private void manualDrugPriceUpdateToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Inventory.ImportDrugPriceUpdate()); }
         private void missingPDMPReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reports.MissingPdmpRxReport()); }
         private void pMPReportSendManuallyToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new GARLADOR.Reports.PMPSendManually()); }
@@ -185,7 +237,7 @@ namespace GARLADOR
         private void tlstripMenuInventoryUpdate_Click(object sender, EventArgs e) { LoadForm(new VendorFile()); }
         private void tlstripMenuNursingHomeFromManager_Click(object sender, EventArgs e) { LoadForm(new NursingHomeFormManager()); }
         private void multiDosePackagingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.NursingHome.DispillMultiDose()); }
-        private void MTSMultiDose_Click(object sender, EventArgs e) { } // BelmeRix.NursingHome.MTSDispillMultiDose
+        private void MTSMultiDose_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.NursingHome.MTSDispillMultiDose()); }
         private void tlstripMenuNursingHome_Click(object sender, EventArgs e) { } // no first-commit screen adds nursing homes: they come with the ezMAR sign-in
         private void tlstripMenuNursingHomeListing_Click(object sender, EventArgs e) { LoadForm(new ListNursing()); }
         private void tlstripMenuNursingHomeRxLog_Click(object sender, EventArgs e) { LoadForm(new NursingHomeRxLog()); }
@@ -196,24 +248,22 @@ namespace GARLADOR
         private void ezMarRefillRequestToolStripMenuItem_Click(object sender, EventArgs e) { } // MngRefillRequest
         private void mARSettingToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.LTCMarReportSetting()); }
         private void phicianOrderSheetToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.PhysicianOrderSheet()); }
-        private void dailyTramitedRecordToolStripMenuItem_Click(object sender, EventArgs e) { } // DetailRecordsCheck
+        private void dailyTramitedRecordToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new DetailRecordsCheck()); }
         private void dailyToolStripMenuItem_Click(object sender, EventArgs e) { } // DynamicReport: which of its reports (Rx_reportdetail id) is the daily usage one is not known
         private void tlstripMenuInsuranceBillingReport_Click(object sender, EventArgs e) { LoadForm(new InsuranceBillingReport()); }
         private void tlstripMenuPaymentReconcillation_Click(object sender, EventArgs e) { LoadForm(new PaymentReconciliation()); }
         private void switchUsesReportToolStripMenuItem_Click(object sender, EventArgs e) { } // DynamicReport: which of its reports (Rx_reportdetail id) is the switch usage one is not known
         private void autoRefillTransmittedReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new RxAutoRefillReport()); }
         private void tlstripMenuDurPrescription_Click(object sender, EventArgs e) { LoadForm(new DURCodes()); }
-        private void tlstripMenuDeletedRxReport_Click(object sender, EventArgs e) { } // DeletedRxReport
+        private void tlstripMenuDeletedRxReport_Click(object sender, EventArgs e) { LoadForm(new DeletedRxReport()); }
         private void drugDispenseReportToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.RxProcess.DispenseStatusReport()); }
-        private void InterStoreTransferOutRxReporttoolStripMenuItem4_Click(object sender, EventArgs e) { } // TransferOutRxInfo
-        private void InterStoreTransferInRxtoolStripMenuItem4_Click(object sender, EventArgs e) { } // TransferIN
         private void toolStripMenuItem2_Click(object sender, EventArgs e) { LoadForm(new PatientInterection()); }
         private void stockReturnWillCallReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reports.StockReturn()); }
-        private void tlstripMenuRefillReminder_Click(object sender, EventArgs e) { } // RefillReminder
+        private void tlstripMenuRefillReminder_Click(object sender, EventArgs e) { LoadForm(new RefillReminder()); }
         private void retailPriceChangeHistoryToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new RetailPriceChangeReport()); }
         private void rxChangedHistoryToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new RxProcess.CheckRxHistory()); }
         private void toolStripMenuItem49_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.RxProcess.DispenseStatusReport()); }
-        private void rxHistoryReportToolStripMenuItem_Click(object sender, EventArgs e) { } // RxProcess.SearchRxHistory
+        private void rxHistoryReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new RxProcess.SearchRxHistory()); }
         private void getRxStatusReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new GetStatus()); }
         private void tlstripMenuTransferedRxReport_Click(object sender, EventArgs e) { LoadForm(new TransferredRxReport()); }
         private void viewRequestResponseToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new RequestResponseView()); }
@@ -233,28 +283,28 @@ namespace GARLADOR
         private void discontinuedRxReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new ManageInactiveRx()); }
         private void drugAWPACQCostReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reports.DrugAwpAcqReport()); }
         private void drugHistoryReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new DrugHistoryView()); }
-        private void drugTrackingReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.DrugTrackingReport
+        private void drugTrackingReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reports.DrugTrackingReport()); }
         private void inactivePatientReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new InActivePatientReport()); }
         private void inactiveRxReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new ManageInactiveRx()); }
         private void nursingHomeCopayReportToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.NursingHome.NursingHomeReport()); }
         private void MedicationVerificationReportmenuitem_Click(object sender, EventArgs e) { } // UnbilledVerificationLog
         private void missingChargeAccPaymentToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new MissingChargeAccPay()); }
         private void missingDrugImprintReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new MissingDrugImprints()); }
-        private void aaaToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.MissingRx
+        private void aaaToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reports.MissingRx()); }
         private void checkScanRxToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new CheckScanRx()); }
         private void newBusinessAddedToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new NewBusinessAdded()); }
         private void nonPaidReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new NonPaidReport()); }
         private void patientChangeHistoryToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Patients.PatientChangeHistoryPopup()); }
         private void patientReferenceReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reports.PatientReferenceReport()); }
         private void paymentStatusReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new PaymentStatus()); }
-        private void vFIHistoryToolStripMenuItem_Click(object sender, EventArgs e) { } // RePackingCharges (its title: Re Packaging Report)
+        private void vFIHistoryToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new RePackingCharges()); }
         private void sendDrugInfoToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new SendDrugInfo()); }
-        private void allRxQueueToolStripMenuItem_Click(object sender, EventArgs e) { } // AllRxQ
+        private void allRxQueueToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new AllRxQ()); }
         private void ToolStripAutoRefillRxReportMenuItem_Click(object sender, EventArgs e) { LoadForm(new RxAutoRefillReport()); }
         private void tlstripMenuCustomLog_Click(object sender, EventArgs e) { LoadForm(new CustomLogs()); }
         private void tlstripMenuDailyLog_Click(object sender, EventArgs e) { LoadForm(new CustomLog()); }
         private void tlstripMenuDailyRxAnlysis_Click(object sender, EventArgs e) { LoadForm(new DailyRxAnalysis()); }
-        private void tlstripMenuUnbilledPrescriptionLog_Click(object sender, EventArgs e) { } // UnbilledPrescriptionLog
+        private void tlstripMenuUnbilledPrescriptionLog_Click(object sender, EventArgs e) { LoadForm(new UnbilledPrescriptionLog(false, "Unbilled Prescription Log")); }
         private void newCustomLogTempToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new CustomLogFilterData()); }
         private void tlstripMenuMonthlyRxAnlyasis_Click(object sender, EventArgs e) { LoadForm(new MonthlyRxAnalysis()); }
         private void tlstripMenuPaidPrescriptionLog_Click(object sender, EventArgs e) { LoadForm(new PaidPrescriptionLog()); }
@@ -262,26 +312,51 @@ namespace GARLADOR
         private void tlstripMenuDrSummary_Click(object sender, EventArgs e) { LoadForm(new DrugUsageSummary("", "Drug Usage Summary")); }
         private void tlstripMenuPatientUsageSummary_Click(object sender, EventArgs e) { LoadForm(new PatientUsageSummary()); }
         private void tlstripprescriberUsageSummary_Click(object sender, EventArgs e) { LoadForm(new PrescriberUsageSummary()); }
-        private void allRxQToolStripMenuItem1_Click(object sender, EventArgs e) { } // AllRxQ
+        private void allRxQToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new AllRxQ()); }
         private void autoRefillQToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.RxProcess.AutoRefillQueue()); }
         private void automaticTransmitQueueToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.RxProcess.AutoTransmitQueue()); }
-        private void batchRefillToolStripMenuItem_Click(object sender, EventArgs e) { } // ListMaintainRx
+        private void batchRefillToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new ListMaintainRx()); }
         private void fAXQToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reports.FaxReport()); }
         private void labelPrintQToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new PrintQueue()); }
         private void pendingQToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new PendingQueue()); }
-        private void productVerficationToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.Rx_ProductBarcodeMatch
-        private void refillToolStripMenuItem_Click(object sender, EventArgs e) { } // Refills
+        private void productVerficationToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.RxProcess.Rx_ProductBarcodeMatch()); }
+        private void refillToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new Refills()); }
         private void autoRefillQToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new AutomaticRefillQueue()); }
-        private void reversalRxToolStripMenuItem1_Click(object sender, EventArgs e) { } // BelmeRix.RxReveverse
+        private void reversalRxToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            BelmeRix.RxReveverse frm = new BelmeRix.RxReveverse();
+            frm.mdiparent = this;
+            LoadForm(frm);
+        }
         private void rxDURToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new DURCodes()); }
         private void rxKeySureScriptMessageToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.RxProcess.RxKey_SureScriptMessage()); }
-        private void testClaimToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxTransmit.ReadyToSubmitClaim
-        private void transferRxToolStripMenuItem1_Click(object sender, EventArgs e) { } // TransferIn.TransferOutRx
-        private void transmitQToolStripMenuItem_Click(object sender, EventArgs e) { } // RxTransmit
-        private void unbilledRejectedQToolStripMenuItem1_Click(object sender, EventArgs e) { } // UnbilledRejQ
+        /// <summary>
+        /// Hidden menu item: the claim dialog for the prescription on screen and its plan.
+        /// Nothing happens when no saved prescription is shown or it has no plan.
+        /// </summary>
+        private void testClaimToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (RxRecordID == "" || PlanID() == "0")
+                return;
+            BelmeRix.RxTransmit.ReadyToSubmitClaim frm = new BelmeRix.RxTransmit.ReadyToSubmitClaim();
+            frm.RxID = RxRecordID;
+            frm.InsurancePlanID = PlanID();
+            frm.mdiparent = this;
+            ClsGeneral.MDIFormSetting(frm);
+            ClsGeneral.FormSetting(frm);
+            frm.ShowDialog();
+        }
+        private void transferRxToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new TransferIn.TransferOutRx()); }
+        private void transmitQToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            RxTransmit frm = new RxTransmit("Transmission");
+            frm.mdiparent = this;
+            LoadForm(frm);
+        }
+        private void unbilledRejectedQToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new UnbilledRejQ()); }
         private void verificationQueueToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new UnbilledVerificationLog(true, "Verification Queue")); }
         private void verifyRejectedQToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new RejectedVerificationLog(true, "Verify Rejected Queue")); }
-        private void tlstripMenuDisplayProfile_Click(object sender, EventArgs e) { } // profile
+        private void tlstripMenuDisplayProfile_Click(object sender, EventArgs e) { LoadForm(new profile()); }
         private void tlstripMenuPrintProfile_Click(object sender, EventArgs e) { LoadForm(new PrintProfile()); }
         private void refillRequestToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new RefillRequest()); }
         private void addPrescriberToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Prescriber.AddPrescriberFromNpiDB()); }
@@ -290,10 +365,10 @@ namespace GARLADOR
         private void viewSentRequestToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.RxProcess.RxKey_SureScriptMessage()); }
         private void iVRReceivedMessageaToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.IVR.IVRListView()); }
         private void reconcile835ToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reconcile835.GetMessages()); }
-        private void rxProductBarcodeMatchToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.Rx_ProductBarcodeMatch
+        private void rxProductBarcodeMatchToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.RxProcess.Rx_ProductBarcodeMatch()); }
         private void patientToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.Patient()); }
         private void mergePatientToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new MergePatient.MergePatient()); }
-        private void elogibilityVerificationToolStripMenuItem_Click(object sender, EventArgs e) { } // EligibilityVarification
+        private void elogibilityVerificationToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new EligibilityVarification()); }
         private void patientReferialMasterToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Patients.PatientReferialMaster()); }
         private void centralStorePatientSearchToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.CentralManagement.PatientCentralSearch()); }
         private void sendMassMailToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new SendMassMail()); }
@@ -303,7 +378,7 @@ namespace GARLADOR
         private void drugFileToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new Drug()); }
         private void searchOnlineDrugToolStripMenuItem_Click(object sender, EventArgs e) { SearchOnlineDrug frm = new SearchOnlineDrug(); frm.FromRx = "0"; LoadForm(frm); }
         private void drugCompoundMasterToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new DrugCompoundMaster()); }
-        private void compoundDrugIngredientPrintToolStripMenuItem_Click(object sender, EventArgs e) { } // CompoundDrugIngredientPrint
+        private void compoundDrugIngredientPrintToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new CompoundDrugIngredientPrint()); }
         private void tlstripMenuInsurancePlan_Click(object sender, EventArgs e) { LoadForm(new InsurancePlan()); }
         private void toolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new NewPharmacyInfo()); }
         private void toolStripMenuItem10_Click(object sender, EventArgs e) { LoadForm(new SwVender()); }
@@ -333,6 +408,9 @@ namespace GARLADOR
         private void viewEMarSentMessagesToolStripMenuItem_Click(object sender, EventArgs e) { } // e-Mar View History
         private void fsfsToolStripMenuItem_Click(object sender, EventArgs e) { } // Text Msg Report
         private void deliveryTempToolStripMenuItem_Click(object sender, EventArgs e) { } // DeliveryTemp (a hidden item): ChangeStatus, the status of one Rx, opens only from a chosen Rx (Change Delivery Status)
+        private void InterStoreTransferInRxtoolStripMenuItem4_Click(object sender, EventArgs e) { } // InterStore TransferIn Rx: no first-commit screen lists the Rx other stores sent (InterStore_TransferRx); TransferIN is the transfer-in details dialog of a new Rx
+        private void InterStoreTransferOutRxReporttoolStripMenuItem4_Click(object sender, EventArgs e) { } // InterStore Transfer Out Rx Report: no first-commit screen lists the transfers sent to other stores (TransferOutRxInfo is the dialog of one transfer out, opened from Transfer Rx)
+        private void userRightsToolStripMenuItem1_Click(object sender, EventArgs e) { } // User Rights: no first-commit screen sets a user's rights (rx_userrights, read by ClsGeneral.GetUserRights); Manage User has no rights part
         #endregion
     }
 }

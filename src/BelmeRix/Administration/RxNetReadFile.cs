@@ -10,6 +10,7 @@ using System.Net;
 using GARLADOR;
 using GARLADOR.BLL;
 using GARLADOR.ClaimProcess;
+using GARLADOR.HLSeven;
 
 namespace BelmeRix.Administration
 {
