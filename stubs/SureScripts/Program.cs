@@ -12,17 +12,22 @@ namespace SureScriptsStandIn
 {
     public static class Program
     {
-        /// <summary>SureScripts port [folder]: the loopback port and the folder the messages go to.</summary>
+        /// <summary>SureScripts port [folder] [--parent-pid PID]: the loopback port and the folder the messages go to.</summary>
         public static int Main(string[] args)
         {
             int port;
             if (args.Length < 1 || !int.TryParse(args[0], out port))
             {
-                Console.Error.WriteLine("usage: SureScripts <port> [messages folder]");
+                Console.Error.WriteLine("usage: SureScripts <port> [messages folder] [--parent-pid PID]");
                 return 2;
             }
-            string folder = args.Length > 1 ? args[1] : Path.Combine(Environment.CurrentDirectory, "surescripts-messages");
+            string folder = args.Length > 1 && args[1] != "--parent-pid" ? args[1] : Path.Combine(Environment.CurrentDirectory, "surescripts-messages");
             Directory.CreateDirectory(folder);
+            int parent = Array.IndexOf(args, "--parent-pid");
+            if (parent >= 0 && parent + 1 < args.Length)
+            {
+                ExitWithProcess(int.Parse(args[parent + 1]));
+            }
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
             listener.Start();
@@ -58,6 +63,26 @@ namespace SureScriptsStandIn
                     context.Response.Close();
                 }
             }
+        }
+
+        /// <summary>Ends this process when the given one (the test run that started it) has ended.</summary>
+        static void ExitWithProcess(int pid)
+        {
+            System.Diagnostics.Process started;
+            try
+            {
+                started = System.Diagnostics.Process.GetProcessById(pid);
+            }
+            catch (ArgumentException)
+            {
+                Environment.Exit(0);
+                return;
+            }
+            new System.Threading.Thread(() =>
+            {
+                started.WaitForExit();
+                Environment.Exit(0);
+            }) { IsBackground = true }.Start();
         }
     }
 }

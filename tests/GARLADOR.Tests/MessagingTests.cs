@@ -40,7 +40,6 @@ namespace GARLADOR.Tests
                     SureScriptsPort = Run("SureScripts", "listening");
                     MailPort = Run("MailServer", "listening");
                     SmsPort = Run("SmsGateway", "listening");
-                    AppDomain.CurrentDomain.ProcessExit += (s, e) => Stop();
                     started = true;
                 }
                 if (new GARLADOR.BLL.Miscellaneous().GetID().Rows.Count == 0)
@@ -57,58 +56,12 @@ namespace GARLADOR.Tests
             }
         }
 
-        static readonly System.Collections.Generic.List<Process> Processes = new System.Collections.Generic.List<Process>();
-
+        /// <summary>The stand-in on a free port, writing to its folder; the port.</summary>
         static int Run(string name, string readyWord)
         {
-            DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!File.Exists(Path.Combine(dir.FullName, "GARLADOR.sln")))
-            {
-                dir = dir.Parent;
-            }
-            string config = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory).Parent.Name;
-            string dll = Path.Combine(dir.FullName, "stubs", name, "bin", config, "net10.0", name + ".dll");
-            if (!File.Exists(dll))
-            {
-                dll = Path.Combine(dir.FullName, "stubs", name, "bin", "Debug", "net10.0", name + ".dll");
-            }
-            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            int port = ((IPEndPoint)free.LocalEndpoint).Port;
-            free.Stop();
-            ProcessStartInfo start = new ProcessStartInfo("dotnet", "\"" + dll + "\" " + port + " \"" + Path.Combine(Folder, name) + "\"");
-            start.UseShellExecute = false;
-            start.RedirectStandardOutput = true;
-            start.RedirectStandardError = true;
-            Process process = Process.Start(start);
-            ManualResetEvent ready = new ManualResetEvent(false);
-            process.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.Contains(readyWord)) ready.Set(); };
-            process.ErrorDataReceived += (s, e) => { };
-            process.BeginOutputReadLine();
-            process.BeginErrorReadLine();
-            Processes.Add(process);
-            if (!ready.WaitOne(TimeSpan.FromSeconds(60)))
-            {
-                throw new InvalidOperationException("The stand-in did not start: " + dll);
-            }
-            return port;
-        }
-
-        static void Stop()
-        {
-            foreach (Process process in Processes)
-            {
-                try
-                {
-                    if (!process.HasExited)
-                    {
-                        process.Kill();
-                    }
-                }
-                catch
-                {
-                }
-            }
+            int[] ports;
+            SqlServerFixture.StartStandIn(name, 1, p => p[0] + " \"" + Path.Combine(Folder, name) + "\"", readyWord, out ports);
+            return ports[0];
         }
     }
 
