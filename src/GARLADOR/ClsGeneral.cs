@@ -337,9 +337,9 @@ namespace GARLADOR
         public static void LoadDrug()
         {
             GlobalVariables.InventoryTypeCount = Convert.ToInt32(DB.GetData("select count(*) from rx_inventorytype").Rows[0][0]);
-            GlobalVariables.DrugQuery = "select convert(varchar(50),Row_Number() over(order by Drug_Name)) as 'SNo', cast(RecordID as varchar(50)) as RecordID, Drug_Name, NDC_ProductID as 'NDC', DrugStrength, Pkg_Size, Manufacturer from rx_drug where isnull(status,0) != 2";
-            GlobalVariables.DrugQueryWithQTY = "select convert(varchar(50),Row_Number() over(order by Drug_Name)) as 'SNo', cast(RecordID as varchar(50)) as RecordID, Drug_Name, NDC_ProductID as 'NDC', DrugStrength, Pkg_Size, Manufacturer, Qty_In_Hand as 'QOH' from rx_drug where isnull(status,0) != 2";
-            GlobalVariables.GenericDrugQuery = "select convert(varchar(50),Row_Number() over(order by Drug_Name)) as 'SNo', cast(RecordID as varchar(50)) as RecordID, Drug_Name, NDC_ProductID as 'NDC', DrugStrength, Pkg_Size, Manufacturer, Qty_In_Hand as 'QOH' from rx_drug where isnull(status,0) != 2 and GenericID = (select GenericID from rx_drug where RecordID = '$DrugID$') order by Drug_Name";
+            GlobalVariables.DrugQuery = "select convert(varchar(50),Row_Number() over(order by Drug_Name)) as 'SNo', cast(RecordID as varchar(50)) as RecordID, Drug_Name as 'DrugName', NDC_ProductID as 'NDC', DrugStrength, Pkg_Size, Manufacturer from rx_drug where isnull(status,0) != 2";
+            GlobalVariables.DrugQueryWithQTY = "select convert(varchar(50),Row_Number() over(order by Drug_Name)) as 'SNo', cast(RecordID as varchar(50)) as RecordID, Drug_Name as 'DrugName', NDC_ProductID as 'NDC', DrugStrength, Pkg_Size, Manufacturer, Qty_In_Hand as 'QOH' from rx_drug where isnull(status,0) != 2";
+            GlobalVariables.GenericDrugQuery = "select Drug_Name as 'GenericDrug', cast(RecordID as varchar(50)) as RecordID, NDC_ProductID as 'NDC', DrugStrength, Pkg_Size, Manufacturer, Qty_In_Hand as 'QOH' from rx_drug where isnull(status,0) != 2 and GenericID = (select GenericID from rx_drug where RecordID = '$DrugID$') order by Drug_Name";
         }
 
         public static string ReadFile(string fileName)

@@ -94,7 +94,7 @@ namespace GARLADOR
             {
                 if (string.IsNullOrEmpty(GlobalVariables.DrugQueryWithQTY))
                     ClsGeneral.LoadDrug();
-                DtMaster = DB.GetData("select recordid, type, code, description from rx_master where isnull(status,1) = 1 order by type, code");
+                DtMaster = DB.GetData("select * from rx_master where isnull(status,1) = 1 order by type, code");
                 GlobalVariables.DTRxMaster = DtMaster;
                 DtDefaultRxSettings = DB.GetData("select top 1 * from RX_PhrmRxProsessing");
                 FillCombos();

@@ -393,7 +393,7 @@ namespace GARLADOR
                     if (!long.TryParse(TicketNo, out ticketId))
                     {
                         Validation.v.MsgBox("No Record Found..!!");
-                        dgvtickets.DataSource = "";
+                        dgvtickets.DataSource = null;
                         txtSearchTicket.Focus();
                         txtSearchTicket.Select();
                         return;
@@ -417,7 +417,7 @@ namespace GARLADOR
                 else
                 {
                     Validation.v.MsgBox("No Record Found..!!");
-                    dgvtickets.DataSource = "";
+                    dgvtickets.DataSource = null;
                     txtSearchTicket.Focus();
                     txtSearchTicket.Select();
                     return;

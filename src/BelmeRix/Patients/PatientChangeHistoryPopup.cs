@@ -157,7 +157,7 @@ namespace BelmeRix.Patients
         {
             try
             {
-                dgvHistory.DataSource = "";
+                dgvHistory.DataSource = null;
                 CreateRxTable();
 
                 // An empty selectedrecord splits into one element and falls through to the "at

@@ -1764,7 +1764,7 @@ namespace GARLADOR.Controls
                 ctrl.ColumnHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
                 ctrl.ColumnHeadersDefaultCellStyle.Font = new Font(ctrl.DefaultCellStyle.Font.FontFamily, 6.75f, FontStyle.Regular);
 
-                ctrl.ColumnHeadersDefaultCellStyle.BackColor = Color.Black;
+                ctrl.ColumnHeadersDefaultCellStyle.BackColor = SystemColors.Control;
                 ctrl.MultiSelect = false;
                 ctrl.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
                 ctrl.RowHeadersVisible = false;

@@ -1244,7 +1244,7 @@ namespace GARLADOR.Controls
 
             ctrl.ColumnHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             ctrl.ColumnHeadersDefaultCellStyle.Font = new Font(ctrl.DefaultCellStyle.Font.FontFamily, (float)6.75, FontStyle.Regular);
-            ctrl.ColumnHeadersDefaultCellStyle.BackColor = Color.Black;
+            ctrl.ColumnHeadersDefaultCellStyle.BackColor = SystemColors.Control;
 
             ctrl.MultiSelect = false;
 
