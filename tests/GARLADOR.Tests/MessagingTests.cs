@@ -20,7 +20,8 @@ namespace GARLADOR.Tests
     /// <summary>
     /// The networks the program sends messages to, on this machine: the SureScripts network, the
     /// mail server and the SMS gateway stand-ins, started once on free loopback ports with a
-    /// folder each; the settings rows (ss_setting, RX_Miscellaneous) point at them.
+    /// folder each; the settings rows (ss_setting, RX_Miscellaneous as the settings screen saves
+    /// it) point at them.
     /// </summary>
     public static class MessagingStandIns
     {
@@ -39,10 +40,15 @@ namespace GARLADOR.Tests
                     SureScriptsPort = Run("SureScripts", "listening");
                     MailPort = Run("MailServer", "listening");
                     SmsPort = Run("SmsGateway", "listening");
-                    AppDomain.CurrentDomain.ProcessExit += (s, e) => Stop();
                     started = true;
                 }
-                SqlCommand cmd = new SqlCommand("update ss_setting set SS_Live = '1', SS_URL = @SS; update RX_Miscellaneous set SMTPServer = '127.0.0.1', SMTPPort = @Mail, EnableSsl = 0, SMSURL = @Sms");
+                if (new GARLADOR.BLL.Miscellaneous().GetID().Rows.Count == 0)
+                {
+                    GARLADOR.BLL.Miscellaneous settings = new GARLADOR.BLL.Miscellaneous();
+                    settings.Add(settings);
+                }
+                SqlCommand cmd = new SqlCommand("update ss_setting set SS_Live = '1', SS_URL = @SS; update RX_Miscellaneous set SMTPServer = '127.0.0.1', SMTPPort = @Mail, EnableSsl = 0, " +
+                    "EmailFrom = 'pharmacy@localhost', EmailPassword = 'cGhhcm1hY3k=', SMSURL = @Sms");
                 cmd.Parameters.AddWithValue("@SS", "http://127.0.0.1:" + SureScriptsPort + "/");
                 cmd.Parameters.AddWithValue("@Mail", MailPort.ToString());
                 cmd.Parameters.AddWithValue("@Sms", "http://127.0.0.1:" + SmsPort + "/");
@@ -50,58 +56,12 @@ namespace GARLADOR.Tests
             }
         }
 
-        static readonly System.Collections.Generic.List<Process> Processes = new System.Collections.Generic.List<Process>();
-
+        /// <summary>The stand-in on a free port, writing to its folder; the port.</summary>
         static int Run(string name, string readyWord)
         {
-            DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!File.Exists(Path.Combine(dir.FullName, "GARLADOR.sln")))
-            {
-                dir = dir.Parent;
-            }
-            string config = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory).Parent.Name;
-            string dll = Path.Combine(dir.FullName, "stubs", name, "bin", config, "net10.0", name + ".dll");
-            if (!File.Exists(dll))
-            {
-                dll = Path.Combine(dir.FullName, "stubs", name, "bin", "Debug", "net10.0", name + ".dll");
-            }
-            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            int port = ((IPEndPoint)free.LocalEndpoint).Port;
-            free.Stop();
-            ProcessStartInfo start = new ProcessStartInfo("dotnet", "\"" + dll + "\" " + port + " \"" + Path.Combine(Folder, name) + "\"");
-            start.UseShellExecute = false;
-            start.RedirectStandardOutput = true;
-            start.RedirectStandardError = true;
-            Process process = Process.Start(start);
-            ManualResetEvent ready = new ManualResetEvent(false);
-            process.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.Contains(readyWord)) ready.Set(); };
-            process.ErrorDataReceived += (s, e) => { };
-            process.BeginOutputReadLine();
-            process.BeginErrorReadLine();
-            Processes.Add(process);
-            if (!ready.WaitOne(TimeSpan.FromSeconds(60)))
-            {
-                throw new InvalidOperationException("The stand-in did not start: " + dll);
-            }
-            return port;
-        }
-
-        static void Stop()
-        {
-            foreach (Process process in Processes)
-            {
-                try
-                {
-                    if (!process.HasExited)
-                    {
-                        process.Kill();
-                    }
-                }
-                catch
-                {
-                }
-            }
+            int[] ports;
+            SqlServerFixture.StartStandIn(name, 1, p => p[0] + " \"" + Path.Combine(Folder, name) + "\"", readyWord, out ports);
+            return ports[0];
         }
     }
 
@@ -370,6 +330,29 @@ namespace GARLADOR.Tests
             Assert.Contains("application/pdf", mail);
         }
 
+        [Fact]
+        public void MessageOfThePhoneSystemIsListedAndShownInFull()
+        {
+            // as the IVR phone system writes a refill request it took
+            Insert("insert into IVRIncomingMessage (createddate, IncomingMessage, MessageType, RxNumber) values (@Now, 'Refill request for Rx 5701 from 512-555-0123, pickup tomorrow', 'LT', '5701')", "@Now", DateTime.Now);
+            ProcessRx window = new ProcessRx(0);
+            window.ProcessRx_Load_Once();
+            window.Show();
+            using (window)
+            {
+                BelmeRix.IVR.IVRListView list = new BelmeRix.IVR.IVRListView();
+                window.LoadForm(list);
+                Field<ComboBox>(list, "cmbMsgType").SelectedIndex = 1;
+                Click(list, "btnSearch_Click");
+                DataGridView grid = Field<DataGridView>(list, "dgvList");
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RxNumber"].Value.ToString() == "5701");
+                Call(list, "dgvList_CellClick", grid, new DataGridViewCellEventArgs(grid.Columns["View"].Index, row.Index));
+                Panel container = Field<Panel>(window, "panel___Container");
+                BelmeRix.IVR.IVRViewMessage shown = container.Controls.OfType<BelmeRix.IVR.IVRViewMessage>().Single();
+                Assert.Equal("Refill request for Rx 5701 from 512-555-0123, pickup tomorrow", Field<TextBox>(shown, "txtMessage").Text);
+            }
+        }
+
         static void Call(object form, string method, params object[] args)
         {
             form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(form, args);
@@ -382,6 +365,79 @@ namespace GARLADOR.Tests
             box.Tag = id;
             box.locktextchange = false;
             Call(form, leaveHandler, box.TextBox1, EventArgs.Empty);
+        }
+    }
+    /// <summary>The ezMAR registration of a new pharmacy on the central services, with its mail.</summary>
+    [Collection("Database")]
+    public class PharmacyRegistrationTests : MessageCapture, IClassFixture<CentralServicesFixture>
+    {
+        readonly CentralServicesFixture central;
+
+        public PharmacyRegistrationTests(CentralServicesFixture central)
+        {
+            this.central = central;
+            MessagingStandIns.Start();
+            central.Central("update WinRx_EzMarEmail set SMTPServer = '127.0.0.1', PORT = '" + MessagingStandIns.MailPort + "'");
+            GlobalVariables.GARLADORWebServiceUsername = "GARLADOR";
+            GlobalVariables.GARLADORWebServicePassword = "GARLADOR";
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+        }
+
+        static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
+        }
+
+        [Fact]
+        public void RegistrationMailOfANewPharmacyHoldsItsSignIn()
+        {
+            GlobalVariables.IsEzMARImplemented = true;
+            string mailFolder = Path.Combine(MessagingStandIns.Folder, "MailServer");
+            string[] before = Directory.Exists(mailFolder) ? Directory.GetFiles(mailFolder) : new string[0];
+            // The screen registers the pharmacy of a database that has none yet (else it shows the
+            // first active one): the pharmacies of other tests are set aside meanwhile.
+            DataTable active = DB.GetData("select RecordID, status from rx_pharmacy where isnull(status,1) = 1");
+            DB.SetData(new SqlCommand("update rx_pharmacy set status = 2 where isnull(status,1) = 1"));
+            using (NewPharmacyInfo form = new NewPharmacyInfo())
+            {
+                form.Show();
+                Application.DoEvents();
+                // The ezMAR registration details, which the screen hides on load, filled in.
+                Field<Panel>(form, "grpEzMAr").Visible = true;
+                Set(form, "txtPharmacyName", "REGISTERED DRUGS");
+                Set(form, "txtPhrmNameAddress", "5 Elm St");
+                Set(form, "txtPhrmCity", "Austin");
+                Set(form, "txtPhrmZip", "78701");
+                Set(form, "txtPhrmNPI", "1234567893");
+                Set(form, "txtEmailID", "owner@example.org");
+                Field<ComboBox>(form, "cmbPhrmState").SelectedIndex = Field<ComboBox>(form, "cmbPhrmState").Items.Count - 1;
+                ComboBox service = Field<ComboBox>(form, "cmbPharmacyServiceType");
+                service.SelectedIndex = service.Items.Count - 1;
+                Set(form, "txtLastName", "OWNER");
+                Set(form, "txtFirstName", "OLIVIA");
+                Set(form, "txtUserName", "oowner");
+                Set(form, "txtpass", "s3cret!");
+                Click(form, "btnPhmySaveExit_Click");
+            }
+            GlobalVariables.IsEzMARImplemented = false;
+            DB.SetData(new SqlCommand("delete from rx_pharmacy where Name = 'REGISTERED DRUGS'"));
+            foreach (DataRow row in active.Rows)
+            {
+                SqlCommand back = new SqlCommand("update rx_pharmacy set status = @Status where RecordID = @ID");
+                back.Parameters.AddWithValue("@Status", row["status"]);
+                back.Parameters.AddWithValue("@ID", row["RecordID"]);
+                DB.SetData(back);
+            }
+
+            Assert.Contains("Pharmacy added successfully.", Messages);
+            Assert.Equal(1, central.Central("select * from RX_Admin where Username = 'oowner' and [type] = '3'").Rows.Count);
+            string mail = File.ReadAllText(Directory.GetFiles(mailFolder, "*.eml").Except(before).Single());
+            Assert.Contains("To: owner@example.org", mail);
+            Assert.Contains("EzMaronline Registration Info", mail);
+            string body = mail.Replace("=\r\n", "").Replace("=3D", "=");
+            Assert.Contains("oowner", body);
+            Assert.Contains("s3cret!", body);
+            Assert.Contains("REGISTERED DRUGS", body);
         }
     }
 }
