@@ -74,7 +74,7 @@ namespace GARLADOR.Tests
             string prescriber = Insert("insert into rx_prescriber (PrescriberName, NPI, DEA_Number, Active_Presciber) values ('SMITH, JOHN', '1234567893', 'AS1234563', 1)");
             string drug = Insert("insert into rx_drug (Drug_Name, NDC_ProductID, Pkg_Size, Acquisition_Cost, Control_Class, Status) values ('ATENOLOL 25 MG TABLET', '00378-0218-01', 100, 10, 1, 1)");
             DataTable settings = Rows("select RecordID, Apply_Verification_Queue, Status from RX_Miscellaneous");
-            Rows("update RX_Miscellaneous set Apply_Verification_Queue = 1, Status = 1");
+            Rows(settings.Rows.Count == 0 ? "insert into RX_Miscellaneous (Apply_Verification_Queue, Status) values (1, 1)" : "update RX_Miscellaneous set Apply_Verification_Queue = 1, Status = 1");
             GlobalVariables.IsNewRxInVerfyQ = true;
             try
             {
@@ -101,6 +101,8 @@ namespace GARLADOR.Tests
             }
             finally
             {
+                if (settings.Rows.Count == 0)
+                    Rows("delete from RX_Miscellaneous");
                 foreach (DataRow r in settings.Rows)
                     Rows("update RX_Miscellaneous set Apply_Verification_Queue = @A, Status = @S where RecordID = @ID", "@A", r["Apply_Verification_Queue"], "@S", r["Status"], "@ID", r["RecordID"]);
                 GlobalVariables.IsNewRxInVerfyQ = false;
