@@ -187,7 +187,7 @@ namespace GARLADOR.Tests
         [Fact]
         public void TransferRxSendsOneFillToAnotherPharmacyAndTheReportShowsIt()
         {
-            string[] m = Masters("OUTBOUND, ANN", "METFORMIN 500 MG TABLET", "00093-1048-01");
+            string[] m = Masters("OUTBOUND, ANN", "METFORMIN 500 MG TABLET", "00093104801");
             string rx = NewRx(m, 30, 2, GlobalVariables.CurrentDate);
             string printId = new Rxprocessing().GetRxPrintID(rx);
             string pharmacy = Insert("insert into TransferPharmacy (Name, Address, City) values ('WEST PHARMACY', '9 WEST ST', 'SPRINGFIELD')");
@@ -228,7 +228,7 @@ namespace GARLADOR.Tests
         [Fact]
         public void RxTransferredInKeepsWhereItCameFrom()
         {
-            string[] m = Masters("INBOUND, BEN", "ATORVASTATIN 20 MG TABLET", "00378-3950-77");
+            string[] m = Masters("INBOUND, BEN", "ATORVASTATIN 20 MG TABLET", "00378395077");
             string pharmacy = Insert("insert into TransferPharmacy (Name, Address, City) values ('EAST PHARMACY', '4 EAST ST', 'SHELBYVILLE')");
             using (ProcessRx form = new ProcessRx(0))
             {
@@ -268,6 +268,239 @@ namespace GARLADOR.Tests
             Assert.Equal(1, Convert.ToInt32(t["RefillRem"]));
             DataTable shown = new BLL.Reports().TransferedRx(GlobalVariables.CurrentDate, GlobalVariables.CurrentDate, "").Tables[1];
             Assert.Contains(shown.Rows.Cast<DataRow>(), r => r["Rx#"].ToString() == rx["RxPrintID"].ToString() && r["PharmacyName"].ToString() == "EAST PHARMACY");
+        }
+
+        /// <summary>
+        /// BackUp Data writes a copy of the database into the backup folder of the settings; with
+        /// no folder set it refuses.
+        /// </summary>
+        [Fact]
+        public void BackUpDataWritesTheDatabaseIntoTheBackupFolder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "garlador-backup-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            if (DB.GetData("select * from RX_PhrmRxProsessing").Rows.Count == 0)
+                DB.GetData("insert into RX_PhrmRxProsessing (DataBaseBackupPath) values (null)");
+            try
+            {
+                DB.GetData("update RX_PhrmRxProsessing set DataBaseBackupPath = null");
+                using (BelmeRix.Administration.DatabaseBackup form = Open(new BelmeRix.Administration.DatabaseBackup()))
+                {
+                    Click(form, "btnStart_Click");
+                    Assert.StartsWith("Database backup Path Does Not Exist.", Messages.Last());
+
+                    Rows("update RX_PhrmRxProsessing set DataBaseBackupPath = @Path", "@Path", folder);
+                    form.Database_Backup();
+                }
+                string backup = Directory.GetFiles(folder, "GARLADOR_*.bak").Single();
+                Assert.Equal("SQLite format 3", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(backup), 0, 15));
+            }
+            finally
+            {
+                DB.GetData("update RX_PhrmRxProsessing set DataBaseBackupPath = null");
+                Directory.Delete(folder, true);
+            }
+        }
+
+        /// <summary>
+        /// The Drug Tracking Report sums the fills of the tracked drugs in the dates; dates without
+        /// fills show nothing.
+        /// </summary>
+        [Fact]
+        public void DrugTrackingReportSumsTheTrackedDrugsFills()
+        {
+            string[] m = Masters("TRACKED, TIM", "OXYBUTYNIN 5 MG TABLET", "00603497521");
+            NewRx(m, 30, 0, GlobalVariables.CurrentDate);
+            NewRx(m, 15, 0, GlobalVariables.CurrentDate.AddDays(-1));
+            using (BelmeRix.Reports.DrugTrackingReport form = Open(new BelmeRix.Reports.DrugTrackingReport()))
+            {
+                Set(form, "txtDrugName", "OXYBUTYNIN");
+                Click(form, "btnSearch_Click");
+                Field<DataGridView>(form, "dgvItemSearch").Rows[0].Cells["Select"].Value = true;
+                Click(form, "btnAdd_Click");
+
+                Click(form, "btnGenReport_Click");
+                DataGridView summary = Field<DataGridView>(form, "dgvSummary");
+                DataGridViewRow row = summary.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Drug"].Value.ToString() == "OXYBUTYNIN 5 MG TABLET");
+                Assert.Equal(45m, Convert.ToDecimal(row.Cells["CashQty"].Value));
+                Assert.Equal(30m, Convert.ToDecimal(row.Cells["CashCopay"].Value));
+
+                Field<DateTimePicker>(form, "dtpFrom").Value = GlobalVariables.CurrentDate.AddYears(-3);
+                Field<DateTimePicker>(form, "dtpTo").Value = GlobalVariables.CurrentDate.AddYears(-3);
+                Click(form, "btnGenReport_Click");
+                Assert.Equal("No Record Found...", Messages.Last());
+                Assert.Equal(0, summary.Rows.Count);
+            }
+        }
+
+        /// <summary>The Re Packaging Report lists the repacked Rx of the dates with their charges and total.</summary>
+        [Fact]
+        public void RePackagingReportListsTheRepackedRxWithTheirCharges()
+        {
+            string[] m = Masters("REPACK, RITA", "WARFARIN 5 MG TABLET", "00093172101");
+            string rx = NewRx(m, 30, 0, GlobalVariables.CurrentDate);
+            NewRx(m, 30, 0, GlobalVariables.CurrentDate);
+            Rows("update rx_rxother set IsRePack = 1, RePackCharges = 2.25 where rxid = @Rx", "@Rx", int.Parse(rx));
+            using (RePackingCharges form = Open(new RePackingCharges()))
+            {
+                Click(form, "btnGenerateReport_Click");
+                DataGridView grid = Field<DataGridView>(form, "dgvNonPaid");
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["PatientName"].Value.ToString() == "REPACK, RITA");
+                Assert.Equal(new Rxprocessing().GetRxPrintID(rx), row.Cells["Rx#"].Value.ToString());
+                Assert.Equal("2.25", row.Cells["RePackCharges"].Value.ToString());
+                Assert.Contains("Total: ", Field<Label>(form, "lblTotalRx").Text);
+
+                Field<DateTimePicker>(form, "dtpFrom").Value = GlobalVariables.CurrentDate.AddYears(-3);
+                Field<DateTimePicker>(form, "dtpTo").Value = GlobalVariables.CurrentDate.AddYears(-3);
+                Click(form, "btnGenerateReport_Click");
+                Assert.Equal("Data not found.", Messages.Last());
+            }
+        }
+
+        /// <summary>
+        /// Sigis Product Update reads the product list by its layout; updating the listed items marks
+        /// a drug of an added UPC eligible (fsatype 1) and one of a deleted UPC not.
+        /// </summary>
+        [Fact]
+        public void SigisProductUpdateMarksTheListedDrugsEligibleOrNot()
+        {
+            string added = Insert("insert into rx_drug (Drug_Name, UPC, Status) values ('THERMOMETER DIGITAL', '301234567890', 1)");
+            string deleted = Insert("insert into rx_drug (Drug_Name, UPC, fsatype, Status) values ('CANDY COUGH DROPS', '301234567891', 1, 1)");
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllLines(file, new[] { SigisLine("UPC", "", ""), SigisLine("301234567890", "THERMOMETER", "A"), SigisLine("301234567891", "COUGH DROPS", "D") });
+            try
+            {
+                using (BelmeRix.Administration.SigisItemUpdate form = Open(new BelmeRix.Administration.SigisItemUpdate()))
+                {
+                    Call(form, "ReadAndImportSigisFile", file);
+                    Click(form, "btnGetData_Click");
+                    DataGridView grid = Field<DataGridView>(form, "dgvInvoice");
+                    Assert.Equal(new[] { "HRG Added Eligible Item", "Deleted Ineligible Item" },
+                        grid.Rows.Cast<DataGridViewRow>().Where(r => r.Cells["UPC"].Value.ToString().StartsWith("30123456789")).Select(r => r.Cells["Status"].Value.ToString()));
+                    Click(form, "btnSelectAll_Click");
+                    Click(form, "btnUpdate_Click");
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+            Assert.Equal("1", Rows("select fsatype from rx_drug where recordid = @D", "@D", int.Parse(added)).Rows[0][0].ToString());
+            Assert.Equal("0", Rows("select fsatype from rx_drug where recordid = @D", "@D", int.Parse(deleted)).Rows[0][0].ToString());
+        }
+
+        /// <summary>One line of a SIGIS product list in the layout of Sigis_FileFormat.</summary>
+        static string SigisLine(string upc, string item, string change)
+        {
+            return upc.PadRight(12) + ("00" + upc).PadRight(14).Substring(0, 14) + item.PadRight(60) + "000100" + "HEALTH".PadRight(40) + "".PadRight(40)
+                + "".PadRight(40) + "ACME".PadRight(40) + "20240115" + change.PadRight(1);
+        }
+
+        /// <summary>
+        /// The Rx-Net price list is read with its NDCs made eleven digits; a drug can take the
+        /// list's price per unit as its cash price, and back its own (AWP over package size).
+        /// </summary>
+        [Fact]
+        public void RxNetPriceListGivesADrugItsCashPrice()
+        {
+            string drug = Insert("insert into rx_drug (Drug_Name, NDC_ProductID, Pkg_Size, Drug_AWP, Status) values ('CEPHALEXIN 500 MG CAP', '00093314701', 100, 80, 1)");
+            string folder = Path.Combine(Path.GetTempPath(), "garlador-rxnet-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            File.WriteAllLines(Path.Combine(folder, "prices.csv"), new[] { "93-3147-01,0.45", "00093314705,x" });
+            try
+            {
+                using (BelmeRix.Administration.RxNetReadFile form = Open(new BelmeRix.Administration.RxNetReadFile()))
+                {
+                    Call(form, "ReadFileAndSaveToDB", folder);
+                    Assert.Equal("1", Rows("select convert(int, Active) from Rx_RxNetPricingList where DrugNDC = '00093314701'").Rows[0][0].ToString());
+                    Assert.Equal("0", Rows("select convert(int, Active) from Rx_RxNetPricingList where DrugNDC = '00093314705'").Rows[0][0].ToString());
+
+                    Click(form, "btnGenReport_Click");
+                    DataGridView grid = Field<DataGridView>(form, "dgvList");
+                    int row = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Drug"].Value.ToString() == "CEPHALEXIN 500 MG CAP").Index;
+                    Call(form, "dgvList_CellClick", grid, new DataGridViewCellEventArgs(grid.Columns["IsUsed"].Index, row));
+                    DataRow price = Rows("select RetailCashPrice, RetailCashPrice30 from rx_drug where recordid = @D", "@D", int.Parse(drug)).Rows[0];
+                    Assert.Equal(0.45m, Convert.ToDecimal(price["RetailCashPrice"]));
+                    Assert.Equal(13.50m, Convert.ToDecimal(price["RetailCashPrice30"]));
+
+                    row = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Drug"].Value.ToString() == "CEPHALEXIN 500 MG CAP").Index;
+                    Call(form, "dgvList_CellClick", grid, new DataGridViewCellEventArgs(grid.Columns["IsUsed"].Index, row));
+                    Assert.Equal(0.80m, Convert.ToDecimal(Rows("select RetailCashPrice from rx_drug where recordid = @D", "@D", int.Parse(drug)).Rows[0][0]));
+                }
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+
+        /// <summary>
+        /// Product barcode match: the Rx found by its label barcode is matched when the product
+        /// scanned is its drug, and not matched when it is another.
+        /// </summary>
+        [Fact]
+        public void ProductBarcodeMatchTellsTheRxDrugFromAnother()
+        {
+            string[] m = Masters("SCANNED, SAM", "PREDNISONE 10 MG TABLET", "00591544201");
+            string other = Insert("insert into rx_drug (Drug_Name, NDC_ProductID, Status) values ('PROPRANOLOL 10 MG TABLET', '00591555501', 1)");
+            string barcode = Rows("select Barcode from rx_process where recordid = @R", "@R", int.Parse(NewRx(m, 20, 0, GlobalVariables.CurrentDate))).Rows[0][0].ToString();
+            using (BelmeRix.RxProcess.Rx_ProductBarcodeMatch form = Open(new BelmeRix.RxProcess.Rx_ProductBarcodeMatch()))
+            {
+                DataGridView grid = Field<DataGridView>(form, "dgvRx");
+                Set(form, "txtbarcode", barcode);
+                Click(form, "btnSearch_Click");
+                Set(form, "txtDrugBarcode", "00591-5555-01");
+                Click(form, "button1_Click");
+                Assert.Equal("Not Matched", grid.Rows[0].Cells["Status"].Value);
+
+                Click(form, "button1_Click_2");
+                Set(form, "txtbarcode", barcode);
+                Click(form, "btnSearch_Click");
+                Set(form, "txtDrugBarcode", "00591544201");
+                Click(form, "button1_Click");
+                Assert.Equal("Matched", grid.Rows[0].Cells["Status"].Value);
+            }
+        }
+
+        /// <summary>
+        /// iMedicare lists the active patients added in the dates (their type shown as Retail or
+        /// LTC); dates without new patients list none.
+        /// </summary>
+        [Fact]
+        public void IMedicareListsThePatientsAddedInTheDates()
+        {
+            Insert("insert into rx_patient (PName, DOB, Address, AddressLine2, City, Zip, status, patienttype, CreatedDate) values ('NEWCOMER, NED', '03/02/1950', '5 ELM ST', '', 'SPRINGFIELD', '62701', 1, 234, getdate())");
+            Insert("insert into rx_patient (PName, DOB, status, patienttype, CreatedDate) values ('FORMER, FAY', '03/02/1950', 0, 233, getdate())");
+            using (BelmeRix.Administration.iMedicareReport form = Open(new BelmeRix.Administration.iMedicareReport()))
+            {
+                Click(form, "btnGenReport_Click");
+                DataGridView grid = Field<DataGridView>(form, "dgvList");
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Patient"].Value.ToString() == "NEWCOMER, NED");
+                Assert.Equal("LTC", row.Cells["PatientType"].Value);
+                Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => r.Cells["Patient"].Value.ToString() == "FORMER, FAY");
+
+                Field<DateTimePicker>(form, "dtpFrom").Value = GlobalVariables.CurrentDate.AddYears(-3);
+                Field<DateTimePicker>(form, "dtpTo").Value = GlobalVariables.CurrentDate.AddYears(-3);
+                Click(form, "btnGenReport_Click");
+                Assert.Equal("No Record found.", Messages.Last());
+                Assert.Null(grid.DataSource);
+            }
+        }
+
+        /// <summary>A label form type is added once; the same name again is refused.</summary>
+        [Fact]
+        public void LabelTypeTakesAFormNameOnce()
+        {
+            using (BelmeRix.Administration.LabelType form = Open(new BelmeRix.Administration.LabelType()))
+            {
+                Set(form, "txtFormName", "Vial Label");
+                Click(form, "btnSave_Click");
+                Assert.Equal("Form Name Addedd Successfully.", Messages.Last());
+                Set(form, "txtFormName", "vial label");
+                Click(form, "btnSave_Click");
+                Assert.Equal("From Name Already exist", Messages.Last());
+                Assert.Equal(1, Rows("select * from Rx_LabelFormType where FormName = 'VIAL LABEL'").Rows.Count);
+            }
         }
 
         /// <summary>A record picked in a search box of the Rx screen, and the box left.</summary>

@@ -362,9 +362,7 @@ namespace BelmeRix.Reports
                 else
                 {
                     v.MsgBox("No Record Found...");
-                    // The empty result clears dgvDrugList, not dgvSummary, so the summary grid
-                    // still holds its previous rows. Print and preview then use those rows.
-                    dgvDrugList.DataSource = null;
+                    dgvSummary.DataSource = null;
                     
                     lblCaQty.Text = "";
                     lblInsQty.Text = "";
