@@ -105,6 +105,7 @@ namespace GARLADOR
                 this.Text = "Rx Processing - " + GlobalVariables.PharmacyName;
                 ClearRx();
                 SetRxMode("");
+                ShowServiceMenus();
             }
             catch (Exception ex)
             {

@@ -117,6 +117,32 @@ namespace GARLADOR
 
         #endregion
 
+        #region Menu items of the pharmacy's services
+
+        /// <summary>
+        /// Menu items hidden until the pharmacy uses the service they belong to: Net-rx with a live
+        /// Net-rx upload setting, Rx-Net Price List with an active Rx-Net download setting, Sigis
+        /// Product Update with the layout of the SIGIS list set, Re Packaging Report with a
+        /// re-packing charge in the miscellaneous settings.
+        /// </summary>
+        private void ShowServiceMenus()
+        {
+            try
+            {
+                netrxToolStripMenuItem.Visible = DB.GetData("select count(*) as 'N' from NetRx_setting where isnull(IsLive,0) = 1").Rows[0]["N"].ToString() != "0";
+                rxNetPriceListToolStripMenuItem.Visible = DB.GetData("select count(*) as 'N' from Rx_RxNetSetting where isnull(Active,0) = 1").Rows[0]["N"].ToString() != "0";
+                sigisItemUpdateToolStripMenuItem.Visible = DB.GetData("select count(*) as 'N' from Sigis_FileFormat").Rows[0]["N"].ToString() != "0";
+                decimal charge;
+                vFIHistoryToolStripMenuItem.Visible = decimal.TryParse(ClsGeneral.GetDataField(DB.GetData("select top 1 isnull(RePackCharges,'0') as 'RePackCharges' from RX_Miscellaneous"), "RePackCharges", 0), out charge) && charge > 0;
+            }
+            catch (Exception ex)
+            {
+                Errorlog.WriteError("ProcessRx", "ShowServiceMenus", ex.Message, ex);
+            }
+        }
+
+        #endregion
+
         #region Rx transferred in
 
         /// <summary>The Rx origin code of an Rx transferred in from another pharmacy ("Pharmacy").</summary>

@@ -279,8 +279,10 @@ namespace GARLADOR.Tests
         {
             string folder = Path.Combine(Path.GetTempPath(), "garlador-backup-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
-            if (DB.GetData("select * from RX_PhrmRxProsessing").Rows.Count == 0)
+            bool added = DB.GetData("select * from RX_PhrmRxProsessing").Rows.Count == 0;
+            if (added)
                 DB.GetData("insert into RX_PhrmRxProsessing (DataBaseBackupPath) values (null)");
+            object before = DB.GetData("select top 1 DataBaseBackupPath from RX_PhrmRxProsessing").Rows[0][0];
             try
             {
                 DB.GetData("update RX_PhrmRxProsessing set DataBaseBackupPath = null");
@@ -297,7 +299,10 @@ namespace GARLADOR.Tests
             }
             finally
             {
-                DB.GetData("update RX_PhrmRxProsessing set DataBaseBackupPath = null");
+                if (added)
+                    DB.GetData("delete from RX_PhrmRxProsessing");
+                else
+                    Rows("update RX_PhrmRxProsessing set DataBaseBackupPath = @Path", "@Path", before);
                 Directory.Delete(folder, true);
             }
         }
