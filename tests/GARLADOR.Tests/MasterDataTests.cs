@@ -267,6 +267,9 @@ namespace GARLADOR.Tests
         [Fact]
         public void SettingsScreenSavesAndReloadsItsValues()
         {
+            // as on a new database: the screen makes the settings row (other tests leave rows of
+            // a few columns, which the screen does not read)
+            DB.GetData("delete from RX_Miscellaneous");
             using (Miscellaneous form = Open(new Miscellaneous()))
             {
                 Set(form, "txtEmail", "pharmacy@example.org");
@@ -359,6 +362,8 @@ namespace GARLADOR.Tests
         [Fact]
         public void RxProcessingSettingsScreenSavesAndReloadsItsValues()
         {
+            // as on a new database: the screen makes the Rx-processing row
+            DB.GetData("delete from RX_PhrmRxProsessing");
             using (PhrmRxProcessing form = Open(new PhrmRxProcessing()))
             {
                 Set(form, "txtNetCost", "85");
