@@ -123,7 +123,8 @@ namespace GARLADOR
         /// Menu items hidden until the pharmacy uses the service they belong to: Net-rx with a live
         /// Net-rx upload setting, Rx-Net Price List with an active Rx-Net download setting, Sigis
         /// Product Update with the layout of the SIGIS list set, Re Packaging Report with a
-        /// re-packing charge in the miscellaneous settings.
+        /// re-packing charge in the miscellaneous settings, Product Verification/Batch Scan with Rx
+        /// scanning set (IsScanner).
         /// </summary>
         private void ShowServiceMenus()
         {
@@ -133,6 +134,7 @@ namespace GARLADOR
                 rxNetPriceListToolStripMenuItem.Visible = DB.GetData("select count(*) as 'N' from Rx_RxNetSetting where isnull(Active,0) = 1").Rows[0]["N"].ToString() != "0";
                 sigisItemUpdateToolStripMenuItem.Visible = DB.GetData("select count(*) as 'N' from Sigis_FileFormat").Rows[0]["N"].ToString() != "0";
                 decimal charge;
+                productVerficationToolStripMenuItem.Visible = GlobalVariables.IsScanner;
                 vFIHistoryToolStripMenuItem.Visible = decimal.TryParse(ClsGeneral.GetDataField(DB.GetData("select top 1 isnull(RePackCharges,'0') as 'RePackCharges' from RX_Miscellaneous"), "RePackCharges", 0), out charge) && charge > 0;
             }
             catch (Exception ex)

@@ -139,8 +139,10 @@ namespace GARLADOR.Tests
                 Click(form, "btnUSave_Click_1");
                 Assert.Equal("User Added Successfully.", Messages.Last());
             }
-            Assert.Equal(Result.True.ToString(), new Admins().Auth("JNR", "SECRET1"));
-            Assert.Equal("2", new Admins().Auth("JNR", "SECRET2"));
+            // signed in with the name the sign-in list shows for the user
+            string shown = Rows("select UserName from rx_user where UserID = 'JNR'").Rows[0][0].ToString();
+            Assert.Equal(Result.True.ToString(), new Admins().Auth(shown, "SECRET1"));
+            Assert.Equal("2", new Admins().Auth(shown, "SECRET2"));
 
             using (AddNewUser form = Open(new AddNewUser()))
             {

@@ -131,6 +131,10 @@ namespace GARLADOR.BLL
                 SqlCommand command = new SqlCommand("insert into rx_user (UserID, UserName, Pass, Rph_Initials, AccessCode, UserType, FirstName, LastName, Address, City, State, Zip, Phone, Fax, EmailID, State_license, PCChargeUserID, Status, CreatedDate) " +
                                                     "values (@UserID, @UserName, @Pass, @Rph_Initials, @AccessCode, @UserType, @FirstName, @LastName, @Address, @City, @State, @Zip, @Phone, @Fax, @EmailID, @State_license, @PCChargeUserID, @Status, getdate())");
                 AddFields(command, admin);
+                // The sign-in list shows a user by this name and signs in with what it shows; a
+                // user added without one is shown by the initials.
+                if ((admin.Username ?? "").Trim() == "")
+                    command.Parameters["@UserName"].Value = admin.Rph_Initials;
                 command.Parameters.AddWithValue("@Pass", Hash(admin.Pass));
                 DB.SetData(command);
                 return Result.SUCCESS.ToString();
