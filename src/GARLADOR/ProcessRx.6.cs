@@ -200,16 +200,16 @@ namespace GARLADOR
 
         #region Menu items whose screens are not in the build yet
 
-        private void compoundLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.CompundLabelSetting
+        private void compoundLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.CompundLabelSetting()); }
         private void homeToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.HomePage()); }
         private void mARSetting2ToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.LTCMarReportSetting()); }
-        private void mTSLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.MTSLabelSetting
+        private void mTSLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.MTSLabelSetting()); }
         private void nHLabelSettingToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.NHLabelDesignSetting()); }
         private void cSETLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.CASLabelSetting()); }
         private void oPUSLogLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.OPUSLogLabel()); }
         private void retailCassetteLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.RetailCassetLabelDesign()); }
         private void pharmacyLogLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.PharmacyLogLabelSetting()); }
-        private void rxOPUSLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.RxOPUSLabelSetting
+        private void rxOPUSLabelSettingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.RxOPUSLabelSetting()); }
         private void setChargeAccountOpeningBalToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.AccountReceivables.ChargeAccAdjustment()); }
         private void chargeAccountGroupToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new ChargeAccGroup()); }
         private void tlstripMenuGroupAccountBalance_Click(object sender, EventArgs e) { LoadForm(new Account_Receivables.ChargeAccGroupPayment()); }
@@ -233,8 +233,8 @@ namespace GARLADOR
         private void importMckessonCatalogToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Inventory.AutoVendorDrugPriceUpdate()); }
         private void addUpdateUserToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new AddNewUser()); }
         private void netrxToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.NetRxReport()); }
-        private void notesToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.RxNote
-        private void rxNotesToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Administration.RxNote
+        private void notesToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.RxNote()); }
+        private void rxNotesToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.RxNote()); }
         private void rxNetPriceListToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.RxNetReadFile()); }
         private void showResponceToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.ShowDetailResponse
         private void sigisItemUpdateToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.SigisItemUpdate()); }
@@ -265,7 +265,7 @@ namespace GARLADOR
         private void tlstripMenuInventoryUpdate_Click(object sender, EventArgs e) { LoadForm(new VendorFile()); }
         private void tlstripMenuNursingHomeFromManager_Click(object sender, EventArgs e) { LoadForm(new NursingHomeFormManager()); }
         private void multiDosePackagingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.NursingHome.DispillMultiDose()); }
-        private void MTSMultiDose_Click(object sender, EventArgs e) { } // BelmeRix.NursingHome.MTSDispillMultiDose
+        private void MTSMultiDose_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.NursingHome.MTSDispillMultiDose()); }
         private void tlstripMenuNursingHome_Click(object sender, EventArgs e) { } // no first-commit screen adds nursing homes: they come with the ezMAR sign-in
         private void tlstripMenuNursingHomeListing_Click(object sender, EventArgs e) { LoadForm(new ListNursing()); }
         private void tlstripMenuNursingHomeRxLog_Click(object sender, EventArgs e) { LoadForm(new NursingHomeRxLog()); }
@@ -276,22 +276,22 @@ namespace GARLADOR
         private void ezMarRefillRequestToolStripMenuItem_Click(object sender, EventArgs e) { } // MngRefillRequest
         private void mARSettingToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.LTCMarReportSetting()); }
         private void phicianOrderSheetToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.PhysicianOrderSheet()); }
-        private void dailyTramitedRecordToolStripMenuItem_Click(object sender, EventArgs e) { } // DetailRecordsCheck
+        private void dailyTramitedRecordToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new DetailRecordsCheck()); }
         private void dailyToolStripMenuItem_Click(object sender, EventArgs e) { } // DynamicReport: which of its reports (Rx_reportdetail id) is the daily usage one is not known
         private void tlstripMenuInsuranceBillingReport_Click(object sender, EventArgs e) { LoadForm(new InsuranceBillingReport()); }
         private void tlstripMenuPaymentReconcillation_Click(object sender, EventArgs e) { LoadForm(new PaymentReconciliation()); }
         private void switchUsesReportToolStripMenuItem_Click(object sender, EventArgs e) { } // DynamicReport: which of its reports (Rx_reportdetail id) is the switch usage one is not known
         private void autoRefillTransmittedReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new RxAutoRefillReport()); }
         private void tlstripMenuDurPrescription_Click(object sender, EventArgs e) { LoadForm(new DURCodes()); }
-        private void tlstripMenuDeletedRxReport_Click(object sender, EventArgs e) { } // DeletedRxReport
+        private void tlstripMenuDeletedRxReport_Click(object sender, EventArgs e) { LoadForm(new DeletedRxReport()); }
         private void drugDispenseReportToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.RxProcess.DispenseStatusReport()); }
         private void toolStripMenuItem2_Click(object sender, EventArgs e) { LoadForm(new PatientInterection()); }
         private void stockReturnWillCallReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reports.StockReturn()); }
-        private void tlstripMenuRefillReminder_Click(object sender, EventArgs e) { } // RefillReminder
+        private void tlstripMenuRefillReminder_Click(object sender, EventArgs e) { LoadForm(new RefillReminder()); }
         private void retailPriceChangeHistoryToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new RetailPriceChangeReport()); }
         private void rxChangedHistoryToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new RxProcess.CheckRxHistory()); }
         private void toolStripMenuItem49_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.RxProcess.DispenseStatusReport()); }
-        private void rxHistoryReportToolStripMenuItem_Click(object sender, EventArgs e) { } // RxProcess.SearchRxHistory
+        private void rxHistoryReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new RxProcess.SearchRxHistory()); }
         private void getRxStatusReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new GetStatus()); }
         private void tlstripMenuTransferedRxReport_Click(object sender, EventArgs e) { LoadForm(new TransferredRxReport()); }
         private void viewRequestResponseToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new RequestResponseView()); }
@@ -301,7 +301,7 @@ namespace GARLADOR
         private void mergedPrescriberToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new MergePrescriber.MergePrescriber()); }
         private void patienToolStripMenuItem_Click(object sender, EventArgs e) { } // InActivePatientReport
         private void tlstripMenuDisplayPrescriberListing_Click_1(object sender, EventArgs e) { LoadForm(new PrescriberListReport("", "Prescriber Listing")); }
-        private void sentFaxReportToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.FaxReport
+        private void sentFaxReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reports.FaxReport()); }
         private void pastDueReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reports.PastDueReport()); }
         private void listChargeAccPaymentToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new ListChargeAccBadDept()); }
         private void listChargeAccountToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new ListChargeAcc()); }
@@ -318,7 +318,7 @@ namespace GARLADOR
         private void MedicationVerificationReportmenuitem_Click(object sender, EventArgs e) { } // UnbilledVerificationLog
         private void missingChargeAccPaymentToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new MissingChargeAccPay()); }
         private void missingDrugImprintReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new MissingDrugImprints()); }
-        private void aaaToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reports.MissingRx
+        private void aaaToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reports.MissingRx()); }
         private void checkScanRxToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new CheckScanRx()); }
         private void newBusinessAddedToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new NewBusinessAdded()); }
         private void nonPaidReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new NonPaidReport()); }
@@ -326,13 +326,13 @@ namespace GARLADOR
         private void patientReferenceReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reports.PatientReferenceReport()); }
         private void paymentStatusReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new PaymentStatus()); }
         private void vFIHistoryToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new RePackingCharges()); }
-        private void sendDrugInfoToolStripMenuItem_Click(object sender, EventArgs e) { } // SendDrugInfo
-        private void allRxQueueToolStripMenuItem_Click(object sender, EventArgs e) { } // AllRxQ
+        private void sendDrugInfoToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new SendDrugInfo()); }
+        private void allRxQueueToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new AllRxQ()); }
         private void ToolStripAutoRefillRxReportMenuItem_Click(object sender, EventArgs e) { LoadForm(new RxAutoRefillReport()); }
         private void tlstripMenuCustomLog_Click(object sender, EventArgs e) { LoadForm(new CustomLogs()); }
         private void tlstripMenuDailyLog_Click(object sender, EventArgs e) { LoadForm(new CustomLog()); }
         private void tlstripMenuDailyRxAnlysis_Click(object sender, EventArgs e) { LoadForm(new DailyRxAnalysis()); }
-        private void tlstripMenuUnbilledPrescriptionLog_Click(object sender, EventArgs e) { } // UnbilledPrescriptionLog
+        private void tlstripMenuUnbilledPrescriptionLog_Click(object sender, EventArgs e) { LoadForm(new UnbilledPrescriptionLog(false, "Unbilled Prescription Log")); }
         private void newCustomLogTempToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new CustomLogFilterData()); }
         private void tlstripMenuMonthlyRxAnlyasis_Click(object sender, EventArgs e) { LoadForm(new MonthlyRxAnalysis()); }
         private void tlstripMenuPaidPrescriptionLog_Click(object sender, EventArgs e) { LoadForm(new PaidPrescriptionLog()); }
@@ -340,41 +340,66 @@ namespace GARLADOR
         private void tlstripMenuDrSummary_Click(object sender, EventArgs e) { LoadForm(new DrugUsageSummary("", "Drug Usage Summary")); }
         private void tlstripMenuPatientUsageSummary_Click(object sender, EventArgs e) { LoadForm(new PatientUsageSummary()); }
         private void tlstripprescriberUsageSummary_Click(object sender, EventArgs e) { LoadForm(new PrescriberUsageSummary()); }
-        private void allRxQToolStripMenuItem1_Click(object sender, EventArgs e) { } // AllRxQ
+        private void allRxQToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new AllRxQ()); }
         private void autoRefillQToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.RxProcess.AutoRefillQueue()); }
         private void automaticTransmitQueueToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.RxProcess.AutoTransmitQueue()); }
-        private void batchRefillToolStripMenuItem_Click(object sender, EventArgs e) { } // ListMaintainRx
-        private void fAXQToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.SaveRxFromFaxInbox
+        private void batchRefillToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new ListMaintainRx()); }
+        private void fAXQToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reports.FaxReport()); }
         private void labelPrintQToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new PrintQueue()); }
         private void pendingQToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new PendingQueue()); }
         private void productVerficationToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.RxProcess.Rx_ProductBarcodeMatch()); }
-        private void refillToolStripMenuItem_Click(object sender, EventArgs e) { } // Refills
+        private void refillToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new Refills()); }
         private void autoRefillQToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new AutomaticRefillQueue()); }
-        private void reversalRxToolStripMenuItem1_Click(object sender, EventArgs e) { } // BelmeRix.RxReveverse
+        private void reversalRxToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            BelmeRix.RxReveverse frm = new BelmeRix.RxReveverse();
+            frm.mdiparent = this;
+            LoadForm(frm);
+        }
         private void rxDURToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new DURCodes()); }
-        private void rxKeySureScriptMessageToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.RxKey_SureScriptMessage
-        private void testClaimToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxTransmit.ReadyToSubmitClaim
+        private void rxKeySureScriptMessageToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.RxProcess.RxKey_SureScriptMessage()); }
+        /// <summary>
+        /// Hidden menu item: the claim dialog for the prescription on screen and its plan.
+        /// Nothing happens when no saved prescription is shown or it has no plan.
+        /// </summary>
+        private void testClaimToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (RxRecordID == "" || PlanID() == "0")
+                return;
+            BelmeRix.RxTransmit.ReadyToSubmitClaim frm = new BelmeRix.RxTransmit.ReadyToSubmitClaim();
+            frm.RxID = RxRecordID;
+            frm.InsurancePlanID = PlanID();
+            frm.mdiparent = this;
+            ClsGeneral.MDIFormSetting(frm);
+            ClsGeneral.FormSetting(frm);
+            frm.ShowDialog();
+        }
         private void transferRxToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new TransferIn.TransferOutRx()); }
-        private void transmitQToolStripMenuItem_Click(object sender, EventArgs e) { } // RxTransmit
-        private void unbilledRejectedQToolStripMenuItem1_Click(object sender, EventArgs e) { } // UnbilledRejQ
+        private void transmitQToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            RxTransmit frm = new RxTransmit("Transmission");
+            frm.mdiparent = this;
+            LoadForm(frm);
+        }
+        private void unbilledRejectedQToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new UnbilledRejQ()); }
         private void verificationQueueToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new UnbilledVerificationLog(true, "Verification Queue")); }
         private void verifyRejectedQToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new RejectedVerificationLog(true, "Verify Rejected Queue")); }
-        private void tlstripMenuDisplayProfile_Click(object sender, EventArgs e) { } // profile
+        private void tlstripMenuDisplayProfile_Click(object sender, EventArgs e) { LoadForm(new profile()); }
         private void tlstripMenuPrintProfile_Click(object sender, EventArgs e) { LoadForm(new PrintProfile()); }
         private void refillRequestToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new RefillRequest()); }
         private void addPrescriberToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Prescriber.AddPrescriberFromNpiDB()); }
-        private void sureToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.RxKey_SureScriptMessage
-        private void viewReceivedMessageToolStripMenuItem1_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.ShowSureScriptMessageTree
-        private void viewSentRequestToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.ShowSureScriptMessageTree
-        private void iVRReceivedMessageaToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.IVR.IVRListView
-        private void reconcile835ToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.Reconcile835.GetMessages
+        private void sureToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.RxProcess.RxKey_SureScriptMessage()); }
+        private void viewReceivedMessageToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.RxProcess.RxKey_SureScriptMessage()); }
+        private void viewSentRequestToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.RxProcess.RxKey_SureScriptMessage()); }
+        private void iVRReceivedMessageaToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.IVR.IVRListView()); }
+        private void reconcile835ToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reconcile835.GetMessages()); }
         private void rxProductBarcodeMatchToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.RxProcess.Rx_ProductBarcodeMatch()); }
         private void patientToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.Patient()); }
         private void mergePatientToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new MergePatient.MergePatient()); }
-        private void elogibilityVerificationToolStripMenuItem_Click(object sender, EventArgs e) { } // EligibilityVarification
+        private void elogibilityVerificationToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new EligibilityVarification()); }
         private void patientReferialMasterToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Patients.PatientReferialMaster()); }
         private void centralStorePatientSearchToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.CentralManagement.PatientCentralSearch()); }
-        private void sendMassMailToolStripMenuItem_Click(object sender, EventArgs e) { } // SendMassMail
+        private void sendMassMailToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new SendMassMail()); }
         private void prescriberFileToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new AddNewPrescriber()); }
         private void mergePrescriberToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new MergePrescriber.MergePrescriber()); }
         private void searchOnlinePrescriberToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Prescriber.AddPrescriberFromNpiDB()); }
@@ -383,7 +408,7 @@ namespace GARLADOR
         private void drugCompoundMasterToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new DrugCompoundMaster()); }
         private void compoundDrugIngredientPrintToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new CompoundDrugIngredientPrint()); }
         private void tlstripMenuInsurancePlan_Click(object sender, EventArgs e) { LoadForm(new InsurancePlan()); }
-        private void toolStripMenuItem1_Click(object sender, EventArgs e) { } // NewPharmacyInfo
+        private void toolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new NewPharmacyInfo()); }
         private void toolStripMenuItem10_Click(object sender, EventArgs e) { LoadForm(new SwVender()); }
         private void rxSettingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new PhrmRxProcessing()); }
         private void mscSettingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new Miscellaneous()); }

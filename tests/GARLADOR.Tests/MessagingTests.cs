@@ -1,0 +1,443 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using GARLADOR.BLL;
+using GlobalData;
+using UglyToad.PdfPig;
+using Xunit;
+
+namespace GARLADOR.Tests
+{
+    /// <summary>
+    /// The networks the program sends messages to, on this machine: the SureScripts network, the
+    /// mail server and the SMS gateway stand-ins, started once on free loopback ports with a
+    /// folder each; the settings rows (ss_setting, RX_Miscellaneous as the settings screen saves
+    /// it) point at them.
+    /// </summary>
+    public static class MessagingStandIns
+    {
+        static readonly object Gate = new object();
+        static bool started;
+        public static string Folder;
+        public static int SureScriptsPort, MailPort, SmsPort;
+
+        public static void Start()
+        {
+            lock (Gate)
+            {
+                if (!started)
+                {
+                    Folder = Path.Combine(Path.GetTempPath(), "garlador-messaging-" + Guid.NewGuid().ToString("N"));
+                    SureScriptsPort = Run("SureScripts", "listening");
+                    MailPort = Run("MailServer", "listening");
+                    SmsPort = Run("SmsGateway", "listening");
+                    started = true;
+                }
+                if (new GARLADOR.BLL.Miscellaneous().GetID().Rows.Count == 0)
+                {
+                    GARLADOR.BLL.Miscellaneous settings = new GARLADOR.BLL.Miscellaneous();
+                    settings.Add(settings);
+                }
+                SqlCommand cmd = new SqlCommand("update ss_setting set SS_Live = '1', SS_URL = @SS; update RX_Miscellaneous set SMTPServer = '127.0.0.1', SMTPPort = @Mail, EnableSsl = 0, " +
+                    "EmailFrom = 'pharmacy@localhost', EmailPassword = 'cGhhcm1hY3k=', SMSURL = @Sms");
+                cmd.Parameters.AddWithValue("@SS", "http://127.0.0.1:" + SureScriptsPort + "/");
+                cmd.Parameters.AddWithValue("@Mail", MailPort.ToString());
+                cmd.Parameters.AddWithValue("@Sms", "http://127.0.0.1:" + SmsPort + "/");
+                DB.SetData(cmd);
+            }
+        }
+
+        /// <summary>The stand-in on a free port, writing to its folder; the port.</summary>
+        static int Run(string name, string readyWord)
+        {
+            int[] ports;
+            SqlServerFixture.StartStandIn(name, 1, p => p[0] + " \"" + Path.Combine(Folder, name) + "\"", readyWord, out ports);
+            return ports[0];
+        }
+    }
+
+    [Collection("Database")]
+    public class MessagingTests : MessageCapture
+    {
+        public MessagingTests()
+        {
+            MessagingStandIns.Start();
+            // The test host has no entry assembly, so Mono's System.Web puts its own configuration
+            // system in place at the first web service proxy (the profile makes one); the
+            // program's own is put back.
+            FieldInfo configSystem = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
+            object system = configSystem?.GetValue(null);
+            new BelmeRix.GARLADORWebRef.GARLADORWebService().Dispose();
+            configSystem?.SetValue(null, system);
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            // as the sign-in sets them from the pharmacy's row
+            GlobalVariables.PharmacyName = "TEST PHARMACY";
+            GlobalVariables.PharmacyNCPDP = "4455667";
+        }
+
+        static long Insert(string sql, params object[] nameValues)
+        {
+            SqlCommand command = new SqlCommand(sql + "; select convert(bigint, scope_identity()) as 'ID'");
+            for (int i = 0; i + 1 < nameValues.Length; i += 2)
+            {
+                command.Parameters.AddWithValue((string)nameValues[i], nameValues[i + 1]);
+            }
+            return Convert.ToInt64(DB.GetData(command).Rows[0]["ID"]);
+        }
+
+        static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
+        }
+
+        static T Open<T>(T form) where T : Form
+        {
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        /// <summary>An Rx of a new patient, drug and prescriber (with a SureScripts SPI when given); the Rx record id.</summary>
+        static long NewRx(string rxNo, string patient, string phone, string spi, long nursingId = 0)
+        {
+            long pat = Insert("insert into rx_patient (PName, LName, FName, Phone, DOB, gender, Address, City, Zip, status, PatientType, nursingid) values (@N, @L, 'TEST', @Phone, '01/02/1950', 879, '1 Main St', 'Austin', '78701', 1, @Type, @NH)",
+                "@N", patient + ", TEST", "@L", patient, "@Phone", phone, "@Type", nursingId == 0 ? 233 : 234, "@NH", nursingId);
+            long drug = Insert("insert into rx_drug (Drug_Name, NDC_ProductID, status) values ('AMOXICILLIN 500 MG CAP', '00093310905', 1)");
+            long pr = Insert("insert into rx_prescriber (PrescriberName, LName, FName, NPI, Sure_Scripts_SPI, IsSureScript, Status) values ('WELBY, MARCUS', 'WELBY', 'MARCUS', '1234567893', @Spi, 1, 1)", "@Spi", spi);
+            long rx = Insert("insert into rx_process (patientid, drugid, prescriberid, RxPrintID, QtyFilled, days, siginfo, qtyrem, Written_Date, fill_date, rxstatus, Dispense_Status, status, RxTotal) " +
+                "values (@P, @D, @Pr, @No, 30, 10, 'TAKE 1 CAPSULE 3 TIMES A DAY', 2, @Today, @Today, 1, 1, 1, 20)",
+                "@P", pat, "@D", drug, "@Pr", pr, "@No", rxNo, "@Today", DateTime.Today);
+            DB.SetData(new SqlCommand("update rx_process set rxgroupid = recordid, RxSearchID = recordid, parentrxid = recordid, rxid = recordid where recordid = " + rx));
+            return rx;
+        }
+
+        [Fact]
+        public void RefillRequestGoesToTheNetworkAndItsAnswerIsListedWithTheRx()
+        {
+            long rx = NewRx("5101", "SCRIPT", "512-555-0101", "6543210987001");
+
+            GlobalVariables.SureScriptEnabled = "1";
+            DataTable chosen = new DataTable();
+            chosen.Columns.Add("RxId");
+            chosen.Rows.Add(rx.ToString());
+            using (profile patientProfile = new profile())
+            {
+                patientProfile.RefillActions("e-prescribe", chosen, new ProgressBar());
+            }
+
+            Assert.Contains(Messages, m => m.StartsWith("Refill request sent: Delivered to 6543210987001"));
+            string sent = Directory.GetFiles(Path.Combine(MessagingStandIns.Folder, "SureScripts"), "*-in.xml").Select(File.ReadAllText).Single(x => x.Contains("<RxReferenceNumber>5101<"));
+            Assert.Contains("<SPI>6543210987001</SPI>", sent);
+            Assert.Contains("<DrugDescription>AMOXICILLIN 500 MG CAP</DrugDescription>", sent);
+
+            GlobalVariables.RxID = rx.ToString();
+            using (BelmeRix.RxProcess.RxKey_SureScriptMessage list = Open(new BelmeRix.RxProcess.RxKey_SureScriptMessage()))
+            {
+                DataGridView grid = Field<DataGridView>(list, "dgvMessageList");
+                Assert.Equal(new[] { "RefillRequest", "Status" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["MessageType"].Value.ToString()).OrderBy(t => t).ToArray());
+                DataGridViewRow received = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["MessageType"].Value.ToString() == "Status");
+                using (BelmeRix.RxProcess.ShowSureScriptMessageTree tree = new BelmeRix.RxProcess.ShowSureScriptMessageTree())
+                {
+                    tree.XmlData = received.Cells["MessageData"].Value.ToString();
+                    tree.Show();
+                    Application.DoEvents();
+                    Assert.Equal("Message", tree.treeView1.Nodes[0].Text);
+                    Assert.Contains(tree.treeView1.Nodes[0].Nodes.Cast<TreeNode>(), n => n.Text == "Body" && n.Nodes[0].Text == "Status");
+                }
+            }
+        }
+
+        [Fact]
+        public void RefillRequestOfAPrescriberWithoutSpiIsNotSent()
+        {
+            long rx = NewRx("5102", "NOSPI", "", "");
+            Exception ex = Assert.Throws<Exception>(() => new SureScript.ClsGeneral(DB.ConnectionString).SendRefillRequest(rx.ToString(), ""));
+            Assert.Contains("not eligible for surescript", ex.Message);
+            Assert.Equal(0, DB.GetData("select * from Rx_MigrateSureScript where RxRecordID = " + rx).Rows.Count);
+        }
+
+        [Fact]
+        public void WillCallTextMessageIsRecordedByTheGateway()
+        {
+            long rx = NewRx("5201", "TEXTER", "512-555-0177", "");
+            string patientId = DB.GetData("select patientid from rx_process where recordid = " + rx).Rows[0][0].ToString();
+            GlobalVariables.SMSFacility = true;
+            using (BelmeRix.Reports.StockReturn form = Open(new BelmeRix.Reports.StockReturn()))
+            {
+                Click(form, "btnGenerate_Click");
+                DataGridView grid = Field<DataGridView>(form, "dgvWillCall");
+                grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Rx#"].Value.ToString() == "5201").Cells["select"].Value = true;
+                Click(form, "btnSendSmS_Click");
+            }
+            string log = File.ReadAllText(Path.Combine(MessagingStandIns.Folder, "SmsGateway", "messages.txt"));
+            Assert.Contains("\t5125550177\t", log);
+            Assert.Contains("Text msg sent successfully..!!", Messages);
+            Assert.Equal(1, DB.GetData("select * from Rx_SMS where MessageType = 2 and PatientID = " + patientId).Rows.Count);
+        }
+
+        [Fact]
+        public void RemittanceOf835PutsThePaidAmountOnTheReconciliation()
+        {
+            long rx = NewRx("5301", "REMIT", "", "");
+            Insert("insert into rx_acceptedclaimtransmission (rxid, TotalClaimAmt, AmtApprovedByIns, CopayAmt, ReconcileStatus, isreversed) values (@Rx, 20, 0, 0, 0, 0)", "@Rx", rx);
+            string remittance = "ISA*00*          *00*          *ZZ*PAYER          *ZZ*PHARMACY       *261213*1200*^*00501*000000001*0*P*:~" +
+                "GS*HP*PAYER*PHARMACY*20261213*1200*1*X*005010X221A1~ST*835*0001~BPR*I*17.50*C*ACH~TRN*1*EFT7788*1512345678~" +
+                "CLP*5301*1*20.00*17.50*2.50*MC*PAYERCLAIM01~CLP*9999*1*5.00*5.00*0*MC*PAYERCLAIM02~SE*6*0001~GE*1*1~IEA*1*000000001~";
+            using (BelmeRix.Reconcile835.GetMessages form = Open(new BelmeRix.Reconcile835.GetMessages()))
+            {
+                Field<TextBox>(form, "txtMessage").Text = remittance;
+                Click(form, "btnGetResponse_Click");
+            }
+            Assert.Contains("2 claim(s) read from the 835, 1 reconciled with their Rx#.", Messages);
+            DataTable recon = new GARLADOR.BLL.Reports { DynamicQuery = " where RxID = " + rx }.PaymentRecon().Tables[0];
+            Assert.Equal(17.50m, Convert.ToDecimal(recon.Rows[0]["PaidByIns"]));
+            Assert.Equal(2.50m, Convert.ToDecimal(recon.Rows[0]["Copay"]));
+            Assert.Equal("PAYERCLAIM01", recon.Rows[0]["Ref#"].ToString());
+        }
+
+        [Fact]
+        public void TextThatIsNoRemittanceIsRefused()
+        {
+            Exception ex = Assert.Throws<Exception>(() => BelmeRix.Reconcile835.Process.ReadClaims("CLP*5301*1*20*17.5~"));
+            Assert.Contains("no ISA segment", ex.Message);
+        }
+
+        [Fact]
+        public void SendDrugInfoWritesOnePdfPagePerChosenImage()
+        {
+            string scans = Path.Combine(MessagingStandIns.Folder, "ScanRx");
+            Directory.CreateDirectory(scans);
+            foreach (string name in new[] { "rx_a.png", "rx_b.png" })
+            {
+                using (Bitmap page = new Bitmap(200, 300))
+                {
+                    page.Save(Path.Combine(scans, name), System.Drawing.Imaging.ImageFormat.Png);
+                }
+            }
+            GlobalVariables.SaveScanRxPath = scans;
+            long home = Insert("insert into RX_NursingHome (Nursing_HomeName, Status) values ('SUNNY ACRES', 1)");
+            long rx = NewRx("5401", "DRUGINFO", "", "", home);
+            Insert("insert into rx_rxother (rxid) values (@Rx)", "@Rx", rx);
+            DB.SetData(new SqlCommand("update rx_process set scanrx = 'thumb_rx_a.png,rx_b.png' where recordid = " + rx));
+            string pdfFolder = ClsGeneral.LocalPath("C:\\GARLADORExcel");
+            string[] before = Directory.Exists(pdfFolder) ? Directory.GetFiles(pdfFolder, "*.pdf") : new string[0];
+
+            using (SendDrugInfo form = Open(new SendDrugInfo()))
+            {
+                Click(form, "btnGenerateReport_Click");
+                DataGridView grid = Field<DataGridView>(form, "dgvNonPaid");
+                grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Rx#"].Value.ToString() == "5401").Cells["Select"].Value = true;
+                Field<CheckBox>(form, "ChkScanImage").Checked = true;
+                Field<CheckBox>(form, "chkDrugMono").Checked = false;
+                Click(form, "btnExport_Click");
+            }
+            string pdf = Directory.GetFiles(pdfFolder, "*.pdf").Except(before).Single();
+            using (PdfDocument document = PdfDocument.Open(pdf))
+            {
+                Assert.Equal(2, document.NumberOfPages);
+                Assert.Contains("5401", document.GetPage(1).Text);
+            }
+        }
+
+        [Fact]
+        public void FaxFromTheInboxIsSavedAsTheImageOfANewRx()
+        {
+            string root = Path.Combine(MessagingStandIns.Folder, "Barcoded");
+            Directory.CreateDirectory(Path.Combine(root, "FAX", "IncomingFax"));
+            using (Bitmap page = new Bitmap(170, 220))
+            {
+                page.Save(Path.Combine(root, "FAX", "IncomingFax", "fax5501.png"), System.Drawing.Imaging.ImageFormat.Png);
+            }
+            GlobalVariables.BarcodededRxPath = root;
+            long fax = Insert("insert into Rx_FaxReceived (FileName, ReceivedDate, SenderName, SenderFaxNumber, NoOfPages, IsDelete, IsProcessed) values ('fax5501.png', @Now, 'DR WELBY', '5125550199', 1, 0, 0)", "@Now", DateTime.Now);
+            long rx = NewRx("5501", "FAXED", "", "");
+            DataRow masters = DB.GetData("select patientid, prescriberid, drugid from rx_process where recordid = " + rx).Rows[0];
+
+            ProcessRx window = new ProcessRx(0);
+            window.ProcessRx_Load_Once();
+            window.Show();
+            using (window)
+            {
+                BelmeRix.Reports.FaxReport report = new BelmeRix.Reports.FaxReport();
+                window.LoadForm(report);
+                DataGridView inbox = Field<DataGridView>(report, "dgvInbox");
+                inbox.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordID"].Value.ToString() == fax.ToString()).Cells["Select"].Value = true;
+                Click(report, "btnLinkRx_Click");
+                Panel container = Field<Panel>(window, "panel___Container");
+                BelmeRix.SaveRxFromFaxInbox linked = container.Controls.OfType<BelmeRix.SaveRxFromFaxInbox>().Single();
+                Assert.Equal(fax.ToString(), Field<PictureBox>(linked, "picFaxImage").Tag);
+                Click(linked, "btnAddNewRx_Click");
+
+                Pick(window, window.txtPatient, masters["patientid"].ToString(), "FAXED, TEST", "txtPatient_Leave");
+                Pick(window, window.txtPrescriber, masters["prescriberid"].ToString(), "WELBY, MARCUS", "txtPrescriber_Leave");
+                Pick(window, window.txtDrug, masters["drugid"].ToString(), "AMOXICILLIN 500 MG CAP", "txtDrug_Leave");
+                foreach (string[] typed in new[] { new[] { "txtQtyOrdered", "30" }, new[] { "txtQtyFilled", "30" }, new[] { "txtDays", "10" }, new[] { "txtRefill", "0" }, new[] { "txtSig", "1 CAP PO TID" } })
+                {
+                    object box = Field<object>(window, typed[0]);
+                    if (box is Controls.NumGARLADORCtrl)
+                        ((Controls.NumGARLADORCtrl)box).textBox1.Text = typed[1];
+                    else
+                        ((Control)box).Text = typed[1];
+                }
+                Call(window, "btnSaveRx_Click", window, EventArgs.Empty);
+            }
+            DataTable saved = DB.GetData("select scanrx from rx_process where patientid = " + masters["patientid"] + " and recordid <> " + rx);
+            Assert.Equal(1, saved.Rows.Count);
+            Assert.EndsWith("fax5501.png", saved.Rows[0]["scanrx"].ToString());
+        }
+
+        [Fact]
+        public void EmailedStatementReachesTheMailServerWithItsPdf()
+        {
+            long patient = Insert("insert into rx_patient (PName, chargeaccount, status, PatientType) values ('MAILER, DAN', 1, 1, 233)");
+            long billing = Insert("insert into rx_billing (patientid, Pname, Address, City, Zip, billingmode, EmailID, isprimary, status, ChargeAccGroup) values (@P, 'MAILER, DAN', '1 Main St', 'Austin', '78701', 885, 'dan@example.org', 1, 1, 0)", "@P", patient);
+            long rx = Insert("insert into rx_process (patientid, RxPrintID, Copay, InsurancePlanID, RxTotal, fill_date, rxstatus, status) values (@P, '5601', 25, 1, 99, @Filled, 1, 1)", "@P", patient, "@Filled", DateTime.Today);
+            DB.GetData("SetCopaytoChargeAccount", "@Rxid", rx, "@Currentdate", DateTime.Today.ToString("MM/dd/yyyy"));
+            string[] before = Directory.Exists(Path.Combine(MessagingStandIns.Folder, "MailServer")) ? Directory.GetFiles(Path.Combine(MessagingStandIns.Folder, "MailServer")) : new string[0];
+
+            using (ChargeAccountStatement form = Open(new ChargeAccountStatement()))
+            {
+                Click(form, "btnGenStatement_Click");
+                DataGridView grid = Field<DataGridView>(form, "dgvDisplayPrint");
+                grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["BillingId"].Value.ToString() == billing.ToString()).Cells["Select"].Value = true;
+                // The sent report opens as a dialog: closed as soon as it shows.
+                using (System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 200 })
+                {
+                    closer.Tick += (s, e) =>
+                    {
+                        foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                        {
+                            open.Close();
+                        }
+                    };
+                    closer.Start();
+                    Click(form, "btnEmail_Click");
+                }
+            }
+            Assert.Empty(Messages);
+            string mail = File.ReadAllText(Directory.GetFiles(Path.Combine(MessagingStandIns.Folder, "MailServer"), "*.eml").Except(before).Single());
+            Assert.Contains("To: dan@example.org", mail);
+            Assert.Contains("Invoice Statement", mail);
+            Assert.Contains("application/pdf", mail);
+        }
+
+        [Fact]
+        public void MessageOfThePhoneSystemIsListedAndShownInFull()
+        {
+            // as the IVR phone system writes a refill request it took
+            Insert("insert into IVRIncomingMessage (createddate, IncomingMessage, MessageType, RxNumber) values (@Now, 'Refill request for Rx 5701 from 512-555-0123, pickup tomorrow', 'LT', '5701')", "@Now", DateTime.Now);
+            ProcessRx window = new ProcessRx(0);
+            window.ProcessRx_Load_Once();
+            window.Show();
+            using (window)
+            {
+                BelmeRix.IVR.IVRListView list = new BelmeRix.IVR.IVRListView();
+                window.LoadForm(list);
+                Field<ComboBox>(list, "cmbMsgType").SelectedIndex = 1;
+                Click(list, "btnSearch_Click");
+                DataGridView grid = Field<DataGridView>(list, "dgvList");
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RxNumber"].Value.ToString() == "5701");
+                Call(list, "dgvList_CellClick", grid, new DataGridViewCellEventArgs(grid.Columns["View"].Index, row.Index));
+                Panel container = Field<Panel>(window, "panel___Container");
+                BelmeRix.IVR.IVRViewMessage shown = container.Controls.OfType<BelmeRix.IVR.IVRViewMessage>().Single();
+                Assert.Equal("Refill request for Rx 5701 from 512-555-0123, pickup tomorrow", Field<TextBox>(shown, "txtMessage").Text);
+            }
+        }
+
+        static void Call(object form, string method, params object[] args)
+        {
+            form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(form, args);
+        }
+
+        static void Pick(ProcessRx form, Controls.SearchComboNew box, string id, string text, string leaveHandler)
+        {
+            box.locktextchange = true;
+            box.TextBox1.Text = text;
+            box.Tag = id;
+            box.locktextchange = false;
+            Call(form, leaveHandler, box.TextBox1, EventArgs.Empty);
+        }
+    }
+    /// <summary>The ezMAR registration of a new pharmacy on the central services, with its mail.</summary>
+    [Collection("Database")]
+    public class PharmacyRegistrationTests : MessageCapture, IClassFixture<CentralServicesFixture>
+    {
+        readonly CentralServicesFixture central;
+
+        public PharmacyRegistrationTests(CentralServicesFixture central)
+        {
+            this.central = central;
+            MessagingStandIns.Start();
+            central.Central("update WinRx_EzMarEmail set SMTPServer = '127.0.0.1', PORT = '" + MessagingStandIns.MailPort + "'");
+            GlobalVariables.GARLADORWebServiceUsername = "GARLADOR";
+            GlobalVariables.GARLADORWebServicePassword = "GARLADOR";
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+        }
+
+        static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
+        }
+
+        [Fact]
+        public void RegistrationMailOfANewPharmacyHoldsItsSignIn()
+        {
+            GlobalVariables.IsEzMARImplemented = true;
+            string mailFolder = Path.Combine(MessagingStandIns.Folder, "MailServer");
+            string[] before = Directory.Exists(mailFolder) ? Directory.GetFiles(mailFolder) : new string[0];
+            // The screen registers the pharmacy of a database that has none yet (else it shows the
+            // first active one): the pharmacies of other tests are set aside meanwhile.
+            DataTable active = DB.GetData("select RecordID, status from rx_pharmacy where isnull(status,1) = 1");
+            DB.SetData(new SqlCommand("update rx_pharmacy set status = 2 where isnull(status,1) = 1"));
+            using (NewPharmacyInfo form = new NewPharmacyInfo())
+            {
+                form.Show();
+                Application.DoEvents();
+                // The ezMAR registration details, which the screen hides on load, filled in.
+                Field<Panel>(form, "grpEzMAr").Visible = true;
+                Set(form, "txtPharmacyName", "REGISTERED DRUGS");
+                Set(form, "txtPhrmNameAddress", "5 Elm St");
+                Set(form, "txtPhrmCity", "Austin");
+                Set(form, "txtPhrmZip", "78701");
+                Set(form, "txtPhrmNPI", "1234567893");
+                Set(form, "txtEmailID", "owner@example.org");
+                Field<ComboBox>(form, "cmbPhrmState").SelectedIndex = Field<ComboBox>(form, "cmbPhrmState").Items.Count - 1;
+                ComboBox service = Field<ComboBox>(form, "cmbPharmacyServiceType");
+                service.SelectedIndex = service.Items.Count - 1;
+                Set(form, "txtLastName", "OWNER");
+                Set(form, "txtFirstName", "OLIVIA");
+                Set(form, "txtUserName", "oowner");
+                Set(form, "txtpass", "s3cret!");
+                Click(form, "btnPhmySaveExit_Click");
+            }
+            GlobalVariables.IsEzMARImplemented = false;
+            DB.SetData(new SqlCommand("delete from rx_pharmacy where Name = 'REGISTERED DRUGS'"));
+            foreach (DataRow row in active.Rows)
+            {
+                SqlCommand back = new SqlCommand("update rx_pharmacy set status = @Status where RecordID = @ID");
+                back.Parameters.AddWithValue("@Status", row["status"]);
+                back.Parameters.AddWithValue("@ID", row["RecordID"]);
+                DB.SetData(back);
+            }
+
+            Assert.Contains("Pharmacy added successfully.", Messages);
+            Assert.Equal(1, central.Central("select * from RX_Admin where Username = 'oowner' and [type] = '3'").Rows.Count);
+            string mail = File.ReadAllText(Directory.GetFiles(mailFolder, "*.eml").Except(before).Single());
+            Assert.Contains("To: owner@example.org", mail);
+            Assert.Contains("EzMaronline Registration Info", mail);
+            string body = mail.Replace("=\r\n", "").Replace("=3D", "=");
+            Assert.Contains("oowner", body);
+            Assert.Contains("s3cret!", body);
+            Assert.Contains("REGISTERED DRUGS", body);
+        }
+    }
+}
