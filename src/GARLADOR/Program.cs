@@ -15,7 +15,6 @@ namespace GARLADOR
             Application.EnableVisualStyles();
             ComboValueMatch.Install();
             GridColumnNames.Install();
-            WindowsPaths.Install();
             Program.StartApplication();
         }
 

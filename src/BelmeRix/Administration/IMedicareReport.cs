@@ -304,7 +304,7 @@ namespace BelmeRix.Administration
                 if (dtsetting.Rows[0]["SFTPSendingDir"].ToString().Trim() == "")
                     return false;
                 Process p = new Process();
-                p.StartInfo.FileName = pdmpPath + "\\winscp.com";
+                p.StartInfo.FileName = Path.Combine(pdmpPath, "winscp.com");
                 // The log file takes the uploaded file's name and is written relative to the
                 // process working directory.
                 p.StartInfo.Arguments = "/log=" + iMedicareFileName;

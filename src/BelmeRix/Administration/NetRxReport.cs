@@ -702,7 +702,7 @@ namespace BelmeRix.Administration
                 if (dtsetting.Rows[0]["SFTPSendingDir"].ToString().Trim() == "") return false;
 
                 Process p = new Process();
-                p.StartInfo.FileName = WinSCPPath + @"\winscp.com";
+                p.StartInfo.FileName = Path.Combine(WinSCPPath, "winscp.com");
                 // The log file takes the upload file's name with no path, so it lands in the
                 // process's working directory.
                 p.StartInfo.Arguments = "/log=" + iMedicareFileName;
