@@ -721,6 +721,7 @@ namespace GARLADOR
             // 
             this.grpSearch.Location = new System.Drawing.Point(5, 35);
             this.grpSearch.Size = new System.Drawing.Size(1095, 600);
+            this.grpSearch.Visible = false;
             this.grpSearch.Name = "grpSearch";
             this.grpSearch.Controls.Add(this.lblSearch);
             this.grpSearch.Controls.Add(this.txtSearch);
