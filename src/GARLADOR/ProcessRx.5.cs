@@ -141,6 +141,7 @@ namespace GARLADOR
                     s.locktextchange = true;
                     s.TextBox1.Text = "";
                     s.Tag = "";
+                    s.TextBox1.Tag = "";
                     s.locktextchange = false;
                 }
                 DGVsearch.Visible = false;
@@ -964,6 +965,8 @@ namespace GARLADOR
                 holdReason = objHoldRx.Reason;
             }
             bool isNew = RxMode == "Add";
+            if (isNew && RxOriginCode() == TransferInOrigin && !GetTransferIn())
+                return "";
             Rxprocessing rx = new Rxprocessing();
             rx.RecordID = isNew ? "0" : RxRecordID;
             rx.ParentRxID = IsRefillEntry ? ParentRxID : "0";
@@ -982,7 +985,7 @@ namespace GARLADOR
             rx.DAW = cmbDaw.SelectedValue == null ? "0" : cmbDaw.SelectedValue.ToString();
             rx.SigCode = txtSig.Text.Trim();
             rx.SigInfo = txtSigInfo.Text.Trim() == "" ? txtSig.Text.Trim() : txtSigInfo.Text.Trim();
-            rx.RxOrigin = cmbRxOrigin.SelectedValue == null ? "" : cmbRxOrigin.SelectedValue.ToString();
+            rx.RxOrigin = RxOriginCode();
             rx.Labels = txtLabelPrint.textBox1.Text.Trim() == "" ? "1" : txtLabelPrint.textBox1.Text.Trim();
             rx.Cost = Dec(txtCost.textBox1.Text);
             rx.Fees = Dec(txtFees.textBox1.Text);
@@ -1012,10 +1015,16 @@ namespace GARLADOR
                 return "";
             }
             string id = dt.Rows[0]["RecordID"].ToString();
+            if (isNew && rx.RxOrigin == TransferInOrigin)
+                RecordTransferIn(id);
             if (isNew && rx.RxStatus == "7")
                 AddToTransmitQueue(id);
             else if (isNew && rx.RxStatus == "5")
                 AddToPrintQueue(id, "1");
+            // with the Verification Q on, a new Rx# waits for the pharmacist, and a refill too
+            // unless only new Rx#s are verified
+            if (isNew && (!IsRefillEntry || !GlobalVariables.IsNewRxInVerfyQ) && objRx.IsVerificationQueueApplied())
+                objRx.AddToVerificationQueue(id);
             InactiveReasonforInactivecurrentRx = "";
             return id;
         }

@@ -26,7 +26,7 @@ namespace GARLADOR.Reports
         #region Local Variable
         public string Flag = "";        
         Control[] Allctrls;
-        public string pdmpdirectory = @"C:\PDMP\";
+        public string pdmpdirectory = ClsGeneral.LocalPath(@"C:\PDMP\");
         PMBProcess objPMP;
         DataTable dtFTP;
 
@@ -183,7 +183,7 @@ namespace GARLADOR.Reports
 
                     // The path is reset on every run. If C:\PDMP cannot be created, files fall
                     // back to the root of C:.
-                    pdmpdirectory = @"C:\PDMP\";
+                    pdmpdirectory = ClsGeneral.LocalPath(@"C:\PDMP\");
                     try
                     {
                         if (!Directory.Exists(pdmpdirectory))
@@ -194,7 +194,7 @@ namespace GARLADOR.Reports
                     catch { }
                     if (!Directory.Exists(pdmpdirectory))
                     {
-                        pdmpdirectory = @"C:\";
+                        pdmpdirectory = ClsGeneral.LocalPath(@"C:\");
                     }
 
                     // This block keeps the files from the previous run as a single backup. The
@@ -837,7 +837,7 @@ namespace GARLADOR.Reports
             GlobalVariables.ControlRemoved = false;
                 if (dgvSearch.Rows[rowindex].Cells["invalidreason"].Value.ToString().ToLower() == "Patient".ToLower())
                 {
-                    ((GARLADOR.Forms.ProcessRx)this.ParentForm).addPATINET("Add", dgvSearch.Rows[rowindex].Cells["InvalidRecordID"].Value.ToString().Trim());              
+                    ((GARLADOR.ProcessRx)this.ParentForm).addPATINET("Add", dgvSearch.Rows[rowindex].Cells["InvalidRecordID"].Value.ToString().Trim());              
                 }
                 else if (dgvSearch.Rows[rowindex].Cells["invalidreason"].Value.ToString().ToLower() == "Prescriber".ToLower())
                 {
@@ -845,7 +845,7 @@ namespace GARLADOR.Reports
                     // GlobalVariables.PrescriberRID, not from an argument, so this must be set
                     // before addprescriber is called.
                     GlobalVariables.PrescriberRID = dgvSearch.Rows[rowindex].Cells["InvalidRecordID"].Value.ToString().Trim();
-                    ((GARLADOR.Forms.ProcessRx)this.ParentForm).addprescriber("Add");
+                    ((GARLADOR.ProcessRx)this.ParentForm).addprescriber("Add");
                 }
         }
 
