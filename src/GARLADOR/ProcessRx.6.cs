@@ -100,6 +100,26 @@ namespace GARLADOR
         }
 
         /// <summary>
+        /// Display Profile (F6): the patient profile, showing the patient of the Rx on the screen
+        /// when there is one.
+        /// </summary>
+        private void tlstripMenuDisplayProfile_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                GlobalVariables.PatientRID_2 = txtPatient.GetID ?? "";
+                profile objProfile = new profile();
+                objProfile.LoadDataOnFormLoad();
+                LoadForm(objProfile);
+            }
+            catch (Exception ex)
+            {
+                Errorlog.WriteError("ProcessRx", "tlstripMenuDisplayProfile_Click", ex.Message, ex);
+                Validation.v.MsgBox(ex.Message);
+            }
+        }
+
+        /// <summary>
         /// The patient screen for a patient the PDMP report found incomplete (mode "Add"), from the
         /// PDMP send screen.
         /// </summary>
@@ -282,7 +302,6 @@ namespace GARLADOR
         private void unbilledRejectedQToolStripMenuItem1_Click(object sender, EventArgs e) { } // UnbilledRejQ
         private void verificationQueueToolStripMenuItem_Click(object sender, EventArgs e) { } // UnbilledVerificationLog
         private void verifyRejectedQToolStripMenuItem_Click(object sender, EventArgs e) { } // RejectedVerificationLog
-        private void tlstripMenuDisplayProfile_Click(object sender, EventArgs e) { LoadForm(new profile()); }
         private void tlstripMenuPrintProfile_Click(object sender, EventArgs e) { LoadForm(new PrintProfile()); }
         private void refillRequestToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new RefillRequest()); }
         private void addPrescriberToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Prescriber.AddPrescriberFromNpiDB()); }

@@ -15,6 +15,7 @@ namespace GARLADOR
             Application.EnableVisualStyles();
             ComboValueMatch.Install();
             GridColumnNames.Install();
+            GridDataMember.Install();
             Program.StartApplication();
         }
 

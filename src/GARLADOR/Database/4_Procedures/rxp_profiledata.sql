@@ -7,12 +7,12 @@ CREATE PROCEDURE dbo.rxp_profiledata
     @orderby varchar(200)
 AS
 BEGIN
-    SELECT x.SortID AS SNo, x.* FROM (
+    SELECT x.* FROM (
         SELECT ROW_NUMBER() OVER (ORDER BY
                 CASE WHEN @orderby LIKE 'D.drug_name%' THEN D.Drug_Name ELSE '' END,
                 CASE WHEN @orderby LIKE 'R.Status DESC%' THEN ISNULL(R.status, 1) ELSE 0 END DESC,
                 CASE WHEN @orderby LIKE 'R.Status asc%' THEN ISNULL(R.status, 1) ELSE 0 END,
-                R.fill_date DESC, CONVERT(bigint, P.rxgroupid) DESC) AS SortID,
+                R.fill_date DESC, CONVERT(bigint, P.rxgroupid) DESC) AS SNo,
             CONVERT(bit, 0) AS [select], R.recordid AS RecordId, R.rxid AS Rxid, R.parentrxid AS parentrxid, R.RxPrintID AS RxPrintID,
             CONVERT(varchar(10), R.fill_date, 101) AS FillDate, pat.PName AS patient, D.Drug_Name AS DrugName, R.drugid AS DrugID,
             pr.PrescriberName AS Prescriber, R.prescriberid AS PrescriberId, CONVERT(decimal(18,2), ISNULL(R.QtyFilled, 0)) AS Qty,
@@ -20,7 +20,7 @@ BEGIN
             ISNULL(ins.PlanCode, 'CASH') AS [Plan], ISNULL(R.RxTotal, 0) AS Total, ISNULL(R.Copay, 0) AS PatPaid,
             CONVERT(money, CASE WHEN ISNUMERIC(R.ApprovedByIns) = 1 THEN R.ApprovedByIns ELSE '0' END) AS InsPaid,
             ISNULL(s.ShortDesc, '') AS RxS, ISNULL(ds.ShortDesc, '') AS Dis, R.Dispense_Status AS Dispense_Status, R.rxstatus AS Rxstatus,
-            CASE WHEN ISNULL(R.status, 1) = 0 THEN 'Inactive' ELSE 'Active' END AS Status,
+            ISNULL(R.status, 1) AS Status,
             CASE WHEN ISNULL(R.PrintonMar, 0) = 1 THEN 'Y' ELSE 'N' END AS MAR, CASE WHEN ISNULL(R.IsPRN, 0) = 1 THEN 'Y' ELSE 'N' END AS PRN,
             CASE WHEN ISNULL(R.AutoRefill, 0) = 1 THEN 'Y' ELSE 'N' END AS AutoRef, ISNULL(R.pendingstatus, 0) AS pendingstatus,
             ISNULL(R.Reason, '') AS reason, ISNULL(R.Remarks, '') AS HoldRemarks, ISNULL(pr.IsSureScript, 0) AS IsSureScript,
@@ -38,6 +38,6 @@ BEGIN
         LEFT JOIN rx_rxother o ON o.rxid = R.recordid
         WHERE P.patientid = @PatientID AND ISNULL(R.status, 1) <> 2
     ) x
-    WHERE SortID > (@PageNo - 1) * 21 AND SortID <= @PageNo * 21
-    ORDER BY SortID
+    WHERE SNo > (@PageNo - 1) * 21 AND SNo <= @PageNo * 21
+    ORDER BY SNo
 END

@@ -1,0 +1,136 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Reflection;
+using System.Windows.Forms;
+using GARLADOR.BLL;
+using GlobalData;
+using Xunit;
+
+namespace GARLADOR.Tests
+{
+    /// <summary>The patient profile (Rx Profile > Display Profile) as the main window opens it.</summary>
+    [Collection("Database")]
+    public class ProfileTests : MessageCapture
+    {
+        public ProfileTests()
+        {
+            GridColumnNames.Install();
+            GridDataMember.Install();
+        }
+
+        static int Scalar(string sql, params object[] nameValues)
+        {
+            SqlCommand cmd = new SqlCommand(sql);
+            for (int i = 0; i + 1 < nameValues.Length; i += 2)
+            {
+                cmd.Parameters.AddWithValue((string)nameValues[i], nameValues[i + 1]);
+            }
+            return Convert.ToInt32(DB.GetData(cmd).Rows[0][0]);
+        }
+
+        /// <summary>A prescription of the patient saved as the Rx screen saves it, filled on the day given.</summary>
+        static int NewRx(int patientId, string drug, DateTime fillDate, bool active = true)
+        {
+            Rxprocessing rx = new Rxprocessing();
+            rx.PatientID = patientId.ToString();
+            rx.DrugID = Scalar("insert into rx_drug (Drug_Name, NDC_ProductID, Status) values (@D, '00093310905', 1); select convert(int, scope_identity())", "@D", drug).ToString();
+            rx.PrescriberID = Scalar("insert into rx_prescriber (PrescriberName, Active_Presciber) values ('SMITH, JOHN', 1); select convert(int, scope_identity())").ToString();
+            rx.WrittenDate = fillDate.Date;
+            rx.FillDate = fillDate.Date;
+            rx.ExpiryDate = fillDate.Date.AddYears(1);
+            rx.Days = 30;
+            rx.QtyOrdered = 30;
+            rx.QtyFilled = 30;
+            rx.Refills = 2;
+            rx.Total = 12;
+            rx.Copay = 12;
+            rx.RxStatus = "5";
+            rx.Status = active ? "1" : "0";
+            rx.UserID = "1";
+            return Convert.ToInt32(rx.SaveRx().Rows[0]["RecordID"]);
+        }
+
+        static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
+        }
+
+        /// <summary>The profile as Display Profile opens it, with the patient found by name in its search box.</summary>
+        static profile OpenProfile(string lastName)
+        {
+            GlobalVariables.PatientRID_2 = "";
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            using (Login login = new Login(DateTime.Now))
+            {
+                typeof(Login).GetMethod("LoadPatient", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(login, null);
+            }
+            profile form = new profile();
+            form.LoadDataOnFormLoad();
+            form.Show();
+            Application.DoEvents();
+            GARLADOR.Controls.SearchCombo box = Field<GARLADOR.Controls.SearchCombo>(form, "txtPName");
+            box.TextBox1.Text = lastName;
+            Application.DoEvents();
+            DataGridView found = Field<DataGridView>(form, "DGVPName");
+            Assert.Equal(1, found.Rows.Count);
+            found.Rows[0].Selected = true;
+            typeof(GARLADOR.Controls.SearchCombo).GetMethod("TextBox1_KeyPress_1", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(box, new object[] { box.TextBox1, new KeyPressEventArgs('\r') });
+            return form;
+        }
+
+        [Fact]
+        public void ProfileListsThePatientsPrescriptions()
+        {
+            int patientId = Scalar("insert into rx_patient (PName, FName, LName, DOB, Status) values ('PROFILE, PAT', 'PAT', 'PROFILE', '03/04/1955', 1); select convert(int, scope_identity())");
+            int first = NewRx(patientId, "ATENOLOL 25 MG TABLET", DateTime.Today.AddDays(-10));
+            int second = NewRx(patientId, "SIMVASTATIN 20 MG TABLET", DateTime.Today);
+
+            using (profile form = OpenProfile("PROFILE"))
+            {
+                Click(form, "btnSearch_Click");
+
+                DataGridView grid = Field<DataGridView>(form, "dgvPatient");
+                Assert.Equal(2, grid.Rows.Count);
+                Assert.Equal(new Rxprocessing().GetRxPrintID(second.ToString()), grid.Rows[0].Cells["RxPrintID"].Value.ToString());
+                Assert.Equal("SIMVASTATIN 20 MG TABLET", grid.Rows[0].Cells["DrugName"].Value.ToString());
+                Assert.Equal(first.ToString(), grid.Rows[1].Cells["RecordId"].Value.ToString());
+                Assert.Equal(DateTime.Today.AddDays(-10).ToString("MM/dd/yyyy"), grid.Rows[1].Cells["FillDate"].Value.ToString());
+                Assert.Equal("PROFILE, PAT", Field<GARLADOR.Controls.SearchCombo>(form, "txtPName").TextBox1.Text);
+                Assert.Empty(Messages);
+            }
+        }
+
+        /// <summary>
+        /// An inactive Rx (its Active box cleared on the Rx screen) stays in the profile, marked
+        /// INA; sorted by In-Active it comes first, by Active last.
+        /// </summary>
+        [Fact]
+        public void InactiveRxIsMarkedAndSortedByItsStatus()
+        {
+            int patientId = Scalar("insert into rx_patient (PName, FName, LName, DOB, Status) values ('SORTER, SAM', 'SAM', 'SORTER', '05/06/1970', 1); select convert(int, scope_identity())");
+            int active = NewRx(patientId, "AMLODIPINE 5 MG TABLET", DateTime.Today.AddDays(-5));
+            int inactive = NewRx(patientId, "WARFARIN 5 MG TABLET", DateTime.Today.AddDays(-20), false);
+
+            using (profile form = OpenProfile("SORTER"))
+            {
+                ComboBox sort = Field<ComboBox>(form, "cmbSort");
+                DataGridView grid = Field<DataGridView>(form, "dgvPatient");
+
+                sort.SelectedIndex = 3;
+                Click(form, "btnSearch_Click");
+                Assert.Equal(2, grid.Rows.Count);
+                Assert.Equal(inactive.ToString(), grid.Rows[0].Cells["RecordId"].Value.ToString());
+                Assert.Equal("INA", grid.Rows[0].Cells["RxS"].Value.ToString());
+                Assert.NotEqual("INA", grid.Rows[1].Cells["RxS"].Value.ToString());
+
+                sort.SelectedIndex = 2;
+                Click(form, "btnSearch_Click");
+                Assert.Equal(active.ToString(), grid.Rows[0].Cells["RecordId"].Value.ToString());
+                Assert.Equal(inactive.ToString(), grid.Rows[1].Cells["RecordId"].Value.ToString());
+                Assert.Equal("INA", grid.Rows[1].Cells["RxS"].Value.ToString());
+            }
+        }
+    }
+}
