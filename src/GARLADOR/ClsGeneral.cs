@@ -339,7 +339,9 @@ namespace GARLADOR
             GlobalVariables.InventoryTypeCount = Convert.ToInt32(DB.GetData("select count(*) from rx_inventorytype").Rows[0][0]);
             GlobalVariables.DrugQuery = "select convert(varchar(50),Row_Number() over(order by Drug_Name)) as 'SNo', cast(RecordID as varchar(50)) as RecordID, Drug_Name, NDC_ProductID as 'NDC', DrugStrength, Pkg_Size, Manufacturer from rx_drug where isnull(status,0) != 2";
             GlobalVariables.DrugQueryWithQTY = "select convert(varchar(50),Row_Number() over(order by Drug_Name)) as 'SNo', cast(RecordID as varchar(50)) as RecordID, Drug_Name, NDC_ProductID as 'NDC', DrugStrength, Pkg_Size, Manufacturer, Qty_In_Hand as 'QOH' from rx_drug where isnull(status,0) != 2";
-            GlobalVariables.GenericDrugQuery = "select convert(varchar(50),Row_Number() over(order by Drug_Name)) as 'SNo', cast(RecordID as varchar(50)) as RecordID, Drug_Name, NDC_ProductID as 'NDC', DrugStrength, Pkg_Size, Manufacturer, Qty_In_Hand as 'QOH' from rx_drug where isnull(status,0) != 2 and GenericID = (select GenericID from rx_drug where RecordID = '$DrugID$') order by Drug_Name";
+            // The drugs linked to drug $DrugID$ as its brand or generic, the name first (the
+            // labels and the profile read the first column or GenericDrug).
+            GlobalVariables.GenericDrugQuery = "select isnull(d.Drug_Name,'') as 'GenericDrug', cast(d.RecordID as varchar(50)) as RecordID, d.NDC_ProductID as 'NDC' from RX_GenDrugBrand g inner join rx_drug d on d.RecordID = g.Drugid where isnull(d.status,0) != 2 and g.refrecordid = '$DrugID$' order by Drug_Name";
         }
 
         public static string ReadFile(string fileName)

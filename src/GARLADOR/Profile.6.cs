@@ -697,6 +697,13 @@ namespace GARLADOR
 
         private void profile_Enter(object sender, EventArgs e)
         {
+            // Back from an Rx opened for refill or edit: the profile shows its Rxs as they are now.
+            if (GlobalData.GlobalVariables.ControlRemoved && txtPName.TextBox1.Text != "")
+            {
+                GlobalData.GlobalVariables.ControlRemoved = false;
+                SearchData(false);
+                ChangeRstateColor(false);
+            }
             txtSNo.Focus();
             txtSNo.Select();
         }
@@ -881,7 +888,7 @@ namespace GARLADOR
                 // This text is overwritten two lines below. The patient name is what appears.
                 FaxPhoneRefill.__grpFax.Text = FaxPhoneRefill.__grpExpired.Text;
                 FaxPhoneRefill.__grpFax.Location = new Point(0, 0);
-                FaxPhoneRefill.__grpFax.Text = "Patient Name : " + txtPName.ToString().Trim().ToUpper();
+                FaxPhoneRefill.__grpFax.Text = "Patient Name : " + txtPName.TextBox1.Text.Trim().ToUpper();
                 FaxPhoneRefill.Width = 346;
                 FaxPhoneRefill.__grpFax.Visible = true;
                 FaxPhoneRefill.StartPosition = FormStartPosition.CenterScreen;

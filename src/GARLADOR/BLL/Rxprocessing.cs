@@ -91,7 +91,7 @@ namespace GARLADOR.BLL
             "pr.PrescriberName as 'Prescriber', p.prescriberid as 'PrescriberId', p.QtyFilled as 'Qty', p.qtyrem as 'REM', p.days as 'Days', " +
             "p.Refills_Display as 'Ref', isnull(ins.PlanCode, 'CASH') as 'Plan', p.RxTotal as 'Total', p.Copay as 'CoPay', " +
             "s.ShortDesc as 'RxS', ds.ShortDesc as 'Dis', case when isnull(p.PrintonMar,0) = 1 then 'Y' else 'N' end as 'MAR', " +
-            "isnull(p.status,1) as 'Status', p.rxstatus as 'Rxstatus', " +
+            "convert(varchar(20), isnull(p.status,1)) as 'Status', p.rxstatus as 'Rxstatus', " +
             "isnull(p.pendingstatus,0) as 'pendingstatus', p.Dispense_Status as 'Dispense_Status', isnull(p.Reason,'') as 'reason', " +
             "isnull(p.Remarks,'') as 'HoldRemarks', isnull(pr.IsSureScript,0) as 'IsSureScript', convert(varchar(10), p.CreatedDate, 101) as 'CreatedDate', " +
             "convert(varchar(10), p.Refill_Exp_Date, 101) as 'ExpDate', case when isnull(p.qtyrem,0) > 0 then 1 else 0 end as 'Isqtyrem', " +

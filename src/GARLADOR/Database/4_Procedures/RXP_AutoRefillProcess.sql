@@ -87,13 +87,13 @@ BEGIN
     SET @PrintID = @GroupID + '-' + CONVERT(varchar(5), @FillNo)
 
     INSERT INTO rx_process (patientid, prescriberid, drugid, InsurancePlanID, Written_Date, fill_date, due_date, Refill_Exp_Date,
-        DiscardAfterDate, days, Orderedqty, QtyFilled, Refills, Refills_Display, qtyrem, daw, siginfo, Rx_Origin, lbls,
+        DiscardAfterDate, days, Orderedqty, QtyFilled, Refills, Refills_Display, qtyrem, daw, daw1, siginfo, Rx_Origin, lbls,
         IngredientCost, DispenseFees, Fee, Markup, SSfee, DiscountAmt, Total, RxTotal, TotalCost, AcqCost, Copay, [Pat Paid],
         rxstatus, Dispense_Status, status, profileonly, AutoRefill, PrintonMar, pendingstatus, Remarks, IsPRN, PRNDays, PRNType,
         Timings, TextFormatTimings, othertimings, IsOtherTime, MarTextTiming, IsTreatment, PrescriberAddress, PrescriberCity, PrescriberZip,
         rxgroupid, RxPrintID, RxSearchID, RxRefillID, Barcode, IsRefill, PaymentStatus, Tech, Rph, ModifiedBy, modifieddate, CreatedDate)
     SELECT patientid, prescriberid, drugid, InsurancePlanID, Written_Date, @FillDate, DATEADD(day, @Days, @FillDate), Refill_Exp_Date,
-        NULL, days, Orderedqty, @Qty, Refills, @RefillsLeft, @Rem - @Qty, daw, siginfo, Rx_Origin, lbls,
+        NULL, days, Orderedqty, @Qty, Refills, @RefillsLeft, @Rem - @Qty, daw, daw1, siginfo, Rx_Origin, lbls,
         IngredientCost, DispenseFees, Fee, Markup, SSfee, DiscountAmt, Total, RxTotal, TotalCost, AcqCost, Copay, [Pat Paid],
         @RxStatus, 1, 1, profileonly, AutoRefill, PrintonMar, 0, Remarks, IsPRN, PRNDays, PRNType,
         Timings, TextFormatTimings, othertimings, IsOtherTime, MarTextTiming, IsTreatment, PrescriberAddress, PrescriberCity, PrescriberZip,

@@ -163,6 +163,9 @@ BEGIN
             INSERT INTO rx_rxother (rxid, RXcontrolClass, SigCode, IsAutoRefillRequest) VALUES (@RecordID, @ControlClass, @SigCode, @AutoRefillRequest)
     END
 
+    -- The DAW code's rx_master row, as the labels read it.
+    UPDATE rx_process SET daw1 = (SELECT TOP 1 RecordID FROM rx_master WHERE Type = 'DAW' AND Code = @Daw) WHERE recordid = @RecordID
+
     IF @Desc IS NOT NULL
     BEGIN
         SELECT @TransID = ISNULL(MAX(TransID), 0) + 1 FROM ttransactions

@@ -20,7 +20,7 @@ BEGIN
             ISNULL(ins.PlanCode, 'CASH') AS [Plan], ISNULL(R.RxTotal, 0) AS Total, ISNULL(R.Copay, 0) AS PatPaid,
             CONVERT(money, CASE WHEN ISNUMERIC(R.ApprovedByIns) = 1 THEN R.ApprovedByIns ELSE '0' END) AS InsPaid,
             ISNULL(s.ShortDesc, '') AS RxS, ISNULL(ds.ShortDesc, '') AS Dis, R.Dispense_Status AS Dispense_Status, R.rxstatus AS Rxstatus,
-            ISNULL(R.status, 1) AS Status,
+            CONVERT(varchar(20), ISNULL(R.status, 1)) AS Status,
             CASE WHEN ISNULL(R.PrintonMar, 0) = 1 THEN 'Y' ELSE 'N' END AS MAR, CASE WHEN ISNULL(R.IsPRN, 0) = 1 THEN 'Y' ELSE 'N' END AS PRN,
             CASE WHEN ISNULL(R.AutoRefill, 0) = 1 THEN 'Y' ELSE 'N' END AS AutoRef, ISNULL(R.pendingstatus, 0) AS pendingstatus,
             ISNULL(R.Reason, '') AS reason, ISNULL(R.Remarks, '') AS HoldRemarks, ISNULL(pr.IsSureScript, 0) AS IsSureScript,
