@@ -420,10 +420,10 @@ namespace GARLADOR.RxProcess
                 if (Dt.Rows.Count > 0)
                 {
                     txtSearchRx.Text = Dt.Rows[0]["Rx#"].ToString();
-                    dgvHistory.DataSource = Dt;
                     Dt.Columns.Add("Claim Req/Res", typeof(String));
                     Dt.Columns.Add("Claim", typeof(String));
                     Dt.Columns.Add("Claim Response", typeof(String)); 
+                    dgvHistory.DataSource = Dt;
                     DgvHisWidth();
                     dgvHistory.Visible = true;
                     dgvSearchRx.Visible = false;
