@@ -256,7 +256,7 @@ namespace GARLADOR
         private void notesToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.RxNote()); }
         private void rxNotesToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.RxNote()); }
         private void rxNetPriceListToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.RxNetReadFile()); }
-        private void showResponceToolStripMenuItem_Click(object sender, EventArgs e) { } // BelmeRix.RxProcess.ShowDetailResponse
+        private void showResponceToolStripMenuItem_Click(object sender, EventArgs e) { } // Show Responce: ShowDetailResponse shows the claims its caller hands it (ClaimIDs, RxResponseArray); there are none from the menu
         private void sigisItemUpdateToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.SigisItemUpdate()); }
         private void iMedicareToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.iMedicareReport()); }
         private void manualDrugPriceUpdateToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Inventory.ImportDrugPriceUpdate()); }
@@ -293,7 +293,7 @@ namespace GARLADOR
         private void goToEzmarMailBoxToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new EzMarAlertBox(0)); }
         private void ezmarDeliveryToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new EzmarDelivery()); }
         private void goToEzmarMailBoxToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new EzmarMailBox(0)); }
-        private void ezMarRefillRequestToolStripMenuItem_Click(object sender, EventArgs e) { } // MngRefillRequest
+        private void ezMarRefillRequestToolStripMenuItem_Click(object sender, EventArgs e) { } // ezMAR RefillRequest: MngRefillRequest opens only from a refill request (RefillRequest)
         private void mARSettingToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.LTCMarReportSetting()); }
         private void phicianOrderSheetToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.PhysicianOrderSheet()); }
         private void dailyTramitedRecordToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new DetailRecordsCheck()); }
@@ -319,7 +319,7 @@ namespace GARLADOR
         private void insuranceListingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new InsuranceListReport("", "Insurance Listing")); }
         private void mergedPatientToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new MergePatient.MergePatient()); }
         private void mergedPrescriberToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new MergePrescriber.MergePrescriber()); }
-        private void patienToolStripMenuItem_Click(object sender, EventArgs e) { } // InActivePatientReport
+        private void patienToolStripMenuItem_Click(object sender, EventArgs e) { } // Patient Listing: no first-commit screen lists patients
         private void tlstripMenuDisplayPrescriberListing_Click_1(object sender, EventArgs e) { LoadForm(new PrescriberListReport("", "Prescriber Listing")); }
         private void sentFaxReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reports.FaxReport()); }
         private void pastDueReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reports.PastDueReport()); }
@@ -335,7 +335,7 @@ namespace GARLADOR
         private void inactivePatientReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new InActivePatientReport()); }
         private void inactiveRxReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new ManageInactiveRx()); }
         private void nursingHomeCopayReportToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.NursingHome.NursingHomeReport()); }
-        private void MedicationVerificationReportmenuitem_Click(object sender, EventArgs e) { } // UnbilledVerificationLog
+        private void MedicationVerificationReportmenuitem_Click(object sender, EventArgs e) { } // Medication Verification Report: no first-commit screen fills the MedicationVerification report
         private void missingChargeAccPaymentToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new MissingChargeAccPay()); }
         private void missingDrugImprintReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new MissingDrugImprints()); }
         private void aaaToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reports.MissingRx()); }
