@@ -83,11 +83,11 @@ namespace GARLADOR.Tests
         [Fact]
         public void ProfileListsThePatientsPrescriptions()
         {
-            int patientId = Scalar("insert into rx_patient (PName, FName, LName, DOB, Status) values ('PROFILE, PAT', 'PAT', 'PROFILE', '03/04/1955', 1); select convert(int, scope_identity())");
+            int patientId = Scalar("insert into rx_patient (PName, FName, LName, DOB, Status) values ('PROFILER, PAT', 'PAT', 'PROFILER', '03/04/1955', 1); select convert(int, scope_identity())");
             int first = NewRx(patientId, "ATENOLOL 25 MG TABLET", DateTime.Today.AddDays(-10));
             int second = NewRx(patientId, "SIMVASTATIN 20 MG TABLET", DateTime.Today);
 
-            using (profile form = OpenProfile("PROFILE"))
+            using (profile form = OpenProfile("PROFILER"))
             {
                 Click(form, "btnSearch_Click");
 
@@ -97,7 +97,7 @@ namespace GARLADOR.Tests
                 Assert.Equal("SIMVASTATIN 20 MG TABLET", grid.Rows[0].Cells["DrugName"].Value.ToString());
                 Assert.Equal(first.ToString(), grid.Rows[1].Cells["RecordId"].Value.ToString());
                 Assert.Equal(DateTime.Today.AddDays(-10).ToString("MM/dd/yyyy"), grid.Rows[1].Cells["FillDate"].Value.ToString());
-                Assert.Equal("PROFILE, PAT", Field<GARLADOR.Controls.SearchCombo>(form, "txtPName").TextBox1.Text);
+                Assert.Equal("PROFILER, PAT", Field<GARLADOR.Controls.SearchCombo>(form, "txtPName").TextBox1.Text);
                 Assert.Empty(Messages);
             }
         }
