@@ -1683,6 +1683,7 @@ namespace GARLADOR
                         else if (dtUserType.Rows[0]["UserType"].ToString() == "0")
                         {
                             GlobalData.GlobalVariables.LoggedInUserID = "admin";
+                            GlobalData.GlobalVariables.UserRID = dtUserType.Rows[0]["Recordid"].ToString();
                             return true;
                         }
                         else

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.SqlClient;
 using System.Reflection;
 using System.Windows.Forms;
 using GARLADOR;
@@ -92,6 +93,31 @@ namespace GARLADOR.Tests
             }
             Assert.Equal(Result.True.ToString(), new Admins().Auth("CPW", "SECOND"));
             Assert.Equal("2", new Admins().Auth("CPW", "FIRST"));
+        }
+
+        /// <summary>
+        /// The built-in administrator, signed in as Login loads him, is named by his record id on
+        /// what he saves: a claim reversed by hand is logged with him as its user.
+        /// </summary>
+        [Fact]
+        public void SignedInAdministratorIsTheUserOfAManualReversal()
+        {
+            string admin = DB.GetData("select RecordID from rx_user where UserID = 'admin'").Rows[0][0].ToString();
+            GlobalVariables.UserRID = "";
+            using (Login login = new Login(DateTime.Now))
+            {
+                ((Control)typeof(Login).GetField("txtUsername", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(login)).Tag = admin;
+                Assert.True((bool)typeof(Login).GetMethod("SetGolbalUserID", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(login, null));
+            }
+            string rx = DB.GetData("insert into rx_process (patientid, status) values (0, 1); select convert(int, scope_identity()) as 'ID'").Rows[0][0].ToString();
+            using (BelmeRix.PopUp.ChangeRxStatusPopUp form = new BelmeRix.PopUp.ChangeRxStatusPopUp())
+            {
+                typeof(BelmeRix.PopUp.ChangeRxStatusPopUp).GetMethod("ChangeRxToIsReverse", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { rx, "0", "0" });
+            }
+            Assert.Empty(Messages);
+            SqlCommand cmd = new SqlCommand("select CreatedBy from ttransactions where TransID = 45 and RefID = @Rx");
+            cmd.Parameters.AddWithValue("@Rx", int.Parse(rx));
+            Assert.Equal(admin, DB.GetData(cmd).Rows[0][0].ToString());
         }
     }
 }

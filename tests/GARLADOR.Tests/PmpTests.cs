@@ -15,8 +15,16 @@ namespace GARLADOR.Tests
 {
     /// <summary>Prescription monitoring (PDMP) reports: the report file, View History, the program's answer, a void and its resend.</summary>
     [Collection("Database")]
-    public class PmpTests
+    public class PmpTests : MessageCapture
     {
+        static DataTable Rows(string sql, params object[] nameValues)
+        {
+            SqlCommand cmd = new SqlCommand(sql);
+            for (int i = 0; i + 1 < nameValues.Length; i += 2)
+                cmd.Parameters.AddWithValue((string)nameValues[i], nameValues[i + 1]);
+            return DB.GetData(cmd);
+        }
+
         static int Scalar(string sql, params object[] nameValues)
         {
             SqlCommand cmd = new SqlCommand(sql);
@@ -192,6 +200,24 @@ namespace GARLADOR.Tests
                 typeof(GARLADOR.Reports.ResendReversePMPReport).GetMethod("ResendReversePMPReport_Load", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
                 ComboBox combo = (ComboBox)typeof(GARLADOR.Reports.ResendReversePMPReport).GetField("cmbRxId", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
                 return ((DataTable)combo.DataSource).Rows.Cast<DataRow>().Skip(1).Select(r => r["RxId"].ToString()).ToArray();
+            }
+        }
+
+        [Fact]
+        public void PmpHistoryKeepsItsButtonsWhenReloadedFromAnAddResponseClick()
+        {
+            Rows("insert into rx_pmpprocess (TransControlNo, IsSent, CreatedDate, FromDate, ToDate, IsAccepted) values ('FU0001', 1, getdate(), getdate(), getdate(), 0)");
+            using (GARLADOR.Reports.PMPSendedReport form = new GARLADOR.Reports.PMPSendedReport())
+            {
+                form.Show();
+                DataGridView grid = (DataGridView)typeof(GARLADOR.Reports.PMPSendedReport).GetField("dgvReport", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                MethodInfo getData = typeof(GARLADOR.Reports.PMPSendedReport).GetMethod("GetData", BindingFlags.NonPublic | BindingFlags.Instance);
+                getData.Invoke(form, null);
+                // the Add Response button clicked: its cell is the current one when the list is read again
+                grid.CurrentCell = grid.Rows[0].Cells["AddResponse"];
+                getData.Invoke(form, null);
+                Assert.True(grid.Columns.Contains("Request") && grid.Columns.Contains("ReadResponse") && grid.Columns.Contains("AddResponse"));
+                Assert.Empty(Messages);
             }
         }
     }

@@ -80,6 +80,22 @@ namespace GARLADOR.Tests
             return form;
         }
 
+        /// <summary>A new Rx of the patient, prescriber and drug given, entered and saved on the window; its record id.</summary>
+        static string EnterRx(ProcessRx form, string patient, string prescriber, string drug)
+        {
+            Call(form, "btnAdd_Click", form, EventArgs.Empty);
+            Pick(form, form.txtPatient, patient, "QUEUE, PAT", "txtPatient_Leave");
+            Pick(form, form.txtPrescriber, prescriber, "SMITH, JOHN", "txtPrescriber_Leave");
+            Pick(form, form.txtDrug, drug, "ATENOLOL 25 MG TABLET", "txtDrug_Leave");
+            ((TextBox)Field(form, "txtQtyOrdered")).Text = "30";
+            ((TextBox)Field(form, "txtQtyFilled")).Text = "30";
+            ((NumGARLADORCtrl)Field(form, "txtDays")).textBox1.Text = "30";
+            ((TextBox)Field(form, "txtRefill")).Text = "3";
+            ((TextBox)Field(form, "txtSig")).Text = "1 TAB PO QD";
+            Call(form, "btnSaveRx_Click", form, EventArgs.Empty);
+            return Rows("select max(recordid) as 'ID' from rx_process where patientid = @P", "@P", int.Parse(patient)).Rows[0]["ID"].ToString();
+        }
+
         [Fact]
         public void NewRxIsSavedReadsBackAndIsEditedAndDisplayed()
         {
@@ -186,6 +202,67 @@ namespace GARLADOR.Tests
             Assert.Equal(printId, rx.GetRxPrintID(back));
             Assert.Equal(1, rx.DisplayProfileByRxID(printId.Split('-')[0]).Rows.Count);
             Assert.Equal("", rx.RestoreRx(deleted.Rows[0]["TransID"].ToString(), "1", "1"));
+        }
+
+        [Fact]
+        public void SavedRxWaitsInTheVerifyQAndARefillOnlyWhenNotOnlyNewRxAreVerified()
+        {
+            string patient = Insert("insert into rx_patient (PName, DOB, status) values ('QUEUE, PAT', '02/02/1950', 1)");
+            string prescriber = Insert("insert into rx_prescriber (PrescriberName, NPI, DEA_Number, Active_Presciber) values ('SMITH, JOHN', '1234567893', 'AS1234563', 1)");
+            string drug = Insert("insert into rx_drug (Drug_Name, NDC_ProductID, Pkg_Size, Acquisition_Cost, Control_Class, Status) values ('ATENOLOL 25 MG TABLET', '00378-0218-01', 100, 10, 1, 1)");
+            DataTable settings = Rows("select RecordID, Apply_Verification_Queue, Status from RX_Miscellaneous");
+            Rows(settings.Rows.Count == 0 ? "insert into RX_Miscellaneous (Apply_Verification_Queue, Status) values (1, 1)" : "update RX_Miscellaneous set Apply_Verification_Queue = 1, Status = 1");
+            GlobalVariables.IsNewRxInVerfyQ = true;
+            try
+            {
+                using (ProcessRx form = new ProcessRx(0))
+                {
+                    form.ProcessRx_Load_Once();
+                    form.Show();
+                    string rx = EnterRx(form, patient, prescriber, drug);
+                    Assert.Equal(1, Rows("select * from Rx_VerificationQueue where RXId = @ID and isnull(isVerified, 0) = 0", "@ID", int.Parse(rx)).Rows.Count);
+
+                    foreach (bool onlyNewRx in new bool[] { true, false })
+                    {
+                        GlobalVariables.IsNewRxInVerfyQ = onlyNewRx;
+                        form.OpenMode = 4;
+                        form.RxRecordIDForEdit = rx;
+                        form.LoadRxForm();
+                        Call(form, "btnSaveRx_Click", form, EventArgs.Empty);
+                        string refill = Rows("select max(recordid) as 'ID' from rx_process where patientid = @P", "@P", int.Parse(patient)).Rows[0]["ID"].ToString();
+                        Assert.NotEqual(rx, refill);
+                        Assert.Equal(onlyNewRx ? 0 : 1, Rows("select * from Rx_VerificationQueue where RXId = @ID", "@ID", int.Parse(refill)).Rows.Count);
+                        rx = refill;
+                    }
+                }
+            }
+            finally
+            {
+                if (settings.Rows.Count == 0)
+                    Rows("delete from RX_Miscellaneous");
+                foreach (DataRow r in settings.Rows)
+                    Rows("update RX_Miscellaneous set Apply_Verification_Queue = @A, Status = @S where RecordID = @ID", "@A", r["Apply_Verification_Queue"], "@S", r["Status"], "@ID", r["RecordID"]);
+                GlobalVariables.IsNewRxInVerfyQ = false;
+            }
+        }
+
+        [Fact]
+        public void SecondRxOfTheSameDrugKeepsTheDrugsClass()
+        {
+            string patient = Insert("insert into rx_patient (PName, DOB, status) values ('QUEUE, PAT', '02/02/1950', 1)");
+            string prescriber = Insert("insert into rx_prescriber (PrescriberName, NPI, DEA_Number, Active_Presciber) values ('SMITH, JOHN', '1234567893', 'AS1234563', 1)");
+            string drug = Insert("insert into rx_drug (Drug_Name, NDC_ProductID, Pkg_Size, Acquisition_Cost, Control_Class, Status) values ('ATENOLOL 25 MG TABLET', '00378-0218-01', 100, 10, 1, 1)");
+            using (ProcessRx form = new ProcessRx(0))
+            {
+                form.ProcessRx_Load_Once();
+                form.Show();
+                EnterRx(form, patient, prescriber, drug);
+                EnterRx(form, patient, prescriber, drug);
+            }
+            DataTable classes = Rows("select o.RXcontrolClass from rx_process p left join rx_rxother o on o.rxid = p.recordid where p.patientid = @P", "@P", int.Parse(patient));
+            Assert.Equal(2, classes.Rows.Count);
+            foreach (DataRow r in classes.Rows)
+                Assert.Equal("1", r["RXcontrolClass"].ToString());
         }
     }
 }

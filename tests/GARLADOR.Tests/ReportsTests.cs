@@ -1,7 +1,11 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GARLADOR.BLL;
 using BelmeRix.AccountReceivables;
 using CrystalDecisions.Shared;
 using UglyToad.PdfPig;
@@ -9,8 +13,22 @@ using Xunit;
 
 namespace GARLADOR.Tests
 {
-    public class ReportsTests
+    [Collection("Database")]
+    public class ReportsTests : MessageCapture
     {
+        static DataTable Rows(string sql, params object[] nameValues)
+        {
+            SqlCommand cmd = new SqlCommand(sql);
+            for (int i = 0; i + 1 < nameValues.Length; i += 2)
+                cmd.Parameters.AddWithValue((string)nameValues[i], nameValues[i + 1]);
+            return DB.GetData(cmd);
+        }
+
+        static string Insert(string sql)
+        {
+            return Rows(sql + "; select convert(int, scope_identity()) as 'ID'").Rows[0]["ID"].ToString();
+        }
+
         [Fact]
         public void ChargeAccountStatementExportsItsLinesToPdf()
         {
@@ -43,6 +61,25 @@ namespace GARLADOR.Tests
             finally
             {
                 File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void NewBusinessAddedCountsTheFirstRxOfAPatientAddedInTheDays()
+        {
+            string patient = Insert("insert into rx_patient (PName, DOB, status, CreatedDate) values ('NEWBIZ, NINA', '03/03/1970', 1, getdate())");
+            Rows("insert into rx_process (patientid, drugid, fill_date, rxstatus, isrefill, status, InsurancePlanID, RxTotal, Total, Copay) values (@P, 0, getdate(), 5, 0, 1, 0, 12, 12, 12)", "@P", int.Parse(patient));
+            using (NewBusinessAdded form = new NewBusinessAdded())
+            {
+                form.Show();
+                // the To day counts from its midnight, so a patient added today is in up to tomorrow
+                ((DateTimePicker)typeof(NewBusinessAdded).GetField("dtpTo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Value = DateTime.Today.AddDays(1);
+                typeof(NewBusinessAdded).GetMethod("genReport", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+                DataTable dt = (DataTable)((DataGridView)typeof(NewBusinessAdded).GetField("dgvNonPaid", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).DataSource;
+                DataRow[] rows = dt.Select("Patient = 'NEWBIZ, NINA'");
+                Assert.Single(rows);
+                Assert.Equal(1, Convert.ToInt32(rows[0]["RxCount"]));
+                Assert.Equal(12.0, Convert.ToDouble(rows[0]["CaRx"]));
             }
         }
     }
