@@ -13,7 +13,8 @@ namespace GARLADOR.Tests
 {
     /// <summary>
     /// Prescription entry on the main window (ProcessRx): a new Rx saved through the window's own
-    /// code reads back, is edited and displayed; the rules of the entry refuse what is missing.
+    /// code reads back, is edited and displayed; the rules of the entry refuse what is missing;
+    /// what a save sends to the pharmacist's Verify Q, and the drug's class kept on each Rx.
     /// </summary>
     [Collection("Database")]
     public class ProcessRxTests : MessageCapture

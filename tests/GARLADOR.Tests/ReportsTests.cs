@@ -13,6 +13,7 @@ using Xunit;
 
 namespace GARLADOR.Tests
 {
+    /// <summary>Reports: a statement exported as the report runtime writes it, and report screens read from the database.</summary>
     [Collection("Database")]
     public class ReportsTests : MessageCapture
     {
