@@ -103,7 +103,7 @@ CREATE TABLE dbo.RX_Patient_History
     Status int NULL,
     Suspended int NULL,
     SuspendedReason varchar(255) NULL,
-    Weight decimal(18,3) NULL,
+    Weight varchar(255) NULL,
     Work_Phone varchar(255) NULL,
     Zip varchar(255) NULL
 )

@@ -102,7 +102,7 @@ CREATE TABLE dbo.rx_patient
     status int NULL,
     Suspended int NULL,
     SuspendedReason varchar(255) NULL,
-    Weight decimal(18,3) NULL,
+    Weight varchar(255) NULL,
     Work_Phone varchar(255) NULL,
     Zip varchar(255) NULL
 )
