@@ -2,6 +2,9 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Reflection;
+using System.Windows.Forms;
+using BelmeRix.CentralManagement;
+using BelmeRix.PopUp;
 using GARLADOR.Account_Receivables;
 using GARLADOR.BLL;
 using GlobalData;
@@ -185,6 +188,70 @@ namespace GARLADOR.Tests
             Assert.Equal(5m, Convert.ToDecimal(figures.Tables[0].Rows[0]["Total Balance"]));
             Assert.Equal(1, DB.GetData("RXP_GetGroupPayments", "@BillingID", group).Rows.Count);
             Assert.Equal(10m, Balance(first));
+        }
+    }
+
+    /// <summary>A charge account opened as the program opens one: with a patient brought from another store.</summary>
+    [Collection("Database")]
+    public class ChargeAccountImportTests : MessageCapture, IClassFixture<CentralServicesFixture>
+    {
+        readonly CentralServicesFixture central;
+
+        public ChargeAccountImportTests(CentralServicesFixture central)
+        {
+            this.central = central;
+            DataTable dt = DB.GetData("select * from mModuleConfig where ModuleName = 'GARLADORWebService'");
+            GlobalVariables.GARLADORWebServiceUsername = dt.Rows[0]["servicestimeinterval"].ToString();
+            GlobalVariables.GARLADORWebServicePassword = dt.Rows[0]["otherInfo"].ToString();
+            GlobalVariables.UserRID = "1";
+            GlobalVariables.RPH_RecordID = "1";
+        }
+
+        static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
+        }
+
+        [Fact]
+        public void ImportedPatientKeepsItsChargeAccountAndAReversedClaimsCopayGoesOnIt()
+        {
+            central.Central("insert into Clients (ID, Name, NcpdpID, PharmacyName, GroupName, DatabaseName, Status) values ('S-CHG', 'chg-pc', '3300011', 'CHARGE STORE', 'GROUP-CHG', 'StoreChg', 1)");
+            central.Central("insert into rx_patient (PName, LName, FName, DOB, chargeaccount, status) values ('IMPORTED, IDA', 'IMPORTED', 'IDA', '02/03/1950', 1, 1)", "StoreChg");
+            central.Central("insert into rx_billing (patientid, Pname, Address, City, Zip, billingmode, isprimary, status) select recordid, 'IDA IMPORTED', '5 Elm St', 'DENVER', '80202', 884, 1, 1 from rx_patient where LName = 'IMPORTED'", "StoreChg");
+            DB.GetData("delete from rx_pharmacy; insert into rx_pharmacy (Name, StoreName, GroupName, NCPDP) values ('HOME PHARMACY', 'HOME', 'GROUP-CHG', '3300019')");
+            using (PatientCentralSearch form = new PatientCentralSearch())
+            {
+                form.Show();
+                Field<ComboBox>(form, "cmbStore").SelectedIndex = 1;
+                Set(form, "txtLname", "IMPORTED");
+                Click(form, "btnSearch_Click");
+                Field<DataGridView>(form, "dgvPatient").Rows[0].Cells["select"].Value = true;
+                Click(form, "btnImportPatient_Click");
+            }
+            Assert.Contains("Patient Addedd successfully..!!", Messages);
+            DataRow account = DB.GetData("select p.recordid, p.chargeaccount, b.recordid as 'BillingID', b.billingmode from rx_patient p inner join rx_billing b on b.patientid = p.recordid where p.LName = 'IMPORTED'").Rows[0];
+            Assert.Equal(1, Convert.ToInt32(account["chargeaccount"]));
+            Assert.Equal(884, Convert.ToInt32(account["billingmode"]));
+
+            // Change Rx Status: the fill is accepted with a copay, then its claim reversed by hand.
+            DB.GetData("insert into rx_process (patientid, RxPrintID, RxSearchID, InsurancePlanID, RxTotal, fill_date, rxstatus, status) values (" + account["recordid"] + ", '880011', '880011', 1, 60, getdate(), 7, 1)");
+            foreach (string status in new[] { "3", "7" })
+            {
+                using (ChangeRxStatusPopUp pop = new ChangeRxStatusPopUp { RxID = "880011" })
+                {
+                    pop.Show();
+                    Field<ComboBox>(pop, "cmbChangeStatus").SelectedValue = status;
+                    Set(pop, "txtCopayAmt", "18.50");
+                    Set(pop, "txtInsApprovedAmt", "41.50");
+                    if (status == "7")
+                    {
+                        Field<DataGridView>(pop, "dgvRefills").Rows[0].Cells["Select"].Value = true;
+                    }
+                    Click(pop, "btnSave_Click");
+                }
+            }
+            Assert.Contains("Rx# Status Changed successfully to 'Unbilled'", Messages);
+            Assert.Equal(18.50m, Convert.ToDecimal(DB.GetData("Rxp_GetPatientBillingBalance", "@BillingID", account["BillingID"]).Rows[0]["Balance"]));
         }
     }
 }
