@@ -388,7 +388,8 @@ namespace GARLADOR.BLL
                 SqlCommand cmd = new SqlCommand();
                 string rows = FillMoney(cmd, fromDate, toDate, statusList);
                 const string month = "convert(varchar(2), fill_date, 101) + '/01/' + convert(varchar(4), year(fill_date))";
-                cmd.CommandText = "select " + month + " as 'Date', PlanId as 'PlanID', [Plan], count(*) as 'Rxs', " + MoneySums +
+                // money, as the screen's month totals read a zero sum by its four places ("0.0000")
+                cmd.CommandText = "select " + month + " as 'Date', PlanId as 'PlanID', [Plan], count(*) as 'Rxs', " + MoneySums.Replace("decimal(18,2)", "money") +
                     " from (" + rows + ") x group by " + month + ", PlanId, [Plan] order by min(fill_date), [Plan]";
                 DataTable detail = DB.GetData(cmd);
                 cmd.CommandText = "select PlanId as 'PlanID', [Plan] as 'InsurancePlan', count(*) as 'Rxs', " + MoneySums + " from (" + rows + ") x group by PlanId, [Plan] order by [Plan]";
