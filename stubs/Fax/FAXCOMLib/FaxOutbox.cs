@@ -56,7 +56,8 @@ namespace FAXCOMLib
                     jobId++;
                 }
             }
-            string copy = jobId.ToString(CultureInfo.InvariantCulture) + "_" + Path.GetFileName(fax.FileName);
+            // the file name also after a backslash, as the callers join Windows paths
+            string copy = jobId.ToString(CultureInfo.InvariantCulture) + "_" + Path.GetFileName(fax.FileName.Replace('\\', '/'));
             File.Copy(fax.FileName, Path.Combine(folder, copy), true);
             File.WriteAllLines(ticket, new[]
             {
