@@ -105,7 +105,7 @@ namespace BelmeRix
         this.cmbActionType.SelectedIndex = 0;
         if (this.FaxRecodID.Trim() != "")
         {
-          this.FaxFilePath = GlobalVariables.BarcodededRxPath + "\\FAX\\IncomingFax\\";
+          this.FaxFilePath = ClsGeneral.LocalPath(GlobalVariables.BarcodededRxPath + "\\FAX\\IncomingFax\\");
           this.ArrFaxRecodID = this.FaxRecodID.Split(',');
           this.CurrentImageCount = 0;
           this.SetFaxImage(this.CurrentImageCount);

@@ -208,7 +208,7 @@ namespace GARLADOR
                 // signature and is never used to cancel.
                 using (img = image.GetThumbnailImage(Convert.ToInt32(newWidth), Convert.ToInt32(newHeight), () => false, IntPtr.Zero))
                 {
-                    img.Save(destinationfile);
+                    img.Save(ClsGeneral.LocalPath(destinationfile));
                 }
 
             }
@@ -308,7 +308,7 @@ namespace GARLADOR
                             Control[] ctr = DocumentPanel.Controls.Find("Picture" + PicBoxName, true);
                             if (ctr.Length > 0)
                             {
-                                ((PictureBox)ctr[0]).Image = Image.FromFile(GlobalVariables.SaveScanRxPath + "\\thumb_" + FileName);
+                                ((PictureBox)ctr[0]).Image = Image.FromFile(ClsGeneral.LocalPath(GlobalVariables.SaveScanRxPath + "\\thumb_" + FileName));
                                 ((PictureBox)ctr[0]).Tag = FileName;
                             }
                             ctr = DocumentPanel.Controls.Find("currentFiles" + PicBoxName, true);
@@ -446,7 +446,7 @@ namespace GARLADOR
                         imagename = GlobalVariables.SaveScanRxPath + "\\thumb_" + getfirstimage(dtt.Rows[row]["FileName"].ToString(), 0).Replace("thumb_", "").Trim();
                         if (File.Exists(imagename))
                         {
-                            myPictureBox.Image = Image.FromFile(imagename);
+                            myPictureBox.Image = Image.FromFile(ClsGeneral.LocalPath(imagename));
                             myPictureBox.Tag = getfirstimage(dtt.Rows[row]["FileName"].ToString(), 0);
                         }
                         else
@@ -689,7 +689,7 @@ namespace GARLADOR
                 picBox.Tag = FileNames;
                 if (File.Exists(imagename))
                 {
-                    picBox.Image = Image.FromFile(imagename);
+                    picBox.Image = Image.FromFile(ClsGeneral.LocalPath(imagename));
                     picBox.Tag = FileNames.Replace("thumb_", "");
                 }
                 else
@@ -844,7 +844,7 @@ namespace GARLADOR
                     // kept.
                     if (File.Exists(imagename))
                     {
-                        picBox.Image = Image.FromFile(imagename);
+                        picBox.Image = Image.FromFile(ClsGeneral.LocalPath(imagename));
                         picBox.Tag = FileNames.Replace("thumb_", "");
                     }
                     else

@@ -77,7 +77,7 @@ namespace GARLADOR
                     pictureBoxDocument.Tag = strScanDocument;
                     if (File.Exists(strImageFile))
                     {
-                        pictureBoxDocument.Image = Image.FromFile(strImageFile);
+                        pictureBoxDocument.Image = Image.FromFile(ClsGeneral.LocalPath(strImageFile));
                         pictureBoxDocument.Tag = strScanDocument.Replace("thumb_", "");
                     }
                     else
@@ -196,7 +196,7 @@ namespace GARLADOR
 
 
                     ImageViewer imageviewer = new ImageViewer();
-                    imageviewer.ImagePath = GlobalVariables.SaveScanRxPath + @"\" + shortFilename;
+                    imageviewer.ImagePath = ClsGeneral.LocalPath(GlobalVariables.SaveScanRxPath + @"\" + shortFilename);
 
                     ((ProcessRx)this.ParentForm).LoadForm(imageviewer);
                 }
@@ -252,7 +252,7 @@ namespace GARLADOR
                             ImageViewer imageviewer = new ImageViewer();
                             if (File.Exists(Filename))
                             {
-                                imageviewer.ImagePath = Filename;
+                                imageviewer.ImagePath = ClsGeneral.LocalPath(Filename);
                                 ((ProcessRx)this.ParentForm).LoadForm(imageviewer);
                             }
                             else
@@ -280,7 +280,7 @@ namespace GARLADOR
             if (FileName == "")
                 return;
             // "thumb_" is stripped here so the full image prints, not the thumbnail.
-            Image i = Image.FromFile(FileName.ToString().Trim().Replace("thumb_", ""));
+            Image i = Image.FromFile(ClsGeneral.LocalPath(FileName.ToString().Trim().Replace("thumb_", "")));
             e.Graphics.DrawImage(i, 0, 0);
         }
 

@@ -367,15 +367,21 @@ namespace GARLADOR
         }
 
         /// <summary>
-        /// A fixed Windows path of the program (C:\PDMP\, c:\iMedicare): the path itself on
-        /// Windows; elsewhere, where a drive letter makes a folder of that name, the same folders
-        /// under the temporary folder ("/tmp/PDMP/").
+        /// A Windows path of the program: the path itself on Windows. Elsewhere a fixed folder
+        /// (C:\PDMP\, c:\iMedicare), where a drive letter makes a folder of that name, is the same
+        /// folder under the temporary folder ("/tmp/PDMP/"); any other path has its backslashes as
+        /// slashes (a folder of the settings joined with "\thumb_" and a name), as the image files
+        /// of System.Drawing take no backslash for a separator.
         /// </summary>
         public static string LocalPath(string windowsPath)
         {
-            if (Path.DirectorySeparatorChar == '\\' || windowsPath.Length < 2 || windowsPath[1] != ':')
+            if (Path.DirectorySeparatorChar == '\\')
             {
                 return windowsPath;
+            }
+            if (windowsPath.Length < 2 || windowsPath[1] != ':')
+            {
+                return windowsPath.Replace('\\', '/');
             }
             return Path.Combine(Path.GetTempPath(), windowsPath.Substring(2).Replace('\\', '/').TrimStart('/'));
         }
@@ -716,7 +722,7 @@ namespace GARLADOR
             using (EncoderParameters parameters = new EncoderParameters(1))
             {
                 parameters.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, quality);
-                image.Save(fileName, codec, parameters);
+                image.Save(LocalPath(fileName), codec, parameters);
             }
         }
 

@@ -1035,7 +1035,7 @@ namespace GARLADOR
                 // GetThumbnailImage requires an abort callback. Here it never aborts.
                 using (img = image.GetThumbnailImage(Convert.ToInt32(resizedW), Convert.ToInt32(resizedH), () => false, IntPtr.Zero))
                 {
-                    img.Save(destinationfile);
+                    img.Save(ClsGeneral.LocalPath(destinationfile));
                 }
 
             }

@@ -94,7 +94,7 @@ namespace GARLADOR
                             Control[] c = DocumentPanel.Controls.Find("Picture" + PicBoxName, true);
                             if (c.Length > 0)
                             {
-                                ((PictureBox)c[0]).Image = System.Drawing.Image.FromFile(GlobalVariables.SaveScanRxPath + @"\thumb_" + FileName);
+                                ((PictureBox)c[0]).Image = System.Drawing.Image.FromFile(ClsGeneral.LocalPath(GlobalVariables.SaveScanRxPath + @"\thumb_" + FileName));
                                 ((PictureBox)c[0]).Tag = FileName;
                             }
 
@@ -266,7 +266,7 @@ namespace GARLADOR
 
                          if (File.Exists(Imagepath))
                          {
-                             pic.Image = System.Drawing.Image.FromFile(Imagepath);
+                             pic.Image = System.Drawing.Image.FromFile(ClsGeneral.LocalPath(Imagepath));
                              // When the thumbnail exists, the Tag is reset to the raw first entry,
                              // which keeps its stored case.
                              pic.Tag = getfirstimage(dt.Rows[i]["FileName"].ToString(), 0);
@@ -585,7 +585,7 @@ namespace GARLADOR
 
                  if (File.Exists(Imagepath))
                  {
-                     pic.Image = System.Drawing.Image.FromFile(Imagepath);
+                     pic.Image = System.Drawing.Image.FromFile(ClsGeneral.LocalPath(Imagepath));
                      pic.Tag = files.Replace("thumb_", "");
                  }
                  else
@@ -775,7 +775,7 @@ namespace GARLADOR
 
                      if (File.Exists(Imagepath))
                      {
-                         pic.Image = System.Drawing.Image.FromFile(Imagepath);
+                         pic.Image = System.Drawing.Image.FromFile(ClsGeneral.LocalPath(Imagepath));
                          pic.Tag = file.Replace("thumb_", "");
                      }
                      else
@@ -872,7 +872,7 @@ namespace GARLADOR
 
                      if (File.Exists(Imagepath))
                      {
-                         pic.Image = System.Drawing.Image.FromFile(Imagepath);
+                         pic.Image = System.Drawing.Image.FromFile(ClsGeneral.LocalPath(Imagepath));
                          pic.Tag = file.Replace("thumb_", "");
                      }
                      else
@@ -1003,7 +1003,7 @@ namespace GARLADOR
                      if (((PictureBox)c[0]).Tag == null || ((PictureBox)c[0]).Tag.ToString()=="") return ;
                      file = ((PictureBox)c[0]).Tag.ToString();
                      ImageViewer display = new ImageViewer();
-                     display.ImagePath = GlobalVariables.SaveScanRxPath + @"\" + file;
+                     display.ImagePath = ClsGeneral.LocalPath(GlobalVariables.SaveScanRxPath + @"\" + file);
                      ((ProcessRx)this.ParentForm).LoadForm(display);
                  }
                  else
@@ -1059,7 +1059,7 @@ namespace GARLADOR
 
                              if (File.Exists(FileName))
                              {
-                                 display.ImagePath = FileName;
+                                 display.ImagePath = ClsGeneral.LocalPath(FileName);
                                  ((ProcessRx)this.ParentForm).LoadForm(display);
                              }
                              else

@@ -932,7 +932,7 @@ namespace GARLADOR
         {
             if (FileName == "")
                 return;
-            using (Image page = Image.FromFile(FileName.Trim().Replace("thumb_", "")))
+            using (Image page = Image.FromFile(ClsGeneral.LocalPath(FileName.Trim().Replace("thumb_", ""))))
             {
                 e.Graphics.DrawImage(page, 0, 0);
             }

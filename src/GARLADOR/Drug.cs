@@ -789,7 +789,7 @@ namespace GARLADOR
         /// </summary>
         private void setDrugImage(object ImageLocation)
         {
-            pbDrgImg.Image = System.Drawing.Image.FromFile(ImageLocation.ToString());
+            pbDrgImg.Image = System.Drawing.Image.FromFile(ClsGeneral.LocalPath(ImageLocation.ToString()));
         }
 
         /// <summary>

@@ -404,7 +404,7 @@ namespace GARLADOR
 		}
 		private void setDrugImage(Object ImageLocation)
 		{
-			pbDrgImg.Image = Image.FromFile(ImageLocation.ToString());
+			pbDrgImg.Image = Image.FromFile(ClsGeneral.LocalPath(ImageLocation.ToString()));
 		}
 		/// <summary>
 		/// Shift+F7/F8/F9 switch tabs, and the target depends on the current tab. On tab 2,

@@ -524,7 +524,7 @@ namespace GARLADOR
                         return "";
                     }
                     File.Copy(sourcePath, targetPath);
-                    Image img = Image.FromFile(targetPath);
+                    Image img = Image.FromFile(ClsGeneral.LocalPath(targetPath));
                     // The compressed file gets its own name, built from a later tick count plus a
                     // fixed offset, so it never overwrites the copy made above.
                     ImageName_final = (DateTime.Now.Ticks + 15241542).ToString() + ".jpg";
@@ -549,7 +549,7 @@ namespace GARLADOR
             // JPEG quality runs from 0 to 100, so 10 gives a small file at low quality.
             var parameters = new System.Drawing.Imaging.EncoderParameters(1);
             parameters.Param[0] = new System.Drawing.Imaging.EncoderParameter(System.Drawing.Imaging.Encoder.Quality, quality);
-            img.Save(fileName, GetCodecInfo("image/jpeg"), parameters);
+            img.Save(ClsGeneral.LocalPath(fileName), GetCodecInfo("image/jpeg"), parameters);
         }
 
         private static System.Drawing.Imaging.ImageCodecInfo GetCodecInfo(string mimeType)

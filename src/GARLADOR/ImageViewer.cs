@@ -966,7 +966,7 @@ namespace GARLADOR
                 System.Drawing.Image.GetThumbnailImageAbort ep = new System.Drawing.Image.GetThumbnailImageAbort(() => { return false; });
                 using (thumbnail = image.GetThumbnailImage(Convert.ToInt32(dwidth), Convert.ToInt32(@dheight), ep, IntPtr.Zero))
                 {
-                    thumbnail.Save(destinationfile);
+                    thumbnail.Save(ClsGeneral.LocalPath(destinationfile));
                 }
             }
             catch (Exception ex)

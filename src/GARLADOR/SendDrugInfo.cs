@@ -370,7 +370,7 @@ namespace GARLADOR
                                     if (images != "" && File.Exists(GlobalVariables.SaveScanRxPath + "\\" + images.ToString().ToLower().Replace("thumb_", "").Replace("\\", "").Replace("//", "")))
                                     {
                                         String PathImage = GlobalVariables.SaveScanRxPath + "\\" + images.ToString().ToLower().Replace("thumb_", "");
-                                        Image image = Image.FromFile(PathImage);
+                                        Image image = Image.FromFile(ClsGeneral.LocalPath(PathImage));
                                         
                                         PrintDrugEducationReport("", PathImage.Replace(",",""),filepath.ToString().ToLower().Replace("thumb_",""));
                                     }
@@ -441,7 +441,7 @@ namespace GARLADOR
         {
             try
             {
-                Image image = Image.FromFile(PathImage);
+                Image image = Image.FromFile(ClsGeneral.LocalPath(PathImage));
                 //Get frame count
                 int frameCount = image.GetFrameCount(FrameDimension.Page);
 

@@ -841,7 +841,7 @@ namespace GARLADOR
         {
             try
             {
-                Image img = Image.FromFile(RxImagePath);
+                Image img = Image.FromFile(ClsGeneral.LocalPath(RxImagePath));
                 Point loc = new Point(5, 5);
                 e.Graphics.DrawImage(img, loc);
                 File.Delete(RxImagePath);
@@ -883,7 +883,7 @@ namespace GARLADOR
             graphics.Flush();
             if (!System.IO.Directory.Exists(GlobalData.GlobalVariables.BarcodededRxPath + "\\FAX"))
                 System.IO.Directory.CreateDirectory(GlobalData.GlobalVariables.BarcodededRxPath + "\\FAX");
-            img.Save(GlobalData.GlobalVariables.BarcodededRxPath + "\\FAX\\" + RxImgName + ".tif", ImageFormat.Tiff);
+            img.Save(ClsGeneral.LocalPath(GlobalData.GlobalVariables.BarcodededRxPath + "\\FAX\\" + RxImgName + ".tif"), ImageFormat.Tiff);
             return RxImgName;
         }
         #endregion

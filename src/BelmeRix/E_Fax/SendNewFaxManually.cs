@@ -129,7 +129,7 @@ namespace BelmeRix.E_Fax
         {
             // Every scan is saved into this fixed folder. If it cannot be created, the load stops
             // early and the scanner check is skipped.
-            SendNewFaxPath = "C:/ManualFax";
+            SendNewFaxPath = GARLADOR.ClsGeneral.LocalPath("C:/ManualFax");
             if (!Directory.Exists(SendNewFaxPath))
             {
                 try { Directory.CreateDirectory(SendNewFaxPath); }
@@ -315,7 +315,7 @@ namespace BelmeRix.E_Fax
                             using (ForwardEmailFax objForwardEmailFax = new ForwardEmailFax())
                             {
                                 // Image.FromFile keeps the file open until the image is disposed.
-                                Image me = Image.FromFile(fullPath);
+                                Image me = Image.FromFile(GARLADOR.ClsGeneral.LocalPath(fullPath));
 
                                 objForwardEmailFax.strImagePath = fullPath;
                                 // The dialog gets a 100x120 thumbnail for preview; the full image

@@ -457,7 +457,7 @@ namespace BelmeRix.Patients
                         string path = GlobalData.GlobalVariables.BarcodededRxPath + @"\EsignImage\" + dt.Rows[0]["EsignImage"].ToString().Trim() + ".jpg";
                         if (System.IO.File.Exists(path))
                         {
-                            System.Drawing.Image BoPTrailer = System.Drawing.Image.FromFile(path);
+                            System.Drawing.Image BoPTrailer = System.Drawing.Image.FromFile(ClsGeneral.LocalPath(path));
                             e.Graphics.DrawImage(BoPTrailer, x, y, BoPTrailer.Width, BoPTrailer.Height);
                         }
                     }
@@ -637,7 +637,7 @@ namespace BelmeRix.Patients
                         string path = GlobalData.GlobalVariables.BarcodededRxPath + @"\EsignImage\" + dt.Rows[0]["EsignImage"].ToString().Trim() + ".jpg";
                         if (System.IO.File.Exists(path))
                         {
-                            System.Drawing.Image BoPTrailer = System.Drawing.Image.FromFile(path);
+                            System.Drawing.Image BoPTrailer = System.Drawing.Image.FromFile(ClsGeneral.LocalPath(path));
                             e.Graphics.DrawImage(BoPTrailer, x, y, BoPTrailer.Width, BoPTrailer.Height);
                         }
                     }

@@ -1009,7 +1009,7 @@ namespace BelmeRix.Reports
             else
             {
                 ImageViewer iv = new ImageViewer();
-                iv.ImagePath = Filename;
+                iv.ImagePath = ClsGeneral.LocalPath(Filename);
                 iv.FaxRecodID = "";
                 iv.rxid = rxid;
                 iv.batch = batch;

@@ -332,7 +332,7 @@ namespace BelmeRix.RxProcess
                 string fileName = GlobalData.GlobalVariables.BarcodededRxPath + "\\EsignImage\\" + dr["EsignImage"].ToString().Trim() + ".jpg";
                 if (File.Exists(fileName))
                 {
-                    System.Drawing.Image img1 = System.Drawing.Image.FromFile(fileName);
+                    System.Drawing.Image img1 = System.Drawing.Image.FromFile(GARLADOR.ClsGeneral.LocalPath(fileName));
                     e.Graphics.DrawImage(img1, X, Y, img1.Width, img1.Height);
                 }
             }
@@ -570,7 +570,7 @@ namespace BelmeRix.RxProcess
                     {
                         try
                         {
-                            img = new Bitmap(fileExist);
+                            img = new Bitmap(GARLADOR.ClsGeneral.LocalPath(fileExist));
                             AllImagesBitmap[dgvGetRx.Rows[i].Cells["Sign"].Value.ToString()] = img;
 
                             dgvGetRx.Rows[i].Cells["img"].Value = (Bitmap)AllImagesBitmap[dgvGetRx.Rows[i].Cells["Sign"].Value.ToString()];

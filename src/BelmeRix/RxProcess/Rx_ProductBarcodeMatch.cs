@@ -716,7 +716,7 @@ namespace BelmeRix.RxProcess
                 return;
             }
 
-            GenerateThumbNail(System.Drawing.Image.FromFile(GlobalVariables.SaveScanRxPath + "\\" + scanImage), GlobalVariables.SaveScanRxPath + "\\thumb_" + scanImage, 100, false);
+            GenerateThumbNail(System.Drawing.Image.FromFile(ClsGeneral.LocalPath(GlobalVariables.SaveScanRxPath + "\\" + scanImage)), GlobalVariables.SaveScanRxPath + "\\thumb_" + scanImage, 100, false);
             this.setImageToRx(scanImage + ",thumb_" + scanImage + ",");
            
         }

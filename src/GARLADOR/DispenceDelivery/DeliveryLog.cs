@@ -3303,7 +3303,7 @@ namespace GARLADOR.DispenceDelivery
                                 {
                                     Directory.CreateDirectory(EsignImagepath);
                                 }
-                                img.Save(path, System.Drawing.Imaging.ImageFormat.Jpeg);
+                                img.Save(ClsGeneral.LocalPath(path), System.Drawing.Imaging.ImageFormat.Jpeg);
                             }
                             long RxRecordId;
                             if (!long.TryParse(dr["rxID"].ToString().Trim(), out RxRecordId)) continue;
