@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using GARLADOR;
@@ -92,6 +93,45 @@ namespace GARLADOR.Tests
             }
             Assert.Equal(Result.True.ToString(), new Admins().Auth("CPW", "SECOND"));
             Assert.Equal("2", new Admins().Auth("CPW", "FIRST"));
+        }
+    }
+
+    [Collection("Database")]
+    public class ScanFolderTests : MessageCapture
+    {
+        [Fact]
+        public void DrugDocumentScanIsSavedInTheScanFolderAndShownAsThumbnail()
+        {
+            string scans = Path.Combine(Path.GetTempPath(), "DrugScans" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(scans);
+            bool isScanner = GlobalVariables.IsScanner;
+            GlobalVariables.SaveScanRxPath = scans;
+            GlobalVariables.IsScanner = true;
+            GlobalVariables.Scanner = "Flatbed Scanner";
+            GlobalVariables.ScannerHR = "100";
+            string drug = DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Status) values ('SCANNED LEAFLET', '00406-0552-01', 1); select convert(int, scope_identity())").Rows[0][0].ToString();
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            try
+            {
+                using (Drug form = new Drug())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    form.iDrugId = drug;
+                    Click(form, "btnScan_Click");
+
+                    DataTable document = DB.GetData("select RecordID, FileName from rx_patientdocument where Drugid = " + drug);
+                    string page = document.Rows[0]["FileName"].ToString();
+                    Assert.True(File.Exists(Path.Combine(scans, page)));
+                    Assert.True(File.Exists(Path.Combine(scans, "thumb_" + page)));
+                    Control thumbnail = form.Controls.Find("Picture" + document.Rows[0]["RecordID"], true)[0];
+                    Assert.Equal(100, ((PictureBox)thumbnail).Image.Width);
+                }
+            }
+            finally
+            {
+                GlobalVariables.IsScanner = isScanner;
+            }
         }
     }
 }
