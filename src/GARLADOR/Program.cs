@@ -16,6 +16,7 @@ namespace GARLADOR
             ComboValueMatch.Install();
             GridColumnNames.Install();
             GridDataMember.Install();
+            GridFillColumns.Install();
             Program.StartApplication();
         }
 

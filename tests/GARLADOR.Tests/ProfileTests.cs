@@ -56,8 +56,11 @@ namespace GARLADOR.Tests
             return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
         }
 
-        /// <summary>The profile as Display Profile opens it, with the patient found by name in its search box.</summary>
-        static profile OpenProfile(string lastName)
+        /// <summary>
+        /// The profile as Display Profile opens it, with the name typed into its search box and
+        /// the patient chosen from the rows its drop-down lists (the first unless told).
+        /// </summary>
+        static profile OpenProfile(string lastName, int listed = 1, int chosen = 0)
         {
             GlobalVariables.PatientRID_2 = "";
             GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
@@ -73,8 +76,8 @@ namespace GARLADOR.Tests
             box.TextBox1.Text = lastName;
             Application.DoEvents();
             DataGridView found = Field<DataGridView>(form, "DGVPName");
-            Assert.Equal(1, found.Rows.Count);
-            found.Rows[0].Selected = true;
+            Assert.Equal(listed, found.Rows.Count);
+            found.Rows[chosen].Selected = true;
             typeof(GARLADOR.Controls.SearchCombo).GetMethod("TextBox1_KeyPress_1", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(box, new object[] { box.TextBox1, new KeyPressEventArgs('\r') });
             return form;
@@ -98,6 +101,25 @@ namespace GARLADOR.Tests
                 Assert.Equal(first.ToString(), grid.Rows[1].Cells["RecordId"].Value.ToString());
                 Assert.Equal(DateTime.Today.AddDays(-10).ToString("MM/dd/yyyy"), grid.Rows[1].Cells["FillDate"].Value.ToString());
                 Assert.Equal("PROFILER, PAT", Field<GARLADOR.Controls.SearchCombo>(form, "txtPName").TextBox1.Text);
+                Assert.Empty(Messages);
+            }
+        }
+
+        /// <summary>
+        /// A name that several patients start with lists them all in the drop-down (which has to
+        /// settle on its column widths and stop repainting) and the one chosen is shown.
+        /// </summary>
+        [Fact]
+        public void PatientIsChosenAmongSeveralOfTheName()
+        {
+            Scalar("insert into rx_patient (PName, FName, LName, DOB, Status) values ('LOOPA, ONE', 'ONE', 'LOOPA', '01/02/1960', 1); select convert(int, scope_identity())");
+            int second = Scalar("insert into rx_patient (PName, FName, LName, DOB, Status) values ('LOOPB, TWO', 'TWO', 'LOOPB', '02/03/1961', 1); select convert(int, scope_identity())");
+
+            using (profile form = OpenProfile("LOOP", 2, 1))
+            {
+                GARLADOR.Controls.SearchCombo box = Field<GARLADOR.Controls.SearchCombo>(form, "txtPName");
+                Assert.Equal("LOOPB, TWO", box.TextBox1.Text);
+                Assert.Equal(second.ToString(), box.Tag.ToString());
                 Assert.Empty(Messages);
             }
         }
