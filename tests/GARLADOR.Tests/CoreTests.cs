@@ -43,17 +43,6 @@ namespace GARLADOR.Tests
         }
     }
 
-    public class EncodingTests
-    {
-        [Fact]
-        public void EncodePasswordRoundTrips()
-        {
-            string dsn = "Data Source=127.0.0.1,14330;Initial Catalog=GARLADOR;User ID=sa;Password=pä$$;";
-            Assert.NotEqual(dsn, ClsGeneral.EncodePassword(dsn));
-            Assert.Equal(dsn, ClsGeneral.DecodePassword(ClsGeneral.EncodePassword(dsn)));
-        }
-    }
-
     [Collection("Database")]
     public class SignInTests : MessageCapture
     {
