@@ -47,6 +47,9 @@ namespace BelmeRix.Administration
         private TextBox txtEmail;
         private Label lblRemark;
         private TextBox txtRemark;
+        private CheckBox chkChargeAccount;
+        private Label lblChargeAccGroup;
+        private ComboBox cmbChargeAccGroup;
         private GroupBox grpAllergy;
         private ComboBox cmbAllergyType;
         private TextBox txtAllergy;
@@ -120,6 +123,9 @@ namespace BelmeRix.Administration
             this.txtEmail = new TextBox();
             this.lblRemark = new Label();
             this.txtRemark = new TextBox();
+            this.chkChargeAccount = new CheckBox();
+            this.lblChargeAccGroup = new Label();
+            this.cmbChargeAccGroup = new ComboBox();
             this.grpAllergy = new GroupBox();
             this.cmbAllergyType = new ComboBox();
             this.txtAllergy = new TextBox();
@@ -263,6 +269,9 @@ namespace BelmeRix.Administration
             this.pnlPatient.Controls.Add(this.txtRemark);
             this.pnlPatient.Controls.Add(this.lblStatus);
             this.pnlPatient.Controls.Add(this.cmbStatus);
+            this.pnlPatient.Controls.Add(this.chkChargeAccount);
+            this.pnlPatient.Controls.Add(this.lblChargeAccGroup);
+            this.pnlPatient.Controls.Add(this.cmbChargeAccGroup);
             this.pnlPatient.Controls.Add(this.grpAllergy);
             this.pnlPatient.Controls.Add(this.grpPlans);
             // 
@@ -516,9 +525,35 @@ namespace BelmeRix.Administration
             this.txtRemark.Name = "txtRemark";
             this.txtRemark.TabIndex = 21;
             // 
+            // chkChargeAccount
+            // 
+            this.chkChargeAccount.Location = new System.Drawing.Point(122, 153);
+            this.chkChargeAccount.Size = new System.Drawing.Size(150, 20);
+            this.chkChargeAccount.Name = "chkChargeAccount";
+            this.chkChargeAccount.Text = "Charge Account";
+            this.chkChargeAccount.UseVisualStyleBackColor = true;
+            this.chkChargeAccount.TabIndex = 33;
+            // 
+            // lblChargeAccGroup
+            // 
+            this.lblChargeAccGroup.Location = new System.Drawing.Point(278, 153);
+            this.lblChargeAccGroup.Size = new System.Drawing.Size(110, 20);
+            this.lblChargeAccGroup.Name = "lblChargeAccGroup";
+            this.lblChargeAccGroup.Text = "Charge Acc. Group";
+            this.lblChargeAccGroup.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // cmbChargeAccGroup
+            // 
+            this.cmbChargeAccGroup.Location = new System.Drawing.Point(394, 153);
+            this.cmbChargeAccGroup.Size = new System.Drawing.Size(200, 21);
+            this.cmbChargeAccGroup.Name = "cmbChargeAccGroup";
+            this.cmbChargeAccGroup.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbChargeAccGroup.FormattingEnabled = true;
+            this.cmbChargeAccGroup.TabIndex = 34;
+            // 
             // grpAllergy
             // 
-            this.grpAllergy.Location = new System.Drawing.Point(6, 153);
+            this.grpAllergy.Location = new System.Drawing.Point(6, 178);
             this.grpAllergy.Size = new System.Drawing.Size(430, 300);
             this.grpAllergy.Name = "grpAllergy";
             this.grpAllergy.Text = "Allergies";
@@ -580,7 +615,7 @@ namespace BelmeRix.Administration
             // 
             // grpPlans
             // 
-            this.grpPlans.Location = new System.Drawing.Point(442, 153);
+            this.grpPlans.Location = new System.Drawing.Point(442, 178);
             this.grpPlans.Size = new System.Drawing.Size(430, 300);
             this.grpPlans.Name = "grpPlans";
             this.grpPlans.Text = "Insurance Plans";

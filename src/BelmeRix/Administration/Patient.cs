@@ -51,6 +51,7 @@ namespace BelmeRix.Administration
                 ComboFiller(cmbGender, MasterType.Gender.ToString());
                 ComboFiller(cmbState, MasterType.State.ToString());
                 ComboFiller(cmbPatientType, "PatientType");
+                FillChargeAccGroup();
                 cmbStatus.SelectedIndex = 1;
                 cmbAllergyType.SelectedIndex = 0;
                 toolTip1.ToolTipTitle = GlobalVariables.PharmacyName;
@@ -82,6 +83,28 @@ namespace BelmeRix.Administration
             catch (Exception ex)
             {
                 Errorlog.WriteError("Patient", "ComboFiller", ex.Message, ex);
+                Validation.v.MsgBox(ex.Message);
+            }
+        }
+
+        /// <summary>The active charge account groups, after a "None" row of value 0.</summary>
+        private void FillChargeAccGroup()
+        {
+            try
+            {
+                DataTable dt = objPatient.ListChargeAccGroup();
+                DataRow drw = dt.NewRow();
+                drw["RecordID"] = 0;
+                drw["GroupName"] = "None";
+                dt.Rows.InsertAt(drw, 0);
+                dt.AcceptChanges();
+                cmbChargeAccGroup.DataSource = dt;
+                cmbChargeAccGroup.DisplayMember = "GroupName";
+                cmbChargeAccGroup.ValueMember = "RecordID";
+            }
+            catch (Exception ex)
+            {
+                Errorlog.WriteError("Patient", "FillChargeAccGroup", ex.Message, ex);
                 Validation.v.MsgBox(ex.Message);
             }
         }
@@ -217,6 +240,9 @@ namespace BelmeRix.Administration
                 txtEmail.Text = row["EmailID"].ToString();
                 txtRemark.Text = row["ShortRemark"].ToString();
                 cmbStatus.SelectedIndex = row["Status"].ToString() == ((int)Status.Active).ToString() ? 1 : 0;
+                chkChargeAccount.Checked = row["ChargeAccount"].ToString() == "1";
+                DataTable dtAccount = objPatient.GetChargeAccount(iRecordID);
+                SelectValue(cmbChargeAccGroup, dtAccount.Rows.Count > 0 ? dtAccount.Rows[0]["ChargeAccGroup"] : DBNull.Value);
                 dtAllergy = objPatient.ListAllergy(iRecordID);
                 dgvAllergy.DataSource = dtAllergy;
                 AllergyColumns();
@@ -295,6 +321,8 @@ namespace BelmeRix.Administration
                 objPatient.ShortRemark = txtRemark.Text.Trim();
                 objPatient.Status = cmbStatus.SelectedIndex == 1 ? ((int)Status.Active).ToString() : ((int)Status.InActive).ToString();
                 objPatient.Allergies = dtAllergy;
+                objPatient.ChargeAccount = chkChargeAccount.Checked ? "1" : "0";
+                objPatient.ChargeAccGroup = Convert.ToString(cmbChargeAccGroup.SelectedValue);
                 string result = iRecordID == 0 ? objPatient.Add(objPatient) : objPatient.Update(objPatient);
                 if (result != Result.Success.ToString())
                 {
@@ -327,7 +355,7 @@ namespace BelmeRix.Administration
                 txt.Text = "";
             }
             dtpDOB.Value = DateTime.Today;
-            foreach (ComboBox cmb in new ComboBox[] { cmbGender, cmbPatientType, cmbState })
+            foreach (ComboBox cmb in new ComboBox[] { cmbGender, cmbPatientType, cmbState, cmbChargeAccGroup })
             {
                 if (cmb.Items.Count > 0)
                 {
@@ -335,6 +363,7 @@ namespace BelmeRix.Administration
                 }
             }
             cmbStatus.SelectedIndex = 1;
+            chkChargeAccount.Checked = false;
             dtAllergy = objPatient.ListAllergy(0);
             dgvAllergy.DataSource = dtAllergy;
             AllergyColumns();

@@ -6,7 +6,8 @@ namespace GARLADOR.BLL
 {
     /// <summary>
     /// Patients (rx_patient): the patient's record, its allergies (Rx_PatientAlergyMaster) and
-    /// plans, one patient by id and the patient searches.
+    /// plans, one patient by id and the patient searches. A charge account patient
+    /// (ChargeAccount 1) has a charge account billing row (rx_billing) that holds his group.
     /// </summary>
     public class Patients
     {
@@ -29,6 +30,10 @@ namespace GARLADOR.BLL
         public string EmailID = "";
         public string ShortRemark = "";
         public string Status = "1";
+
+        /// <summary>1 when the patient has a charge account; ChargeAccGroup is its group (rx_chargeaccountgroup, 0 for none).</summary>
+        public string ChargeAccount = "0";
+        public string ChargeAccGroup = "0";
 
         /// <summary>The patient's allergies: columns AlergyType (1 class, 2 drug, 3 other), AlergyID and AlergyText.</summary>
         public DataTable Allergies;
@@ -120,6 +125,37 @@ namespace GARLADOR.BLL
             }
         }
 
+        /// <summary>The active charge account groups, as the group screens list them.</summary>
+        public DataTable ListChargeAccGroup()
+        {
+            try
+            {
+                return DB.GetData("select RecordID, GroupName from RX_ChargeAccountGroup where status = 1 order by GroupName");
+            }
+            catch (Exception ex)
+            {
+                Errorlog.WriteError("Patients", "ListChargeAccGroup", ex.Message, ex);
+                return new DataTable();
+            }
+        }
+
+        /// <summary>The patient's charge account billing row (the active one the copays go on: primary first), with its ChargeAccGroup.</summary>
+        public DataTable GetChargeAccount(long PatientID)
+        {
+            try
+            {
+                SqlCommand command = new SqlCommand("select top 1 recordid as 'BillingID', isnull(ChargeAccGroup,0) as 'ChargeAccGroup' from rx_billing " +
+                    "where patientid = @PatientID and status = 1 order by isnull(isprimary,0) desc, recordid");
+                command.Parameters.AddWithValue("@PatientID", PatientID);
+                return DB.GetData(command);
+            }
+            catch (Exception ex)
+            {
+                Errorlog.WriteError("Patients", "GetChargeAccount", ex.Message, ex);
+                return new DataTable();
+            }
+        }
+
         /// <summary>The patient's insurance plans (RX_InsurancePlan with the plan's codes).</summary>
         public DataTable ListPlan(long PatientID)
         {
@@ -151,17 +187,18 @@ namespace GARLADOR.BLL
                 "PatientType", DbValue.Int(p.PatientType), "Address", DbValue.Text(p.Address), "AddressLine2", DbValue.Text(p.AddressLine2),
                 "City", DbValue.Text(p.City), "State", DbValue.Int(p.State), "Zip", DbValue.Text(p.Zip), "Phone", DbValue.Text(p.Phone),
                 "Cell_Phone", DbValue.Text(p.Cell_Phone), "EmailID", DbValue.Text(p.EmailID), "ShortRemark", DbValue.Text(p.ShortRemark),
-                "Status", DbValue.Int(p.Status), "ModifiedDate", DateTime.Now
+                "Status", DbValue.Int(p.Status), "ChargeAccount", DbValue.Int(p.ChargeAccount), "ModifiedDate", DateTime.Now
             };
         }
 
-        /// <summary>Adds the patient with its allergies (Success when written); RecordID takes the new id.</summary>
+        /// <summary>Adds the patient with its allergies and charge account (Success when written); RecordID takes the new id.</summary>
         public string Add(Patients _object)
         {
             try
             {
                 _object.RecordID = DbValue.InsertID(DbValue.Insert("rx_patient", Columns(_object)));
                 SaveAllergy(_object);
+                SaveChargeAccount(_object);
                 return Utils.Result.Success.ToString();
             }
             catch (Exception ex)
@@ -171,13 +208,14 @@ namespace GARLADOR.BLL
             }
         }
 
-        /// <summary>Writes the patient of RecordID and its allergies (Success when written).</summary>
+        /// <summary>Writes the patient of RecordID, its allergies and charge account (Success when written).</summary>
         public string Update(Patients _object)
         {
             try
             {
                 DB.SetData(DbValue.Update("rx_patient", "RecordID", _object.RecordID, Columns(_object)));
                 SaveAllergy(_object);
+                SaveChargeAccount(_object);
                 return Utils.Result.Success.ToString();
             }
             catch (Exception ex)
@@ -221,6 +259,35 @@ namespace GARLADOR.BLL
                 DB.SetData(DbValue.Insert("Rx_PatientAlergyMaster", "patientid", p.RecordID, "alergytype", DbValue.Int(row["AlergyType"].ToString()),
                     "alergyid", DbValue.Int(row["AlergyID"].ToString()), "alergytext", DbValue.Text(row["AlergyText"].ToString())));
             }
+        }
+
+        /// <summary>
+        /// A charge account patient's billing row takes the group; without one, a primary active
+        /// row is written as the import writes it: the patient's name, address and phone, the
+        /// pharmacy's billing mode (rx_setting, else Paper).
+        /// </summary>
+        void SaveChargeAccount(Patients p)
+        {
+            if (DbValue.ID(p.ChargeAccount) != 1)
+            {
+                return;
+            }
+            DataTable dt = GetChargeAccount(p.RecordID);
+            SqlCommand command;
+            if (dt.Rows.Count > 0)
+            {
+                command = new SqlCommand("update rx_billing set ChargeAccGroup = @ChargeAccGroup where recordid = @BillingID");
+                command.Parameters.AddWithValue("@BillingID", Convert.ToInt64(dt.Rows[0]["BillingID"]));
+            }
+            else
+            {
+                command = new SqlCommand("insert into rx_billing (ChargeAccGroup, PatientID, PName, Address, City, State, Zip, Phone, EmailID, BillingMode, Status, IsPrimary) " +
+                    "select @ChargeAccGroup, p.RecordID, p.PName, p.Address, p.City, p.State, p.Zip, p.Phone, p.EmailID, " +
+                    "isnull((select top 1 BillingMode from rx_setting where isnull(BillingMode,0) <> 0), 884), 1, 1 from rx_patient p where p.RecordID = @PatientID");
+                command.Parameters.AddWithValue("@PatientID", p.RecordID);
+            }
+            command.Parameters.AddWithValue("@ChargeAccGroup", DbValue.ID(p.ChargeAccGroup));
+            DB.SetData(command);
         }
 
         #endregion
