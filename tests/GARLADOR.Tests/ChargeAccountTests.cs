@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using BelmeRix.CentralManagement;
@@ -188,6 +189,61 @@ namespace GARLADOR.Tests
             Assert.Equal(5m, Convert.ToDecimal(figures.Tables[0].Rows[0]["Total Balance"]));
             Assert.Equal(1, DB.GetData("RXP_GetGroupPayments", "@BillingID", group).Rows.Count);
             Assert.Equal(10m, Balance(first));
+        }
+        static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
+        }
+
+        /// <summary>
+        /// The patient screen opens the account in a group; Charge Account payment (from its menu
+        /// item) finds him through its patient search, and the group's payment screen lists him.
+        /// </summary>
+        [Fact]
+        public void PatientScreenOpensAnAccountInAGroup()
+        {
+            long group = Insert("insert into rx_chargeaccountgroup (GroupName, status, BillingMode) values ('MAPLE HOUSE', 1, 884)");
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            using (BelmeRix.Administration.Patient form = new BelmeRix.Administration.Patient())
+            {
+                form.Show();
+                Set(form, "txtLName", "Openacct");
+                Set(form, "txtFName", "Olga");
+                Set(form, "txtAddress", "9 Birch Rd");
+                Field<CheckBox>(form, "chkChargeAccount").Checked = true;
+                Field<ComboBox>(form, "cmbChargeAccGroup").SelectedValue = (int)group;
+                Click(form, "btnSave_Click");
+            }
+            Assert.Equal("Patient details saved Successfully.", Messages[Messages.Count - 1]);
+
+            using (Login login = new Login(DateTime.Now))
+            {
+                typeof(Login).GetMethod("LoadPatient", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(login, null);
+            }
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Panel container = Field<Panel>(window, "panel___Container");
+                typeof(ProcessRx).GetMethod("tlstripMenuAccountBalance_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { null, EventArgs.Empty });
+                ChargeAccPayment payment = container.Controls.OfType<ChargeAccPayment>().Single();
+                Controls.SearchCombo box = Field<Controls.SearchCombo>(payment, "txtPatienName");
+                box.TextBox1.Text = "OPENACCT";
+                Application.DoEvents();
+                Field<DataGridView>(payment, "DGVsearchDrug").Rows[0].Selected = true;
+                typeof(Controls.SearchCombo).GetMethod("TextBox1_KeyPress_1", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { box.TextBox1, new KeyPressEventArgs('\r') });
+                Click(payment, "btnGenStatement_Click_1");
+                DataGridViewRow account = Field<DataGridView>(payment, "dgvDisplayPrint").Rows.Cast<DataGridViewRow>().Single();
+                Assert.Equal("OPENACCT,OLGA", account.Cells["Patient Name"].Value.ToString());
+                Assert.Equal("MAPLE HOUSE", account.Cells["ChargeAccGroup"].Value.ToString());
+
+                typeof(ProcessRx).GetMethod("tlstripMenuGroupAccountBalance_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { null, EventArgs.Empty });
+                ChargeAccGroupPayment groupPayment = container.Controls.OfType<ChargeAccGroupPayment>().Single();
+                Field<ComboBox>(groupPayment, "cmbGroup").SelectedValue = group.ToString();
+                Click(groupPayment, "btnGenStatement_Click_1");
+                DataGridViewRow member = Field<DataGridView>(groupPayment, "dgvDisplayPrint").Rows.Cast<DataGridViewRow>().Single();
+                Assert.Equal(account.Cells["BillingID"].Value.ToString(), member.Cells["BillingID"].Value.ToString());
+            }
         }
     }
 
