@@ -50,6 +50,8 @@ namespace BelmeRix.Administration
         private CheckBox chkChargeAccount;
         private Label lblChargeAccGroup;
         private ComboBox cmbChargeAccGroup;
+        private Label lblNursingHome;
+        private ComboBox cmbNursingHome;
         private GroupBox grpAllergy;
         private ComboBox cmbAllergyType;
         private TextBox txtAllergy;
@@ -126,6 +128,8 @@ namespace BelmeRix.Administration
             this.chkChargeAccount = new CheckBox();
             this.lblChargeAccGroup = new Label();
             this.cmbChargeAccGroup = new ComboBox();
+            this.lblNursingHome = new Label();
+            this.cmbNursingHome = new ComboBox();
             this.grpAllergy = new GroupBox();
             this.cmbAllergyType = new ComboBox();
             this.txtAllergy = new TextBox();
@@ -272,6 +276,8 @@ namespace BelmeRix.Administration
             this.pnlPatient.Controls.Add(this.chkChargeAccount);
             this.pnlPatient.Controls.Add(this.lblChargeAccGroup);
             this.pnlPatient.Controls.Add(this.cmbChargeAccGroup);
+            this.pnlPatient.Controls.Add(this.lblNursingHome);
+            this.pnlPatient.Controls.Add(this.cmbNursingHome);
             this.pnlPatient.Controls.Add(this.grpAllergy);
             this.pnlPatient.Controls.Add(this.grpPlans);
             // 
@@ -550,6 +556,23 @@ namespace BelmeRix.Administration
             this.cmbChargeAccGroup.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbChargeAccGroup.FormattingEnabled = true;
             this.cmbChargeAccGroup.TabIndex = 34;
+            // 
+            // lblNursingHome
+            // 
+            this.lblNursingHome.Location = new System.Drawing.Point(600, 153);
+            this.lblNursingHome.Size = new System.Drawing.Size(90, 20);
+            this.lblNursingHome.Name = "lblNursingHome";
+            this.lblNursingHome.Text = "Nursing Home";
+            this.lblNursingHome.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // cmbNursingHome
+            // 
+            this.cmbNursingHome.Location = new System.Drawing.Point(696, 153);
+            this.cmbNursingHome.Size = new System.Drawing.Size(170, 21);
+            this.cmbNursingHome.Name = "cmbNursingHome";
+            this.cmbNursingHome.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbNursingHome.FormattingEnabled = true;
+            this.cmbNursingHome.TabIndex = 35;
             // 
             // grpAllergy
             // 

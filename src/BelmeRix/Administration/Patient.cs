@@ -52,6 +52,7 @@ namespace BelmeRix.Administration
                 ComboFiller(cmbState, MasterType.State.ToString());
                 ComboFiller(cmbPatientType, "PatientType");
                 FillChargeAccGroup();
+                FillNursingHome();
                 cmbStatus.SelectedIndex = 1;
                 cmbAllergyType.SelectedIndex = 0;
                 toolTip1.ToolTipTitle = GlobalVariables.PharmacyName;
@@ -105,6 +106,28 @@ namespace BelmeRix.Administration
             catch (Exception ex)
             {
                 Errorlog.WriteError("Patient", "FillChargeAccGroup", ex.Message, ex);
+                Validation.v.MsgBox(ex.Message);
+            }
+        }
+
+        /// <summary>The active nursing homes, after a "None" row of value 0.</summary>
+        private void FillNursingHome()
+        {
+            try
+            {
+                DataTable dt = new nursing().ListCombo();
+                DataRow drw = dt.NewRow();
+                drw["RecordID"] = 0;
+                drw["Nursing_HomeName"] = "None";
+                dt.Rows.InsertAt(drw, 0);
+                dt.AcceptChanges();
+                cmbNursingHome.DataSource = dt;
+                cmbNursingHome.DisplayMember = "Nursing_HomeName";
+                cmbNursingHome.ValueMember = "RecordID";
+            }
+            catch (Exception ex)
+            {
+                Errorlog.WriteError("Patient", "FillNursingHome", ex.Message, ex);
                 Validation.v.MsgBox(ex.Message);
             }
         }
@@ -243,6 +266,7 @@ namespace BelmeRix.Administration
                 chkChargeAccount.Checked = row["ChargeAccount"].ToString() == "1";
                 DataTable dtAccount = objPatient.GetChargeAccount(iRecordID);
                 SelectValue(cmbChargeAccGroup, dtAccount.Rows.Count > 0 ? dtAccount.Rows[0]["ChargeAccGroup"] : DBNull.Value);
+                SelectValue(cmbNursingHome, row["nursingid"]);
                 dtAllergy = objPatient.ListAllergy(iRecordID);
                 dgvAllergy.DataSource = dtAllergy;
                 AllergyColumns();
@@ -323,6 +347,7 @@ namespace BelmeRix.Administration
                 objPatient.Allergies = dtAllergy;
                 objPatient.ChargeAccount = chkChargeAccount.Checked ? "1" : "0";
                 objPatient.ChargeAccGroup = Convert.ToString(cmbChargeAccGroup.SelectedValue);
+                objPatient.NursingID = Convert.ToString(cmbNursingHome.SelectedValue);
                 string result = iRecordID == 0 ? objPatient.Add(objPatient) : objPatient.Update(objPatient);
                 if (result != Result.Success.ToString())
                 {
@@ -355,7 +380,7 @@ namespace BelmeRix.Administration
                 txt.Text = "";
             }
             dtpDOB.Value = DateTime.Today;
-            foreach (ComboBox cmb in new ComboBox[] { cmbGender, cmbPatientType, cmbState, cmbChargeAccGroup })
+            foreach (ComboBox cmb in new ComboBox[] { cmbGender, cmbPatientType, cmbState, cmbChargeAccGroup, cmbNursingHome })
             {
                 if (cmb.Items.Count > 0)
                 {

@@ -35,6 +35,9 @@ namespace GARLADOR.BLL
         public string ChargeAccount = "0";
         public string ChargeAccGroup = "0";
 
+        /// <summary>The patient's nursing home (RX_NursingHome, 0 for none).</summary>
+        public string NursingID = "0";
+
         /// <summary>The patient's allergies: columns AlergyType (1 class, 2 drug, 3 other), AlergyID and AlergyText.</summary>
         public DataTable Allergies;
 
@@ -187,7 +190,8 @@ namespace GARLADOR.BLL
                 "PatientType", DbValue.Int(p.PatientType), "Address", DbValue.Text(p.Address), "AddressLine2", DbValue.Text(p.AddressLine2),
                 "City", DbValue.Text(p.City), "State", DbValue.Int(p.State), "Zip", DbValue.Text(p.Zip), "Phone", DbValue.Text(p.Phone),
                 "Cell_Phone", DbValue.Text(p.Cell_Phone), "EmailID", DbValue.Text(p.EmailID), "ShortRemark", DbValue.Text(p.ShortRemark),
-                "Status", DbValue.Int(p.Status), "ChargeAccount", DbValue.Int(p.ChargeAccount), "ModifiedDate", DateTime.Now
+                "Status", DbValue.Int(p.Status), "ChargeAccount", DbValue.Int(p.ChargeAccount),
+                "nursingid", DbValue.Int(p.NursingID), "ModifiedDate", DateTime.Now
             };
         }
 
