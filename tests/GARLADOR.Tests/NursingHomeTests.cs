@@ -131,5 +131,34 @@ namespace GARLADOR.Tests
             Assert.Equal("PRN", prnMar.Rows[0]["Timings"]);
             Assert.DoesNotContain(night, prnMar.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["RecordID"])));
         }
+
+        /// <summary>Patients put in a home on the Patient screen are the home's patients on the LTC patient listing.</summary>
+        [Fact]
+        public void PatientsPutInAHomeOnThePatientScreenAreListedAsItsPatients()
+        {
+            int home = Home("PATIENT SCREEN HOME");
+            GlobalData.GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            using (BelmeRix.Administration.Patient form = new BelmeRix.Administration.Patient())
+            {
+                form.Show();
+                foreach (string first in new[] { "ELLA", "FRED" })
+                {
+                    Click(form, "btnAdd_Click");
+                    Set(form, "txtLName", "HOMED");
+                    Set(form, "txtFName", first);
+                    Field<System.Windows.Forms.ComboBox>(form, "cmbNursingHome").SelectedValue = home;
+                    Click(form, "btnSave_Click");
+                }
+            }
+            using (ListNursing screen = new ListNursing())
+            {
+                screen.Show();
+                CheckedComboBox homes = Field<CheckedComboBox>(screen, "ccbNursingHome");
+                homes.SetItemChecked(homes.Items.Cast<CCBoxItem>().ToList().FindIndex(item => item.Value == home), true);
+                Click(screen, "btnGenerate_Click_1");
+                Assert.Equal(new[] { "LTC - PATIENT SCREEN HOME (2) PATIENT'S", "HOMED,ELLA", "HOMED,FRED" },
+                             Field<System.Windows.Forms.DataGridView>(screen, "dgvSearch").Rows.Cast<System.Windows.Forms.DataGridViewRow>().Select(r => r.Cells["Patient Name"].Value.ToString()).ToArray());
+            }
+        }
     }
 }
