@@ -4,11 +4,11 @@ SELECT
     pat.BedNo AS [bed],
     pat.DiagnosisCode1 AS [Diagnosis],
     pat.Diet AS [Diet],
-    pat.DOB AS [dob],
+    CONVERT(varchar(10), pat.DOB, 101) AS [dob],
     d.Drug_Name AS [Drug_Name],
     ISNULL(g.Code, '') AS [Gender],
-    p.isprn AS [isprn],
-    pat.AdmissionDate AS [PAdmissionDate],
+    ISNULL(p.isprn, 0) AS [isprn],
+    CONVERT(varchar(10), pat.AdmissionDate, 101) AS [PAdmissionDate],
     p.patientID AS [patientID],
     pat.PName AS [PatientName],
     p.recordid AS [recordid],
@@ -19,12 +19,12 @@ SELECT
         CASE WHEN dbo.fn_GetMarTimeSlot(p.Timings, 4) < '01/02/1900' THEN 1 ELSE 0 END +
         CASE WHEN dbo.fn_GetMarTimeSlot(p.Timings, 5) < '01/02/1900' THEN 1 ELSE 0 END +
         CASE WHEN dbo.fn_GetMarTimeSlot(p.Timings, 6) < '01/02/1900' THEN 1 ELSE 0 END) AS [TotalTiming],
-    p.rxid AS [rxid],
+    ISNULL(p.rxid, 0) AS [rxid],
     p.rxgroupid AS [RxGroupID],
     p.RxPrintID AS [Rxprintid],
-    p.drugid AS [DrugId],
+    ISNULL(p.drugid, 0) AS [DrugId],
     CONVERT(varchar(50), d.Pkg_Size) AS [Pkg_Size],
-    p.Written_Date AS [Written_Date],
+    CONVERT(varchar(10), p.Written_Date, 101) AS [Written_Date],
     p.siginfo AS [Sig],
     p.siginfo AS [SigInfo],
     pr.PrescriberName AS [PrescriberName],
@@ -35,7 +35,7 @@ SELECT
     p.PRNType AS [PRNType],
     p.othertimings AS [OtherTimings],
     p.MarTextTiming AS [MarTextTiming],
-    p.IsMaintainMar AS [IsMaintainMar],
+    ISNULL(p.IsMaintainMar, 0) AS [IsMaintainMar],
     CASE WHEN ISNULL(pat.MarTimingFormat, '') = '' THEN '12Hour' ELSE pat.MarTimingFormat END AS [MarTimingFormat],
     dbo.fn_GetMarTimeSlot(p.Timings, 1) AS [SortedTime],
     dbo.fn_GetMarTimeSlot(p.Timings, 1) AS [Sorttime1],
@@ -44,7 +44,7 @@ SELECT
     dbo.fn_GetMarTimeSlot(p.Timings, 4) AS [Sorttime4],
     dbo.fn_GetMarTimeSlot(p.Timings, 5) AS [Sorttime5],
     dbo.fn_GetMarTimeSlot(p.Timings, 6) AS [Sorttime6],
-    pat.Suspended AS [Suspended],
+    ISNULL(pat.Suspended, 0) AS [Suspended],
     '' AS [MARDisclaimer]
 FROM rx_process p
 LEFT JOIN rx_patient pat ON pat.RecordID = p.PatientID
