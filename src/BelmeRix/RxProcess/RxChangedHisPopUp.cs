@@ -11,7 +11,8 @@ namespace BelmeRix.RxProcess
     /// Shows two versions of an Rx side by side, one row a field, Gold where they differ. The
     /// caller sets selectedrecord to the two TransIds ticked in the Rx history (99999999 is the
     /// current rx_process row), recid to the Rx record id, and the ModifiedBy/ModifiedDate lists
-    /// of the same rows, all comma separated in grid order.
+    /// of the same rows, all comma separated in grid order. A subclass compares other records
+    /// by giving its own GetVersion.
     /// </summary>
     public partial class RxChangedHisPopUp : Form
     {
@@ -21,7 +22,7 @@ namespace BelmeRix.RxProcess
         public string recid = "";
         public string ModifiedBy = "";
         public string ModifiedDate = "";
-        private const string CurrentVersion = "99999999";
+        protected const string CurrentVersion = "99999999";
 
         #endregion
 
@@ -101,7 +102,7 @@ namespace BelmeRix.RxProcess
         /// One version of the Rx: 99999999 is the rx_process row itself, any other id the
         /// RX_History row of that transid. Both give the same columns in the same order.
         /// </summary>
-        private DataTable GetVersion(string version, string rxRecordID)
+        protected virtual DataTable GetVersion(string version, string rxRecordID)
         {
             string columns = "select x.RxPrintID as 'Rx#', convert(varchar(10),x.fill_date,101) as 'Fill Date', d.Drug_Name as 'Drug', x.QtyFilled as 'Qty', " +
                 "x.Orderedqty as 'Qty Ordered', x.days as 'Days', x.siginfo as 'Sig', pr.PrescriberName as 'Prescriber', ins.PlanName as 'Plan', " +
