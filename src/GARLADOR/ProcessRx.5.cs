@@ -605,6 +605,9 @@ namespace GARLADOR
             if (IsFilling || !Changed(txtPatient))
                 return;
             ShowPatient(txtPatient.GetID, "");
+            // the Print On Mar list is hidden: a new Rx of a nursing home's patient goes on its MAR
+            if (RxMode == "Add")
+                cmbPrintonMar.SelectedIndex = _____lblType.Text == "LTC" ? 1 : 0;
         }
 
         private void txtPrescriber_Leave(object sender, EventArgs e)
