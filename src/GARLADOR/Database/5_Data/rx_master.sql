@@ -329,6 +329,8 @@ INSERT INTO dbo.rx_master (RecordID, [Type], Code, Description, TransmitCode, St
 INSERT INTO dbo.rx_master (RecordID, [Type], Code, Description, TransmitCode, Status) VALUES (2313, 'DRUGUNITOFMEASURE', 'EA', 'Each', 'EA', 1)
 INSERT INTO dbo.rx_master (RecordID, [Type], Code, Description, TransmitCode, Status) VALUES (2314, 'DRUGUNITOFMEASURE', 'GM', 'Grams', 'GM', 1)
 INSERT INTO dbo.rx_master (RecordID, [Type], Code, Description, TransmitCode, Status) VALUES (2315, 'DRUGUNITOFMEASURE', 'ML', 'Milliliters', 'ML', 1)
+INSERT INTO dbo.rx_master (RecordID, [Type], Code, Description, TransmitCode, Status) VALUES (1200, 'DRUGUNITOFMEASURE', 'CAP', 'Capsule', 'EA', 1)
+INSERT INTO dbo.rx_master (RecordID, [Type], Code, Description, TransmitCode, Status) VALUES (1201, 'DRUGUNITOFMEASURE', 'TAB', 'Tablet', 'EA', 1)
 INSERT INTO dbo.rx_master (RecordID, [Type], Code, Description, TransmitCode, Status) VALUES (2316, 'Inv_Drug_Unit', 'EA', 'Each', 'EA', 1)
 INSERT INTO dbo.rx_master (RecordID, [Type], Code, Description, TransmitCode, Status) VALUES (2317, 'Inv_Drug_Unit', 'GM', 'Grams', 'GM', 1)
 INSERT INTO dbo.rx_master (RecordID, [Type], Code, Description, TransmitCode, Status) VALUES (2318, 'Inv_Drug_Unit', 'ML', 'Milliliters', 'ML', 1)
