@@ -69,7 +69,42 @@ SELECT
     p.TextFormatTimings AS [TextFormatTimings],
     p.Timings AS [Timings],
     p.Written_Date AS [Written_Date],
-    pat.Zip AS [Zip]
+    pat.Zip AS [Zip],
+    -- the multi-dose pack (MTS) label: the pharmacy's name and address as its logo lines and its
+    -- store, the patient's home as the group, the sig and the MTS footer note as the advice; the
+    -- pharmacy keeps no opening hours
+    ph.Name AS [LogoFirstLine],
+    ph.Address AS [LogoSecondLine],
+    isnull(ph.City,'') + ', ' + isnull(phs.Code,'') + ' ' + isnull(ph.Zip,'') AS [LogoThirdLine],
+    nh.Nursing_HomeName AS [PatientGroup],
+    ph.StoreNumber AS [StoreNNumber],
+    isnull(pat.FName,'') + ' ' + isnull(pat.LName,'') AS [PatientFirstLastName],
+    pat.MName AS [PatientMiddleName],
+    pat.Address AS [PatientAddress1],
+    pat.City AS [PatientCity],
+    ps.Code AS [PatientState],
+    pat.Zip AS [PatientZip],
+    convert(varchar(10), pat.DOB, 101) AS [PatientDOB],
+    p.RxPrintid AS [RecordIds],
+    d.Drug_Name AS [Drugname],
+    p.QtyFilled AS [DrugQty],
+    d.NDC_ProductID AS [DrugNDC],
+    isnull(d.DrugShape,'') + ' ' + isnull(d.DrugColour,'') + ' ' + isnull(d.DrugImprint,'') AS [DrugDesc],
+    d.DrugStrength AS [DrugStrength],
+    convert(varchar(10), p.Fill_Date, 101) AS [FillDate],
+    p.Days AS [DaysSupply],
+    convert(bit, case when isnull(d.control_class,1) between 3 and 6 then 1 else 0 end) AS [C2_to_C5],
+    p.SigInfo AS [MedAdvice1],
+    (select top 1 MTSFooterNote from RX_Miscellaneous) AS [MedAdvice2],
+    pr.PrescriberName AS [DocFirstName],
+    pr.Office_Phone AS [Physicianphonenumber],
+    isnull(nullif(ph.StoreName,''), ph.Name) AS [locationName],
+    isnull(ph.Address,'') + ', ' + isnull(ph.City,'') + ', ' + isnull(phs.Code,'') + ' ' + isnull(ph.Zip,'') AS [locationAddress],
+    ph.Phone AS [locationPhoneNumber],
+    convert(varchar(255), NULL) AS [locationHours],
+    convert(int, isnull(nullif((select top 1 MTSVerticalBlockGap from RX_Miscellaneous),''), '85')) AS [VerticalGap],
+    p.Tech AS [PharmacyStaffCode],
+    p.RxPrintid AS [MTSVSRx]
 FROM rx_process p
 LEFT JOIN rx_patient pat ON pat.RecordID = p.PatientID
 LEFT JOIN rx_drug d ON d.RecordID = p.DrugID
@@ -77,3 +112,6 @@ LEFT JOIN rx_prescriber pr ON pr.RecordID = p.PrescriberID
 LEFT JOIN rx_insuranceplan ip ON ip.RecordID = p.InsurancePlanID
 LEFT JOIN rx_insurance ins ON ins.RecordID = ip.Plan_ID
 LEFT JOIN RX_NursingHome nh ON nh.RecordID = pat.NursingID
+LEFT JOIN rx_master ps ON ps.RecordID = pat.State
+LEFT JOIN rx_pharmacy ph ON ph.RecordID = (SELECT TOP 1 RecordID FROM rx_pharmacy WHERE isnull(status,1) != 2 ORDER BY RecordID)
+LEFT JOIN rx_master phs ON phs.RecordID = ph.State
