@@ -1,13 +1,20 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
 using System.Linq;
 using GARLADOR.BLL;
 using Xunit;
 
 namespace GARLADOR.Tests
 {
-    /// <summary>The MAR of a nursing home: which prescriptions go on it, by home, period and status.</summary>
+    /// <summary>
+    /// The MAR of a nursing home: which prescriptions go on it, by home, period and status, that
+    /// an Rx filled for a home's patient goes on it, how its page is drawn; the home's patient
+    /// listing, its Rx log and the Dispill multi-dose pack of one patient.
+    /// </summary>
     [Collection("Database")]
     public class NursingHomeTests : MessageCapture
     {
@@ -159,6 +166,103 @@ namespace GARLADOR.Tests
                 Assert.Equal(new[] { "LTC - PATIENT SCREEN HOME (2) PATIENT'S", "HOMED,ELLA", "HOMED,FRED" },
                              Field<System.Windows.Forms.DataGridView>(screen, "dgvSearch").Rows.Cast<System.Windows.Forms.DataGridViewRow>().Select(r => r.Cells["Patient Name"].Value.ToString()).ToArray());
             }
+        }
+
+        /// <summary>An Rx filled on the Rx screen for a patient of a home is printed on the home's MAR.</summary>
+        [Fact]
+        public void RxFilledOnTheRxScreenForAHomesPatientGoesOnItsMar()
+        {
+            int home = Home("RX SCREEN HOME");
+            int gus = Patient("SCREEN, GUS", home);
+            int prescriber = Insert("insert into rx_prescriber (PrescriberName, FName, LName, NPI, Active_Presciber) values ('SMITH, JOHN', 'JOHN', 'SMITH', '1234567893', 1)");
+            int drug = Insert("insert into rx_drug (Drug_Name, NDC_ProductID, Pkg_Size, Acquisition_Cost, Control_Class, Status) values ('MAR SCREEN DRUG', '00093733901', 100, 50, 1, 1)");
+            using (ProcessRx form = new ProcessRx(0))
+            {
+                form.ProcessRx_Load_Once();
+                form.Show();
+                Click(form, "btnAdd_Click");
+                foreach (Tuple<GARLADOR.Controls.SearchComboNew, int, string> pick in new[] { Tuple.Create(form.txtPatient, gus, "txtPatient_Leave"),
+                                                                                            Tuple.Create(form.txtPrescriber, prescriber, "txtPrescriber_Leave"),
+                                                                                            Tuple.Create(form.txtDrug, drug, "txtDrug_Leave") })
+                {
+                    pick.Item1.locktextchange = true;
+                    pick.Item1.TextBox1.Text = "PICKED";
+                    pick.Item1.Tag = pick.Item2.ToString();
+                    pick.Item1.locktextchange = false;
+                    Click(form, pick.Item3);
+                }
+                Set(form, "txtQtyOrdered", "30");
+                Set(form, "txtQtyFilled", "30");
+                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtDays").textBox1.Text = "30";
+                Set(form, "txtSig", "1 TAB PO QD");
+                Click(form, "btnSaveRx_Click");
+            }
+            string today = GlobalData.GlobalVariables.CurrentDate.ToString("MM/dd/yyyy");
+            Assert.Equal(new[] { "MAR SCREEN DRUG" }, Mar(home, today, today, "0").PrintMAR().Rows.Cast<DataRow>().Select(r => r["DrugName"].ToString()).ToArray());
+        }
+
+        /// <summary>The MAR page of the form's layout draws each Rx: its Rx# line and its times.</summary>
+        [Fact]
+        public void MarPageDrawsTheRxAndItsTimesWhereTheFormsLayoutPutsThem()
+        {
+            int home = Home("MAR PAGE HOME");
+            int rx = Fill(Patient("PAGE, JO", home), "MAR PAGE DRUG", "08:00 AM,,,,,", new DateTime(2026, 4, 2));
+            DB.ExecuteQuery("update rx_process set Written_Date = '04/01/2026' where recordid = " + rx);
+            int form = Insert("insert into RX_FormType (Name, Status) values ('MAR PAGE FORM', 1)");
+            DB.ExecuteQuery("insert into Rx_MARReport (formtype, Item, CrLeft, CrTop, Rx_SectionGap, LineBreak, LiteralOrderLineBreak, LinesPerBlockOfLiteralOrder, TotalSigCharPerBlock, FontFamily, Font, IsVisible, IsBold) " +
+                            "select " + form + ", Item, CrLeft, CrTop, Rx_SectionGap, LineBreak, LiteralOrderLineBreak, LinesPerBlockOfLiteralOrder, TotalSigCharPerBlock, 'DejaVu Sans', Font, IsVisible, IsBold from Rx_MARDefaultReport");
+            using (PrintMAR screen = new PrintMAR())
+            using (Bitmap sheet = new Bitmap(850, 1100))
+            using (Graphics page = Graphics.FromImage(sheet))
+            {
+                screen.Show();
+                Field<System.Windows.Forms.ComboBox>(screen, "cmbForm").SelectedValue = form;
+                // the allergy box width the print reads from the layout before it draws its pages
+                typeof(PrintMAR).GetField("AllergyBoxWidth", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(screen, "50");
+                page.Clear(Color.White);
+                screen.DrawMARString(new PrintPageEventArgs(page, new Rectangle(0, 0, 850, 1100), new Rectangle(0, 0, 850, 1100), null),
+                                     DB.GetData("Select *,0 IsLiteral,'' as 'TotalPage' from dbo.RXV_PRNReport where recordid = " + rx), true);
+                Func<int, int, int, int, bool> inked = (x, y, w, h) => Enumerable.Range(x, w).Any(i => Enumerable.Range(y, h).Any(j => sheet.GetPixel(i, j).R < 128));
+                Assert.True(inked(30, 118, 200, 16));
+                Assert.True(inked(260, 118, 80, 16));
+                Assert.False(inked(260, 136, 80, 10));
+            }
+        }
+
+        /// <summary>
+        /// Send To Dispill writes the multi-dose pack of the patient searched: the patient and each
+        /// ticked tablet Rx with its doses by morning, noon, evening and bed time.
+        /// </summary>
+        [Fact]
+        public void DispillPackOfOnePatientHoldsItsTabletRxWithItsDosesByTimeOfDay()
+        {
+            int home = Home("DISPILL HOME");
+            int hal = Patient("DISPILL, HAL", home);
+            int rx = Fill(hal, "DISPILL METOPROLOL", "08:00 AM,08:00 PM,,,,", new DateTime(2026, 4, 2));
+            Fill(Patient("DISPILL, IDA", home), "DISPILL OTHER", "08:00 AM,,,,,", new DateTime(2026, 4, 2));
+            DB.ExecuteQuery("update rx_process set dispillqty = '1,1,,,,', QtyFilled = 60, DiscontinueDate = '04/02/2046' where recordid = " + rx +
+                            "; update rx_drug set Unit_Of_Measure = 1201 where Drug_Name like 'DISPILL%'" +
+                            "; insert into rx_patientprofile (rxid, patientid, rxgroupid) select p.recordid, p.patientid, p.rxgroupid from rx_process p inner join rx_drug d on d.recordid = p.drugid where d.Drug_Name like 'DISPILL%'");
+            GlobalData.GlobalVariables.PharmacyName = GlobalData.GlobalVariables.PhAddress = GlobalData.GlobalVariables.PhCity = "";
+            GlobalData.GlobalVariables.PhState = GlobalData.GlobalVariables.PhZip = GlobalData.GlobalVariables.PhPhone = "";
+            string pack = Path.Combine(ClsGeneral.LocalPath("c:\\GARLADORDispill"), "DispillRx.txt");
+            File.Delete(pack);
+            using (BelmeRix.NursingHome.DispillMultiDose screen = new BelmeRix.NursingHome.DispillMultiDose())
+            {
+                screen.Show();
+                Field<System.Windows.Forms.CheckBox>(screen, "chkOption").Checked = true;
+                Field<GARLADOR.Controls.SearchCombo>(screen, "txtPName").Tag = hal.ToString();
+                Click(screen, "btnGenReport_Click");
+                System.Windows.Forms.DataGridView grid = Field<System.Windows.Forms.DataGridView>(screen, "dgvSearch");
+                grid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Single(r => r.Cells["RecordID"].Value.ToString() == rx.ToString()).Cells["Select"].Value = true;
+                Set(screen, "txtDispillDay", "7");
+                Click(screen, "btnPrint_Click");
+            }
+            string[] lines = File.ReadAllLines(pack);
+            Assert.StartsWith("F" + hal + ",", lines.Single(l => l.StartsWith("F")));
+            string[] dose = lines.Single(l => l.StartsWith("M")).Split(',');
+            Assert.Equal(new[] { "M" + rx + "-0", "DISPILL METOPROLOL", "TAB" }, dose.Take(3).ToArray());
+            Assert.Equal("1;0;0;1", dose[dose.Length - 2]);
         }
     }
 }
