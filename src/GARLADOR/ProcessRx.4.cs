@@ -169,7 +169,7 @@ namespace GARLADOR
             btnRemarks__Prescriber.Click += new EventHandler(btnRemarks__Prescriber_Click);
             btnRemarks__Ins.Click += new EventHandler(btnRemarks__Ins_Click);
             btnView__SigInfo.Click += new EventHandler(btnView__SigInfo_Click);
-            btnsearchiconSig.Click += new EventHandler(btnView__SigInfo_Click);
+            btnsearchiconSig.Click += new EventHandler(btnsearchiconSig_Click);
             btn_____PreviousScan.Click += new EventHandler(btn_____PreviousScan_Click);
             btn____NextScan.Click += new EventHandler(btn____NextScan_Click);
             btn___ScanDelete.Click += new EventHandler(btn___ScanDelete_Click);

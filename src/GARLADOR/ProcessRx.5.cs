@@ -1280,6 +1280,31 @@ namespace GARLADOR
             txtSigInfo.Focus();
         }
 
+        /// <summary>
+        /// The sig codes (Rx_Sig), opened from the Rx: the sig typed is the name of a code added
+        /// there; when it closes the sig is expanded from the codes as saved.
+        /// </summary>
+        private void btnsearchiconSig_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                GlobalVariables.Sig_2 = txtSig.Text.Trim();
+                Rx_Sig frm = new Rx_Sig();
+                if (frm.Tag is bool && !(bool)frm.Tag)
+                    return;
+                frm.fromrx = true;
+                frm.txtSigName.Text = txtSig.Text.Trim();
+                ClsGeneral.MDIFormSetting(frm);
+                ClsGeneral.BackGroundPopup(frm);
+                btnView__SigInfo_Click(sender, e);
+            }
+            catch (Exception ex)
+            {
+                Errorlog.WriteError("ProcessRx", "btnsearchiconSig_Click", ex.Message, ex);
+                Validation.v.MsgBox(ex.Message);
+            }
+        }
+
         /// <summary>An Rx made inactive asks why; the reason is saved with it.</summary>
         private void chkActive_CheckedChanged(object sender, EventArgs e)
         {

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using GARLADOR;
@@ -244,6 +245,55 @@ namespace GARLADOR.Tests
                 foreach (DataRow r in settings.Rows)
                     Rows("update RX_Miscellaneous set Apply_Verification_Queue = @A, Status = @S where RecordID = @ID", "@A", r["Apply_Verification_Queue"], "@S", r["Status"], "@ID", r["RecordID"]);
                 GlobalVariables.IsNewRxInVerfyQ = false;
+            }
+        }
+
+        /// <summary>
+        /// The sig box's search icon opens the sig codes with the sig typed: a code added there with
+        /// its MAR timings is kept, and the Rx's sig is expanded from it and saved with the Rx.
+        /// </summary>
+        [Fact]
+        public void SigAddedFromTheRxExpandsTheRxsSig()
+        {
+            string[] m = Masters("SIGG, IDA");
+            using (ProcessRx form = OpenWindow())
+            {
+                Call(form, "btnAdd_Click", form, EventArgs.Empty);
+                Pick(form, form.txtPatient, m[0], "SIGG, IDA", "txtPatient_Leave");
+                Pick(form, form.txtPrescriber, m[1], "SMITH, JOHN", "txtPrescriber_Leave");
+                Pick(form, form.txtDrug, m[2], "LISINOPRIL 10 MG TABLET", "txtDrug_Leave");
+                Type(form, "txtQtyFilled", "60");
+                Type(form, "txtDays", "30");
+                Type(form, "txtSig", "BIDMAR");
+                string name = null;
+                using (Timer timer = new Timer { Interval = 200 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        Rx_Sig sig = Application.OpenForms.OfType<Rx_Sig>().FirstOrDefault(f => f.Visible);
+                        if (sig == null || name != null)
+                            return;
+                        timer.Stop();
+                        name = sig.txtSigName.Text;
+                        ((NumGARLADORCtrl)typeof(Rx_Sig).GetField("txtDay", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(sig)).textBox1.Text = "2";
+                        Set(sig, "txtSigInfo", "TAKE 1 TABLET BY MOUTH TWICE DAILY");
+                        sig.cmbTime1.SelectedItem = "8:00";
+                        sig.cmbTime4.SelectedItem = "8:00";
+                        Click(sig, "btnSaveExit_Click");
+                    };
+                    timer.Start();
+                    ((Button)Field(form, "btnsearchiconSig")).PerformClick();
+                }
+                Assert.Equal("BIDMAR", name);
+                DataTable code = Rows("select SigInfo, Days, timings from mSig where sigkey = 'BIDMAR'");
+                Assert.Equal("8:00 AM,,,8:00 PM,,", code.Rows[0]["timings"].ToString());
+                Assert.Equal(2, Convert.ToInt32(code.Rows[0]["Days"]));
+                Assert.Equal("TAKE 1 TABLET BY MOUTH TWICE DAILY", ((TextBox)Field(form, "txtSigInfo")).Text);
+
+                Call(form, "btnSaveRx_Click", form, EventArgs.Empty);
+                DataRow rx = Rows("select o.SigCode, p.siginfo from rx_process p left join rx_rxother o on o.rxid = p.recordid where p.patientid = @P", "@P", int.Parse(m[0])).Rows[0];
+                Assert.Equal("BIDMAR", rx["SigCode"].ToString());
+                Assert.Equal("TAKE 1 TABLET BY MOUTH TWICE DAILY", rx["siginfo"].ToString());
             }
         }
 
