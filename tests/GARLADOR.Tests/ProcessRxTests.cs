@@ -275,7 +275,7 @@ namespace GARLADOR.Tests
                             return;
                         timer.Stop();
                         name = sig.txtSigName.Text;
-                        ((NumGARLADORCtrl)typeof(Rx_Sig).GetField("txtDay", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(sig)).textBox1.Text = "2";
+                        ((NumGARLADORCtrl)typeof(Rx_Sig).GetField("txtDay", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(sig)).textBox1.Text = "2.00";
                         Set(sig, "txtSigInfo", "TAKE 1 TABLET BY MOUTH TWICE DAILY");
                         sig.cmbTime1.SelectedItem = "8:00";
                         sig.cmbTime4.SelectedItem = "8:00";

@@ -98,7 +98,7 @@ namespace GARLADOR.BLL
                 }
                 cmd.Parameters.AddWithValue("@Name", (obj.SigName ?? "").Trim());
                 cmd.Parameters.AddWithValue("@Info", obj.SigInfo ?? "");
-                cmd.Parameters.AddWithValue("@Days", Id(obj.SigDay) == 0 ? (object)DBNull.Value : Id(obj.SigDay));
+                cmd.Parameters.AddWithValue("@Days", Number(obj.SigDay));
                 cmd.Parameters.AddWithValue("@Prn", obj.IsPRN == "1" || (obj.IsPRN ?? "").ToUpper() == "Y");
                 cmd.Parameters.AddWithValue("@Timings", obj.Timings ?? "");
                 return DB.SetData(cmd);
