@@ -7,7 +7,10 @@ using Xunit;
 
 namespace GARLADOR.Tests
 {
-    /// <summary>The MAR of a nursing home: which prescriptions go on it, by home, period and status.</summary>
+    /// <summary>
+    /// Nursing homes: the homes Nursing Home Master adds and deletes in the homes' list; the MAR of a
+    /// home (which prescriptions go on it, by home, period and status).
+    /// </summary>
     [Collection("Database")]
     public class NursingHomeTests : MessageCapture
     {
@@ -159,6 +162,44 @@ namespace GARLADOR.Tests
                 Assert.Equal(new[] { "LTC - PATIENT SCREEN HOME (2) PATIENT'S", "HOMED,ELLA", "HOMED,FRED" },
                              Field<System.Windows.Forms.DataGridView>(screen, "dgvSearch").Rows.Cast<System.Windows.Forms.DataGridViewRow>().Select(r => r.Cells["Patient Name"].Value.ToString()).ToArray());
             }
+        }
+
+        /// <summary>A home added on Nursing Home Master with a form type of Form Master is in the homes' list with that MAR form.</summary>
+        [Fact]
+        public void HomeAddedOnNursingHomeMasterIsListedWithItsMarForm()
+        {
+            FormType form = new FormType { FormName = "NHM WEEKLY" };
+            Assert.Equal(Utils.Result.Success.ToString(), form.AddForm());
+            using (NursingHomeMaster screen = new NursingHomeMaster())
+            {
+                screen.Show();
+                Set(screen, "txtNursingHomeName", "NHM SUNRISE");
+                Set(screen, "txtPhone", "5551234567");
+                Field<System.Windows.Forms.ComboBox>(screen, "cmbDefaultForm").SelectedValue = form.RecordID;
+                Click(screen, "btnSave_Click");
+            }
+            DataRow home = new nursing().ListCombo().Select("Nursing_HomeName = 'NHM SUNRISE'").Single();
+            Assert.Equal(form.RecordID.ToString(), home["DefaultForm"]);
+        }
+
+        /// <summary>A home deleted on Nursing Home Master leaves the homes' list and the screen's own list.</summary>
+        [Fact]
+        public void HomeDeletedOnNursingHomeMasterLeavesTheLists()
+        {
+            using (NursingHomeMaster screen = new NursingHomeMaster())
+            {
+                screen.Show();
+                Set(screen, "txtNursingHomeName", "NHM CLOSED");
+                Click(screen, "btnSave_Click");
+                Set(screen, "txtSearchName", "NHM CLOSED");
+                Click(screen, "btnSearch_Click");
+                screen.GetType().GetMethod("grdListAll_CellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                      .Invoke(screen, new object[] { null, new System.Windows.Forms.DataGridViewCellEventArgs(1, 0) });
+                Assert.Equal("NHM CLOSED", Field<System.Windows.Forms.TextBox>(screen, "txtNursingHomeName").Text);
+                Click(screen, "btnDelete_Click");
+                Assert.Equal("Record Not Found..!!", Messages[Messages.Count - 1]);
+            }
+            Assert.Empty(new nursing().ListCombo().Select("Nursing_HomeName = 'NHM CLOSED'"));
         }
     }
 }
