@@ -123,7 +123,7 @@ namespace GARLADOR
             this.grpHeader.Controls.Add(this.btnDesplay);
             this.grpHeader.Location = new System.Drawing.Point(13, 3);
             this.grpHeader.Name = "grpHeader";
-            this.grpHeader.Size = new System.Drawing.Size(1090, 35);
+            this.grpHeader.Size = new System.Drawing.Size(900, 35);
             this.grpHeader.TabIndex = 0;
             // 
             // __grpDetails
@@ -134,7 +134,7 @@ namespace GARLADOR
             this.__grpDetails.Controls.Add(this.panel1);
             this.__grpDetails.Location = new System.Drawing.Point(13, 45);
             this.__grpDetails.Name = "__grpDetails";
-            this.__grpDetails.Size = new System.Drawing.Size(1090, 420);
+            this.__grpDetails.Size = new System.Drawing.Size(900, 420);
             this.__grpDetails.TabIndex = 1;
             // 
             // grpInfo
@@ -155,7 +155,7 @@ namespace GARLADOR
             this.grpInfo.Controls.Add(this.chkLoadMarFromSig);
             this.grpInfo.Location = new System.Drawing.Point(16, 10);
             this.grpInfo.Name = "grpInfo";
-            this.grpInfo.Size = new System.Drawing.Size(340, 330);
+            this.grpInfo.Size = new System.Drawing.Size(300, 330);
             this.grpInfo.TabIndex = 0;
             this.grpInfo.TabStop = false;
             this.grpInfo.Text = "Nursing Home";
@@ -177,9 +177,9 @@ namespace GARLADOR
             this.grpTimeSlot.Controls.Add(this.lblBedSlot);
             this.grpTimeSlot.Controls.Add(this.txtBedFrom);
             this.grpTimeSlot.Controls.Add(this.txtBedTo);
-            this.grpTimeSlot.Location = new System.Drawing.Point(370, 10);
+            this.grpTimeSlot.Location = new System.Drawing.Point(326, 10);
             this.grpTimeSlot.Name = "grpTimeSlot";
-            this.grpTimeSlot.Size = new System.Drawing.Size(320, 330);
+            this.grpTimeSlot.Size = new System.Drawing.Size(250, 330);
             this.grpTimeSlot.TabIndex = 1;
             this.grpTimeSlot.TabStop = false;
             this.grpTimeSlot.Text = "Dispill Time Slots";
@@ -210,9 +210,9 @@ namespace GARLADOR
             this.grpSchedule.Controls.Add(this.txtPRN);
             this.grpSchedule.Controls.Add(this.lblNONE);
             this.grpSchedule.Controls.Add(this.txtNONE);
-            this.grpSchedule.Location = new System.Drawing.Point(704, 10);
+            this.grpSchedule.Location = new System.Drawing.Point(586, 10);
             this.grpSchedule.Name = "grpSchedule";
-            this.grpSchedule.Size = new System.Drawing.Size(370, 330);
+            this.grpSchedule.Size = new System.Drawing.Size(300, 330);
             this.grpSchedule.TabIndex = 2;
             this.grpSchedule.TabStop = false;
             this.grpSchedule.Text = "Medication Schedule";
@@ -224,7 +224,7 @@ namespace GARLADOR
             this.panel1.Controls.Add(this.btnCancel);
             this.panel1.Location = new System.Drawing.Point(16, 350);
             this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(1055, 58);
+            this.panel1.Size = new System.Drawing.Size(870, 58);
             this.panel1.TabIndex = 3;
             // 
             // grpList
@@ -239,7 +239,7 @@ namespace GARLADOR
             this.grpList.Controls.Add(this.grdListAll);
             this.grpList.Location = new System.Drawing.Point(13, 45);
             this.grpList.Name = "grpList";
-            this.grpList.Size = new System.Drawing.Size(1090, 600);
+            this.grpList.Size = new System.Drawing.Size(900, 500);
             this.grpList.TabIndex = 2;
             // 
             // lblHeader
@@ -298,10 +298,10 @@ namespace GARLADOR
             // txtNursingHomeName
             // 
             this.txtNursingHomeName.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtNursingHomeName.Location = new System.Drawing.Point(120, 25);
+            this.txtNursingHomeName.Location = new System.Drawing.Point(110, 25);
             this.txtNursingHomeName.MaxLength = 255;
             this.txtNursingHomeName.Name = "txtNursingHomeName";
-            this.txtNursingHomeName.Size = new System.Drawing.Size(200, 20);
+            this.txtNursingHomeName.Size = new System.Drawing.Size(175, 20);
             this.txtNursingHomeName.TabIndex = 1;
             this.txtNursingHomeName.Enter += new System.EventHandler(this.obj_Enter);
             this.txtNursingHomeName.Leave += new System.EventHandler(this.obj_Leave);
@@ -318,10 +318,10 @@ namespace GARLADOR
             // txtFacilityCode
             // 
             this.txtFacilityCode.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtFacilityCode.Location = new System.Drawing.Point(120, 55);
+            this.txtFacilityCode.Location = new System.Drawing.Point(110, 55);
             this.txtFacilityCode.MaxLength = 50;
             this.txtFacilityCode.Name = "txtFacilityCode";
-            this.txtFacilityCode.Size = new System.Drawing.Size(200, 20);
+            this.txtFacilityCode.Size = new System.Drawing.Size(175, 20);
             this.txtFacilityCode.TabIndex = 3;
             this.txtFacilityCode.Enter += new System.EventHandler(this.obj_Enter);
             this.txtFacilityCode.Leave += new System.EventHandler(this.obj_Leave);
@@ -338,10 +338,10 @@ namespace GARLADOR
             // txtAddress1
             // 
             this.txtAddress1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtAddress1.Location = new System.Drawing.Point(120, 85);
+            this.txtAddress1.Location = new System.Drawing.Point(110, 85);
             this.txtAddress1.MaxLength = 255;
             this.txtAddress1.Name = "txtAddress1";
-            this.txtAddress1.Size = new System.Drawing.Size(200, 20);
+            this.txtAddress1.Size = new System.Drawing.Size(175, 20);
             this.txtAddress1.TabIndex = 5;
             this.txtAddress1.Enter += new System.EventHandler(this.obj_Enter);
             this.txtAddress1.Leave += new System.EventHandler(this.obj_Leave);
@@ -358,10 +358,10 @@ namespace GARLADOR
             // txtPhone
             // 
             this.txtPhone.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtPhone.Location = new System.Drawing.Point(120, 115);
+            this.txtPhone.Location = new System.Drawing.Point(110, 115);
             this.txtPhone.MaxLength = 255;
             this.txtPhone.Name = "txtPhone";
-            this.txtPhone.Size = new System.Drawing.Size(200, 20);
+            this.txtPhone.Size = new System.Drawing.Size(175, 20);
             this.txtPhone.TabIndex = 7;
             this.txtPhone.Enter += new System.EventHandler(this.obj_Enter);
             this.txtPhone.Leave += new System.EventHandler(this.obj_Leave);
@@ -379,9 +379,9 @@ namespace GARLADOR
             // 
             this.cmbDefaultForm.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbDefaultForm.FormattingEnabled = true;
-            this.cmbDefaultForm.Location = new System.Drawing.Point(120, 145);
+            this.cmbDefaultForm.Location = new System.Drawing.Point(110, 145);
             this.cmbDefaultForm.Name = "cmbDefaultForm";
-            this.cmbDefaultForm.Size = new System.Drawing.Size(200, 21);
+            this.cmbDefaultForm.Size = new System.Drawing.Size(175, 21);
             this.cmbDefaultForm.TabIndex = 9;
             this.cmbDefaultForm.Enter += new System.EventHandler(this.obj_Enter);
             this.cmbDefaultForm.Leave += new System.EventHandler(this.obj_Leave);
@@ -398,10 +398,10 @@ namespace GARLADOR
             // txtHighCopayTrackLimit
             // 
             this.txtHighCopayTrackLimit.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtHighCopayTrackLimit.Location = new System.Drawing.Point(120, 175);
+            this.txtHighCopayTrackLimit.Location = new System.Drawing.Point(110, 175);
             this.txtHighCopayTrackLimit.MaxLength = 12;
             this.txtHighCopayTrackLimit.Name = "txtHighCopayTrackLimit";
-            this.txtHighCopayTrackLimit.Size = new System.Drawing.Size(100, 20);
+            this.txtHighCopayTrackLimit.Size = new System.Drawing.Size(80, 20);
             this.txtHighCopayTrackLimit.TabIndex = 11;
             this.txtHighCopayTrackLimit.Enter += new System.EventHandler(this.obj_Enter);
             this.txtHighCopayTrackLimit.Leave += new System.EventHandler(this.obj_Leave);
@@ -410,7 +410,7 @@ namespace GARLADOR
             // chkActive
             // 
             this.chkActive.AutoSize = true;
-            this.chkActive.Location = new System.Drawing.Point(120, 210);
+            this.chkActive.Location = new System.Drawing.Point(110, 210);
             this.chkActive.Name = "chkActive";
             this.chkActive.TabIndex = 12;
             this.chkActive.Text = "Active";
@@ -420,17 +420,17 @@ namespace GARLADOR
             // chkLoadMarFromSig
             // 
             this.chkLoadMarFromSig.AutoSize = true;
-            this.chkLoadMarFromSig.Location = new System.Drawing.Point(120, 238);
+            this.chkLoadMarFromSig.Location = new System.Drawing.Point(110, 238);
             this.chkLoadMarFromSig.Name = "chkLoadMarFromSig";
             this.chkLoadMarFromSig.TabIndex = 13;
-            this.chkLoadMarFromSig.Text = "Load MAR From Nursing Home Sig";
+            this.chkLoadMarFromSig.Text = "Load MAR From Home Sig";
             this.chkLoadMarFromSig.UseVisualStyleBackColor = true;
             this.chkLoadMarFromSig.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.obj_KeyPress);
             // 
             // chkDispillTimeSlot
             // 
             this.chkDispillTimeSlot.AutoSize = true;
-            this.chkDispillTimeSlot.Location = new System.Drawing.Point(90, 22);
+            this.chkDispillTimeSlot.Location = new System.Drawing.Point(75, 22);
             this.chkDispillTimeSlot.Name = "chkDispillTimeSlot";
             this.chkDispillTimeSlot.TabIndex = 0;
             this.chkDispillTimeSlot.Text = "Use These Time Slots";
@@ -440,7 +440,7 @@ namespace GARLADOR
             // lblFrom
             // 
             this.lblFrom.AutoSize = true;
-            this.lblFrom.Location = new System.Drawing.Point(90, 55);
+            this.lblFrom.Location = new System.Drawing.Point(75, 55);
             this.lblFrom.Name = "lblFrom";
             this.lblFrom.TabIndex = 1;
             this.lblFrom.Text = "From (hh:mm)";
@@ -448,7 +448,7 @@ namespace GARLADOR
             // lblTo
             // 
             this.lblTo.AutoSize = true;
-            this.lblTo.Location = new System.Drawing.Point(200, 55);
+            this.lblTo.Location = new System.Drawing.Point(160, 55);
             this.lblTo.Name = "lblTo";
             this.lblTo.TabIndex = 2;
             this.lblTo.Text = "To (hh:mm)";
@@ -464,10 +464,10 @@ namespace GARLADOR
             // txtMorningFrom
             // 
             this.txtMorningFrom.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtMorningFrom.Location = new System.Drawing.Point(90, 75);
+            this.txtMorningFrom.Location = new System.Drawing.Point(75, 75);
             this.txtMorningFrom.MaxLength = 255;
             this.txtMorningFrom.Name = "txtMorningFrom";
-            this.txtMorningFrom.Size = new System.Drawing.Size(90, 20);
+            this.txtMorningFrom.Size = new System.Drawing.Size(75, 20);
             this.txtMorningFrom.TabIndex = 4;
             this.txtMorningFrom.Enter += new System.EventHandler(this.obj_Enter);
             this.txtMorningFrom.Leave += new System.EventHandler(this.obj_Leave);
@@ -476,10 +476,10 @@ namespace GARLADOR
             // txtMorningTo
             // 
             this.txtMorningTo.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtMorningTo.Location = new System.Drawing.Point(200, 75);
+            this.txtMorningTo.Location = new System.Drawing.Point(160, 75);
             this.txtMorningTo.MaxLength = 255;
             this.txtMorningTo.Name = "txtMorningTo";
-            this.txtMorningTo.Size = new System.Drawing.Size(90, 20);
+            this.txtMorningTo.Size = new System.Drawing.Size(75, 20);
             this.txtMorningTo.TabIndex = 5;
             this.txtMorningTo.Enter += new System.EventHandler(this.obj_Enter);
             this.txtMorningTo.Leave += new System.EventHandler(this.obj_Leave);
@@ -496,10 +496,10 @@ namespace GARLADOR
             // txtNoonFrom
             // 
             this.txtNoonFrom.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtNoonFrom.Location = new System.Drawing.Point(90, 105);
+            this.txtNoonFrom.Location = new System.Drawing.Point(75, 105);
             this.txtNoonFrom.MaxLength = 255;
             this.txtNoonFrom.Name = "txtNoonFrom";
-            this.txtNoonFrom.Size = new System.Drawing.Size(90, 20);
+            this.txtNoonFrom.Size = new System.Drawing.Size(75, 20);
             this.txtNoonFrom.TabIndex = 7;
             this.txtNoonFrom.Enter += new System.EventHandler(this.obj_Enter);
             this.txtNoonFrom.Leave += new System.EventHandler(this.obj_Leave);
@@ -508,10 +508,10 @@ namespace GARLADOR
             // txtNoonTo
             // 
             this.txtNoonTo.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtNoonTo.Location = new System.Drawing.Point(200, 105);
+            this.txtNoonTo.Location = new System.Drawing.Point(160, 105);
             this.txtNoonTo.MaxLength = 255;
             this.txtNoonTo.Name = "txtNoonTo";
-            this.txtNoonTo.Size = new System.Drawing.Size(90, 20);
+            this.txtNoonTo.Size = new System.Drawing.Size(75, 20);
             this.txtNoonTo.TabIndex = 8;
             this.txtNoonTo.Enter += new System.EventHandler(this.obj_Enter);
             this.txtNoonTo.Leave += new System.EventHandler(this.obj_Leave);
@@ -528,10 +528,10 @@ namespace GARLADOR
             // txtEveningFrom
             // 
             this.txtEveningFrom.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtEveningFrom.Location = new System.Drawing.Point(90, 135);
+            this.txtEveningFrom.Location = new System.Drawing.Point(75, 135);
             this.txtEveningFrom.MaxLength = 255;
             this.txtEveningFrom.Name = "txtEveningFrom";
-            this.txtEveningFrom.Size = new System.Drawing.Size(90, 20);
+            this.txtEveningFrom.Size = new System.Drawing.Size(75, 20);
             this.txtEveningFrom.TabIndex = 10;
             this.txtEveningFrom.Enter += new System.EventHandler(this.obj_Enter);
             this.txtEveningFrom.Leave += new System.EventHandler(this.obj_Leave);
@@ -540,10 +540,10 @@ namespace GARLADOR
             // txtEveningTo
             // 
             this.txtEveningTo.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtEveningTo.Location = new System.Drawing.Point(200, 135);
+            this.txtEveningTo.Location = new System.Drawing.Point(160, 135);
             this.txtEveningTo.MaxLength = 255;
             this.txtEveningTo.Name = "txtEveningTo";
-            this.txtEveningTo.Size = new System.Drawing.Size(90, 20);
+            this.txtEveningTo.Size = new System.Drawing.Size(75, 20);
             this.txtEveningTo.TabIndex = 11;
             this.txtEveningTo.Enter += new System.EventHandler(this.obj_Enter);
             this.txtEveningTo.Leave += new System.EventHandler(this.obj_Leave);
@@ -560,10 +560,10 @@ namespace GARLADOR
             // txtBedFrom
             // 
             this.txtBedFrom.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtBedFrom.Location = new System.Drawing.Point(90, 165);
+            this.txtBedFrom.Location = new System.Drawing.Point(75, 165);
             this.txtBedFrom.MaxLength = 255;
             this.txtBedFrom.Name = "txtBedFrom";
-            this.txtBedFrom.Size = new System.Drawing.Size(90, 20);
+            this.txtBedFrom.Size = new System.Drawing.Size(75, 20);
             this.txtBedFrom.TabIndex = 13;
             this.txtBedFrom.Enter += new System.EventHandler(this.obj_Enter);
             this.txtBedFrom.Leave += new System.EventHandler(this.obj_Leave);
@@ -572,10 +572,10 @@ namespace GARLADOR
             // txtBedTo
             // 
             this.txtBedTo.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtBedTo.Location = new System.Drawing.Point(200, 165);
+            this.txtBedTo.Location = new System.Drawing.Point(160, 165);
             this.txtBedTo.MaxLength = 255;
             this.txtBedTo.Name = "txtBedTo";
-            this.txtBedTo.Size = new System.Drawing.Size(90, 20);
+            this.txtBedTo.Size = new System.Drawing.Size(75, 20);
             this.txtBedTo.TabIndex = 14;
             this.txtBedTo.Enter += new System.EventHandler(this.obj_Enter);
             this.txtBedTo.Leave += new System.EventHandler(this.obj_Leave);
@@ -592,10 +592,10 @@ namespace GARLADOR
             // txtOneDay
             // 
             this.txtOneDay.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtOneDay.Location = new System.Drawing.Point(110, 22);
+            this.txtOneDay.Location = new System.Drawing.Point(100, 22);
             this.txtOneDay.MaxLength = 255;
             this.txtOneDay.Name = "txtOneDay";
-            this.txtOneDay.Size = new System.Drawing.Size(240, 20);
+            this.txtOneDay.Size = new System.Drawing.Size(185, 20);
             this.txtOneDay.TabIndex = 1;
             this.txtOneDay.Enter += new System.EventHandler(this.obj_Enter);
             this.txtOneDay.Leave += new System.EventHandler(this.obj_Leave);
@@ -612,10 +612,10 @@ namespace GARLADOR
             // txtTwoDay
             // 
             this.txtTwoDay.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtTwoDay.Location = new System.Drawing.Point(110, 47);
+            this.txtTwoDay.Location = new System.Drawing.Point(100, 47);
             this.txtTwoDay.MaxLength = 255;
             this.txtTwoDay.Name = "txtTwoDay";
-            this.txtTwoDay.Size = new System.Drawing.Size(240, 20);
+            this.txtTwoDay.Size = new System.Drawing.Size(185, 20);
             this.txtTwoDay.TabIndex = 3;
             this.txtTwoDay.Enter += new System.EventHandler(this.obj_Enter);
             this.txtTwoDay.Leave += new System.EventHandler(this.obj_Leave);
@@ -632,10 +632,10 @@ namespace GARLADOR
             // txtThreeDay
             // 
             this.txtThreeDay.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtThreeDay.Location = new System.Drawing.Point(110, 72);
+            this.txtThreeDay.Location = new System.Drawing.Point(100, 72);
             this.txtThreeDay.MaxLength = 255;
             this.txtThreeDay.Name = "txtThreeDay";
-            this.txtThreeDay.Size = new System.Drawing.Size(240, 20);
+            this.txtThreeDay.Size = new System.Drawing.Size(185, 20);
             this.txtThreeDay.TabIndex = 5;
             this.txtThreeDay.Enter += new System.EventHandler(this.obj_Enter);
             this.txtThreeDay.Leave += new System.EventHandler(this.obj_Leave);
@@ -652,10 +652,10 @@ namespace GARLADOR
             // txtFourDay
             // 
             this.txtFourDay.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtFourDay.Location = new System.Drawing.Point(110, 97);
+            this.txtFourDay.Location = new System.Drawing.Point(100, 97);
             this.txtFourDay.MaxLength = 255;
             this.txtFourDay.Name = "txtFourDay";
-            this.txtFourDay.Size = new System.Drawing.Size(240, 20);
+            this.txtFourDay.Size = new System.Drawing.Size(185, 20);
             this.txtFourDay.TabIndex = 7;
             this.txtFourDay.Enter += new System.EventHandler(this.obj_Enter);
             this.txtFourDay.Leave += new System.EventHandler(this.obj_Leave);
@@ -672,10 +672,10 @@ namespace GARLADOR
             // txtFiveDay
             // 
             this.txtFiveDay.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtFiveDay.Location = new System.Drawing.Point(110, 122);
+            this.txtFiveDay.Location = new System.Drawing.Point(100, 122);
             this.txtFiveDay.MaxLength = 255;
             this.txtFiveDay.Name = "txtFiveDay";
-            this.txtFiveDay.Size = new System.Drawing.Size(240, 20);
+            this.txtFiveDay.Size = new System.Drawing.Size(185, 20);
             this.txtFiveDay.TabIndex = 9;
             this.txtFiveDay.Enter += new System.EventHandler(this.obj_Enter);
             this.txtFiveDay.Leave += new System.EventHandler(this.obj_Leave);
@@ -692,10 +692,10 @@ namespace GARLADOR
             // txtSixDay
             // 
             this.txtSixDay.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtSixDay.Location = new System.Drawing.Point(110, 147);
+            this.txtSixDay.Location = new System.Drawing.Point(100, 147);
             this.txtSixDay.MaxLength = 255;
             this.txtSixDay.Name = "txtSixDay";
-            this.txtSixDay.Size = new System.Drawing.Size(240, 20);
+            this.txtSixDay.Size = new System.Drawing.Size(185, 20);
             this.txtSixDay.TabIndex = 11;
             this.txtSixDay.Enter += new System.EventHandler(this.obj_Enter);
             this.txtSixDay.Leave += new System.EventHandler(this.obj_Leave);
@@ -712,10 +712,10 @@ namespace GARLADOR
             // txtMorning
             // 
             this.txtMorning.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtMorning.Location = new System.Drawing.Point(110, 172);
+            this.txtMorning.Location = new System.Drawing.Point(100, 172);
             this.txtMorning.MaxLength = 255;
             this.txtMorning.Name = "txtMorning";
-            this.txtMorning.Size = new System.Drawing.Size(240, 20);
+            this.txtMorning.Size = new System.Drawing.Size(185, 20);
             this.txtMorning.TabIndex = 13;
             this.txtMorning.Enter += new System.EventHandler(this.obj_Enter);
             this.txtMorning.Leave += new System.EventHandler(this.obj_Leave);
@@ -732,10 +732,10 @@ namespace GARLADOR
             // txtBedtime
             // 
             this.txtBedtime.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtBedtime.Location = new System.Drawing.Point(110, 197);
+            this.txtBedtime.Location = new System.Drawing.Point(100, 197);
             this.txtBedtime.MaxLength = 255;
             this.txtBedtime.Name = "txtBedtime";
-            this.txtBedtime.Size = new System.Drawing.Size(240, 20);
+            this.txtBedtime.Size = new System.Drawing.Size(185, 20);
             this.txtBedtime.TabIndex = 15;
             this.txtBedtime.Enter += new System.EventHandler(this.obj_Enter);
             this.txtBedtime.Leave += new System.EventHandler(this.obj_Leave);
@@ -752,10 +752,10 @@ namespace GARLADOR
             // txtBeforeMeals
             // 
             this.txtBeforeMeals.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtBeforeMeals.Location = new System.Drawing.Point(110, 222);
+            this.txtBeforeMeals.Location = new System.Drawing.Point(100, 222);
             this.txtBeforeMeals.MaxLength = 255;
             this.txtBeforeMeals.Name = "txtBeforeMeals";
-            this.txtBeforeMeals.Size = new System.Drawing.Size(240, 20);
+            this.txtBeforeMeals.Size = new System.Drawing.Size(185, 20);
             this.txtBeforeMeals.TabIndex = 17;
             this.txtBeforeMeals.Enter += new System.EventHandler(this.obj_Enter);
             this.txtBeforeMeals.Leave += new System.EventHandler(this.obj_Leave);
@@ -772,10 +772,10 @@ namespace GARLADOR
             // txtAfterMeals
             // 
             this.txtAfterMeals.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtAfterMeals.Location = new System.Drawing.Point(110, 247);
+            this.txtAfterMeals.Location = new System.Drawing.Point(100, 247);
             this.txtAfterMeals.MaxLength = 255;
             this.txtAfterMeals.Name = "txtAfterMeals";
-            this.txtAfterMeals.Size = new System.Drawing.Size(240, 20);
+            this.txtAfterMeals.Size = new System.Drawing.Size(185, 20);
             this.txtAfterMeals.TabIndex = 19;
             this.txtAfterMeals.Enter += new System.EventHandler(this.obj_Enter);
             this.txtAfterMeals.Leave += new System.EventHandler(this.obj_Leave);
@@ -792,10 +792,10 @@ namespace GARLADOR
             // txtPRN
             // 
             this.txtPRN.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtPRN.Location = new System.Drawing.Point(110, 272);
+            this.txtPRN.Location = new System.Drawing.Point(100, 272);
             this.txtPRN.MaxLength = 255;
             this.txtPRN.Name = "txtPRN";
-            this.txtPRN.Size = new System.Drawing.Size(240, 20);
+            this.txtPRN.Size = new System.Drawing.Size(185, 20);
             this.txtPRN.TabIndex = 21;
             this.txtPRN.Enter += new System.EventHandler(this.obj_Enter);
             this.txtPRN.Leave += new System.EventHandler(this.obj_Leave);
@@ -812,10 +812,10 @@ namespace GARLADOR
             // txtNONE
             // 
             this.txtNONE.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtNONE.Location = new System.Drawing.Point(110, 297);
+            this.txtNONE.Location = new System.Drawing.Point(100, 297);
             this.txtNONE.MaxLength = 255;
             this.txtNONE.Name = "txtNONE";
-            this.txtNONE.Size = new System.Drawing.Size(240, 20);
+            this.txtNONE.Size = new System.Drawing.Size(185, 20);
             this.txtNONE.TabIndex = 23;
             this.txtNONE.Enter += new System.EventHandler(this.obj_Enter);
             this.txtNONE.Leave += new System.EventHandler(this.obj_Leave);
@@ -823,7 +823,7 @@ namespace GARLADOR
             // 
             // btnSave
             // 
-            this.btnSave.Location = new System.Drawing.Point(339, 16);
+            this.btnSave.Location = new System.Drawing.Point(255, 16);
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(107, 27);
             this.btnSave.TabIndex = 0;
@@ -838,7 +838,7 @@ namespace GARLADOR
             // 
             // btnDelete
             // 
-            this.btnDelete.Location = new System.Drawing.Point(464, 16);
+            this.btnDelete.Location = new System.Drawing.Point(380, 16);
             this.btnDelete.Name = "btnDelete";
             this.btnDelete.Size = new System.Drawing.Size(107, 27);
             this.btnDelete.TabIndex = 1;
@@ -853,7 +853,7 @@ namespace GARLADOR
             // 
             // btnCancel
             // 
-            this.btnCancel.Location = new System.Drawing.Point(590, 16);
+            this.btnCancel.Location = new System.Drawing.Point(505, 16);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(107, 27);
             this.btnCancel.TabIndex = 2;
@@ -956,7 +956,7 @@ namespace GARLADOR
             this.grdListAll.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.grdListAll.Location = new System.Drawing.Point(6, 45);
             this.grdListAll.Name = "grdListAll";
-            this.grdListAll.Size = new System.Drawing.Size(1075, 540);
+            this.grdListAll.Size = new System.Drawing.Size(885, 445);
             this.grdListAll.TabIndex = 7;
             this.grdListAll.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.grdListAll_CellClick);
             // 
@@ -969,7 +969,7 @@ namespace GARLADOR
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1116, 650);
+            this.ClientSize = new System.Drawing.Size(926, 560);
             this.Controls.Add(this.grpHeader);
             this.Controls.Add(this.__grpDetails);
             this.Controls.Add(this.grpList);
