@@ -289,6 +289,35 @@ namespace GARLADOR.Tests
         }
 
         [Fact]
+        public void ManualFaxIsListedAsSentInTheOutboxWithItsImage()
+        {
+            string root = Path.Combine(MessagingStandIns.Folder, "Barcoded");
+            string scan = Path.Combine(MessagingStandIns.Folder, "manual5801.png");
+            using (Bitmap page = new Bitmap(170, 220))
+            {
+                page.Save(scan, System.Drawing.Imaging.ImageFormat.Png);
+            }
+            GlobalVariables.BarcodededRxPath = root;
+            GlobalVariables.UserRID = "1";
+
+            using (BelmeRix.E_Fax.ForwardEmailFax form = new BelmeRix.E_Fax.ForwardEmailFax { strImagePath = scan, prescriber = "DR MANUAL" })
+            {
+                Open(form);
+                form.txtFaxNo.Text = "(512) 555-5801";
+                Click(form, "btnFax_Click");
+            }
+
+            Assert.Contains("Fax sent successfully..!!", Messages);
+            DataRow sent = new GARLADOR.BLL.Reports().GetAllFaxReport(DateTime.Today, DateTime.Today, "-1", false, "GetOutBoxFaxReport", false, "").Tables[0]
+                .Rows.Cast<DataRow>().Single(r => r["PrFax"].ToString() == "5125555801");
+            Assert.Equal("SENT", sent["Status"]);
+            Assert.Equal("DR MANUAL", sent["PrescriberName"]);
+            Assert.Equal("N", sent["Auto"]);
+            Assert.NotEqual("0", sent["BatchID"].ToString());
+            Assert.True(File.Exists(Path.Combine(root, "FAX", sent["File"].ToString())));
+        }
+
+        [Fact]
         public void EmailedStatementReachesTheMailServerWithItsPdf()
         {
             long patient = Insert("insert into rx_patient (PName, chargeaccount, status, PatientType) values ('MAILER, DAN', 1, 1, 233)");

@@ -88,6 +88,7 @@ namespace BelmeRix.E_Fax
                 Cursor.Current = Cursors.WaitCursor;
                 if (FaxDocument.SendFax(DocumentName(), file, txtRecipient.Text.Trim(), faxNo))
                 {
+                    RecordSentFax(file, faxNo);
                     GARLADOR.Validation.v.MsgBox("Fax sent successfully..!!");
                     Close();
                 }
@@ -178,6 +179,33 @@ namespace BelmeRix.E_Fax
             }
             GARLADOR.Validation.v.MsgBox("Invalid image.");
             return "";
+        }
+
+        /// <summary>
+        /// Records the fax sent as one Rx_FaxSentDetails row, its own batch, not automatic and
+        /// SENT, with its image in the fax folder where Sent Fax Report shows it from (copied there
+        /// under a new name unless it is there already).
+        /// </summary>
+        private void RecordSentFax(string file, string faxNo)
+        {
+            string folder = ClsGeneral.LocalPath(GlobalData.GlobalVariables.BarcodededRxPath + "\\FAX");
+            string fileName = System.IO.Path.GetFileName(ClsGeneral.LocalPath(file));
+            if (System.IO.Path.GetFullPath(System.IO.Path.Combine(folder, fileName)) != System.IO.Path.GetFullPath(ClsGeneral.LocalPath(file)))
+            {
+                fileName = Guid.NewGuid().ToString() + System.IO.Path.GetExtension(fileName);
+                System.IO.Directory.CreateDirectory(folder);
+                System.IO.File.Copy(ClsGeneral.LocalPath(file), System.IO.Path.Combine(folder, fileName));
+            }
+            SqlCommand cmd = new SqlCommand("insert into Rx_FaxSentDetails (RXID,Batch,IsMultiple,Type,Status,FileName,PrFax,PrName,CreatedDate,StartTime,EndTime,userID) " +
+                "values (@RXID,@Batch,@IsMultiple,0,1,@FileName,@PrFax,@PrName,getdate(),getdate(),getdate(),@UserID); update Rx_FaxSentDetails set BatchID = recordid where recordid = scope_identity()");
+            cmd.Parameters.AddWithValue("@RXID", DbValue.Int(rxid));
+            cmd.Parameters.AddWithValue("@Batch", batch);
+            cmd.Parameters.AddWithValue("@IsMultiple", IsMultiple == "1" || IsMultiple.ToLower() == "true");
+            cmd.Parameters.AddWithValue("@FileName", fileName);
+            cmd.Parameters.AddWithValue("@PrFax", faxNo);
+            cmd.Parameters.AddWithValue("@PrName", txtRecipient.Text.Trim());
+            cmd.Parameters.AddWithValue("@UserID", GlobalData.GlobalVariables.UserRID);
+            DB.SetData(cmd);
         }
 
         private string DocumentName()
