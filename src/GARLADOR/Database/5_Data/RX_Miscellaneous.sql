@@ -1,6 +1,8 @@
 -- The pharmacy's settings row at first start, which the screens that read the settings expect
--- (the Delivery Log scan, the PDMP mail after an upload). Every choice off; the settings screen
--- (Miscellaneous) writes over it.
-INSERT INTO RX_Miscellaneous (Display_Backup_Warning, Apply_Verification_Queue, EnableSsl, IsScanRx, IsPharmacyLog, IsInvIntraction, IsDrugIntraction, Status)
-VALUES (0, 0, 0, 0, 0, 0, 0, 1)
+-- (the Delivery Log scan, the PDMP mail after an upload). Every choice off, with what the settings
+-- screen (Miscellaneous) needs to save it over again: no fax refill-request choice ('0', its
+-- "Select"), and the discard-after days it hides and saves only at 10 or more as the 60 the label
+-- screens take when none is set.
+INSERT INTO RX_Miscellaneous (Display_Backup_Warning, Apply_Verification_Queue, EnableSsl, IsScanRx, IsPharmacyLog, IsInvIntraction, IsDrugIntraction, Multiple_Refill_Request_On, DiscardAfterDateRange, DiscardAfterDateRangeForControlled, Status)
+VALUES (0, 0, 0, 0, 0, 0, 0, '0', 60, 60, 1)
 GO
