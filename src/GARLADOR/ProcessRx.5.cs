@@ -1466,7 +1466,7 @@ namespace GARLADOR
                 Image image = Scanner.DynamicTwain.dynamicDotNetTwain.GetImage(0);
                 if (image == null)
                     return;
-                string folder = GlobalVariables.SaveScanRxPath.Trim() != "" ? GlobalVariables.SaveScanRxPath.Trim() : Path.Combine(Path.GetTempPath(), "ScanRx");
+                string folder = GlobalVariables.SaveScanRxPath.Trim() != "" ? ClsGeneral.LocalPath(GlobalVariables.SaveScanRxPath.Trim()) : Path.Combine(Path.GetTempPath(), "ScanRx");
                 Directory.CreateDirectory(folder);
                 string file = Path.Combine(folder, ClsGeneral.GenerateUniqueStringId() + ".jpg");
                 image.Save(file, System.Drawing.Imaging.ImageFormat.Jpeg);
@@ -1497,7 +1497,7 @@ namespace GARLADOR
             lblscanpage.Text = ScanPages.Length == 0 ? "0/0" : (ScanPage + 1) + "/" + ScanPages.Length;
             if (ScanPages.Length == 0 || !File.Exists(ScanPages[ScanPage].Trim()))
                 return;
-            using (Image img = Image.FromFile(ScanPages[ScanPage].Trim()))
+            using (Image img = Image.FromFile(ClsGeneral.LocalPath(ScanPages[ScanPage].Trim())))
                 picBoxScanRx.Image = new Bitmap(img);
         }
 
