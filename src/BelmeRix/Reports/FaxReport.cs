@@ -791,9 +791,9 @@ namespace BelmeRix.Reports
                     custom = " and isnull(Pat.nursingid,'0') = 0";
                 }
 
-                // The date range is checked before any query runs. If From is later than To, both
-                // grids and captions stay as they were.
-                if (DateTime.Compare(FromDate, ToDate) > 0)
+                // The date range is checked before any query runs. If From is a later day than To,
+                // both grids and captions stay as they were.
+                if (DateTime.Compare(FromDate.Date, ToDate.Date) > 0)
                 {
                     v.MsgBox("From Date should not be greater than To Date");
                     return;
