@@ -289,7 +289,13 @@ namespace GARLADOR
                 panel___Container.BringToFront();
                 frm.Show();
                 frm.BringToFront();
-                frm.SelectNextControl(null, true, true, true, true);
+                // The cursor stays where the screen's Load put it, as focusing a screen does on the
+                // .NET Framework (moving it on raises that control's Leave, where screens check what
+                // was typed); a screen that chose no control gets its first one.
+                if (frm.ActiveControl != null)
+                    frm.ActiveControl.Focus();
+                else
+                    frm.SelectNextControl(null, true, true, true, true);
             }
             catch (Exception ex)
             {
@@ -336,7 +342,10 @@ namespace GARLADOR
         {
             panel___Container.BringToFront();
             top.BringToFront();
-            top.SelectNextControl(null, true, true, true, true);
+            if (top.ActiveControl != null)
+                top.ActiveControl.Focus();
+            else
+                top.SelectNextControl(null, true, true, true, true);
             typeof(Control).GetMethod("OnEnter", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(top, new object[] { EventArgs.Empty });
         }
 
