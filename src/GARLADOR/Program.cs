@@ -17,6 +17,7 @@ namespace GARLADOR
             GridColumnNames.Install();
             GridDataMember.Install();
             GridFillColumns.Install();
+            MouseDownAfterFocus.Install();
             Program.StartApplication();
         }
 

@@ -52,6 +52,7 @@ namespace GARLADOR.Tests
             ComboValueMatch.Install();
             GridColumnNames.Install();
             GridFillColumns.Install();
+            MouseDownAfterFocus.Install();
             PointDsnAt("Data Source=127.0.0.1," + Port + ";Initial Catalog=GARLADOR;User ID=sa;Password=GARLADOR;Encrypt=False");
         }
 
