@@ -771,6 +771,27 @@ namespace GARLADOR
             }
         }
 
+        /// <summary>The drug's package details (DrugPack); the screen shows them again after.</summary>
+        private void btnEditPack_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (iDrugId != "" && iDrugId != "0")
+                {
+                    BelmeRix.Drug.DrugPack newFrm = new BelmeRix.Drug.DrugPack();
+                    newFrm.DrugID = iDrugId.Trim();
+                    ClsGeneral.FormSetting(newFrm);
+                    ClsGeneral.BackGroundPopup(newFrm);
+                    getData();
+                }
+            }
+            catch (Exception ex)
+            {
+                Validation.v.MsgBox(ex.Message);
+                Errorlog.WriteError("GARLADOR.Drug", "btnEditPack_Click", ex.Message, ex);
+            }
+        }
+
         private void rdbDrugAdd_CheckedChanged(object sender, EventArgs e)
         {
             if (ChkRdb == "0" || !rdbDrugAdd.Checked)

@@ -3737,6 +3737,7 @@ namespace GARLADOR
             this.btnEditPack.Text = "Edit Pack";
             this.btnEditPack.UseVisualStyleBackColor = true;
             this.btnEditPack.TabIndex = 159;
+            this.btnEditPack.Click += new System.EventHandler(this.btnEditPack_Click);
             // 
             // btnRemovePack
             // 

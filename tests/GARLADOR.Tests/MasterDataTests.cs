@@ -542,6 +542,49 @@ namespace GARLADOR.Tests
             Assert.Equal("0", edited["Active_Drug"].ToString());
         }
 
+        /// <summary>
+        /// Edit Pack of the drug screen opens the drug's package details; what is saved there is on
+        /// the drug (the default quantity and days the Rx screen fills in) and the screen shows it.
+        /// </summary>
+        [Fact]
+        public void EditPackSavesTheDrugsPackageDetails()
+        {
+            ClsGeneral.LoadDrug();
+            string id = DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Pkg_Size, volume, Min_Qty_On_Hand, MaxQtyOnHand, Status, Active_Drug) values ('PACKOLOL 10MG TAB', '22222333344', 100, 5, 0, 0, 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0].ToString();
+            using (GARLADOR.Drug form = Open(new GARLADOR.Drug()))
+            {
+                form.iDrugId = id;
+                Click(form, "btnEdit_Click");
+                Field<TabControl>(form, "grpDrugTab").SelectedTab = Field<TabPage>(form, "tbOtherInfo");
+                string shown = null;
+                using (Timer timer = new Timer { Interval = 200 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        BelmeRix.Drug.DrugPack pack = Application.OpenForms.OfType<BelmeRix.Drug.DrugPack>().FirstOrDefault(f => f.Visible);
+                        if (pack == null || shown != null)
+                            return;
+                        timer.Stop();
+                        shown = Field<TextBox>(pack, "txtDIDrugDesc").Text;
+                        Field<GARLADOR.Controls.NumGARLADORCtrl>(pack, "txtPackageSize").textBox1.Text = "90";
+                        Set(pack, "txtDefaultQty", "60");
+                        Set(pack, "txtDefaultDays", "30");
+                        Click(pack, "btnSave_Click");
+                        if (pack.Visible)
+                            pack.Close();
+                    };
+                    timer.Start();
+                    Field<Button>(form, "btnEditPack").PerformClick();
+                }
+                Assert.Equal("PACKOLOL 10MG TAB", shown);
+                Assert.Equal("Drug Package Details updated Successfully.", Messages[Messages.Count - 1]);
+                Assert.Equal(90m, Convert.ToDecimal(Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtPackageSize").textBox1.Text));
+            }
+            DataRow drug = new GARLADOR.BLL.Drug().GetID(Convert.ToInt64(id)).Rows[0];
+            Assert.Equal(60m, Convert.ToDecimal(drug["DefaultQty"]));
+            Assert.Equal("30", drug["DefaultDays"].ToString());
+        }
+
         [Fact]
         public void CompoundFormulaScreenAddsAFormulaWithItsIngredient()
         {
