@@ -503,6 +503,29 @@ namespace GARLADOR.Tests
             }
         }
 
+        /// <summary>
+        /// Settings > Label Setting opens the retail label design; a field's margin and the label
+        /// message are saved where the label print reads them.
+        /// </summary>
+        [Fact]
+        public void LabelSettingSavesTheRetailLabelDesign()
+        {
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Field<ToolStripMenuItem>(window, "rxLabelSettingToolStripMenuItem").PerformClick();
+                BelmeRix.Administration.TestRetailLabel form = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.Administration.TestRetailLabel>().Single();
+                DataGridViewRow rx = Field<DataGridView>(form, "dgvLabel").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["ItemId"].Value.ToString() == "lblRx");
+                rx.Cells["TopMargin"].Value = 12m;
+                Set(form, "txtLabelMessage", "THANK YOU");
+                Click(form, "BtnSave_Click");
+            }
+            Assert.Equal("Saved Successfully..!!", Messages.Last());
+            Assert.Equal(12m, Convert.ToDecimal(Rows("select CrTop from Rx_LabelDesign_temp where ItemId = 'lblRx'").Rows[0]["CrTop"]));
+            Assert.Equal("THANK YOU", Rows("select LabelMessage from RX_Miscellaneous").Rows[0]["LabelMessage"].ToString());
+        }
+
         /// <summary>A record picked in a search box of the Rx screen, and the box left.</summary>
         static void Pick(ProcessRx form, Controls.SearchComboNew box, string id, string text, string leaveHandler)
         {
