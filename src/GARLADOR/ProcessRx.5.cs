@@ -605,6 +605,9 @@ namespace GARLADOR
             if (IsFilling || !Changed(txtPatient))
                 return;
             ShowPatient(txtPatient.GetID, "");
+            // the Print On Mar list is hidden: a new Rx of a nursing home's patient goes on its MAR
+            if (RxMode == "Add")
+                cmbPrintonMar.SelectedIndex = _____lblType.Text == "LTC" ? 1 : 0;
         }
 
         private void txtPrescriber_Leave(object sender, EventArgs e)
@@ -1280,6 +1283,31 @@ namespace GARLADOR
             txtSigInfo.Focus();
         }
 
+        /// <summary>
+        /// The sig codes (Rx_Sig), opened from the Rx: the sig typed is the name of a code added
+        /// there; when it closes the sig is expanded from the codes as saved.
+        /// </summary>
+        private void btnsearchiconSig_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                GlobalVariables.Sig_2 = txtSig.Text.Trim();
+                Rx_Sig frm = new Rx_Sig();
+                if (frm.Tag is bool && !(bool)frm.Tag)
+                    return;
+                frm.fromrx = true;
+                frm.txtSigName.Text = txtSig.Text.Trim();
+                ClsGeneral.MDIFormSetting(frm);
+                ClsGeneral.BackGroundPopup(frm);
+                btnView__SigInfo_Click(sender, e);
+            }
+            catch (Exception ex)
+            {
+                Errorlog.WriteError("ProcessRx", "btnsearchiconSig_Click", ex.Message, ex);
+                Validation.v.MsgBox(ex.Message);
+            }
+        }
+
         /// <summary>An Rx made inactive asks why; the reason is saved with it.</summary>
         private void chkActive_CheckedChanged(object sender, EventArgs e)
         {
@@ -1466,7 +1494,7 @@ namespace GARLADOR
                 Image image = Scanner.DynamicTwain.dynamicDotNetTwain.GetImage(0);
                 if (image == null)
                     return;
-                string folder = GlobalVariables.SaveScanRxPath.Trim() != "" ? GlobalVariables.SaveScanRxPath.Trim() : Path.Combine(Path.GetTempPath(), "ScanRx");
+                string folder = GlobalVariables.SaveScanRxPath.Trim() != "" ? ClsGeneral.LocalPath(GlobalVariables.SaveScanRxPath.Trim()) : Path.Combine(Path.GetTempPath(), "ScanRx");
                 Directory.CreateDirectory(folder);
                 string file = Path.Combine(folder, ClsGeneral.GenerateUniqueStringId() + ".jpg");
                 image.Save(file, System.Drawing.Imaging.ImageFormat.Jpeg);
@@ -1497,7 +1525,7 @@ namespace GARLADOR
             lblscanpage.Text = ScanPages.Length == 0 ? "0/0" : (ScanPage + 1) + "/" + ScanPages.Length;
             if (ScanPages.Length == 0 || !File.Exists(ScanPages[ScanPage].Trim()))
                 return;
-            using (Image img = Image.FromFile(ScanPages[ScanPage].Trim()))
+            using (Image img = Image.FromFile(ClsGeneral.LocalPath(ScanPages[ScanPage].Trim())))
                 picBoxScanRx.Image = new Bitmap(img);
         }
 
