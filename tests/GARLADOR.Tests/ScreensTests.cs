@@ -1,3 +1,6 @@
+using System;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using GARLADOR;
 using GARLADOR.BLL;
@@ -22,6 +25,34 @@ namespace GARLADOR.Tests
                 // the blank placeholder of its .resx, not the default window icon
                 Assert.Equal(System.Drawing.Color.FromArgb(240, 240, 240).ToArgb(), form.Icon.ToBitmap().GetPixel(8, 8).ToArgb());
                 Assert.Empty(Messages);
+            }
+        }
+
+        /// <summary>
+        /// File > Drug > Drug File (F4) opens the Drug screen with the cursor in the drug name and
+        /// no "Invalid Drug name..!!"; a press on Display with the name still empty says it once,
+        /// and the button, whose mouse button went up under that message, keeps no hold on the mouse.
+        /// </summary>
+        [Fact]
+        public void DrugScreenOpensInTheDrugNameAndAPressLeftEmptySaysSoOnce()
+        {
+            ProcessRx window = new ProcessRx(0);
+            window.ProcessRx_Load_Once();
+            window.Show();
+            using (window)
+            {
+                Click(window, "drugFileToolStripMenuItem1_Click");
+                Application.DoEvents();
+                Panel container = (Panel)typeof(ProcessRx).GetField("panel___Container", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window);
+                Drug drug = container.Controls.OfType<Drug>().Single();
+                Assert.Empty(Messages);
+                Assert.Equal("txtDIDrugDesc", drug.ActiveControl.Name);
+
+                Button display = (Button)typeof(Drug).GetField("btnDisplay", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(drug);
+                object[] press = { Message.Create(display.Handle, 0x0201, (IntPtr)1, (IntPtr)(5 + (5 << 16))) };
+                typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(display, press);
+                Assert.Equal(new[] { "Invalid Drug name..!!" }, Messages);
+                Assert.False(display.Capture);
             }
         }
     }
