@@ -886,10 +886,15 @@ namespace GARLADOR
             }
         }
 
-        /// <summary>Starts the claim switch program (rsiwcomm) of the settings' folder if it is not running.</summary>
+        /// <summary>
+        /// Whether claims can go out: ClaimProcess.ClaimSwitch sends them itself to the switch of the
+        /// ClaimSwitchAddress setting; without one, starts the claim switch program (rsiwcomm) of the
+        /// settings' folder if it is not running.
+        /// </summary>
         public static bool RSISetting()
         {
             if (GlobalVariables.ActiveTransmission.ToLower() == "relayhealth") return true;
+            if ((System.Configuration.ConfigurationManager.AppSettings["ClaimSwitchAddress"] ?? "").Contains(":")) return true;
             if (Process.GetProcessesByName("rsiwcomm").Length > 0) return true;
             string program = Path.Combine(GlobalVariables.RSIDirectoryPath, "rsiwcomm.exe");
             if (GlobalVariables.RSIDirectoryPath == "" || !File.Exists(program)) return false;

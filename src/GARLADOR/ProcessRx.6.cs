@@ -343,7 +343,6 @@ namespace GARLADOR
         private void checkScanRxToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new CheckScanRx()); }
         private void newBusinessAddedToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new NewBusinessAdded()); }
         private void nonPaidReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new NonPaidReport()); }
-        private void patientChangeHistoryToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Patients.PatientChangeHistoryPopup()); }
         private void patientReferenceReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Reports.PatientReferenceReport()); }
         private void paymentStatusReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new PaymentStatus()); }
         private void vFIHistoryToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new RePackingCharges()); }
@@ -459,6 +458,7 @@ namespace GARLADOR
         private void InterStoreTransferInRxtoolStripMenuItem4_Click(object sender, EventArgs e) { } // InterStore TransferIn Rx: no first-commit screen lists the Rx other stores sent (InterStore_TransferRx); TransferIN is the transfer-in details dialog of a new Rx
         private void InterStoreTransferOutRxReporttoolStripMenuItem4_Click(object sender, EventArgs e) { } // InterStore Transfer Out Rx Report: no first-commit screen lists the transfers sent to other stores (TransferOutRxInfo is the dialog of one transfer out, opened from Transfer Rx)
         private void userRightsToolStripMenuItem1_Click(object sender, EventArgs e) { } // User Rights: no first-commit screen sets a user's rights (rx_userrights, read by ClsGeneral.GetUserRights); Manage User has no rights part
+        private void patientChangeHistoryToolStripMenuItem_Click(object sender, EventArgs e) { } // Patient Change History: PatientChangeHistoryPopup compares two saved versions of a patient its caller picks; no first-commit screen lists them or keeps them (RX_Patient_History)
         #endregion
     }
 }
