@@ -1,0 +1,113 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml;
+using GARLADOR.BLL;
+using GlobalData;
+using Xunit;
+
+namespace GARLADOR.Tests
+{
+    /// <summary>Claims sent from the program's screens to the claim switch stand-in.</summary>
+    [Collection("Database")]
+    public class ClaimScreensTests : MessageCapture
+    {
+        static string Insert(string sql, params object[] nameValues)
+        {
+            SqlCommand command = new SqlCommand(sql + "; select SCOPE_IDENTITY() as ID");
+            for (int i = 0; i + 1 < nameValues.Length; i += 2)
+            {
+                command.Parameters.AddWithValue((string)nameValues[i], nameValues[i + 1]);
+            }
+            return DB.GetData(command).Rows[0]["ID"].ToString();
+        }
+
+        static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
+        }
+
+        /// <summary>Starts the claim switch stand-in and points the ClaimSwitchAddress setting at it.</summary>
+        static Process StartClaimSwitch()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "garlador-claims-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            int[] ports;
+            Process process = SqlServerFixture.StartStandIn("ClaimSwitch", 1, p => p[0] + " \"" + Path.Combine(folder, "paid.txt") + "\"", "claim switch listening", out ports);
+            string file = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
+            XmlDocument doc = new XmlDocument();
+            doc.Load(file);
+            XmlElement settings = (XmlElement)doc.DocumentElement.SelectSingleNode("appSettings");
+            if (settings == null)
+            {
+                settings = doc.CreateElement("appSettings");
+                doc.DocumentElement.AppendChild(settings);
+            }
+            XmlElement add = (XmlElement)settings.SelectSingleNode("add[@key='ClaimSwitchAddress']");
+            if (add == null)
+            {
+                add = doc.CreateElement("add");
+                add.SetAttribute("key", "ClaimSwitchAddress");
+                settings.AppendChild(add);
+            }
+            add.SetAttribute("value", "127.0.0.1:" + ports[0]);
+            doc.Save(file);
+            SqlServerFixture.ReadConfiguration();
+            return process;
+        }
+
+        [Fact]
+        public void RxSentFromTransmitQueueIsPaidByTheClaimSwitch()
+        {
+            Process claimSwitch = StartClaimSwitch();
+            try
+            {
+                DB.GetData("delete from rx_pharmacy; insert into rx_pharmacy (Name, NPI, NCPDP, status) values ('Main Street Pharmacy', '1234567893', '0512345', 1)");
+                string plan = Insert("insert into rx_insurance (PlanCode, PlanName, Plan_Bin, Processor_Control, GroupNo, Status, Active) values ('QPL', 'Queue Plan', '610099', 'PCNQ', 'GRP1', 1, 1)");
+                string patient = Insert("insert into rx_patient (PName, FName, LName, DOB, gender, Zip, status) values ('QUEUED, QUINN', 'QUINN', 'QUEUED', '03/04/1961', 879, '10001', 1)");
+                string patientPlan = Insert("insert into rx_insuranceplan (PatientID, Plan_ID, CardID, GroupNo, PersonCode, Relation, Status) values (@Patient, @Plan, 'CARD555', 'GRP1', '01', 2243, 1)", "@Patient", patient, "@Plan", plan);
+                string prescriber = Insert("insert into rx_prescriber (PrescriberName, FName, LName, NPI, Active_Presciber) values ('PRESCOTT, RITA', 'RITA', 'PRESCOTT', '1999999992', 1)");
+                string drug = Insert("insert into rx_drug (Drug_Name, NDC_ProductID, Status) values ('LISINOPRIL 10 MG TABLET', '00093111101', 1)");
+                string rx = Insert("insert into rx_process (patientid, prescriberid, drugid, InsurancePlanID, QtyFilled, days, fill_date, Written_Date, TotalCost, Markup, Fee, SSfee, Total, daw, Refills, rxstatus, status) " +
+                    "values (@Patient, @Prescriber, @Drug, @PatPlan, 30, 30, convert(varchar(10), getdate(), 101), convert(varchar(10), getdate(), 101), 40.00, 5.50, 2.25, 0, 47.75, 2106, 0, 1, 1)",
+                    "@Patient", patient, "@Prescriber", prescriber, "@Drug", drug, "@PatPlan", patientPlan);
+                DB.GetData(new SqlCommand("update rx_process set rxid = recordid, parentrxid = recordid, RxPrintID = convert(varchar(20), recordid) + '-0' where recordid = " + rx));
+                GlobalVariables.UserRID = DB.GetData("select RecordID from rx_user where UserID = 'admin'").Rows[0][0].ToString();
+                GlobalVariables.RPH_RecordID = GlobalVariables.UserRID;
+                new RxTransmission().AddRxTransmission(new RxTransmission { RxID = rx, PatientName = "QUEUED, QUINN", DrugName = "LISINOPRIL 10 MG TABLET", CreatedBy = GlobalVariables.UserRID, RPHID = GlobalVariables.RPH_RecordID });
+                // The claim exchange settings as the sign-in takes them from the first-start row.
+                DataRow misc = DB.GetData("select RSIFilePath, RSISetting from RX_Miscellaneous").Rows[0];
+                GlobalVariables.RSIDirectoryPath = misc["RSIFilePath"].ToString();
+                GlobalVariables.RSISetting = misc["RSISetting"].ToString();
+                ClsGeneral.RSIUpdateSetting();
+
+                ProcessRx window = new ProcessRx(0);
+                window.ProcessRx_Load_Once();
+                window.Show();
+                using (window)
+                {
+                    Click(window, "transmitQToolStripMenuItem_Click");
+                    RxTransmit queue = Field<Panel>(window, "panel___Container").Controls.OfType<RxTransmit>().Single();
+                    DataGridView list = Field<DataGridView>(queue, "grdRxList");
+                    list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RxID"].Value.ToString() == rx).Cells["Select"].Value = true;
+                    queue.btnTransmit_Click(null, EventArgs.Empty);
+                }
+
+                DataRow sent = DB.GetData("select rxstatus, ApprovedByIns from rx_process where recordid = " + rx).Rows[0];
+                Assert.Equal("3", sent["rxstatus"].ToString());
+                Assert.Equal(37.75m, Convert.ToDecimal(sent["ApprovedByIns"]));
+                Assert.Equal(1, DB.GetData("select recordid from Rx_ClaimTransmission where rxid = " + rx + " and IsClaimAccepted = 1").Rows.Count);
+                Assert.Empty(Messages);
+            }
+            finally
+            {
+                claimSwitch.Kill();
+            }
+        }
+    }
+}
