@@ -48,11 +48,6 @@ namespace GARLADOR.Tests
             return DB.GetData(cmd);
         }
 
-        static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
-        }
-
         static object Call(object form, string method, params object[] args)
         {
             return form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(form, args);

@@ -145,11 +145,6 @@ namespace GARLADOR.Tests
             GlobalVariables.GARLADORWebServicePassword = dt.Rows[0]["otherInfo"].ToString();
         }
 
-        static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
-        }
-
         [Fact]
         public void AddPrescriberFromNpiFindsAndAddsAPrescriber()
         {

@@ -190,10 +190,6 @@ namespace GARLADOR.Tests
             Assert.Equal(1, DB.GetData("RXP_GetGroupPayments", "@BillingID", group).Rows.Count);
             Assert.Equal(10m, Balance(first));
         }
-        static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
-        }
 
         /// <summary>
         /// The patient screen opens the account in a group; Charge Account payment (from its menu
@@ -261,11 +257,6 @@ namespace GARLADOR.Tests
             GlobalVariables.GARLADORWebServicePassword = dt.Rows[0]["otherInfo"].ToString();
             GlobalVariables.UserRID = "1";
             GlobalVariables.RPH_RecordID = "1";
-        }
-
-        static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
         }
 
         [Fact]

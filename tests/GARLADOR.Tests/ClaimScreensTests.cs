@@ -27,11 +27,6 @@ namespace GARLADOR.Tests
             return DB.GetData(command).Rows[0]["ID"].ToString();
         }
 
-        static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
-        }
-
         /// <summary>Starts the claim switch stand-in and points the ClaimSwitchAddress setting at it.</summary>
         static Process StartClaimSwitch()
         {

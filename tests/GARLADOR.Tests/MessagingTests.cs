@@ -87,11 +87,6 @@ namespace GARLADOR.Tests
             return Convert.ToInt64(DB.GetData(command).Rows[0]["ID"]);
         }
 
-        static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
-        }
-
         static T Open<T>(T form) where T : Form
         {
             form.Show();
@@ -403,11 +398,6 @@ namespace GARLADOR.Tests
             GlobalVariables.GARLADORWebServiceUsername = "GARLADOR";
             GlobalVariables.GARLADORWebServicePassword = "GARLADOR";
             GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
-        }
-
-        static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
         }
 
         [Fact]

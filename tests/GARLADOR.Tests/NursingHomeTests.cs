@@ -29,11 +29,6 @@ namespace GARLADOR.Tests
             return Convert.ToInt32(DB.GetData(command).Rows[0]["ID"]);
         }
 
-        static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
-        }
-
         static int Home(string name)
         {
             return Insert("insert into RX_NursingHome (Nursing_HomeName, Status) values (@Name, 1)", "@Name", name);

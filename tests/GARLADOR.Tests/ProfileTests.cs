@@ -51,11 +51,6 @@ namespace GARLADOR.Tests
             return Convert.ToInt32(rx.SaveRx().Rows[0]["RecordID"]);
         }
 
-        static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
-        }
-
         /// <summary>
         /// The profile as Display Profile opens it, with the name typed into its search box and
         /// the patient chosen from the rows its drop-down lists (the first unless told).
