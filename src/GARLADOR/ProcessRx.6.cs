@@ -144,7 +144,10 @@ namespace GARLADOR
         /// Net-rx upload setting, Rx-Net Price List with an active Rx-Net download setting, Sigis
         /// Product Update with the layout of the SIGIS list set, Re Packaging Report with a
         /// re-packing charge in the miscellaneous settings, Product Verification/Batch Scan with Rx
-        /// scanning set (IsScanner).
+        /// scanning set (IsScanner), Sure Scripts with the network live and its address set
+        /// (ss_setting), e-Mar and the ezMAR boxes with ezMAR in use and the pharmacy's ezMAR
+        /// facility set, PDMP with the PDMP address of the Rx processing settings, Vendor PO and
+        /// Invoice with a vendor's active PO upload setting (sup_setting).
         /// </summary>
         private void ShowServiceMenus()
         {
@@ -156,6 +159,10 @@ namespace GARLADOR
                 decimal charge;
                 productVerficationToolStripMenuItem.Visible = GlobalVariables.IsScanner;
                 vFIHistoryToolStripMenuItem.Visible = decimal.TryParse(ClsGeneral.GetDataField(DB.GetData("select top 1 isnull(RePackCharges,'0') as 'RePackCharges' from RX_Miscellaneous"), "RePackCharges", 0), out charge) && charge > 0;
+                toolStripMenuItem40.Visible = DB.GetData("select count(*) as 'N' from ss_setting where isnull(SS_Live,'0') != '0' and isnull(SS_URL,'') != ''").Rows[0]["N"].ToString() != "0";
+                tlpTimer.Visible = goToEzmarMailBoxToolStripMenuItem1.Visible = ezmarDeliveryToolStripMenuItem.Visible = goToEzmarMailBoxToolStripMenuItem.Visible = GlobalVariables.IsEzMARImplemented && DB.GetData("select count(*) as 'N' from rx_pharmacy where isnull(EzMarFacilityID,'') != ''").Rows[0]["N"].ToString() != "0";
+                pMPReportsToolStripMenuItem.Visible = missingPDMPReportToolStripMenuItem.Visible = ClsGeneral.GetDataField(DB.GetData("select top 1 isnull(PMPFTPURL,'') as 'PMPFTPURL' from RX_PhrmRxProsessing"), "PMPFTPURL", 0).Trim() != "";
+                vendorInvoiceToolStripMenuItem.Visible = DB.GetData("select count(*) as 'N' from rx_vendor v inner join sup_setting s on s.VendorAccountNumber = v.VendorAccNo where isnull(s.IsActive,0) = 1").Rows[0]["N"].ToString() != "0";
             }
             catch (Exception ex)
             {

@@ -521,6 +521,25 @@ namespace GARLADOR.Tests
             Assert.Equal("THANK YOU", Rows("select LabelMessage from RX_Miscellaneous").Rows[0]["LabelMessage"].ToString());
         }
 
+        /// <summary>
+        /// The main window shows Administration > Vendor PO && Invoice once a vendor has an active
+        /// PO upload setting, and leaves PDMP hidden while the Rx processing settings name no PDMP
+        /// address.
+        /// </summary>
+        [Fact]
+        public void ServiceMenusShowOnlyWhenTheirServiceIsSetUp()
+        {
+            Rows("update RX_PhrmRxProsessing set PMPFTPURL = null");
+            Insert("insert into rx_vendor (VendorName, VendorAccNo, Status) values ('MENU WHOLESALE', 'MENU-01', 1)");
+            Rows("insert into sup_setting (VendorAccountNumber, VendorName, IsActive, issftp, VendorSFTPUrl) values ('MENU-01', 'MENU WHOLESALE', 1, 0, '127.0.0.1:15821')");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                Assert.True(Field<ToolStripMenuItem>(window, "vendorInvoiceToolStripMenuItem").Available);
+                Assert.False(Field<ToolStripMenuItem>(window, "pMPReportsToolStripMenuItem").Available);
+            }
+        }
+
         /// <summary>A record picked in a search box of the Rx screen, and the box left.</summary>
         static void Pick(ProcessRx form, Controls.SearchComboNew box, string id, string text, string leaveHandler)
         {
