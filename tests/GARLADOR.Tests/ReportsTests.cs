@@ -117,5 +117,44 @@ namespace GARLADOR.Tests
                 Assert.True(Convert.ToDecimal(total.Cells["PatPaid"].Value) >= 15);
             }
         }
+
+        /// <summary>
+        /// An Rx saved as the Rx screen saves it (30 days, 2 refills) for a new patient, filled on
+        /// the day given, cash or on a new plan of the code given; its record id.
+        /// </summary>
+        static string SaveRx(string patient, string planCode, string rxStatus, string autoRefill, DateTime filled)
+        {
+            GlobalVariables.CurrentDate = DateTime.Now.Date;
+            string patientId = Insert("insert into rx_patient (PName, status, Cell_Phone) values ('" + patient + "', 1, '5125550101')");
+            string plan = "0";
+            if (planCode != null)
+            {
+                string insurance = Insert("insert into rx_insurance (PlanCode, PlanName, Status) values ('" + planCode + "', '" + planCode + "', 1)");
+                plan = Insert("insert into RX_InsurancePlan (PatientID, Plan_ID, CardID, Status) values (" + patientId + ", " + insurance + ", 'C1', 1)");
+            }
+            Rxprocessing rx = new Rxprocessing
+            {
+                RecordID = "0", ParentRxID = "0", PatientID = patientId, PrescriberID = "0", DrugID = "0", InsurancePlanID = plan,
+                WrittenDate = filled, FillDate = filled, ExpiryDate = filled.AddYears(1), Days = 30, QtyOrdered = 30, QtyFilled = 30, Refills = 2,
+                DAW = "0", SigCode = "1 TAB PO QD", SigInfo = "1 TAB PO QD", RxOrigin = "1", Labels = "1", Total = 15, Copay = 15,
+                Status = "1", ProfileOnly = "0", AutoRefill = autoRefill, AutoRefillRequest = "0", PrintOnMar = "0", ControlClass = "0", RxStatus = rxStatus, UserID = "1"
+            };
+            return rx.SaveRx().Rows[0]["RecordID"].ToString();
+        }
+
+        /// <summary>AutoRefill Past Due Report lists an auto refill Rx whose refill was due before today.</summary>
+        [Fact]
+        public void AutoRefillPastDueReportListsTheRxDue()
+        {
+            string rx = SaveRx("PASTDUE, PAM", null, "5", "1", DateTime.Today.AddDays(-40));
+            using (BelmeRix.Reports.PastDueReport form = new BelmeRix.Reports.PastDueReport())
+            {
+                form.Show();
+                Click(form, "btnGenerate_Click");
+                Assert.Empty(Messages);
+                DataTable rows = (DataTable)Field<DataGridView>(form, "dgvAutoRefillDue").DataSource;
+                Assert.Single(rows.Select("RecordId = " + rx));
+            }
+        }
     }
 }

@@ -779,7 +779,7 @@ namespace GARLADOR.BLL
         /// </summary>
         private const string ReminderRows =
             "select p.recordid as 'RecordId', p.prescriberid as 'PrescriberID', p.parentrxid as 'parentrxid', p.rxstatus as 'RxStatus', p.RxPrintID as 'Rx#', " +
-            "isnull(p.siginfo, '') as 'Sig', p.patientid as 'PatientId', pat.PName as 'PatientName', isnull(pat.Phone, '') as 'Phone', " +
+            "isnull(p.siginfo, '') as 'Sig', p.patientid as 'PatientId', pat.PName as 'PatientName', isnull(pat.Phone, '') as 'Phone', isnull(pat.Cell_Phone, '') as 'CellPhone', " +
             "convert(varchar(10), p.fill_date, 101) as 'LastFill', d.Drug_Name as 'DrugName', convert(decimal(18,2), isnull(p.QtyFilled, 0)) as 'Qty', p.days as 'days', " +
             "convert(int, isnull(p.Refills_Display, 0)) as 'Ref', " + PlanCode + " as 'Plan', pr.PrescriberName as 'Prescriber', " +
             "convert(varchar(10), p.due_date, 101) as 'DueDate', convert(bit, case when isnull(p.AutoRefill, 0) = 1 then 1 else 0 end) as 'IsAutoRefill', " +
@@ -791,7 +791,7 @@ namespace GARLADOR.BLL
             RxJoins + "left join rx_rxother o on o.rxid = p.recordid inner join rx_patientprofile pp on pp.rxid = p.recordid ";
 
         private const string ReminderColumns =
-            "convert(bit, 0) as 'Select', 0 as 'SNo', RecordId, PrescriberID, parentrxid, RxStatus, [Rx#], Sig, PatientId, PatientName, Phone, LastFill, DrugName, " +
+            "convert(bit, 0) as 'Select', 0 as 'SNo', RecordId, PrescriberID, parentrxid, RxStatus, [Rx#], Sig, PatientId, PatientName, Phone, CellPhone, LastFill, DrugName, " +
             "Qty, days, Ref, [Plan], Prescriber, DueDate, IsAutoRefill, Type, LTC, Mar, Active, SPI ";
 
         /// <summary>
