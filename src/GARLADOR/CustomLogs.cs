@@ -240,6 +240,8 @@ namespace GARLADOR
             try
             {
                 DataTable dt = objIns.List();
+                // The plans come alone; the first row, listed as CASX below, is put before them.
+                dt.Rows.InsertAt(dt.NewRow(), 0);
                 if (dt.Rows.Count > 0)
                 {
                     for (int i = 0; i < dt.Rows.Count; i++)

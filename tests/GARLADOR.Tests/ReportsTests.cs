@@ -156,5 +156,20 @@ namespace GARLADOR.Tests
                 Assert.Single(rows.Select("RecordId = " + rx));
             }
         }
+
+        /// <summary>Custom Log with every plan lists the Rx of the first plan by code, and that plan can be picked.</summary>
+        [Fact]
+        public void CustomLogWithAllPlansListsTheFirstPlansRx()
+        {
+            string rx = SaveRx("CUSTOM, CARL", "0LOG", "3", "0", DateTime.Today);
+            using (Form form = (Form)Activator.CreateInstance(typeof(ProcessRx).Assembly.GetType("GARLADOR.CustomLogs")))
+            {
+                form.Show();
+                Assert.Contains(Field<CheckedComboBox>(form, "ccbInsPlan").Items.Cast<CCBoxItem>(), i => i.Name == "0LOG");
+                Click(form, "btnGenReport_Click");
+                DataTable rows = (DataTable)Field<DataGridView>(form, "dgvList").DataSource;
+                Assert.Equal("0LOG", rows.Select("RecordId = " + rx).Single()["Plan"]);
+            }
+        }
     }
 }
