@@ -352,7 +352,7 @@ namespace GARLADOR
         private void tlstripMenuCustomLog_Click(object sender, EventArgs e) { LoadForm(new CustomLogs()); }
         private void tlstripMenuDailyLog_Click(object sender, EventArgs e) { LoadForm(new CustomLog()); }
         private void tlstripMenuDailyRxAnlysis_Click(object sender, EventArgs e) { LoadForm(new DailyRxAnalysis()); }
-        private void tlstripMenuUnbilledPrescriptionLog_Click(object sender, EventArgs e) { LoadForm(new UnbilledPrescriptionLog(false, "Unbilled Prescription Log")); }
+        private void tlstripMenuUnbilledPrescriptionLog_Click(object sender, EventArgs e) { LoadForm(new UnbilledPrescriptionLog(true, "Hold Prescription Log")); }
         private void newCustomLogTempToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new CustomLogFilterData()); }
         private void tlstripMenuMonthlyRxAnlyasis_Click(object sender, EventArgs e) { LoadForm(new MonthlyRxAnalysis()); }
         private void tlstripMenuPaidPrescriptionLog_Click(object sender, EventArgs e) { LoadForm(new PaidPrescriptionLog()); }

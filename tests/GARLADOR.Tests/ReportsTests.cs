@@ -171,5 +171,24 @@ namespace GARLADOR.Tests
                 Assert.Equal("0LOG", rows.Select("RecordId = " + rx).Single()["Plan"]);
             }
         }
+
+        /// <summary>Reports > Hold Prescription log lists the Rx on hold and not an unbilled one.</summary>
+        [Fact]
+        public void HoldPrescriptionLogListsTheHeldRxOnly()
+        {
+            string held = SaveRx("HOLD, HANK", null, "6", "0", DateTime.Today);
+            string unbilled = SaveRx("UNBILLED, UMA", null, "7", "0", DateTime.Today);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Field<ToolStripMenuItem>(window, "holdPrescriptionLogToolStripMenuItem").PerformClick();
+                UnbilledPrescriptionLog form = Field<Panel>(window, "panel___Container").Controls.OfType<UnbilledPrescriptionLog>().Single();
+                Click(form, "btnGenReport_Click");
+                DataTable rows = (DataTable)Field<DataGridView>(form, "dgvSearch").DataSource;
+                Assert.Single(rows.Select("recordid = " + held));
+                Assert.Empty(rows.Select("recordid = " + unbilled));
+            }
+        }
     }
 }
