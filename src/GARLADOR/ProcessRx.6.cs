@@ -315,7 +315,7 @@ namespace GARLADOR
         private void rxHistoryReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new RxProcess.SearchRxHistory()); }
         private void getRxStatusReportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new GetStatus()); }
         private void tlstripMenuTransferedRxReport_Click(object sender, EventArgs e) { LoadForm(new TransferredRxReport()); }
-        private void viewRequestResponseToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new RequestResponseView()); }
+        private void viewRequestResponseToolStripMenuItem_Click(object sender, EventArgs e) { } // View Request/Response: RequestResponseView shows the claim its caller hands it (ClaimID, as from the Rx history grids); there is none from the menu
         private void drugListinToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new DrugListReport("", "Drug Listing")); }
         private void insuranceListingToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new InsuranceListReport("", "Insurance Listing")); }
         private void mergedPatientToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new MergePatient.MergePatient()); }
@@ -353,7 +353,7 @@ namespace GARLADOR
         private void tlstripMenuDailyLog_Click(object sender, EventArgs e) { LoadForm(new CustomLog()); }
         private void tlstripMenuDailyRxAnlysis_Click(object sender, EventArgs e) { LoadForm(new DailyRxAnalysis()); }
         private void tlstripMenuUnbilledPrescriptionLog_Click(object sender, EventArgs e) { LoadForm(new UnbilledPrescriptionLog(true, "Hold Prescription Log")); }
-        private void newCustomLogTempToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new CustomLogFilterData()); }
+        private void newCustomLogTempToolStripMenuItem_Click(object sender, EventArgs e) { } // Loss Making Rx's Report: no first-commit screen fills the LossmakingRxReport report (CustomLogFilterData is Custom Log's pick-list popup)
         private void tlstripMenuMonthlyRxAnlyasis_Click(object sender, EventArgs e) { LoadForm(new MonthlyRxAnalysis()); }
         private void tlstripMenuPaidPrescriptionLog_Click(object sender, EventArgs e) { LoadForm(new PaidPrescriptionLog()); }
         private void tlstripMenuProfitReport_Click(object sender, EventArgs e) { LoadForm(new ProfitReport()); }
