@@ -190,5 +190,23 @@ namespace GARLADOR.Tests
                 Assert.Empty(rows.Select("recordid = " + unbilled));
             }
         }
+
+        /// <summary>A compound's retail price changed as its screen saves it is listed in Retail Price Change History.</summary>
+        [Fact]
+        public void RetailPriceChangeIsListedInItsHistory()
+        {
+            string drug = Insert("insert into rx_drug (Drug_Name, NDC_ProductID, RetailCashPrice, Status) values ('RETAIL CREAM', '55555000101', 12.50, 1)");
+            BLL.Drug compound = new BLL.Drug { RecordId = long.Parse(drug), RetailCashPrice = "14.00" };
+            compound.UpdateDrugCompoundDescription(compound, null, null, null, null, null, null, null, null, null, null, null);
+            using (RetailPriceChangeReport form = new RetailPriceChangeReport())
+            {
+                form.Show();
+                Field<Control>(form, "txtDrugName").Tag = drug;
+                Click(form, "btnSearchRx_Click");
+                DataRow change = ((DataTable)Field<DataGridView>(form, "dgvDetails").DataSource).Rows.Cast<DataRow>().Single();
+                Assert.Equal("$  12.50", change["Old Price"]);
+                Assert.Equal("$  14.00", change["New Price"]);
+            }
+        }
     }
 }

@@ -531,6 +531,7 @@ namespace BelmeRix.Administration
                                     if (ClsGeneral.IsNumeric(dtDrug.Rows[0]["PricePerUnit"].ToString().Trim()))
                                     {
                                         price = Convert.ToDouble(dtDrug.Rows[0]["PricePerUnit"].ToString().Trim());
+                                        GARLADOR.BLL.Drug.RetailPriceChange("replace(ndc_productid,'-','')", dgvList.Rows[e.RowIndex].Cells["NDC"].Value.ToString().Replace("-", ""), Convert.ToDecimal(String.Format("{0:0.00}", price)));
                                         DB.GetData("update rx_drug set RetailCashPrice='" + String.Format("{0:0.00}", price) + "',RetailCashPrice30='" + String.Format("{0:0.00}", price * 30) + "',RetailCashPrice60='" + String.Format("{0:0.00}", price * 60) + "',RetailCashPrice90='" + String.Format("{0:0.00}", price * 90) + "',RetailCashPrice120='" + String.Format("{0:0.00}", price * 120) + "' where replace(ndc_productid,'-','')='" + dgvList.Rows[e.RowIndex].Cells["NDC"].Value.ToString().Replace("-", "").Replace("'", "") + "'");
                                         DB.GetData("update Rx_RxNetPricingList set IsUseInRx=1 where replace(DrugNDC,'-','')='" + dgvList.Rows[e.RowIndex].Cells["NDC"].Value.ToString().Replace("-", "").Replace("'", "") + "'");
                                         GetRxNetPriceListData(true);
@@ -551,6 +552,7 @@ namespace BelmeRix.Administration
                                     if (ClsGeneral.IsNumeric(dtDrug.Rows[0]["PricePerUnit"].ToString().Trim()))
                                     {
                                         price = Convert.ToDouble(dtDrug.Rows[0]["PricePerUnit"].ToString().Trim());
+                                        GARLADOR.BLL.Drug.RetailPriceChange("replace(ndc_productid,'-','')", dgvList.Rows[e.RowIndex].Cells["NDC"].Value.ToString().Replace("-", ""), Convert.ToDecimal(String.Format("{0:0.00}", price)));
                                         DB.GetData("update rx_drug set RetailCashPrice='" + String.Format("{0:0.00}", price) + "',RetailCashPrice30='" + String.Format("{0:0.00}", price * 30) + "',RetailCashPrice60='" + String.Format("{0:0.00}", price * 60) + "',RetailCashPrice90='" + String.Format("{0:0.00}", price * 90) + "',RetailCashPrice120='" + String.Format("{0:0.00}", price * 120) + "' where replace(ndc_productid,'-','')='" + dgvList.Rows[e.RowIndex].Cells["NDC"].Value.ToString().Replace("-", "").Replace("'", "") + "'");
                                         DB.GetData("update Rx_RxNetPricingList set IsUseInRx=0 where replace(DrugNDC,'-','')='" + dgvList.Rows[e.RowIndex].Cells["NDC"].Value.ToString().Replace("-", "").Replace("'", "") + "'");
                                         GetRxNetPriceListData(true);

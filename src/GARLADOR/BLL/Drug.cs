@@ -269,10 +269,35 @@ namespace GARLADOR.BLL
             history.Parameters.AddWithValue("@RecordID", d.RecordId);
             DB.SetData(history);
 
+            if (d.RetailCashPrice != null)
+            {
+                RetailPriceChange("RecordID", d.RecordId, DbValue.Dec(d.RetailCashPrice));
+            }
+
             List<object> c = new List<object>(Columns(d));
             c.Add("ModifiedBy"); c.Add(DbValue.Int(GlobalData.GlobalVariables.UserRID));
             c.Add("Modified_Date"); c.Add(DateTime.Now);
             DB.SetData(DbValue.Update("rx_drug", "RecordID", d.RecordId, c.ToArray()));
+        }
+
+        /// <summary>
+        /// Keeps for Retail Price Change History (Rx_InsertRetailPrice) the old and new retail cash
+        /// price of the drugs whose keyColumn holds key, where price (a decimal or DBNull) differs
+        /// from theirs; called before the price is written.
+        /// </summary>
+        public static void RetailPriceChange(string keyColumn, object key, object price)
+        {
+            SqlCommand drugs = new SqlCommand("select RecordID, Drug_Name, NDC_ProductID, RetailCashPrice from rx_drug where " + keyColumn + " = @Key");
+            drugs.Parameters.AddWithValue("@Key", key);
+            foreach (DataRow drug in DB.GetData(drugs).Rows)
+            {
+                object old = drug["RetailCashPrice"] == DBNull.Value ? DBNull.Value : (object)Convert.ToDecimal(drug["RetailCashPrice"]);
+                if (!Equals(old, price))
+                {
+                    DB.SetData(DbValue.Insert("Rx_InsertRetailPrice", "CreatedBy", GlobalData.GlobalVariables.UserId, "Drug_Name", drug["Drug_Name"], "drugid", drug["RecordID"],
+                        "ModifiedDate", DateTime.Now, "NDC", drug["NDC_ProductID"], "NewPrice", string.Format("{0:0.00}", price), "OldPrice", string.Format("{0:0.00}", old)));
+                }
+            }
         }
 
         /// <summary>Keeps the compound detail of the drug (one row a drug).</summary>
