@@ -86,7 +86,7 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>Runs the click while a timer answers the dialog of type T that it opens.</summary>
-        static void WithDialog<T>(Action<T> answer, Action click) where T : Form
+        internal static void WithDialog<T>(Action<T> answer, Action click) where T : Form
         {
             bool answered = false;
             using (Timer timer = new Timer { Interval = 200 })

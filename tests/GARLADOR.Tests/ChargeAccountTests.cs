@@ -191,6 +191,34 @@ namespace GARLADOR.Tests
             Assert.Equal(10m, Balance(first));
         }
 
+        /// <summary>A group payment edited from Charge Account Group Payment (Edit Payment) is saved and the screen comes back without an error.</summary>
+        [Fact]
+        public void GroupPaymentIsEditedFromTheGroupPaymentScreen()
+        {
+            long group = Insert("insert into rx_chargeaccountgroup (GroupName, status, BillingMode) values ('OAK LODGE', 1, 884)");
+            ChargeCopay(OpenAccount("OAK, OTTO", group), 30m, GlobalVariables.CurrentDate);
+            using (PatientPayment form = new PatientPayment { BillingID = group.ToString(), PName = "OAK LODGE", type = "groupPayment", IsFromGroupPayment = true, PBalance = "30" })
+            {
+                Pay(form, "25", "CASH");
+            }
+            using (ChargeAccGroupPayment screen = new ChargeAccGroupPayment())
+            {
+                screen.Show();
+                Field<ComboBox>(screen, "cmbGroup").SelectedValue = group.ToString();
+                Click(screen, "btnGenStatement_Click_1");
+                Click(screen, "button1_Click");
+                DataGridView grid = Field<DataGridView>(screen, "dgvDisplayPrint");
+                AdminTests.WithDialog<PatientPayment>(d =>
+                {
+                    Field<Controls.NumGARLADORCtrl>(d, "txtAmount").textBox1.Text = "20";
+                    Click(d, "btnSave_Click");
+                }, () => typeof(ChargeAccGroupPayment).GetMethod("dgvDisplayPrint_CellClick_1", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(screen, new object[] { grid, new DataGridViewCellEventArgs(grid.Columns["btnEditPayment"].Index, 0) }));
+            }
+            Assert.Equal("Payment Updated Successfully..!!", Messages.Last());
+            Assert.Equal(20m, Convert.ToDecimal(DB.GetData("select AmtCredited from rx_chargeaccgrouptransaction where billingid = " + group).Rows[0][0]));
+        }
+
         /// <summary>
         /// The patient screen opens the account in a group; Charge Account payment (from its menu
         /// item) finds him through its patient search, and the group's payment screen lists him.

@@ -8,7 +8,7 @@ BEGIN
         ROW_NUMBER() OVER (ORDER BY ISNULL(t.transactiondate, t.CreatedDate) DESC, t.recordid DESC) AS SNo,
         CONVERT(varchar(10), ISNULL(t.transactiondate, t.CreatedDate), 101) AS Dated,
         ISNULL(t.Perticular, '') AS Particular, g.GroupName, ISNULL(t.Remark, '') AS Remark,
-        ISNULL(t.AmtCredited, 0) AS [Amount Paid], t.billingid AS BillingID, ISNULL(t.Transtype, 0) AS transtype,
+        ISNULL(t.AmtCredited, 0) AS [Amount Paid], t.billingid AS BillingID, t.billingid AS GroupId, ISNULL(t.Transtype, 0) AS transtype,
         t.recordid AS RecordID
     FROM dbo.rx_chargeaccgrouptransaction t
     LEFT JOIN dbo.rx_chargeaccountgroup g ON g.recordid = t.billingid
