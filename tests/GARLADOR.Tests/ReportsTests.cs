@@ -117,5 +117,96 @@ namespace GARLADOR.Tests
                 Assert.True(Convert.ToDecimal(total.Cells["PatPaid"].Value) >= 15);
             }
         }
+
+        /// <summary>
+        /// An Rx saved as the Rx screen saves it (30 days, 2 refills) for a new patient, filled on
+        /// the day given, cash or on a new plan of the code given; its record id.
+        /// </summary>
+        static string SaveRx(string patient, string planCode, string rxStatus, string autoRefill, DateTime filled)
+        {
+            GlobalVariables.CurrentDate = DateTime.Now.Date;
+            string patientId = Insert("insert into rx_patient (PName, status, Cell_Phone) values ('" + patient + "', 1, '5125550101')");
+            string plan = "0";
+            if (planCode != null)
+            {
+                string insurance = Insert("insert into rx_insurance (PlanCode, PlanName, Status) values ('" + planCode + "', '" + planCode + "', 1)");
+                plan = Insert("insert into RX_InsurancePlan (PatientID, Plan_ID, CardID, Status) values (" + patientId + ", " + insurance + ", 'C1', 1)");
+            }
+            Rxprocessing rx = new Rxprocessing
+            {
+                RecordID = "0", ParentRxID = "0", PatientID = patientId, PrescriberID = "0", DrugID = "0", InsurancePlanID = plan,
+                WrittenDate = filled, FillDate = filled, ExpiryDate = filled.AddYears(1), Days = 30, QtyOrdered = 30, QtyFilled = 30, Refills = 2,
+                DAW = "0", SigCode = "1 TAB PO QD", SigInfo = "1 TAB PO QD", RxOrigin = "1", Labels = "1", Total = 15, Copay = 15,
+                Status = "1", ProfileOnly = "0", AutoRefill = autoRefill, AutoRefillRequest = "0", PrintOnMar = "0", ControlClass = "0", RxStatus = rxStatus, UserID = "1"
+            };
+            return rx.SaveRx().Rows[0]["RecordID"].ToString();
+        }
+
+        /// <summary>AutoRefill Past Due Report lists an auto refill Rx whose refill was due before today.</summary>
+        [Fact]
+        public void AutoRefillPastDueReportListsTheRxDue()
+        {
+            string rx = SaveRx("PASTDUE, PAM", null, "5", "1", DateTime.Today.AddDays(-40));
+            using (BelmeRix.Reports.PastDueReport form = new BelmeRix.Reports.PastDueReport())
+            {
+                form.Show();
+                Click(form, "btnGenerate_Click");
+                Assert.Empty(Messages);
+                DataTable rows = (DataTable)Field<DataGridView>(form, "dgvAutoRefillDue").DataSource;
+                Assert.Single(rows.Select("RecordId = " + rx));
+            }
+        }
+
+        /// <summary>Custom Log with every plan lists the Rx of the first plan by code, and that plan can be picked.</summary>
+        [Fact]
+        public void CustomLogWithAllPlansListsTheFirstPlansRx()
+        {
+            string rx = SaveRx("CUSTOM, CARL", "0LOG", "3", "0", DateTime.Today);
+            using (Form form = (Form)Activator.CreateInstance(typeof(ProcessRx).Assembly.GetType("GARLADOR.CustomLogs")))
+            {
+                form.Show();
+                Assert.Contains(Field<CheckedComboBox>(form, "ccbInsPlan").Items.Cast<CCBoxItem>(), i => i.Name == "0LOG");
+                Click(form, "btnGenReport_Click");
+                DataTable rows = (DataTable)Field<DataGridView>(form, "dgvList").DataSource;
+                Assert.Equal("0LOG", rows.Select("RecordId = " + rx).Single()["Plan"]);
+            }
+        }
+
+        /// <summary>Reports > Hold Prescription log lists the Rx on hold and not an unbilled one.</summary>
+        [Fact]
+        public void HoldPrescriptionLogListsTheHeldRxOnly()
+        {
+            string held = SaveRx("HOLD, HANK", null, "6", "0", DateTime.Today);
+            string unbilled = SaveRx("UNBILLED, UMA", null, "7", "0", DateTime.Today);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Field<ToolStripMenuItem>(window, "holdPrescriptionLogToolStripMenuItem").PerformClick();
+                UnbilledPrescriptionLog form = Field<Panel>(window, "panel___Container").Controls.OfType<UnbilledPrescriptionLog>().Single();
+                Click(form, "btnGenReport_Click");
+                DataTable rows = (DataTable)Field<DataGridView>(form, "dgvSearch").DataSource;
+                Assert.Single(rows.Select("recordid = " + held));
+                Assert.Empty(rows.Select("recordid = " + unbilled));
+            }
+        }
+
+        /// <summary>A compound's retail price changed as its screen saves it is listed in Retail Price Change History.</summary>
+        [Fact]
+        public void RetailPriceChangeIsListedInItsHistory()
+        {
+            string drug = Insert("insert into rx_drug (Drug_Name, NDC_ProductID, RetailCashPrice, Status) values ('RETAIL CREAM', '55555000101', 12.50, 1)");
+            BLL.Drug compound = new BLL.Drug { RecordId = long.Parse(drug), RetailCashPrice = "14.00" };
+            compound.UpdateDrugCompoundDescription(compound, null, null, null, null, null, null, null, null, null, null, null);
+            using (RetailPriceChangeReport form = new RetailPriceChangeReport())
+            {
+                form.Show();
+                Field<Control>(form, "txtDrugName").Tag = drug;
+                Click(form, "btnSearchRx_Click");
+                DataRow change = ((DataTable)Field<DataGridView>(form, "dgvDetails").DataSource).Rows.Cast<DataRow>().Single();
+                Assert.Equal("$  12.50", change["Old Price"]);
+                Assert.Equal("$  14.00", change["New Price"]);
+            }
+        }
     }
 }
