@@ -2430,7 +2430,7 @@ namespace GARLADOR {
             this.grrpPharmacyDetails.Controls.Add(this.btnCancel);
             this.grrpPharmacyDetails.Controls.Add(this.btnPhmySave);
             this.grrpPharmacyDetails.Controls.Add(this.btnClear);
-            this.grrpPharmacyDetails.Location = new System.Drawing.Point(13, 425);
+            this.grrpPharmacyDetails.Location = new System.Drawing.Point(13, 609);
             this.grrpPharmacyDetails.Name = "grrpPharmacyDetails";
             this.grrpPharmacyDetails.Size = new System.Drawing.Size(1087, 38);
             this.grrpPharmacyDetails.TabIndex = 4;
@@ -2552,7 +2552,7 @@ namespace GARLADOR {
             this.groupBox4.Controls.Add(this.label18);
             this.groupBox4.Controls.Add(this.label19);
             this.groupBox4.Controls.Add(this.label21);
-            this.groupBox4.Location = new System.Drawing.Point(13, 241);
+            this.groupBox4.Location = new System.Drawing.Point(13, 425);
             this.groupBox4.Name = "groupBox4";
             this.groupBox4.Size = new System.Drawing.Size(740, 183);
             this.groupBox4.TabIndex = 2;
@@ -2626,7 +2626,6 @@ namespace GARLADOR {
             this.cmbPharmacyServiceType.TabIndex = 1;
             this.cmbPharmacyServiceType.Tag = "";
             this.toolTip1.SetToolTip(this.cmbPharmacyServiceType, "Select Pharmacy Service Type");
-            this.cmbPharmacyServiceType.Visible = false;
             this.cmbPharmacyServiceType.Leave += new System.EventHandler(this.obj_KeyDown_Leave);
             this.cmbPharmacyServiceType.Enter += new System.EventHandler(this.obj_KeyDown_Enter);
             this.cmbPharmacyServiceType.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cmbPharmacyServiceType_KeyPress);
@@ -2733,7 +2732,6 @@ namespace GARLADOR {
             this.label15.Size = new System.Drawing.Size(25, 13);
             this.label15.TabIndex = 16;
             this.label15.Text = "NPI";
-            this.label15.Visible = false;
             // 
             // label17
             // 
@@ -2756,7 +2754,6 @@ namespace GARLADOR {
             this.txtPhrmNPI.TabIndex = 5;
             this.txtPhrmNPI.Tag = "";
             this.toolTip1.SetToolTip(this.txtPhrmNPI, "Enter NPI");
-            this.txtPhrmNPI.Visible = false;
             this.txtPhrmNPI.Leave += new System.EventHandler(this.obj_KeyDown_Leave);
             this.txtPhrmNPI.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtPhrmNPI_KeyPress);
             this.txtPhrmNPI.Enter += new System.EventHandler(this.obj_KeyDown_Enter);
@@ -2770,7 +2767,6 @@ namespace GARLADOR {
             this.label20.Size = new System.Drawing.Size(29, 13);
             this.label20.TabIndex = 20;
             this.label20.Text = "DEA";
-            this.label20.Visible = false;
             // 
             // txtPhrmDea
             // 
@@ -2783,7 +2779,6 @@ namespace GARLADOR {
             this.txtPhrmDea.TabIndex = 7;
             this.txtPhrmDea.Tag = "";
             this.toolTip1.SetToolTip(this.txtPhrmDea, "Enter DEA");
-            this.txtPhrmDea.Visible = false;
             this.txtPhrmDea.Leave += new System.EventHandler(this.obj_KeyDown_Leave);
             this.txtPhrmDea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtPhrmDea_KeyPress);
             this.txtPhrmDea.Enter += new System.EventHandler(this.obj_KeyDown_Enter);
@@ -2807,7 +2802,6 @@ namespace GARLADOR {
             this.label18.Size = new System.Drawing.Size(120, 13);
             this.label18.TabIndex = 767564873;
             this.label18.Text = "Pharmacy Service Type";
-            this.label18.Visible = false;
             // 
             // label19
             // 

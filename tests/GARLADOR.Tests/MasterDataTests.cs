@@ -702,6 +702,33 @@ namespace GARLADOR.Tests
             Assert.Equal(to.ToString(), DB.GetData("select PrescriberID from rx_process where RxPrintID = 'P1'").Rows[0][0].ToString());
         }
 
+        /// <summary>
+        /// File > Pharmacy Info on a new database: the license group (service type, NPI, DEA) is
+        /// shown beside the pharmacy's own, and what is saved is the pharmacy the program reads.
+        /// </summary>
+        [Fact]
+        public void PharmacyInfoSavesThePharmacyWithItsLicenseNumbers()
+        {
+            DB.GetData("delete from rx_pharmacy");
+            using (NewPharmacyInfo form = Open(new NewPharmacyInfo()))
+            {
+                Assert.False(Field<Panel>(form, "groupBox3").Bounds.IntersectsWith(Field<Panel>(form, "groupBox4").Bounds));
+                ComboBox service = Field<ComboBox>(form, "cmbPharmacyServiceType");
+                Assert.True(service.Visible && Field<TextBox>(form, "txtPhrmNPI").Visible && Field<TextBox>(form, "txtPhrmDea").Visible);
+                Set(form, "txtPharmacyName", "MAIN STREET PHARMACY");
+                Set(form, "txtPhrmNameAddress", "1 MAIN ST");
+                Set(form, "txtPhrmPhone", "5125550100");
+                Set(form, "txtPhrmNcpop", "0512345");
+                Set(form, "txtPhrmNPI", "1234567893");
+                Set(form, "txtPhrmDea", "AB1234563");
+                service.SelectedIndex = 1;
+                Click(form, "btnPhmySaveExit_Click");
+            }
+            Assert.Equal("Pharmacy added successfully.", Messages.Single());
+            DataRow saved = DB.GetData("select * from rx_pharmacy where status != 2").Rows[0];
+            Assert.Equal("1234567893|0512345|AB1234563|1 MAIN ST", saved["NPI"] + "|" + saved["NCPDP"] + "|" + saved["DEA"] + "|" + saved["Address"]);
+        }
+
         static long NewPrescriber(string name)
         {
             Prescriber p = new Prescriber { PrescriberName = name, LName = name.Split(',')[0], FName = name.Split(',')[1], Address = "1 ST", City = "ALBANY", Zip = "12207",
