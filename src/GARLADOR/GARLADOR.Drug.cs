@@ -141,6 +141,8 @@ namespace GARLADOR
 
                 objDrug.UnitCost = txtUnitCost.textBox1.Text;
 
+                objDrug.DrugAWP = txtDIDrugAWP.textBox1.Text;
+
                 // Retail cash prices and the price code are always saved blank from this screen.
                 objDrug.RetailCashPrice = "";
                 objDrug.RetailCashPrice30 = "";

@@ -729,6 +729,29 @@ namespace GARLADOR.Tests
             Assert.Equal("1234567893|0512345|AB1234563|1 MAIN ST", saved["NPI"] + "|" + saved["NCPDP"] + "|" + saved["DEA"] + "|" + saved["Address"]);
         }
 
+        /// <summary>The AWP typed on the drug screen is the drug's AWP.</summary>
+        [Fact]
+        public void DrugScreenSavesTheAwpTyped()
+        {
+            ClsGeneral.LoadDrug();
+            using (GARLADOR.Drug form = Open(new GARLADOR.Drug()))
+            {
+                Click(form, "btnAdd_Click");
+                Set(form, "txtDIDrugDesc", "AWPOLOL 5MG TAB");
+                Set(form, "txtDIProductID", "55555-0202-01");
+                Field<ComboBox>(form, "cmbDIUnitOfMes").SelectedIndex = 1;
+                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtPackageSize").textBox1.Text = "100";
+                Field<ComboBox>(form, "cmbDIDrugType").SelectedIndex = 1;
+                Field<ComboBox>(form, "cmbDIControlClass").SelectedIndex = 1;
+                Field<ComboBox>(form, "cmbRifillExp").SelectedIndex = 1;
+                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtDIDrugAWP").textBox1.Text = "24.60";
+                Field<Button>(form, "btnDISave").Focus();
+                Call(form, "btnDISave_Click", Field<Button>(form, "btnDISave"), EventArgs.Empty);
+            }
+            Assert.Empty(Messages);
+            Assert.Equal(24.60m, Convert.ToDecimal(DB.GetData("select Drug_AWP from rx_drug where Drug_Name = 'AWPOLOL 5MG TAB'").Rows[0][0]));
+        }
+
         static long NewPrescriber(string name)
         {
             Prescriber p = new Prescriber { PrescriberName = name, LName = name.Split(',')[0], FName = name.Split(',')[1], Address = "1 ST", City = "ALBANY", Zip = "12207",
