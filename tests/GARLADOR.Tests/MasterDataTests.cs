@@ -752,6 +752,18 @@ namespace GARLADOR.Tests
             Assert.Equal(24.60m, Convert.ToDecimal(DB.GetData("select Drug_AWP from rx_drug where Drug_Name = 'AWPOLOL 5MG TAB'").Rows[0][0]));
         }
 
+        /// <summary>Edit Pack saves a drug that has no default quantity or volume, nothing changed.</summary>
+        [Fact]
+        public void EditPackSavesADrugWithoutDefaultQuantityOrVolume()
+        {
+            string id = DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Pkg_Size, Min_Qty_On_Hand, Status, Active_Drug) values ('BLANKPACK 1MG TAB', '22222444455', 100, 0, 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0].ToString();
+            using (BelmeRix.Drug.DrugPack pack = Open(new BelmeRix.Drug.DrugPack { DrugID = id }))
+            {
+                Click(pack, "btnSave_Click");
+            }
+            Assert.Equal("Drug Package Details updated Successfully.", Messages.Single());
+        }
+
         static long NewPrescriber(string name)
         {
             Prescriber p = new Prescriber { PrescriberName = name, LName = name.Split(',')[0], FName = name.Split(',')[1], Address = "1 ST", City = "ALBANY", Zip = "12207",
