@@ -677,7 +677,7 @@ namespace GARLADOR
             // groupBox2
             // 
             this.groupBox2.Location = new System.Drawing.Point(6, 72);
-            this.groupBox2.Size = new System.Drawing.Size(1070, 90);
+            this.groupBox2.Size = new System.Drawing.Size(1070, 112);
             this.groupBox2.Name = "groupBox2";
             this.groupBox2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.groupBox2.Controls.Add(this.lbl1);
@@ -1777,8 +1777,8 @@ namespace GARLADOR
             // 
             // dgvCompound
             // 
-            this.dgvCompound.Location = new System.Drawing.Point(6, 166);
-            this.dgvCompound.Size = new System.Drawing.Size(1070, 260);
+            this.dgvCompound.Location = new System.Drawing.Point(6, 188);
+            this.dgvCompound.Size = new System.Drawing.Size(1070, 238);
             this.dgvCompound.Name = "dgvCompound";
             this.dgvCompound.AllowUserToAddRows = false;
             this.dgvCompound.AllowUserToDeleteRows = false;

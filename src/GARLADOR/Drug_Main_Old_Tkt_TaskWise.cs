@@ -379,7 +379,7 @@ namespace GARLADOR
         {
             try
             {
-                ComboFiller(cmbRifillExp, MasterType.REFILLEXP.ToString(), "code");
+                ComboFiller(cmbRifillExp, MasterType.Rx_Refill_Expiration.ToString(), "code");
                 ComboFiller(cmbunlistedcompound, MasterType.Unlisted_Compound.ToString(), "code");
                 ComboFiller(cmbCompoundType, MasterType.COMPONENTTYPE.ToString(), "code");
                 ComboFiller(cmdIntervention, MasterType.COMPOUNDINTERVENTION.ToString(), "code");

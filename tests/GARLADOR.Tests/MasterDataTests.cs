@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -762,6 +763,31 @@ namespace GARLADOR.Tests
                 Click(pack, "btnSave_Click");
             }
             Assert.Equal("Drug Package Details updated Successfully.", Messages.Single());
+        }
+
+        /// <summary>
+        /// A formula takes the refill expiry of its parent drug, as the drug screen offers it; the
+        /// ingredient Add and Delete buttons are whole.
+        /// </summary>
+        [Fact]
+        public void CompoundFormulaTakesTheRefillExpiryOfItsParentDrug()
+        {
+            ClsGeneral.LoadDrug();
+            string expiry;
+            using (GARLADOR.Drug drug = Open(new GARLADOR.Drug()))
+            {
+                Field<ComboBox>(drug, "cmbRifillExp").SelectedIndex = 1;
+                expiry = Field<ComboBox>(drug, "cmbRifillExp").SelectedValue.ToString();
+            }
+            long parent = Convert.ToInt64(DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Control_Class, Refills_Expire_In, Status, Active_Drug) values ('PARENT GEL', '11111333344', 1, '" + expiry + "', 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0]);
+            using (DrugCompoundMaster form = Open(new DrugCompoundMaster()))
+            {
+                Rectangle row = Field<Panel>(form, "groupBox2").ClientRectangle;
+                Assert.True(row.Contains(Field<Button>(form, "btnCmdAdd").Bounds) && row.Contains(Field<Button>(form, "btnCmdDelete").Bounds));
+                Pick(Field<GARLADOR.Controls.SearchCombo>(form, "txtSearchParentDrug"), parent, "PARENT GEL");
+                Click(form, "txtSearchParentDrug_Leave");
+                Assert.Equal(expiry, Convert.ToString(Field<ComboBox>(form, "cmbRifillExp").SelectedValue));
+            }
         }
 
         static long NewPrescriber(string name)
