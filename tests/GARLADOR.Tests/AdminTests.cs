@@ -521,6 +521,33 @@ namespace GARLADOR.Tests
             Assert.Equal("THANK YOU", Rows("select LabelMessage from RX_Miscellaneous").Rows[0]["LabelMessage"].ToString());
         }
 
+        /// <summary>
+        /// The OPUS cassette, retail cassette and OPUS log label settings list their label's fields
+        /// on a new database, as do their Default Settings; the cassette's block count is saved.
+        /// </summary>
+        [Fact]
+        public void CassetteAndLogLabelSettingsListTheirLabelsFields()
+        {
+            Form[] screens = { new BelmeRix.Administration.CASLabelSetting(), new BelmeRix.Administration.RetailCassetLabelDesign(), new BelmeRix.Administration.OPUSLogLabel() };
+            string[] defaults = { "Rx_CASETLabelDefaultDesign", "Rx_RetailCASETLabelDefaultDesign", "Rx_OPUSLogLabelDefaultDesign" };
+            for (int i = 0; i < screens.Length; i++)
+            {
+                using (Form form = Open(screens[i]))
+                {
+                    Assert.NotEqual(0, Field<DataGridView>(form, "dgvLabel").Rows.Count);
+                    Call(form, "LoadData", defaults[i]);
+                    Assert.NotEqual(0, Field<DataGridView>(form, "dgvLabel").Rows.Count);
+                    if (i == 0)
+                    {
+                        Set(form, "txtNoOfBlock", "10");
+                        Click(form, "BtnSave_Click");
+                    }
+                }
+            }
+            Assert.Equal("Saved Successfully..!!", Messages.Single());
+            Assert.Equal("10", Rows("select CasetNoOfBlock from RX_Miscellaneous").Rows[0][0].ToString());
+        }
+
         /// <summary>A record picked in a search box of the Rx screen, and the box left.</summary>
         static void Pick(ProcessRx form, Controls.SearchComboNew box, string id, string text, string leaveHandler)
         {
