@@ -548,6 +548,35 @@ namespace GARLADOR.Tests
             Assert.Equal("10", Rows("select CasetNoOfBlock from RX_Miscellaneous").Rows[0][0].ToString());
         }
 
+        /// <summary>Import Mckesson Catalog lists the catalogue's rows with the type their item code names.</summary>
+        [Fact]
+        public void McKessonCatalogueListsItsRowsByItemType()
+        {
+            Insert("insert into rx_vendor (VendorName, VendorAccNo, Status) values ('MCKESSON', 'MK2002', 1)");
+            Insert("insert into sup_vendordrugpricedetail (VendorAccNo, VendorItemNumber, NDC, DrugName, itemtype, Pack, Size, AcqCost, AWP, CreatedDate) values ('MK2002', '1234567', '00904201360', 'CATALOG ASPIRIN', 'N', '1', '100', 0.02, 0.05, @D)", "@D", DateTime.Now);
+            using (BelmeRix.Inventory.AutoVendorDrugPriceUpdate form = Open(new BelmeRix.Inventory.AutoVendorDrugPriceUpdate()))
+            {
+                Assert.Empty(Messages);
+                DataGridViewRow row = Field<DataGridView>(form, "dgvInvoice").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Drug"].Value.ToString() == "CATALOG ASPIRIN");
+                Assert.Equal("OTC|MCKESSON", row.Cells["Type"].Value + "|" + row.Cells["VendorName"].Value);
+            }
+        }
+
+        /// <summary>View Received Invoice lists a vendor's invoice by the vendor's account number.</summary>
+        [Fact]
+        public void ReceivedInvoiceIsListedWithItsVendor()
+        {
+            Insert("insert into rx_vendor (VendorName, VendorAccNo, Status) values ('ACME WHOLESALE', 'VA1001', 1)");
+            Insert("insert into sup_vendorinvoicedetail (VendorAccountNumber, InvoiceNumber, invoiceddate, DrugName, NDC, itemtype, Pack, Size, PkgSize, qtyinvoiced, TotalQty, unitprice, InvoiceAmount1, IsUpdated, CreatedDate) " +
+                "values ('VA1001', 'INV-77', @D, 'INVOICED ASPIRIN', '00904201360', 'N', '1', '100', 100, '2', 2, 3.5, '7', 1, @D)", "@D", DateTime.Now);
+            using (BelmeRix.Inventory.AutomaticVendorInvoiceUpdate form = Open(new BelmeRix.Inventory.AutomaticVendorInvoiceUpdate()))
+            {
+                Assert.Empty(Messages);
+                DataGridViewRow row = Field<DataGridView>(form, "dgvInvoice").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["InvoiceNumber"].Value.ToString() == "INV-77");
+                Assert.Equal("ACME WHOLESALE", row.Cells["VendorName"].Value.ToString());
+            }
+        }
+
         /// <summary>A record picked in a search box of the Rx screen, and the box left.</summary>
         static void Pick(ProcessRx form, Controls.SearchComboNew box, string id, string text, string leaveHandler)
         {

@@ -5,7 +5,7 @@ CREATE TABLE dbo.sup_vendordrugpricedetail
     AWP money NULL,
     CreatedDate datetime NULL DEFAULT GETDATE(),
     DrugName varchar(255) NULL,
-    itemtype int NULL,
+    itemtype varchar(255) NULL,
     Manufacture varchar(255) NULL,
     NDC varchar(20) NULL,
     OldAcqCost money NULL,
@@ -15,6 +15,6 @@ CREATE TABLE dbo.sup_vendordrugpricedetail
     UnitOfMeasure varchar(255) NULL,
     UPC varchar(255) NULL,
     updated int NULL,
-    VendorAccNo int NULL,
+    VendorAccNo varchar(255) NULL,
     VendorItemNumber varchar(255) NULL
 )

@@ -8,7 +8,7 @@ CREATE TABLE dbo.sup_vendorinvoicedetail
     invoiceddate datetime NULL,
     InvoiceNumber varchar(255) NULL,
     IsUpdated bit NULL,
-    itemtype int NULL,
+    itemtype varchar(255) NULL,
     NDC varchar(20) NULL,
     Pack varchar(255) NULL,
     PkgSize decimal(18,3) NULL,
@@ -19,6 +19,6 @@ CREATE TABLE dbo.sup_vendorinvoicedetail
     UnitOfMeasurment varchar(255) NULL,
     unitprice money NULL,
     UPC varchar(255) NULL,
-    VendorAccountNumber int NULL,
+    VendorAccountNumber varchar(255) NULL,
     VendorItemNumber varchar(255) NULL
 )
