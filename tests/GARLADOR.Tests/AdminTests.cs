@@ -587,4 +587,35 @@ namespace GARLADOR.Tests
             Call(form, leaveHandler, box.TextBox1, EventArgs.Empty);
         }
     }
+
+    /// <summary>Screens that reach the maker's central services: the online drug catalogue and support tickets.</summary>
+    [Collection("Database")]
+    public class CentralServiceScreensTests : MessageCapture, IClassFixture<CentralServicesFixture>
+    {
+        readonly CentralServicesFixture central;
+
+        public CentralServiceScreensTests(CentralServicesFixture central)
+        {
+            this.central = central;
+            GlobalVariables.GARLADORWebServiceUsername = "GARLADOR";
+            GlobalVariables.GARLADORWebServicePassword = "GARLADOR";
+        }
+
+        /// <summary>File > Drug > Search Online Drug finds a drug of the retail catalogue on a new database.</summary>
+        [Fact]
+        public void SearchOnlineDrugFindsTheCataloguesDrug()
+        {
+            central.Central("insert into masterdrugdb (DIN, DrugName) values ('00904201360', 'ONLINE ASPIRIN 81MG')", "SelnoRaRetail");
+            using (SearchOnlineDrug form = new SearchOnlineDrug())
+            {
+                form.Show();
+                Application.DoEvents();
+                Set(form, "txtDrugName", "ONLINE ASPIRIN");
+                Click(form, "btnSearch_Click");
+                Assert.Equal("Total Records # 1", Field<Label>(form, "label2").Text);
+            }
+            Assert.Empty(Messages);
+        }
+
+    }
 }

@@ -37,9 +37,11 @@ namespace GARLADOR.Tests
             Directory.CreateDirectory(dataDir);
             int[] sqlPort, ports;
             sqlServer = SqlServerFixture.StartStandIn("SqlServer", 1, p => "--port " + p[0] + " --data \"" + dataDir + "\" --scripts \"" + Path.Combine(repo, "src", "GARLADOR", "Database")
-                + "\" --scripts:GARLADORCentral \"" + Path.Combine(repo, "stubs", "WebService", "CentralDatabase") + "\"", "listening on 127.0.0.1:", out sqlPort);
+                + "\" --scripts:GARLADORCentral \"" + Path.Combine(repo, "stubs", "WebService", "CentralDatabase")
+                + "\" --scripts:SelnoRaRetail \"" + Path.Combine(repo, "stubs", "WebService", "RetailDatabase") + "\"", "listening on 127.0.0.1:", out sqlPort);
             CentralConnectionString = "Data Source=127.0.0.1," + sqlPort[0] + ";Initial Catalog=GARLADORCentral;User ID=sa;Password=GARLADOR;Encrypt=False";
-            services = SqlServerFixture.StartStandIn("WebService", 2, p => "--port " + p[0] + " --central-port " + p[1] + " --central \"" + CentralConnectionString + "\"", "central management service listening", out ports);
+            string retail = CentralConnectionString.Replace("GARLADORCentral", "SelnoRaRetail");
+            services = SqlServerFixture.StartStandIn("WebService", 2, p => "--port " + p[0] + " --central-port " + p[1] + " --central \"" + CentralConnectionString + "\" --retail \"" + retail + "\"", "central management service listening", out ports);
             int webPort = ports[0], centralPort = ports[1];
 
             PointSettingsAt(webPort, centralPort);
