@@ -617,5 +617,25 @@ namespace GARLADOR.Tests
             Assert.Empty(Messages);
         }
 
+        /// <summary>Help > Ticket mails the ticket to the support address of a new database.</summary>
+        [Fact]
+        public void TicketIsMailedToTheSupportAddress()
+        {
+            MessagingStandIns.Start();
+            GlobalVariables.PharmacyName = "TEST PHARMACY";
+            string mailFolder = Path.Combine(MessagingStandIns.Folder, "MailServer");
+            string[] before = Directory.Exists(mailFolder) ? Directory.GetFiles(mailFolder) : new string[0];
+            using (Tickets form = new Tickets())
+            {
+                form.Show();
+                Application.DoEvents();
+                Field<ComboBox>(form, "cmbType").SelectedIndex = 1;
+                Set(form, "txtSubject", "Label printer");
+                Set(form, "txtMessage", "The label printer is offline.");
+                Click(form, "btnSave_Click");
+            }
+            Assert.StartsWith("Your Ticket No is", Messages.Single());
+            Assert.Contains("To: support@localhost", File.ReadAllText(Directory.GetFiles(mailFolder, "*.eml").Except(before).Single()));
+        }
     }
 }

@@ -9,3 +9,6 @@
 INSERT INTO RX_Miscellaneous (Display_Backup_Warning, Apply_Verification_Queue, EnableSsl, IsScanRx, IsPharmacyLog, IsInvIntraction, IsDrugIntraction, Multiple_Refill_Request_On, DiscardAfterDateRange, DiscardAfterDateRangeForControlled, Status, RSIFilePath, RSISetting, NoOfOrderSheet)
 VALUES (0, 0, 0, 0, 0, 0, 0, '0', 60, 60, 1, '.', 'DATAPATH=.', 1)
 GO
+-- Help > Ticket mails the ticket to DatabaseUpdateEmail, which no screen writes: the support mailbox.
+UPDATE RX_Miscellaneous SET DatabaseUpdateEmail = 'support@localhost'
+GO
