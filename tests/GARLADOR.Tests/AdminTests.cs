@@ -566,14 +566,14 @@ namespace GARLADOR.Tests
         [Fact]
         public void ReceivedInvoiceIsListedWithItsVendor()
         {
-            Insert("insert into rx_vendor (VendorName, VendorAccNo, Status) values ('ACME WHOLESALE', 'VA1001', 1)");
+            Insert("insert into rx_vendor (VendorName, VendorAccNo, Status) values ('RIVER WHOLESALE', 'VA1001', 1)");
             Insert("insert into sup_vendorinvoicedetail (VendorAccountNumber, InvoiceNumber, invoiceddate, DrugName, NDC, itemtype, Pack, Size, PkgSize, qtyinvoiced, TotalQty, unitprice, InvoiceAmount1, IsUpdated, CreatedDate) " +
                 "values ('VA1001', 'INV-77', @D, 'INVOICED ASPIRIN', '00904201360', 'N', '1', '100', 100, '2', 2, 3.5, '7', 1, @D)", "@D", DateTime.Now);
             using (BelmeRix.Inventory.AutomaticVendorInvoiceUpdate form = Open(new BelmeRix.Inventory.AutomaticVendorInvoiceUpdate()))
             {
                 Assert.Empty(Messages);
                 DataGridViewRow row = Field<DataGridView>(form, "dgvInvoice").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["InvoiceNumber"].Value.ToString() == "INV-77");
-                Assert.Equal("ACME WHOLESALE", row.Cells["VendorName"].Value.ToString());
+                Assert.Equal("RIVER WHOLESALE", row.Cells["VendorName"].Value.ToString());
             }
         }
 
