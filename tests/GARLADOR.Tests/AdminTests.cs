@@ -540,6 +540,62 @@ namespace GARLADOR.Tests
             }
         }
 
+        /// <summary>
+        /// The OPUS cassette, retail cassette and OPUS log label settings list their label's fields
+        /// on a new database, as do their Default Settings; the cassette's block count is saved.
+        /// </summary>
+        [Fact]
+        public void CassetteAndLogLabelSettingsListTheirLabelsFields()
+        {
+            Form[] screens = { new BelmeRix.Administration.CASLabelSetting(), new BelmeRix.Administration.RetailCassetLabelDesign(), new BelmeRix.Administration.OPUSLogLabel() };
+            string[] defaults = { "Rx_CASETLabelDefaultDesign", "Rx_RetailCASETLabelDefaultDesign", "Rx_OPUSLogLabelDefaultDesign" };
+            for (int i = 0; i < screens.Length; i++)
+            {
+                using (Form form = Open(screens[i]))
+                {
+                    Assert.NotEqual(0, Field<DataGridView>(form, "dgvLabel").Rows.Count);
+                    Call(form, "LoadData", defaults[i]);
+                    Assert.NotEqual(0, Field<DataGridView>(form, "dgvLabel").Rows.Count);
+                    if (i == 0)
+                    {
+                        Set(form, "txtNoOfBlock", "10");
+                        Click(form, "BtnSave_Click");
+                    }
+                }
+            }
+            Assert.Equal("Saved Successfully..!!", Messages.Single());
+            Assert.Equal("10", Rows("select CasetNoOfBlock from RX_Miscellaneous").Rows[0][0].ToString());
+        }
+
+        /// <summary>Import Mckesson Catalog lists the catalogue's rows with the type their item code names.</summary>
+        [Fact]
+        public void McKessonCatalogueListsItsRowsByItemType()
+        {
+            Insert("insert into rx_vendor (VendorName, VendorAccNo, Status) values ('MCKESSON', 'MK2002', 1)");
+            Insert("insert into sup_vendordrugpricedetail (VendorAccNo, VendorItemNumber, NDC, DrugName, itemtype, Pack, Size, AcqCost, AWP, CreatedDate) values ('MK2002', '1234567', '00904201360', 'CATALOG ASPIRIN', 'N', '1', '100', 0.02, 0.05, @D)", "@D", DateTime.Now);
+            using (BelmeRix.Inventory.AutoVendorDrugPriceUpdate form = Open(new BelmeRix.Inventory.AutoVendorDrugPriceUpdate()))
+            {
+                Assert.Empty(Messages);
+                DataGridViewRow row = Field<DataGridView>(form, "dgvInvoice").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Drug"].Value.ToString() == "CATALOG ASPIRIN");
+                Assert.Equal("OTC|MCKESSON", row.Cells["Type"].Value + "|" + row.Cells["VendorName"].Value);
+            }
+        }
+
+        /// <summary>View Received Invoice lists a vendor's invoice by the vendor's account number.</summary>
+        [Fact]
+        public void ReceivedInvoiceIsListedWithItsVendor()
+        {
+            Insert("insert into rx_vendor (VendorName, VendorAccNo, Status) values ('RIVER WHOLESALE', 'VA1001', 1)");
+            Insert("insert into sup_vendorinvoicedetail (VendorAccountNumber, InvoiceNumber, invoiceddate, DrugName, NDC, itemtype, Pack, Size, PkgSize, qtyinvoiced, TotalQty, unitprice, InvoiceAmount1, IsUpdated, CreatedDate) " +
+                "values ('VA1001', 'INV-77', @D, 'INVOICED ASPIRIN', '00904201360', 'N', '1', '100', 100, '2', 2, 3.5, '7', 1, @D)", "@D", DateTime.Now);
+            using (BelmeRix.Inventory.AutomaticVendorInvoiceUpdate form = Open(new BelmeRix.Inventory.AutomaticVendorInvoiceUpdate()))
+            {
+                Assert.Empty(Messages);
+                DataGridViewRow row = Field<DataGridView>(form, "dgvInvoice").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["InvoiceNumber"].Value.ToString() == "INV-77");
+                Assert.Equal("RIVER WHOLESALE", row.Cells["VendorName"].Value.ToString());
+            }
+        }
+
         /// <summary>A record picked in a search box of the Rx screen, and the box left.</summary>
         static void Pick(ProcessRx form, Controls.SearchComboNew box, string id, string text, string leaveHandler)
         {
@@ -548,6 +604,57 @@ namespace GARLADOR.Tests
             box.Tag = id;
             box.locktextchange = false;
             Call(form, leaveHandler, box.TextBox1, EventArgs.Empty);
+        }
+    }
+
+    /// <summary>Screens that reach the maker's central services: the online drug catalogue and support tickets.</summary>
+    [Collection("Database")]
+    public class CentralServiceScreensTests : MessageCapture, IClassFixture<CentralServicesFixture>
+    {
+        readonly CentralServicesFixture central;
+
+        public CentralServiceScreensTests(CentralServicesFixture central)
+        {
+            this.central = central;
+            GlobalVariables.GARLADORWebServiceUsername = "GARLADOR";
+            GlobalVariables.GARLADORWebServicePassword = "GARLADOR";
+        }
+
+        /// <summary>File > Drug > Search Online Drug finds a drug of the retail catalogue on a new database.</summary>
+        [Fact]
+        public void SearchOnlineDrugFindsTheCataloguesDrug()
+        {
+            central.Central("insert into masterdrugdb (DIN, DrugName) values ('00904201360', 'ONLINE ASPIRIN 81MG')", "SelnoRaRetail");
+            using (SearchOnlineDrug form = new SearchOnlineDrug())
+            {
+                form.Show();
+                Application.DoEvents();
+                Set(form, "txtDrugName", "ONLINE ASPIRIN");
+                Click(form, "btnSearch_Click");
+                Assert.Equal("Total Records # 1", Field<Label>(form, "label2").Text);
+            }
+            Assert.Empty(Messages);
+        }
+
+        /// <summary>Help > Ticket mails the ticket to the support address of a new database.</summary>
+        [Fact]
+        public void TicketIsMailedToTheSupportAddress()
+        {
+            MessagingStandIns.Start();
+            GlobalVariables.PharmacyName = "TEST PHARMACY";
+            string mailFolder = Path.Combine(MessagingStandIns.Folder, "MailServer");
+            string[] before = Directory.Exists(mailFolder) ? Directory.GetFiles(mailFolder) : new string[0];
+            using (Tickets form = new Tickets())
+            {
+                form.Show();
+                Application.DoEvents();
+                Field<ComboBox>(form, "cmbType").SelectedIndex = 1;
+                Set(form, "txtSubject", "Label printer");
+                Set(form, "txtMessage", "The label printer is offline.");
+                Click(form, "btnSave_Click");
+            }
+            Assert.StartsWith("Your Ticket No is", Messages.Single());
+            Assert.Contains("To: support@localhost", File.ReadAllText(Directory.GetFiles(mailFolder, "*.eml").Except(before).Single()));
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -700,6 +701,93 @@ namespace GARLADOR.Tests
                 Assert.Equal("Prescriber merged Successfully", Messages[Messages.Count - 1]);
             }
             Assert.Equal(to.ToString(), DB.GetData("select PrescriberID from rx_process where RxPrintID = 'P1'").Rows[0][0].ToString());
+        }
+
+        /// <summary>
+        /// File > Pharmacy Info on a new database: the license group (service type, NPI, DEA) is
+        /// shown beside the pharmacy's own, and what is saved is the pharmacy the program reads.
+        /// </summary>
+        [Fact]
+        public void PharmacyInfoSavesThePharmacyWithItsLicenseNumbers()
+        {
+            DB.GetData("delete from rx_pharmacy");
+            using (NewPharmacyInfo form = Open(new NewPharmacyInfo()))
+            {
+                Assert.False(Field<Panel>(form, "groupBox3").Bounds.IntersectsWith(Field<Panel>(form, "groupBox4").Bounds));
+                ComboBox service = Field<ComboBox>(form, "cmbPharmacyServiceType");
+                Assert.True(service.Visible && Field<TextBox>(form, "txtPhrmNPI").Visible && Field<TextBox>(form, "txtPhrmDea").Visible);
+                Set(form, "txtPharmacyName", "MAIN STREET PHARMACY");
+                Set(form, "txtPhrmNameAddress", "1 MAIN ST");
+                Set(form, "txtPhrmPhone", "5125550100");
+                Set(form, "txtPhrmNcpop", "0512345");
+                Set(form, "txtPhrmNPI", "1234567893");
+                Set(form, "txtPhrmDea", "AB1234563");
+                service.SelectedIndex = 1;
+                Click(form, "btnPhmySaveExit_Click");
+            }
+            Assert.Equal("Pharmacy added successfully.", Messages.Single());
+            DataRow saved = DB.GetData("select * from rx_pharmacy where status != 2").Rows[0];
+            Assert.Equal("1234567893|0512345|AB1234563|1 MAIN ST", saved["NPI"] + "|" + saved["NCPDP"] + "|" + saved["DEA"] + "|" + saved["Address"]);
+        }
+
+        /// <summary>The AWP typed on the drug screen is the drug's AWP.</summary>
+        [Fact]
+        public void DrugScreenSavesTheAwpTyped()
+        {
+            ClsGeneral.LoadDrug();
+            using (GARLADOR.Drug form = Open(new GARLADOR.Drug()))
+            {
+                Click(form, "btnAdd_Click");
+                Set(form, "txtDIDrugDesc", "AWPOLOL 5MG TAB");
+                Set(form, "txtDIProductID", "55555-0202-01");
+                Field<ComboBox>(form, "cmbDIUnitOfMes").SelectedIndex = 1;
+                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtPackageSize").textBox1.Text = "100";
+                Field<ComboBox>(form, "cmbDIDrugType").SelectedIndex = 1;
+                Field<ComboBox>(form, "cmbDIControlClass").SelectedIndex = 1;
+                Field<ComboBox>(form, "cmbRifillExp").SelectedIndex = 1;
+                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtDIDrugAWP").textBox1.Text = "24.60";
+                Field<Button>(form, "btnDISave").Focus();
+                Call(form, "btnDISave_Click", Field<Button>(form, "btnDISave"), EventArgs.Empty);
+            }
+            Assert.Empty(Messages);
+            Assert.Equal(24.60m, Convert.ToDecimal(DB.GetData("select Drug_AWP from rx_drug where Drug_Name = 'AWPOLOL 5MG TAB'").Rows[0][0]));
+        }
+
+        /// <summary>Edit Pack saves a drug that has no default quantity or volume, nothing changed.</summary>
+        [Fact]
+        public void EditPackSavesADrugWithoutDefaultQuantityOrVolume()
+        {
+            string id = DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Pkg_Size, Min_Qty_On_Hand, Status, Active_Drug) values ('BLANKPACK 1MG TAB', '22222444455', 100, 0, 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0].ToString();
+            using (BelmeRix.Drug.DrugPack pack = Open(new BelmeRix.Drug.DrugPack { DrugID = id }))
+            {
+                Click(pack, "btnSave_Click");
+            }
+            Assert.Equal("Drug Package Details updated Successfully.", Messages.Single());
+        }
+
+        /// <summary>
+        /// A formula takes the refill expiry of its parent drug, as the drug screen offers it; the
+        /// ingredient Add and Delete buttons are whole.
+        /// </summary>
+        [Fact]
+        public void CompoundFormulaTakesTheRefillExpiryOfItsParentDrug()
+        {
+            ClsGeneral.LoadDrug();
+            string expiry;
+            using (GARLADOR.Drug drug = Open(new GARLADOR.Drug()))
+            {
+                Field<ComboBox>(drug, "cmbRifillExp").SelectedIndex = 1;
+                expiry = Field<ComboBox>(drug, "cmbRifillExp").SelectedValue.ToString();
+            }
+            long parent = Convert.ToInt64(DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Control_Class, Refills_Expire_In, Status, Active_Drug) values ('PARENT GEL', '11111333344', 1, '" + expiry + "', 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0]);
+            using (DrugCompoundMaster form = Open(new DrugCompoundMaster()))
+            {
+                Rectangle row = Field<Panel>(form, "groupBox2").ClientRectangle;
+                Assert.True(row.Contains(Field<Button>(form, "btnCmdAdd").Bounds) && row.Contains(Field<Button>(form, "btnCmdDelete").Bounds));
+                Pick(Field<GARLADOR.Controls.SearchCombo>(form, "txtSearchParentDrug"), parent, "PARENT GEL");
+                Click(form, "txtSearchParentDrug_Leave");
+                Assert.Equal(expiry, Convert.ToString(Field<ComboBox>(form, "cmbRifillExp").SelectedValue));
+            }
         }
 
         static long NewPrescriber(string name)
