@@ -56,35 +56,57 @@ namespace GARLADOR.Tests
             return process;
         }
 
+        /// <summary>
+        /// The pharmacy, and a plan's Rx of 30 tablets waiting in the transmit queue with the claim
+        /// exchange settings as the sign-in takes them from the first-start row; its record id.
+        /// </summary>
+        static string QueuedRx(string lastName)
+        {
+            DB.GetData("delete from rx_pharmacy; insert into rx_pharmacy (Name, NPI, NCPDP, status) values ('Main Street Pharmacy', '1234567893', '0512345', 1)");
+            string plan = Insert("insert into rx_insurance (PlanCode, PlanName, Plan_Bin, Processor_Control, GroupNo, Status, Active) values ('QPL', 'Queue Plan', '610099', 'PCNQ', 'GRP1', 1, 1)");
+            string patient = Insert("insert into rx_patient (PName, FName, LName, DOB, gender, Zip, status) values (@Name + ', QUINN', 'QUINN', @Name, '03/04/1961', 879, '10001', 1)", "@Name", lastName);
+            string patientPlan = Insert("insert into rx_insuranceplan (PatientID, Plan_ID, CardID, GroupNo, PersonCode, Relation, Status) values (@Patient, @Plan, 'CARD555', 'GRP1', '01', 2243, 1)", "@Patient", patient, "@Plan", plan);
+            string prescriber = Insert("insert into rx_prescriber (PrescriberName, FName, LName, NPI, Active_Presciber) values ('PRESCOTT, RITA', 'RITA', 'PRESCOTT', '1999999992', 1)");
+            string drug = Insert("insert into rx_drug (Drug_Name, NDC_ProductID, Status) values ('LISINOPRIL 10 MG TABLET', '00093111101', 1)");
+            string rx = Insert("insert into rx_process (patientid, prescriberid, drugid, InsurancePlanID, QtyFilled, days, fill_date, Written_Date, TotalCost, Markup, Fee, SSfee, Total, daw, Refills, rxstatus, status) " +
+                "values (@Patient, @Prescriber, @Drug, @PatPlan, 30, 30, convert(varchar(10), getdate(), 101), convert(varchar(10), getdate(), 101), 40.00, 5.50, 2.25, 0, 47.75, 2106, 0, 1, 1)",
+                "@Patient", patient, "@Prescriber", prescriber, "@Drug", drug, "@PatPlan", patientPlan);
+            DB.GetData(new SqlCommand("update rx_process set parentrxid = recordid, RxPrintID = convert(varchar(20), recordid) + '-0' where recordid = " + rx));
+            GlobalVariables.UserRID = DB.GetData("select RecordID from rx_user where UserID = 'admin'").Rows[0][0].ToString();
+            GlobalVariables.RPH_RecordID = GlobalVariables.UserRID;
+            new RxTransmission().AddRxTransmission(new RxTransmission { RxID = rx, PatientName = lastName + ", QUINN", DrugName = "LISINOPRIL 10 MG TABLET", CreatedBy = GlobalVariables.UserRID, RPHID = GlobalVariables.RPH_RecordID });
+            DataRow misc = DB.GetData("select RSIFilePath, RSISetting from RX_Miscellaneous").Rows[0];
+            GlobalVariables.RSIDirectoryPath = misc["RSIFilePath"].ToString();
+            GlobalVariables.RSISetting = misc["RSISetting"].ToString();
+            ClsGeneral.RSIUpdateSetting();
+            return rx;
+        }
+
+        static ProcessRx OpenWindow()
+        {
+            ProcessRx window = new ProcessRx(0);
+            window.ProcessRx_Load_Once();
+            window.Show();
+            return window;
+        }
+
+        /// <summary>The Rx's claim was paid by the switch: accepted (3), the plan's part kept.</summary>
+        static void AssertPaid(string rx)
+        {
+            DataRow sent = DB.GetData("select rxstatus, ApprovedByIns from rx_process where recordid = " + rx).Rows[0];
+            Assert.Equal("3", sent["rxstatus"].ToString());
+            Assert.Equal(37.75m, Convert.ToDecimal(sent["ApprovedByIns"]));
+            Assert.Equal(1, DB.GetData("select recordid from Rx_ClaimTransmission where rxid = " + rx + " and IsClaimAccepted = 1").Rows.Count);
+        }
+
         [Fact]
         public void RxSentFromTransmitQueueIsPaidByTheClaimSwitch()
         {
             Process claimSwitch = StartClaimSwitch();
             try
             {
-                DB.GetData("delete from rx_pharmacy; insert into rx_pharmacy (Name, NPI, NCPDP, status) values ('Main Street Pharmacy', '1234567893', '0512345', 1)");
-                string plan = Insert("insert into rx_insurance (PlanCode, PlanName, Plan_Bin, Processor_Control, GroupNo, Status, Active) values ('QPL', 'Queue Plan', '610099', 'PCNQ', 'GRP1', 1, 1)");
-                string patient = Insert("insert into rx_patient (PName, FName, LName, DOB, gender, Zip, status) values ('QUEUED, QUINN', 'QUINN', 'QUEUED', '03/04/1961', 879, '10001', 1)");
-                string patientPlan = Insert("insert into rx_insuranceplan (PatientID, Plan_ID, CardID, GroupNo, PersonCode, Relation, Status) values (@Patient, @Plan, 'CARD555', 'GRP1', '01', 2243, 1)", "@Patient", patient, "@Plan", plan);
-                string prescriber = Insert("insert into rx_prescriber (PrescriberName, FName, LName, NPI, Active_Presciber) values ('PRESCOTT, RITA', 'RITA', 'PRESCOTT', '1999999992', 1)");
-                string drug = Insert("insert into rx_drug (Drug_Name, NDC_ProductID, Status) values ('LISINOPRIL 10 MG TABLET', '00093111101', 1)");
-                string rx = Insert("insert into rx_process (patientid, prescriberid, drugid, InsurancePlanID, QtyFilled, days, fill_date, Written_Date, TotalCost, Markup, Fee, SSfee, Total, daw, Refills, rxstatus, status) " +
-                    "values (@Patient, @Prescriber, @Drug, @PatPlan, 30, 30, convert(varchar(10), getdate(), 101), convert(varchar(10), getdate(), 101), 40.00, 5.50, 2.25, 0, 47.75, 2106, 0, 1, 1)",
-                    "@Patient", patient, "@Prescriber", prescriber, "@Drug", drug, "@PatPlan", patientPlan);
-                DB.GetData(new SqlCommand("update rx_process set rxid = recordid, parentrxid = recordid, RxPrintID = convert(varchar(20), recordid) + '-0' where recordid = " + rx));
-                GlobalVariables.UserRID = DB.GetData("select RecordID from rx_user where UserID = 'admin'").Rows[0][0].ToString();
-                GlobalVariables.RPH_RecordID = GlobalVariables.UserRID;
-                new RxTransmission().AddRxTransmission(new RxTransmission { RxID = rx, PatientName = "QUEUED, QUINN", DrugName = "LISINOPRIL 10 MG TABLET", CreatedBy = GlobalVariables.UserRID, RPHID = GlobalVariables.RPH_RecordID });
-                // The claim exchange settings as the sign-in takes them from the first-start row.
-                DataRow misc = DB.GetData("select RSIFilePath, RSISetting from RX_Miscellaneous").Rows[0];
-                GlobalVariables.RSIDirectoryPath = misc["RSIFilePath"].ToString();
-                GlobalVariables.RSISetting = misc["RSISetting"].ToString();
-                ClsGeneral.RSIUpdateSetting();
-
-                ProcessRx window = new ProcessRx(0);
-                window.ProcessRx_Load_Once();
-                window.Show();
-                using (window)
+                string rx = QueuedRx("QUEUED");
+                using (ProcessRx window = OpenWindow())
                 {
                     Click(window, "transmitQToolStripMenuItem_Click");
                     RxTransmit queue = Field<Panel>(window, "panel___Container").Controls.OfType<RxTransmit>().Single();
@@ -92,11 +114,35 @@ namespace GARLADOR.Tests
                     list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RxID"].Value.ToString() == rx).Cells["Select"].Value = true;
                     queue.btnTransmit_Click(null, EventArgs.Empty);
                 }
+                AssertPaid(rx);
+                Assert.Empty(Messages);
+            }
+            finally
+            {
+                claimSwitch.Kill();
+            }
+        }
 
-                DataRow sent = DB.GetData("select rxstatus, ApprovedByIns from rx_process where recordid = " + rx).Rows[0];
-                Assert.Equal("3", sent["rxstatus"].ToString());
-                Assert.Equal(37.75m, Convert.ToDecimal(sent["ApprovedByIns"]));
-                Assert.Equal(1, DB.GetData("select recordid from Rx_ClaimTransmission where rxid = " + rx + " and IsClaimAccepted = 1").Rows.Count);
+        /// <summary>All Rx Q's Transmit Selected Rx# sends the Rx of the row clicked.</summary>
+        [Fact]
+        public void RxSentFromAllRxQueueIsPaidByTheClaimSwitch()
+        {
+            Process claimSwitch = StartClaimSwitch();
+            try
+            {
+                string rx = QueuedRx("ALLQUEUE");
+                DB.GetData("update rx_process set rxstatus = 7 where recordid = " + rx);
+                using (ProcessRx window = OpenWindow())
+                {
+                    Click(window, "allRxQueueToolStripMenuItem_Click");
+                    AllRxQ queue = Field<Panel>(window, "panel___Container").Controls.OfType<AllRxQ>().Single();
+                    Click(queue, "btnGenReport_Click");
+                    DataGridView list = Field<DataGridView>(queue, "dgvSearch");
+                    int row = list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Recordid"].Value.ToString() == rx).Index;
+                    typeof(AllRxQ).GetMethod("setdata", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(queue, new object[] { row });
+                    Click(queue, "btnTransmit_Click");
+                }
+                AssertPaid(rx);
                 Assert.Empty(Messages);
             }
             finally

@@ -104,7 +104,7 @@ namespace GARLADOR.Tests
             long rx = Insert("insert into rx_process (patientid, drugid, prescriberid, RxPrintID, QtyFilled, days, siginfo, qtyrem, Written_Date, fill_date, rxstatus, Dispense_Status, status, RxTotal) " +
                 "values (@P, @D, @Pr, @No, 30, 10, 'TAKE 1 CAPSULE 3 TIMES A DAY', 2, @Today, @Today, 1, 1, 1, 20)",
                 "@P", pat, "@D", drug, "@Pr", pr, "@No", rxNo, "@Today", DateTime.Today);
-            DB.SetData(new SqlCommand("update rx_process set rxgroupid = recordid, RxSearchID = recordid, parentrxid = recordid, rxid = recordid where recordid = " + rx));
+            DB.SetData(new SqlCommand("update rx_process set rxgroupid = recordid, RxSearchID = recordid, parentrxid = recordid where recordid = " + rx));
             return rx;
         }
 

@@ -86,7 +86,7 @@ namespace GARLADOR.BLL
         /// </summary>
         private const string ProfileColumns =
             "select convert(bit,0) as 'select', row_number() over (order by p.fill_date desc, p.recordid desc) as 'SNo', " +
-            "p.recordid as 'RecordId', p.rxid as 'Rxid', p.parentrxid as 'parentrxid', p.RxPrintID as 'RxPrintID', " +
+            "p.recordid as 'RecordId', p.recordid as 'Rxid', p.parentrxid as 'parentrxid', p.RxPrintID as 'RxPrintID', " +
             "convert(varchar(10), p.fill_date, 101) as 'FillDate', pat.PName as 'Patient', d.Drug_Name as 'DrugName', p.drugid as 'DrugID', " +
             "pr.PrescriberName as 'Prescriber', p.prescriberid as 'PrescriberId', p.QtyFilled as 'Qty', p.qtyrem as 'REM', p.days as 'Days', " +
             "p.Refills_Display as 'Ref', isnull(ins.PlanCode, 'CASH') as 'Plan', p.RxTotal as 'Total', p.Copay as 'CoPay', " +
@@ -433,7 +433,7 @@ namespace GARLADOR.BLL
         public DataSet DisplayPrintProfileRx(string patientId, string planId, string statusList, string fromDate, string toDate)
         {
             SqlCommand cmd = new SqlCommand();
-            string sql = "select convert(bit,0) as 'Select', row_number() over (order by p.fill_date desc, p.recordid desc) as 'SNo', p.recordid as 'RecordId', p.rxid as 'Rxid', " +
+            string sql = "select convert(bit,0) as 'Select', row_number() over (order by p.fill_date desc, p.recordid desc) as 'SNo', p.recordid as 'RecordId', p.recordid as 'Rxid', " +
                 "p.RxPrintID as 'Rx#', convert(varchar(10), p.fill_date, 101) as 'FillDate', convert(varchar(10), p.Written_Date, 101) as 'WrittenDate', pat.PName as 'Patient Name', " +
                 "d.Drug_Name as 'DrugName', isnull(p.siginfo,'') as 'Sig', pr.PrescriberName as 'Prescriber', p.QtyFilled as 'Qty', p.days as 'Days', p.Refills_Display as 'Ref', " +
                 "isnull(ins.PlanCode,'CASH') as 'Plan', isnull(p.RxTotal,0) as 'Total', convert(money, isnull(p.ApprovedByIns,'0')) as 'InsPaid', dbo.fn_GetRxCoapy(p.recordid) as 'Pat Paid', " +

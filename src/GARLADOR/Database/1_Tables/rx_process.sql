@@ -78,7 +78,6 @@ CREATE TABLE dbo.rx_process
     Rph varchar(255) NULL,
     Rx_Origin varchar(255) NULL,
     rxgroupid varchar(255) NULL,
-    rxid int NULL,
     RxPrintID varchar(50) NULL,
     RxRefillID int NULL,
     RxSearchID int NULL,

@@ -59,7 +59,7 @@ SELECT
     pat.RoomNo AS [RoomNo],
     p.Rph AS [Rph],
     p.Rx_Origin AS [Rx_Origin],
-    p.RXID AS [RXID],
+    p.recordid AS [RXID],
     p.RxPrintid AS [RxPrintid],
     p.rxstatus AS [rxstatus],
     p.SigInfo AS [SigInfo],

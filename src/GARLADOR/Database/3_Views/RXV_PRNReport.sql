@@ -19,7 +19,7 @@ SELECT
         CASE WHEN dbo.fn_GetMarTimeSlot(p.Timings, 4) < '01/02/1900' THEN 1 ELSE 0 END +
         CASE WHEN dbo.fn_GetMarTimeSlot(p.Timings, 5) < '01/02/1900' THEN 1 ELSE 0 END +
         CASE WHEN dbo.fn_GetMarTimeSlot(p.Timings, 6) < '01/02/1900' THEN 1 ELSE 0 END) AS [TotalTiming],
-    ISNULL(p.rxid, 0) AS [rxid],
+    ISNULL(p.recordid, 0) AS [rxid],
     p.rxgroupid AS [RxGroupID],
     p.RxPrintID AS [Rxprintid],
     ISNULL(p.drugid, 0) AS [DrugId],

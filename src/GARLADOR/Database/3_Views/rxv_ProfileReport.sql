@@ -30,7 +30,7 @@ SELECT
     p.RecordID AS [RecordID],
     p.Refills AS [Refills],
     p.RPH AS [RPH],
-    p.RxID AS [RxID],
+    p.recordid AS [RxID],
     p.RxPrintID AS [RxPrintID],
     p.RxRefillID AS [RxRefillID],
     p.RxTotal AS [RxTotal],

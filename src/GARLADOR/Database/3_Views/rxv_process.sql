@@ -65,7 +65,7 @@ SELECT
     p.Rx_origin AS [Rx_origin],
     d.Control_Class AS [RxControlClass],
     p.rxgroupid AS [rxgroupid],
-    p.rxid AS [rxid],
+    p.recordid AS [rxid],
     p.RxPrintID AS [RxPrintID],
     p.RxRefillID AS [RxRefillID],
     p.rxsearchid AS [rxsearchid],

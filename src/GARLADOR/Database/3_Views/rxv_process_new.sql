@@ -29,7 +29,7 @@ SELECT
     p.recordid AS [recordid],
     p.Refill_Exp_Date AS [Refill_Exp_Date],
     p.Refills AS [Refills],
-    p.rxid AS [rxid],
+    p.recordid AS [rxid],
     p.RxPrintID AS [RxPrintID],
     p.RxStatus AS [RxStatus],
     p.SigInfo AS [SigInfo],

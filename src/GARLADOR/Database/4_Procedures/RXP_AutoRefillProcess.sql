@@ -102,7 +102,7 @@ BEGIN
     FROM rx_process WHERE recordid = @LastID
     SET @NewID = SCOPE_IDENTITY()
 
-    UPDATE rx_process SET rxid = @NewID, parentrxid = @ParentRxID WHERE recordid = @NewID
+    UPDATE rx_process SET parentrxid = @ParentRxID WHERE recordid = @NewID
     UPDATE rx_patientprofile SET rxid = @NewID WHERE ParentRxProfileID = @ParentRxID
 
     INSERT INTO rx_rxother (rxid, RXcontrolClass, SigCode, IsAutoRefillRequest, RouteCode, OtherTimeFormat, OtherTimeInfo, OtherTimeQty, OtherTimeStartDate)

@@ -118,7 +118,7 @@ BEGIN
             CASE WHEN @ParentRxID = 0 THEN 0 ELSE 1 END, 0, @Tech, CONVERT(varchar(50), @RPHID), @UserID, GETDATE(), GETDATE())
         SET @RecordID = SCOPE_IDENTITY()
 
-        UPDATE rx_process SET rxid = @RecordID, parentrxid = CASE WHEN @ParentRxID = 0 THEN @RecordID ELSE @ParentRxID END WHERE recordid = @RecordID
+        UPDATE rx_process SET parentrxid = CASE WHEN @ParentRxID = 0 THEN @RecordID ELSE @ParentRxID END WHERE recordid = @RecordID
 
         IF @ParentRxID = 0
             INSERT INTO rx_patientprofile (patientid, rxid, ParentRxProfileID, rxgroupid, isPRN)

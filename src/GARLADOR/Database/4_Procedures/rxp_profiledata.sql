@@ -13,7 +13,7 @@ BEGIN
                 CASE WHEN @orderby LIKE 'R.Status DESC%' THEN ISNULL(R.status, 1) ELSE 0 END DESC,
                 CASE WHEN @orderby LIKE 'R.Status asc%' THEN ISNULL(R.status, 1) ELSE 0 END,
                 R.fill_date DESC, CONVERT(bigint, P.rxgroupid) DESC) AS SNo,
-            CONVERT(bit, 0) AS [select], R.recordid AS RecordId, R.rxid AS Rxid, R.parentrxid AS parentrxid, R.RxPrintID AS RxPrintID,
+            CONVERT(bit, 0) AS [select], R.recordid AS RecordId, R.recordid AS Rxid, R.parentrxid AS parentrxid, R.RxPrintID AS RxPrintID,
             CONVERT(varchar(10), R.fill_date, 101) AS FillDate, pat.PName AS patient, D.Drug_Name AS DrugName, R.drugid AS DrugID,
             pr.PrescriberName AS Prescriber, R.prescriberid AS PrescriberId, CONVERT(decimal(18,2), ISNULL(R.QtyFilled, 0)) AS Qty,
             CONVERT(decimal(18,2), ISNULL(R.qtyrem, 0)) AS REM, R.days AS Days, CONVERT(int, ISNULL(R.Refills_Display, 0)) AS Ref,
