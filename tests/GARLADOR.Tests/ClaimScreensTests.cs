@@ -123,6 +123,34 @@ namespace GARLADOR.Tests
             }
         }
 
+        /// <summary>Batch Transmit sends the ticked Rxs of Transmit Q one by one on its worker.</summary>
+        [Fact]
+        public void TwoRxsSentByBatchTransmitArePaidByTheClaimSwitch()
+        {
+            Process claimSwitch = StartClaimSwitch();
+            try
+            {
+                string[] rxs = { QueuedRx("BATCHONE"), QueuedRx("BATCHTWO") };
+                using (ProcessRx window = OpenWindow())
+                {
+                    Click(window, "transmitQToolStripMenuItem_Click");
+                    RxTransmit queue = Field<Panel>(window, "panel___Container").Controls.OfType<RxTransmit>().Single();
+                    foreach (DataGridViewRow r in Field<DataGridView>(queue, "grdRxList").Rows)
+                        r.Cells["Select"].Value = rxs.Contains(r.Cells["RxID"].Value.ToString());
+                    Click(queue, "button1_Click");
+                    DateTime end = DateTime.Now.AddSeconds(60);
+                    while (Field<System.Collections.ArrayList>(queue, "ArrRxid") != null && DateTime.Now < end)
+                        Application.DoEvents();
+                }
+                foreach (string rx in rxs)
+                    AssertPaid(rx);
+            }
+            finally
+            {
+                claimSwitch.Kill();
+            }
+        }
+
         /// <summary>All Rx Q's Transmit Selected Rx# sends the Rx of the row clicked.</summary>
         [Fact]
         public void RxSentFromAllRxQueueIsPaidByTheClaimSwitch()
