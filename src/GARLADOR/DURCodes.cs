@@ -551,7 +551,7 @@ namespace GARLADOR {
             {
                 // The Rx number must be numeric once hyphens are removed, which matches the hyphen
                 // stripping done in the lookup.
-                if (String.IsNullOrEmpty(txtRx.Text.Trim()) || !ClsGeneral.IsNumeric(txtRx.Text.Replace("-", "")))
+                if (String.IsNullOrEmpty(txtRx.TextBox1.Text.Trim()) || !ClsGeneral.IsNumeric(txtRx.TextBox1.Text.Replace("-", "")))
                 {
                     Validation.v.MsgBox("Invaild Rx #");
                     txtRx.Focus();

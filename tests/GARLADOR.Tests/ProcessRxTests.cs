@@ -315,5 +315,31 @@ namespace GARLADOR.Tests
             foreach (DataRow r in classes.Rows)
                 Assert.Equal("1", r["RXcontrolClass"].ToString());
         }
+
+        /// <summary>
+        /// Rx DUR (the Rx screen's right-hand button): an Rx found by its number gets the DUR codes
+        /// picked for it.
+        /// </summary>
+        [Fact]
+        public void DurCodesAreSavedForAnRxFoundByItsNumber()
+        {
+            string[] m = Masters("DURR, DAN");
+            Rxprocessing rx = new Rxprocessing { PatientID = m[0], PrescriberID = m[1], DrugID = m[2], QtyOrdered = 30, QtyFilled = 30, Days = 30, SigInfo = "TAKE ONE DAILY", RxStatus = "5" };
+            DataRow saved = rx.SaveRx().Rows[0];
+            GlobalVariables.RxID = "";
+            string code;
+            using (ProcessRx form = OpenWindow())
+            {
+                Call(form, "rxDURToolStripMenuItem_Click", form, EventArgs.Empty);
+                DURCodes dur = ((Panel)Field(form, "panel___Container")).Controls.OfType<DURCodes>().Single();
+                Field<SearchCombo>(dur, "txtRx").TextBox1.Text = saved["RxPrintID"].ToString();
+                Click(dur, "btnSearch_Click");
+                Field<ComboBox>(dur, "cmbDURResForServiceCode1").SelectedIndex = 1;
+                code = Field<ComboBox>(dur, "cmbDURResForServiceCode1").SelectedValue.ToString();
+                Click(dur, "btnDURSave_Click");
+            }
+            Assert.Equal(1, Rows("select * from RX_ProcessDurCodes where RxID = @ID and Reason_For_Service_Code = @Code", "@ID", saved["RecordID"], "@Code", code).Rows.Count);
+            Assert.Equal("Data saved successfully.", Messages[Messages.Count - 1]);
+        }
     }
 }
