@@ -341,5 +341,40 @@ namespace GARLADOR.Tests
             Assert.Equal(1, Rows("select * from RX_ProcessDurCodes where RxID = @ID and Reason_For_Service_Code = @Code", "@ID", saved["RecordID"], "@Code", code).Rows.Count);
             Assert.Equal("Data saved successfully.", Messages[Messages.Count - 1]);
         }
+
+        /// <summary>
+        /// A fill of less than the quantity ordered is a partial fill: it waits in Pending Q, and
+        /// Complete brings it on the Rx screen to the front, over the screen opened before the queue.
+        /// </summary>
+        [Fact]
+        public void PartialFillWaitsInPendingQAndCompleteShowsItOnTop()
+        {
+            string[] m = Masters("PART, PAM");
+            Rows("update rx_drug set Qty_In_Hand = '100' where recordid = @D", "@D", int.Parse(m[2]));
+            using (ProcessRx form = OpenWindow())
+            {
+                Call(form, "btnAdd_Click", form, EventArgs.Empty);
+                Pick(form, form.txtPatient, m[0], "PART, PAM", "txtPatient_Leave");
+                Pick(form, form.txtPrescriber, m[1], "SMITH, JOHN", "txtPrescriber_Leave");
+                Pick(form, form.txtDrug, m[2], "LISINOPRIL 10 MG TABLET", "txtDrug_Leave");
+                Type(form, "txtQtyOrdered", "60");
+                Type(form, "txtQtyFilled", "30");
+                Type(form, "txtDays", "30");
+                Type(form, "txtSig", "1 TAB PO QD");
+                Call(form, "btnSaveRx_Click", form, EventArgs.Empty);
+                string rx = Rows("select recordid from rx_process where patientid = @P", "@P", int.Parse(m[0])).Rows[0][0].ToString();
+
+                Call(form, "allRxQueueToolStripMenuItem_Click", form, EventArgs.Empty);
+                Call(form, "pendingQToolStripMenuItem1_Click", form, EventArgs.Empty);
+                Panel screens = (Panel)Field(form, "panel___Container");
+                Form queue = screens.Controls.OfType<Form>().Single(f => f.Name == "PendingQueue");
+                Field<DataGridView>(queue, "dgvSearch").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Recordid"].Value.ToString() == rx).Cells["Select"].Value = true;
+                Click(queue, "btnEdit_Click");
+
+                Assert.True(form.Controls.GetChildIndex(form.panel__1) < form.Controls.GetChildIndex(screens));
+                Assert.Equal("Edit", Field(form, "RxMode"));
+                Assert.Equal(rx, Field(form, "RxRecordID"));
+            }
+        }
     }
 }

@@ -4,7 +4,8 @@
 -- next fill (refill) of that Rx under its Rx#, one refill less. A new fill gets its profile row
 -- (rx_patientprofile, the Rx's last fill) and its rx_rxother row; an edited one keeps a copy of
 -- its values before the change in RX_History (rxp_setRxHistory, 'Rx Changed'). A new fill is logged
--- in ttransactions ('Rx Created' or 'Rx Refilled').
+-- in ttransactions ('Rx Created' or 'Rx Refilled'). A fill of less than the quantity ordered is a
+-- partial fill, pending (pendingstatus 1) in Pending Q until a save fills what was ordered.
 -- Returns the fill's RecordID, rxgroupid and RxPrintID.
 CREATE PROCEDURE dbo.RXP_SaveRx
     @RecordID int,
@@ -113,7 +114,7 @@ BEGIN
         VALUES (@PatientID, @PrescriberID, @DrugID, @InsurancePlanID, @Written_Date, @Fill_Date, DATEADD(day, @Days, @Fill_Date), @Refill_Exp_Date,
             @DiscardAfterDate, @Days, @Orderedqty, @QtyFilled, @Refills, @RefillsLeft, @QtyRem, @Daw, @SigInfo, @Rx_Origin, @Lbls,
             @IngredientCost, @DispenseFees, @DispenseFees, @Markup, @SSfee, CONVERT(varchar(50), @DiscountAmt), @RxTotal, @RxTotal, @IngredientCost, @AcqCost, @Copay, @Copay,
-            @RxStatus, 1, @Status, @ProfileOnly, @AutoRefill, @PrintonMar, 0, @Remarks, @Reason, @ScanRx,
+            @RxStatus, 1, @Status, @ProfileOnly, @AutoRefill, @PrintonMar, CASE WHEN @QtyFilled < @Orderedqty THEN 1 ELSE 0 END, @Remarks, @Reason, @ScanRx,
             CONVERT(varchar(50), @GroupID), @PrintID, CONVERT(int, CONVERT(varchar(40), @GroupID) + CONVERT(varchar(5), @FillNo)), @PrintID,
             CASE WHEN @ParentRxID = 0 THEN 0 ELSE 1 END, 0, @Tech, CONVERT(varchar(50), @RPHID), @UserID, GETDATE(), GETDATE())
         SET @RecordID = SCOPE_IDENTITY()
@@ -152,7 +153,7 @@ BEGIN
             IngredientCost = @IngredientCost, DispenseFees = @DispenseFees, Fee = @DispenseFees, Markup = @Markup, SSfee = @SSfee,
             DiscountAmt = CONVERT(varchar(50), @DiscountAmt), Total = @RxTotal, RxTotal = @RxTotal, TotalCost = @IngredientCost,
             AcqCost = @AcqCost, Copay = @Copay, [Pat Paid] = @Copay, rxstatus = @RxStatus, status = @Status, profileonly = @ProfileOnly,
-            AutoRefill = @AutoRefill, PrintonMar = @PrintonMar, Remarks = @Remarks, Reason = @Reason, scanrx = @ScanRx,
+            AutoRefill = @AutoRefill, PrintonMar = @PrintonMar, pendingstatus = CASE WHEN @QtyFilled < @Orderedqty THEN 1 ELSE 0 END, Remarks = @Remarks, Reason = @Reason, scanrx = @ScanRx,
             ModifiedBy = @UserID, modifieddate = GETDATE()
         WHERE recordid = @RecordID
 
