@@ -368,7 +368,7 @@ namespace GARLADOR
         private void labelPrintQToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new PrintQueue()); }
         private void pendingQToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new PendingQueue()); }
         private void productVerficationToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.RxProcess.Rx_ProductBarcodeMatch()); }
-        private void refillToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new Refills()); }
+        private void refillToolStripMenuItem_Click(object sender, EventArgs e) { Refills objRefills = new Refills(); objRefills.LoadDataOnFormLoad(); LoadForm(objRefills); }
         private void autoRefillQToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new AutomaticRefillQueue()); }
         private void reversalRxToolStripMenuItem1_Click(object sender, EventArgs e)
         {

@@ -1,14 +1,22 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using GARLADOR.BLL;
+using GARLADOR.Controls;
+using GlobalData;
 using Xunit;
 
 namespace GARLADOR.Tests
 {
-    /// <summary>Refills of a prescription (the batch refill of the Batch Refill screen) and a queue report's filter.</summary>
+    /// <summary>
+    /// Refills of a prescription (the batch refill of the Batch Refill screen and the Refill
+    /// screen's) and a queue report's filter.
+    /// </summary>
     [Collection("Database")]
-    public class RefillTests
+    public class RefillTests : MessageCapture
     {
         static int Scalar(string sql, params object[] nameValues)
         {
@@ -109,6 +117,43 @@ namespace GARLADOR.Tests
             Assert.Equal("QUEUE, CASH", mine[0]["Patient"]);
             Assert.Equal("CASH", mine[0]["Ins Plan"]);
             Assert.Empty(none.Select("Recordid = " + rxId));
+        }
+
+        /// <summary>
+        /// Refill (Rx Process > Refill): the patient found by name in its search box, the Rx ticked
+        /// in the patient's list and refilled on the Rx screen.
+        /// </summary>
+        [Fact]
+        public void PatientFoundByNameOnRefillIsRefilled()
+        {
+            GridDataMember.Install();
+            int rxId = NewRx("REFILLER, RON", 2, false, DateTime.Today.AddDays(-40));
+            DB.GetData(new SqlCommand("update rx_patient set LName = 'REFILLER', FName = 'RON' where recordid = (select patientid from rx_process where recordid = " + rxId + "); " +
+                "update rx_process set siginfo = 'TAKE ONE DAILY' where recordid = " + rxId));
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            using (Login login = new Login(DateTime.Now))
+            {
+                typeof(Login).GetMethod("LoadPatient", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(login, null);
+            }
+            ProcessRx window = new ProcessRx(0);
+            window.ProcessRx_Load_Once();
+            window.Show();
+            using (window)
+            {
+                Click(window, "refillToolStripMenuItem_Click");
+                Refills form = Field<Panel>(window, "panel___Container").Controls.OfType<Refills>().Single();
+                Field<CheckBox>(form, "chkSearchByRxID").Checked = false;
+                SearchCombo box = Field<SearchCombo>(form, "txtPName");
+                box.TextBox1.Text = "REFILLER";
+                Application.DoEvents();
+                Assert.Equal(1, Field<DataGridView>(form, "DGVPName").Rows.Count);
+                typeof(SearchCombo).GetMethod("TextBox1_KeyPress_1", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { box.TextBox1, new KeyPressEventArgs('\r') });
+                Click(form, "btnSearch_Click");
+                Field<DataGridView>(form, "dgvPatient").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordID"].Value.ToString() == rxId.ToString()).Cells["Select"].Value = true;
+                Click(form, "BtnRefill_Click_1");
+                Click(window, "btnSaveRx_Click");
+            }
+            Assert.Equal(2, Scalar("select count(*) from rx_process where parentrxid = " + rxId));
         }
     }
 }
