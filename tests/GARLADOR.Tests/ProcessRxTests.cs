@@ -315,5 +315,66 @@ namespace GARLADOR.Tests
             foreach (DataRow r in classes.Rows)
                 Assert.Equal("1", r["RXcontrolClass"].ToString());
         }
+
+        /// <summary>
+        /// Rx DUR (the Rx screen's right-hand button): an Rx found by its number gets the DUR codes
+        /// picked for it.
+        /// </summary>
+        [Fact]
+        public void DurCodesAreSavedForAnRxFoundByItsNumber()
+        {
+            string[] m = Masters("DURR, DAN");
+            Rxprocessing rx = new Rxprocessing { PatientID = m[0], PrescriberID = m[1], DrugID = m[2], QtyOrdered = 30, QtyFilled = 30, Days = 30, SigInfo = "TAKE ONE DAILY", RxStatus = "5" };
+            DataRow saved = rx.SaveRx().Rows[0];
+            GlobalVariables.RxID = "";
+            string code;
+            using (ProcessRx form = OpenWindow())
+            {
+                Call(form, "rxDURToolStripMenuItem_Click", form, EventArgs.Empty);
+                DURCodes dur = ((Panel)Field(form, "panel___Container")).Controls.OfType<DURCodes>().Single();
+                Field<SearchCombo>(dur, "txtRx").TextBox1.Text = saved["RxPrintID"].ToString();
+                Click(dur, "btnSearch_Click");
+                Field<ComboBox>(dur, "cmbDURResForServiceCode1").SelectedIndex = 1;
+                code = Field<ComboBox>(dur, "cmbDURResForServiceCode1").SelectedValue.ToString();
+                Click(dur, "btnDURSave_Click");
+            }
+            Assert.Equal(1, Rows("select * from RX_ProcessDurCodes where RxID = @ID and Reason_For_Service_Code = @Code", "@ID", saved["RecordID"], "@Code", code).Rows.Count);
+            Assert.Equal("Data saved successfully.", Messages[Messages.Count - 1]);
+        }
+
+        /// <summary>
+        /// A fill of less than the quantity ordered is a partial fill: it waits in Pending Q, and
+        /// Complete brings it on the Rx screen to the front, over the screen opened before the queue.
+        /// </summary>
+        [Fact]
+        public void PartialFillWaitsInPendingQAndCompleteShowsItOnTop()
+        {
+            string[] m = Masters("PART, PAM");
+            Rows("update rx_drug set Qty_In_Hand = '100' where recordid = @D", "@D", int.Parse(m[2]));
+            using (ProcessRx form = OpenWindow())
+            {
+                Call(form, "btnAdd_Click", form, EventArgs.Empty);
+                Pick(form, form.txtPatient, m[0], "PART, PAM", "txtPatient_Leave");
+                Pick(form, form.txtPrescriber, m[1], "SMITH, JOHN", "txtPrescriber_Leave");
+                Pick(form, form.txtDrug, m[2], "LISINOPRIL 10 MG TABLET", "txtDrug_Leave");
+                Type(form, "txtQtyOrdered", "60");
+                Type(form, "txtQtyFilled", "30");
+                Type(form, "txtDays", "30");
+                Type(form, "txtSig", "1 TAB PO QD");
+                Call(form, "btnSaveRx_Click", form, EventArgs.Empty);
+                string rx = Rows("select recordid from rx_process where patientid = @P", "@P", int.Parse(m[0])).Rows[0][0].ToString();
+
+                Call(form, "allRxQueueToolStripMenuItem_Click", form, EventArgs.Empty);
+                Call(form, "pendingQToolStripMenuItem1_Click", form, EventArgs.Empty);
+                Panel screens = (Panel)Field(form, "panel___Container");
+                Form queue = screens.Controls.OfType<Form>().Single(f => f.Name == "PendingQueue");
+                Field<DataGridView>(queue, "dgvSearch").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Recordid"].Value.ToString() == rx).Cells["Select"].Value = true;
+                Click(queue, "btnEdit_Click");
+
+                Assert.True(form.Controls.GetChildIndex(form.panel__1) < form.Controls.GetChildIndex(screens));
+                Assert.Equal("Edit", Field(form, "RxMode"));
+                Assert.Equal(rx, Field(form, "RxRecordID"));
+            }
+        }
     }
 }
