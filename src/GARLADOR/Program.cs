@@ -18,6 +18,8 @@ namespace GARLADOR
             GridDataMember.Install();
             GridFillColumns.Install();
             MouseDownAfterFocus.Install();
+            GridCheckBoxClick.Install();
+            GridColumnRemove.Install();
             Program.StartApplication();
         }
 

@@ -46,6 +46,21 @@ namespace GARLADOR.Tests
         {
             form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
         }
+
+        /// <summary>
+        /// Clicks the middle of a grid cell with the left mouse button as a press and release of
+        /// the button reach the grid: down, click, up.
+        /// </summary>
+        protected static void ClickCell(DataGridView grid, string column, int row)
+        {
+            System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns[column].Index, row, false);
+            MouseEventArgs press = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+            grid.Focus();
+            foreach (string step in new[] { "OnMouseDown", "OnClick", "OnMouseClick", "OnMouseUp" })
+            {
+                typeof(Control).GetMethod(step, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { press });
+            }
+        }
     }
 
     [Collection("Database")]

@@ -1,6 +1,8 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
+using System.Windows.Forms;
 using GARLADOR.BLL;
 using Xunit;
 
@@ -8,7 +10,7 @@ namespace GARLADOR.Tests
 {
     /// <summary>Refills of a prescription (the batch refill of the Batch Refill screen) and a queue report's filter.</summary>
     [Collection("Database")]
-    public class RefillTests
+    public class RefillTests : MessageCapture
     {
         static int Scalar(string sql, params object[] nameValues)
         {
@@ -21,13 +23,17 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
-        /// A patient (on a plan, or cash) with one prescription saved as the Rx screen saves it:
+        /// A patient (on a plan, or cash; the one of that name if there is one) with a prescription saved as the Rx screen saves it:
         /// quantity 30 for 30 days, with the refills given, filled on the day given; on a plan its
         /// claim was accepted (3), else it was paid cash (5).
         /// </summary>
         static int NewRx(string patient, int refills, bool onPlan, DateTime fillDate)
         {
-            int patientId = Scalar("insert into rx_patient (PName, Status) values (@N, 1); select convert(int, scope_identity())", "@N", patient);
+            int patientId = Scalar("select isnull(max(RecordID), 0) from rx_patient where PName = @N", "@N", patient);
+            if (patientId == 0)
+            {
+                patientId = Scalar("insert into rx_patient (PName, Status) values (@N, 1); select convert(int, scope_identity())", "@N", patient);
+            }
             int planId = 0;
             if (onPlan)
             {
@@ -93,6 +99,55 @@ namespace GARLADOR.Tests
 
             Assert.Equal("No Refill Left", result);
             Assert.Equal(1, Scalar("select count(*) from rx_process where parentrxid = " + rxId));
+        }
+
+        /// <summary>
+        /// Clicks on the check boxes of a patient's two Rxs on the Refill screen: both are the
+        /// ones its actions (Print Label, MTS, New Rx) take.
+        /// </summary>
+        [Fact]
+        public void CheckBoxClicksOnRefillSelectTheRows()
+        {
+            int first = NewRx("REFILL, TICK", 2, false, DateTime.Today.AddDays(-3));
+            int second = NewRx("REFILL, TICK", 2, false, DateTime.Today.AddDays(-2));
+            using (Refills form = new Refills())
+            {
+                form.Show();
+                Controls.SearchCombo box = Field<Controls.SearchCombo>(form, "txtPName");
+                box.TextBox1.Text = "REFILL, TICK";
+                box.Tag = Scalar("select patientid from rx_process where recordid = @Rx", "@Rx", first).ToString();
+                Click(form, "btnSearch_Click");
+                DataGridView grid = Field<DataGridView>(form, "dgvPatient");
+                ClickCell(grid, "select", 0);
+                ClickCell(grid, "select", 1);
+                Field<Button>(form, "btnLabelPrint").Focus();
+                string selected = (string)typeof(Refills).GetMethod("getSelectedRx", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, null);
+                Assert.Equal(new[] { first, second }, selected.Split(',').Select(int.Parse).OrderBy(id => id));
+            }
+        }
+
+        /// <summary>
+        /// A click on a row's check box on Auto Refill Report, then Add to AutoRefill (which takes
+        /// the focus from the grid): that row's Rx is set to auto refill.
+        /// </summary>
+        [Fact]
+        public void CheckBoxClickOnAutoRefillReportSelectsTheRow()
+        {
+            int rxId = NewRx("AUTOREF, TICK", 2, false, DateTime.Today.AddDays(-3));
+            using (RxAutoRefillReport form = new RxAutoRefillReport())
+            {
+                form.Show();
+                Field<CheckBox>(form, "ChkNonAutoRefillRx").Checked = true;
+                Click(form, "btnSearchRx_Click");
+                DataGridView grid = Field<DataGridView>(form, "dgvDisplayPrint");
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["ParentRxId"].Value.ToString() == rxId.ToString());
+                ClickCell(grid, "Select", row.Index);
+                Field<ComboBox>(form, "cmbAutoRefillType").SelectedIndex = 1;
+                Field<Button>(form, "btnAddtoAutoRefill").Focus();
+                Click(form, "btnAddtoAutoRefill_Click");
+            }
+            Assert.DoesNotContain("No Record Selected.", Messages);
+            Assert.Equal(1, Scalar("select count(*) from rx_process where parentrxid = @Rx and AutoRefill = 1", "@Rx", rxId));
         }
 
         [Fact]

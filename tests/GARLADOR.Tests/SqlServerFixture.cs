@@ -53,6 +53,8 @@ namespace GARLADOR.Tests
             GridColumnNames.Install();
             GridFillColumns.Install();
             MouseDownAfterFocus.Install();
+            GridCheckBoxClick.Install();
+            GridColumnRemove.Install();
             PointDsnAt("Data Source=127.0.0.1," + Port + ";Initial Catalog=GARLADOR;User ID=sa;Password=GARLADOR;Encrypt=False");
         }
 
