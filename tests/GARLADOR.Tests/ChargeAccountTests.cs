@@ -142,6 +142,60 @@ namespace GARLADOR.Tests
             Assert.Equal(0, DB.GetData("select * from pos_cashledger where refid = " + paid["RecordID"]).Rows.Count);
         }
 
+        /// <summary>
+        /// Charge Account payment: a payment edited and then deleted from the Edit buttons of the
+        /// account's payment list; the list reloads each time and Generate still lists the account.
+        /// </summary>
+        [Fact]
+        public void EditAndDeleteFromThePaymentListLeaveTheScreenWorking()
+        {
+            long billing = OpenAccount("GRIDPAY, EDNA", 0);
+            ChargeCopay(billing, 30m, GlobalVariables.CurrentDate);
+            foreach (string amount in new[] { "20", "5" })
+            {
+                using (PatientPayment form = new PatientPayment { BillingID = billing.ToString(), PName = "GRIDPAY, EDNA" })
+                {
+                    Pay(form, amount, "CASH");
+                }
+            }
+            using (ChargeAccPayment screen = new ChargeAccPayment())
+            {
+                screen.Show();
+                Controls.SearchCombo box = Field<Controls.SearchCombo>(screen, "txtPatienName");
+                box.TextBox1.Text = "GRIDPAY, EDNA";
+                box.Tag = billing.ToString();
+                Click(screen, "btnGenStatement_Click_1");
+                DataGridView grid = Field<DataGridView>(screen, "dgvDisplayPrint");
+                grid.Rows[0].Cells["select"].Value = true;
+                Click(screen, "button1_Click");
+                Assert.Equal(2, grid.Rows.Count);
+
+                // The payment popup, once up, takes a new amount and saves, then deletes.
+                foreach (string popupButton in new[] { "btnSave_Click", "btnDelete_Click" })
+                {
+                    EventHandler answer = null;
+                    answer = delegate
+                    {
+                        PatientPayment popup = Application.OpenForms.OfType<PatientPayment>().FirstOrDefault(f => f.Visible);
+                        if (popup != null)
+                        {
+                            Application.Idle -= answer;
+                            Field<Controls.NumGARLADORCtrl>(popup, "txtAmount").textBox1.Text = "15";
+                            Click(popup, popupButton);
+                        }
+                    };
+                    Application.Idle += answer;
+                    ClickCell(grid, "btnEditPayment", 0);
+                    Assert.DoesNotContain(Messages, m => m.StartsWith("Index was out of range"));
+                }
+                Assert.Equal(1, grid.Rows.Count);
+                Click(screen, "btnGenStatement_Click_1");
+                Assert.Equal("GRIDPAY, EDNA", grid.Rows[0].Cells["Patient Name"].Value.ToString());
+            }
+            Assert.Contains("Payment Updated Successfully..!!", Messages);
+            Assert.Contains("Payment Deleted Successfully..!!", Messages);
+        }
+
         [Fact]
         public void StatementFiguresAgeTheBalanceByMonth()
         {
