@@ -43,6 +43,8 @@ namespace GARLADOR
         public string FromRx = "0";
         private string preflag = "";
         public string Flag = "";
+        // Load queues one Shift+A or Shift+T through SendKeys; true until the first key comes.
+        private bool keyQueued = false;
         string PrescriberRecordID = "";
         bool flagAssPre = false;
         string recordid = "";
@@ -315,6 +317,12 @@ namespace GARLADOR
             // combinations such as Alt+F.
             if (msg.Msg == 0x100 || msg.Msg == 0x104)
             {
+                // The key Load queued comes before any the user types; Shift alone does not count.
+                bool queuedKey = keyQueued;
+                if ((keyData & Keys.KeyCode) != Keys.ShiftKey)
+                {
+                    keyQueued = false;
+                }
                 #region ShiftTab
                 // Flags values of Keys format as "Tab, Shift", so matching is done on that string
                 // form.
@@ -386,15 +394,15 @@ namespace GARLADOR
                 }
                 #endregion Tab
                 #region ShiftA
-                else if (keyData.ToString().Trim() == "A, Shift")
+                else if (keyData.ToString().Trim() == "A, Shift" && queuedKey)
                 {
-                    // Shift+A and Shift+T are swallowed. Load queues them through SendKeys, so
-                    // they must not reach a text box as typed letters.
+                    // The Shift+A or Shift+T that Load queues through SendKeys is swallowed, so it
+                    // does not reach a text box as a typed letter; one the user types does.
                     return true;
                 }
                 #endregion ShiftA
                 #region ShiftT
-                else if (keyData.ToString().Trim() == "T, Shift")
+                else if (keyData.ToString().Trim() == "T, Shift" && queuedKey)
                 {
                     return true;
                 }
@@ -820,6 +828,7 @@ namespace GARLADOR
                     ClsGeneral.EnabledButton(buttton, true);
                 }
 
+                keyQueued = true;
                 // Coming from prescription entry with "Add": an RID means edit that prescriber,
                 // and no RID means start a new one. In both cases the passed name is pre-filled.
                 if (FromRx == "Add")

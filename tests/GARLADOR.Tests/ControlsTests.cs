@@ -2,7 +2,9 @@ using System;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
+using GARLADOR.BLL;
 using GARLADOR.Controls;
+using GlobalData;
 using Xunit;
 
 namespace GARLADOR.Tests
@@ -153,6 +155,54 @@ namespace GARLADOR.Tests
                 Assert.Equal(",5,,7,", nursingHomeID);
                 Assert.Equal("Sunrise Care, Maple House", ccbNursingHome.Text);
             }
+        }
+    }
+
+    [Collection("Database")]
+    public class KeyboardTests : MessageCapture
+    {
+        /// <summary>
+        /// Types into the focused box as a key press reaches it: the key goes through the
+        /// form's command keys (ProcessCmdKey), then, unless taken there, its character.
+        /// </summary>
+        static void TypeKeys(Control box, string text)
+        {
+            MethodInfo cmdKey = typeof(Control).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance);
+            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+            foreach (char c in text)
+            {
+                Keys key = (Keys)char.ToUpper(c) | (char.IsUpper(c) ? Keys.Shift : Keys.None);
+                object[] down = { Message.Create(box.Handle, 0x0100, (IntPtr)(int)char.ToUpper(c), IntPtr.Zero), key };
+                if (!(bool)cmdKey.Invoke(box, down))
+                {
+                    wndProc.Invoke(box, new object[] { Message.Create(box.Handle, 0x0102, (IntPtr)c, IntPtr.Zero) });
+                }
+            }
+        }
+
+        /// <summary>On the Prescriber screen a name typed with Shift is saved as typed.</summary>
+        [Fact]
+        public void PrescriberNameTypedWithShiftIsSavedAsTyped()
+        {
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            using (AddNewPrescriber form = new AddNewPrescriber())
+            {
+                form.Show();
+                Application.DoEvents();
+                Click(form, "btnAdd_Click");
+                TextBox last = Field<TextBox>(form, "txtLastName");
+                last.Focus();
+                TypeKeys(last, "MARCUS");
+                TextBox first = Field<TextBox>(form, "txtFName");
+                first.Focus();
+                TypeKeys(first, "TATE");
+                Set(form, "txtAddress", "9 ELM ST");
+                Set(form, "txtCity", "CHICAGO");
+                Field<ComboBox>(form, "cmbState").SelectedValue = "2032";
+                Set(form, "txtZip", "60601");
+                Click(form, "btnSave_Click_1");
+            }
+            Assert.Equal(1, DB.GetData("select * from RX_prescriber where LName = 'MARCUS' and FName = 'TATE'").Rows.Count);
         }
     }
 }
