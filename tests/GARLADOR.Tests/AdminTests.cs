@@ -22,7 +22,6 @@ namespace GARLADOR.Tests
     {
         public AdminTests()
         {
-            GridColumnNames.Install();
             GlobalVariables.CurrentDate = DateTime.Now.Date;
             GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
             GlobalVariables.LoggedInUserID = "admin";

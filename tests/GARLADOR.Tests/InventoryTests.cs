@@ -20,7 +20,6 @@ namespace GARLADOR.Tests
     {
         public InventoryTests()
         {
-            GridColumnNames.Install();
             GlobalVariables.CurrentDate = DateTime.Now.Date;
             GlobalVariables.UserId = "ADMIN";
             GlobalVariables.UserRID = DB.GetData("select RecordID from rx_user where UserID = 'admin'").Rows[0][0].ToString();

@@ -18,11 +18,6 @@ namespace GARLADOR.Tests
     [Collection("Database")]
     public class MasterDataTests : MessageCapture
     {
-        public MasterDataTests()
-        {
-            GridColumnNames.Install();
-        }
-
         static long NewPatient(string name)
         {
             DataTable dt = DB.GetData("insert into rx_patient (PName, FName, LName, DOB, Status) values ('" + name + "', 'X', '" + name + "', '01/02/1950', 1); select convert(int, SCOPE_IDENTITY())");

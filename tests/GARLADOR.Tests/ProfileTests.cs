@@ -13,12 +13,6 @@ namespace GARLADOR.Tests
     [Collection("Database")]
     public class ProfileTests : MessageCapture
     {
-        public ProfileTests()
-        {
-            GridColumnNames.Install();
-            GridDataMember.Install();
-        }
-
         static int Scalar(string sql, params object[] nameValues)
         {
             SqlCommand cmd = new SqlCommand(sql);

@@ -179,7 +179,6 @@ namespace GARLADOR.Tests
         [Fact]
         public void PatientFoundByNameOnRefillIsRefilled()
         {
-            GridDataMember.Install();
             int rxId = NewRx("REFILLER, RON", 2, false, DateTime.Today.AddDays(-40));
             DB.GetData(new SqlCommand("update rx_patient set LName = 'REFILLER', FName = 'RON' where recordid = (select patientid from rx_process where recordid = " + rxId + "); " +
                 "update rx_process set siginfo = 'TAKE ONE DAILY' where recordid = " + rxId));

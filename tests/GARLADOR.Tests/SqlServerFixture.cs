@@ -51,6 +51,7 @@ namespace GARLADOR.Tests
 
             ComboValueMatch.Install();
             GridColumnNames.Install();
+            GridDataMember.Install();
             GridFillColumns.Install();
             MouseDownAfterFocus.Install();
             GridCheckBoxClick.Install();
