@@ -894,7 +894,7 @@ namespace GARLADOR
         public static bool RSISetting()
         {
             if (GlobalVariables.ActiveTransmission.ToLower() == "relayhealth") return true;
-            if ((System.Configuration.ConfigurationManager.AppSettings["ClaimSwitchAddress"] ?? "").Contains(":")) return true;
+            if (ClaimProcess.ClaimSwitch.IsSet) return true;
             if (Process.GetProcessesByName("rsiwcomm").Length > 0) return true;
             string program = Path.Combine(GlobalVariables.RSIDirectoryPath, "rsiwcomm.exe");
             if (GlobalVariables.RSIDirectoryPath == "" || !File.Exists(program)) return false;

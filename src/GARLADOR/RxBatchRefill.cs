@@ -445,7 +445,7 @@ namespace GARLADOR
         public bool RSISetting(string RSIDirectoryPath, string RSIInternalSetting, string ActiveTransmission)
         {
             if (ActiveTransmission.ToLower() == "RelayHealth".ToLower()) return true;
-            if ((System.Configuration.ConfigurationManager.AppSettings["ClaimSwitchAddress"] ?? "").Contains(":")) return true;
+            if (ClaimSwitch.IsSet) return true;
             Process[] ps = Process.GetProcesses();
             foreach (Process p in ps)
             {

@@ -17,6 +17,12 @@ namespace GARLADOR.ClaimProcess
         private const char ETX = '\x03';
         private const int TimeoutMilliseconds = 60000;
 
+        /// <summary>Whether the ClaimSwitchAddress setting names a switch (host:port).</summary>
+        internal static bool IsSet
+        {
+            get { return (ConfigurationManager.AppSettings["ClaimSwitchAddress"] ?? "").Contains(":"); }
+        }
+
         /// <summary>
         /// Sends a request (framing characters and line breaks in it are dropped) and returns the
         /// response, or "$hlserror$" and the reason when there is nothing to send or the switch
