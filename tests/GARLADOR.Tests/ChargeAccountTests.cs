@@ -173,19 +173,11 @@ namespace GARLADOR.Tests
                 // The payment popup, once up, takes a new amount and saves, then deletes.
                 foreach (string popupButton in new[] { "btnSave_Click", "btnDelete_Click" })
                 {
-                    EventHandler answer = null;
-                    answer = delegate
+                    AdminTests.WithDialog<PatientPayment>(popup =>
                     {
-                        PatientPayment popup = Application.OpenForms.OfType<PatientPayment>().FirstOrDefault(f => f.Visible);
-                        if (popup != null)
-                        {
-                            Application.Idle -= answer;
-                            Field<Controls.NumGARLADORCtrl>(popup, "txtAmount").textBox1.Text = "15";
-                            Click(popup, popupButton);
-                        }
-                    };
-                    Application.Idle += answer;
-                    ClickCell(grid, "btnEditPayment", 0);
+                        Field<Controls.NumGARLADORCtrl>(popup, "txtAmount").textBox1.Text = "15";
+                        Click(popup, popupButton);
+                    }, () => ClickCell(grid, "btnEditPayment", 0));
                     Assert.DoesNotContain(Messages, m => m.StartsWith("Index was out of range"));
                 }
                 Assert.Equal(1, grid.Rows.Count);
