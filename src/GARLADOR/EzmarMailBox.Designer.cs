@@ -1530,7 +1530,7 @@ namespace GARLADOR
             {
                 txtSNo.Visible = false;
                 this.label5.Visible = false;
-                if (sender.ToString().Contains("System.Windows.Forms.Button, Text: Compose Mail"))
+                if (sender == btnComposeMail)
                 {
                     row_index = 0;
                     cmbTo.SelectedIndex = 0;

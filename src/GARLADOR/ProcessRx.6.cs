@@ -145,9 +145,9 @@ namespace GARLADOR
         /// Product Update with the layout of the SIGIS list set, Re Packaging Report with a
         /// re-packing charge in the miscellaneous settings, Product Verification/Batch Scan with Rx
         /// scanning set (IsScanner), Sure Scripts with the network live and its address set
-        /// (ss_setting), e-Mar and the ezMAR boxes with ezMAR in use and the pharmacy's ezMAR
-        /// facility set, PDMP with the PDMP address of the Rx processing settings, Vendor PO and
-        /// Invoice with a vendor's active PO upload setting (sup_setting).
+        /// (ss_setting), e-Mar, the ezMAR boxes and refill requests with ezMAR in use and the
+        /// pharmacy's ezMAR facility set, PDMP with the PDMP address of the Rx processing settings,
+        /// Vendor PO and Invoice with a vendor's active PO upload setting (sup_setting).
         /// </summary>
         private void ShowServiceMenus()
         {
@@ -160,7 +160,7 @@ namespace GARLADOR
                 productVerficationToolStripMenuItem.Visible = GlobalVariables.IsScanner;
                 vFIHistoryToolStripMenuItem.Visible = decimal.TryParse(ClsGeneral.GetDataField(DB.GetData("select top 1 isnull(RePackCharges,'0') as 'RePackCharges' from RX_Miscellaneous"), "RePackCharges", 0), out charge) && charge > 0;
                 toolStripMenuItem40.Visible = DB.GetData("select count(*) as 'N' from ss_setting where isnull(SS_Live,'0') != '0' and isnull(SS_URL,'') != ''").Rows[0]["N"].ToString() != "0";
-                tlpTimer.Visible = goToEzmarMailBoxToolStripMenuItem1.Visible = ezmarDeliveryToolStripMenuItem.Visible = goToEzmarMailBoxToolStripMenuItem.Visible = GlobalVariables.IsEzMARImplemented && DB.GetData("select count(*) as 'N' from rx_pharmacy where isnull(EzMarFacilityID,'') != ''").Rows[0]["N"].ToString() != "0";
+                tlpTimer.Visible = goToEzmarMailBoxToolStripMenuItem1.Visible = ezmarDeliveryToolStripMenuItem.Visible = goToEzmarMailBoxToolStripMenuItem.Visible = ezMarRefillRequestToolStripMenuItem.Visible = GlobalVariables.IsEzMARImplemented && DB.GetData("select count(*) as 'N' from rx_pharmacy where isnull(EzMarFacilityID,'') != ''").Rows[0]["N"].ToString() != "0";
                 pMPReportsToolStripMenuItem.Visible = missingPDMPReportToolStripMenuItem.Visible = ClsGeneral.GetDataField(DB.GetData("select top 1 isnull(PMPFTPURL,'') as 'PMPFTPURL' from RX_PhrmRxProsessing"), "PMPFTPURL", 0).Trim() != "";
                 vendorInvoiceToolStripMenuItem.Visible = DB.GetData("select count(*) as 'N' from rx_vendor v inner join sup_setting s on s.VendorAccountNumber = v.VendorAccNo where isnull(s.IsActive,0) = 1").Rows[0]["N"].ToString() != "0";
             }
@@ -301,7 +301,7 @@ namespace GARLADOR
         private void goToEzmarMailBoxToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new EzMarAlertBox(0)); }
         private void ezmarDeliveryToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new EzmarDelivery()); }
         private void goToEzmarMailBoxToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new EzmarMailBox(0)); }
-        private void ezMarRefillRequestToolStripMenuItem_Click(object sender, EventArgs e) { } // ezMAR RefillRequest: MngRefillRequest opens only from a refill request (RefillRequest)
+        private void ezMarRefillRequestToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new RefillRequest()); }
         private void mARSettingToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.LTCMarReportSetting()); }
         private void phicianOrderSheetToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Administration.PhysicianOrderSheet()); }
         private void dailyTramitedRecordToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new DetailRecordsCheck()); }
@@ -412,7 +412,7 @@ namespace GARLADOR
         private void verificationQueueToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new UnbilledVerificationLog(true, "Verification Queue")); }
         private void verifyRejectedQToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new RejectedVerificationLog(true, "Verify Rejected Queue")); }
         private void tlstripMenuPrintProfile_Click(object sender, EventArgs e) { LoadForm(new PrintProfile()); }
-        private void refillRequestToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new RefillRequest()); }
+        private void refillRequestToolStripMenuItem1_Click(object sender, EventArgs e) { } // Send Refill Request: no screen sends a SureScripts refill request from the menu; it goes from the patient profile for the Rx picked there
         private void addPrescriberToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Prescriber.AddPrescriberFromNpiDB()); }
         private void sureToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.RxProcess.RxKey_SureScriptMessage()); }
         private void viewReceivedMessageToolStripMenuItem1_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.RxProcess.RxKey_SureScriptMessage()); }

@@ -4,6 +4,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
@@ -233,6 +234,89 @@ namespace GARLADOR.Tests
             Assert.Equal("0", delivered.Rows[0]["CycleType"].ToString());
             Assert.Equal(3, Convert.ToInt32(delivered.Rows[0]["NoOfPacks"]));
             Assert.Equal(1, Convert.ToInt32(central.Central("select count(*) from RX_Alert where ReceiverID = 'NH-DLV' and SenderID = 'PH-DLV'").Rows[0][0]));
+        }
+
+        /// <summary>
+        /// With ezMAR set up, LTC shows ezMAR RefillRequest; the LTC Refill Req button lists the
+        /// refill requests a nursing home put on ezMAR for this pharmacy, and Send Now answers one,
+        /// its reply shown with it as sent.
+        /// </summary>
+        [Fact]
+        public void LtcRefillReqListsAHomesRequestsAndSendNowAnswersOne()
+        {
+            GlobalVariables.PharmacyCode = "PH-RFL";
+            DB.GetData("delete from rx_pharmacy; insert into rx_pharmacy (Name, EzMarFacilityID) values ('REFILL PHARMACY', 'PH-RFL')");
+            central.Central("insert into RX_NursingHome (NHName, FacilityCode, PharmacyCode, Status) values ('MAPLE CARE', 'NH-RFL', 'PH-RFL', '1')");
+            central.Central("insert into RX_DrugRefill (Drug_Name, LTCCode, PharmacyCode, RequestedOn, Status) values ('LISINOPRIL 10 MG', 'NH-RFL', 'PH-RFL', '05/02/2026', '0')");
+            MethodInfo onClick = typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance);
+            GlobalVariables.IsEzMARImplemented = true;
+            try
+            {
+                using (ProcessRx window = new ProcessRx(0))
+                {
+                    window.ProcessRx_Load_Once();
+                    window.Show();
+                    Assert.True(Field<ToolStripMenuItem>(window, "ezMarRefillRequestToolStripMenuItem").Available);
+                    Field<Button>(window, "btnLtcRefReq").PerformClick();
+                    Panel cards = Field<Panel>(Field<Panel>(window, "panel___Container").Controls.OfType<RefillRequest>().Single(), "pnlRequest");
+                    Assert.Equal("LISINOPRIL 10 MG", cards.Controls.Find("lblDrugName1", true).Single().Text);
+                    Assert.Equal("Pending", cards.Controls.Find("lblStatus1", true).Single().Text);
+
+                    AdminTests.WithDialog<PopRequest>(popup =>
+                    {
+                        popup.txtRefillRequest.Text = "Sent with the evening delivery";
+                        Field<Button>(popup, "btnSend").PerformClick();
+                    }, () => onClick.Invoke(cards.Controls.Find("lnkSendNow1", true).Single(), new object[] { EventArgs.Empty }));
+                    Assert.Equal(new[] { "Request fulfilled successfully." }, Messages);
+                    Assert.Equal("Sent", cards.Controls.Find("lblStatus1", true).Single().Text);
+                    onClick.Invoke(cards.Controls.Find("LnkViewReply1", true).Single(), new object[] { EventArgs.Empty });
+                    Assert.True(cards.Controls.Find("pnllog", true).Single().Visible);
+                    Assert.Equal("sent with the evening delivery", cards.Controls.Find("lblMessage1", true).Single().Text);
+                }
+            }
+            finally
+            {
+                GlobalVariables.IsEzMARImplemented = false;
+            }
+            Assert.Equal("1", central.Central("select Status from RX_DrugRefill where LTCCode = 'NH-RFL'").Rows[0][0].ToString());
+        }
+
+        /// <summary>
+        /// LTC > ezMAR Mail Box: after a reply to a home's mail is sent, Compose Mail opens empty.
+        /// </summary>
+        [Fact]
+        public void ComposeMailAfterAReplyOpensEmpty()
+        {
+            GlobalVariables.PharmacyCode = "PH-MAIL";
+            DB.GetData("delete from rx_pharmacy; insert into rx_pharmacy (Name, EzMarFacilityID) values ('MAIL PHARMACY', 'PH-MAIL')");
+            central.Central("insert into RX_NursingHome (NHName, FacilityCode, PharmacyCode, Status) values ('OAK CARE', 'NH-MAIL', 'PH-MAIL', '1')");
+            central.Central("insert into RX_Mail (ReceiverID, SenderID, ParentID, Subject, MailContent, RStatus, SStatus) values ('PH-MAIL', 'NH-MAIL', 0, 'Gloves', 'Please send gloves', '1', '0')");
+            GlobalVariables.IsEzMARImplemented = true;
+            try
+            {
+                using (ProcessRx window = new ProcessRx(0))
+                {
+                    window.ProcessRx_Load_Once();
+                    window.Show();
+                    Field<ToolStripMenuItem>(window, "goToEzmarMailBoxToolStripMenuItem").PerformClick();
+                    EzmarMailBox box = Field<Panel>(window, "panel___Container").Controls.OfType<EzmarMailBox>().Single();
+                    Field<DataGridView>(box, "dgvInbox").Rows[0].Cells["Select"].Value = true;
+                    Field<Button>(box, "btnRead2").PerformClick();
+                    Field<Button>(box, "btnReply").PerformClick();
+                    Assert.Equal("Re:Gloves", Field<TextBox>(box, "txtSub").Text);
+                    Field<Button>(box, "btnSend").PerformClick();
+                    Assert.Equal(new[] { "Mail sent successfully..!!" }, Messages);
+
+                    Field<Button>(box, "btnComposeMail").PerformClick();
+                    Assert.Equal(0, Field<ComboBox>(box, "cmbTo").SelectedIndex);
+                    Assert.Equal("", Field<TextBox>(box, "txtSub").Text);
+                    Assert.Equal("", Field<TextBox>(box, "txtMsgCompose").Text);
+                }
+            }
+            finally
+            {
+                GlobalVariables.IsEzMARImplemented = false;
+            }
         }
 
         [Fact]
