@@ -353,7 +353,7 @@ namespace GARLADOR.Tests
         [Fact]
         public void RxProcessingSettingsScreenSavesAndReloadsItsValues()
         {
-            // as on a new database: the screen makes the Rx-processing row
+            // with no Rx-processing row: the screen makes it
             DB.GetData("delete from RX_PhrmRxProsessing");
             using (PhrmRxProcessing form = Open(new PhrmRxProcessing()))
             {

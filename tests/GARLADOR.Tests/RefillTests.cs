@@ -173,6 +173,38 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// On a new database (the Rx processing settings as at first start, never saved), Refill's
+        /// Q Refill refills the ticked Rx; saving the settings then keeps their one row.
+        /// </summary>
+        [Fact]
+        public void QRefillRefillsBeforeTheSettingsAreSaved()
+        {
+            // as on a new database: the first-start settings row only
+            DB.GetData("delete from RX_PhrmRxProsessing; " + System.IO.File.ReadAllText(System.IO.Path.Combine(SqlServerFixture.FindRepo(), "src", "GARLADOR", "Database", "5_Data", "RX_PhrmRxProsessing.sql")));
+            int rxId = NewRx("QREFILL, QUINN", 2, false, DateTime.Today.AddDays(-40));
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "refillToolStripMenuItem_Click");
+                Refills form = Field<Panel>(window, "panel___Container").Controls.OfType<Refills>().Single();
+                Field<CheckBox>(form, "chkSearchByRxID").Checked = false;
+                SearchCombo box = Field<SearchCombo>(form, "txtPName");
+                box.TextBox1.Text = "QREFILL, QUINN";
+                box.Tag = Scalar("select patientid from rx_process where recordid = @Rx", "@Rx", rxId).ToString();
+                Click(form, "btnSearch_Click");
+                Field<DataGridView>(form, "dgvPatient").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordID"].Value.ToString() == rxId.ToString()).Cells["Select"].Value = true;
+                Click(form, "btnQuickRefill_Click");
+                Assert.Equal(2, Scalar("select count(*) from rx_process where parentrxid = " + rxId));
+
+                Click(window, "rxSettingToolStripMenuItem_Click");
+                Click(Field<Panel>(window, "panel___Container").Controls.OfType<PhrmRxProcessing>().Single(), "btnPhmySave_Click_1");
+            }
+            Assert.Equal("Rx-processing updated successfully.", Messages.Last());
+            Assert.Equal(1, Scalar("select count(*) from RX_PhrmRxProsessing"));
+        }
+
+        /// <summary>
         /// Refill (Rx Process > Refill): the patient found by name in its search box, the Rx ticked
         /// in the patient's list and refilled on the Rx screen.
         /// </summary>

@@ -204,7 +204,7 @@ namespace GARLADOR.Tests
             return port;
         }
 
-        static string FindRepo()
+        internal static string FindRepo()
         {
             DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             while (dir != null && !File.Exists(Path.Combine(dir.FullName, "GARLADOR.sln")))

@@ -110,12 +110,12 @@ BEGIN
             DiscardAfterDate, days, Orderedqty, QtyFilled, Refills, Refills_Display, qtyrem, daw, siginfo, Rx_Origin, lbls,
             IngredientCost, DispenseFees, Fee, Markup, SSfee, DiscountAmt, Total, RxTotal, TotalCost, AcqCost, Copay, [Pat Paid],
             rxstatus, Dispense_Status, status, profileonly, AutoRefill, PrintonMar, pendingstatus, Remarks, Reason, scanrx,
-            rxgroupid, RxPrintID, RxSearchID, Barcode, IsRefill, PaymentStatus, Tech, Rph, ModifiedBy, modifieddate, CreatedDate)
+            rxgroupid, RxPrintID, RxSearchID, RxRefillID, Barcode, IsRefill, PaymentStatus, Tech, Rph, ModifiedBy, modifieddate, CreatedDate)
         VALUES (@PatientID, @PrescriberID, @DrugID, @InsurancePlanID, @Written_Date, @Fill_Date, DATEADD(day, @Days, @Fill_Date), @Refill_Exp_Date,
             @DiscardAfterDate, @Days, @Orderedqty, @QtyFilled, @Refills, @RefillsLeft, @QtyRem, @Daw, @SigInfo, @Rx_Origin, @Lbls,
             @IngredientCost, @DispenseFees, @DispenseFees, @Markup, @SSfee, CONVERT(varchar(50), @DiscountAmt), @RxTotal, @RxTotal, @IngredientCost, @AcqCost, @Copay, @Copay,
             @RxStatus, 1, @Status, @ProfileOnly, @AutoRefill, @PrintonMar, CASE WHEN @QtyFilled < @Orderedqty THEN 1 ELSE 0 END, @Remarks, @Reason, @ScanRx,
-            CONVERT(varchar(50), @GroupID), @PrintID, CONVERT(int, CONVERT(varchar(40), @GroupID) + CONVERT(varchar(5), @FillNo)), @PrintID,
+            CONVERT(varchar(50), @GroupID), @PrintID, CONVERT(int, CONVERT(varchar(40), @GroupID) + CONVERT(varchar(5), @FillNo)), @FillNo, @PrintID,
             CASE WHEN @ParentRxID = 0 THEN 0 ELSE 1 END, 0, @Tech, CONVERT(varchar(50), @RPHID), @UserID, GETDATE(), GETDATE())
         SET @RecordID = SCOPE_IDENTITY()
 
