@@ -782,8 +782,8 @@ namespace GARLADOR
                         frmResonse.mdiparent = mdiparent;
                         try
                         {
-                            mdiparent.LoadForm(frmResonse);
                             mdiparent.Addmode();
+                            mdiparent.LoadForm(frmResonse);
                             if (frmResonse.IsAccepted)
                             {
                                 frmResonse.btnClose.Select();

@@ -151,7 +151,10 @@ namespace GARLADOR.Tests
             }
         }
 
-        /// <summary>All Rx Q's Transmit Selected Rx# sends the Rx of the row clicked.</summary>
+        /// <summary>
+        /// All Rx Q's Transmit Selected Rx# sends the Rx of the row clicked; its claim response
+        /// is shown in front of the Rx screen.
+        /// </summary>
         [Fact]
         public void RxSentFromAllRxQueueIsPaidByTheClaimSwitch()
         {
@@ -169,6 +172,9 @@ namespace GARLADOR.Tests
                     int row = list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Recordid"].Value.ToString() == rx).Index;
                     typeof(AllRxQ).GetMethod("setdata", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(queue, new object[] { row });
                     Click(queue, "btnTransmit_Click");
+                    Panel container = Field<Panel>(window, "panel___Container");
+                    Assert.True(window.Controls.GetChildIndex(container) < window.Controls.GetChildIndex(Field<Panel>(window, "panel__1")));
+                    Assert.IsType<ShowResponse2>(container.Controls[0]);
                 }
                 AssertPaid(rx);
                 Assert.Empty(Messages);
