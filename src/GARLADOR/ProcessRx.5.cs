@@ -210,13 +210,22 @@ namespace GARLADOR
             dtpServiceDate.Value = today;
             txtLabelPrint.textBox1.Text = "1";
             txtRefill.Text = "0";
-            string daw = DefaultSetting("DAW");
+            string daw = MasterCode(DefaultSetting("DAW"));
             SelectValue(cmbDaw, daw == "" ? "0" : daw);
-            string origin = DefaultSetting("RX_Origin_Code");
+            string origin = MasterCode(DefaultSetting("RX_Origin_Code"));
             SelectValue(cmbRxOrigin, origin == "" ? "1" : origin);
             string fee = DefaultSetting("DispenseingFees");
             txtFees.textBox1.Text = ClsGeneral.IsNumeric(fee) ? Money(Convert.ToDecimal(fee)) : "0.00";
             cmbPrintonMar.SelectedIndex = 0;
+        }
+
+        /// <summary>The code of the rx_master row whose record id the settings screens saved ("" for none, their "Select").</summary>
+        private string MasterCode(string recordId)
+        {
+            foreach (DataRow dr in DtMaster.Rows)
+                if (dr["recordid"].ToString() == recordId)
+                    return dr["code"].ToString().Trim();
+            return "";
         }
 
         private static void SelectValue(ComboBox cmb, string value)

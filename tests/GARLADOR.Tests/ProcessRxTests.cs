@@ -317,6 +317,26 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// A new Rx starts with the default origin the settings screens saved (an rx_master record
+        /// id); with their "Select" (record id 0, the first-start row) it starts as Written.
+        /// </summary>
+        [Fact]
+        public void NewRxStartsWithTheOriginOfTheSettings()
+        {
+            string saved = Rows("select top 1 RX_Origin_Code from RX_PhrmRxProsessing").Rows[0][0].ToString();
+            foreach (string[] setting in new[] { new[] { "0", "1" }, new[] { "2382", "2" } })
+            {
+                Rows("update RX_PhrmRxProsessing set RX_Origin_Code = @O", "@O", setting[0]);
+                using (ProcessRx form = OpenWindow())
+                {
+                    Call(form, "btnAdd_Click", form, EventArgs.Empty);
+                    Assert.Equal(setting[1], ((ComboBox)Field(form, "cmbRxOrigin")).SelectedValue.ToString());
+                }
+            }
+            Rows("update RX_PhrmRxProsessing set RX_Origin_Code = @O", "@O", saved);
+        }
+
+        /// <summary>
         /// Rx DUR (the Rx screen's right-hand button): an Rx found by its number gets the DUR codes
         /// picked for it.
         /// </summary>
