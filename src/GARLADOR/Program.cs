@@ -20,6 +20,8 @@ namespace GARLADOR
             MouseDownAfterFocus.Install();
             GridCheckBoxClick.Install();
             GridColumnRemove.Install();
+            SendKeysToFocus.Install();
+            MessageBoxChar.Install();
             Program.StartApplication();
         }
 

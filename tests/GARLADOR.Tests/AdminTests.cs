@@ -84,7 +84,7 @@ namespace GARLADOR.Tests
             return rx.SaveRx().Rows[0]["RecordID"].ToString();
         }
 
-        /// <summary>Runs the click while a timer answers the dialog of type T that it opens.</summary>
+        /// <summary>Runs the click while a timer answers the dialog of type T that it opens (shown modal).</summary>
         internal static void WithDialog<T>(Action<T> answer, Action click) where T : Form
         {
             bool answered = false;
@@ -92,7 +92,7 @@ namespace GARLADOR.Tests
             {
                 timer.Tick += (s, e) =>
                 {
-                    T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                    T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal);
                     if (dialog == null || answered)
                         return;
                     answered = true;

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using GARLADOR.BLL;
@@ -163,7 +164,8 @@ namespace GARLADOR.Tests
     {
         /// <summary>
         /// Types into the focused box as a key press reaches it: the key goes through the
-        /// form's command keys (ProcessCmdKey), then, unless taken there, its character.
+        /// form's command keys (ProcessCmdKey), then, unless taken there, its character through
+        /// the dialog characters (PreProcessMessage) to the box.
         /// </summary>
         static void TypeKeys(Control box, string text)
         {
@@ -173,36 +175,97 @@ namespace GARLADOR.Tests
             {
                 Keys key = (Keys)char.ToUpper(c) | (char.IsUpper(c) ? Keys.Shift : Keys.None);
                 object[] down = { Message.Create(box.Handle, 0x0100, (IntPtr)(int)char.ToUpper(c), IntPtr.Zero), key };
-                if (!(bool)cmdKey.Invoke(box, down))
+                Message typed = Message.Create(box.Handle, 0x0102, (IntPtr)c, IntPtr.Zero);
+                if (!(bool)cmdKey.Invoke(box, down) && !box.PreProcessMessage(ref typed))
                 {
-                    wndProc.Invoke(box, new object[] { Message.Create(box.Handle, 0x0102, (IntPtr)c, IntPtr.Zero) });
+                    wndProc.Invoke(box, new object[] { typed });
                 }
             }
         }
 
-        /// <summary>On the Prescriber screen a name typed with Shift is saved as typed.</summary>
+        /// <summary>
+        /// On the Prescriber screen, opened from the main window's menu under the program's
+        /// message loop, a name is saved as typed also when its first key is Shift+T or Shift+A:
+        /// the Shift+A that Load sends itself (SendKeys) is taken there, and lands in no field.
+        /// </summary>
         [Fact]
         public void PrescriberNameTypedWithShiftIsSavedAsTyped()
         {
             GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
-            using (AddNewPrescriber form = new AddNewPrescriber())
+            string[] names = { "TURNER", "ALLEN" };
+            string found = "";
+            int tick = 0;
+            ProcessRx window = new ProcessRx(0);
+            window.ProcessRx_Load_Once();
+            using (window)
+            using (Timer user = new Timer { Interval = 300 })
             {
-                form.Show();
-                Application.DoEvents();
-                Click(form, "btnAdd_Click");
-                TextBox last = Field<TextBox>(form, "txtLastName");
-                last.Focus();
-                TypeKeys(last, "MARCUS");
-                TextBox first = Field<TextBox>(form, "txtFName");
-                first.Focus();
-                TypeKeys(first, "TATE");
-                Set(form, "txtAddress", "9 ELM ST");
-                Set(form, "txtCity", "CHICAGO");
-                Field<ComboBox>(form, "cmbState").SelectedValue = "2032";
-                Set(form, "txtZip", "60601");
-                Click(form, "btnSave_Click_1");
+                // a tick opens the screen, the loop then handles what Load sent, the next tick types
+                user.Tick += (s, e) =>
+                {
+                    if (tick == 2 * names.Length)
+                    {
+                        window.Close();
+                        return;
+                    }
+                    if (tick++ % 2 == 0)
+                    {
+                        // as after a restart: no name of the last save to fill in
+                        GlobalVariables.Prescriber_Name = "";
+                        Click(window, "prescriberFileToolStripMenuItem_Click");
+                        return;
+                    }
+                    AddNewPrescriber form = Field<Panel>(window, "panel___Container").Controls.OfType<AddNewPrescriber>().Single();
+                    TextBox last = Field<TextBox>(form, "txtLastName");
+                    TextBox first = Field<TextBox>(form, "txtFName");
+                    found += last.Text + first.Text;
+                    TypeKeys(last, names[tick / 2 - 1]);
+                    first.Focus();
+                    TypeKeys(first, "MARCUS");
+                    Set(form, "txtAddress", "9 ELM ST");
+                    Set(form, "txtCity", "CHICAGO");
+                    Field<ComboBox>(form, "cmbState").SelectedValue = "2032";
+                    Set(form, "txtZip", "60601");
+                    Click(form, "btnSaveExit_Click_1");
+                };
+                user.Start();
+                Application.Run(window);
             }
-            Assert.Equal(1, DB.GetData("select * from RX_prescriber where LName = 'MARCUS' and FName = 'TATE'").Rows.Count);
+            Assert.Equal("", found);
+            Assert.Equal(2, DB.GetData("select * from RX_prescriber where LName in ('TURNER', 'ALLEN') and FName = 'MARCUS'").Rows.Count);
+        }
+
+        /// <summary>
+        /// A letter typed while a message box is up, the "Invalid Drug name..!!" of the Drug
+        /// screen opened from the menu, leaves the box and the screen under it as they were; the
+        /// box's button closes it.
+        /// </summary>
+        [Fact]
+        public void LetterTypedOnAMessageBoxLeavesItAsItWas()
+        {
+            ProcessRx window = new ProcessRx(0);
+            window.ProcessRx_Load_Once();
+            window.Show();
+            using (window)
+            {
+                Click(window, "drugFileToolStripMenuItem1_Click");
+                Application.DoEvents();
+                Drug drug = Field<Panel>(window, "panel___Container").Controls.OfType<Drug>().Single();
+                Button display = Field<Button>(drug, "btnDisplay");
+                Func<string, MessageBoxButtons, DialogResult> collect = Validation.v.Hook;
+                Validation.v.Hook = null;
+                bool kept = false;
+                AdminTests.WithDialog<Form>(box =>
+                {
+                    Validation.v.Hook = collect;
+                    TypeKeys(box.ActiveControl, "i");
+                    kept = box.Visible && drug.Visible && drug.txtDIDrugDesc.Text == "";
+                    ((Button)box.AcceptButton).PerformClick();
+                }, () => typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(display, new object[] { Message.Create(display.Handle, 0x0201, (IntPtr)1, (IntPtr)(5 + (5 << 16))) }));
+                Assert.True(kept);
+                Assert.Empty(Messages);
+                Assert.True(window.Visible);
+            }
         }
     }
 }

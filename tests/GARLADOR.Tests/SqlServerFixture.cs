@@ -56,6 +56,8 @@ namespace GARLADOR.Tests
             MouseDownAfterFocus.Install();
             GridCheckBoxClick.Install();
             GridColumnRemove.Install();
+            SendKeysToFocus.Install();
+            MessageBoxChar.Install();
             PointDsnAt("Data Source=127.0.0.1," + Port + ";Initial Catalog=GARLADOR;User ID=sa;Password=GARLADOR;Encrypt=False");
         }
 
