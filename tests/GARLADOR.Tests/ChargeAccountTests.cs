@@ -237,6 +237,23 @@ namespace GARLADOR.Tests
             Assert.Equal(10m, Balance(first));
         }
 
+        /// <summary>Acct Mgmt > Charge Account Adjustment: Display All lists the charges without an error box.</summary>
+        [Fact]
+        public void AdjustmentDisplayAllListsTheCharges()
+        {
+            ChargeCopay(OpenAccount("ADJUST, ADA", 0), 16m, GlobalVariables.CurrentDate);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "setChargeAccountOpeningBalToolStripMenuItem_Click");
+                Form screen = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single();
+                Click(screen, "btnDisplayAll_Click");
+                Assert.Contains(Field<DataGridView>(screen, "dgvSearch").Rows.Cast<DataGridViewRow>(), r => r.Cells["Patient Name"].Value.ToString() == "ADJUST, ADA");
+            }
+            Assert.Empty(Messages);
+        }
+
         /// <summary>A group payment edited from Charge Account Group Payment (Edit Payment) is saved and the screen comes back without an error.</summary>
         [Fact]
         public void GroupPaymentIsEditedFromTheGroupPaymentScreen()

@@ -159,7 +159,8 @@ namespace BelmeRix.AccountReceivables
                     dgvSearch.Columns["Debit"].Width = 80;
                     dgvSearch.Columns["Credit"].Width = 80;
                     dgvSearch.Columns["Remark"].Width = 100;
-                    dgvSearch.Columns["Dated"].Width = 120;
+                    // the date column, last in both lists: Dated, or Transaction Date in Display All
+                    dgvSearch.Columns[dgvSearch.Columns.Count - 1].Width = 120;
                 }
             }
             catch (Exception Ex)
