@@ -437,6 +437,7 @@ namespace GARLADOR
                     // After an insert the form is cleared and focus returns to the description,
                     // ready for the next entry.
                     BlankField();
+                    iDrugId = "0";
                     dgvBrandGenDrug.DataSource = null;
                     txtDIDrugDesc.Focus();
                     txtDIDrugDesc.Select();

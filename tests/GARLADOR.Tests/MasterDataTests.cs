@@ -494,19 +494,24 @@ namespace GARLADOR.Tests
                 Click(form, "btnDISave_Click");
                 Assert.Equal("Invalid drug name.", Messages[Messages.Count - 1]);
 
-                Set(form, "txtDIDrugDesc", "SCREENOLOL 25MG TAB");
-                Set(form, "txtDIProductID", "55555-0101-01");
-                Field<ComboBox>(form, "cmbDIUnitOfMes").SelectedIndex = 1;
-                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtPackageSize").textBox1.Text = "100";
-                Field<ComboBox>(form, "cmbDIDrugType").SelectedIndex = 1;
-                Field<ComboBox>(form, "cmbDIControlClass").SelectedIndex = 1;
-                Field<ComboBox>(form, "cmbRifillExp").SelectedIndex = 1;
-                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtAcquisitionCost").textBox1.Text = "9.75";
-                Messages.Clear();
-                Field<Button>(form, "btnDISave").Focus();
-                Call(form, "btnDISave_Click", Field<Button>(form, "btnDISave"), EventArgs.Empty);
-                Assert.Empty(Messages);
+                // The screen clears for the next entry after a save: a second drug is a new row.
+                foreach (string[] drug in new[] { new[] { "SCREENOLOL 25MG TAB", "55555-0101-01" }, new[] { "SECONDOLOL 5MG TAB", "55555-0303-01" } })
+                {
+                    Set(form, "txtDIDrugDesc", drug[0]);
+                    Set(form, "txtDIProductID", drug[1]);
+                    Field<ComboBox>(form, "cmbDIUnitOfMes").SelectedIndex = 1;
+                    Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtPackageSize").textBox1.Text = "100";
+                    Field<ComboBox>(form, "cmbDIDrugType").SelectedIndex = 1;
+                    Field<ComboBox>(form, "cmbDIControlClass").SelectedIndex = 1;
+                    Field<ComboBox>(form, "cmbRifillExp").SelectedIndex = 1;
+                    Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtAcquisitionCost").textBox1.Text = "9.75";
+                    Messages.Clear();
+                    Field<Button>(form, "btnDISave").Focus();
+                    Call(form, "btnDISave_Click", Field<Button>(form, "btnDISave"), EventArgs.Empty);
+                    Assert.Empty(Messages);
+                }
             }
+            Assert.Equal(1, DB.GetData("select * from rx_drug where Drug_Name = 'SECONDOLOL 5MG TAB'").Rows.Count);
             DataRow saved = DB.GetData("select * from rx_drug where Drug_Name = 'SCREENOLOL 25MG TAB'").Rows[0];
             string id = saved["RecordID"].ToString();
             Assert.Equal("55555010101", saved["NDC_ProductID"].ToString());
