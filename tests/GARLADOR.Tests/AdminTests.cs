@@ -619,11 +619,16 @@ namespace GARLADOR.Tests
             GlobalVariables.GARLADORWebServicePassword = "GARLADOR";
         }
 
-        /// <summary>File > Drug > Search Online Drug finds a drug of the retail catalogue on a new database.</summary>
+        /// <summary>
+        /// File > Drug > Search Online Drug finds a drug of the retail catalogue on a new database;
+        /// imported (its unit text, "TAB") it opens on the drug screen and is saved as a drug.
+        /// </summary>
         [Fact]
         public void SearchOnlineDrugFindsTheCataloguesDrug()
         {
-            central.Central("insert into masterdrugdb (DIN, DrugName) values ('00904201360', 'ONLINE ASPIRIN 81MG')", "SelnoRaRetail");
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            ClsGeneral.LoadDrug();
+            central.Central("insert into masterdrugdb (DIN, DrugName, Generic_Product_Identifier, UOM, DrugType, Package_Size) values ('00904201360', 'ONLINE ASPIRIN 81MG', '64100010000305', 'TAB', 'RX', '100')", "SelnoRaRetail");
             using (SearchOnlineDrug form = new SearchOnlineDrug())
             {
                 form.Show();
@@ -631,8 +636,20 @@ namespace GARLADOR.Tests
                 Set(form, "txtDrugName", "ONLINE ASPIRIN");
                 Click(form, "btnSearch_Click");
                 Assert.Equal("Total Records # 1", Field<Label>(form, "label2").Text);
+
+                Click(form, "btnSelectAll_Click_1");
+                AdminTests.WithDialog<GARLADOR.Drug>(drug =>
+                {
+                    Field<ComboBox>(drug, "cmbDIUnitOfMes").SelectedIndex = 1;
+                    Field<ComboBox>(drug, "cmbDIDrugType").SelectedIndex = 1;
+                    Field<ComboBox>(drug, "cmbDIControlClass").SelectedIndex = 1;
+                    Field<ComboBox>(drug, "cmbRifillExp").SelectedIndex = 1;
+                    Field<GARLADOR.Controls.NumGARLADORCtrl>(drug, "txtAcquisitionCost").textBox1.Text = "4.25";
+                    drug.GetType().GetMethod("btnDISave_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(drug, new object[] { Field<Button>(drug, "btnDISave"), EventArgs.Empty });
+                }, () => Click(form, "BtnImportInWinRx_Click_1"));
             }
-            Assert.Empty(Messages);
+            Assert.Equal(new[] { "Drug imported successfully..!!" }, Messages);
+            Assert.Equal(1, DB.GetData("select * from rx_drug where Drug_Name = 'ONLINE ASPIRIN 81MG' and ExternalDrug = '64100010000305'").Rows.Count);
         }
 
         /// <summary>Help > Ticket mails the ticket to the support address of a new database.</summary>

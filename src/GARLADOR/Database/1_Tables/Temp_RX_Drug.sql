@@ -90,7 +90,7 @@ CREATE TABLE dbo.Temp_RX_Drug
     Status int NULL,
     SupplyItem int NULL,
     TherapeuticClass varchar(255) NULL,
-    Unit_of_Measure int NULL,
+    Unit_of_Measure varchar(50) NULL,
     UnitCost money NULL,
     upc varchar(255) NULL,
     volume decimal(18,3) NULL,
