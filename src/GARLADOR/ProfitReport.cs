@@ -155,11 +155,11 @@ namespace GARLADOR
                     {
                         pnlTotal.Visible = true;
                         formateDetails();
+                        formatReportLTCWise(dtDetails);
+                        formatReportPatientWise(dtDetails);
                         dgvReport.DataSource = dtDetails;
                         SetReportGridWidth();
                         getTotal(dtDetails);
-                        formatReportLTCWise(dtDetails);
-                        formatReportPatientWise(dtDetails);
                     }
                     else
                     {

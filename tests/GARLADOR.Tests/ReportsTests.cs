@@ -119,6 +119,32 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// Profit Report: an Rx's acquisition cost (its package's 50.00 over 100 units, 30 filled)
+        /// is the same on the report and on its Patient Wise and LTC Wise tabs.
+        /// </summary>
+        [Fact]
+        public void ProfitReportTabsShowTheRxsAcquisitionCost()
+        {
+            string drug = Insert("insert into rx_drug (Drug_Name, NDC_ProductID, Pkg_Size, Acquisition_Cost, Control_Class, Status) values ('PROFIT 10 MG TABLET', '00093-1111-01', 100, 50, 1, 1)");
+            string rx = SaveRx("PROFIT, PAT", null, "5", "0", DateTime.Today);
+            Rows("update rx_process set drugid = @D where recordid = @R", "@D", int.Parse(drug), "@R", int.Parse(rx));
+            string number = Rows("select RxPrintID from rx_process where recordid = @R", "@R", int.Parse(rx)).Rows[0][0].ToString();
+            using (ProfitReport form = new ProfitReport())
+            {
+                form.Show();
+                Application.DoEvents();
+                Click(form, "btnGenReport_Click");
+                Assert.Empty(Messages);
+                foreach (string grid in new[] { "dgvReport", "dgvPatientWise", "dgvLtcWise" })
+                {
+                    DataGridView g = (DataGridView)typeof(ProfitReport).GetField(grid, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    DataGridViewRow row = g.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["Rx#"].Value) == number);
+                    Assert.Equal(15m, Convert.ToDecimal(row.Cells["AcqCost"].Value));
+                }
+            }
+        }
+
+        /// <summary>
         /// An Rx saved as the Rx screen saves it (30 days, 2 refills) for a new patient, filled on
         /// the day given, cash or on a new plan of the code given; its record id.
         /// </summary>
