@@ -238,11 +238,9 @@ namespace GARLADOR
                 {
                     dgvList.DataSource = null;
                     dgvList.DataSource = ds.Tables[0];
-                    // The History button column is inserted only once. Rebinding to a new table
-                    // keeps the inserted column at index 1, so without this check a second
-                    // Generate would fail on a duplicate column. The check assumes the result has
-                    // at least two columns.
-                    if (dgvList.Columns[1].Name.ToString() != "show")
+                    // The History button column is inserted only once; it stays in the grid
+                    // when a new table is bound (a Generate after the list the screen opens with).
+                    if (!dgvList.Columns.Contains(btn))
                     {
                         dgvList.Columns.Insert(1, btn);
                         btn.HeaderText = "";

@@ -144,6 +144,24 @@ namespace GARLADOR.Tests
             }
         }
 
+        /// <summary>Deleted Rx Report lists a deleted Rx again on Generate with its one History button.</summary>
+        [Fact]
+        public void DeletedRxReportGeneratesWithOneHistoryButton()
+        {
+            string rx = SaveRx("DELETED, DAN", null, "5", "0", DateTime.Today);
+            Assert.True(new Rxprocessing().DeleteRx(rx, "ENTERED TWICE", "1", "1"));
+            using (DeletedRxReport form = new DeletedRxReport())
+            {
+                form.Show();
+                Application.DoEvents();
+                Click(form, "btnGenReport_Click");
+                Assert.Empty(Messages);
+                DataGridView grid = (DataGridView)typeof(DeletedRxReport).GetField("dgvList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                Assert.Single(grid.Columns.Cast<DataGridViewColumn>(), c => c is DataGridViewButtonColumn);
+                Assert.True(grid.Rows.Count > 0);
+            }
+        }
+
         /// <summary>
         /// An Rx saved as the Rx screen saves it (30 days, 2 refills) for a new patient, filled on
         /// the day given, cash or on a new plan of the code given; its record id.
