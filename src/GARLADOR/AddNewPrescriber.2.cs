@@ -256,7 +256,7 @@ namespace GARLADOR
                 }
                 if (chkbServiceLevelCng.Checked)
                 {
-                    _object.Service_Level_Cng = chkbServiceLevelCng.Text.Trim();
+                    _object.Service_Level_Cng = "CNG";
                 }
                 else
                 {
@@ -679,7 +679,7 @@ namespace GARLADOR
                     }
                     else
                     {
-                        cmbRepeats.SelectedValue = dt.Rows[0]["Repeats"].ToString();
+                        cmbRepeats.SelectedItem = dt.Rows[0]["Repeats"].ToString();
                     }
                     Dtpexpdate.Value = Convert.ToDateTime(dt.Rows[0]["Expdate"].ToString());
 

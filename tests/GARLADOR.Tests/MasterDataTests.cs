@@ -667,6 +667,39 @@ namespace GARLADOR.Tests
             Assert.Equal("0", edited["Active_Presciber"].ToString());
         }
 
+        /// <summary>
+        /// File > Prescriber > Prescriber File: a new prescriber's fax repeats and change service
+        /// level are shown again when he is opened from the list (they were saved as the combo's
+        /// item and the box's caption, which the screen did not read back).
+        /// </summary>
+        [Fact]
+        public void PrescriberScreenShowsTheRepeatsAndChangeServiceLevelSaved()
+        {
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "prescriberFileToolStripMenuItem_Click");
+                AddNewPrescriber form = Field<Panel>(window, "panel___Container").Controls.OfType<AddNewPrescriber>().Single();
+                Set(form, "txtLastName", "REPEATS");
+                Set(form, "txtFName", "RAY");
+                Set(form, "txtCity", "ALBANY");
+                Field<ComboBox>(form, "cmbRepeats").SelectedItem = "No Fax Repeats";
+                Field<CheckBox>(form, "chkbServiceLevelCng").Checked = true;
+                Click(form, "btnSave_Click_1");
+                string id = DB.GetData("select RecordID from RX_prescriber where LName = 'REPEATS'").Rows[0][0].ToString();
+
+                Click(form, "btnDisplay_Click");
+                Click(form, "btnDispayAll_Click");
+                DataGridView list = Field<DataGridView>(form, "dgvList");
+                Call(form, "dgvList_CellDoubleClick", list, new DataGridViewCellEventArgs(1, list.Rows.Cast<DataGridViewRow>().First(r => r.Cells["RecordId"].Value.ToString() == id).Index));
+                Assert.Equal("No Fax Repeats", Field<ComboBox>(form, "cmbRepeats").Text);
+                Assert.True(Field<CheckBox>(form, "chkbServiceLevelCng").Checked);
+            }
+            Assert.Empty(Messages);
+        }
+
         static void Pick(GARLADOR.Controls.SearchCombo combo, long id, string text)
         {
             combo.locktextchange = true;
