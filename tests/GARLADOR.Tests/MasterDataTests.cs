@@ -738,7 +738,8 @@ namespace GARLADOR.Tests
 
         /// <summary>
         /// File > Pharmacy Info on a new database: the license group (service type, NPI, DEA) is
-        /// shown beside the pharmacy's own, and what is saved is the pharmacy the program reads.
+        /// shown beside the pharmacy's own, and what is saved is the pharmacy the program reads,
+        /// with its SureScripts speciality (a text code) shown again when the screen reopens.
         /// </summary>
         [Fact]
         public void PharmacyInfoSavesThePharmacyWithItsLicenseNumbers()
@@ -756,9 +757,14 @@ namespace GARLADOR.Tests
                 Set(form, "txtPhrmNPI", "1234567893");
                 Set(form, "txtPhrmDea", "AB1234563");
                 service.SelectedIndex = 1;
+                Field<ComboBox>(form, "cmbSpeciality").Text = "Mail Order";
                 Click(form, "btnPhmySaveExit_Click");
             }
             Assert.Equal("Pharmacy added successfully.", Messages.Single());
+            using (NewPharmacyInfo form = Open(new NewPharmacyInfo()))
+            {
+                Assert.Equal("Mail Order", Field<ComboBox>(form, "cmbSpeciality").Text);
+            }
             DataRow saved = DB.GetData("select * from rx_pharmacy where status != 2").Rows[0];
             Assert.Equal("1234567893|0512345|AB1234563|1 MAIN ST", saved["NPI"] + "|" + saved["NCPDP"] + "|" + saved["DEA"] + "|" + saved["Address"]);
         }

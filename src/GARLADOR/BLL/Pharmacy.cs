@@ -59,7 +59,7 @@ namespace GARLADOR.BLL
                 "Remark", DbValue.Text(p.Remark), "ServiceType", DbValue.Int(p.ServiceType), "State_License_DPS", DbValue.Text(p.State_License_DPS),
                 "SoftwareVendorID", DbValue.Int(p.SoftwareVenderId), "IsAcceptsAssignment", DbValue.Int(p.IsAcceptsAssignment),
                 "StoreNumber", DbValue.Text(p.StoreNo), "SS_ActiveStartTime", p.SSActiveStrtTime.ToString("MM/dd/yyyy"),
-                "SS_ActiveEndTime", p.SSactiveEndTime.ToString("MM/dd/yyyy"), "SpecialityID", DbValue.Int(p.SpecialityID),
+                "SS_ActiveEndTime", p.SSactiveEndTime.ToString("MM/dd/yyyy"), "SpecialityID", DbValue.Text(p.SpecialityID),
                 "EzMarFacilityID", DbValue.Text(p.faclityId), "status", DbValue.Int(p.Status)
             };
         }

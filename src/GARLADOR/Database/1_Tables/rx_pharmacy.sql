@@ -26,7 +26,7 @@ CREATE TABLE dbo.rx_pharmacy
     Remark varchar(max) NULL,
     ServiceType int NULL,
     SoftwareVendorID int NULL,
-    SpecialityID int NULL,
+    SpecialityID varchar(255) NULL,
     SS_ActiveEndTime varchar(255) NULL,
     SS_ActiveStartTime varchar(255) NULL,
     SS_ServiceLevel varchar(255) NULL,
