@@ -120,13 +120,15 @@ namespace GARLADOR.Tests
 
         /// <summary>
         /// Profit Report: an Rx's acquisition cost (its package's 50.00 over 100 units, 30 filled)
-        /// is the same on the report and on its Patient Wise and LTC Wise tabs.
+        /// is the same on the report and on its Patient Wise and LTC Wise tabs, also beside an Rx
+        /// whose drug has no package size.
         /// </summary>
         [Fact]
         public void ProfitReportTabsShowTheRxsAcquisitionCost()
         {
             string drug = Insert("insert into rx_drug (Drug_Name, NDC_ProductID, Pkg_Size, Acquisition_Cost, Control_Class, Status) values ('PROFIT 10 MG TABLET', '00093-1111-01', 100, 50, 1, 1)");
             string rx = SaveRx("PROFIT, PAT", null, "5", "0", DateTime.Today);
+            SaveRx("PROFIT, NOPACK", null, "5", "0", DateTime.Today);
             Rows("update rx_process set drugid = @D where recordid = @R", "@D", int.Parse(drug), "@R", int.Parse(rx));
             string number = Rows("select RxPrintID from rx_process where recordid = @R", "@R", int.Parse(rx)).Rows[0][0].ToString();
             using (ProfitReport form = new ProfitReport())

@@ -448,7 +448,7 @@ namespace GARLADOR.BLL
             "p.drugid as 'DrugId', p.patientid as 'PatientID', p.prescriberid as 'PrescriberId', p.RxSearchID as 'RxsearchID', d.NDC_ProductID as 'DigCode', " +
             "case when " + IsLtc + " then 234 else 233 end as 'patienttype', isnull(p.IsRefill, 0) as 'IsRefill', " +
             "case when isnull(d.Compound_Drug, '') in ('1', 'Y', 'Yes', 'True') then 'Compound' when isnull(o.RXcontrolClass, 0) in (2, 3) then 'Narcotic' else 'Regular' end as 'RxType', " +
-            "convert(varchar(10), p.fill_date, 101) as 'FillDate', p.RxPrintID as 'Rx#', pat.PName as 'Pname', d.Drug_Name as 'DrugName', d.Pkg_Size as 'PkgSize', isnull(d.Acquisition_Cost, 0) as 'PkgAcqCost', " +
+            "convert(varchar(10), p.fill_date, 101) as 'FillDate', p.RxPrintID as 'Rx#', pat.PName as 'Pname', d.Drug_Name as 'DrugName', isnull(d.Pkg_Size, 0) as 'PkgSize', isnull(d.Acquisition_Cost, 0) as 'PkgAcqCost', " +
             "convert(decimal(18,2), isnull(p.QtyFilled, 0)) as 'Qty', " + PlanCode + " as 'InsPlan', isnull(nh.Nursing_HomeName, '') as 'LTC', " + MoneyColumns + ", " +
             AcqCost + " * (100 - @NetCostPercent) / 100 as 'NetCost'" + RxJoins + "left join rx_rxother o on o.rxid = p.recordid ";
 

@@ -4,3 +4,6 @@ INSERT INTO mModuleConfig (ModuleName, servicestimeinterval, otherinfo) VALUES (
 GO
 INSERT INTO mModuleConfig (ModuleName, servicestimeinterval, otherinfo) VALUES ('SelnoRaWebService', 'GARLADOR', 'GARLADOR')
 GO
+-- The address that Home's NPI LookUp and the Prescriber screen's NPI link open: the public NPI registry.
+INSERT INTO mModuleConfig (ModuleName, otherinfo) VALUES ('NPILookUp', 'https://npiregistry.cms.hhs.gov/')
+GO
