@@ -566,6 +566,25 @@ namespace GARLADOR.Tests
             Assert.Equal("10", Rows("select CasetNoOfBlock from RX_Miscellaneous").Rows[0][0].ToString());
         }
 
+        /// <summary>Rx OPUS Label Setting saves the top margin typed on each row of its label grid.</summary>
+        [Fact]
+        public void RxOpusLabelSettingSavesEachLabelRowAsTyped()
+        {
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "rxOPUSLabelSettingToolStripMenuItem_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.Administration.RxOPUSLabelSetting>().Single();
+                DataGridView label = Field<DataGridView>(form, "dgvLabel");
+                for (int i = 0; i < label.Rows.Count; i++)
+                    label.Rows[i].Cells["TopMargin"].Value = 100m + i;
+                Click(form, "BtnSave_Click");
+                for (int i = 0; i < label.Rows.Count; i++)
+                    Assert.Equal(100m + i, Convert.ToDecimal(Rows("select CrTop from Rx_OPUSLabelDesign where itemid = @I", "@I", label.Rows[i].Cells["ItemId"].Value).Rows[0][0]));
+            }
+        }
+
         /// <summary>Import Mckesson Catalog lists the catalogue's rows with the type their item code names.</summary>
         [Fact]
         public void McKessonCatalogueListsItsRowsByItemType()

@@ -1,6 +1,6 @@
 -- The Rx OPUS label as it first prints: the label, the pharmacy's part, the instructions, the receipt and the
 -- drug education sheet (Rx OPUS Label Setting edits these rows; Default Setting reloads Rx_OPUSLabelDefaultDesign). Positions in hundredths of an inch;
--- a caption row prints its ItemName.
+-- a caption row prints its ItemName less a part's prefix (PhQty prints Qty; the label grid lists rows by name, so the other parts name theirs apart).
 INSERT INTO dbo.Rx_OPUSLabelDesign (itemid, ItemName, CrLeft, CrTop, Font, IsBold, IsVisible, IsVertical, isrotate, FontFamily) VALUES ('lblPharmacy', 'Pharmacy', 10, 5, 8, 1, 1, 0, 0, 'Arial')
 INSERT INTO dbo.Rx_OPUSLabelDesign (itemid, ItemName, CrLeft, CrTop, Font, IsBold, IsVisible, IsVertical, isrotate, FontFamily) VALUES ('lblRx', 'Rx', 10, 40, 8, 1, 1, 0, 0, 'Arial')
 INSERT INTO dbo.Rx_OPUSLabelDesign (itemid, ItemName, CrLeft, CrTop, Font, IsBold, IsVisible, IsVertical, isrotate, FontFamily) VALUES ('lblRxName', 'RxName', 40, 40, 9, 1, 1, 0, 0, 'Arial')
@@ -29,9 +29,9 @@ INSERT INTO dbo.Rx_OPUSLabelDesign (itemid, ItemName, CrLeft, CrTop, Font, IsBol
 INSERT INTO dbo.Rx_OPUSLabelDesign (itemid, ItemName, CrLeft, CrTop, Font, IsBold, IsVisible, IsVertical, isrotate, FontFamily) VALUES ('lblPhFilledDate', 'PhFilledDate', 200, 240, 8, 0, 1, 0, 0, 'Arial')
 INSERT INTO dbo.Rx_OPUSLabelDesign (itemid, ItemName, CrLeft, CrTop, Font, IsBold, IsVisible, IsVertical, isrotate, FontFamily) VALUES ('lblPhPatientName', 'PhPatientName', 10, 258, 8, 1, 1, 0, 0, 'Arial')
 INSERT INTO dbo.Rx_OPUSLabelDesign (itemid, ItemName, CrLeft, CrTop, Font, IsBold, IsVisible, IsVertical, isrotate, FontFamily) VALUES ('lblPhDrugName', 'PhDrugName', 10, 276, 8, 0, 1, 0, 0, 'Arial')
-INSERT INTO dbo.Rx_OPUSLabelDesign (itemid, ItemName, CrLeft, CrTop, Font, IsBold, IsVisible, IsVertical, isrotate, FontFamily) VALUES ('lblPhQty', 'Qty', 200, 276, 8, 0, 1, 0, 0, 'Arial')
+INSERT INTO dbo.Rx_OPUSLabelDesign (itemid, ItemName, CrLeft, CrTop, Font, IsBold, IsVisible, IsVertical, isrotate, FontFamily) VALUES ('lblPhQty', 'PhQty', 200, 276, 8, 0, 1, 0, 0, 'Arial')
 INSERT INTO dbo.Rx_OPUSLabelDesign (itemid, ItemName, CrLeft, CrTop, Font, IsBold, IsVisible, IsVertical, isrotate, FontFamily) VALUES ('lblPhQtyName', 'PhQty1', 230, 276, 8, 0, 1, 0, 0, 'Arial')
-INSERT INTO dbo.Rx_OPUSLabelDesign (itemid, ItemName, CrLeft, CrTop, Font, IsBold, IsVisible, IsVertical, isrotate, FontFamily) VALUES ('lblPhPrescriber', 'Dr.', 10, 294, 8, 0, 1, 0, 0, 'Arial')
+INSERT INTO dbo.Rx_OPUSLabelDesign (itemid, ItemName, CrLeft, CrTop, Font, IsBold, IsVisible, IsVertical, isrotate, FontFamily) VALUES ('lblPhPrescriber', 'PhDr.', 10, 294, 8, 0, 1, 0, 0, 'Arial')
 INSERT INTO dbo.Rx_OPUSLabelDesign (itemid, ItemName, CrLeft, CrTop, Font, IsBold, IsVisible, IsVertical, isrotate, FontFamily) VALUES ('lblPhPrescriberName', 'PhPrescriberName', 35, 294, 8, 0, 1, 0, 0, 'Arial')
 INSERT INTO dbo.Rx_OPUSLabelDesign (itemid, ItemName, CrLeft, CrTop, Font, IsBold, IsVisible, IsVertical, isrotate, FontFamily) VALUES ('lblPhSig', 'PhSig', 10, 312, 8, 0, 1, 0, 0, 'Arial')
 INSERT INTO dbo.Rx_OPUSLabelDesign (itemid, ItemName, CrLeft, CrTop, Font, IsBold, IsVisible, IsVertical, isrotate, FontFamily) VALUES ('lblPhRPH', 'PhRPH', 200, 312, 8, 0, 1, 0, 0, 'Arial')
