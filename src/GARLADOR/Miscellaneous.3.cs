@@ -163,7 +163,7 @@ namespace GARLADOR
                         }
                         // From here on, values come from the settings row returned by GetID.
                         txtRec.Text = dt.Rows[0]["RecordID"].ToString();
-                        cmbDefaultPatientRefillRemindIndicator.SelectedValue = dt.Rows[0]["Default_Patient_Delivery_Indicator"].ToString();
+                        cmbDefaultPatientRefillRemindIndicator.SelectedIndex = dt.Rows[0]["Default_Patient_Delivery_Indicator"].ToString() == "1" ? 1 : 0;
                         cmbFaxPrintMultipleRefillRequestOn.SelectedValue = dt.Rows[0]["Multiple_Refill_Request_On"].ToString();
                         txtPriceCode.Text = dt.Rows[0]["Price_Code_for_Cash_340BRx"].ToString();
                         txtFeeForThirdParty340BRx.Text = dt.Rows[0]["Fee_For_Third_Party_340BRx"].ToString();

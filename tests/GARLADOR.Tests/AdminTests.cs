@@ -540,6 +540,35 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// File > Settings > Miscellaneous Setting reopens with the Yes/No choices saved: Send
+        /// Refill with Partial Qty, Cheque No Mandatory and the patients' default refill reminder.
+        /// </summary>
+        [Fact]
+        public void MiscellaneousSettingKeepsItsYesNoChoices()
+        {
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "mscSettingToolStripMenuItem_Click");
+                Miscellaneous form = Field<Panel>(window, "panel___Container").Controls.OfType<Miscellaneous>().First();
+                Set(form, "txtEmail", "pharmacy@example.org");
+                Set(form, "txtSMTPServer", "mail.example.org");
+                Set(form, "txtSMTPPort", "587");
+                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtDisCardAfterDateRangeForRegular").textBox1.Text = "30";
+                Field<CheckBox>(form, "chkSendRefillReqInPoint").Checked = true;
+                Field<ComboBox>(form, "cmbChequeNoMandatory").SelectedIndex = 1;
+                Field<ComboBox>(form, "cmbDefaultPatientRefillRemindIndicator").SelectedIndex = 1;
+                Click(form, "btnSave_Click_1");
+                Click(window, "mscSettingToolStripMenuItem_Click");
+                form = Field<Panel>(window, "panel___Container").Controls.OfType<Miscellaneous>().First();
+                Assert.True(Field<CheckBox>(form, "chkSendRefillReqInPoint").Checked);
+                Assert.Equal(1, Field<ComboBox>(form, "cmbChequeNoMandatory").SelectedIndex);
+                Assert.Equal(1, Field<ComboBox>(form, "cmbDefaultPatientRefillRemindIndicator").SelectedIndex);
+            }
+        }
+
+        /// <summary>
         /// The OPUS cassette, retail cassette and OPUS log label settings list their label's fields
         /// on a new database, as do their Default Settings; the cassette's block count is saved.
         /// </summary>

@@ -1,11 +1,11 @@
 CREATE TABLE dbo.rx_setting
 (
-    AutoRefillMinQty decimal(18,3) NULL,
+    AutoRefillMinQty int NULL,
     BillingMode int NULL,
     DeliveryPreviewMandatory int NULL,
     HL7Route varchar(255) NULL,
     IsChargeAccForLTC int NULL,
-    IsChequeNoForPayment money NULL,
+    IsChequeNoForPayment int NULL,
     IsDeliveryForLTC int NULL,
     LTCHighCopayLimit money NULL,
     NDCValidate int NULL,
