@@ -569,7 +569,7 @@ namespace GARLADOR
                 else
                 {
                     ClsGeneral.DgvSetting(dgvSearchRx);
-                    dgvSearchRx.Columns["Select"].Visible = false;
+                    if (dgvSearchRx.Columns.Contains("Select")) dgvSearchRx.Columns["Select"].Visible = false;
                     txtSearchRx.Focus();
                     txtSearchRx.Select();
                 }

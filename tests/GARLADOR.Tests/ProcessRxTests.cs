@@ -363,6 +363,57 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// A refill shown on the Rx screen is deleted with the reason asked for; the Rx's profile
+        /// row goes back to the fill before it.
+        /// </summary>
+        [Fact]
+        public void DeletedRefillLeavesTheRxOnItsPreviousFill()
+        {
+            string[] m = Masters("REFDEL, RAY");
+            using (ProcessRx form = OpenWindow())
+            {
+                string rx = EnterRx(form, m[0], m[1], m[2]);
+                form.OpenMode = 4;
+                form.RxRecordIDForEdit = rx;
+                form.LoadRxForm();
+                Call(form, "btnSaveRx_Click", form, EventArgs.Empty);
+                string refill = Field(form, "RxRecordID").ToString();
+                Assert.NotEqual(rx, refill);
+                AdminTests.WithDialog<Rx_Reason>(d =>
+                {
+                    Field<TextBox>(d, "txtReason").Text = "FILLED IN ERROR";
+                    Field<Button>(d, "btnOK").PerformClick();
+                }, () => Call(form, "btnDelete_Click", form, EventArgs.Empty));
+                Assert.Equal("Rx# " + Rows("select RxPrintID from RX_History where rxid = @ID", "@ID", int.Parse(refill)).Rows[0][0] + " deleted.", Messages.Last());
+                Assert.Equal(rx, Rows("select rxid from rx_patientprofile where ParentRxProfileID = @P", "@P", int.Parse(rx)).Rows[0][0].ToString());
+            }
+        }
+
+        /// <summary>
+        /// DISPLAY with no Rx# typed opens the Rx display list; the Rx# searched there lists its
+        /// fill, and the fill double-clicked is shown.
+        /// </summary>
+        [Fact]
+        public void DisplayWithoutRxNoOpensTheListToChooseFrom()
+        {
+            string[] m = Masters("LISTER, LOU");
+            using (ProcessRx form = OpenWindow())
+            {
+                string rx = EnterRx(form, m[0], m[1], m[2]);
+                Call(form, "btnCancel_Click", form, EventArgs.Empty);
+                AdminTests.WithDialog<Rx_Display>(d =>
+                {
+                    Field<TextBox>(d, "txtSearchRx").Text = new Rxprocessing().GetRxPrintID(rx);
+                    Click(d, "btnSearchRx_Click");
+                    typeof(Rx_Display).GetMethod("dgvSearchRx_CellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(d, new object[] { null, new DataGridViewCellEventArgs(1, 0) });
+                }, () => Call(form, "btnDisplay_Click", form, EventArgs.Empty));
+                Assert.Empty(Messages);
+                Assert.Equal("Display", Field(form, "RxMode"));
+                Assert.Equal(rx, Field(form, "RxRecordID"));
+            }
+        }
+
+        /// <summary>
         /// A fill of less than the quantity ordered is a partial fill: it waits in Pending Q, and
         /// Complete brings it on the Rx screen to the front, over the screen opened before the queue.
         /// </summary>

@@ -40,9 +40,7 @@ BEGIN
     IF @LastRxID IS NULL
         DELETE FROM rx_patientprofile WHERE ParentRxProfileID = @ParentRxID
     ELSE
-        UPDATE rx_patientprofile SET rxid = @LastRxID,
-            refills_display = (SELECT Refills_Display FROM rx_process WHERE recordid = @LastRxID)
-        WHERE ParentRxProfileID = @ParentRxID
+        UPDATE rx_patientprofile SET rxid = @LastRxID WHERE ParentRxProfileID = @ParentRxID
 
     SELECT 1 AS Deleted
 END
