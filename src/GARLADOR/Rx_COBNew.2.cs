@@ -276,7 +276,7 @@ namespace GARLADOR
                 {
                     ctrlConvergeType = this.Controls.Find("cmbCoverageType" + Convert.ToString(i + 1), true);
                     cmbCoverageType = ((ComboBox)ctrlConvergeType[0]);
-                    ComboFiller(cmbCoverageType, MasterType.CoverageType.ToString()); cmbCoverageType.Enabled = false;
+                    ComboFiller(cmbCoverageType, "OP_Coverage_Type"); cmbCoverageType.Enabled = false;
                 }
                 DtCombo = null;
                 for (int i = 0; i < 3; i++)
@@ -297,7 +297,7 @@ namespace GARLADOR
                 {
                     ctrlAmtQualifier = this.Controls.Find("cmbAmtQualifier" + Convert.ToString(i + 1), true);
                     cmbAmtQualifier = ((ComboBox)ctrlAmtQualifier[0]);
-                    ComboFiller(cmbAmtQualifier, MasterType.OPResponsibilityAmtQuali.ToString());
+                    ComboFiller(cmbAmtQualifier, "OP_Patient_Res_Amt_Qualifier");
                 }
                 DtCombo = null;
                 for (int i = 0; i < 15; i++)

@@ -184,5 +184,45 @@ namespace GARLADOR.Tests
                 claimSwitch.Kill();
             }
         }
+
+        /// <summary>
+        /// An Rx paid by its first plan whose claim to the patient's second plan was rejected is
+        /// sent again from Unbilled/Rejected Q: coordination of benefits takes the first claim's
+        /// coverage type and copay qualifier and sends the copay to the second plan, which pays it.
+        /// </summary>
+        [Fact]
+        public void PaidRxIsSentToTheSecondPlanFromUnbilledRejectedQ()
+        {
+            Process claimSwitch = StartClaimSwitch();
+            try
+            {
+                string rx = QueuedRx("SECONDPLAN");
+                string patient = DB.GetData("select patientid from rx_process where recordid = " + rx).Rows[0][0].ToString();
+                string plan = Insert("insert into rx_insurance (PlanCode, PlanName, Plan_Bin, Processor_Control, Status, Active) values ('SPL', 'Second Plan', '004336', 'PCNS', 1, 1)");
+                string secondPlan = Insert("insert into rx_insuranceplan (PatientID, Plan_ID, CardID, Relation, Status) values (@Patient, @Plan, 'SEC555', 2243, 1)", "@Patient", patient, "@Plan", plan);
+                using (ProcessRx window = OpenWindow())
+                {
+                    Click(window, "transmitQToolStripMenuItem_Click");
+                    RxTransmit queue = Field<Panel>(window, "panel___Container").Controls.OfType<RxTransmit>().Single();
+                    Field<DataGridView>(queue, "grdRxList").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RxID"].Value.ToString() == rx).Cells["Select"].Value = true;
+                    queue.btnTransmit_Click(null, EventArgs.Empty);
+                    DB.GetData("update rx_process set rxstatus = 4 where recordid = " + rx);
+
+                    Click(window, "unbilledRejectedQToolStripMenuItem1_Click");
+                    UnbilledRejQ rejected = Field<Panel>(window, "panel___Container").Controls.OfType<UnbilledRejQ>().Single();
+                    Click(rejected, "btnGenReport_Click");
+                    Field<DataGridView>(rejected, "dgvSearch").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["recordid"].Value.ToString() == rx).Cells["select"].Value = true;
+                    AdminTests.WithDialog<ShowResponse2>(d => d.Close(), () =>
+                        AdminTests.WithDialog<Rx_InsPlans>(d => { d.SelectFirst(); Click(d, "btnOk_Click"); }, () => Click(rejected, "btnTransmit_Click")));
+                }
+                Assert.Equal(1, DB.GetData("select recordid from Rx_ClaimTransmission where rxid = " + rx + " and PatInsPlanID = " + secondPlan + " and IsClaimAccepted = 1").Rows.Count);
+                Assert.Equal(47.75m, Convert.ToDecimal(DB.GetData("select ApprovedByIns from rx_process where recordid = " + rx).Rows[0][0]));
+                Assert.Empty(Messages);
+            }
+            finally
+            {
+                claimSwitch.Kill();
+            }
+        }
     }
 }

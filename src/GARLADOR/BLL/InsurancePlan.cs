@@ -120,11 +120,11 @@ namespace GARLADOR.BLL
 
         #region List
 
-        /// <summary>The patient's active plans: RecordId (of the patient plan) and PlanCode.</summary>
+        /// <summary>The patient's active plans (all patients' with no patient given): RecordId (of the patient plan) and PlanCode.</summary>
         public DataTable ListCombo(string PatientID)
         {
             SqlCommand command = new SqlCommand("select p.RecordID as 'RecordId', isnull(i.PlanCode, p.PlanName) as 'PlanCode', p.Plan_ID, p.Primaryplan "
-                + "from RX_InsurancePlan p left join rx_insurance i on i.RecordID = p.Plan_ID where p.PatientID = @PatientID and isnull(p.Status,1) = 1 order by p.RecordID");
+                + "from RX_InsurancePlan p left join rx_insurance i on i.RecordID = p.Plan_ID where (p.PatientID = @PatientID or @PatientID = 0) and isnull(p.Status,1) = 1 order by p.RecordID");
             command.Parameters.AddWithValue("@PatientID", DbValue.ID(PatientID));
             return DB.GetData(command);
         }
