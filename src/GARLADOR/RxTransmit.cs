@@ -2065,13 +2065,13 @@ namespace GARLADOR
         }
         /// <summary>
         /// Entry point for callers outside this screen. The id goes straight to the single-claim
-        /// path and the list is rebound only on success.
+        /// path and the list is rebound only on success, unless the transmit closed this screen.
         /// </summary>
         public void TransmitAllRxQ(string recordid)
         {
             try
             {
-                if (TransmitRx(recordid, true))
+                if (TransmitRx(recordid, true) && !this.IsDisposed)
                 {
                     this.BindAllRx();
 

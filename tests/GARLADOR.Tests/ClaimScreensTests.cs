@@ -153,7 +153,8 @@ namespace GARLADOR.Tests
 
         /// <summary>
         /// All Rx Q's Transmit Selected Rx# sends the Rx of the row clicked; its claim response
-        /// is shown in front of the Rx screen.
+        /// is shown in front of the Rx screen, with no error box, and the Rxs still waiting in the
+        /// Transmit Q stay there.
         /// </summary>
         [Fact]
         public void RxSentFromAllRxQueueIsPaidByTheClaimSwitch()
@@ -161,6 +162,7 @@ namespace GARLADOR.Tests
             Process claimSwitch = StartClaimSwitch();
             try
             {
+                string[] waiting = { QueuedRx("WAITONE"), QueuedRx("WAITTWO") };
                 string rx = QueuedRx("ALLQUEUE");
                 DB.GetData("update rx_process set rxstatus = 7 where recordid = " + rx);
                 using (ProcessRx window = OpenWindow())
@@ -178,6 +180,7 @@ namespace GARLADOR.Tests
                 }
                 AssertPaid(rx);
                 Assert.Empty(Messages);
+                Assert.Equal(2, new RxTransmission().GetAllTransmission("Transmission").Select("RxID in (" + string.Join(",", waiting) + ")").Length);
             }
             finally
             {
