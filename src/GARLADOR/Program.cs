@@ -22,6 +22,7 @@ namespace GARLADOR
             GridColumnRemove.Install();
             SendKeysToFocus.Install();
             MessageBoxChar.Install();
+            ShellOpen.Install();
             Program.StartApplication();
         }
 

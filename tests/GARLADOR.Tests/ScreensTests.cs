@@ -1,6 +1,9 @@
 using System;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using GARLADOR;
 using GARLADOR.BLL;
@@ -53,6 +56,41 @@ namespace GARLADOR.Tests
                 typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(display, press);
                 Assert.Equal(new[] { "Invalid Drug name..!!" }, Messages);
                 Assert.False(display.Capture);
+            }
+        }
+
+        /// <summary>
+        /// Home > NPI LookUp hands the NPI registry's address to the desktop's opener (xdg-open,
+        /// here a script first on PATH that writes down what it got) and the main window stays.
+        /// </summary>
+        [Fact]
+        public void NpiLookUpOpensTheRegistryWithTheDesktopOpener()
+        {
+            string bin = Path.Combine(Path.GetTempPath(), "garlador-open-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(bin);
+            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" > \"$0.tmp\" && mv \"$0.tmp\" \"$0.txt\"\n");
+            Process.Start(new ProcessStartInfo("chmod", "+x " + Path.Combine(bin, "xdg-open")) { UseShellExecute = false }).WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+            try
+            {
+                using (ProcessRx window = new ProcessRx(0))
+                {
+                    window.ProcessRx_Load_Once();
+                    window.Show();
+                    Field<ToolStripMenuItem>(window, "homeToolStripMenuItem").PerformClick();
+                    BelmeRix.Administration.HomePage home = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.Administration.HomePage>().Single();
+                    Field<Button>(home, "btnDrugDURCodes").PerformClick();
+                    for (int i = 0; i < 100 && !File.Exists(Path.Combine(bin, "xdg-open.txt")); i++)
+                        Thread.Sleep(100);
+                    Assert.Equal("https://npiregistry.cms.hhs.gov/\n", File.ReadAllText(Path.Combine(bin, "xdg-open.txt")));
+                    Assert.True(window.Visible);
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+                Directory.Delete(bin, true);
             }
         }
     }

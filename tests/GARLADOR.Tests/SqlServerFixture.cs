@@ -58,6 +58,7 @@ namespace GARLADOR.Tests
             GridColumnRemove.Install();
             SendKeysToFocus.Install();
             MessageBoxChar.Install();
+            ShellOpen.Install();
             PointDsnAt("Data Source=127.0.0.1," + Port + ";Initial Catalog=GARLADOR;User ID=sa;Password=GARLADOR;Encrypt=False");
         }
 
