@@ -248,18 +248,14 @@ namespace GARLADOR
             try
             {
                 DataTable dt = BLL.DB.GetData("select * from rx_vendor where status != 2");
-                // With no vendors, nothing is bound, and cmbVendor.SelectedValue stays null.
-                if (dt.Rows.Count > 0)
-                {
-                    DataRow dr = dt.NewRow();
-                    dt.Rows.InsertAt(dr, 0);
-                    dt.Rows[0][0] = "0";
-                    dt.Rows[0][2] = "Select";
+                DataRow dr = dt.NewRow();
+                dt.Rows.InsertAt(dr, 0);
+                dt.Rows[0][0] = "0";
+                dt.Rows[0][2] = "Select";
 
-                    cmbVendor.DataSource = dt;
-                    cmbVendor.DisplayMember = "VendorName";
-                    cmbVendor.ValueMember = "Recordid";
-                }
+                cmbVendor.DataSource = dt;
+                cmbVendor.DisplayMember = "VendorName";
+                cmbVendor.ValueMember = "Recordid";
             }
             catch
             {

@@ -275,20 +275,15 @@ namespace GARLADOR
             try
             {
                 DataTable dt = DB.GetData("select * from rx_vendor where status != 2");
-                // When no vendor exists, nothing is bound, and later reads of
-                // cmbVendor.SelectedValue get no value from this list.
-                if (dt.Rows.Count > 0)
-                {
-                    DataRow newRow = dt.NewRow();
-                    dt.Rows.InsertAt(newRow, 0);
-                    // The entry is filled by column position. Column 0 must be the id and column 2
-                    // the vendor name in rx_vendor's column order.
-                    dt.Rows[0][0] = "0";
-                    dt.Rows[0][2] = "Select";
-                    cmbVendor.DataSource = dt;
-                    cmbVendor.DisplayMember = "VendorName";
-                    cmbVendor.ValueMember = "Recordid";
-                }
+                DataRow newRow = dt.NewRow();
+                dt.Rows.InsertAt(newRow, 0);
+                // The entry is filled by column position. Column 0 must be the id and column 2
+                // the vendor name in rx_vendor's column order.
+                dt.Rows[0][0] = "0";
+                dt.Rows[0][2] = "Select";
+                cmbVendor.DataSource = dt;
+                cmbVendor.DisplayMember = "VendorName";
+                cmbVendor.ValueMember = "Recordid";
             }
             catch (Exception ex)
             {

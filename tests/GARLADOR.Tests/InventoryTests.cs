@@ -169,6 +169,32 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// A new pharmacy with no vendor yet: Generate on Regular and Narcotic Inventory Management
+        /// lists the drug's stock received (the vendor list's "Select" item stands for all vendors).
+        /// </summary>
+        [Fact]
+        public void InventoryManagementListsTheStockWithNoVendorYet()
+        {
+            DB.SetData(new System.Data.SqlClient.SqlCommand("update rx_vendor set status = 2"));
+            string drug = NewDrug("CODEINE 30MG NO VENDOR", 3);
+            Receive(drug, NewInventoryType("NOVENDOR"), "25");
+            Messages.Clear();
+            foreach (Form form in new Form[] { new RegularInvMgmt(), new NarcoticInvMgmt() })
+            {
+                using (Open(form))
+                {
+                    SearchCombo box = Field<SearchCombo>(form, "txtDrugName");
+                    box.TextBox1.Text = "CODEINE 30MG NO VENDOR";
+                    box.Tag = drug;
+                    Click(form, "btnGenReport_Click_1");
+                    Assert.Empty(Messages);
+                    DataTable rows = (DataTable)Field<DataGridView>(form, "dgvList").DataSource;
+                    Assert.Equal(25m, Convert.ToDecimal(rows.Select("Type = 'Purchased'").Single()["Qty Credited"]));
+                }
+            }
+        }
+
+        /// <summary>
         /// The transfer screen moves a narcotic's count only after the signed-in user's password: a
         /// wrong one is refused and, the dialog cancelled, nothing moves; the right one moves it.
         /// </summary>
