@@ -282,6 +282,61 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// LTC > ezMAR RefillRequest, a home picked and Get Status: each of its request cards
+        /// shows its date, status and Send Now whole, and after Send Now's reload the answered
+        /// one shows View Reply too.
+        /// </summary>
+        [Fact]
+        public void RefillRequestCardsOfAPickedHomeShowWholeAndSendNowAnswersOne()
+        {
+            GlobalVariables.PharmacyCode = "PH-GET";
+            DB.GetData("delete from rx_pharmacy; insert into rx_pharmacy (Name, EzMarFacilityID) values ('STATUS PHARMACY', 'PH-GET')");
+            central.Central("insert into RX_NursingHome (NHName, FacilityCode, PharmacyCode, Status) values ('ASPEN CARE', 'NH-GA', 'PH-GET', '1'), ('BIRCH CARE', 'NH-GB', 'PH-GET', '1')");
+            central.Central("insert into RX_DrugRefill (Drug_Name, LTCCode, PharmacyCode, RequestedOn, Status) values ('METFORMIN 500 MG', 'NH-GA', 'PH-GET', '05/03/2026', '0'), "
+                + "('AMLODIPINE 5 MG', 'NH-GA', 'PH-GET', '05/04/2026', '0'), ('WARFARIN 2 MG', 'NH-GB', 'PH-GET', '05/04/2026', '0')");
+            MethodInfo onClick = typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance);
+            GlobalVariables.IsEzMARImplemented = true;
+            try
+            {
+                using (ProcessRx window = new ProcessRx(0))
+                {
+                    window.ProcessRx_Load_Once();
+                    window.Show();
+                    Field<ToolStripMenuItem>(window, "ezMarRefillRequestToolStripMenuItem").PerformClick();
+                    RefillRequest screen = Field<Panel>(window, "panel___Container").Controls.OfType<RefillRequest>().Single();
+                    Panel cards = Field<Panel>(screen, "pnlRequest");
+                    Field<ComboBox>(screen, "cmbLTC").SelectedValue = "NH-GA";
+                    Field<Button>(screen, "btnStatus").PerformClick();
+                    Action cardsShowWhole = () =>
+                    {
+                        foreach (Control panel in cards.Controls.OfType<MngRefillRequest>().Select(card => card.Controls["panel1"]))
+                        {
+                            Assert.All(panel.Controls.OfType<Label>().Where(l => l.Visible), l => Assert.True(panel.ClientRectangle.Contains(l.Bounds), l.Name + " cut off"));
+                        }
+                    };
+                    Assert.Equal(new[] { "AMLODIPINE 5 MG", "METFORMIN 500 MG" }, new[] { "lblDrugName1", "lblDrugName2" }.Select(n => cards.Controls.Find(n, true).Single().Text).OrderBy(n => n).ToArray());
+                    cardsShowWhole();
+
+                    AdminTests.WithDialog<PopRequest>(popup =>
+                    {
+                        popup.txtRefillRequest.Text = "On the morning round";
+                        Field<Button>(popup, "btnSend").PerformClick();
+                    }, () => onClick.Invoke(cards.Controls.Find("lnkSendNow1", true).Single(), new object[] { EventArgs.Empty }));
+                    Assert.Equal(new[] { "Request fulfilled successfully." }, Messages);
+                    Assert.True(cards.Controls.Find("LnkViewReply1", true).Single().Visible);
+                    cardsShowWhole();
+                }
+                Assert.Equal(1, Convert.ToInt32(central.Central("select count(*) from RX_DrugRefill where LTCCode = 'NH-GA' and Status = '1'").Rows[0][0]));
+            }
+            finally
+            {
+                GlobalVariables.IsEzMARImplemented = false;
+                // "-Select all-" lists every home's requests: the other refill test's first list.
+                central.Central("delete from RX_DrugRefill where PharmacyCode = 'PH-GET'");
+            }
+        }
+
+        /// <summary>
         /// LTC > ezMAR Mail Box: after a reply to a home's mail is sent, Compose Mail opens empty.
         /// </summary>
         [Fact]
