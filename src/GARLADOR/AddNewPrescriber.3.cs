@@ -401,7 +401,7 @@ namespace GARLADOR
             {
                 
                 ComboFiller(this.cmbProfessionCode, MasterType.ProfessionCode.ToString());
-                ComboFiller(this.cmbAmaSpecialityCode, MasterType.Country.ToString());
+                ComboFiller(this.cmbAmaSpecialityCode, "AMA_Speciality_Code");
                 ComboFiller(this.cmbPerRef, MasterType.REFERANCEIDVALUE.ToString());
                 ComboFiller(this.cmbState, MasterType.State.ToString());
                 ComboFiller(this.cmbState2, MasterType.State.ToString());

@@ -286,9 +286,9 @@ namespace GARLADOR
                 ComboFiller(cmb3rdPartyTransmission, MasterType.SQL_File_Path.ToString());
                 ComboFiller(cmbFaxPrintMultipleRefillRequestOn, MasterType.LabelPrint_Size.ToString());
                  
-                ComboFiller(cmbBillingMode, MasterType.CMMBillingMode.ToString());
+                ComboFiller(cmbBillingMode, MasterType.BillingMode.ToString());
                 ComboFiller(cmbDispDefaultRxOriginCode, MasterType.Origin_Code.ToString());
-                ComboFiller(cmbBasisOfCost, MasterType.Unit.ToString());
+                ComboFiller(cmbBasisOfCost, MasterType.Cost_Basis.ToString());
                 ComboFiller(cmbDURRefillAction, MasterType.SQL_BackUp_Resotre_Wizard.ToString());
                 ComboFiller(cmbDaw, MasterType.DAW.ToString());
                

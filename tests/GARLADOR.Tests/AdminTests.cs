@@ -569,6 +569,33 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// The Basis of Cost picked on File > Settings > Rx Processing Setting is shown by
+        /// Miscellaneous Setting, whose Save keeps it without an error.
+        /// </summary>
+        [Fact]
+        public void MiscellaneousSettingShowsTheBasisOfCostOfRxProcessingSetting()
+        {
+            string saved = Rows("select top 1 BasisOfCost from RX_PhrmRxProsessing").Rows[0][0].ToString();
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "rxSettingToolStripMenuItem_Click");
+                PhrmRxProcessing rx = Field<Panel>(window, "panel___Container").Controls.OfType<PhrmRxProcessing>().First();
+                Field<ComboBox>(rx, "cmbBasisOfCost").SelectedValue = "2301";
+                Click(rx, "btnPhmySave_Click_1");
+                Click(window, "mscSettingToolStripMenuItem_Click");
+                Miscellaneous form = Field<Panel>(window, "panel___Container").Controls.OfType<Miscellaneous>().First();
+                Assert.Equal("2301", Convert.ToString(Field<ComboBox>(form, "cmbBasisOfCost").SelectedValue));
+                Messages.Clear();
+                Click(form, "btnSave_Click_1");
+                Assert.DoesNotContain(Messages, m => m.StartsWith("Object reference"));
+            }
+            Assert.Equal("2301", Rows("select top 1 BasisOfCost from RX_PhrmRxProsessing").Rows[0][0].ToString());
+            Rows("update RX_PhrmRxProsessing set BasisOfCost = @B", "@B", saved == "" ? (object)DBNull.Value : saved);
+        }
+
+        /// <summary>
         /// The OPUS cassette, retail cassette and OPUS log label settings list their label's fields
         /// on a new database, as do their Default Settings; the cassette's block count is saved.
         /// </summary>

@@ -175,6 +175,39 @@ namespace GARLADOR.Tests
             Assert.Equal("LIC-77", added.Rows[0]["State_License"].ToString());
         }
 
+        /// <summary>
+        /// A prescriber added from the NPI lookup with his speciality is shown with it when opened
+        /// from File > Prescriber File.
+        /// </summary>
+        [Fact]
+        public void PrescriberFromNpiShowsHisSpecialityOnThePrescriberScreen()
+        {
+            central.Central("insert into NPI (NPI, LAST_NAME, FIRST_NAME, MAILINGADDR_CITY, TAXONOMY_DESC) values ('1772345678', 'KIDDOC', 'PAT', 'ALBANY', 'Pediatrics')");
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            using (AddPrescriberFromNpiDB form = new AddPrescriberFromNpiDB())
+            {
+                form.Show();
+                Set(form, "txtLName", "KIDDOC");
+                Click(form, "btnSearch_Click");
+                Field<DataGridView>(form, "dgvPrescriber").Rows[0].Cells["Select"].Value = true;
+                Click(form, "btnAddPrescriber_Click");
+            }
+            string id = DB.GetData("select RecordID from rx_prescriber where NPI = '1772345678'").Rows[0][0].ToString();
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "prescriberFileToolStripMenuItem_Click");
+                AddNewPrescriber form = Field<Panel>(window, "panel___Container").Controls.OfType<AddNewPrescriber>().Single();
+                Click(form, "btnDisplay_Click");
+                Click(form, "btnDispayAll_Click");
+                DataGridView list = Field<DataGridView>(form, "dgvList");
+                typeof(AddNewPrescriber).GetMethod("dgvList_CellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form,
+                    new object[] { list, new DataGridViewCellEventArgs(1, list.Rows.Cast<DataGridViewRow>().First(r => r.Cells["RecordId"].Value.ToString() == id).Index) });
+                Assert.Equal("PD", Field<ComboBox>(form, "cmbAmaSpecialityCode").Text);
+            }
+        }
+
         [Fact]
         public void DrugLookUpFillsTheDrugsFieldsFromTheCentralDrugDatabase()
         {

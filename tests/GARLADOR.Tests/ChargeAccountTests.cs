@@ -332,6 +332,42 @@ namespace GARLADOR.Tests
                 Assert.Equal(account.Cells["BillingID"].Value.ToString(), member.Cells["BillingID"].Value.ToString());
             }
         }
+
+        /// <summary>
+        /// With Billing Mode Email on File > Settings > Miscellaneous Setting, the account the
+        /// patient screen opens is billed by Email as Charge Account Statement lists and emails it.
+        /// </summary>
+        [Fact]
+        public void NewAccountTakesTheBillingModeOfTheSettings()
+        {
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            string email;
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Panel container = Field<Panel>(window, "panel___Container");
+                Click(window, "mscSettingToolStripMenuItem_Click");
+                Miscellaneous settings = container.Controls.OfType<Miscellaneous>().Single();
+                ComboBox mode = Field<ComboBox>(settings, "cmbBillingMode");
+                mode.SelectedIndex = mode.FindStringExact("Email");
+                Click(settings, "btnSave_Click_1");
+                Click(window, "tlstripMenuChargeAccountStatement_Click");
+                mode = Field<ComboBox>(container.Controls.OfType<ChargeAccountStatement>().Single(), "cmbBillingMode");
+                mode.SelectedIndex = mode.FindStringExact("Email");
+                email = mode.SelectedValue.ToString();
+            }
+            using (BelmeRix.Administration.Patient form = new BelmeRix.Administration.Patient())
+            {
+                form.Show();
+                Set(form, "txtLName", "Mailbill");
+                Set(form, "txtFName", "Emma");
+                Field<CheckBox>(form, "chkChargeAccount").Checked = true;
+                Click(form, "btnSave_Click");
+            }
+            DB.GetData("update rx_setting set BillingMode = null");
+            Assert.Equal(email, DB.GetData("select b.billingmode from rx_billing b inner join rx_patient p on p.recordid = b.patientid where p.LName = 'MAILBILL'").Rows[0][0].ToString());
+        }
     }
 
     /// <summary>A charge account opened as the program opens one: with a patient brought from another store.</summary>
