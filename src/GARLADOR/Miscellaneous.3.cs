@@ -197,9 +197,7 @@ namespace GARLADOR
                         // The selection set here is overwritten below, where the combo text is set
                         // to "Yes" or "No".
                         cmbSMSFaci.SelectedIndex = Convert.ToInt32(dt.Rows[0]["IsSmsFacility"].ToString() == "" ? 0 : dt.Rows[0]["IsSmsFacility"]);
-                        // The global SMS flag becomes true for any non-blank stored value,
-                        // including "0". It is false only when the column is empty.
-                        GlobalData.GlobalVariables.SMSFacility = (dt.Rows[0]["IsSmsFacility"].ToString() == "" ? 0 : 1) == 1 ? true : false;
+                        GlobalData.GlobalVariables.SMSFacility = dt.Rows[0]["IsSmsFacility"].ToString() == "1" ? true : false;
                         if (dt.Rows[0]["IsDeliveryLogMsg"].ToString() == "1")
                         {
                             // For these queue and delivery combos "1" selects index 0, meaning the

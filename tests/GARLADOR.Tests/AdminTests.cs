@@ -569,6 +569,33 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// Text messages saved off in File > Settings > Miscellaneous Setting stay off after the
+        /// screen is opened again: Refill Reminder's Send Text says the facility is disabled.
+        /// </summary>
+        [Fact]
+        public void TextMessagesSavedOffStayOffWhenTheSettingsReopen()
+        {
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "mscSettingToolStripMenuItem_Click");
+                Miscellaneous form = Field<Panel>(window, "panel___Container").Controls.OfType<Miscellaneous>().First();
+                Set(form, "txtEmail", "pharmacy@example.org");
+                Set(form, "txtSMTPServer", "mail.example.org");
+                Set(form, "txtSMTPPort", "587");
+                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtDisCardAfterDateRangeForRegular").textBox1.Text = "30";
+                Field<ComboBox>(form, "cmbSMSFaci").Text = "No";
+                Click(form, "btnSave_Click_1");
+                Click(window, "mscSettingToolStripMenuItem_Click");
+                Click(window, "tlstripMenuRefillReminder_Click");
+                Control reminder = Field<Panel>(window, "panel___Container").Controls.Cast<Control>().First(c => c.GetType().Name == "RefillReminder");
+                Click(reminder, "btnSendText_Click");
+                Assert.Equal("Send text facility is disabled..!!", Messages.Last());
+            }
+        }
+
+        /// <summary>
         /// The OPUS cassette, retail cassette and OPUS log label settings list their label's fields
         /// on a new database, as do their Default Settings; the cassette's block count is saved.
         /// </summary>
