@@ -1547,7 +1547,7 @@ namespace GARLADOR
                         }
                     }
                     string ErrMsg = "";
-                    if (ClsGeneral.sendSMS(dtT.Rows[0]["SMSUserID"].ToString(), dtT.Rows[0]["Password"].ToString(), 
+                    if (ClsGeneral.sendSMS(dtT.Rows[0]["SMSUserID"].ToString(), ClsGeneral.DecodePassword(dtT.Rows[0]["Password"].ToString()), 
                         dtT.Rows[0]["MsgType"].ToString(), dtT.Rows[0]["SMSURL"].ToString(),
                         dtT.Rows[0]["StampToSend"].ToString(), Phone, Msg.ToString(), "", 1, PatientID, ref ErrMsg))
                     {

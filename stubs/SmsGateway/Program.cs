@@ -2,6 +2,8 @@
 // the program's form posts (user, password, type, sender, to, text, schedule) on a loopback port,
 // records each message as a line of messages.txt in a folder (time, id, user, sender, phone,
 // text) and answers "OK <id>"; a post without a phone number or text is answered 400 "ERROR".
+// Given an account (user and password), it signs in only that one, as a gateway does: a post of
+// another user or password is answered 401 "ERROR" and not recorded.
 using System;
 using System.Collections.Specialized;
 using System.IO;
@@ -13,17 +15,18 @@ namespace SmsGatewayStandIn
 {
     public static class Program
     {
-        /// <summary>SmsGateway port [folder] [--parent-pid PID]: the loopback port and the folder of messages.txt.</summary>
+        /// <summary>SmsGateway port [folder [user password]] [--parent-pid PID]: the loopback port, the folder of messages.txt, the one account.</summary>
         public static int Main(string[] args)
         {
             int port;
             if (args.Length < 1 || !int.TryParse(args[0], out port))
             {
-                Console.Error.WriteLine("usage: SmsGateway <port> [messages folder] [--parent-pid PID]");
+                Console.Error.WriteLine("usage: SmsGateway <port> [messages folder [user password]] [--parent-pid PID]");
                 return 2;
             }
             string folder = args.Length > 1 && args[1] != "--parent-pid" ? args[1] : Path.Combine(Environment.CurrentDirectory, "sms-messages");
             Directory.CreateDirectory(folder);
+            string[] account = args.Length > 3 && args[2] != "--parent-pid" ? new[] { args[2], args[3] } : null;
             int parent = Array.IndexOf(args, "--parent-pid");
             if (parent >= 0 && parent + 1 < args.Length)
             {
@@ -48,7 +51,12 @@ namespace SmsGatewayStandIn
                     }
                     NameValueCollection form = HttpUtility.ParseQueryString(body);
                     string to = form["to"] ?? "", text = form["text"] ?? "";
-                    if (to.Trim() == "" || text.Trim() == "")
+                    if (account != null && (form["user"] != account[0] || form["password"] != account[1]))
+                    {
+                        context.Response.StatusCode = 401;
+                        answer = "ERROR user or password refused";
+                    }
+                    else if (to.Trim() == "" || text.Trim() == "")
                     {
                         context.Response.StatusCode = 400;
                         answer = "ERROR " + (to.Trim() == "" ? "no phone number (to)" : "no text");

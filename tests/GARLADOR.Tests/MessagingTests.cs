@@ -20,8 +20,8 @@ namespace GARLADOR.Tests
     /// <summary>
     /// The networks the program sends messages to, on this machine: the SureScripts network, the
     /// mail server and the SMS gateway stand-ins, started once on free loopback ports with a
-    /// folder each; the settings rows (ss_setting, RX_Miscellaneous as the settings screen saves
-    /// it) point at them.
+    /// folder each (the gateway with its one account); the settings rows (ss_setting,
+    /// RX_Miscellaneous as the settings screen saves it) point at them.
     /// </summary>
     public static class MessagingStandIns
     {
@@ -39,7 +39,7 @@ namespace GARLADOR.Tests
                     Folder = Path.Combine(Path.GetTempPath(), "garlador-messaging-" + Guid.NewGuid().ToString("N"));
                     SureScriptsPort = Run("SureScripts", "listening");
                     MailPort = Run("MailServer", "listening");
-                    SmsPort = Run("SmsGateway", "listening");
+                    SmsPort = Run("SmsGateway", "listening", " PHARMACY textpass");
                     started = true;
                 }
                 if (new GARLADOR.BLL.Miscellaneous().GetID().Rows.Count == 0)
@@ -48,7 +48,7 @@ namespace GARLADOR.Tests
                     settings.Add(settings);
                 }
                 SqlCommand cmd = new SqlCommand("update ss_setting set SS_Live = '1', SS_URL = @SS; update RX_Miscellaneous set SMTPServer = '127.0.0.1', SMTPPort = @Mail, EnableSsl = 0, " +
-                    "EmailFrom = 'pharmacy@localhost', EmailPassword = 'cGhhcm1hY3k=', SMSURL = @Sms");
+                    "EmailFrom = 'pharmacy@localhost', EmailPassword = 'cGhhcm1hY3k=', SMSURL = @Sms, SMSUserID = 'PHARMACY', Password = 'dGV4dHBhc3M='");
                 cmd.Parameters.AddWithValue("@SS", "http://127.0.0.1:" + SureScriptsPort + "/");
                 cmd.Parameters.AddWithValue("@Mail", MailPort.ToString());
                 cmd.Parameters.AddWithValue("@Sms", "http://127.0.0.1:" + SmsPort + "/");
@@ -57,10 +57,10 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>The stand-in on a free port, writing to its folder; the port.</summary>
-        static int Run(string name, string readyWord)
+        static int Run(string name, string readyWord, string account = "")
         {
             int[] ports;
-            SqlServerFixture.StartStandIn(name, 1, p => p[0] + " \"" + Path.Combine(Folder, name) + "\"", readyWord, out ports);
+            SqlServerFixture.StartStandIn(name, 1, p => p[0] + " \"" + Path.Combine(Folder, name) + "\"" + account, readyWord, out ports);
             return ports[0];
         }
     }
@@ -170,6 +170,29 @@ namespace GARLADOR.Tests
             Assert.Contains("\t5125550177\t", log);
             Assert.Contains("Text msg sent successfully..!!", Messages);
             Assert.Equal(1, DB.GetData("select * from Rx_SMS where MessageType = 2 and PatientID = " + patientId).Rows.Count);
+        }
+
+        [Fact]
+        public void RefillReminderTextMessageIsRecordedByTheGateway()
+        {
+            long rx = NewRx("5202", "REMINDED", "512-555-0178", "");
+            DB.SetData(new SqlCommand("update rx_process set Refills_Display = 0, due_date = dateadd(day, 1, fill_date) where recordid = " + rx +
+                "; insert into rx_patientprofile (rxid, patientid, rxgroupid) select recordid, patientid, rxgroupid from rx_process where recordid = " + rx));
+            GlobalVariables.SMSFacility = true;
+            GlobalVariables.CurrentDate = DateTime.Now.Date;
+            GlobalVariables.LoggedInUserID = "admin";
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuRefillReminder_Click");
+                Control reminder = Field<Panel>(window, "panel___Container").Controls.Cast<Control>().First(c => c.GetType().Name == "RefillReminder");
+                Click(reminder, "btnGenReport_Click");
+                Field<DataGridView>(reminder, "dgvSummary").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Rx#"].Value.ToString() == "5202").Cells["select"].Value = true;
+                Click(reminder, "btnSendText_Click");
+            }
+            Assert.Contains("\t5125550178\t", File.ReadAllText(Path.Combine(MessagingStandIns.Folder, "SmsGateway", "messages.txt")));
+            Assert.Contains(Messages, m => m.StartsWith("text msg successfully"));
         }
 
         [Fact]
