@@ -227,7 +227,7 @@ namespace GARLADOR
                 ComboFiller(cmbCompoundType, GARLADOR.Utils.MasterType.Rx_Compound_Type.ToString());
                 cmbDIControlClass.DataSource = Enum.GetValues(typeof(GARLADOR.Utils.DrugClass));
                 cmbDIControlClass.DisplayMember = Enum.GetValues(typeof(GARLADOR.Utils.DrugClass)).ToString();
-                ComboFiller(cmbDIUnitOfMes, GARLADOR.Utils.MasterType.Inv_Drug_Unit.ToString());
+                ComboFiller(cmbDIUnitOfMes, GARLADOR.Utils.MasterType.DRUGUNITOFMEASURE.ToString());
                 FillDrugSupplyCombo();
                 txtSearch.CtrlType = "compoundformula";
             }

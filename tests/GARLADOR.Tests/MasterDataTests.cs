@@ -805,20 +805,22 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
-        /// A formula takes the refill expiry of its parent drug, as the drug screen offers it; the
-        /// ingredient Add and Delete buttons are whole.
+        /// A formula takes the refill expiry and the unit of its parent drug, as the drug screen
+        /// offers them; the ingredient Add and Delete buttons are whole.
         /// </summary>
         [Fact]
-        public void CompoundFormulaTakesTheRefillExpiryOfItsParentDrug()
+        public void CompoundFormulaTakesTheRefillExpiryAndUnitOfItsParentDrug()
         {
             ClsGeneral.LoadDrug();
-            string expiry;
+            string expiry, unit;
             using (GARLADOR.Drug drug = Open(new GARLADOR.Drug()))
             {
                 Field<ComboBox>(drug, "cmbRifillExp").SelectedIndex = 1;
                 expiry = Field<ComboBox>(drug, "cmbRifillExp").SelectedValue.ToString();
+                Field<ComboBox>(drug, "cmbDIUnitOfMes").SelectedIndex = 1;
+                unit = Field<ComboBox>(drug, "cmbDIUnitOfMes").SelectedValue.ToString();
             }
-            long parent = Convert.ToInt64(DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Control_Class, Refills_Expire_In, Status, Active_Drug) values ('PARENT GEL', '11111333344', 1, '" + expiry + "', 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0]);
+            long parent = Convert.ToInt64(DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Control_Class, Refills_Expire_In, Unit_Of_Measure, Status, Active_Drug) values ('PARENT GEL', '11111333344', 1, '" + expiry + "', " + unit + ", 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0]);
             using (DrugCompoundMaster form = Open(new DrugCompoundMaster()))
             {
                 Rectangle row = Field<Panel>(form, "groupBox2").ClientRectangle;
@@ -826,6 +828,7 @@ namespace GARLADOR.Tests
                 Pick(Field<GARLADOR.Controls.SearchCombo>(form, "txtSearchParentDrug"), parent, "PARENT GEL");
                 Click(form, "txtSearchParentDrug_Leave");
                 Assert.Equal(expiry, Convert.ToString(Field<ComboBox>(form, "cmbRifillExp").SelectedValue));
+                Assert.Equal(unit, Convert.ToString(Field<ComboBox>(form, "cmbDIUnitOfMes").SelectedValue));
             }
         }
 
