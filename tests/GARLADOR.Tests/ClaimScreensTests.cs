@@ -69,7 +69,7 @@ namespace GARLADOR.Tests
             string prescriber = Insert("insert into rx_prescriber (PrescriberName, FName, LName, NPI, Active_Presciber) values ('PRESCOTT, RITA', 'RITA', 'PRESCOTT', '1999999992', 1)");
             string drug = Insert("insert into rx_drug (Drug_Name, NDC_ProductID, Status) values ('LISINOPRIL 10 MG TABLET', '00093111101', 1)");
             string rx = Insert("insert into rx_process (patientid, prescriberid, drugid, InsurancePlanID, QtyFilled, days, fill_date, Written_Date, TotalCost, Markup, Fee, SSfee, Total, daw, Refills, rxstatus, status) " +
-                "values (@Patient, @Prescriber, @Drug, @PatPlan, 30, 30, convert(varchar(10), getdate(), 101), convert(varchar(10), getdate(), 101), 40.00, 5.50, 2.25, 0, 47.75, 2106, 0, 1, 1)",
+                "values (@Patient, @Prescriber, @Drug, @PatPlan, 30, 30, convert(varchar(10), getdate(), 101), convert(varchar(10), getdate(), 101), 40.00, 5.50, 2.25, 0, 47.75, '0', 0, 1, 1)",
                 "@Patient", patient, "@Prescriber", prescriber, "@Drug", drug, "@PatPlan", patientPlan);
             DB.GetData(new SqlCommand("update rx_process set parentrxid = recordid, RxPrintID = convert(varchar(20), recordid) + '-0' where recordid = " + rx));
             GlobalVariables.UserRID = DB.GetData("select RecordID from rx_user where UserID = 'admin'").Rows[0][0].ToString();
@@ -116,6 +116,47 @@ namespace GARLADOR.Tests
                 }
                 AssertPaid(rx);
                 Assert.Empty(Messages);
+            }
+            finally
+            {
+                claimSwitch.Kill();
+            }
+        }
+
+        /// <summary>
+        /// An Rx entered on the Rx screen with DAW 1 and origin Electronic goes from the Transmit Q
+        /// to the claim switch with those codes (408-D8 and 419-DJ).
+        /// </summary>
+        [Fact]
+        public void RxEnteredOnTheRxScreenIsClaimedWithItsDawAndOrigin()
+        {
+            Process claimSwitch = StartClaimSwitch();
+            try
+            {
+                DataRow m = DB.GetData("select patientid, prescriberid, drugid, InsurancePlanID from rx_process where recordid = " + QueuedRx("ENTERED")).Rows[0];
+                using (ProcessRx window = OpenWindow())
+                {
+                    Click(window, "btnAdd_Click");
+                    ProcessRxTests.Pick(window, window.txtPatient, m["patientid"].ToString(), "ENTERED, QUINN", "txtPatient_Leave");
+                    ProcessRxTests.Pick(window, window.txtPrescriber, m["prescriberid"].ToString(), "PRESCOTT, RITA", "txtPrescriber_Leave");
+                    ProcessRxTests.Pick(window, window.txtDrug, m["drugid"].ToString(), "LISINOPRIL 10 MG TABLET", "txtDrug_Leave");
+                    Field<ComboBox>(window, "cmbInsPlan").SelectedValue = m["InsurancePlanID"].ToString();
+                    Set(window, "txtQtyOrdered", "30");
+                    Set(window, "txtQtyFilled", "30");
+                    Field<GARLADOR.Controls.NumGARLADORCtrl>(window, "txtDays").textBox1.Text = "30";
+                    Set(window, "txtSig", "1 TAB PO QD");
+                    Field<ComboBox>(window, "cmbDaw").SelectedValue = "1";
+                    Field<ComboBox>(window, "cmbRxOrigin").SelectedValue = "3";
+                    Click(window, "btnSaveRx_Click");
+                    string rx = DB.GetData("select max(recordid) from rx_process where patientid = " + m["patientid"]).Rows[0][0].ToString();
+                    Click(window, "transmitQToolStripMenuItem_Click");
+                    RxTransmit queue = Field<Panel>(window, "panel___Container").Controls.OfType<RxTransmit>().Single();
+                    Field<DataGridView>(queue, "grdRxList").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RxID"].Value.ToString() == rx).Cells["Select"].Value = true;
+                    queue.btnTransmit_Click(null, EventArgs.Empty);
+                    string request = DB.GetData("select Request from Rx_ClaimTransmission where rxid = " + rx).Rows[0][0].ToString();
+                    Assert.Contains("\u001CD81\u001C", request);
+                    Assert.Contains("\u001CDJ3", request);
+                }
             }
             finally
             {

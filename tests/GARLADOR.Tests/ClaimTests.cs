@@ -113,7 +113,7 @@ namespace GARLADOR.Tests
             string prescriber = Insert("insert into rx_prescriber (FName, LName, NPI) values ('Rita', 'Prescott', '1999999992')");
             string drug = Insert("insert into rx_drug (Drug_Name, NDC_ProductID) values ('Lisinopril 10mg', '00093-1111-01')");
             string rx = Insert("insert into rx_process (patientid, prescriberid, drugid, InsurancePlanID, QtyFilled, days, fill_date, Written_Date, TotalCost, Markup, Fee, SSfee, Total, daw, Refills) " +
-                "values (@Patient, @Prescriber, @Drug, @PatPlan, 30, 30, '12/01/2026', '11/30/2026', 40.00, 5.50, 2.25, 0, 47.75, 2106, 3)",
+                "values (@Patient, @Prescriber, @Drug, @PatPlan, 30, 30, '12/01/2026', '11/30/2026', 40.00, 5.50, 2.25, 0, 47.75, '0', 3)",
                 "@Patient", patient, "@Prescriber", prescriber, "@Drug", drug, "@PatPlan", patientPlanId);
             DB.GetData(new SqlCommand("update rx_process set parentrxid = recordid, RxPrintID = convert(varchar(20), recordid) + '-0', RxSearchID = recordid * 10 where recordid = " + rx));
             return rx;

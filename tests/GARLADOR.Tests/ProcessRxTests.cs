@@ -56,7 +56,7 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>A record picked in a search box, and the box left (its details are read).</summary>
-        static void Pick(ProcessRx form, SearchComboNew box, string id, string text, string leaveHandler)
+        internal static void Pick(ProcessRx form, SearchComboNew box, string id, string text, string leaveHandler)
         {
             box.locktextchange = true;
             box.TextBox1.Text = text;

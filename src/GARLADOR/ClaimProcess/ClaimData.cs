@@ -9,7 +9,8 @@ namespace GARLADOR.ClaimProcess
     /// <summary>
     /// Reads the rows a claim is built from (prescription, patient, patient plan and plan,
     /// prescriber, pharmacy) and turns them into request segments. Coded values are stored as
-    /// rx_master record ids; the code that goes on the wire is the row's TransmitCode.
+    /// rx_master record ids (the Rx's DAW and origin as their codes); the code that goes on the
+    /// wire is the row's TransmitCode.
     /// </summary>
     internal class ClaimData
     {
@@ -226,7 +227,7 @@ namespace GARLADOR.ClaimProcess
             segment.QUANTITYDISPENSED = Quantity(Text(rx, "QtyFilled"));
             segment.DAYSSUPPLY = Text(rx, "days");
             segment.COMPOUNDCODE = Text(rx, "Compound_Drug") == "1" || Text(rx, "Compound_Drug").ToUpper() == "Y" ? "2" : "1";
-            segment.DISPENSEASWRITTENDAWPRODUCTSELECTIONCODE = TransmitCode(Text(rx, "daw"));
+            segment.DISPENSEASWRITTENDAWPRODUCTSELECTIONCODE = Text(Row("select TransmitCode from rx_master where Type = 'DAW' and Code = @Code", "@Code", Text(rx, "daw")), "TransmitCode");
             DateTime written;
             if (DateTime.TryParse(Text(rx, "Written_Date"), out written))
             {
@@ -237,7 +238,7 @@ namespace GARLADOR.ClaimProcess
             {
                 segment.NUMBEROFREFILLSAUTHORIZED = ((int)refills).ToString();
             }
-            segment.PRESCRIPTIONORIGINCODE = TransmitCode(Text(rx, "Rx_Origin"));
+            segment.PRESCRIPTIONORIGINCODE = Text(Row("select TransmitCode from rx_master where Type = 'RXOriginCode' and Code = @Code", "@Code", Text(rx, "Rx_Origin")), "TransmitCode");
             segment.OTHERCOVERAGECODE = TransmitCode(Text(rx, "Other_cov_Code"));
             return segment;
         }
