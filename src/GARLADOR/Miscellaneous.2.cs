@@ -287,7 +287,7 @@ namespace GARLADOR
                 ComboFiller(cmbFaxPrintMultipleRefillRequestOn, MasterType.LabelPrint_Size.ToString());
                  
                 ComboFiller(cmbBillingMode, MasterType.CMMBillingMode.ToString());
-                ComboFiller(cmbDispDefaultRxOriginCode, MasterType.Origin_Code.ToString());
+                ComboFiller(cmbDispDefaultRxOriginCode, MasterType.RXOriginCode.ToString());
                 ComboFiller(cmbBasisOfCost, MasterType.Unit.ToString());
                 ComboFiller(cmbDURRefillAction, MasterType.SQL_BackUp_Resotre_Wizard.ToString());
                 ComboFiller(cmbDaw, MasterType.DAW.ToString());

@@ -337,6 +337,48 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// File > Settings: the default Rx origin (3 Electronic, 4 Facsimile) saved on Rx Processing
+        /// Setting is shown by Miscellaneous Setting, whose Save then saves, and the other way round;
+        /// a new Rx on the window opened next starts with it.
+        /// </summary>
+        [Fact]
+        public void DefaultRxOriginSavedOnOneSettingsScreenIsShownAndSavedByTheOther()
+        {
+            // the two screens' settings as a new database has them, before and after (other tests
+            // leave rows that the screens do not make)
+            string firstStart = "delete from rx_setting\n";
+            foreach (string table in new[] { "RX_PhrmRxProsessing", "RX_Miscellaneous" })
+                firstStart += "delete from " + table + "\n" + System.IO.File.ReadAllText(System.IO.Path.Combine(SqlServerFixture.FindRepo(), "src", "GARLADOR", "Database", "5_Data", table + ".sql")) + "\n";
+            Rows(firstStart);
+            string rx = "rxSettingToolStripMenuItem_Click", misc = "mscSettingToolStripMenuItem_Click";
+            foreach (string[] way in new[] { new[] { rx, misc, "3" }, new[] { misc, rx, "4" } })
+            {
+                using (ProcessRx window = OpenWindow())
+                {
+                    for (int i = 0; i < 2; i++)
+                    {
+                        Call(window, way[i], window, EventArgs.Empty);
+                        Form screen = ((Panel)Field(window, "panel___Container")).Controls.OfType<Form>().First();
+                        ComboBox origin = Field<ComboBox>(screen, "cmbDispDefaultRxOriginCode");
+                        if (i == 0)
+                            origin.SelectedIndex = origin.FindStringExact(way[2]);
+                        Assert.Equal(way[2], origin.Text);
+                        if (screen is Miscellaneous)
+                            Field<NumGARLADORCtrl>(screen, "txtDisCardAfterDateRangeForRegular").textBox1.Text = "30";
+                        Click(screen, screen is Miscellaneous ? "btnSave_Click_1" : "btnPhmySave_Click_1");
+                        Assert.EndsWith("updated successfully.", Messages.Last());
+                    }
+                }
+                using (ProcessRx window = OpenWindow())
+                {
+                    Call(window, "btnAdd_Click", window, EventArgs.Empty);
+                    Assert.Equal(way[2], ((ComboBox)Field(window, "cmbRxOrigin")).SelectedValue.ToString());
+                }
+            }
+            Rows(firstStart);
+        }
+
+        /// <summary>
         /// Rx DUR (the Rx screen's right-hand button): an Rx found by its number gets the DUR codes
         /// picked for it.
         /// </summary>
