@@ -1694,25 +1694,20 @@ namespace GARLADOR
                 try
                 {
                     DataTable dt = objIns.List();
-                    // With no plans returned, cmbIns stays empty and SelectedIndex is -1. GetData
-                    // then takes the SelectedValue branch for the plan filter.
-                    if (dt.Rows.Count > 0)
-                    {
-                        DataRow dr;
-                        dr = dt.NewRow();
-                        dt.Rows.InsertAt(dr, 0);
-                        // The "All Plan" label is written to column index 2, so it only shows if
-                        // that column is PlanCode, the display member bound below. Column 0
-                        // receives the 0 value.
-                        dt.Rows[0][0] = "0";
-                        dt.Rows[0][2] = "All Plan";
-                        dt.AcceptChanges();
-                        cmbIns.DataSource = dt;
-                        cmbIns.DisplayMember = "PlanCode";
-                        cmbIns.ValueMember = "RecordID";
+                    DataRow dr;
+                    dr = dt.NewRow();
+                    dt.Rows.InsertAt(dr, 0);
+                    // The "All Plan" label is written to column index 2, so it only shows if
+                    // that column is PlanCode, the display member bound below. Column 0
+                    // receives the 0 value.
+                    dt.Rows[0][0] = "0";
+                    dt.Rows[0][2] = "All Plan";
+                    dt.AcceptChanges();
+                    cmbIns.DataSource = dt;
+                    cmbIns.DisplayMember = "PlanCode";
+                    cmbIns.ValueMember = "RecordID";
                         
-                        cmbIns.SelectedIndex = 0;
-                    }
+                    cmbIns.SelectedIndex = 0;
                 }
                 catch (Exception ex)
                 {

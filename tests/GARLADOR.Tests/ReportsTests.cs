@@ -218,6 +218,35 @@ namespace GARLADOR.Tests
             }
         }
 
+        /// <summary>Reports > Rx Reports > Daily Log on a database with no insurance plan lists the day's cash Rx.</summary>
+        [Fact]
+        public void DailyLogWithNoInsurancePlanListsTheDaysCashRx()
+        {
+            string rx = SaveRx("DAILY, DORA", null, "5", "0", DateTime.Today);
+            // no plan: the plans of other tests are set aside as deleted, and put back after
+            DataTable plans = Rows("select RecordID, Status from rx_insurance where isnull(Status, 1) <> 2");
+            Rows("update rx_insurance set Status = 2");
+            try
+            {
+                using (ProcessRx window = new ProcessRx(0))
+                {
+                    window.ProcessRx_Load_Once();
+                    window.Show();
+                    Click(window, "tlstripMenuDailyLog_Click");
+                    Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                    Click(form, "btnGenReport_Click");
+                    Assert.Empty(Messages);
+                    DataTable rows = (DataTable)Field<DataGridView>(form, "dgvList").DataSource;
+                    Assert.Single(rows.Select("RecordId = " + rx));
+                }
+            }
+            finally
+            {
+                foreach (DataRow plan in plans.Rows)
+                    Rows("update rx_insurance set Status = @S where RecordID = @ID", "@S", plan["Status"], "@ID", plan["RecordID"]);
+            }
+        }
+
         /// <summary>Reports > Hold Prescription log lists the Rx on hold and not an unbilled one.</summary>
         [Fact]
         public void HoldPrescriptionLogListsTheHeldRxOnly()
