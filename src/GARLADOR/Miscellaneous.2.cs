@@ -66,6 +66,7 @@ namespace GARLADOR
                         // Code-valued combos are matched by RecordID through SelectedValue. A
                         // value with no matching item leaves no selection, so no error is raised.
                         cmbDispDefaultRxOriginCode.SelectedValue = dt.Rows[0]["RX_Origin_Code"].ToString();
+                        cmbDURRefillAction.SelectedValue = dt.Rows[0]["DUR_Refill_Action"].ToString();
                         if (dt.Rows[0]["Default_Written_Date"].ToString() != "-1")
                             cmbDispDefaultWrittenDate.SelectedIndex = Convert.ToInt32(dt.Rows[0]["Default_Written_Date"].ToString());
                         cmbIndicateControlRefillDue.SelectedValue = dt.Rows[0]["Indicate_Control_Refills_Text"].ToString();
@@ -289,7 +290,7 @@ namespace GARLADOR
                 ComboFiller(cmbBillingMode, MasterType.BillingMode.ToString());
                 ComboFiller(cmbDispDefaultRxOriginCode, MasterType.RXOriginCode.ToString());
                 ComboFiller(cmbBasisOfCost, MasterType.Cost_Basis.ToString());
-                ComboFiller(cmbDURRefillAction, MasterType.SQL_BackUp_Resotre_Wizard.ToString());
+                ComboFiller(cmbDURRefillAction, MasterType.DURRefill.ToString());
                 ComboFiller(cmbDaw, MasterType.DAW.ToString());
                
             }

@@ -339,7 +339,8 @@ namespace GARLADOR.Tests
         /// <summary>
         /// File > Settings: the default Rx origin (3 Electronic, 4 Facsimile) saved on Rx Processing
         /// Setting is shown by Miscellaneous Setting, whose Save then saves, and the other way round;
-        /// a new Rx on the window opened next starts with it.
+        /// a new Rx on the window opened next starts with it. Miscellaneous Setting's Save keeps the
+        /// DUR refill action picked on Rx Processing Setting.
         /// </summary>
         [Fact]
         public void DefaultRxOriginSavedOnOneSettingsScreenIsShownAndSavedByTheOther()
@@ -362,12 +363,15 @@ namespace GARLADOR.Tests
                         ComboBox origin = Field<ComboBox>(screen, "cmbDispDefaultRxOriginCode");
                         if (i == 0)
                             origin.SelectedIndex = origin.FindStringExact(way[2]);
+                        if (screen is PhrmRxProcessing)
+                            Field<ComboBox>(screen, "cmbDURRefillAction").SelectedValue = "2483";
                         Assert.Equal(way[2], origin.Text);
                         if (screen is Miscellaneous)
                             Field<NumGARLADORCtrl>(screen, "txtDisCardAfterDateRangeForRegular").textBox1.Text = "30";
                         Click(screen, screen is Miscellaneous ? "btnSave_Click_1" : "btnPhmySave_Click_1");
                         Assert.EndsWith("updated successfully.", Messages.Last());
                     }
+                    Assert.Equal("2483", Rows("select DUR_Refill_Action from RX_PhrmRxProsessing").Rows[0][0].ToString());
                 }
                 using (ProcessRx window = OpenWindow())
                 {
