@@ -144,6 +144,43 @@ namespace GARLADOR.Tests
             }
         }
 
+        /// <summary>
+        /// An Rx saved as the Rx screen saves it (30 tablets, 2 refills) asks its prescriber for
+        /// refills with the refills it has left, not the quantity left (60).
+        /// </summary>
+        [Fact]
+        public void RefillRequestCarriesTheRefillsLeftOfTheRx()
+        {
+            long rx = NewRx("5103", "REFILLS", "", "6543210987003");
+            Rxprocessing saved = new Rxprocessing();
+            DataRow r = DB.GetData("select * from rx_process where recordid = " + rx).Rows[0];
+            saved.PatientID = r["patientid"].ToString();
+            saved.PrescriberID = r["prescriberid"].ToString();
+            saved.DrugID = r["drugid"].ToString();
+            saved.WrittenDate = saved.FillDate = DateTime.Today;
+            saved.Days = 10;
+            saved.QtyOrdered = saved.QtyFilled = 30;
+            saved.Refills = 2;
+            saved.RxOrigin = "1";
+            saved.RxStatus = "5";
+            saved.ControlClass = "0";
+            saved.UserID = "1";
+            string id = saved.SaveRx().Rows[0]["RecordID"].ToString();
+
+            GlobalVariables.SureScriptEnabled = "1";
+            DataTable chosen = new DataTable();
+            chosen.Columns.Add("RxId");
+            chosen.Rows.Add(id);
+            using (profile patientProfile = new profile())
+            {
+                patientProfile.RefillActions("e-prescribe", chosen, new ProgressBar());
+            }
+
+            string printId = DB.GetData("select RxPrintID from rx_process where recordid = " + id).Rows[0][0].ToString();
+            string sent = Directory.GetFiles(Path.Combine(MessagingStandIns.Folder, "SureScripts"), "*-in.xml").Select(File.ReadAllText).Single(x => x.Contains("<RxReferenceNumber>" + printId + "<"));
+            Assert.Matches(@"<Refills>\s*<Qualifier>R</Qualifier>\s*<Value>2</Value>\s*</Refills>", sent);
+        }
+
         [Fact]
         public void RefillRequestOfAPrescriberWithoutSpiIsNotSent()
         {

@@ -137,7 +137,7 @@ namespace GARLADOR.SureScript
         /// </summary>
         public Message SendRefillRequest(string RxID, string Notes)
         {
-            SqlCommand cmd = new SqlCommand("select p.RecordID, p.RxPrintID, p.QtyFilled, p.days, p.siginfo, p.qtyrem, p.Written_Date, p.fill_date, " +
+            SqlCommand cmd = new SqlCommand("select p.RecordID, p.RxPrintID, p.QtyFilled, p.days, p.siginfo, convert(int, p.Refills_Display) as 'RefillsLeft', p.Written_Date, p.fill_date, " +
                 "isnull(p.SureScriptOrderNo,'') as 'SureScriptOrderNo', isnull(p.SureScriptMsgID,'') as 'SureScriptMsgID', " +
                 "pat.LName as 'PatLName', pat.FName as 'PatFName', isnull(g.Code,'U') as 'gender', pat.DOB, pat.Address as 'PatAddress', pat.City as 'PatCity', isnull(ps.Code,'') as 'PatState', pat.Zip as 'PatZip', " +
                 "pr.Sure_Scripts_SPI, pr.NPI, pr.DEA_Number, pr.LName as 'PrLName', pr.FName as 'PrFName', pr.Address as 'PrAddress', pr.City as 'PrCity', isnull(prs.Code,'') as 'PrState', pr.Zip as 'PrZip', " +
@@ -181,7 +181,7 @@ namespace GARLADOR.SureScript
             request.MedicationDispensed.Quantity = new Quantity { Value = Text(row, "QtyFilled"), CodeListQualifier = "38" };
             request.MedicationDispensed.DaysSupply = Text(row, "days");
             request.MedicationDispensed.Directions = Text(row, "siginfo");
-            request.MedicationDispensed.Refills = new Classes.Refills { Qualifier = "R", Value = Text(row, "qtyrem") ?? "0" };
+            request.MedicationDispensed.Refills = new Classes.Refills { Qualifier = "R", Value = Text(row, "RefillsLeft") ?? "0" };
             request.MedicationDispensed.WrittenDate = new DateValue { Date = FormatDate(row["Written_Date"]) };
             request.MedicationDispensed.LastFillDate = new DateValue { Date = FormatDate(row["fill_date"]) };
             request.Note = string.IsNullOrEmpty(Notes) || Notes.Trim() == "" ? null : Notes.Trim();
