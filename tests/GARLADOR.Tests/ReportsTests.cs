@@ -266,6 +266,42 @@ namespace GARLADOR.Tests
             }
         }
 
+        /// <summary>
+        /// Recon > Insurance Billing Report shows under Sex the gender the patient screen
+        /// saved: F for a woman, M for a man.
+        /// </summary>
+        [Fact]
+        public void InsuranceBillingReportShowsTheSexOfThePatientScreen()
+        {
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            foreach (string[] person in new[] { new[] { "Sexbill", "Fay", "Female" }, new[] { "Sexbill", "Max", "Male" } })
+            {
+                using (BelmeRix.Administration.Patient form = new BelmeRix.Administration.Patient())
+                {
+                    form.Show();
+                    Set(form, "txtLName", person[0]);
+                    Set(form, "txtFName", person[1]);
+                    ComboBox gender = Field<ComboBox>(form, "cmbGender");
+                    gender.SelectedIndex = gender.FindStringExact(person[2]);
+                    Click(form, "btnSave_Click");
+                }
+                string patient = Rows("select recordid from rx_patient where PName = @P", "@P", (person[0] + "," + person[1]).ToUpper()).Rows[0][0].ToString();
+                string rx = Insert("insert into rx_process (patientid, drugid, fill_date, rxstatus, isrefill, status, InsurancePlanID, RxTotal) values (" + patient + ", 0, getdate(), 5, 0, 1, 0, 12)");
+                Rows("insert into Rx_ClaimTransmission (rxid, PatientID, IsClaimAccepted) values (@R, @P, 1)", "@R", int.Parse(rx), "@P", int.Parse(patient));
+            }
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Field<ToolStripMenuItem>(window, "tlstripMenuInsuranceBillingReport").PerformClick();
+                InsuranceBillingReport form = Field<Panel>(window, "panel___Container").Controls.OfType<InsuranceBillingReport>().Single();
+                Click(form, "btnGenReport_Click");
+                DataGridViewRow[] rows = Field<DataGridView>(form, "dgvSearch").Rows.Cast<DataGridViewRow>().ToArray();
+                Assert.Equal("F", rows.Single(r => r.Cells["PatientName"].Value.ToString() == "SEXBILL,FAY").Cells["Sex"].Value);
+                Assert.Equal("M", rows.Single(r => r.Cells["PatientName"].Value.ToString() == "SEXBILL,MAX").Cells["Sex"].Value);
+            }
+        }
+
         /// <summary>A compound's retail price changed as its screen saves it is listed in Retail Price Change History.</summary>
         [Fact]
         public void RetailPriceChangeIsListedInItsHistory()

@@ -522,7 +522,7 @@ namespace GARLADOR.BLL
                     "select c.recordid, c.CreatedDate, p.fill_date as 'Fill_Date', p.RxPrintID as 'Rx#', pat.PName as 'PatientName', d.Drug_Name as 'Drug', " +
                     "convert(decimal(18,2), isnull(p.QtyFilled, 0)) as 'Qty', p.days as 'Days', isnull(p.IngredientCost, 0) as 'Cost', " + Fee + " as 'Fee', " + RxTotal + " as 'Total', " +
                     PatPaid + " as 'Copay', case when isnull(c.ISCOB, 0) = 0 then 'N' else 'Y' end as 'COB', convert(varchar(10), pat.DOB, 101) as 'DOB', " + PlanCode + " as 'Plan', " +
-                    "case pat.gender when 1 then 'M' when 2 then 'F' else '' end as 'Sex', isnull(ip.CardID, '') as 'CardID', isnull(pat.LName, '') as 'Family Name', " +
+                    "case pat.gender when 878 then 'M' when 879 then 'F' else '' end as 'Sex', isnull(ip.CardID, '') as 'CardID', isnull(pat.LName, '') as 'Family Name', " +
                     "d.NDC_ProductID as 'NDC', pr.PrescriberName as 'PrescriberName', isnull((select max(a.AuthorizationNo) from rx_acceptedclaimtransmission a where a.ClaimTransmitID = c.recordid), '') as 'Ref#', " +
                     "case when isnull(c.isreversed, 0) = 1 then 'Reversed' when isnull(c.IsClaimAccepted, 0) = 1 then 'Accepted' else 'Rejected' end as 'ClaimStatus', " +
                     "isnull(ip.Plan_ID, 0) as 'Plan_ID', isnull(pat.nursingid, 0) as 'NursingID'" + RxJoins +
