@@ -195,6 +195,45 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// A C3 drug saved on the Drug File is regular stock, as both screens' drug pickers take it:
+        /// Regular Inventory Management's Display lists it, Narcotic's Display All does not.
+        /// </summary>
+        [Fact]
+        public void InventoryManagementListsADrugFileC3DrugAsRegularStock()
+        {
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            ClsGeneral.LoadDrug();
+            using (GARLADOR.Drug form = Open(new GARLADOR.Drug()))
+            {
+                Click(form, "btnAdd_Click");
+                Set(form, "txtDIDrugDesc", "TRAMADOL 50MG CLASS");
+                Set(form, "txtDIProductID", "55555-0404-01");
+                Field<ComboBox>(form, "cmbDIUnitOfMes").SelectedIndex = 1;
+                Field<NumGARLADORCtrl>(form, "txtPackageSize").textBox1.Text = "100";
+                Field<ComboBox>(form, "cmbDIDrugType").SelectedIndex = 1;
+                Field<ComboBox>(form, "cmbDIControlClass").SelectedIndex = (int)Utils.DrugClass.C3;
+                Field<ComboBox>(form, "cmbRifillExp").SelectedIndex = 1;
+                Field<Button>(form, "btnDISave").Focus();
+                Call(form, "btnDISave_Click", Field<Button>(form, "btnDISave"), EventArgs.Empty);
+            }
+            string drug = DB.GetData("select recordid from rx_drug where Drug_Name = 'TRAMADOL 50MG CLASS'").Rows[0][0].ToString();
+            using (RegularInvMgmt form = Open(new RegularInvMgmt()))
+            {
+                SearchCombo box = Field<SearchCombo>(form, "txtDrug");
+                box.TextBox1.Text = "TRAMADOL 50MG CLASS";
+                box.Tag = drug;
+                Click(form, "btnSearch_Click");
+                Assert.Empty(Messages);
+                Assert.Equal(drug, ((DataTable)Field<DataGridView>(form, "dgvAllList").DataSource).Rows.Cast<DataRow>().Single()["RecordId"].ToString());
+            }
+            using (NarcoticInvMgmt form = Open(new NarcoticInvMgmt()))
+            {
+                Click(form, "btnShowAll_Click_1");
+                Assert.DoesNotContain(drug, Field<DataTable>(form, "dtNorotic").Rows.Cast<DataRow>().Select(r => r["RecordId"].ToString()));
+            }
+        }
+
+        /// <summary>
         /// The transfer screen moves a narcotic's count only after the signed-in user's password: a
         /// wrong one is refused and, the dialog cancelled, nothing moves; the right one moves it.
         /// </summary>

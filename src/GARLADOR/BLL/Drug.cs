@@ -664,12 +664,12 @@ namespace GARLADOR.BLL
             return DbValue.Numbered(DB.GetData(command));
         }
 
-        /// <summary>Drugs of a control class (narcotic or not) by quantity on hand: 0 all, 1 above zero, 2 below zero, 3 zero.</summary>
+        /// <summary>Drugs of a control class (narcotic, C1 or C2, or not) by quantity on hand: 0 all, 1 above zero, 2 below zero, 3 zero.</summary>
         static DataTable ClassList(bool narcotic, string qty, long drugID)
         {
             string sql = "select D.RecordID as 'RecordId', isnull(D.Control_Class,0) as 'Class', isnull(D.Drug_Name,'') as 'Drug Name', isnull(D.NDC_ProductID,'') as 'NDC', "
                 + "isnull(D.Qty_In_Hand,'0') as 'QOH', isnull(D.Manufacturer,'') as 'Manufacturer' from rx_drug D where isnull(D.Status,1) <> 2 and "
-                + (narcotic ? "isnull(D.Control_Class,0) > 1" : "isnull(D.Control_Class,0) <= 1");
+                + (narcotic ? "isnull(D.Control_Class,0) in (2,3)" : "isnull(D.Control_Class,0) not in (2,3)");
             SqlCommand command = new SqlCommand();
             if (drugID > 0)
             {
