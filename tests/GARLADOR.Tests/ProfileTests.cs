@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using GARLADOR.BLL;
@@ -141,6 +142,54 @@ namespace GARLADOR.Tests
                 Assert.Equal(active.ToString(), grid.Rows[0].Cells["RecordId"].Value.ToString());
                 Assert.Equal(inactive.ToString(), grid.Rows[1].Cells["RecordId"].Value.ToString());
                 Assert.Equal("INA", grid.Rows[1].Cells["RxS"].Value.ToString());
+            }
+        }
+
+        /// <summary>
+        /// Rx Profile > Print Profile of a patient entered on the patient screen as female in New
+        /// York, printed (the print dialog cancelled): the report's data has her gender and state,
+        /// and the pharmacy's state, as words and codes, not as their list record ids.
+        /// </summary>
+        [Fact]
+        public void PrintProfileShowsGenderAndStatesAsText()
+        {
+            DB.GetData("delete from rx_pharmacy; insert into rx_pharmacy (Name, State, status) values ('STATE PHARMACY', 2044, 1)");
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            using (BelmeRix.Administration.Patient patient = new BelmeRix.Administration.Patient())
+            {
+                patient.Show();
+                Application.DoEvents();
+                Field<TextBox>(patient, "txtLName").Text = "Printer";
+                Field<TextBox>(patient, "txtFName").Text = "Pia";
+                Field<DateTimePicker>(patient, "dtpDOB").Value = new DateTime(1962, 5, 6);
+                Field<ComboBox>(patient, "cmbGender").SelectedValue = "879";
+                Field<ComboBox>(patient, "cmbState").SelectedValue = "2032";
+                Click(patient, "btnSave_Click");
+                Assert.Equal("Patient details saved Successfully.", Messages[Messages.Count - 1]);
+            }
+            int patientId = Scalar("select RecordID from rx_patient where LName = 'PRINTER'");
+            NewRx(patientId, "LISINOPRIL 10 MG TABLET", DateTime.Today);
+
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuPrintProfile_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single();
+                GARLADOR.Controls.SearchCombo box = Field<GARLADOR.Controls.SearchCombo>(form, "txtPName");
+                box.locktextchange = true;
+                box.TextBox1.Text = "PRINTER,PIA";
+                box.locktextchange = false;
+                box.Tag = patientId.ToString();
+                Click(form, "btnGenReport_Click");
+                Click(form, "btnSelectAll_Click");
+                AdminTests.WithDialog<Form>(d => d.Close(), () => Click(form, "btnPrintLog_Click"));
+
+                string shown = Field<Reportview>(form, "objReportview").Rpt.Controls.OfType<TextBox>().Single().Text;
+                Assert.Matches(@"PaName\s*: PRINTER,PIA", shown);
+                Assert.Matches(@"PaGender\s*: Female", shown);
+                Assert.Matches(@"PaState\s*: NY", shown);
+                Assert.Matches(@"PhState\s*: TX", shown);
             }
         }
     }

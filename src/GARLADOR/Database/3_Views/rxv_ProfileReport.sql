@@ -8,10 +8,10 @@ SELECT
     pat.Address AS [PaAddress],
     pat.City AS [PaCity],
     pat.DOB AS [PaDOB],
-    pat.Gender AS [PaGender],
+    pg.Description AS [PaGender],
     pat.PName AS [PaName],
     pat.Phone AS [PaPhone],
-    pat.State AS [PaState],
+    ps.Code AS [PaState],
     p.[Pat Paid] AS [Pat Paid],
     p.PatientID AS [PatientID],
     pat.Zip AS [PaZip],
@@ -20,7 +20,7 @@ SELECT
     ph.Fax AS [PhFax],
     ph.Name AS [PhName],
     ph.Phone AS [PhPhone],
-    ph.State AS [PhState],
+    phs.Code AS [PhState],
     ph.Zip AS [PhZip],
     ins.PlanName AS [plan],
     pr.PrescriberName AS [PrescriberName],
@@ -43,3 +43,6 @@ LEFT JOIN rx_insuranceplan ip ON ip.RecordID = p.InsurancePlanID
 LEFT JOIN rx_insurance ins ON ins.RecordID = ip.Plan_ID
 LEFT JOIN RX_NursingHome nh ON nh.RecordID = pat.NursingID
 LEFT JOIN (select top 1 * from rx_pharmacy order by RecordID) ph ON 1 = 1
+LEFT JOIN rx_master pg ON pg.recordid = pat.Gender
+LEFT JOIN rx_master ps ON ps.recordid = pat.State
+LEFT JOIN rx_master phs ON phs.recordid = ph.State
