@@ -65,7 +65,7 @@ namespace GARLADOR.Tests
             DB.GetData("delete from rx_pharmacy; insert into rx_pharmacy (Name, NPI, NCPDP, status) values ('Main Street Pharmacy', '1234567893', '0512345', 1)");
             string plan = Insert("insert into rx_insurance (PlanCode, PlanName, Plan_Bin, Processor_Control, GroupNo, Status, Active) values ('QPL', 'Queue Plan', '610099', 'PCNQ', 'GRP1', 1, 1)");
             string patient = Insert("insert into rx_patient (PName, FName, LName, DOB, gender, Zip, status) values (@Name + ', QUINN', 'QUINN', @Name, '03/04/1961', 879, '10001', 1)", "@Name", lastName);
-            string patientPlan = Insert("insert into rx_insuranceplan (PatientID, Plan_ID, CardID, GroupNo, PersonCode, Relation, Status) values (@Patient, @Plan, 'CARD555', 'GRP1', '01', 2243, 1)", "@Patient", patient, "@Plan", plan);
+            string patientPlan = Insert("insert into rx_insuranceplan (PatientID, Plan_ID, CardID, GroupNo, PersonCode, Relation, Status) values (@Patient, @Plan, 'CARD555', 'GRP1', '01', 2248, 1)", "@Patient", patient, "@Plan", plan);
             string prescriber = Insert("insert into rx_prescriber (PrescriberName, FName, LName, NPI, Active_Presciber) values ('PRESCOTT, RITA', 'RITA', 'PRESCOTT', '1999999992', 1)");
             string drug = Insert("insert into rx_drug (Drug_Name, NDC_ProductID, Status) values ('LISINOPRIL 10 MG TABLET', '00093111101', 1)");
             string rx = Insert("insert into rx_process (patientid, prescriberid, drugid, InsurancePlanID, QtyFilled, days, fill_date, Written_Date, TotalCost, Markup, Fee, SSfee, Total, daw, Refills, rxstatus, status) " +
@@ -243,7 +243,7 @@ namespace GARLADOR.Tests
                 string rx = QueuedRx("SECONDPLAN");
                 string patient = DB.GetData("select patientid from rx_process where recordid = " + rx).Rows[0][0].ToString();
                 string plan = Insert("insert into rx_insurance (PlanCode, PlanName, Plan_Bin, Processor_Control, Status, Active) values ('SPL', 'Second Plan', '004336', 'PCNS', 1, 1)");
-                string secondPlan = Insert("insert into rx_insuranceplan (PatientID, Plan_ID, CardID, Relation, Status) values (@Patient, @Plan, 'SEC555', 2243, 1)", "@Patient", patient, "@Plan", plan);
+                string secondPlan = Insert("insert into rx_insuranceplan (PatientID, Plan_ID, CardID, Relation, Status) values (@Patient, @Plan, 'SEC555', 2248, 1)", "@Patient", patient, "@Plan", plan);
                 using (ProcessRx window = OpenWindow())
                 {
                     Click(window, "transmitQToolStripMenuItem_Click");

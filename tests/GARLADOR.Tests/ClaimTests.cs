@@ -108,7 +108,7 @@ namespace GARLADOR.Tests
             DB.GetData("delete from rx_pharmacy; insert into rx_pharmacy (Name, NPI, NCPDP) values ('Main Street Pharmacy', '1234567893', '0512345')");
             string plan = Insert("insert into rx_insurance (PlanCode, PlanName, Plan_Bin, Processor_Control, GroupNo, Status) values ('CLM', 'Claim Plan', @Bin, 'PCNCLM', 'GRP1', 1)", "@Bin", "610099");
             string patient = Insert("insert into rx_patient (FName, LName, DOB, gender, Zip, PName) values ('Ann', 'Claimant', '03/04/1961', 879, '10001', 'Claimant, Ann')");
-            patientPlanId = Insert("insert into rx_insuranceplan (PatientID, Plan_ID, CardID, GroupNo, PersonCode, Relation, Status) values (@Patient, @Plan, @Card, 'GRP1', '01', 2243, 1)",
+            patientPlanId = Insert("insert into rx_insuranceplan (PatientID, Plan_ID, CardID, GroupNo, PersonCode, Relation, Status) values (@Patient, @Plan, @Card, 'GRP1', '01', 2248, 1)",
                 "@Patient", patient, "@Plan", plan, "@Card", cardId);
             string prescriber = Insert("insert into rx_prescriber (FName, LName, NPI) values ('Rita', 'Prescott', '1999999992')");
             string drug = Insert("insert into rx_drug (Drug_Name, NDC_ProductID) values ('Lisinopril 10mg', '00093-1111-01')");
