@@ -523,7 +523,7 @@ namespace GARLADOR
                 // also skip the password checks in ValidateForm.
                 txtUserId.ReadOnly = false;
                 // Password fields are editable only by the administrator
-                if (GlobalVariables.UserId.ToUpper() != "ADMIN")
+                if (GlobalVariables.LoggedInUserID.ToUpper() != "ADMIN")
                 {
                     lblPwd.Enabled = false;
                     lblConfirmPwd.Enabled = false;
@@ -577,7 +577,7 @@ namespace GARLADOR
                         // their own record, matched against GlobalVariables.UserRID.
                         if (ClsGeneral.IsNumeric(txtURec.Text))
                         {
-                            if (GlobalVariables.UserId.ToUpper() != "ADMIN")
+                            if (GlobalVariables.LoggedInUserID.ToUpper() != "ADMIN")
                             {
                                 if (txtURec.Text == GlobalVariables.UserRID)
                                 {
@@ -1227,7 +1227,7 @@ namespace GARLADOR
                 lblPwd.Enabled = true;
                 lblConfirmPwd.Enabled = true;
                 txtConfirmPwd.Enabled = true;
-                txtPwd.Visible = true;
+                txtPwd.Enabled = true;
 
                 txtUserId.ReadOnly = false;
                 // The fields are cleared after switching to Add mode, so a record loaded earlier

@@ -147,6 +147,58 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// The administrator, signed in as Login loads him, opens a user from Manage User's list:
+        /// he may type the user's new password and access code, and the user signs in with it.
+        /// </summary>
+        [Fact]
+        public void AdministratorGivesAUserANewPasswordOnManageUser()
+        {
+            Admins user = new Admins { UserID = "RPW", Rph_Initials = "RPW", FirstName = "RAY", LastName = "RESET", UserType = (int)NewUserType.TECH, Status = "1", Pass = "first1", AccesCode = "6123" };
+            Assert.Equal(Result.SUCCESS.ToString(), user.Add(user));
+            using (AddNewUser form = Open(new AddNewUser()))
+            {
+                Click(form, "btnDisplayAll_Click");
+                DataGridView list = Field<DataGridView>(form, "dgvSearch");
+                int row = list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RPH Initial"].Value.ToString() == "RPW").Index;
+                Call(form, "dgvSearch_CellDoubleClick", null, new DataGridViewCellEventArgs(0, row));
+                Assert.True(Field<TextBox>(form, "txtPwd").Enabled);
+                Assert.True(Field<TextBox>(form, "txtAccessCode").Enabled);
+                Set(form, "txtPwd", "second2");
+                Set(form, "txtConfirmPwd", "second2");
+                Set(form, "txtAccessCode", "6124");
+                Click(form, "btnUSave_Click_1");
+                Assert.Equal("User Updated Successfully.", Messages.Last());
+            }
+            Assert.Equal(Result.True.ToString(), new Admins().Auth("RPW", "SECOND2"));
+            Assert.Equal("6124", Rows("select AccessCode from rx_user where UserID = 'RPW'").Rows[0][0].ToString());
+
+            // that user, signed in, looks at his own record and then adds a user with a password
+            GlobalVariables.LoggedInUserID = GlobalVariables.UserRID = Rows("select RecordID from rx_user where UserID = 'RPW'").Rows[0][0].ToString();
+            GlobalVariables.UserId = "RPW";
+            using (AddNewUser form = Open(new AddNewUser()))
+            {
+                Click(form, "btnDisplayAll_Click");
+                DataGridView list = Field<DataGridView>(form, "dgvSearch");
+                int row = list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RPH Initial"].Value.ToString() == "RPW").Index;
+                Call(form, "dgvSearch_CellDoubleClick", null, new DataGridViewCellEventArgs(0, row));
+                Click(form, "btnAdd_Click");
+                Assert.True(Field<TextBox>(form, "txtPwd").Enabled);
+                Set(form, "txtLName", "NEW");
+                Set(form, "txtFName", "NED");
+                Set(form, "txtUserId", "NWN");
+                Field<ComboBox>(form, "cmbUserType").SelectedIndex = (int)NewUserType.TECH;
+                Set(form, "txtPwd", "third3");
+                Set(form, "txtConfirmPwd", "third3");
+                Set(form, "txtAccessCode", "6125");
+                Click(form, "btnUSave_Click_1");
+                Assert.Equal("User Added Successfully.", Messages.Last());
+            }
+            Assert.Equal(Result.True.ToString(), new Admins().Auth("NWN", "THIRD3"));
+            GlobalVariables.LoggedInUserID = "admin";
+            GlobalVariables.UserId = "";
+        }
+
+        /// <summary>
         /// Change Password for the built-in administrator (signed in as "admin", no record id) shows
         /// the user and changes the password only with the old one.
         /// </summary>
