@@ -493,5 +493,61 @@ namespace GARLADOR.Tests
                 Assert.Equal(rx, Field(form, "RxRecordID"));
             }
         }
+
+        /// <summary>
+        /// A technician signs in with the pharmacist he works under picked on the sign-in window; the
+        /// Rx he saves names that pharmacist by his initials on Reports' RTS/Will Call list.
+        /// </summary>
+        [Fact]
+        public void RxOfATechnicianShowsThePharmacistPickedAtSignIn()
+        {
+            string[] ids = new string[2];
+            string[] names = { "WRP", "WTC" };
+            for (int i = 0; i < 2; i++)
+            {
+                Admins user = new Admins { UserID = names[i], Rph_Initials = names[i], FirstName = "WILL", LastName = "CALL" + i, UserType = i == 0 ? 2 : 1, Status = "1", Pass = "pass1", AccesCode = "713" + i };
+                Assert.Equal("SUCCESS", user.Add(user));
+                ids[i] = Rows("select RecordID from rx_user where UserID = @U", "@U", names[i]).Rows[0][0].ToString();
+            }
+            string[] m = Masters("CALL, WILMA");
+            string[] before = { GlobalVariables.LoggedInUserID, GlobalVariables.UserRID, GlobalVariables.UserId, GlobalVariables.TechName, GlobalVariables.Rph, GlobalVariables.RPHName, GlobalVariables.RPH_RecordID };
+            try
+            {
+                using (Login login = new Login(DateTime.Now))
+                {
+                    typeof(Login).GetMethod("GetTechType", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(login, null);
+                    ComboBox rph = (ComboBox)typeof(Login).GetField("cmbRPH", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(login);
+                    rph.BindingContext = new BindingContext();
+                    rph.SelectedValue = int.Parse(ids[0]);
+                    ((Control)typeof(Login).GetField("txtUsername", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(login)).Tag = ids[1];
+                    Assert.True((bool)typeof(Login).GetMethod("SetGolbalUserID", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(login, null));
+                }
+                using (ProcessRx form = OpenWindow())
+                {
+                    string rx = EnterRx(form, m[0], m[1], m[2]);
+                    // and its refill made on Refill's Quick Refill a month on
+                    Rows("update rx_process set fill_date = fill_date - 40 where recordid = @Rx", "@Rx", int.Parse(rx));
+                    Call(form, "refillToolStripMenuItem_Click", form, EventArgs.Empty);
+                    Refills refill = ((Panel)Field(form, "panel___Container")).Controls.OfType<Refills>().Single();
+                    Field<CheckBox>(refill, "chkSearchByRxID").Checked = false;
+                    Field<SearchCombo>(refill, "txtPName").TextBox1.Text = "CALL, WILMA";
+                    Field<SearchCombo>(refill, "txtPName").Tag = m[0];
+                    Click(refill, "btnSearch_Click");
+                    Field<DataGridView>(refill, "dgvPatient").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordID"].Value.ToString() == rx).Cells["Select"].Value = true;
+                    Click(refill, "btnQuickRefill_Click");
+                    Call(form, "stockReturnWillCallReportToolStripMenuItem_Click", form, EventArgs.Empty);
+                    Form report = ((Panel)Field(form, "panel___Container")).Controls.OfType<Form>().Single(f => f.Name == "StockReturn");
+                    Click(report, "btnGenerate_Click");
+                    DataGridViewRow[] rows = Field<DataGridView>(report, "dgvWillCall").Rows.Cast<DataGridViewRow>().Where(r => r.Cells["Patient"].Value.ToString() == "CALL, WILMA").ToArray();
+                    Assert.Equal(2, rows.Length);
+                    Assert.All(rows, r => Assert.Equal("WRP", r.Cells["RPH"].Value.ToString()));
+                }
+            }
+            finally
+            {
+                GlobalVariables.LoggedInUserID = before[0]; GlobalVariables.UserRID = before[1]; GlobalVariables.UserId = before[2]; GlobalVariables.TechName = before[3];
+                GlobalVariables.Rph = before[4]; GlobalVariables.RPHName = before[5]; GlobalVariables.RPH_RecordID = before[6];
+            }
+        }
     }
 }

@@ -97,7 +97,7 @@ BEGIN
         IngredientCost, DispenseFees, Fee, Markup, SSfee, DiscountAmt, Total, RxTotal, TotalCost, AcqCost, Copay, [Pat Paid],
         @RxStatus, 1, 1, profileonly, AutoRefill, PrintonMar, 0, Remarks, IsPRN, PRNDays, PRNType,
         Timings, TextFormatTimings, othertimings, IsOtherTime, MarTextTiming, IsTreatment, PrescriberAddress, PrescriberCity, PrescriberZip,
-        rxgroupid, @PrintID, CONVERT(int, @GroupID + CONVERT(varchar(5), @FillNo)), @FillNo, @BarCode, 1, 0, @TechName, @RPHID,
+        rxgroupid, @PrintID, CONVERT(int, @GroupID + CONVERT(varchar(5), @FillNo)), @FillNo, @BarCode, 1, 0, @TechName, (SELECT Rph_Initials FROM rx_user WHERE CONVERT(varchar(50), recordid) = @RPHID),
         CASE WHEN ISNUMERIC(@UserID) = 1 THEN CONVERT(int, @UserID) ELSE NULL END, GETDATE(), GETDATE()
     FROM rx_process WHERE recordid = @LastID
     SET @NewID = SCOPE_IDENTITY()

@@ -116,7 +116,7 @@ BEGIN
             @IngredientCost, @DispenseFees, @DispenseFees, @Markup, @SSfee, CONVERT(varchar(50), @DiscountAmt), @RxTotal, @RxTotal, @IngredientCost, @AcqCost, @Copay, @Copay,
             @RxStatus, 1, @Status, @ProfileOnly, @AutoRefill, @PrintonMar, CASE WHEN @QtyFilled < @Orderedqty THEN 1 ELSE 0 END, @Remarks, @Reason, @ScanRx,
             CONVERT(varchar(50), @GroupID), @PrintID, CONVERT(int, CONVERT(varchar(40), @GroupID) + CONVERT(varchar(5), @FillNo)), @FillNo, @PrintID,
-            CASE WHEN @ParentRxID = 0 THEN 0 ELSE 1 END, 0, @Tech, CONVERT(varchar(50), @RPHID), @UserID, GETDATE(), GETDATE())
+            CASE WHEN @ParentRxID = 0 THEN 0 ELSE 1 END, 0, @Tech, (SELECT Rph_Initials FROM rx_user WHERE recordid = @RPHID), @UserID, GETDATE(), GETDATE())
         SET @RecordID = SCOPE_IDENTITY()
 
         UPDATE rx_process SET parentrxid = CASE WHEN @ParentRxID = 0 THEN @RecordID ELSE @ParentRxID END WHERE recordid = @RecordID
