@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using GARLADOR.BLL;
@@ -142,6 +143,49 @@ namespace GARLADOR.Tests
                 Assert.Equal(inactive.ToString(), grid.Rows[1].Cells["RecordId"].Value.ToString());
                 Assert.Equal("INA", grid.Rows[1].Cells["RxS"].Value.ToString());
             }
+        }
+
+        /// <summary>
+        /// Rx Profile > Print Profile's Print of an Rx heads the profile with the pharmacy as File >
+        /// Pharmacy Info saved it: its state by its code.
+        /// </summary>
+        [Fact]
+        public void PrintedProfileHeadsWithThePharmacysState()
+        {
+            DB.GetData("delete from rx_pharmacy");
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            using (NewPharmacyInfo pharmacy = new NewPharmacyInfo())
+            {
+                pharmacy.Show();
+                Application.DoEvents();
+                Set(pharmacy, "txtPharmacyName", "STATE STREET PHARMACY");
+                Set(pharmacy, "txtPhrmNameAddress", "1 STATE ST");
+                Set(pharmacy, "txtPhrmCity", "ALBANY");
+                Set(pharmacy, "txtPhrmNcpop", "0512345");
+                Set(pharmacy, "txtPhrmNPI", "1234567893");
+                Field<ComboBox>(pharmacy, "cmbPhrmState").SelectedValue = "2032";
+                Field<ComboBox>(pharmacy, "cmbPharmacyServiceType").SelectedIndex = 1;
+                Click(pharmacy, "btnPhmySaveExit_Click");
+            }
+            int patientId = Scalar("insert into rx_patient (PName, FName, LName, DOB, Status) values ('PRINTER, PIA', 'PIA', 'PRINTER', '03/04/1955', 1); select convert(int, scope_identity())");
+            int rx = NewRx(patientId, "LISINOPRIL 10 MG TABLET", DateTime.Today);
+            GlobalVariables.PatientRID_2 = patientId.ToString();
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuPrintProfile_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f.GetType().Name == "PrintProfile");
+                Click(form, "btnGenReport_Click");
+                DataGridView list = Field<DataGridView>(form, "dgvList");
+                list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["recordid"].Value.ToString() == rx.ToString()).Cells["select"].Value = true;
+                AdminTests.WithDialog<Form>(d => d.Close(), () => Click(form, "btnPrintLog_Click"));
+                string[] lines = new System.IO.StreamReader(Field<CrystalDecisions.CrystalReports.Engine.ReportDocument>(form, "crReportDocument")
+                    .ExportToStream(CrystalDecisions.Shared.ExportFormatType.TabSeperatedText)).ReadToEnd().Split(new[] { "\r\n" }, StringSplitOptions.None);
+                int header = Array.FindIndex(lines, l => l.Split('\t').Contains("PhState"));
+                Assert.Equal("NY", lines[header + 1].Split('\t')[Array.IndexOf(lines[header].Split('\t'), "PhState")]);
+            }
+            GlobalVariables.PatientRID_2 = "";
         }
     }
 }

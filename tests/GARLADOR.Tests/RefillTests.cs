@@ -239,5 +239,47 @@ namespace GARLADOR.Tests
             }
             Assert.Equal(2, Scalar("select count(*) from rx_process where parentrxid = " + rxId));
         }
+
+        /// <summary>
+        /// Refill's Fax > Print of a C-IV Rx: the refill request sheet carries the prescriber's
+        /// address as File > Prescriber File saved it.
+        /// </summary>
+        [Fact]
+        public void RefillRequestSheetCarriesThePrescribersAddress()
+        {
+            int rxId = NewRx("SHEET, SAM", 0, false, DateTime.Today.AddDays(-40));
+            GlobalVariables.PharmacyName = "SHEET PHARMACY";
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "prescriberFileToolStripMenuItem_Click");
+                AddNewPrescriber doctor = Field<Panel>(window, "panel___Container").Controls.OfType<AddNewPrescriber>().Single();
+                Set(doctor, "txtLastName", "SHEETDOC");
+                Set(doctor, "txtFName", "SUE");
+                Set(doctor, "txtAddress", "9 ELM ST");
+                Set(doctor, "txtCity", "ALBANY");
+                Field<ComboBox>(doctor, "cmbState").SelectedValue = "2032";
+                Set(doctor, "txtZip", "12207");
+                Click(doctor, "btnSave_Click_1");
+                DB.GetData(new SqlCommand("update rx_process set prescriberid = (select RecordID from rx_prescriber where LName = 'SHEETDOC') where recordid = " + rxId +
+                    "; update rx_drug set control_class = 5 where recordid = (select drugid from rx_process where recordid = " + rxId + ")"));
+
+                Click(window, "refillToolStripMenuItem_Click");
+                Refills form = Field<Panel>(window, "panel___Container").Controls.OfType<Refills>().Single();
+                Field<CheckBox>(form, "chkSearchByRxID").Checked = false;
+                SearchCombo box = Field<SearchCombo>(form, "txtPName");
+                box.TextBox1.Text = "SHEET, SAM";
+                box.Tag = Scalar("select patientid from rx_process where recordid = @Rx", "@Rx", rxId).ToString();
+                Click(form, "btnSearch_Click");
+                Field<DataGridView>(form, "dgvPatient").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordID"].Value.ToString() == rxId.ToString()).Cells["Select"].Value = true;
+                // the printer already chosen, as after the first sheet
+                typeof(Refills).GetField("PrinterName", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, "OFFICE");
+                AdminTests.WithDialog<Rx_ProfileOption>(o => Field<Button>(o, "btnPrint").PerformClick(), () => Click(form, "btnFax_Click_1"));
+                CrystalDecisions.CrystalReports.Engine.ReportDocument sheet = Field<CrystalDecisions.CrystalReports.Engine.ReportDocument>(form, "crReportDocument");
+                Assert.Equal("9 ELM ST, ALBANY, NY - 12207", ((CrystalDecisions.Shared.ParameterDiscreteValue)sheet.DataDefinition.ParameterFields["PresAddress"].CurrentValues[0]).Value);
+            }
+        }
     }
 }

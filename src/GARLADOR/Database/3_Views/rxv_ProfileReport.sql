@@ -20,7 +20,7 @@ SELECT
     ph.Fax AS [PhFax],
     ph.Name AS [PhName],
     ph.Phone AS [PhPhone],
-    ph.State AS [PhState],
+    phs.Code AS [PhState],
     ph.Zip AS [PhZip],
     ins.PlanName AS [plan],
     pr.PrescriberName AS [PrescriberName],
@@ -43,3 +43,4 @@ LEFT JOIN rx_insuranceplan ip ON ip.RecordID = p.InsurancePlanID
 LEFT JOIN rx_insurance ins ON ins.RecordID = ip.Plan_ID
 LEFT JOIN RX_NursingHome nh ON nh.RecordID = pat.NursingID
 LEFT JOIN (select top 1 * from rx_pharmacy order by RecordID) ph ON 1 = 1
+LEFT JOIN rx_master phs ON phs.RecordID = ph.State
