@@ -410,6 +410,15 @@ namespace GARLADOR.Tests
                 Click(plan, "btnPSave_Click");
                 Assert.Equal("Patient Plan saved successfully.", Messages[Messages.Count - 1]);
             }
+            // a new Rx of the patient starts on the plan saved as the primary one
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Call(window, "btnAdd_Click", window, EventArgs.Empty);
+                ProcessRxTests.Pick(window, window.txtPatient, id, "QUILL,IVY", "txtPatient_Leave");
+                Assert.Equal("SCREENPLAN - ZX9", Field<ComboBox>(window, "cmbInsPlan").Text);
+            }
 
             using (BelmeRix.Administration.Patient form = Open(new BelmeRix.Administration.Patient()))
             {

@@ -232,7 +232,7 @@ namespace GARLADOR.BLL
         {
             DataTable dt = Query("select convert(varchar(20), ip.recordid) as 'RecordID', isnull(ins.PlanCode, isnull(ip.PlanName,'')) + ' - ' + isnull(ip.CardID,'') as 'PlanText', " +
                 "isnull(ip.CardID,'') as 'CardID', isnull(ip.GroupNo,'') as 'GroupNo', isnull(ip.PersonCode,'') as 'PersonCode', isnull(ins.Phone,'') as 'Phone', " +
-                "case when isnull(ip.Primaryplan,'') in ('1','Y','Yes','True') then 1 else 0 end as 'IsPrimary' " +
+                "case when isnull(ip.Primaryplan,'') = 'Primary Plan' then 1 else 0 end as 'IsPrimary' " +
                 "from RX_InsurancePlan ip left join rx_insurance ins on ins.recordid = ip.Plan_ID where ip.PatientID = @ID and isnull(ip.Status,1) = 1 order by ip.recordid",
                 "@ID", Id(patientId));
             DataRow cash = dt.NewRow();
