@@ -268,5 +268,30 @@ namespace GARLADOR.Tests
                 claimSwitch.Kill();
             }
         }
+
+        /// <summary>
+        /// The paid Rx's Send to Secondary lists the patient's other plan by its code and the plan
+        /// type the patient plan screen saved ("Secondry Plan").
+        /// </summary>
+        [Fact]
+        public void SendToSecondaryListsThePatientsSecondPlanWithItsType()
+        {
+            string rx = QueuedRx("COBLIST");
+            string patient = DB.GetData("select patientid from rx_process where recordid = " + rx).Rows[0][0].ToString();
+            string plan = Insert("insert into rx_insurance (PlanCode, PlanName, Plan_Bin, Processor_Control, Status, Active) values ('SPL', 'Second Plan', '004336', 'PCNS', 1, 1)");
+            Insert("insert into rx_insuranceplan (PatientID, Plan_ID, CardID, Relation, Primaryplan, Status) values (@Patient, @Plan, 'SEC555', 2248, 'Secondry Plan', 1)", "@Patient", patient, "@Plan", plan);
+            string[] listed = null;
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            using (BelmeRix.RxTransmit.TransmitAccepted accepted = new BelmeRix.RxTransmit.TransmitAccepted { RxID = rx })
+            {
+                AdminTests.WithDialog<BelmeRix.RxTransmit.SendToSecondaryClaim>(d =>
+                {
+                    listed = ((DataTable)Field<ComboBox>(d, "cmbInsPlan").DataSource).Rows.Cast<DataRow>().Select(r => r["PlanCode"].ToString()).ToArray();
+                    d.Close();
+                }, () => Click(accepted, "btnTransmit_Click"));
+            }
+            Assert.Contains("SPL - Secondry Plan", listed);
+            Assert.Empty(Messages);
+        }
     }
 }

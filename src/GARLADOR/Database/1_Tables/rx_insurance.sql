@@ -24,7 +24,6 @@ CREATE TABLE dbo.rx_insurance
     PlanCode varchar(255) NULL,
     PlanName varchar(255) NULL,
     Precriber_ID_To_Transmit varchar(255) NULL,
-    Primaryplan varchar(255) NULL,
     Processor_Control varchar(255) NULL,
     Provider_ID int NULL,
     Provider_ID_Qualifier int NULL,
