@@ -183,6 +183,7 @@ namespace GARLADOR.Tests
             {
                 using (Open(form))
                 {
+                    Assert.Equal("Select", Field<ComboBox>(form, "cmbVendor").Text);
                     SearchCombo box = Field<SearchCombo>(form, "txtDrugName");
                     box.TextBox1.Text = "CODEINE 30MG NO VENDOR";
                     box.Tag = drug;

@@ -2,6 +2,7 @@ CREATE TABLE dbo.rx_vendor
 (
     recordid int IDENTITY(1,1) PRIMARY KEY,
     Address varchar(255) NULL,
+    VendorName varchar(255) NULL,
     City varchar(255) NULL,
     ContactName varchar(255) NULL,
     CustomerAccNo varchar(255) NULL,
@@ -14,6 +15,5 @@ CREATE TABLE dbo.rx_vendor
     State varchar(255) NULL,
     Status int NULL,
     VendorAccNo varchar(255) NULL,
-    VendorName varchar(255) NULL,
     Zip varchar(255) NULL
 )
