@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
 using GARLADOR.BLL;
 using GlobalData;
 using Xunit;
@@ -38,6 +39,47 @@ namespace GARLADOR.Tests
             }
             Assert.Empty(Messages);
             Assert.Equal("9", Rows("select Dispense_Status from rx_process where recordid = @ID", "@ID", int.Parse(rx)).Rows[0][0].ToString());
+        }
+
+        /// <summary>
+        /// An Rx filled on the Rx screen is not yet picked up: the Delivery Log lists it among the
+        /// day's fills to deliver.
+        /// </summary>
+        [Fact]
+        public void RxFilledOnTheRxScreenIsListedOnTheDeliveryLog()
+        {
+            GlobalVariables.CurrentDate = DateTime.Now.Date;
+            string[] ids = { Rows("insert into rx_patient (PName, FName, LName, status) values ('FILLED, FAY', 'FAY', 'FILLED', 1); select convert(int, scope_identity()) as 'ID'").Rows[0]["ID"].ToString(),
+                             Rows("insert into rx_prescriber (PrescriberName, FName, LName, NPI, Active_Presciber) values ('SMITH, JOHN', 'JOHN', 'SMITH', '1234567893', 1); select convert(int, scope_identity()) as 'ID'").Rows[0]["ID"].ToString(),
+                             Rows("insert into rx_drug (Drug_Name, NDC_ProductID, Pkg_Size, Acquisition_Cost, Status) values ('DELIVERY LOG DRUG', '00093733901', 100, 50, 1); select convert(int, scope_identity()) as 'ID'").Rows[0]["ID"].ToString() };
+            using (ProcessRx form = new ProcessRx(0))
+            {
+                form.ProcessRx_Load_Once();
+                form.Show();
+                Click(form, "btnAdd_Click");
+                GARLADOR.Controls.SearchComboNew[] boxes = { form.txtPatient, form.txtPrescriber, form.txtDrug };
+                string[] leave = { "txtPatient_Leave", "txtPrescriber_Leave", "txtDrug_Leave" };
+                for (int i = 0; i < 3; i++)
+                {
+                    boxes[i].locktextchange = true;
+                    boxes[i].TextBox1.Text = "PICKED";
+                    boxes[i].Tag = ids[i];
+                    boxes[i].locktextchange = false;
+                    Click(form, leave[i]);
+                }
+                Set(form, "txtQtyOrdered", "30");
+                Set(form, "txtQtyFilled", "30");
+                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtDays").textBox1.Text = "30";
+                Set(form, "txtSig", "1 TAB PO QD");
+                Click(form, "btnSaveRx_Click");
+            }
+            string rxNo = Rows("select RxPrintID from rx_process where drugid = @D", "@D", int.Parse(ids[2])).Rows[0][0].ToString();
+            using (GARLADOR.DispenceDelivery.DeliveryLog form = new GARLADOR.DispenceDelivery.DeliveryLog())
+            {
+                form.Show();
+                Click(form, "btnShow_Click");
+                Assert.Contains(rxNo, Field<System.Windows.Forms.DataGridView>(form, "dgvList").Rows.Cast<System.Windows.Forms.DataGridViewRow>().Select(r => r.Cells["Rx#"].Value.ToString()));
+            }
         }
     }
 }

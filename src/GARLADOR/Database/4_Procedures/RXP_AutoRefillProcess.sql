@@ -95,7 +95,7 @@ BEGIN
     SELECT patientid, prescriberid, drugid, InsurancePlanID, Written_Date, @FillDate, DATEADD(day, @Days, @FillDate), Refill_Exp_Date,
         NULL, days, Orderedqty, @Qty, Refills, @RefillsLeft, @Rem - @Qty, daw, daw1, siginfo, Rx_Origin, lbls,
         IngredientCost, DispenseFees, Fee, Markup, SSfee, DiscountAmt, Total, RxTotal, TotalCost, AcqCost, Copay, [Pat Paid],
-        @RxStatus, 1, 1, profileonly, AutoRefill, PrintonMar, 0, Remarks, IsPRN, PRNDays, PRNType,
+        @RxStatus, 2, 1, profileonly, AutoRefill, PrintonMar, 0, Remarks, IsPRN, PRNDays, PRNType,
         Timings, TextFormatTimings, othertimings, IsOtherTime, MarTextTiming, IsTreatment, PrescriberAddress, PrescriberCity, PrescriberZip,
         rxgroupid, @PrintID, CONVERT(int, @GroupID + CONVERT(varchar(5), @FillNo)), @FillNo, @BarCode, 1, 0, @TechName, @RPHID,
         CASE WHEN ISNUMERIC(@UserID) = 1 THEN CONVERT(int, @UserID) ELSE NULL END, GETDATE(), GETDATE()

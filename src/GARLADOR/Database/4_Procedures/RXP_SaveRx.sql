@@ -114,7 +114,7 @@ BEGIN
         VALUES (@PatientID, @PrescriberID, @DrugID, @InsurancePlanID, @Written_Date, @Fill_Date, DATEADD(day, @Days, @Fill_Date), @Refill_Exp_Date,
             @DiscardAfterDate, @Days, @Orderedqty, @QtyFilled, @Refills, @RefillsLeft, @QtyRem, @Daw, @SigInfo, @Rx_Origin, @Lbls,
             @IngredientCost, @DispenseFees, @DispenseFees, @Markup, @SSfee, CONVERT(varchar(50), @DiscountAmt), @RxTotal, @RxTotal, @IngredientCost, @AcqCost, @Copay, @Copay,
-            @RxStatus, 1, @Status, @ProfileOnly, @AutoRefill, @PrintonMar, CASE WHEN @QtyFilled < @Orderedqty THEN 1 ELSE 0 END, @Remarks, @Reason, @ScanRx,
+            @RxStatus, 2, @Status, @ProfileOnly, @AutoRefill, @PrintonMar, CASE WHEN @QtyFilled < @Orderedqty THEN 1 ELSE 0 END, @Remarks, @Reason, @ScanRx,
             CONVERT(varchar(50), @GroupID), @PrintID, CONVERT(int, CONVERT(varchar(40), @GroupID) + CONVERT(varchar(5), @FillNo)), @FillNo, @PrintID,
             CASE WHEN @ParentRxID = 0 THEN 0 ELSE 1 END, 0, @Tech, CONVERT(varchar(50), @RPHID), @UserID, GETDATE(), GETDATE())
         SET @RecordID = SCOPE_IDENTITY()
