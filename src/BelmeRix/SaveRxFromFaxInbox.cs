@@ -699,7 +699,7 @@ namespace BelmeRix
         }
         if (faxIdList != "")
         {
-          DB.GetData("update Rx_FaxReceived set PrintOn='" + GlobalVariables.CurrentDate.ToString("MM/dd/yyyy") + "', PrintBy='" + GlobalVariables.LoggedInUserID + "' where recordid=" + faxIdList);
+          DB.GetData("update Rx_FaxReceived set PrintOn='" + GlobalVariables.CurrentDate.ToString("MM/dd/yyyy") + "', PrintBy='" + GlobalVariables.UserRID + "' where recordid=" + faxIdList);
         }
       }
       catch (Exception ex)

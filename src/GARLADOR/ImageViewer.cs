@@ -393,7 +393,7 @@ namespace GARLADOR
                 {
                     // Stamps the current date and the logged-in user as the last print of this fax
                     // record.
-                    GARLADOR.BLL.DB.GetData("update Rx_FaxReceived set PrintOn='" + GlobalData.GlobalVariables.CurrentDate.ToString("MM/dd/yyyy") + "', PrintBy='" + GlobalData.GlobalVariables.LoggedInUserID + "' where recordid=" + ToSqlId(FaxRecodID)); 
+                    GARLADOR.BLL.DB.GetData("update Rx_FaxReceived set PrintOn='" + GlobalData.GlobalVariables.CurrentDate.ToString("MM/dd/yyyy") + "', PrintBy='" + GlobalData.GlobalVariables.UserRID + "' where recordid=" + ToSqlId(FaxRecodID)); 
                 }
 
             }

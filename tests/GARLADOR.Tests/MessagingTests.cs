@@ -343,6 +343,48 @@ namespace GARLADOR.Tests
             Assert.EndsWith("fax5501.png", saved.Rows[0]["scanrx"].ToString());
         }
 
+        /// <summary>
+        /// The administrator prints a fax of the inbox on its Link Rx screen; printing it again from
+        /// the full viewer warns that he printed it already.
+        /// </summary>
+        [Fact]
+        public void FaxPrintedByTheAdministratorIsToldOnItsNextPrint()
+        {
+            string root = Path.Combine(MessagingStandIns.Folder, "Printed");
+            Directory.CreateDirectory(Path.Combine(root, "FAX", "IncomingFax"));
+            using (Bitmap page = new Bitmap(170, 220))
+            {
+                page.Save(Path.Combine(root, "FAX", "IncomingFax", "fax5502.png"), System.Drawing.Imaging.ImageFormat.Png);
+            }
+            GlobalVariables.BarcodededRxPath = root;
+            long fax = Insert("insert into Rx_FaxReceived (FileName, ReceivedDate, SenderName, SenderFaxNumber, NoOfPages, IsDelete, IsProcessed) values ('fax5502.png', @Now, 'DR PRINT', '5125550198', 1, 0, 0)", "@Now", DateTime.Now);
+            // as the sign-in sets them for the administrator
+            GlobalVariables.LoggedInUserID = "admin";
+            GlobalVariables.UserId = "";
+            GlobalVariables.UserRID = DB.GetData("select RecordID from rx_user where UserID = 'admin'").Rows[0][0].ToString();
+            GlobalVariables.CurrentDate = DateTime.Now.Date;
+
+            ProcessRx window = new ProcessRx(0);
+            window.ProcessRx_Load_Once();
+            window.Show();
+            using (window)
+            using (System.Windows.Forms.Timer printDialog = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                printDialog.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
+                printDialog.Start();
+                BelmeRix.Reports.FaxReport report = new BelmeRix.Reports.FaxReport();
+                window.LoadForm(report);
+                Field<DataGridView>(report, "dgvInbox").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordID"].Value.ToString() == fax.ToString()).Cells["Select"].Value = true;
+                Click(report, "btnLinkRx_Click");
+                Panel container = Field<Panel>(window, "panel___Container");
+                BelmeRix.SaveRxFromFaxInbox linked = container.Controls.OfType<BelmeRix.SaveRxFromFaxInbox>().Single();
+                Click(linked, "btnPrint_Click");
+                Click(linked, "btnPreview_Click");
+                Click(container.Controls.Cast<Control>().Single(c => c.GetType().Name == "ImageViewer"), "btnPrint_Click");
+            }
+            Assert.Equal(new[] { "Fax already printed on " + DateTime.Now.ToString("MM/dd/yyyy") + " ..!!\r\n\r\nprint by admin ..!!\r\n\r\n Do you want to continue?" }, Messages);
+        }
+
         [Fact]
         public void ManualFaxIsListedAsSentInTheOutboxWithItsImage()
         {
