@@ -26,12 +26,12 @@ namespace GARLADOR.Tests
             return Convert.ToInt64(DB.GetData(command).Rows[0]["ID"]);
         }
 
-        /// <summary>A charge account patient with an active paper account; the billing id.</summary>
-        static long OpenAccount(string name, long groupId)
+        /// <summary>A charge account patient with an active account, paper unless another billing mode is given; the billing id.</summary>
+        static long OpenAccount(string name, long groupId, int billingMode = 884)
         {
             long patient = Insert("insert into rx_patient (PName, chargeaccount, status, PatientType) values (@Name, 1, 1, 233)", "@Name", name);
-            return Insert("insert into rx_billing (patientid, Pname, Address, City, Zip, billingmode, isprimary, status, ChargeAccGroup) values (@P, @Name, '1 Main St', 'Austin', '78701', 884, 1, 1, @G)",
-                "@P", patient, "@Name", name, "@G", groupId);
+            return Insert("insert into rx_billing (patientid, Pname, Address, City, Zip, billingmode, isprimary, status, ChargeAccGroup) values (@P, @Name, '1 Main St', 'Austin', '78701', @Mode, 1, 1, @G)",
+                "@P", patient, "@Name", name, "@G", groupId, "@Mode", billingMode);
         }
 
         /// <summary>An Rx of the account's patient whose copay is put on the account as ChangeRxStatusPopUp does.</summary>
@@ -367,6 +367,59 @@ namespace GARLADOR.Tests
             }
             DB.GetData("update rx_setting set BillingMode = null");
             Assert.Equal(email, DB.GetData("select b.billingmode from rx_billing b inner join rx_patient p on p.recordid = b.patientid where p.LName = 'MAILBILL'").Rows[0][0].ToString());
+        }
+
+        /// <summary>
+        /// Charge Account Statement sends last month's statement of a VFI account to the VFI host
+        /// of the settings (File > Settings > Miscellaneous Setting); Acct Mgmt > Charge Account
+        /// Reports > VFI History then lists it as sent.
+        /// </summary>
+        [Fact]
+        public void VfiStatementSentIsListedInTheVfiHistory()
+        {
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "garlador-vfi-" + Guid.NewGuid().ToString("N"));
+            int[] ports;
+            using (System.Diagnostics.Process ftp = SqlServerFixture.StartStandIn("FtpServer", 1, p => p[0] + " \"" + folder + "\" vfiuser vfipass", "listening", out ports))
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                try
+                {
+                    if (new GARLADOR.BLL.Miscellaneous().GetID().Rows.Count == 0)
+                    {
+                        new GARLADOR.BLL.Miscellaneous().Add(new GARLADOR.BLL.Miscellaneous());
+                    }
+                    DB.GetData("update RX_Miscellaneous set VFIHost = 'ftp://127.0.0.1:" + ports[0] + "', VFIUserName = 'vfiuser', VFIPassword = 'vfipass'");
+                    // as the sign-in sets them
+                    GlobalVariables.UserRID = "1";
+                    GlobalVariables.PharmacyName = "TEST PHARMACY";
+                    GlobalVariables.PharmacyAddress = "9 Oak St";
+                    GlobalVariables.PhZip = "78701";
+                    GlobalVariables.PhPhone = "512-555-0100";
+                    long billing = OpenAccount("VFI, VERA", 0, 1397);
+                    ChargeCopay(billing, 21m, new DateTime(GlobalVariables.CurrentDate.Year, GlobalVariables.CurrentDate.Month, 1).AddDays(-10));
+                    window.ProcessRx_Load_Once();
+                    window.Show();
+                    Panel container = Field<Panel>(window, "panel___Container");
+                    Click(window, "tlstripMenuChargeAccountStatement_Click");
+                    ChargeAccountStatement statement = container.Controls.OfType<ChargeAccountStatement>().Single();
+                    Click(statement, "btnGenStatement_Click");
+                    Field<DataGridView>(statement, "dgvDisplayPrint").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["BillingId"].Value.ToString() == billing.ToString()).Cells["Select"].Value = true;
+                    AdminTests.WithDialog<VFISummary>(summary => summary.Close(), () => Click(statement, "btnVFIStatement_Click"));
+                    Assert.Equal(new[] { "Do you want to Send VFI Statments..?" }, Messages);
+
+                    Click(window, "vFIHistoryToolStripMenuItem1_Click");
+                    BelmeRix.Reports.VFIHistory history = container.Controls.OfType<BelmeRix.Reports.VFIHistory>().Single();
+                    Click(history, "btnGenReport_Click");
+                    DataGridViewRow sent = Field<DataGridView>(history, "dgv").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["PatientName"].Value.ToString() == "VFI, VERA");
+                    Assert.StartsWith("Sent", sent.Cells["Status"].Value.ToString());
+                    Assert.True((bool)sent.Cells["Sent"].Value);
+                    Assert.Equal("21.00", string.Format("{0:0.00}", sent.Cells["TotalBalance"].Value));
+                }
+                finally
+                {
+                    ftp.Kill();
+                }
+            }
         }
     }
 

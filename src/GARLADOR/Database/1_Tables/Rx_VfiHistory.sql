@@ -9,7 +9,7 @@ CREATE TABLE dbo.Rx_VfiHistory
     IsMergedAccount bit NULL,
     IsSent bit NULL,
     PatientID int NULL,
-    Status int NULL,
+    Status varchar(max) NULL,
     ToDate datetime NULL,
     TotalBalance money NULL,
     VFIFilePath varchar(255) NULL
