@@ -90,6 +90,29 @@ namespace GARLADOR.Tests
             return window;
         }
 
+        /// <summary>
+        /// An Rx of a queued Rx's patient, prescriber, drug and plan entered on the Rx screen with
+        /// DAW 1 and origin Electronic and saved there (Save clicked); its record id.
+        /// </summary>
+        static string EnteredRx(ProcessRx window, string lastName)
+        {
+            DataRow m = DB.GetData("select patientid, prescriberid, drugid, InsurancePlanID from rx_process where recordid = " + QueuedRx(lastName)).Rows[0];
+            Click(window, "btnAdd_Click");
+            ProcessRxTests.Pick(window, window.txtPatient, m["patientid"].ToString(), lastName + ", QUINN", "txtPatient_Leave");
+            ProcessRxTests.Pick(window, window.txtPrescriber, m["prescriberid"].ToString(), "PRESCOTT, RITA", "txtPrescriber_Leave");
+            ProcessRxTests.Pick(window, window.txtDrug, m["drugid"].ToString(), "LISINOPRIL 10 MG TABLET", "txtDrug_Leave");
+            Field<ComboBox>(window, "cmbInsPlan").SelectedValue = m["InsurancePlanID"].ToString();
+            Set(window, "txtQtyOrdered", "30");
+            Set(window, "txtQtyFilled", "30");
+            Field<GARLADOR.Controls.NumGARLADORCtrl>(window, "txtDays").textBox1.Text = "30";
+            Set(window, "txtSig", "1 TAB PO QD");
+            Field<ComboBox>(window, "cmbDaw").SelectedValue = "1";
+            Field<ComboBox>(window, "cmbRxOrigin").SelectedValue = "3";
+            Field<Button>(window, "btnSaveRx").Focus();
+            Click(window, "btnSaveRx_Click");
+            return DB.GetData("select max(recordid) from rx_process where patientid = " + m["patientid"]).Rows[0][0].ToString();
+        }
+
         /// <summary>The Rx's claim was paid by the switch: accepted (3), the plan's part kept.</summary>
         static void AssertPaid(string rx)
         {
@@ -133,22 +156,9 @@ namespace GARLADOR.Tests
             Process claimSwitch = StartClaimSwitch();
             try
             {
-                DataRow m = DB.GetData("select patientid, prescriberid, drugid, InsurancePlanID from rx_process where recordid = " + QueuedRx("ENTERED")).Rows[0];
                 using (ProcessRx window = OpenWindow())
                 {
-                    Click(window, "btnAdd_Click");
-                    ProcessRxTests.Pick(window, window.txtPatient, m["patientid"].ToString(), "ENTERED, QUINN", "txtPatient_Leave");
-                    ProcessRxTests.Pick(window, window.txtPrescriber, m["prescriberid"].ToString(), "PRESCOTT, RITA", "txtPrescriber_Leave");
-                    ProcessRxTests.Pick(window, window.txtDrug, m["drugid"].ToString(), "LISINOPRIL 10 MG TABLET", "txtDrug_Leave");
-                    Field<ComboBox>(window, "cmbInsPlan").SelectedValue = m["InsurancePlanID"].ToString();
-                    Set(window, "txtQtyOrdered", "30");
-                    Set(window, "txtQtyFilled", "30");
-                    Field<GARLADOR.Controls.NumGARLADORCtrl>(window, "txtDays").textBox1.Text = "30";
-                    Set(window, "txtSig", "1 TAB PO QD");
-                    Field<ComboBox>(window, "cmbDaw").SelectedValue = "1";
-                    Field<ComboBox>(window, "cmbRxOrigin").SelectedValue = "3";
-                    Click(window, "btnSaveRx_Click");
-                    string rx = DB.GetData("select max(recordid) from rx_process where patientid = " + m["patientid"]).Rows[0][0].ToString();
+                    string rx = EnteredRx(window, "ENTERED");
                     Click(window, "transmitQToolStripMenuItem_Click");
                     RxTransmit queue = Field<Panel>(window, "panel___Container").Controls.OfType<RxTransmit>().Single();
                     Field<DataGridView>(queue, "grdRxList").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RxID"].Value.ToString() == rx).Cells["Select"].Value = true;
@@ -157,6 +167,44 @@ namespace GARLADOR.Tests
                     Assert.Contains("\u001CD81\u001C", request);
                     Assert.Contains("\u001CDJ3", request);
                 }
+            }
+            finally
+            {
+                claimSwitch.Kill();
+            }
+        }
+
+        /// <summary>
+        /// The Rx screen's Test Claim for an Rx saved there with DAW 1: the claim dialog shows DAW 1
+        /// and its Transmit sends it (D8 1) to the switch, which pays it; Transmit on the paid
+        /// claim's screen opens the secondary claim, also with DAW 1.
+        /// </summary>
+        [Fact]
+        public void TestClaimOfAnRxEnteredWithDaw1ShowsAndSendsIt()
+        {
+            Process claimSwitch = StartClaimSwitch();
+            try
+            {
+                using (ProcessRx window = OpenWindow())
+                {
+                    string rx = EnteredRx(window, "TESTCLAIM");
+                    AdminTests.WithDialog<BelmeRix.RxTransmit.ReadyToSubmitClaim>(d =>
+                    {
+                        Assert.Equal("1", Field<ComboBox>(d, "cmbDaw").Text);
+                        AdminTests.WithDialog<BelmeRix.RxTransmit.TransmitAccepted>(paid =>
+                        {
+                            AdminTests.WithDialog<BelmeRix.RxTransmit.SendToSecondaryClaim>(second =>
+                            {
+                                Assert.Equal("1", Field<ComboBox>(second, "cmbDaw").Text);
+                                second.Close();
+                            }, () => Click(paid, "btnTransmit_Click"));
+                            paid.Close();
+                        }, () => Click(d, "btnTransmit_Click"));
+                        d.Close();
+                    }, () => Click(window, "testClaimToolStripMenuItem_Click"));
+                    Assert.Contains("\u001CD81\u001C", DB.GetData("select Request from Rx_ClaimTransmission where rxid = " + rx + " and IsClaimAccepted = 1").Rows[0][0].ToString());
+                }
+                Assert.Empty(Messages);
             }
             finally
             {

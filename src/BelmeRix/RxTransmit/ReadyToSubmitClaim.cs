@@ -1432,7 +1432,7 @@ namespace BelmeRix.RxTransmit
                     lblDrug___________.Text = "Drug :  " + rx["Drug_Name"].ToString().ToUpper().Trim();
                     txtDIN.Text = rx["NDC_ProductID"].ToString().Trim();
                     cmbDIN.SelectedIndex = 0;
-                    cmbDaw.SelectedValue = rx["daw"].ToString().Trim();
+                    cmbDaw.SelectedIndex = cmbDaw.FindStringExact(rx["daw"].ToString().Trim());
                     // If Fill_Date does not convert, the exception ends this method here, and the
                     // claim codes below are not loaded.
                     dtpServiceDate.Value = Convert.ToDateTime(rx["Fill_Date"].ToString().Trim());

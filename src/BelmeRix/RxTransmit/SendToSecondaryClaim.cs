@@ -283,9 +283,9 @@ namespace BelmeRix.RxTransmit
                     this.lblDrug___________.Text = "Drug :  " + data2.Rows[0]["Drug_Name"].ToString().ToUpper().Trim();
                     this.txtDIN.Text = data2.Rows[0]["NDC_ProductID"].ToString().Trim();
                     this.cmbDIN.SelectedIndex = 0;
-                    // The DAW combo has no "00-Select" row, so a stored value that is not in the
-                    // list leaves the selection as it was.
-                    this.cmbDaw.SelectedValue = (object)data2.Rows[0]["daw"].ToString().Trim();
+                    // The Rx keeps its DAW as the code the list shows. The DAW combo has no
+                    // "00-Select" row, so a code that is not in the list leaves no DAW selected.
+                    this.cmbDaw.SelectedIndex = this.cmbDaw.FindStringExact(data2.Rows[0]["daw"].ToString().Trim());
                     // Fill_Date must parse as a date; a null or unparseable value throws, and the
                     // outer catch shows the message and skips the rest of the load.
                     this.dtpServiceDate.Value = Convert.ToDateTime(data2.Rows[0]["Fill_Date"].ToString().Trim());
