@@ -1126,7 +1126,7 @@ namespace GARLADOR
                     return;
                 }
                 SentItem = "ACE0000000+" + CustomerAccno + "+" + OrderNo + "+" + SentItem + "AAAAAAAAAA+";
-                DB.GetData("insert into rx_SubmitedOrder (CustomerAccNo,MckessonAccNo,PoOrderNo,SentString,createddate,CreatedUserId,TotalItemsent) values ('" + CustomerAccno.Replace("'", "''") + "','" + No.Replace("'", "''") + "','" + OrderNo.Replace("'", "''") + "' ,'" + SentItem.Replace("'", "''") + "', getdate()," + GlobalVariables.RPH_RecordID + "," + totalitem + ")");
+                DB.GetData("insert into rx_SubmitedOrder (CustomerAccNo,MckessonAccNo,PoOrderNo,SentString,createddate,CreatedUserId,TotalItemsent) values ('" + CustomerAccno.Replace("'", "''") + "','" + No.Replace("'", "''") + "','" + OrderNo.Replace("'", "''") + "' ,'" + SentItem.Replace("'", "''") + "', getdate()," + GlobalVariables.UserRID + "," + totalitem + ")");
                 try
                 {
                     string RootPath = ClsGeneral.LocalPath("C:\\PharmaXL\\MckessonOrder"); 

@@ -235,6 +235,34 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// Order Inventory, signed in as the administrator: 2 packs of a drug queued for a vendor
+        /// and submitted go into the wholesaler's order file as the drug's item number and a
+        /// four-digit quantity (0002).
+        /// </summary>
+        [Fact]
+        public void OrderInventorySendsTheQueuedQuantityAsFourDigits()
+        {
+            Vendor vendor = new Vendor { VendorName = "ORDER WHOLESALE", VendorAccNo = "OW-1", CustomerAccNo = "CUST-9", Status = "1" };
+            vendor.AddVendor(vendor);
+            DB.SetData(new System.Data.SqlClient.SqlCommand("update rx_vendor set CustomerAccNo = 'CUST-9' where isnull(CustomerAccNo, '') = ''"));
+            string drug = NewDrug("LISINOPRIL 10MG ORDER", 1);
+            DB.SetData(new System.Data.SqlClient.SqlCommand("update rx_drug set McKessonItemNo = '1234567', Pkg_Size = 100 where recordid = " + drug));
+            using (OrderProcessing form = Open(new OrderProcessing()))
+            {
+                Field<CheckBox>(form, "chkismanual").Checked = true;
+                Field<ComboBox>(form, "cmbVendor").SelectedValue = vendor.RecordId.ToString();
+                SearchCombo box = Field<SearchCombo>(form, "txtDrug");
+                box.TextBox1.Text = "LISINOPRIL 10MG ORDER";
+                box.Tag = drug;
+                Field<NumGARLADORCtrl>(form, "txtCredited").textBox1.Text = "2";
+                Click(form, "btnGenReport_Click");
+                Click(form, "btnSelectall_Click");
+                Click(form, "btnSubmitOrder_Click");
+            }
+            Assert.Contains("+12345670002+", System.IO.File.ReadAllText(Messages.First(m => m.EndsWith("MEDIS.ORD"))));
+        }
+
+        /// <summary>
         /// The transfer screen moves a narcotic's count only after the signed-in user's password: a
         /// wrong one is refused and, the dialog cancelled, nothing moves; the right one moves it.
         /// </summary>
