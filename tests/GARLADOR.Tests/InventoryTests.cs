@@ -263,6 +263,59 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// Send PO To Vendor uploads a pack size 100, quantity 2 order to the vendor's FTP inbox;
+        /// View Sent PO's drug list of that order shows 100 and 2.
+        /// </summary>
+        [Fact]
+        public void ViewSentPOShowsThePackSizeAndQuantitySent()
+        {
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "garlador-po-" + Guid.NewGuid().ToString("N"));
+            int[] ports;
+            using (System.Diagnostics.Process ftp = SqlServerFixture.StartStandIn("FtpServer", 1, p => p[0] + " \"" + folder + "\" VENDOR SECRET", "listening", out ports))
+            {
+                try
+                {
+                    Vendor vendor = new Vendor { VendorName = "PO WHOLESALE", VendorAccNo = "PW-1", Status = "1" };
+                    vendor.AddVendor(vendor);
+                    DB.GetData("insert into sup_setting (CustomerAccountNumber, IsActive, issftp, VendorAccountNumber, VendorSFTPUrl, VendorSFTPLogin, VendorSFTPPassword, VendorSFTPSendingDir) values ('CUST-7', 1, 0, 'PW-1', '127.0.0.1:" + ports[0] + "', 'VENDOR', 'SECRET', 'inbox')");
+                    string drug = NewDrug("METFORMIN 500MG PO", 1);
+                    using (BelmeRix.Supplier form = Open(new BelmeRix.Supplier()))
+                    {
+                        Field<ComboBox>(form, "cmbVendor").SelectedValue = vendor.RecordId.ToString();
+                        SearchCombo box = Field<SearchCombo>(form, "txtDrugName");
+                        box.TextBox1.Text = "METFORMIN 500MG PO";
+                        box.Tag = drug;
+                        Set(form, "txtNDC", "00406055201");
+                        Set(form, "txtItemNO", "7654321");
+                        Set(form, "txtPkg_Size", "100");
+                        Set(form, "txtPackToOrder", "2");
+                        Click(form, "btnAdd_Click");
+                        Click(form, "btnSelectAll_Click");
+                        Click(form, "btnSendReq_Click");
+                    }
+                    Assert.Contains(Messages, m => m.EndsWith("uploaded successfully to PO WHOLESALE."));
+                    using (BelmeRix.ViewSentPORequest form = Open(new BelmeRix.ViewSentPORequest()))
+                    {
+                        Click(form, "btnView_Click");
+                        DataGridView sent = Field<DataGridView>(form, "dgvDetail");
+                        string shown = null;
+                        AdminTests.WithDialog<BelmeRix.RxTransmit.PODrugListPopup>(popup =>
+                        {
+                            DataGridViewRow row = Field<DataGridView>(popup, "dgvRefills").Rows[0];
+                            shown = row.Cells["PkgSize"].Value + " " + row.Cells["OrderedQty"].Value;
+                            popup.Close();
+                        }, () => Call(form, "dgvDetail_CellClick", sent, new DataGridViewCellEventArgs(sent.Columns["VendorName"].Index, 0)));
+                        Assert.Equal("100 2", shown);
+                    }
+                }
+                finally
+                {
+                    ftp.Kill();
+                }
+            }
+        }
+
+        /// <summary>
         /// The transfer screen moves a narcotic's count only after the signed-in user's password: a
         /// wrong one is refused and, the dialog cancelled, nothing moves; the right one moves it.
         /// </summary>

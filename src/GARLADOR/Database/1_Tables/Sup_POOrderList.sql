@@ -11,9 +11,9 @@ CREATE TABLE dbo.Sup_POOrderList
     ItemNo varchar(255) NULL,
     ModifiedDate datetime NULL,
     NDC varchar(20) NULL,
-    OrderedQty decimal(18,3) NULL,
+    OrderedQty decimal(18,2) NULL,
     OrderNo varchar(255) NULL,
-    PkgSize decimal(18,3) NULL,
+    PkgSize decimal(18,2) NULL,
     UPC varchar(255) NULL,
     VendorID int NULL
 )
