@@ -222,8 +222,8 @@ namespace GARLADOR.Tests
 
         /// <summary>
         /// Transfer Rx lists the patient's Rx with what it still allows; Transfer One sends one fill
-        /// (the ordered 30 of the 60 left) to the pharmacy chosen in the details dialog, and the
-        /// Transferred Rx Report shows it.
+        /// (the ordered 30 of the 60 left) to the pharmacy chosen in the details dialog, the
+        /// Transferred Rx Report shows it and the Refill screen shows 30 sent and 30 left.
         /// </summary>
         [Fact]
         public void TransferRxSendsOneFillToAnotherPharmacyAndTheReportShowsIt()
@@ -259,6 +259,18 @@ namespace GARLADOR.Tests
             Assert.Equal(30m, Convert.ToDecimal(DB.GetData("RXP_RefillQtyAllowed", "@ParentRxID", rx).Rows[0]["TotalQTYRem"]));
             DataTable shown = new BLL.Reports().TransferedRx(GlobalVariables.CurrentDate, GlobalVariables.CurrentDate, "").Tables[0];
             Assert.Contains(shown.Rows.Cast<DataRow>(), r => r["Rx#"].ToString() == printId && r["PharmacyName"].ToString() == "WEST PHARMACY" && r["RPH"].ToString() == "J. WEST");
+
+            // the Refill screen shows the Rx as transferred out, 30 sent and 30 left
+            using (Refills refill = new Refills())
+            {
+                refill.Show();
+                Controls.SearchCombo box = Field<Controls.SearchCombo>(refill, "txtPName");
+                box.TextBox1.Text = "OUTBOUND, ANN";
+                box.Tag = m[0];
+                Click(refill, "btnSearch_Click");
+                DataGridViewRow row = Field<DataGridView>(refill, "dgvPatient").Rows[0];
+                Assert.Equal(new[] { "T-O", "30", "30" }, new[] { row.Cells["RxS"].Value.ToString(), row.Cells["Qty"].Value.ToString(), row.Cells["Rem"].Value.ToString() });
+            }
         }
 
         /// <summary>

@@ -9,7 +9,7 @@ CREATE TABLE dbo.rx_transferin
     LastRefillDate datetime NULL,
     parentrxid int NULL,
     PharmacyID int NULL,
-    qtyRem decimal(18,3) NULL,
+    qtyRem decimal(18,2) NULL,
     QtyTransfered varchar(255) NULL,
     RefillRem int NULL,
     Remarks varchar(max) NULL,
