@@ -787,14 +787,15 @@ namespace GARLADOR.Tests
 
         /// <summary>
         /// File > Drug > Search Online Drug finds a drug of the retail catalogue on a new database;
-        /// imported (its unit text, "TAB") it opens on the drug screen and is saved as a drug.
+        /// imported (its unit text, "TAB", its back imprint "BAYER") it opens on the drug screen and
+        /// is saved as a drug.
         /// </summary>
         [Fact]
         public void SearchOnlineDrugFindsTheCataloguesDrug()
         {
             GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
             ClsGeneral.LoadDrug();
-            central.Central("insert into masterdrugdb (DIN, DrugName, Generic_Product_Identifier, UOM, DrugType, Package_Size) values ('00904201360', 'ONLINE ASPIRIN 81MG', '64100010000305', 'TAB', 'RX', '100')", "SelnoRaRetail");
+            central.Central("insert into masterdrugdb (DIN, DrugName, Generic_Product_Identifier, UOM, DrugType, Package_Size, Imprint2) values ('00904201360', 'ONLINE ASPIRIN 81MG', '64100010000305', 'TAB', 'RX', '100', 'BAYER')", "SelnoRaRetail");
             using (SearchOnlineDrug form = new SearchOnlineDrug())
             {
                 form.Show();

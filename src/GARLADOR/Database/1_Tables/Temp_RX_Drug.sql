@@ -7,7 +7,7 @@ CREATE TABLE dbo.Temp_RX_Drug
     Acquisition_Cost money NULL,
     Active_Drug int NULL,
     AWPUpdatedDate datetime NULL,
-    BackID int NULL,
+    BackID varchar(255) NULL,
     Barcode varchar(255) NULL,
     CardinalItemNo varchar(255) NULL,
     Category_Of_Service varchar(255) NULL,
