@@ -11,7 +11,8 @@ namespace GARLADOR
     /// record id read from a row with ToString) whatever the type of its value column, the way
     /// the .NET Framework's binding finds the item. Mono's list controls compare the value
     /// as given, so "2001" never matches the number 2001; this converts the value to the
-    /// column's type first. Install once at start.
+    /// column's type first; a value that does not convert throws, as the Framework's does.
+    /// Install once at start.
     /// </summary>
     public static class ComboValueMatch
     {
@@ -30,26 +31,21 @@ namespace GARLADOR
 
         static void BeforeSelectedValue(ListControl __instance, ref object value)
         {
-            try
+            if (value == null || value is DBNull || string.IsNullOrEmpty(__instance.ValueMember) || __instance.DataSource == null || __instance.BindingContext == null)
             {
-                if (value == null || string.IsNullOrEmpty(__instance.ValueMember) || __instance.DataSource == null || __instance.BindingContext == null)
-                {
-                    return;
-                }
-                CurrencyManager manager = __instance.BindingContext[__instance.DataSource] as CurrencyManager;
-                PropertyDescriptor column = manager == null ? null : manager.GetItemProperties().Find(__instance.ValueMember, true);
-                if (column == null || column.PropertyType.IsInstanceOfType(value))
-                {
-                    return;
-                }
-                value = column.Converter.CanConvertFrom(value.GetType())
-                    ? column.Converter.ConvertFrom(null, CultureInfo.InvariantCulture, value)
-                    : Convert.ChangeType(value, column.PropertyType, CultureInfo.InvariantCulture);
+                return;
             }
-            catch
+            CurrencyManager manager = __instance.BindingContext[__instance.DataSource] as CurrencyManager;
+            PropertyDescriptor column = manager == null ? null : manager.GetItemProperties().Find(__instance.ValueMember, true);
+            if (column == null || column.PropertyType.IsInstanceOfType(value))
             {
-                // A value that is no value of the column matches no item, as before.
+                return;
             }
+            // A value that is no value of the column (say "" for a number) throws here, as the
+            // Framework's search of the list does, and the selection stays as it was.
+            value = column.Converter.CanConvertFrom(value.GetType())
+                ? column.Converter.ConvertFrom(null, CultureInfo.InvariantCulture, value)
+                : Convert.ChangeType(value, column.PropertyType, CultureInfo.InvariantCulture);
         }
     }
 }

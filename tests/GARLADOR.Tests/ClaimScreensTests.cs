@@ -199,7 +199,46 @@ namespace GARLADOR.Tests
                                 second.Close();
                             }, () => Click(paid, "btnTransmit_Click"));
                             paid.Close();
-                        }, () => Click(d, "btnTransmit_Click"));
+                        }, () => { Click(d, "btnTransmit_Click"); Console.WriteLine("MSGS1 " + string.Join(" / ", Messages)); });
+                        d.Close();
+                    }, () => Click(window, "testClaimToolStripMenuItem_Click"));
+                    Assert.Contains("\u001CD81\u001C", DB.GetData("select Request from Rx_ClaimTransmission where rxid = " + rx + " and IsClaimAccepted = 1").Rows[0][0].ToString());
+                }
+                Assert.Empty(Messages);
+            }
+            finally
+            {
+                claimSwitch.Kill();
+            }
+        }
+
+        /// <summary>
+        /// An Rx saved on the Rx screen with DAW 1 whose claim from the Transmit Q was rejected (its
+        /// patient plan had no card id, the codes of that claim are kept empty) is claimed again,
+        /// once the card id is there, from the Rx screen the claim response returns to: the claim
+        /// dialog keeps DAW 1 and its Transmit sends it, and the switch pays it.
+        /// </summary>
+        [Fact]
+        public void RxRejectedFromTransmitQueueIsClaimedAgainWithItsDaw()
+        {
+            Process claimSwitch = StartClaimSwitch();
+            try
+            {
+                using (ProcessRx window = OpenWindow())
+                {
+                    string rx = EnteredRx(window, "RESUBMIT");
+                    string card = "update rx_insuranceplan set CardID = @Card where recordid = (select InsurancePlanID from rx_process where recordid = " + rx + ")";
+                    DB.GetData(new SqlCommand(card) { Parameters = { new SqlParameter("@Card", "") } });
+                    Click(window, "transmitQToolStripMenuItem_Click");
+                    RxTransmit queue = Field<Panel>(window, "panel___Container").Controls.OfType<RxTransmit>().Single();
+                    Field<DataGridView>(queue, "grdRxList").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RxID"].Value.ToString() == rx).Cells["Select"].Value = true;
+                    queue.btnTransmit_Click(null, EventArgs.Empty);
+                    DB.GetData(new SqlCommand(card) { Parameters = { new SqlParameter("@Card", "CARD555") } });
+                    Click(Field<Panel>(window, "panel___Container").Controls.OfType<ShowResponse2>().Single(), "btnReturnToRx_Click");
+                    AdminTests.WithDialog<BelmeRix.RxTransmit.ReadyToSubmitClaim>(d =>
+                    {
+                        Assert.Equal("1", Field<ComboBox>(d, "cmbDaw").Text);
+                        AdminTests.WithDialog<BelmeRix.RxTransmit.TransmitAccepted>(paid => paid.Close(), () => Click(d, "btnTransmit_Click"));
                         d.Close();
                     }, () => Click(window, "testClaimToolStripMenuItem_Click"));
                     Assert.Contains("\u001CD81\u001C", DB.GetData("select Request from Rx_ClaimTransmission where rxid = " + rx + " and IsClaimAccepted = 1").Rows[0][0].ToString());

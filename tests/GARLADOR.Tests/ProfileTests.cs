@@ -76,7 +76,7 @@ namespace GARLADOR.Tests
         [Fact]
         public void ProfileListsThePatientsPrescriptions()
         {
-            int patientId = Scalar("insert into rx_patient (PName, FName, LName, DOB, Status) values ('PROFILER, PAT', 'PAT', 'PROFILER', '03/04/1955', 1); select convert(int, scope_identity())");
+            int patientId = Scalar("insert into rx_patient (PName, FName, LName, DOB, Gender, Status) values ('PROFILER, PAT', 'PAT', 'PROFILER', '03/04/1955', 0, 1); select convert(int, scope_identity())");
             int first = NewRx(patientId, "ATENOLOL 25 MG TABLET", DateTime.Today.AddDays(-10));
             int second = NewRx(patientId, "SIMVASTATIN 20 MG TABLET", DateTime.Today);
 
