@@ -42,10 +42,17 @@ namespace GARLADOR
                 return;
             }
             // A value that is no value of the column (say "" for a number) throws here, as the
-            // Framework's search of the list does, and the selection stays as it was.
-            value = column.Converter.CanConvertFrom(value.GetType())
-                ? column.Converter.ConvertFrom(null, CultureInfo.InvariantCulture, value)
-                : Convert.ChangeType(value, column.PropertyType, CultureInfo.InvariantCulture);
+            // Framework's search of a table's rows does, and the selection stays as it was.
+            try
+            {
+                value = column.Converter.CanConvertFrom(value.GetType())
+                    ? column.Converter.ConvertFrom(null, CultureInfo.InvariantCulture, value)
+                    : Convert.ChangeType(value, column.PropertyType, CultureInfo.InvariantCulture);
+            }
+            catch when (!(manager.List is System.Data.DataView))
+            {
+                // Other lists are searched by the value as given, which matches no item.
+            }
         }
     }
 }
