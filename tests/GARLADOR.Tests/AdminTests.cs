@@ -648,6 +648,35 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// An auto report print setting added on Miscellaneous Setting for this computer (Get
+        /// gives its disk's serial number, as sign-in reads it) is listed with the print time
+        /// picked, and picking the row brings that time back.
+        /// </summary>
+        [Fact]
+        public void MiscellaneousSettingAddsAnAutoReportPrintSetting()
+        {
+            GlobalVariables.harddiskid = "WD-WCC4N1234567";
+            GlobalVariables.ComputerName = "FRONT-DESK";
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "mscSettingToolStripMenuItem_Click");
+                Miscellaneous form = Field<Panel>(window, "panel___Container").Controls.OfType<Miscellaneous>().First();
+                Click(form, "btnGet_Click");
+                Field<ComboBox>(form, "cmbAutoReport").SelectedIndex = 2;
+                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtDateRange").textBox1.Text = "7";
+                Field<DateTimePicker>(form, "dtpPrintAfterTime").Value = DateTime.Today.AddHours(21.5);
+                Click(form, "btnAddReportSetting_Click");
+                DataGridView grid = Field<DataGridView>(form, "dgvAutoReportSetting");
+                Assert.Empty(Messages);
+                Assert.Equal("WD-WCC4N1234567 21:30:00", grid.Rows[0].Cells["ComputerID"].Value + " " + grid.Rows[0].Cells["PrintTime"].Value);
+                ClickCell(grid, "ComputerName", 0);
+                Assert.Equal(DateTime.Today.AddHours(21.5), Field<DateTimePicker>(form, "dtpPrintAfterTime").Value);
+            }
+        }
+
+        /// <summary>
         /// The Basis of Cost picked on File > Settings > Rx Processing Setting is shown by
         /// Miscellaneous Setting, whose Save keeps it without an error.
         /// </summary>

@@ -1,12 +1,12 @@
 CREATE TABLE dbo.rx_AutoReportPrintSettings
 (
-    ComputerID int NULL,
+    ComputerID varchar(255) NULL,
     ComputerName varchar(255) NULL,
     DateRange varchar(255) NULL,
     EmailID varchar(255) NULL,
     Frequency varchar(255) NULL,
     PrintMode int NULL,
-    PrintTime varchar(255) NULL,
+    PrintTime datetime NULL,
     ReportID int NULL,
     ReportName varchar(255) NULL,
     Status int NULL
