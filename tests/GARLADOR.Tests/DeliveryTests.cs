@@ -81,5 +81,42 @@ namespace GARLADOR.Tests
                 Assert.Contains(rxNo, Field<System.Windows.Forms.DataGridView>(form, "dgvList").Rows.Cast<System.Windows.Forms.DataGridViewRow>().Select(r => r.Cells["Rx#"].Value.ToString()));
             }
         }
+
+        /// <summary>
+        /// Change Delivery Status of a cash patient's Rx out for delivery: Delivered with the copay
+        /// taken at the door marks the Rx delivered and puts the payment into the cash ledger.
+        /// </summary>
+        [Fact]
+        public void PaymentTakenOnDeliveryGoesToTheCashLedger()
+        {
+            GlobalVariables.CurrentDate = DateTime.Now.Date;
+            string patient = Rows("insert into rx_patient (PName, DOB, chargeaccount, status) values ('DOOR, DORA', '05/05/1950', 0, 1); select convert(int, scope_identity()) as 'ID'").Rows[0]["ID"].ToString();
+            string rx = Rows("insert into rx_process (patientid, drugid, RxPrintID, rxsearchid, fill_date, rxstatus, Dispense_Status, PaymentStatus, Copay, status) values (@P, 0, '770022-0', '7700220', getdate(), 5, 2, 0, 7.5, 1); select convert(int, scope_identity()) as 'ID'",
+                "@P", int.Parse(patient)).Rows[0]["ID"].ToString();
+            Rows("insert into RX_DeliveryDriver (DriverName, Status) values ('DRIVER, DAN', 1)");
+            using (GARLADOR.DispenceDelivery.DeliveryLog form = new GARLADOR.DispenceDelivery.DeliveryLog())
+            {
+                form.Show();
+                form.txtRx.Text = "770022-0";
+                Click(form, "btnSearch_Click");
+            }
+            using (GARLADOR.DispenceDelivery.ChangeDeliveryStatus form = new GARLADOR.DispenceDelivery.ChangeDeliveryStatus())
+            {
+                form.Show();
+                Set(form, "txtRxNo", "770022-0");
+                Click(form, "btnSearch_Click");
+                AdminTests.WithDialog<GARLADOR.DispenceDelivery.ChangeStatus>(d =>
+                {
+                    Field<System.Windows.Forms.ComboBox>(d, "cmbDeliveryDeriver").SelectedIndex = 1;
+                    Field<System.Windows.Forms.ComboBox>(d, "cmbPMode").SelectedIndex = 1;
+                    Click(d, "btnChangeStatus_Click_1");
+                    d.Close();
+                }, () => form.GetType().GetMethod("dgvList_CellDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { null, new System.Windows.Forms.DataGridViewCellEventArgs(1, 0) }));
+            }
+            Assert.Equal(new[] { "Status Changed Successfully..!!" }, Messages);
+            Assert.Equal("3", Rows("select Dispense_Status from rx_process where recordid = @ID", "@ID", int.Parse(rx)).Rows[0][0].ToString());
+            Assert.Equal("7.50 CASH", Rows("select convert(varchar(20), Amount) + ' ' + PaymentModedesc from pos_cashledger where RxID = @ID", "@ID", int.Parse(rx)).Rows[0][0].ToString());
+        }
     }
 }

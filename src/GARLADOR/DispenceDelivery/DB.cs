@@ -59,7 +59,7 @@ namespace GARLADOR.DispenceDelivery
                 decimal amount;
                 decimal.TryParse((_object.PaymentAmt ?? "").Replace("$", "").Trim(), System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out amount);
                 SqlCommand command = new SqlCommand("update rx_process set PaymentStatus = 1, PaymentDesc = @Mode where recordid = @RxID; "
-                    + "insert into pos_cashledger (RxID, TransactionDate, Amount, PaymentModedesc, Remark, CreatedBy, CreatedDate, RphID) "
+                    + "insert into pos_cashledger (RxID, TransDate, Amount, PaymentModedesc, Remark, CreatedBy, CreatedDate, RphID) "
                     + "values (@RxID, @Date, @Amount, @Paymode, 'Paid on delivery', @UserID, getdate(), @RPHID)");
                 command.Parameters.AddWithValue("@Mode", _object.PaymentMode ?? "");
                 command.Parameters.AddWithValue("@RxID", Id(_object.RxNo));
