@@ -192,5 +192,33 @@ namespace GARLADOR.Tests
                 Assert.Matches(@"PhState\s*: TX", shown);
             }
         }
+
+        /// <summary>
+        /// The MAR timing of an Rx from the profile (its MAR cell): Other Time, 1- Alternate Day at
+        /// 8:00 AM, quantity 2, saved; opened again it shows the quantity as typed, "2".
+        /// </summary>
+        [Fact]
+        public void MarOtherTimeQuantityShowsBackAsTyped()
+        {
+            int patientId = Scalar("insert into rx_patient (PName, FName, LName, DOB, Status) values ('MARTIMER, MIA', 'MIA', 'MARTIMER', '07/08/1950', 1); select convert(int, scope_identity())");
+            string rx = NewRx(patientId, "FUROSEMIDE 20 MG TABLET", DateTime.Today).ToString();
+            string shown = null;
+
+            using (profile form = OpenProfile("MARTIMER"))
+            {
+                Action open = () => typeof(profile).GetMethod("DisplayMARTiming", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { rx });
+                AdminTests.WithDialog<Rx_AddInfo>(d =>
+                {
+                    Field<CheckBox>(d, "chkOtherTime").Checked = true;
+                    Field<ComboBox>(d, "cmbOtherTime").SelectedIndex = 1;
+                    Field<ComboBox>(d, "cmbOtherTime1").SelectedItem = "8:00";
+                    Set(d, "txtOtherQty1", "2");
+                    Click(d, "button4_Click");
+                }, open);
+                AdminTests.WithDialog<Rx_AddInfo>(d => { shown = Field<TextBox>(d, "txtOtherQty1").Text; d.Close(); }, open);
+            }
+            Assert.Equal("2", shown);
+            Assert.Empty(Messages);
+        }
     }
 }

@@ -5,7 +5,7 @@ CREATE TABLE dbo.rx_rxother
     IsRePack bit NULL,
     OtherTimeFormat varchar(255) NULL,
     OtherTimeInfo varchar(255) NULL,
-    OtherTimeQty decimal(18,3) NULL,
+    OtherTimeQty varchar(255) NULL,
     OtherTimeStartDate datetime NULL,
     RePackCharges money NULL,
     RouteCode varchar(255) NULL,
