@@ -236,8 +236,8 @@ namespace GARLADOR.Tests
 
         /// <summary>
         /// Order Inventory, signed in as the administrator: 2 packs of a drug queued for a vendor
-        /// and submitted go into the wholesaler's order file as the drug's item number and a
-        /// four-digit quantity (0002).
+        /// (the Qty box left, so it shows 2.00) and submitted go into the wholesaler's order file as
+        /// the drug's item number and a four-digit quantity (0002).
         /// </summary>
         [Fact]
         public void OrderInventorySendsTheQueuedQuantityAsFourDigits()
@@ -254,7 +254,12 @@ namespace GARLADOR.Tests
                 SearchCombo box = Field<SearchCombo>(form, "txtDrug");
                 box.TextBox1.Text = "LISINOPRIL 10MG ORDER";
                 box.Tag = drug;
-                Field<NumGARLADORCtrl>(form, "txtCredited").textBox1.Text = "2";
+                NumGARLADORCtrl qty = Field<NumGARLADORCtrl>(form, "txtCredited");
+                qty.textBox1.Focus();
+                qty.textBox1.Text = "2";
+                Field<Button>(form, "btnAddToQue").Focus();
+                Application.DoEvents();
+                Assert.Equal("2.00", qty.textBox1.Text);
                 Click(form, "btnGenReport_Click");
                 Click(form, "btnSelectall_Click");
                 Click(form, "btnSubmitOrder_Click");
