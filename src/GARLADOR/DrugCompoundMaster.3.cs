@@ -69,6 +69,7 @@ namespace GARLADOR
 				this.txtCP90.Enter += new EventHandler(txtCP90_Enter);
 				this.txtCP120.Enter += new EventHandler(txtCP120_Enter);
 				this.txtSearchParentDrug.Enter += new EventHandler(txtCP120_Enter);
+				this.txtSearchParentDrug.Enter += new EventHandler(txtSearchParentDrug_Enter);
 				this.txtDIDrugAWP.Leave += new EventHandler(txtDIDrugAWP_Leave);
 				
 				// Runs once, for row 1. The inner catch swallows a failed Find or a missing nested

@@ -841,6 +841,33 @@ namespace GARLADOR.Tests
             }
         }
 
+        /// <summary>
+        /// File > Drug > Drug Compound Master: the Parent Drug box, entered and typed into, shows
+        /// its matches in the search list within the Formula Information box.
+        /// </summary>
+        [Fact]
+        public void CompoundFormulaParentDrugSearchShowsItsMatches()
+        {
+            DB.GetData("insert into rx_drug (Drug_Name, Status, Active_Drug) values ('PARATORIN 10MG TAB', 1, 1), ('PARATORIN 20MG TAB', 1, 1), ('PARATORIN 40MG TAB', 1, 1)");
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "drugCompoundMasterToolStripMenuItem_Click");
+                DrugCompoundMaster form = Field<Panel>(window, "panel___Container").Controls.OfType<DrugCompoundMaster>().Single();
+                TextBox box = Field<GARLADOR.Controls.SearchCombo>(form, "txtSearchParentDrug").TextBox1;
+                box.Focus();
+                foreach (char c in "PARATOR")
+                    box.AppendText(c.ToString());
+                Application.DoEvents();
+                DataGridView list = Field<DataGridView>(form, "DGVSearchParent");
+                Assert.True(list.Visible);
+                Assert.Equal(3, list.Rows.Count);
+                Assert.True(Field<Panel>(form, "groupBox3").ClientRectangle.Contains(list.Bounds));
+            }
+        }
+
         static long NewPrescriber(string name)
         {
             Prescriber p = new Prescriber { PrescriberName = name, LName = name.Split(',')[0], FName = name.Split(',')[1], Address = "1 ST", City = "ALBANY", Zip = "12207",
