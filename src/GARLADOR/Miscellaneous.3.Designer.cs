@@ -251,6 +251,7 @@ namespace GARLADOR
 		    this.chkAutoRefill.Text = "Auto Refill / Transmit RPH";
 		    this.chkAutoRefill.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 		    this.chkAutoRefill.UseVisualStyleBackColor = false;
+		    this.chkAutoRefill.CheckedChanged += new System.EventHandler(this.chkAutoRefill_CheckedChanged);
 		    this.txtBillMessage.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 		    this.txtBillMessage.Location = new System.Drawing.Point(825, 26);
 		    this.txtBillMessage.MaxLength = 200;

@@ -633,6 +633,38 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// File > Settings > Miscellaneous Setting: ticking Auto Refill / Transmit RPH lists the
+        /// pharmacists, and the setting is saved with the one picked.
+        /// </summary>
+        [Fact]
+        public void MiscellaneousSettingTurnsAutoRefillOnWithThePharmacistPicked()
+        {
+            Admins rph = new Admins { UserID = "ARF", Rph_Initials = "ARF", FirstName = "AUTO", LastName = "REFILL", UserType = (int)NewUserType.RPH, Status = "1", Pass = "pass1", AccesCode = "7311" };
+            Assert.Equal("SUCCESS", rph.Add(rph));
+            string id = Rows("select RecordID from rx_user where UserID = 'ARF'").Rows[0][0].ToString();
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "mscSettingToolStripMenuItem_Click");
+                Miscellaneous form = Field<Panel>(window, "panel___Container").Controls.OfType<Miscellaneous>().First();
+                Set(form, "txtEmail", "pharmacy@example.org");
+                Set(form, "txtSMTPServer", "mail.example.org");
+                Set(form, "txtSMTPPort", "587");
+                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtDisCardAfterDateRangeForRegular").textBox1.Text = "30";
+                Field<CheckBox>(form, "chkAutoRefill").Checked = true;
+                ComboBox list = Field<ComboBox>(form, "cmbAutoRefill");
+                Assert.True(list.Enabled);
+                list.SelectedValue = id;
+                Click(form, "btnSave_Click_1");
+            }
+            DataRow saved = Rows("select AutoRefill, AutoRefillUserID from RX_Miscellaneous").Rows[0];
+            DB.ExecuteQuery("update RX_Miscellaneous set AutoRefill = 0");
+            Assert.DoesNotContain("Please select RPH..!!", Messages);
+            Assert.Equal("1|" + id, saved["AutoRefill"] + "|" + saved["AutoRefillUserID"]);
+        }
+
+        /// <summary>
         /// Text messages saved off in File > Settings > Miscellaneous Setting stay off after the
         /// screen is opened again: Refill Reminder's Send Text says the facility is disabled.
         /// </summary>
