@@ -11,8 +11,9 @@ namespace GARLADOR
     /// in between. Mono's cell switches from the cell's value at the end of the click, after the
     /// grid's CellClick (raised as the button goes down), so the screens that tick the row
     /// themselves in CellClick (Refill, Auto Refill Report, ...) had their tick undone by the
-    /// same click. Does nothing where the cell has no such members (the Framework). Install
-    /// once at start.
+    /// same click; and a press on the current cell began an edit of the value from before
+    /// CellClick, which leaving the grid wrote back (Change Delivery Status's first row). Does
+    /// nothing where the cell has no such members (the Framework). Install once at start.
     /// </summary>
     public static class GridCheckBoxClick
     {
@@ -40,7 +41,14 @@ namespace GARLADOR
                 Harmony harmony = new Harmony("GARLADOR.GridCheckBoxClick");
                 harmony.Patch(AccessTools.DeclaredMethod(typeof(DataGridViewCheckBoxCell), "OnMouseDown"), prefix: new HarmonyMethod(typeof(GridCheckBoxClick), "BeforeMouseDown"));
                 harmony.Patch(AccessTools.DeclaredMethod(typeof(DataGridViewCheckBoxCell), "OnContentClick"), prefix: new HarmonyMethod(typeof(GridCheckBoxClick), "BeforeContentClick"));
+                harmony.Patch(AccessTools.DeclaredMethod(typeof(DataGridView), "SetCurrentCellAddressCore"), prefix: new HarmonyMethod(typeof(GridCheckBoxClick), "BeforeSetCurrentCell"));
             }
+        }
+
+        /// <summary>A press on the current cell's box begins no edit: its click begins one, as on the other cells.</summary>
+        static void BeforeSetCurrentCell(DataGridView __instance, ref bool throughMouseClick)
+        {
+            throughMouseClick &= !(__instance.CurrentCell is DataGridViewCheckBoxCell);
         }
 
         /// <summary>Keeps what the box shows as the left button goes down on it.</summary>

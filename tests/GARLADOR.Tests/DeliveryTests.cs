@@ -118,5 +118,40 @@ namespace GARLADOR.Tests
             Assert.Equal("3", Rows("select Dispense_Status from rx_process where recordid = @ID", "@ID", int.Parse(rx)).Rows[0][0].ToString());
             Assert.Equal("7.50 CASH", Rows("select convert(varchar(20), Amount) + ' ' + PaymentModedesc from pos_cashledger where RxID = @ID", "@ID", int.Parse(rx)).Rows[0][0].ToString());
         }
+
+        /// <summary>
+        /// Change Delivery Status: Display, a click on the first row's check box (the grid's
+        /// current cell), then Change Status: that Rx is the one delivered.
+        /// </summary>
+        [Fact]
+        public void CheckBoxClickOnTheFirstRowSelectsItForChangeStatus()
+        {
+            GlobalVariables.CurrentDate = DateTime.Now.Date;
+            string patient = Rows("insert into rx_patient (PName, DOB, chargeaccount, status) values ('FIRST, FERN', '06/06/1960', 1, 1); select convert(int, scope_identity()) as 'ID'").Rows[0]["ID"].ToString();
+            string rx = Rows("insert into rx_process (patientid, drugid, RxPrintID, rxsearchid, fill_date, rxstatus, Dispense_Status, PaymentStatus, status) values (@P, 0, '770033-0', '7700330', getdate(), 5, 2, 1, 1); select convert(int, scope_identity()) as 'ID'",
+                "@P", int.Parse(patient)).Rows[0]["ID"].ToString();
+            Rows("insert into RX_DeliveryDriver (DriverName, Status) values ('DRIVER, DEE', 1)");
+            using (GARLADOR.DispenceDelivery.DeliveryLog form = new GARLADOR.DispenceDelivery.DeliveryLog())
+            {
+                form.Show();
+                form.txtRx.Text = "770033-0";
+                Click(form, "btnSearch_Click");
+            }
+            using (GARLADOR.DispenceDelivery.ChangeDeliveryStatus form = new GARLADOR.DispenceDelivery.ChangeDeliveryStatus())
+            {
+                form.Show();
+                Set(form, "txtRxNo", "770033-0");
+                Click(form, "btnSearch_Click");
+                ClickCell(Field<System.Windows.Forms.DataGridView>(form, "dgvList"), "Select", 0);
+                AdminTests.WithDialog<GARLADOR.DispenceDelivery.ChangeStatus>(d =>
+                {
+                    Field<System.Windows.Forms.ComboBox>(d, "cmbDeliveryDeriver").SelectedIndex = 1;
+                    Click(d, "btnChangeStatus_Click_1");
+                    d.Close();
+                }, () => Click(form, "btnChangeStatus_Click"));
+            }
+            Assert.Equal(new[] { "Status Changed Successfully..!!" }, Messages);
+            Assert.Equal("3", Rows("select Dispense_Status from rx_process where recordid = @ID", "@ID", int.Parse(rx)).Rows[0][0].ToString());
+        }
     }
 }
