@@ -290,8 +290,8 @@ namespace GARLADOR
         private void linkLabel2_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             // Gets the modifier code link from settings, with a default address when the column is
-            // null. Nothing opens if the settings table has no row. There is no try/catch, so an
-            // error here is not caught.
+            // null. Nothing opens if the settings table has no row (a first start makes one). There
+            // is no try/catch, so an error here is not caught.
             DataTable dt = GARLADOR.BLL.DB.GetData("select isnull(CompuntDrugModCodeURL,'http://www.cms.hhs.gov/hcpcsreleasecodesets/anhcpcs/list.asp') as 'CompuntDrugModCodeURL' from rx_ConfigSetting");
             if (dt.Rows.Count > 0)
             {

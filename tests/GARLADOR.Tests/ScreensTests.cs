@@ -60,11 +60,10 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
-        /// Home > NPI LookUp hands the NPI registry's address to the desktop's opener (xdg-open,
-        /// here a script first on PATH that writes down what it got) and the main window stays.
+        /// What a click hands to the desktop's opener (xdg-open, here a script first on PATH that
+        /// writes down what it got), or null when nothing reaches it.
         /// </summary>
-        [Fact]
-        public void NpiLookUpOpensTheRegistryWithTheDesktopOpener()
+        static string OpenedByTheDesktop(Action click)
         {
             string bin = Path.Combine(Path.GetTempPath(), "garlador-open-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(bin);
@@ -74,23 +73,50 @@ namespace GARLADOR.Tests
             Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
             try
             {
-                using (ProcessRx window = new ProcessRx(0))
-                {
-                    window.ProcessRx_Load_Once();
-                    window.Show();
-                    Field<ToolStripMenuItem>(window, "homeToolStripMenuItem").PerformClick();
-                    BelmeRix.Administration.HomePage home = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.Administration.HomePage>().Single();
-                    Field<Button>(home, "btnDrugDURCodes").PerformClick();
-                    for (int i = 0; i < 100 && !File.Exists(Path.Combine(bin, "xdg-open.txt")); i++)
-                        Thread.Sleep(100);
-                    Assert.Equal("https://npiregistry.cms.hhs.gov/\n", File.ReadAllText(Path.Combine(bin, "xdg-open.txt")));
-                    Assert.True(window.Visible);
-                }
+                click();
+                for (int i = 0; i < 100 && !File.Exists(Path.Combine(bin, "xdg-open.txt")); i++)
+                    Thread.Sleep(100);
+                return File.Exists(Path.Combine(bin, "xdg-open.txt")) ? File.ReadAllText(Path.Combine(bin, "xdg-open.txt")) : null;
             }
             finally
             {
                 Environment.SetEnvironmentVariable("PATH", path);
                 Directory.Delete(bin, true);
+            }
+        }
+
+        /// <summary>Home > NPI LookUp hands the NPI registry's address to the desktop's opener and the main window stays.</summary>
+        [Fact]
+        public void NpiLookUpOpensTheRegistryWithTheDesktopOpener()
+        {
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Field<ToolStripMenuItem>(window, "homeToolStripMenuItem").PerformClick();
+                BelmeRix.Administration.HomePage home = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.Administration.HomePage>().Single();
+                Assert.Equal("https://npiregistry.cms.hhs.gov/\n", OpenedByTheDesktop(() => Field<Button>(home, "btnDrugDURCodes").PerformClick()));
+                Assert.True(window.Visible);
+            }
+        }
+
+        /// <summary>
+        /// File > Drug > Drug Compound Master on a new database: the Ingredients tab's Modifier Codes
+        /// link hands the CMS list of modifier codes to the desktop's opener.
+        /// </summary>
+        [Fact]
+        public void CompoundModifierCodesOpenTheCmsListOnANewDatabase()
+        {
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Field<ToolStripMenuItem>(window, "drugCompoundMasterToolStripMenuItem").PerformClick();
+                DrugCompoundMaster form = Field<Panel>(window, "panel___Container").Controls.OfType<DrugCompoundMaster>().Single();
+                Field<TabControl>(form, "grpDrugTab").SelectedIndex = 1;
+                LinkLabel link = Field<LinkLabel>(form, "linkLabel2");
+                Assert.Equal("http://www.cms.hhs.gov/hcpcsreleasecodesets/anhcpcs/list.asp\n", OpenedByTheDesktop(() =>
+                    typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) })));
             }
         }
     }
