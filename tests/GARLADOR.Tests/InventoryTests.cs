@@ -235,6 +235,41 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// Narcotic Inventory Management: a count of 37 entered on the Audit dialog (the box shows
+        /// 37.00 once left) shows as 37.00 again when the audit's EDIT is opened.
+        /// </summary>
+        [Fact]
+        public void NarcoticAuditEditShowsTheCountAsEntered()
+        {
+            string drug = NewDrug("OXYCODONE 10MG RECOUNT", 3);
+            Receive(drug, NewInventoryType("RECOUNT"), "40");
+            using (NarcoticInvMgmt form = Open(new NarcoticInvMgmt()))
+            {
+                Click(form, "btnShowAll_Click_1");
+                DataGridView drugs = Field<DataGridView>(form, "dgvAllList");
+                Call(form, "dgvAllList_CellClick", drugs, new DataGridViewCellEventArgs(1, drugs.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordId"].Value.ToString() == drug).Index));
+                DataGridView ledger = Field<DataGridView>(form, "dgvList");
+                Call(form, "dgvList_CellClick", ledger, new DataGridViewCellEventArgs(ledger.Columns["SNo"].Index, 0));
+                AdminTests.WithDialog<Audit>(audit =>
+                {
+                    audit.txtNewQtyinHand.textBox1.Focus();
+                    audit.txtNewQtyinHand.textBox1.Text = "37";
+                    Field<TextBox>(audit, "txtRemarks").Focus();
+                    Application.DoEvents();
+                    Click(audit, "btnSaveExit_Click");
+                }, () => Click(form, "btnAudit_Click"));
+                int audited = ledger.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Type"].Value.ToString() == "Audited").Index;
+                string shown = null;
+                AdminTests.WithDialog<Audit>(audit =>
+                {
+                    shown = audit.txtNewQtyinHand.textBox1.Text;
+                    Click(audit, "btnCancel_Click");
+                }, () => Call(form, "dgvList_CellClick", ledger, new DataGridViewCellEventArgs(ledger.Columns["Action"].Index, audited)));
+                Assert.Equal("37.00", shown);
+            }
+        }
+
+        /// <summary>
         /// Order Inventory, signed in as the administrator: 2 packs of a drug queued for a vendor
         /// (the Qty box left, so it shows 2.00) and submitted go into the wholesaler's order file as
         /// the drug's item number and a four-digit quantity (0002).
