@@ -235,6 +235,23 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// Wholesaler Invoice Import for a Cardinal vendor: an invoice line (fields in the import
+        /// table's order, its size 2x100 EA) is kept with pack 2, size 100 and unit EA.
+        /// </summary>
+        [Fact]
+        public void CardinalInvoiceLineIsImported()
+        {
+            string file = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllText(file, "4455667,00406-0552-01,3,2x100 EA,CARDINAL TEST DRUG,3.50");
+            using (BelmeRix.Inventory.WholsellerInvoiceImport form = Open(new BelmeRix.Inventory.WholsellerInvoiceImport()))
+            {
+                form.ReadAndImportCardinalInvoice(file);
+            }
+            DataRow row = DB.GetData("select Pack, Size, UOM from sup_cardinalinvoiceimport where TradeName = 'CARDINAL TEST DRUG'").Rows[0];
+            Assert.Equal("2.00 100.00 EA", row["Pack"] + " " + row["Size"] + " " + row["UOM"]);
+        }
+
+        /// <summary>
         /// Narcotic Inventory Management: a count of 37 entered on the Audit dialog (the box shows
         /// 37.00 once left) shows as 37.00 again when the audit's EDIT is opened.
         /// </summary>

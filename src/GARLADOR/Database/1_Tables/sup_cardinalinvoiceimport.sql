@@ -7,6 +7,7 @@ CREATE TABLE dbo.sup_cardinalinvoiceimport
     IsImport bit NULL,
     NDC_UPC varchar(20) NULL,
     Pack varchar(255) NULL,
+    PkgSize varchar(255) NULL,
     QuantityReceived varchar(255) NULL,
     Size varchar(255) NULL,
     TradeName varchar(255) NULL,
