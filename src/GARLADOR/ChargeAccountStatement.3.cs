@@ -171,6 +171,7 @@ namespace GARLADOR
             {
                 Cursor.Current = Cursors.WaitCursor;
                 System.Drawing.Printing.PrintDocument pdg = new System.Drawing.Printing.PrintDocument();
+                pdg.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(printDocument1_PrintPage);
                 ClsGeneral.DgvPrinting(dgvDisplayPrint, pdg, "Charge Account Summary", dtpFrom.Value.ToString("MM/dd/yyyy"), dtpTo.Value.ToString("MM/dd/yyyy"));
                 PrintPreviewDialog PrintPreview = new PrintPreviewDialog();
                 PrintPreview.Document = pdg;

@@ -760,6 +760,7 @@ namespace GARLADOR
                     return;
                 }
                 System.Drawing.Printing.PrintDocument document = new System.Drawing.Printing.PrintDocument();
+                document.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(printDocument2_PrintPage);
                 ClsGeneral.DgvPrinting(dgvList, document, "Drug Master Report", "", "");
                 printPreviewDialog1.Document = document;
                 ClsGeneral.BackGroundPopup(printPreviewDialog1);

@@ -446,6 +446,7 @@ namespace GARLADOR
                 if (dgvList.Rows.Count != 0)
                 {
                     PrintDocument pd = new PrintDocument();
+                    pd.PrintPage += new PrintPageEventHandler(printDocument1_PrintPage);
                     ClsGeneral.DgvPrinting(dgvList, pd, "Drug Master Report", "", "");
                     PrintPreviewDialog p = new PrintPreviewDialog();
                     p.Document = pd;

@@ -960,6 +960,7 @@ namespace GARLADOR
                 Cursor.Current = Cursors.WaitCursor;
                 System.Drawing.Printing.PrintDocument printDocument1;
                 printDocument1 = new System.Drawing.Printing.PrintDocument();
+                printDocument1.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(printDocument1_PrintPage);
 
                 ClsGeneral.DgvPrinting(dgvList, printDocument1, this.txtDrugName.TextBox1.Text + "  Inventory Report", dtpFrom.Value.ToString("MM/dd/yyyy"), dtpTo.Value.ToString("MM/dd/yyyy"));
                 PrintPreviewDialog objPopupPrint = new PrintPreviewDialog();

@@ -962,6 +962,7 @@ namespace GARLADOR
             {
                 Cursor.Current = Cursors.WaitCursor;
                 PrintDocument PD = new PrintDocument();
+                PD.PrintPage += new PrintPageEventHandler(printDocument1_PrintPage);
                 ClsGeneral.DgvPrinting(dgvList, PD, "                    " + txtDrugName.TextBox1.Text + " Inventory Report", dtpFrom.Value.ToString("MM/dd/yyyy"), dtpTo.Value.ToString("MM/dd/yyyy"));
                 PrintPreviewDialog PrintPreview = new PrintPreviewDialog() { Document = PD, Width = 850, Height = 600, PrintPreviewControl = { Zoom = 1 } };
                 ClsGeneral.BackGroundPopup(PrintPreview);

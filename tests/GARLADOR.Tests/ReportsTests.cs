@@ -1,6 +1,8 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Drawing;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -9,6 +11,7 @@ using BelmeRix.AccountReceivables;
 using CrystalDecisions.Shared;
 using GARLADOR.BLL;
 using GlobalData;
+using HarmonyLib;
 using UglyToad.PdfPig;
 using Xunit;
 
@@ -317,6 +320,125 @@ namespace GARLADOR.Tests
                 DataRow change = ((DataTable)Field<DataGridView>(form, "dgvDetails").DataSource).Rows.Cast<DataRow>().Single();
                 Assert.Equal("$  12.50", change["Old Price"]);
                 Assert.Equal("$  14.00", change["New Price"]);
+            }
+        }
+
+        /// <summary>
+        /// The grid printouts, each through its screen's own Print after Display with a row
+        /// listed: the document of the preview, printed, draws its page, and the grid has its
+        /// columns again after the job. Mono's preview needs a printer: the preview (and its
+        /// error box) is closed and its document printed on a bitmap.
+        /// </summary>
+        [Fact]
+        public void GridPrintoutsDrawTheirPage()
+        {
+            string drug = Insert("insert into rx_drug (Drug_Name, NDC_ProductID, Control_Class, Status, Active_Drug) values ('OXYCODONE 5MG PRINT', '00406055205', 2, 1, 1)");
+            Insert("insert into rx_drug (Drug_Name, NDC_ProductID, IsFormula, Status, Active_Drug) values ('PRINT CREAM', '55555000202', 1, 1, 1)");
+            Insert("insert into Rx_PatientReferialMaster (Name, Description, Active) values ('PRINT CLINIC', 'Referrals', 1)");
+            string patient = Insert("insert into rx_patient (PName, chargeaccount, status, PatientType) values ('PRINTER, PAM', 1, 1, 233)");
+            string billing = Insert("insert into rx_billing (patientid, Pname, Address, City, Zip, billingmode, isprimary, status, ChargeAccGroup) values (" + patient + ", 'PRINTER, PAM', '1 Main St', 'Austin', '78701', 884, 1, 1, 0)");
+            string rx = Insert("insert into rx_process (patientid, RxPrintID, Copay, InsurancePlanID, RxTotal, fill_date, rxstatus, status) values (" + patient + ", '5701', 25, 1, 99, getdate(), 1, 1)");
+            DB.GetData("SetCopaytoChargeAccount", "@Rxid", rx, "@Currentdate", DateTime.Today.ToString("MM/dd/yyyy"));
+            GlobalVariables.CurrentDate = DateTime.Now.Date;
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Panel container = Field<Panel>(window, "panel___Container");
+                Action<Form> ledgerOfTheDrug = screen =>
+                {
+                    Field<GARLADOR.Controls.SearchCombo>(screen, "txtDrugName").TextBox1.Text = "OXYCODONE 5MG PRINT";
+                    Field<GARLADOR.Controls.SearchCombo>(screen, "txtDrugName").Tag = drug;
+                };
+                T Display<T>(string menu, string button, Action<Form> fill = null) where T : Form
+                {
+                    Click(window, menu);
+                    T screen = container.Controls.OfType<T>().Single();
+                    fill?.Invoke(screen);
+                    Click(screen, button);
+                    return screen;
+                }
+                PrintsItsGrid(Display<NarcoticInvMgmt>("tlstripMenuMarcoticInventoryManagement_Click", "btnGenReport_Click_1", ledgerOfTheDrug), "btnPrint1_Click", "dgvList");
+                PrintsItsGrid(Display<RegularInvMgmt>("tlstripMenuRecorderReport_Click", "btnGenReport_Click_1", ledgerOfTheDrug), "btnPrint1_Click", "dgvList");
+                PrintsItsGrid(Display<Drug>("drugFileToolStripMenuItem1_Click", "btnDisplayAll_Click"), "btnPrint_Click", "dgvList");
+                PrintsItsGrid(Display<DrugCompoundMaster>("drugCompoundMasterToolStripMenuItem_Click", "btnDisplayAll_Click"), "btnPrint_Click", "dgvList");
+                PrintsItsGrid(Display<BelmeRix.Patients.PatientReferialMaster>("patientReferialMasterToolStripMenuItem_Click", "btnDisplayAll_Click"), "btnPrint_Click", "dgv");
+                ChargeAccountStatement statement = Display<ChargeAccountStatement>("tlstripMenuChargeAccountStatement_Click", "btnGenStatement_Click");
+                PrintsItsGrid(statement, "btnPrintSummary_Click", "dgvDisplayPrint");
+                Field<DataGridView>(statement, "dgvDisplayPrint").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["BillingId"].Value.ToString() == billing).Cells["Select"].Value = true;
+                Click(statement, "btnViewDetail_Click");
+                PrintsItsGrid(container.Controls.OfType<Account_Receivables.ChargeAccViewStatement>().Single(), "btnPrintSummary_Click", "dgvDisplayVPrint");
+            }
+            Assert.Empty(Messages);
+        }
+
+        /// <summary>
+        /// Clicks Print with a timer picking the first column where the columns are asked for and
+        /// closing what else shows, keeping the preview's document, and prints that on a bitmap.
+        /// </summary>
+        static void PrintsItsGrid(Form screen, string print, string gridName)
+        {
+            DataGridView grid = Field<DataGridView>(screen, gridName);
+            Assert.NotEqual(0, grid.Rows.Count);
+            Func<string> shown = () => string.Join(",", grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Name));
+            string columns = shown();
+            PrintDocument document = null;
+            using (Timer closer = new Timer { Interval = 200 })
+            {
+                closer.Tick += (s, e) =>
+                {
+                    Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                    if (top is PrintSelectPopup)
+                    {
+                        Field<DataGridView>(top, "dgvColumns").Rows[0].Cells["Select"].Value = true;
+                        Click(top, "btnOK_Click");
+                    }
+                    else if (top != null)
+                    {
+                        document = document ?? (top as PrintPreviewDialog)?.Document;
+                        top.Close();
+                    }
+                };
+                closer.Start();
+                Click(screen, print);
+            }
+            BitmapPrinter printer = new BitmapPrinter();
+            document.PrintController = printer;
+            // Mono's page settings (the page's size and margins) are read only of a valid printer.
+            Harmony harmony = new Harmony("GARLADOR.Tests.BitmapPrinter");
+            harmony.Patch(AccessTools.Method("System.Drawing.Printing.PrintingServicesUnix:IsPrinterValid"), new HarmonyMethod(typeof(BitmapPrinter), "AnyPrinter"));
+            try
+            {
+                document.Print();
+            }
+            finally
+            {
+                harmony.UnpatchAll(harmony.Id);
+            }
+            Assert.True(Enumerable.Range(0, 850 * 1100 / 7).Any(i => printer.Page.GetPixel(i * 7 % 850, i * 7 / 850).A != 0), screen.Name + ": blank page");
+            Assert.Equal(columns, shown());
+        }
+
+        /// <summary>Prints the pages of a document on one bitmap.</summary>
+        class BitmapPrinter : PrintController
+        {
+            public readonly Bitmap Page = new Bitmap(850, 1100);
+
+            public override Graphics OnStartPage(PrintDocument document, PrintPageEventArgs e)
+            {
+                return Graphics.FromImage(Page);
+            }
+
+            public override void OnEndPage(PrintDocument document, PrintPageEventArgs e)
+            {
+                e.Graphics.Dispose();
+            }
+
+            static bool AnyPrinter(ref bool __result)
+            {
+                __result = true;
+                return false;
             }
         }
     }

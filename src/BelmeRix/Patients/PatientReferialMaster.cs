@@ -1132,6 +1132,11 @@ namespace BelmeRix.Patients
             this.txtSNo.KeyPress += new KeyPressEventHandler(this.txtSNo_KeyPress);
             this.txtSNo.Enter += new EventHandler(this.obj_KeyDown_Enter);
             // 
+            // printDocument1
+            // 
+            this.printDocument1.PrintPage += new PrintPageEventHandler(this.printDocument1_PrintPage);
+            this.printDocument1.EndPrint += new PrintEventHandler(this.printDocument1_EndPrint);
+            // 
             // PatientReferialMaster
             // 
             this.AutoScaleDimensions = new SizeF(6F, 13F);

@@ -333,6 +333,7 @@ namespace GARLADOR.Account_Receivables
             {
                 Cursor.Current = Cursors.WaitCursor;
                 PrintDocument pd = new PrintDocument();
+                pd.PrintPage += new PrintPageEventHandler(printDocument1_PrintPage);
                 ClsGeneral.DgvPrinting(dgvDisplayVPrint, pd, txtPatientName.Text + " Charge Account Details", dtpFrom.Value.ToString("MM/dd/yyyy"), dtpTo.Value.ToString("MM/dd/yyyy"));
 
                 PrintPreviewDialog pp = new PrintPreviewDialog();
