@@ -581,6 +581,11 @@ namespace GARLADOR
                 if (c.Contains("DrugDosageForm")) txtDrugDosageForm.Text = r["DrugDosageForm"].ToString();
                 if (c.Contains("DrugStrength")) txtdrugstrength.Text = r["DrugStrength"].ToString();
                 if (c.Contains("DrugRoute")) txtDrugRoute.Text = r["DrugRoute"].ToString();
+                if (c.Contains("DrugShape")) txtShape.Text = r["DrugShape"].ToString();
+                if (c.Contains("DrugColour")) txtColor.Text = r["DrugColour"].ToString();
+                if (c.Contains("DrugImprint")) txtImprint.Text = r["DrugImprint"].ToString();
+                if (c.Contains("BackID")) txtBackID.Text = r["BackID"].ToString();
+                if (c.Contains("Fed_Mec_Price")) txtDIFedMacPrice.textBox1.Text = Money(r["Fed_Mec_Price"]);
                 if (c.Contains("Control_Class") && r["Control_Class"].ToString() != "")
                     cmbDIControlClass.Text = ((DrugClass)Convert.ToInt32(r["Control_Class"])).ToString();
                 if (c.Contains("Generic_Drug"))

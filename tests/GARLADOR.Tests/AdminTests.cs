@@ -816,15 +816,16 @@ namespace GARLADOR.Tests
 
         /// <summary>
         /// File > Drug > Search Online Drug finds a drug of the retail catalogue on a new database;
-        /// imported (its unit text, "TAB", its back imprint "BAYER") it opens on the drug screen and
-        /// is saved as a drug.
+        /// imported (its unit text, "TAB", its back imprint "BAYER") it opens on the drug screen with
+        /// its imprints, colour, shape and Fed MAC price, and is saved as a drug with them.
         /// </summary>
         [Fact]
         public void SearchOnlineDrugFindsTheCataloguesDrug()
         {
             GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
             ClsGeneral.LoadDrug();
-            central.Central("insert into masterdrugdb (DIN, DrugName, Generic_Product_Identifier, UOM, DrugType, Package_Size, Imprint2) values ('00904201360', 'ONLINE ASPIRIN 81MG', '64100010000305', 'TAB', 'RX', '100', 'BAYER')", "SelnoRaRetail");
+            string shown = null;
+            central.Central("insert into masterdrugdb (DIN, DrugName, Generic_Product_Identifier, UOM, DrugType, Package_Size, Imprint1, Imprint2, Color, Shape, DrugMcd_Price) values ('00904201360', 'ONLINE ASPIRIN 81MG', '64100010000305', 'TAB', 'RX', '100', 'M', 'BAYER', 'WHITE', 'OVAL', 70)", "SelnoRaRetail");
             using (SearchOnlineDrug form = new SearchOnlineDrug())
             {
                 form.Show();
@@ -836,6 +837,7 @@ namespace GARLADOR.Tests
                 Click(form, "btnSelectAll_Click_1");
                 AdminTests.WithDialog<GARLADOR.Drug>(drug =>
                 {
+                    shown = string.Join("|", new[] { "txtImprint", "txtBackID", "txtColor", "txtShape" }.Select(n => Field<TextBox>(drug, n).Text)) + "|" + Field<GARLADOR.Controls.NumGARLADORCtrl>(drug, "txtDIFedMacPrice").textBox1.Text;
                     Field<ComboBox>(drug, "cmbDIUnitOfMes").SelectedIndex = 1;
                     Field<ComboBox>(drug, "cmbDIDrugType").SelectedIndex = 1;
                     Field<ComboBox>(drug, "cmbDIControlClass").SelectedIndex = 1;
@@ -845,7 +847,8 @@ namespace GARLADOR.Tests
                 }, () => Click(form, "BtnImportInWinRx_Click_1"));
             }
             Assert.Equal(new[] { "Drug imported successfully..!!" }, Messages);
-            Assert.Equal(1, DB.GetData("select * from rx_drug where Drug_Name = 'ONLINE ASPIRIN 81MG' and ExternalDrug = '64100010000305'").Rows.Count);
+            Assert.Equal("M|BAYER|WHITE|OVAL|70.00", shown);
+            Assert.Equal(1, DB.GetData("select * from rx_drug where Drug_Name = 'ONLINE ASPIRIN 81MG' and ExternalDrug = '64100010000305' and DrugImprint = 'M' and BackID = 'BAYER' and DrugColour = 'WHITE' and DrugShape = 'OVAL' and Fed_Mec_Price = 70").Rows.Count);
         }
 
         /// <summary>Help > Ticket mails the ticket to the support address of a new database.</summary>
