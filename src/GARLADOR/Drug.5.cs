@@ -586,6 +586,8 @@ namespace GARLADOR
                 if (c.Contains("DrugImprint")) txtImprint.Text = r["DrugImprint"].ToString();
                 if (c.Contains("BackID")) txtBackID.Text = r["BackID"].ToString();
                 if (c.Contains("Fed_Mec_Price")) txtDIFedMacPrice.textBox1.Text = Money(r["Fed_Mec_Price"]);
+                if (c.Contains("Direct_Price")) txtODBPrice.textBox1.Text = Money(r["Direct_Price"]);
+                if (c.Contains("TherapeuticClass")) txtTherapeuticClass.Text = r["TherapeuticClass"].ToString();
                 if (c.Contains("Control_Class") && r["Control_Class"].ToString() != "")
                     cmbDIControlClass.Text = ((DrugClass)Convert.ToInt32(r["Control_Class"])).ToString();
                 if (c.Contains("Generic_Drug"))
