@@ -588,6 +588,9 @@ namespace GARLADOR
                 if (c.Contains("Fed_Mec_Price")) txtDIFedMacPrice.textBox1.Text = Money(r["Fed_Mec_Price"]);
                 if (c.Contains("Direct_Price")) txtODBPrice.textBox1.Text = Money(r["Direct_Price"]);
                 if (c.Contains("TherapeuticClass")) txtTherapeuticClass.Text = r["TherapeuticClass"].ToString();
+                if (c.Contains("Coating")) txtCoating.Text = r["Coating"].ToString();
+                if (c.Contains("Drug_Type"))
+                    cmbDIDrugType.SelectedIndex = r["Drug_Type"].ToString().Trim() == "1" ? 1 : r["Drug_Type"].ToString().Trim() == "2" ? 2 : 0;
                 if (c.Contains("Control_Class") && r["Control_Class"].ToString() != "")
                     cmbDIControlClass.Text = ((DrugClass)Convert.ToInt32(r["Control_Class"])).ToString();
                 if (c.Contains("Generic_Drug"))

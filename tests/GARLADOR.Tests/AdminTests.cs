@@ -817,8 +817,8 @@ namespace GARLADOR.Tests
         /// <summary>
         /// File > Drug > Search Online Drug finds a drug of the retail catalogue on a new database;
         /// imported (its unit text, "TAB", its back imprint "BAYER") it opens on the drug screen with
-        /// its imprints, colour, shape, Fed MAC and direct prices and therapeutic class, and is saved
-        /// as a drug with them.
+        /// its type, imprints, colour, shape, coating, Fed MAC and direct prices and therapeutic
+        /// class, and is saved as a drug with them.
         /// </summary>
         [Fact]
         public void SearchOnlineDrugFindsTheCataloguesDrug()
@@ -826,7 +826,7 @@ namespace GARLADOR.Tests
             GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
             ClsGeneral.LoadDrug();
             string shown = null;
-            central.Central("insert into masterdrugdb (DIN, DrugName, Generic_Product_Identifier, UOM, DrugType, Package_Size, Imprint1, Imprint2, Color, Shape, DrugMcd_Price, DrugDirect_Price, TherapeuticClass) values ('00904201360', 'ONLINE ASPIRIN 81MG', '64100010000305', 'TAB', 'RX', '100', 'M', 'BAYER', 'WHITE', 'OVAL', 70, 65, 'ANALGESICS')", "SelnoRaRetail");
+            central.Central("insert into masterdrugdb (DIN, DrugName, Generic_Product_Identifier, UOM, DrugType, Package_Size, Imprint1, Imprint2, Color, Shape, DrugMcd_Price, DrugDirect_Price, TherapeuticClass, Coating) values ('00904201360', 'ONLINE ASPIRIN 81MG', '64100010000305', 'TAB', 'RX', '100', 'M', 'BAYER', 'WHITE', 'OVAL', 70, 65, 'ANALGESICS', 'FILM')", "SelnoRaRetail");
             using (SearchOnlineDrug form = new SearchOnlineDrug())
             {
                 form.Show();
@@ -840,7 +840,6 @@ namespace GARLADOR.Tests
                 {
                     shown = string.Join("|", new[] { "txtImprint", "txtBackID", "txtColor", "txtShape" }.Select(n => Field<TextBox>(drug, n).Text)) + "|" + Field<GARLADOR.Controls.NumGARLADORCtrl>(drug, "txtDIFedMacPrice").textBox1.Text;
                     Field<ComboBox>(drug, "cmbDIUnitOfMes").SelectedIndex = 1;
-                    Field<ComboBox>(drug, "cmbDIDrugType").SelectedIndex = 1;
                     Field<ComboBox>(drug, "cmbDIControlClass").SelectedIndex = 1;
                     Field<ComboBox>(drug, "cmbRifillExp").SelectedIndex = 1;
                     Field<GARLADOR.Controls.NumGARLADORCtrl>(drug, "txtAcquisitionCost").textBox1.Text = "4.25";
@@ -849,7 +848,7 @@ namespace GARLADOR.Tests
             }
             Assert.Equal(new[] { "Drug imported successfully..!!" }, Messages);
             Assert.Equal("M|BAYER|WHITE|OVAL|70.00", shown);
-            Assert.Equal(1, DB.GetData("select * from rx_drug where Drug_Name = 'ONLINE ASPIRIN 81MG' and ExternalDrug = '64100010000305' and DrugImprint = 'M' and BackID = 'BAYER' and DrugColour = 'WHITE' and DrugShape = 'OVAL' and Fed_Mec_Price = 70 and Direct_Price = 65 and TherapeuticClass = 'ANALGESICS'").Rows.Count);
+            Assert.Equal(1, DB.GetData("select * from rx_drug where Drug_Name = 'ONLINE ASPIRIN 81MG' and ExternalDrug = '64100010000305' and DrugImprint = 'M' and BackID = 'BAYER' and DrugColour = 'WHITE' and DrugShape = 'OVAL' and Fed_Mec_Price = 70 and Direct_Price = 65 and TherapeuticClass = 'ANALGESICS' and Coating = 'FILM' and Drug_Type = '1'").Rows.Count);
         }
 
         /// <summary>Help > Ticket mails the ticket to the support address of a new database.</summary>
