@@ -189,6 +189,7 @@ namespace GARLADOR
                         txtmedicareNo.Text = dt.Rows[0]["MedicareNo"].ToString();
                         txtMedicaidNo.Text = dt.Rows[0]["MedicaidNo"].ToString();
                         txtUPC.Text = dt.Rows[0]["UPC"].ToString().Replace("-", "").Trim();
+                        txtItemNo1.Text = dt.Rows[0]["mckessonitemno"].ToString().Replace("-", "").Trim();
                         // First Check configured data
                         DataTable dtdrugvendor = DB.GetData("select isnull(sup.VendorName,'') as 'Vendor' from sup_setting sup "
                                                                  +" left join rx_vendor v on v.VendorAccNo = isnull(sup.VendorAccountNumber,'') "

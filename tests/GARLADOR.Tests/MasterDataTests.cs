@@ -868,6 +868,58 @@ namespace GARLADOR.Tests
             }
         }
 
+        /// <summary>
+        /// File > Drug > Drug Compound Master: the McKesson Item No typed for a formula shows
+        /// again when the formula is found and opened (no wholesaler set up).
+        /// </summary>
+        [Fact]
+        public void CompoundFormulaShowsItsMcKessonItemNumberAgain()
+        {
+            SaveAndOpenFormula("ITEM", form => Set(form, "txtItemNo1", "4455667"),
+                form => Assert.Equal("4455667", Field<TextBox>(form, "txtItemNo1").Text));
+        }
+
+        /// <summary>
+        /// Saves a formula from Drug Compound Master, opened from the main window's menu, with what
+        /// fill enters, then finds and opens it again for check.
+        /// </summary>
+        void SaveAndOpenFormula(string name, Action<DrugCompoundMaster> fill, Action<DrugCompoundMaster> check)
+        {
+            long parent = Convert.ToInt64(DB.GetData("insert into rx_drug (Drug_Name, Status, Active_Drug) values ('" + name + "BASE CREAM', 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0]);
+            long part = Convert.ToInt64(DB.GetData("insert into rx_drug (Drug_Name, Status, Active_Drug) values ('" + name + "HYDRO POWDER', 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0]);
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "drugCompoundMasterToolStripMenuItem_Click");
+                DrugCompoundMaster form = Field<Panel>(window, "panel___Container").Controls.OfType<DrugCompoundMaster>().Single();
+                Pick(Field<GARLADOR.Controls.SearchCombo>(form, "txtSearchParentDrug"), parent, name + "BASE CREAM");
+                Click(form, "txtSearchParentDrug_Leave");
+                Set(form, "txtFormulaName", name + " CREAM");
+                Field<ComboBox>(form, "cmbDIUnitOfMes").SelectedIndex = 1;
+                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtPackageSize").textBox1.Text = "30";
+                Field<ComboBox>(form, "cmbDIDrugType").SelectedIndex = 1;
+                Field<ComboBox>(form, "cmbDIControlClass").SelectedIndex = 3;
+                Field<ComboBox>(form, "cmbCompoundDrug").SelectedIndex = 1;
+                Pick(Field<GARLADOR.Controls.SearchCombo>(form, "txtCDDNamePId1"), part, name + "HYDRO POWDER");
+                Set(form, "txtQuantity1", "2");
+                Field<ComboBox>(form, "cmbCDBCost1").SelectedIndex = 1;
+                Click(form, "btnCmdAdd_Click");
+                fill(form);
+                Messages.Clear();
+                Field<Button>(form, "btnDISave").Focus();
+                Call(form, "btnDISave_Click", Field<Button>(form, "btnDISave"), EventArgs.Empty);
+                Assert.Empty(Messages);
+
+                Click(form, "btnDisplay_Click");
+                Field<GARLADOR.Controls.SearchCombo>(form, "txtSearch").TextBox1.Text = name + " CREAM";
+                Click(form, "btnSearch_Click");
+                Call(form, "dgvList_CellDoubleClick", Field<DataGridView>(form, "dgvList"), new DataGridViewCellEventArgs(1, 0));
+                check(form);
+            }
+        }
+
         static long NewPrescriber(string name)
         {
             Prescriber p = new Prescriber { PrescriberName = name, LName = name.Split(',')[0], FName = name.Split(',')[1], Address = "1 ST", City = "ALBANY", Zip = "12207",
