@@ -113,8 +113,8 @@ namespace GARLADOR
                         lblIsFormulaDrug.Text = dt.Rows[0]["IsFormula"].ToString();
                         txtDIProductID.Text = dt.Rows[0]["NDC_ProductID"].ToString();
 
-                        // This is kept as the raw column text, before any formatting.
-                        OldRetailPrice = dt.Rows[0]["RetailCashPrice"].ToString();
+                        // Kept as the box shows it (two decimals), so an unchanged price is no change.
+                        OldRetailPrice = dt.Rows[0]["RetailCashPrice"].ToString() == "" ? "" : string.Format("{0:0.00}", Convert.ToDecimal(dt.Rows[0]["RetailCashPrice"].ToString()));
 
                         txtBarcode.Text = dt.Rows[0]["Barcode"].ToString().Replace("-", "").Trim();
 
@@ -275,8 +275,8 @@ namespace GARLADOR
                         // Stock uses the same rule, so 30 is shown as "30.00".
                         txtDICurrentQtyOnHand.Text = dt.Rows[0]["Qty_In_Hand"].ToString() == "" ? "" : string.Format("{0:0.00}", Convert.ToDecimal(dt.Rows[0]["Qty_In_Hand"].ToString()));
 
-                        // Retail cash prices are shown as stored, with no decimal formatting.
-                        txtRetailCashPrice.textBox1.Text = dt.Rows[0]["RetailCashPrice"].ToString();
+                        // The other retail cash prices are shown as stored, with no decimal formatting.
+                        txtRetailCashPrice.textBox1.Text = OldRetailPrice;
                         txtCP30.textBox1.Text = dt.Rows[0]["RetailCashPrice30"].ToString();
                         txtCP60.textBox1.Text = dt.Rows[0]["RetailCashPrice60"].ToString();
                         txtCP90.textBox1.Text = dt.Rows[0]["RetailCashPrice90"].ToString();

@@ -880,6 +880,20 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// Drug Compound Master: the Retail Cash price typed for a formula (8, shown 8.00 once left)
+        /// shows again as 8.00 when the formula is opened, as the prices beside it do.
+        /// </summary>
+        [Fact]
+        public void CompoundFormulaShowsItsRetailCashPriceAsTyped()
+        {
+            SaveAndOpenFormula("RETAIL", form =>
+            {
+                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtRetailCashPrice").textBox1.Focus();
+                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtRetailCashPrice").textBox1.Text = "8";
+            }, form => Assert.Equal("8.00", Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtRetailCashPrice").textBox1.Text));
+        }
+
+        /// <summary>
         /// Saves a formula from Drug Compound Master, opened from the main window's menu, with what
         /// fill enters, then finds and opens it again for check.
         /// </summary>
