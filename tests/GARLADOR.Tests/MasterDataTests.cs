@@ -548,14 +548,15 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
-        /// Edit Pack of the drug screen opens the drug's package details; what is saved there is on
-        /// the drug (the default quantity and days the Rx screen fills in) and the screen shows it.
+        /// Edit Pack of the drug screen opens the drug's package details, its acquisition cost as the
+        /// drug screen shows it (9.75); what is saved there is on the drug (the default quantity and
+        /// days the Rx screen fills in) and the screen shows it.
         /// </summary>
         [Fact]
         public void EditPackSavesTheDrugsPackageDetails()
         {
             ClsGeneral.LoadDrug();
-            string id = DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Pkg_Size, volume, Min_Qty_On_Hand, MaxQtyOnHand, Status, Active_Drug) values ('PACKOLOL 10MG TAB', '22222333344', 100, 5, 0, 0, 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0].ToString();
+            string id = DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Pkg_Size, volume, Min_Qty_On_Hand, MaxQtyOnHand, Acquisition_Cost, Status, Active_Drug) values ('PACKOLOL 10MG TAB', '22222333344', 100, 5, 0, 0, 9.75, 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0].ToString();
             using (GARLADOR.Drug form = Open(new GARLADOR.Drug()))
             {
                 form.iDrugId = id;
@@ -570,7 +571,7 @@ namespace GARLADOR.Tests
                         if (pack == null || shown != null)
                             return;
                         timer.Stop();
-                        shown = Field<TextBox>(pack, "txtDIDrugDesc").Text;
+                        shown = Field<TextBox>(pack, "txtDIDrugDesc").Text + " " + Field<GARLADOR.Controls.NumGARLADORCtrl>(pack, "txtAcquisitionCost").textBox1.Text;
                         Field<GARLADOR.Controls.NumGARLADORCtrl>(pack, "txtPackageSize").textBox1.Text = "90";
                         Set(pack, "txtDefaultQty", "60");
                         Set(pack, "txtDefaultDays", "30");
@@ -581,7 +582,7 @@ namespace GARLADOR.Tests
                     timer.Start();
                     Field<Button>(form, "btnEditPack").PerformClick();
                 }
-                Assert.Equal("PACKOLOL 10MG TAB", shown);
+                Assert.Equal("PACKOLOL 10MG TAB 9.75", shown);
                 Assert.Equal("Drug Package Details updated Successfully.", Messages[Messages.Count - 1]);
                 Assert.Equal(90m, Convert.ToDecimal(Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtPackageSize").textBox1.Text));
             }

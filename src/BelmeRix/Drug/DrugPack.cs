@@ -581,9 +581,9 @@ namespace BelmeRix.Drug
                     txtPackageSize.textBox1.Text = dtbl.Rows[0]["Pkg_Size"].ToString().Trim();
                     txtVolume.Text = dtbl.Rows[0]["volume"].ToString().Trim();
                     txtODBPack.Text = dtbl.Rows[0]["ODBPack"].ToString().Trim();
-                    txtAcquisitionCost.textBox1.Text = dtbl.Rows[0]["Acquisition_Cost"].ToString().Trim();
-                    txtODBPrice.textBox1.Text = dtbl.Rows[0]["ODBCost"].ToString().Trim();
-                    txtUnitCost.textBox1.Text = dtbl.Rows[0]["UnitCost"].ToString().Trim();
+                    txtAcquisitionCost.textBox1.Text = dtbl.Rows[0]["Acquisition_Cost"].ToString().Trim() == "" ? "" : string.Format("{0:0.00}", Convert.ToDecimal(dtbl.Rows[0]["Acquisition_Cost"].ToString()));
+                    txtODBPrice.textBox1.Text = dtbl.Rows[0]["ODBCost"].ToString().Trim() == "" ? "" : string.Format("{0:0.00}", Convert.ToDecimal(dtbl.Rows[0]["ODBCost"].ToString()));
+                    txtUnitCost.textBox1.Text = dtbl.Rows[0]["UnitCost"].ToString().Trim() == "" ? "" : string.Format("{0:0.00}", Convert.ToDecimal(dtbl.Rows[0]["UnitCost"].ToString()));
                     txtDIMinQtyOnHand.Text = dtbl.Rows[0]["Min_Qty_On_Hand"].ToString().Trim();
                     txtDrugMaxQty.textBox1.Text = dtbl.Rows[0]["MaxQtyOnHand"].ToString().Trim();
                     // A blank quantity stays blank. Any other value is shown with two decimals, so
