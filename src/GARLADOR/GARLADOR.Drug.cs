@@ -448,10 +448,7 @@ namespace GARLADOR
                 // UPDATE code
                 //---------------------------
                 {
-                    // The price history is written with whatever RecordId objDrug holds at this
-                    // point, before it is overwritten from iDrugId on the next line. The
-                    // acquisition cost is passed in both cost positions.
-                    objDrug.DrugPriceHistory(objDrug.RecordId.ToString().Trim(), objDrug.NDCProductID.ToString().Trim(), objDrug.AcquisitionCost.ToString().Trim(), objDrug.AcquisitionCost.ToString().Trim(), GlobalData.GlobalVariables.UserRID, "Manually From Drug Master");
+                    objDrug.DrugPriceHistory(iDrugId.Trim(), objDrug.NDCProductID.ToString().Trim(), objDrug.AcquisitionCost.ToString().Trim(), objDrug.DrugAWP.ToString().Trim(), GlobalData.GlobalVariables.UserRID, "Manually From Drug Master");
 
                     objDrug.RecordId = Convert.ToInt64(iDrugId);
                     objDrug.RetailCashPrice = "";

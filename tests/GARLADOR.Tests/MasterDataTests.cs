@@ -548,6 +548,41 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// File > Drug > Drug File: a drug found and opened, its acquisition cost changed and saved;
+        /// its Drug Price History lists the new cost with the drug's AWP.
+        /// </summary>
+        [Fact]
+        public void DrugPriceHistoryListsTheCostSavedOnTheDrugScreen()
+        {
+            ClsGeneral.LoadDrug();
+            DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Pkg_Size, Min_Qty_On_Hand, MaxQtyOnHand, Acquisition_Cost, Drug_AWP, Status, Active_Drug) values ('HISTOLOL 5MG TAB', '55555090901', 100, 0, 0, 9.75, 12, 1, 1)");
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "drugFileToolStripMenuItem1_Click");
+                GARLADOR.Drug form = Field<Panel>(window, "panel___Container").Controls.OfType<GARLADOR.Drug>().Single();
+                Click(form, "btnDisplay_Click");
+                Field<GARLADOR.Controls.SearchCombo>(form, "txtSearch").TextBox1.Text = "HISTOLOL";
+                Click(form, "btnSearch_Click");
+                Call(form, "dgvList_CellDoubleClick", Field<DataGridView>(form, "dgvList"), new DataGridViewCellEventArgs(1, 0));
+                Field<ComboBox>(form, "cmbDIUnitOfMes").SelectedIndex = 1;
+                Field<ComboBox>(form, "cmbDIDrugType").SelectedIndex = 1;
+                Field<ComboBox>(form, "cmbDIControlClass").SelectedIndex = 1;
+                Field<ComboBox>(form, "cmbRifillExp").SelectedIndex = 1;
+                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtAcquisitionCost").textBox1.Text = "10.10";
+                Field<Button>(form, "btnDISave").Focus();
+                Call(form, "btnDISave_Click", Field<Button>(form, "btnDISave"), EventArgs.Empty);
+
+                Call(form, "dgvList_CellDoubleClick", Field<DataGridView>(form, "dgvList"), new DataGridViewCellEventArgs(1, 0));
+                Click(form, "btnDrugPriceHistory_Click");
+                DataGridView history = Field<DataGridView>(Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.Drug.DrugPriceChangeHistory>().Single(), "dgvHistory");
+                Assert.Equal("10.10 12.00", history.Rows[0].Cells["NewCost"].Value + " " + history.Rows[0].Cells["NewAWP"].Value);
+            }
+        }
+
+        /// <summary>
         /// Edit Pack of the drug screen opens the drug's package details, its acquisition cost as the
         /// drug screen shows it (9.75); what is saved there is on the drug (the default quantity and
         /// days the Rx screen fills in) and the screen shows it.
