@@ -583,6 +583,42 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// File > Drug > Drug File, Add, Copy From: the drug picked in the copy search fills the
+        /// screen (the search opened with an error and nothing was copied).
+        /// </summary>
+        [Fact]
+        public void DrugScreenCopiesTheDrugPickedInCopyFrom()
+        {
+            long id = Convert.ToInt64(DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Acquisition_Cost, Status, Active_Drug) values ('COPYOLOL 5MG TAB', '55555090903', 9.75, 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0]);
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "drugFileToolStripMenuItem1_Click");
+                GARLADOR.Drug form = Field<Panel>(window, "panel___Container").Controls.OfType<GARLADOR.Drug>().Single();
+                Click(form, "btnAdd_Click");
+                using (Timer timer = new Timer { Interval = 200 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        BelmeRix.Drug.SearchCopyDrug copy = Application.OpenForms.OfType<BelmeRix.Drug.SearchCopyDrug>().FirstOrDefault(f => f.Visible);
+                        if (copy == null)
+                            return;
+                        timer.Stop();
+                        Pick(copy.txtSearch, id, "COPYOLOL 5MG TAB");
+                        Click(copy, "btnOk_Click");
+                    };
+                    timer.Start();
+                    Messages.Clear();
+                    Field<Button>(form, "btncopyfrom").PerformClick();
+                }
+                Assert.Empty(Messages);
+                Assert.Equal("COPYOLOL 5MG TAB 9.75", Field<TextBox>(form, "txtDIDrugDesc").Text + " " + Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtAcquisitionCost").textBox1.Text);
+            }
+        }
+
+        /// <summary>
         /// Edit Pack of the drug screen opens the drug's package details, its acquisition cost as the
         /// drug screen shows it (9.75); what is saved there is on the drug (the default quantity and
         /// days the Rx screen fills in) and the screen shows it.

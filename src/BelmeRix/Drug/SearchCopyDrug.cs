@@ -39,14 +39,12 @@ namespace BelmeRix.Drug
 		private void SearchCopyDrug_Load(object sender, EventArgs e)
 		{
 			txtSearch.TextBox1.Width = txtSearch.Width;
-            // The aliases Drug and DIN must match DisplayMember and the column sized below, so
-            // renaming either alias breaks both.
+            // The alias Drug must match DisplayMember.
             txtSearch.Query = "select Recordid,Drug_Name Drug,NDC_ProductID DIN from rx_drug";
             txtSearch.DirectSearch = true;
             txtSearch.TextBox1.KeyPress += txtSearch_KeyPress;
 			txtSearch.TextBox1.Focus();
 			txtSearch.TextBox1.SelectAll();
-            dgvSearch.Columns["DIN"].Width = 100;
 		}
 
 		private void btnCancel_Click(object sender, EventArgs e)
