@@ -548,14 +548,86 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
-        /// Edit Pack of the drug screen opens the drug's package details; what is saved there is on
-        /// the drug (the default quantity and days the Rx screen fills in) and the screen shows it.
+        /// File > Drug > Drug File: a drug found and opened, its acquisition cost changed and saved;
+        /// its Drug Price History lists the new cost with the drug's AWP.
+        /// </summary>
+        [Fact]
+        public void DrugPriceHistoryListsTheCostSavedOnTheDrugScreen()
+        {
+            ClsGeneral.LoadDrug();
+            DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Pkg_Size, Min_Qty_On_Hand, MaxQtyOnHand, Acquisition_Cost, Drug_AWP, Status, Active_Drug) values ('HISTOLOL 5MG TAB', '55555090901', 100, 0, 0, 9.75, 12, 1, 1)");
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "drugFileToolStripMenuItem1_Click");
+                GARLADOR.Drug form = Field<Panel>(window, "panel___Container").Controls.OfType<GARLADOR.Drug>().Single();
+                Click(form, "btnDisplay_Click");
+                Field<GARLADOR.Controls.SearchCombo>(form, "txtSearch").TextBox1.Text = "HISTOLOL";
+                Click(form, "btnSearch_Click");
+                Call(form, "dgvList_CellDoubleClick", Field<DataGridView>(form, "dgvList"), new DataGridViewCellEventArgs(1, 0));
+                Field<ComboBox>(form, "cmbDIUnitOfMes").SelectedIndex = 1;
+                Field<ComboBox>(form, "cmbDIDrugType").SelectedIndex = 1;
+                Field<ComboBox>(form, "cmbDIControlClass").SelectedIndex = 1;
+                Field<ComboBox>(form, "cmbRifillExp").SelectedIndex = 1;
+                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtAcquisitionCost").textBox1.Text = "10.10";
+                Field<Button>(form, "btnDISave").Focus();
+                Call(form, "btnDISave_Click", Field<Button>(form, "btnDISave"), EventArgs.Empty);
+
+                Call(form, "dgvList_CellDoubleClick", Field<DataGridView>(form, "dgvList"), new DataGridViewCellEventArgs(1, 0));
+                Click(form, "btnDrugPriceHistory_Click");
+                DataGridView history = Field<DataGridView>(Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.Drug.DrugPriceChangeHistory>().Single(), "dgvHistory");
+                Assert.Equal("10.10 12.00", history.Rows[0].Cells["NewCost"].Value + " " + history.Rows[0].Cells["NewAWP"].Value);
+            }
+        }
+
+        /// <summary>
+        /// File > Drug > Drug File, Add, Copy From: the drug picked in the copy search fills the
+        /// screen (the search opened with an error and nothing was copied).
+        /// </summary>
+        [Fact]
+        public void DrugScreenCopiesTheDrugPickedInCopyFrom()
+        {
+            long id = Convert.ToInt64(DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Acquisition_Cost, Status, Active_Drug) values ('COPYOLOL 5MG TAB', '55555090903', 9.75, 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0]);
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "drugFileToolStripMenuItem1_Click");
+                GARLADOR.Drug form = Field<Panel>(window, "panel___Container").Controls.OfType<GARLADOR.Drug>().Single();
+                Click(form, "btnAdd_Click");
+                using (Timer timer = new Timer { Interval = 200 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        BelmeRix.Drug.SearchCopyDrug copy = Application.OpenForms.OfType<BelmeRix.Drug.SearchCopyDrug>().FirstOrDefault(f => f.Visible);
+                        if (copy == null)
+                            return;
+                        timer.Stop();
+                        Pick(copy.txtSearch, id, "COPYOLOL 5MG TAB");
+                        Click(copy, "btnOk_Click");
+                    };
+                    timer.Start();
+                    Messages.Clear();
+                    Field<Button>(form, "btncopyfrom").PerformClick();
+                }
+                Assert.Empty(Messages);
+                Assert.Equal("COPYOLOL 5MG TAB 9.75", Field<TextBox>(form, "txtDIDrugDesc").Text + " " + Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtAcquisitionCost").textBox1.Text);
+            }
+        }
+
+        /// <summary>
+        /// Edit Pack of the drug screen opens the drug's package details, its acquisition cost as the
+        /// drug screen shows it (9.75); what is saved there is on the drug (the default quantity and
+        /// days the Rx screen fills in) and the screen shows it.
         /// </summary>
         [Fact]
         public void EditPackSavesTheDrugsPackageDetails()
         {
             ClsGeneral.LoadDrug();
-            string id = DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Pkg_Size, volume, Min_Qty_On_Hand, MaxQtyOnHand, Status, Active_Drug) values ('PACKOLOL 10MG TAB', '22222333344', 100, 5, 0, 0, 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0].ToString();
+            string id = DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Pkg_Size, volume, Min_Qty_On_Hand, MaxQtyOnHand, Acquisition_Cost, Status, Active_Drug) values ('PACKOLOL 10MG TAB', '22222333344', 100, 5, 0, 0, 9.75, 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0].ToString();
             using (GARLADOR.Drug form = Open(new GARLADOR.Drug()))
             {
                 form.iDrugId = id;
@@ -570,7 +642,7 @@ namespace GARLADOR.Tests
                         if (pack == null || shown != null)
                             return;
                         timer.Stop();
-                        shown = Field<TextBox>(pack, "txtDIDrugDesc").Text;
+                        shown = Field<TextBox>(pack, "txtDIDrugDesc").Text + " " + Field<GARLADOR.Controls.NumGARLADORCtrl>(pack, "txtAcquisitionCost").textBox1.Text;
                         Field<GARLADOR.Controls.NumGARLADORCtrl>(pack, "txtPackageSize").textBox1.Text = "90";
                         Set(pack, "txtDefaultQty", "60");
                         Set(pack, "txtDefaultDays", "30");
@@ -581,7 +653,7 @@ namespace GARLADOR.Tests
                     timer.Start();
                     Field<Button>(form, "btnEditPack").PerformClick();
                 }
-                Assert.Equal("PACKOLOL 10MG TAB", shown);
+                Assert.Equal("PACKOLOL 10MG TAB 9.75", shown);
                 Assert.Equal("Drug Package Details updated Successfully.", Messages[Messages.Count - 1]);
                 Assert.Equal(90m, Convert.ToDecimal(Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtPackageSize").textBox1.Text));
             }
@@ -865,6 +937,72 @@ namespace GARLADOR.Tests
                 Assert.True(list.Visible);
                 Assert.Equal(3, list.Rows.Count);
                 Assert.True(Field<Panel>(form, "groupBox3").ClientRectangle.Contains(list.Bounds));
+            }
+        }
+
+        /// <summary>
+        /// File > Drug > Drug Compound Master: the McKesson Item No typed for a formula shows
+        /// again when the formula is found and opened (no wholesaler set up).
+        /// </summary>
+        [Fact]
+        public void CompoundFormulaShowsItsMcKessonItemNumberAgain()
+        {
+            SaveAndOpenFormula("ITEM", form => Set(form, "txtItemNo1", "4455667"),
+                form => Assert.Equal("4455667", Field<TextBox>(form, "txtItemNo1").Text));
+        }
+
+        /// <summary>
+        /// Drug Compound Master: the Retail Cash price typed for a formula (8, shown 8.00 once left)
+        /// shows again as 8.00 when the formula is opened, as the prices beside it do.
+        /// </summary>
+        [Fact]
+        public void CompoundFormulaShowsItsRetailCashPriceAsTyped()
+        {
+            SaveAndOpenFormula("RETAIL", form =>
+            {
+                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtRetailCashPrice").textBox1.Focus();
+                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtRetailCashPrice").textBox1.Text = "8";
+            }, form => Assert.Equal("8.00", Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtRetailCashPrice").textBox1.Text));
+        }
+
+        /// <summary>
+        /// Saves a formula from Drug Compound Master, opened from the main window's menu, with what
+        /// fill enters, then finds and opens it again for check.
+        /// </summary>
+        void SaveAndOpenFormula(string name, Action<DrugCompoundMaster> fill, Action<DrugCompoundMaster> check)
+        {
+            long parent = Convert.ToInt64(DB.GetData("insert into rx_drug (Drug_Name, Status, Active_Drug) values ('" + name + "BASE CREAM', 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0]);
+            long part = Convert.ToInt64(DB.GetData("insert into rx_drug (Drug_Name, Status, Active_Drug) values ('" + name + "HYDRO POWDER', 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0]);
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "drugCompoundMasterToolStripMenuItem_Click");
+                DrugCompoundMaster form = Field<Panel>(window, "panel___Container").Controls.OfType<DrugCompoundMaster>().Single();
+                Pick(Field<GARLADOR.Controls.SearchCombo>(form, "txtSearchParentDrug"), parent, name + "BASE CREAM");
+                Click(form, "txtSearchParentDrug_Leave");
+                Set(form, "txtFormulaName", name + " CREAM");
+                Field<ComboBox>(form, "cmbDIUnitOfMes").SelectedIndex = 1;
+                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtPackageSize").textBox1.Text = "30";
+                Field<ComboBox>(form, "cmbDIDrugType").SelectedIndex = 1;
+                Field<ComboBox>(form, "cmbDIControlClass").SelectedIndex = 3;
+                Field<ComboBox>(form, "cmbCompoundDrug").SelectedIndex = 1;
+                Pick(Field<GARLADOR.Controls.SearchCombo>(form, "txtCDDNamePId1"), part, name + "HYDRO POWDER");
+                Set(form, "txtQuantity1", "2");
+                Field<ComboBox>(form, "cmbCDBCost1").SelectedIndex = 1;
+                Click(form, "btnCmdAdd_Click");
+                fill(form);
+                Messages.Clear();
+                Field<Button>(form, "btnDISave").Focus();
+                Call(form, "btnDISave_Click", Field<Button>(form, "btnDISave"), EventArgs.Empty);
+                Assert.Empty(Messages);
+
+                Click(form, "btnDisplay_Click");
+                Field<GARLADOR.Controls.SearchCombo>(form, "txtSearch").TextBox1.Text = name + " CREAM";
+                Click(form, "btnSearch_Click");
+                Call(form, "dgvList_CellDoubleClick", Field<DataGridView>(form, "dgvList"), new DataGridViewCellEventArgs(1, 0));
+                check(form);
             }
         }
 
