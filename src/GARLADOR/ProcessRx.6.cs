@@ -126,13 +126,15 @@ namespace GARLADOR
         public void addPATINET(string mode, string patientId)
         {
             GlobalVariables.PatientRID = patientId;
-            patientToolStripMenuItem_Click(this, EventArgs.Empty);
+            BelmeRix.Administration.Patient frm = new BelmeRix.Administration.Patient();
+            LoadForm(frm);
+            frm.getData(patientId);
         }
 
-        /// <summary>The prescriber screen, from the PDMP send screen.</summary>
+        /// <summary>The prescriber screen, from the PDMP send screen, showing the prescriber of GlobalVariables.PrescriberRID (mode "Add").</summary>
         public void addprescriber(string mode)
         {
-            prescriberFileToolStripMenuItem_Click(this, EventArgs.Empty);
+            LoadForm(new AddNewPrescriber { FromRx = mode });
         }
 
         #endregion

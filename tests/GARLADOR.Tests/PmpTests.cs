@@ -220,5 +220,62 @@ namespace GARLADOR.Tests
                 Assert.Empty(Messages);
             }
         }
+
+        /// <summary>
+        /// Send PDMP, opened from the main window's menu under the program's message loop, lists a
+        /// fill whose prescriber has no address as missing data; Complete Missing Data opens that
+        /// prescriber on the Prescriber screen, and once his address is saved there the list no
+        /// longer finds data missing.
+        /// </summary>
+        [Fact]
+        public void CompleteMissingDataOpensThePrescriberWithoutAddress()
+        {
+            int rxId = NewControlledRx("MISSING");
+            DataRow rx = Rows("select prescriberid, fill_date from rx_process where recordid = @R", "@R", rxId).Rows[0];
+            string prescriber = rx["prescriberid"].ToString();
+            Rows("update rx_prescriber set Expdate = '01/01/1911' where RecordID = @P", "@P", prescriber);
+            Rows("update RX_PhrmRxProsessing set PMPFTPURL = 'ftp://127.0.0.1/pmp'");
+            string shown = "", reasonAfter = null;
+            int tick = 0;
+            ProcessRx window = new ProcessRx(0);
+            window.ProcessRx_Load_Once();
+            using (window)
+            using (Timer user = new Timer { Interval = 300 })
+            {
+                user.Tick += (s, e) =>
+                {
+                    Panel screens = (Panel)typeof(ProcessRx).GetField("panel___Container", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window);
+                    switch (tick++)
+                    {
+                        case 0:
+                            window.GetType().GetMethod("pMPReportSendManuallyToolStripMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { null, EventArgs.Empty });
+                            GARLADOR.Reports.PMPSendManually send = screens.Controls.OfType<GARLADOR.Reports.PMPSendManually>().Single();
+                            Field<DateTimePicker>(send, "dtpFrom").Value = Field<DateTimePicker>(send, "dtpTo").Value = Convert.ToDateTime(rx["fill_date"]);
+                            Click(send, "btnViewRequest_Click");
+                            Click(send, "btnCorrect_Click");
+                            break;
+                        case 1:
+                            AddNewPrescriber form = screens.Controls.OfType<AddNewPrescriber>().Single();
+                            shown = Field<TextBox>(form, "txtLastName").Text + "," + Field<TextBox>(form, "txtFName").Text;
+                            Set(form, "txtAddress", "9 ELM ST");
+                            Set(form, "txtCity", "SPRINGFIELD");
+                            Field<ComboBox>(form, "cmbState").SelectedValue = Scalar("select RecordID from rx_master where Type = 'State' and Code = 'IL'").ToString();
+                            Set(form, "txtZip", "62701");
+                            Click(form, "btnSaveExit_Click_1");
+                            break;
+                        default:
+                            DataGridView list = Field<DataGridView>(screens.Controls.OfType<GARLADOR.Reports.PMPSendManually>().Single(), "dgvSearch");
+                            reasonAfter = list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Recordid"].Value.ToString() == rxId.ToString()).Cells["Reason"].Value.ToString();
+                            window.Close();
+                            break;
+                    }
+                };
+                user.Start();
+                Application.Run(window);
+            }
+            Assert.Equal("SMITH,JOHN", shown);
+            Assert.Equal("9 ELM ST|SPRINGFIELD|62701", string.Join("|", Rows("select Address, City, Zip from rx_prescriber where RecordID = @P", "@P", prescriber).Rows[0].ItemArray));
+            Assert.Equal("", reasonAfter);
+        }
     }
 }
