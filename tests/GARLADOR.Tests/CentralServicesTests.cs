@@ -208,6 +208,39 @@ namespace GARLADOR.Tests
             }
         }
 
+        /// <summary>
+        /// A prescriber added from Sure Scripts > Sure Scripts Prescriber Directory opens on the
+        /// Prescriber screen without an error, his active status open to change, as one entered
+        /// there (whose Methadone/ExpDate is the screen's 01/01/1911 when left).
+        /// </summary>
+        [Fact]
+        public void PrescriberFromTheDirectoryOpensOnThePrescriberScreen()
+        {
+            central.Central("insert into NPI (NPI, LAST_NAME, FIRST_NAME, MAILINGADDR_CITY) values ('1662345678', 'DIRDOC', 'ANNA', 'SPRINGFIELD')");
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "addPrescriberToolStripMenuItem1_Click");
+                AddPrescriberFromNpiDB directory = Field<Panel>(window, "panel___Container").Controls.OfType<AddPrescriberFromNpiDB>().Single();
+                Set(directory, "txtLName", "DIRDOC");
+                Click(directory, "btnSearch_Click");
+                Field<DataGridView>(directory, "dgvPrescriber").Rows[0].Cells["Select"].Value = true;
+                Click(directory, "btnAddPrescriber_Click");
+                string id = DB.GetData("select RecordID from rx_prescriber where NPI = '1662345678'").Rows[0][0].ToString();
+                Messages.Clear();
+                Click(window, "prescriberFileToolStripMenuItem_Click");
+                AddNewPrescriber form = Field<Panel>(window, "panel___Container").Controls.OfType<AddNewPrescriber>().First();
+                Click(form, "btnDispayAll_Click");
+                DataGridView list = Field<DataGridView>(form, "dgvList");
+                typeof(AddNewPrescriber).GetMethod("dgvList_CellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form,
+                    new object[] { list, new DataGridViewCellEventArgs(1, list.Rows.Cast<DataGridViewRow>().First(r => r.Cells["RecordId"].Value.ToString() == id).Index) });
+                Assert.Empty(Messages);
+                Assert.True(Field<ComboBox>(form, "cmbActivePrescriber").Enabled);
+            }
+        }
+
         [Fact]
         public void DrugLookUpFillsTheDrugsFieldsFromTheCentralDrugDatabase()
         {

@@ -22,7 +22,7 @@ CREATE TABLE dbo.rx_prescriber
     EmailID varchar(255) NULL,
     EmailID2 varchar(255) NULL,
     EmailID3 varchar(255) NULL,
-    Expdate datetime NULL,
+    Expdate datetime NULL DEFAULT '01/01/1911',
     Fax_Phone varchar(255) NULL,
     Fax_Phone2 varchar(255) NULL,
     Fax_Phone3 varchar(255) NULL,
