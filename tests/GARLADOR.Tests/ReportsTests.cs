@@ -305,6 +305,28 @@ namespace GARLADOR.Tests
             }
         }
 
+        /// <summary>
+        /// Recon > Payment Reconciliation lists an Rx changed to accepted (Change Rx Status, plan
+        /// paid 37.75 of 47.75) with its amounts in dollars and cents, as Insurance Billing shows them.
+        /// </summary>
+        [Fact]
+        public void PaymentReconciliationShowsTheClaimsAmountsInCents()
+        {
+            string rx = SaveRx("RECON, RAY", "0REC", "7", "0", DateTime.Today);
+            Assert.True(new Rxprocessing().ChangeRxStatus("1", rx, "3", "10.00", "37.75", "2.25", "35.50", "1"));
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuPaymentReconcillation_Click");
+                PaymentReconciliation form = Field<Panel>(window, "panel___Container").Controls.OfType<PaymentReconciliation>().Single();
+                Click(form, "btnGenReport_Click");
+                DataGridViewRow row = Field<DataGridView>(form, "dgvSearch").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RxID"].Value.ToString() == rx);
+                Assert.Equal("10.00", row.Cells["Copay"].FormattedValue);
+                Assert.Equal("37.75", row.Cells["PaidByIns"].FormattedValue);
+            }
+        }
+
         /// <summary>A compound's retail price changed as its screen saves it is listed in Retail Price Change History.</summary>
         [Fact]
         public void RetailPriceChangeIsListedInItsHistory()

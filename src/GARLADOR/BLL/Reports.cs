@@ -546,7 +546,8 @@ namespace GARLADOR.BLL
             try
             {
                 string sql = "select convert(bit, 0) as 'Select', 0 as 'SNo', RecordID, RxID, [Rx#], convert(varchar(10), CreatedDate, 101) as 'Date', PatientName, [Plan], " +
-                    "[Acq.Cost], Total, Copay, PaidByIns, [Ref#] from (" +
+                    "convert(decimal(18,2), [Acq.Cost]) as 'Acq.Cost', convert(decimal(18,2), Total) as 'Total', convert(decimal(18,2), Copay) as 'Copay', " +
+                    "convert(decimal(18,2), PaidByIns) as 'PaidByIns', [Ref#] from (" +
                     "select a.recordid as 'RecordID', a.rxid as 'RxID', p.RxPrintID as 'Rx#', isnull(c.CreatedDate, p.fill_date) as 'CreatedDate', pat.PName as 'PatientName', " +
                     PlanCode + " as 'Plan', " + AcqCost + " as 'Acq.Cost', isnull(a.TotalClaimAmt, " + RxTotal + ") as 'Total', isnull(a.CopayAmt, 0) as 'Copay', " +
                     "isnull(a.AmtApprovedByIns, 0) as 'PaidByIns', isnull(a.AuthorizationNo, '') as 'Ref#', isnull(ip.Plan_ID, 0) as 'Plan_ID', " +
