@@ -1925,6 +1925,8 @@ namespace GARLADOR
                     dgvList.Columns["Total"].Width = 70;
                     dgvList.Columns["RxStatus"].Width = 75;
                     dgvList.Columns["Sig"].Width = 100;
+                    foreach (string money in new[] { "AWP", "Fee", "Copay", "Total", "InsPaid", "PatPaid", "AcqCost", "NetProfit" })
+                        dgvList.Columns[money].DefaultCellStyle.Format = "0.00##";
 
                     // This only hides columns. A fresh bind from Generate recreates them all as
                     // visible, so the combos are re-applied on each run.

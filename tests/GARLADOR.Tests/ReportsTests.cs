@@ -250,6 +250,24 @@ namespace GARLADOR.Tests
             }
         }
 
+        /// <summary>Reports > Rx Reports > Daily Log shows the day's money in dollars and cents, as Custom Log does.</summary>
+        [Fact]
+        public void DailyLogShowsAmountsInCents()
+        {
+            string rx = SaveRx("CENTS, CORA", null, "5", "0", DateTime.Today);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuDailyLog_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Click(form, "btnGenReport_Click");
+                DataGridViewRow row = Field<DataGridView>(form, "dgvList").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordId"].Value.ToString() == rx);
+                Assert.Equal("15.00", row.Cells["Copay"].FormattedValue);
+                Assert.Equal("15.00", row.Cells["PatPaid"].FormattedValue);
+            }
+        }
+
         /// <summary>Reports > Hold Prescription log lists the Rx on hold and not an unbilled one.</summary>
         [Fact]
         public void HoldPrescriptionLogListsTheHeldRxOnly()
