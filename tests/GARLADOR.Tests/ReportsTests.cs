@@ -250,6 +250,24 @@ namespace GARLADOR.Tests
             }
         }
 
+        /// <summary>Reports > Rx Reports > Daily Log shows the day's money in dollars and cents, as Custom Log does.</summary>
+        [Fact]
+        public void DailyLogShowsAmountsInCents()
+        {
+            string rx = SaveRx("CENTS, CORA", null, "5", "0", DateTime.Today);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuDailyLog_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Click(form, "btnGenReport_Click");
+                DataGridViewRow row = Field<DataGridView>(form, "dgvList").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordId"].Value.ToString() == rx);
+                Assert.Equal("15.00", row.Cells["Copay"].FormattedValue);
+                Assert.Equal("15.00", row.Cells["PatPaid"].FormattedValue);
+            }
+        }
+
         /// <summary>Reports > Hold Prescription log lists the Rx on hold and not an unbilled one.</summary>
         [Fact]
         public void HoldPrescriptionLogListsTheHeldRxOnly()
@@ -302,6 +320,28 @@ namespace GARLADOR.Tests
                 DataGridViewRow[] rows = Field<DataGridView>(form, "dgvSearch").Rows.Cast<DataGridViewRow>().ToArray();
                 Assert.Equal("F", rows.Single(r => r.Cells["PatientName"].Value.ToString() == "SEXBILL,FAY").Cells["Sex"].Value);
                 Assert.Equal("M", rows.Single(r => r.Cells["PatientName"].Value.ToString() == "SEXBILL,MAX").Cells["Sex"].Value);
+            }
+        }
+
+        /// <summary>
+        /// Recon > Payment Reconciliation lists an Rx changed to accepted (Change Rx Status, plan
+        /// paid 37.75 of 47.75) with its amounts in dollars and cents, as Insurance Billing shows them.
+        /// </summary>
+        [Fact]
+        public void PaymentReconciliationShowsTheClaimsAmountsInCents()
+        {
+            string rx = SaveRx("RECON, RAY", "0REC", "7", "0", DateTime.Today);
+            Assert.True(new Rxprocessing().ChangeRxStatus("1", rx, "3", "10.00", "37.75", "2.25", "35.50", "1"));
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuPaymentReconcillation_Click");
+                PaymentReconciliation form = Field<Panel>(window, "panel___Container").Controls.OfType<PaymentReconciliation>().Single();
+                Click(form, "btnGenReport_Click");
+                DataGridViewRow row = Field<DataGridView>(form, "dgvSearch").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RxID"].Value.ToString() == rx);
+                Assert.Equal("10.00", row.Cells["Copay"].FormattedValue);
+                Assert.Equal("37.75", row.Cells["PaidByIns"].FormattedValue);
             }
         }
 
