@@ -748,6 +748,36 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// The fees typed on File > Settings show again as typed: Rx Processing Setting's
+        /// dispensing fee (also shown by Miscellaneous Setting) and Miscellaneous Setting's OTC fee.
+        /// </summary>
+        [Fact]
+        public void SettingsShowTheirFeesAsTyped()
+        {
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "rxSettingToolStripMenuItem_Click");
+                PhrmRxProcessing rx = Field<Panel>(window, "panel___Container").Controls.OfType<PhrmRxProcessing>().First();
+                Set(rx, "txtDispenseFee", "4.25");
+                Click(rx, "btnPhmySave_Click_1");
+                Click(window, "mscSettingToolStripMenuItem_Click");
+                Miscellaneous form = Field<Panel>(window, "panel___Container").Controls.OfType<Miscellaneous>().First();
+                Assert.Equal("4.25", Field<TextBox>(form, "txtDispenseFee").Text);
+                Set(form, "txtEmail", "pharmacy@example.org");
+                Set(form, "txtSMTPServer", "mail.example.org");
+                Set(form, "txtSMTPPort", "587");
+                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtDisCardAfterDateRangeForRegular").textBox1.Text = "30";
+                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtOTCFee").textBox1.Text = "2.75";
+                Click(form, "btnSave_Click_1");
+                Click(window, "mscSettingToolStripMenuItem_Click");
+                form = Field<Panel>(window, "panel___Container").Controls.OfType<Miscellaneous>().First();
+                Assert.Equal("2.75", Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtOTCFee").textBox1.Text);
+            }
+        }
+
+        /// <summary>
         /// The OPUS cassette, retail cassette and OPUS log label settings list their label's fields
         /// on a new database, as do their Default Settings; the cassette's block count is saved.
         /// </summary>
