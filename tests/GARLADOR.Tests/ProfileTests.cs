@@ -194,6 +194,33 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// A remark typed for a patient on File > Patient > Patient File is shown in the Remark
+        /// box of the patient's Display Profile.
+        /// </summary>
+        [Fact]
+        public void ProfileShowsTheRemarkOfThePatientScreen()
+        {
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "patientToolStripMenuItem_Click");
+                Form patient = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.Administration.Patient>().Single();
+                Field<TextBox>(patient, "txtLName").Text = "Remarker";
+                Field<TextBox>(patient, "txtFName").Text = "Rita";
+                Field<DateTimePicker>(patient, "dtpDOB").Value = new DateTime(1958, 7, 8);
+                Field<TextBox>(patient, "txtRemark").Text = "Hard of hearing";
+                Click(patient, "btnSave_Click");
+            }
+            using (profile form = OpenProfile("REMARKER"))
+            {
+                Click(form, "btnSearch_Click");
+                Assert.StartsWith("Hard of hearing", Field<TextBox>(form, "txtRemark").Text);
+            }
+        }
+
+        /// <summary>
         /// The MAR timing of an Rx from the profile (its MAR cell): Other Time, 1- Alternate Day at
         /// 8:00 AM, quantity 2, saved; opened again it shows the quantity as typed, "2".
         /// </summary>

@@ -201,6 +201,7 @@ namespace GARLADOR.BLL
             try
             {
                 _object.RecordID = DbValue.InsertID(DbValue.Insert("rx_patient", Columns(_object)));
+                SaveRemark(_object);
                 SaveAllergy(_object);
                 SaveChargeAccount(_object);
                 return Utils.Result.Success.ToString();
@@ -218,6 +219,7 @@ namespace GARLADOR.BLL
             try
             {
                 DB.SetData(DbValue.Update("rx_patient", "RecordID", _object.RecordID, Columns(_object)));
+                SaveRemark(_object);
                 SaveAllergy(_object);
                 SaveChargeAccount(_object);
                 return Utils.Result.Success.ToString();
@@ -242,6 +244,19 @@ namespace GARLADOR.BLL
                 Errorlog.WriteError("Patients", "UpdateStatus", ex.Message, ex);
                 return ex.Message;
             }
+        }
+
+        /// <summary>
+        /// A remark that is not the patient's newest in Rx_PatientRemarks, the remarks the profile
+        /// and the remark popups list, is added there.
+        /// </summary>
+        void SaveRemark(Patients p)
+        {
+            SqlCommand command = new SqlCommand("insert into Rx_PatientRemarks (PatientID, Remarks) select @PatientID, @Remarks where @Remarks <> '' and " +
+                "isnull((select top 1 Remarks from Rx_PatientRemarks where PatientID = @PatientID order by recordid desc),'') <> @Remarks");
+            command.Parameters.AddWithValue("@PatientID", p.RecordID);
+            command.Parameters.AddWithValue("@Remarks", (p.ShortRemark ?? "").Trim());
+            DB.SetData(command);
         }
 
         /// <summary>The patient's allergy rows become those of Allergies (left as they are when Allergies is null).</summary>
