@@ -153,5 +153,38 @@ namespace GARLADOR.Tests
             Assert.Equal(new[] { "Status Changed Successfully..!!" }, Messages);
             Assert.Equal("3", Rows("select Dispense_Status from rx_process where recordid = @ID", "@ID", int.Parse(rx)).Rows[0][0].ToString());
         }
+
+        /// <summary>
+        /// Delivery Log: Show, a click on the first Rx (ticking it) and Remove Item take that Rx
+        /// off the list; the other stays and is the one Print sends out for delivery.
+        /// </summary>
+        [Fact]
+        public void RemoveItemTakesTheTickedRxOffTheList()
+        {
+            GlobalVariables.CurrentDate = DateTime.Now.Date;
+            string patient = Rows("insert into rx_patient (PName, DOB, NursingID, status) values ('AAREMOVE, RITA', '07/07/1970', 0, 1); select convert(int, scope_identity()) as 'ID'").Rows[0]["ID"].ToString();
+            string[] rx = new string[2];
+            for (int i = 0; i < 2; i++)
+                rx[i] = Rows("insert into rx_process (patientid, drugid, RxPrintID, fill_date, rxstatus, Dispense_Status, status) values (@P, 0, @No, @Day, 5, 2, 1); select convert(int, scope_identity()) as 'ID'",
+                    "@P", int.Parse(patient), "@No", "77004" + i + "-0", "@Day", DateTime.Today.AddDays(-40)).Rows[0]["ID"].ToString();
+            Rows("insert into RX_DeliveryDriver (DriverName, Status) values ('DRIVER, DOT', 1)");
+            using (GARLADOR.DispenceDelivery.DeliveryLog form = new GARLADOR.DispenceDelivery.DeliveryLog())
+            {
+                form.Show();
+                Field<System.Windows.Forms.DateTimePicker>(form, "dtpFrom").Value = DateTime.Today.AddDays(-40);
+                Field<System.Windows.Forms.DateTimePicker>(form, "dtpTo").Value = DateTime.Today.AddDays(-40);
+                Click(form, "btnShow_Click");
+                System.Windows.Forms.DataGridView grid = Field<System.Windows.Forms.DataGridView>(form, "dgvList");
+                Assert.Equal(rx[0], grid.Rows[0].Cells["RecordID"].Value.ToString());
+                ClickCell(grid, "Rx#", 0);
+                Click(form, "btnRemoveItem_Click");
+                Assert.Equal(new[] { "770041-0" }, grid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Select(r => r.Cells["Rx#"].Value.ToString()));
+                ClickCell(grid, "Rx#", 0);
+                Field<System.Windows.Forms.ComboBox>(form, "cmbDeliveryDeriver").SelectedIndex = 1;
+                AdminTests.WithDialog<System.Windows.Forms.Form>(d => d.Close(), () => Click(form, "btnPrint_Click"));
+            }
+            Assert.Equal("2", Rows("select Dispense_Status from rx_process where recordid = @ID", "@ID", int.Parse(rx[0])).Rows[0][0].ToString());
+            Assert.Equal("9", Rows("select Dispense_Status from rx_process where recordid = @ID", "@ID", int.Parse(rx[1])).Rows[0][0].ToString());
+        }
     }
 }

@@ -3481,7 +3481,7 @@ namespace GARLADOR.DispenceDelivery
                     {
                         if (Convert.ToBoolean(dgvList.Rows[i].Cells["Select"].Value) == true)
                         {
-                            dgvList.Rows.RemoveAt(i);
+                            ((DataRowView)dgvList.Rows[i].DataBoundItem).Delete();
                         }
                     }
 
