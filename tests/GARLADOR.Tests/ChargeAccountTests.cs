@@ -254,6 +254,47 @@ namespace GARLADOR.Tests
             Assert.Empty(Messages);
         }
 
+        /// <summary>
+        /// Acct Mgmt > Charge Account Adjustment: a credit of 5 saved for the account, opened again
+        /// from Display, shows 5.00 in the list and in its Amount box, as a debit does.
+        /// </summary>
+        [Fact]
+        public void AdjustmentCreditShowsBackAsTyped()
+        {
+            long billing = OpenAccount("CREDIT, CORA", 0);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "setChargeAccountOpeningBalToolStripMenuItem_Click");
+                Form screen = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single();
+                Controls.NumGARLADORCtrl amount = Field<Controls.NumGARLADORCtrl>(screen, "txtAmount");
+                // the patient picked in the Patient box, which is then left for Amount
+                Controls.SearchCombo patient = Field<Controls.SearchCombo>(screen, "txtPName");
+                patient.TextBox1.Focus();
+                patient.TextBox1.Text = "CREDIT, CORA";
+                patient.Tag = billing.ToString();
+                amount.textBox1.Focus();
+                Field<ComboBox>(screen, "cmbGroups").SelectedIndex = 1;
+                amount.textBox1.Text = "5";
+                Field<ComboBox>(screen, "cmbBalType").SelectedIndex = 1;
+                Set(screen, "txtParticular", "GOODWILL");
+                Click(screen, "btnInsPlanSave_Click");
+
+                Click(screen, "btnDisplay_Click");
+                Controls.SearchCombo shown = Field<Controls.SearchCombo>(screen, "txtPatientNameDisplay");
+                shown.TextBox1.Text = "CREDIT, CORA";
+                shown.Tag = billing.ToString();
+                Click(screen, "btnSearchPatient_Click");
+                DataGridView list = Field<DataGridView>(screen, "dgvSearch");
+                DataGridViewRow credit = list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Particular"].Value.ToString() == "GOODWILL");
+                Assert.Equal("5.00", credit.Cells["Credit"].FormattedValue);
+                screen.GetType().GetMethod("dgvSearch_CellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { list, new DataGridViewCellEventArgs(list.Columns["Particular"].Index, credit.Index) });
+                Assert.Equal("5.00", amount.textBox1.Text);
+            }
+            Assert.Equal(new[] { "Saved Successfully." }, Messages);
+        }
+
         /// <summary>A group payment edited from Charge Account Group Payment (Edit Payment) is saved and the screen comes back without an error.</summary>
         [Fact]
         public void GroupPaymentIsEditedFromTheGroupPaymentScreen()

@@ -1,7 +1,7 @@
 CREATE TABLE dbo.RX_ChargeAccTransaction
 (
     recordid int IDENTITY(1,1) PRIMARY KEY,
-    amtcredited money NULL,
+    amtcredited decimal(18,2) NULL,
     AmtDebited varchar(255) NULL,
     billingid int NULL,
     createdby int NULL,
