@@ -261,6 +261,60 @@ namespace GARLADOR.Tests
             Assert.Equal("1;0;0;1", dose[dose.Length - 2]);
         }
 
+        /// <summary>
+        /// Edit Dispill Time of an Rx whose MAR timings were set from Print MAR (its Timings cell)
+        /// shows the Rx's sig, which the pack prints, and saves the Rx's Dispill timing as it is.
+        /// </summary>
+        [Fact]
+        public void DispillTimeOfAnRxWithMarTimingsShowsTheRxsSig()
+        {
+            int home = Home("DISPILL SIG HOME");
+            int rx = Fill(Patient("DISPILL, JAN", home), "DISPILL SIG DRUG", "", new DateTime(2026, 4, 2));
+            DB.ExecuteQuery("update rx_drug set Unit_Of_Measure = 1201 where Drug_Name = 'DISPILL SIG DRUG'" +
+                            "; insert into rx_patientprofile (rxid, patientid, rxgroupid) select recordid, patientid, rxgroupid from rx_process where recordid = " + rx);
+            string shown = null;
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                System.Windows.Forms.Panel container = Field<System.Windows.Forms.Panel>(window, "panel___Container");
+                Click(window, "tlstripMenuPrintMAR_Click");
+                PrintMAR mar = container.Controls.OfType<PrintMAR>().Single();
+                Field<System.Windows.Forms.ComboBox>(mar, "cmbNursingHome").SelectedValue = home;
+                Click(mar, "btnGenReport_Click");
+                AdminTests.WithDialog<Rx_AddInfo>(d =>
+                {
+                    Field<System.Windows.Forms.ComboBox>(d, "cmbTime1").SelectedItem = "8:00";
+                    Set(d, "txtQty1", "1");
+                    Field<System.Windows.Forms.CheckBox>(d, "chkDaily1").Checked = true;
+                    Click(d, "button4_Click");
+                }, () => CellClick(mar, "Timings", rx));
+
+                Click(window, "multiDosePackagingToolStripMenuItem_Click");
+                BelmeRix.NursingHome.DispillMultiDose dispill = container.Controls.OfType<BelmeRix.NursingHome.DispillMultiDose>().Single();
+                Field<System.Windows.Forms.ComboBox>(dispill, "cmbNursingHome").SelectedValue = home;
+                Click(dispill, "btnGenReport_Click");
+                AdminTests.WithDialog<BelmeRix.NursingHome.EditDispillTiming>(d =>
+                {
+                    shown = Field<System.Windows.Forms.TextBox>(d, "txtSig").Text;
+                    Click(d, "btnSave_Click");
+                    d.Close();
+                }, () => CellClick(dispill, "EditTiming", rx));
+            }
+            Assert.Equal("TAKE 1 TABLET", shown);
+            Assert.Equal("Dispill timing saved successfully.", Messages.Last());
+            Assert.Equal("TAKE 1 TABLET|1,2,3,4,5,6,7", DB.GetData("select Sig + '|' + days1 from rx_dispilltiming where rxid = " + rx).Rows[0][0]);
+        }
+
+        /// <summary>Clicks the cell of the column given on the screen's list row of the Rx.</summary>
+        static void CellClick(System.Windows.Forms.Form screen, string column, int rx)
+        {
+            System.Windows.Forms.DataGridView grid = Field<System.Windows.Forms.DataGridView>(screen, "dgvSearch");
+            int row = grid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Single(r => r.Cells["RecordID"].Value.ToString() == rx.ToString()).Index;
+            screen.GetType().GetMethod("dgvSearch_CellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                  .Invoke(screen, new object[] { grid, new System.Windows.Forms.DataGridViewCellEventArgs(grid.Columns[column].Index, row) });
+        }
+
         /// <summary>A home added on Nursing Home Master with a form type of Form Master is in the homes' list with that MAR form.</summary>
         [Fact]
         public void HomeAddedOnNursingHomeMasterIsListedWithItsMarForm()

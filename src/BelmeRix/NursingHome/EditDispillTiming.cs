@@ -56,7 +56,7 @@ namespace BelmeRix.NursingHome
                 }
                 DataRow dr = dt.Rows[0];
                 bool hasRow = dr["DispillID"].ToString() != "";
-                txtSig.Text = hasRow ? dr["Sig"].ToString() : dr["SigInfo"].ToString();
+                txtSig.Text = hasRow && dr["Sig"].ToString().Trim() != "" ? dr["Sig"].ToString() : dr["SigInfo"].ToString();
                 string form = hasRow && dr["DrugForm"].ToString().Trim() != "" ? dr["DrugForm"].ToString().Trim() : DrugForm.Trim();
                 cmbDrugForm.Text = form == "" ? "TAB" : form.ToUpper();
 
