@@ -352,6 +352,9 @@ namespace GARLADOR.Tests
             }
             finally
             {
+                // the Rx ids Unbilled/Rejected Q's Transmit leaves in SelectAllRecords would tick
+                // rows of the next test's Transmit Q
+                GlobalVariables.SelectAllRecords = "";
                 claimSwitch.Kill();
             }
         }
