@@ -102,12 +102,13 @@ namespace GARLADOR
                 pharmacy.FormBorderStyle = FormBorderStyle.FixedSingle;
                 ClsGeneral.BackGroundPopup(pharmacy);
                 // result is read after BackGroundPopup returns. On success the search query is
-                // reapplied and only the box text is filled in; the Tag check in btnOk_Click still
-                // applies.
+                // reapplied and the box takes the new pharmacy, its name and its record id (Tag),
+                // so OK accepts it.
                 if (pharmacy.result)
                 {
                     this.GetPharmacy();
                     this.txtPharmacy.TextBox1.Text = pharmacy.PharmacyName;
+                    this.txtPharmacy.Tag = pharmacy.returnRecID;
                 }
                 this.btnOk.Focus();
             }

@@ -274,6 +274,44 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// Rx Process > Transfer Rx by Rx#: a pharmacy added with the details dialog's Add Pharmacy
+        /// is the one the Rx goes to when OK is pressed.
+        /// </summary>
+        [Fact]
+        public void TransferRxGoesToThePharmacyAddedInTheDetailsDialog()
+        {
+            string[] m = Masters("OUTBOUND, OTTO", "LOSARTAN 50 MG TABLET", "00093736598");
+            string rx = NewRx(m, 30, 2, GlobalVariables.CurrentDate);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Call(window, "transferRxToolStripMenuItem1_Click", window, EventArgs.Empty);
+                TransferIn.TransferOutRx form = Field<Panel>(window, "panel___Container").Controls.OfType<TransferIn.TransferOutRx>().Single();
+                Field<CheckBox>(form, "chkRx").Checked = true;
+                TextBox rxNo = Field<TextBox>(form, "txtRxNo");
+                rxNo.Text = new Rxprocessing().GetRxPrintID(rx).Split('-')[0];
+                Call(form, "txtRxNo_KeyPress", rxNo, new KeyPressEventArgs('\r'));
+                WithDialog<TransferOutRxInfo>(d =>
+                {
+                    WithDialog<AddPharmacy>(a =>
+                    {
+                        Set(a, "txtName", "NORTH PHARMACY");
+                        Set(a, "txtAddress", "8 NORTH ST");
+                        Set(a, "txtCity", "ALBANY");
+                        Call(a, "btnSave_Click", null, EventArgs.Empty);
+                    }, () => Call(d, "btnAddPharmacy_Click", null, EventArgs.Empty));
+                    d.txtRPH.Text = "N. NORTH";
+                    Call(d, "btnOk_Click", null, EventArgs.Empty);
+                    if (d.Visible)
+                        d.Close();
+                }, () => Call(form, "btnTransferOne_Click_1", null, EventArgs.Empty));
+            }
+            Assert.Equal("Rx # " + new Rxprocessing().GetRxPrintID(rx) + " transfered out successfully..!!", Messages.Last());
+            Assert.Equal("NORTH PHARMACY", Rows("select p.Name from rx_transferin t inner join TransferPharmacy p on p.RecordId = t.PharmacyID where t.rxid = @Rx and t.type = 'out'", "@Rx", int.Parse(rx)).Rows[0][0].ToString());
+        }
+
+        /// <summary>
         /// A new Rx whose origin is another pharmacy asks for the transfer's details when it is
         /// saved: without the pharmacy it came from it is not saved; with it the transfer in is kept
         /// with the Rx and the Transferred Rx Report shows it.
