@@ -409,6 +409,54 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// Rx DUR opened from the main window for a new Rx found by its number: the first row
+        /// entered with its first reason for service, saved, and shown again on the screen opened
+        /// once more.
+        /// </summary>
+        void DurEnteredAndShownAgain(string patient, Action<DURCodes> enter, Action<DURCodes> check)
+        {
+            string[] m = Masters(patient);
+            Rxprocessing rx = new Rxprocessing { PatientID = m[0], PrescriberID = m[1], DrugID = m[2], QtyOrdered = 30, QtyFilled = 30, Days = 30, SigInfo = "TAKE ONE DAILY", RxStatus = "5" };
+            string printId = rx.SaveRx().Rows[0]["RxPrintID"].ToString();
+            GlobalVariables.RxID = "";
+            using (ProcessRx form = OpenWindow())
+            {
+                for (int i = 0; i < 2; i++)
+                {
+                    Call(form, "rxDURToolStripMenuItem_Click", form, EventArgs.Empty);
+                    DURCodes dur = ((Panel)Field(form, "panel___Container")).Controls.OfType<DURCodes>().First();
+                    Field<SearchCombo>(dur, "txtRx").TextBox1.Text = printId;
+                    Click(dur, "btnSearch_Click");
+                    if (i == 1)
+                    {
+                        check(dur);
+                        break;
+                    }
+                    Field<ComboBox>(dur, "cmbDURResForServiceCode1").SelectedIndex = 1;
+                    enter(dur);
+                    Field<Button>(dur, "btnDURSave").Focus();
+                    Click(dur, "btnDURSave_Click");
+                }
+            }
+            Assert.Equal("Data saved successfully.", Messages[0]);
+        }
+
+        /// <summary>
+        /// Rx DUR: an originally prescribed quantity typed as 30 (the box shows 30.00 once left) is
+        /// shown back as 30.00.
+        /// </summary>
+        [Fact]
+        public void DurOriginallyPrescribedQuantityShowsBackAsEntered()
+        {
+            DurEnteredAndShownAgain("DURQ, DORA", dur =>
+            {
+                TextBox qty = Field<NumGARLADORCtrl>(dur, "txtOriginalPrescribeQty1").textBox1;
+                qty.Focus();
+                qty.Text = "30";
+            }, dur => Assert.Equal("30.00", Field<NumGARLADORCtrl>(dur, "txtOriginalPrescribeQty1").textBox1.Text));
+        }
+
+        /// <summary>
         /// A refill shown on the Rx screen is deleted with the reason asked for; the Rx's profile
         /// row goes back to the fill before it.
         /// </summary>

@@ -5,7 +5,7 @@ CREATE TABLE dbo.RX_ProcessDurCodes
     CoAgent_Id_Qualifier varchar(255) NULL,
     Createddate datetime NULL DEFAULT GETDATE(),
     Level_Of_Effort varchar(255) NULL,
-    OriginallyPrescribedQuantity decimal(18,3) NULL,
+    OriginallyPrescribedQuantity decimal(18,2) NULL,
     Reason_For_Profession_Code varchar(255) NULL,
     Reason_For_Service_Code varchar(255) NULL,
     Result_For_Service_Code varchar(255) NULL,
