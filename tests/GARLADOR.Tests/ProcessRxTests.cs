@@ -457,6 +457,21 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// Rx DUR: a co-agent ID typed as an NDC with its leading zeros (00093111101), its
+        /// qualifier picked, is shown back as typed.
+        /// </summary>
+        [Fact]
+        public void DurCoAgentIdShowsBackAsTyped()
+        {
+            DurEnteredAndShownAgain("DURCO, CORA", dur =>
+            {
+                ComboBox qualifier = Field<ComboBox>(dur, "cmbDURCoAgentIdQualifier1");
+                qualifier.SelectedIndex = qualifier.FindStringExact("03");
+                Field<TextBox>(dur, "txtDURCoAgentId1").Text = "00093111101";
+            }, dur => Assert.Equal("00093111101", Field<TextBox>(dur, "txtDURCoAgentId1").Text));
+        }
+
+        /// <summary>
         /// A refill shown on the Rx screen is deleted with the reason asked for; the Rx's profile
         /// row goes back to the fill before it.
         /// </summary>

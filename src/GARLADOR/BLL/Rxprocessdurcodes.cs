@@ -57,7 +57,7 @@ namespace GARLADOR.BLL
                     cmd.Parameters.AddWithValue("@Result", code.Result_For_Service_Code ?? "");
                     cmd.Parameters.AddWithValue("@Effort", code.Level_Of_Effort ?? "");
                     cmd.Parameters.AddWithValue("@Qualifier", code.CoAgent_Id_Qualifier ?? "");
-                    cmd.Parameters.AddWithValue("@CoAgent", Id(code.CoAgebt_Id) == 0 ? (object)DBNull.Value : Id(code.CoAgebt_Id));
+                    cmd.Parameters.AddWithValue("@CoAgent", (code.CoAgebt_Id ?? "").Trim() == "" ? (object)DBNull.Value : code.CoAgebt_Id.Trim());
                     cmd.Parameters.AddWithValue("@Qty", Number(code.Originally_Prescribed_Qty));
                     DB.SetData(cmd);
                 }

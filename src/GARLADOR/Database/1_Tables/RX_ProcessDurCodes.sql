@@ -1,7 +1,7 @@
 CREATE TABLE dbo.RX_ProcessDurCodes
 (
     RecordID int IDENTITY(1,1) PRIMARY KEY,
-    CoAgebt_Id int NULL,
+    CoAgebt_Id varchar(255) NULL,
     CoAgent_Id_Qualifier varchar(255) NULL,
     Createddate datetime NULL DEFAULT GETDATE(),
     Level_Of_Effort varchar(255) NULL,
