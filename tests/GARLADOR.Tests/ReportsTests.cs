@@ -268,6 +268,23 @@ namespace GARLADOR.Tests
             }
         }
 
+        /// <summary>Reports > RTS/Will Call Report shows what the patient pays in dollars and cents, as Daily Log does.</summary>
+        [Fact]
+        public void RtsWillCallShowsPatPaidInCents()
+        {
+            string rx = SaveRx("WILLCALL, WES", null, "5", "0", DateTime.Today);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "stockReturnWillCallReportToolStripMenuItem_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Click(form, "btnGenerate_Click");
+                DataGridViewRow row = Field<DataGridView>(form, "dgvWillCall").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RxID"].Value.ToString() == rx);
+                Assert.Equal("15.00", row.Cells["PatPaid"].FormattedValue);
+            }
+        }
+
         /// <summary>Reports > Hold Prescription log lists the Rx on hold and not an unbilled one.</summary>
         [Fact]
         public void HoldPrescriptionLogListsTheHeldRxOnly()

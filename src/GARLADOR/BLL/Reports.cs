@@ -890,7 +890,7 @@ namespace GARLADOR.BLL
                 string sql = "select convert(bit, 0) as 'Select', 0 as 'SNo', p.recordid as 'RxID', p.patientid as 'PatientID', isnull(pat.Phone, '') as 'Phone', " +
                     "p.RxPrintID as 'Rx#', convert(varchar(10), p.fill_date, 101) as 'FillDate', isnull(s.ShortDesc, '') as 'RxS', isnull(ds.ShortDesc, '') as 'DisS', " +
                     "convert(decimal(18,2), isnull(p.QtyFilled, 0)) as 'Qty', convert(int, isnull(p.Refills_Display, 0)) as 'Ref', pat.PName as 'Patient', " +
-                    "pr.PrescriberName as 'Prescriber', d.Drug_Name as 'Drug', " + PlanCode + " as 'Plan', " + PatPaid + " as 'PatPaid', d.NDC_ProductID as 'DIN', " +
+                    "pr.PrescriberName as 'Prescriber', d.Drug_Name as 'Drug', " + PlanCode + " as 'Plan', convert(decimal(18,2), " + PatPaid + ") as 'PatPaid', d.NDC_ProductID as 'DIN', " +
                     "isnull(p.Rph, '') as 'RPH', convert(varchar(10), p.DiscardAfterDate, 101) as 'DiscardAfter'" + RxJoins +
                     "where isnull(p.status, 1) = 1 and isnull(p.Dispense_Status, 1) not in (3) and p.rxstatus not in (6, 11, 12) and p.PickupDate is null ";
                 SqlCommand cmd = Command(sql + "and (p.DiscardAfterDate is null or p.DiscardAfterDate >= @Today) order by p.fill_date, p.recordid", "@Today", DB.CurrentDateTime.Date);
