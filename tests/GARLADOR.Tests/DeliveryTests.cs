@@ -82,6 +82,25 @@ namespace GARLADOR.Tests
             }
         }
 
+        /// <summary>Delivery Log shows what the patient pays in dollars and cents, as the Rx reports do.</summary>
+        [Fact]
+        public void DeliveryLogShowsPatPaidInCents()
+        {
+            GlobalVariables.CurrentDate = DateTime.Now.Date;
+            string patient = Rows("insert into rx_patient (PName, status) values ('CENTS, DELLA', 1); select convert(int, scope_identity()) as 'ID'").Rows[0]["ID"].ToString();
+            Rows("insert into rx_process (patientid, drugid, RxPrintID, Copay, fill_date, rxstatus, Dispense_Status, status) values (@P, 0, '770085-0', 8.50, getdate(), 5, 2, 1)", "@P", int.Parse(patient));
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "deliveryLogToolStripMenuItem_Click");
+                System.Windows.Forms.Form form = Field<System.Windows.Forms.Panel>(window, "panel___Container").Controls.OfType<System.Windows.Forms.Form>().First();
+                Click(form, "btnShow_Click");
+                System.Windows.Forms.DataGridViewRow row = Field<System.Windows.Forms.DataGridView>(form, "dgvList").Rows.Cast<System.Windows.Forms.DataGridViewRow>().Single(r => r.Cells["Rx#"].Value.ToString() == "770085-0");
+                Assert.Equal("8.50", row.Cells["PatPaid"].FormattedValue);
+            }
+        }
+
         /// <summary>
         /// Change Delivery Status of a cash patient's Rx out for delivery: Delivered with the copay
         /// taken at the door marks the Rx delivered and puts the payment into the cash ledger.

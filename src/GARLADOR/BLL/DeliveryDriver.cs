@@ -140,7 +140,7 @@ namespace GARLADOR.BLL
         /// <summary>The rows of the delivery log grid.</summary>
         const string LogColumns = "select convert(bit, 0) as 'Select', '' as 'SNo', isnull(p.RxPrintID,'') as 'Rx#', convert(varchar(10), p.fill_date, 101) as 'Fill Date', "
             + "isnull(pat.PName,'') as 'Patient Name', isnull(d.Drug_Name,'') as 'Drug', isnull(p.QtyFilled,0) as 'Qty', isnull(s.ShortDesc,'') as 'RStatus', "
-            + "isnull(ds.ShortDesc,'') as 'Dstatus', isnull(p.Copay,0) as 'PatPaid', "
+            + "isnull(ds.ShortDesc,'') as 'Dstatus', convert(decimal(18,2), isnull(p.Copay,0)) as 'PatPaid', "
             + "(select count(*) from rx_process x where x.patientid = p.patientid and isnull(x.Dispense_Status,0) not in (1,3,9)) as 'TotalRx', "
             + "case when isnull(p.SendToMobile,0) = 1 then 'Sent' else '' end as 'SendToMobile', isnull(nh.Nursing_HomeName,'') as 'LTC', "
             + "p.patientid as 'PatientId', p.recordid as 'RecordID', isnull(pat.NursingID,0) as 'NursingID'";
