@@ -188,6 +188,26 @@ namespace GARLADOR.Tests
             Assert.Contains("Payment Deleted Successfully..!!", Messages);
         }
 
+        /// <summary>Acct Mgmt > Charge Account payment shows an account's balance in dollars and cents, as its total does.</summary>
+        [Fact]
+        public void ChargeAccountPaymentShowsTheBalanceInCents()
+        {
+            long billing = OpenAccount("CENTS, CARA", 0);
+            ChargeCopay(billing, 6.25m, GlobalVariables.CurrentDate);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuAccountBalance_Click");
+                ChargeAccPayment screen = Field<Panel>(window, "panel___Container").Controls.OfType<ChargeAccPayment>().Single();
+                Controls.SearchCombo box = Field<Controls.SearchCombo>(screen, "txtPatienName");
+                box.TextBox1.Text = "CENTS, CARA";
+                box.Tag = billing.ToString();
+                Click(screen, "btnGenStatement_Click_1");
+                Assert.Equal("6.25", Field<DataGridView>(screen, "dgvDisplayPrint").Rows[0].Cells["Balance"].FormattedValue);
+            }
+        }
+
         [Fact]
         public void StatementFiguresAgeTheBalanceByMonth()
         {

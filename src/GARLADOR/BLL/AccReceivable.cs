@@ -77,7 +77,7 @@ namespace GARLADOR.BLL
                 command.Parameters.AddWithValue("@To", EndOf(todate, DateTime.MaxValue.Date.AddDays(-1)));
                 command.CommandText = "select convert(bit,0) as 'Select', Row_Number() Over(order by p.PName, b.recordid) as 'SNo', p.PName as 'Patient Name', isnull(b.Pname,'') as 'ContactName', "
                     + AddressOf + " as 'Address', isnull(m.Code,'') as 'BillingType', isnull(b.Description,'') as 'Description', isnull(g.GroupName,'') as 'ChargeAccGroup', "
-                    + "isnull(b.Remark,'') as 'Remark', isnull(bal.Balance,0) as 'Balance', isnull(b.Remark,'') as 'ViewRemark', p.recordid as 'PatientID', p.recordid as 'RecordID', "
+                    + "isnull(b.Remark,'') as 'Remark', convert(decimal(18,2), isnull(bal.Balance,0)) as 'Balance', isnull(b.Remark,'') as 'ViewRemark', p.recordid as 'PatientID', p.recordid as 'RecordID', "
                     + "b.recordid as 'BillingID', isnull(b.billingmode,0) as 'Billing Type', case when isnull(p.SendBillingInfoAsMail,'') in ('1','True','true') then 'True' else 'False' end as 'SendBillingInfoAsMail', "
                     + "isnull(b.EmailID,'') as 'EmailID' from rx_billing b inner join rx_patient p on p.recordid = b.patientid "
                     + "left join rx_master m on m.recordid = b.billingmode left join rx_master st on st.recordid = b.state left join rx_chargeaccountgroup g on g.recordid = b.ChargeAccGroup "
