@@ -871,7 +871,8 @@ namespace GARLADOR
                             }
                             else
                             {
-                                dtDetails.Rows[i]["Profit (%)"] = string.Format("{0:0.00}", (Convert.ToDouble(dtDetails.Rows[i]["NetProfit"].ToString().Replace("-", "")) * 100 / (Convert.ToDouble(dtDetails.Rows[i]["AcqCost"].ToString())))) + "%";
+                                // without a net cost percent NetCost is the Rx's acquisition cost (AcqCost is its drug's package cost, priced for the quantity by the grid)
+                                dtDetails.Rows[i]["Profit (%)"] = string.Format("{0:0.00}", (Convert.ToDouble(dtDetails.Rows[i]["NetProfit"].ToString().Replace("-", "")) * 100 / (Convert.ToDouble(dtDetails.Rows[i]["NetCost"].ToString())))) + "%";
                             }
                         }
                     }

@@ -149,6 +149,31 @@ namespace GARLADOR.Tests
             }
         }
 
+        /// <summary>
+        /// Profit Report opened from the main window's menu: an Rx of 2.50 profit on its 6.00
+        /// acquisition cost (30 of a 100-unit package of 20.00) shows 41.67% on each detail tab, as
+        /// the summary counts it, not 12.50% of the package's cost.
+        /// </summary>
+        [Fact]
+        public void ProfitReportPercentIsOfTheRxsAcquisitionCost()
+        {
+            string drug = Insert("insert into rx_drug (Drug_Name, NDC_ProductID, Pkg_Size, Acquisition_Cost, Control_Class, Status) values ('PERCENT 5 MG TABLET', '00093-2222-01', 100, 20, 1, 1)");
+            string rx = SaveRx("PERCENT, PAT", null, "5", "0", DateTime.Today);
+            Rows("update rx_process set drugid = @D, AcqCost = 6, Copay = 8.50 where recordid = @R", "@D", int.Parse(drug), "@R", int.Parse(rx));
+            string number = Rows("select RxPrintID from rx_process where recordid = @R", "@R", int.Parse(rx)).Rows[0][0].ToString();
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Field<ToolStripMenuItem>(window, "profitReportToolStripMenuItem").PerformClick();
+                ProfitReport form = Field<Panel>(window, "panel___Container").Controls.OfType<ProfitReport>().Single();
+                Click(form, "btnGenReport_Click");
+                Assert.Empty(Messages);
+                foreach (string grid in new[] { "dgvReport", "dgvPatientWise", "dgvLtcWise" })
+                    Assert.Equal("41.67%", Field<DataGridView>(form, grid).Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["Rx#"].Value) == number).Cells["Profit (%)"].Value);
+            }
+        }
+
         /// <summary>Deleted Rx Report lists a deleted Rx again on Generate with its one History button.</summary>
         [Fact]
         public void DeletedRxReportGeneratesWithOneHistoryButton()
