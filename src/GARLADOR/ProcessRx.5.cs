@@ -730,9 +730,10 @@ namespace GARLADOR
             int schedule;
             _____lblControlClass.Text = int.TryParse(cls, out schedule) && schedule > (int)DrugClass.Regular && Enum.IsDefined(typeof(DrugClass), schedule) ? ((DrugClass)schedule).ToString() : "";
             string image = DrugRow["DrugImage"].ToString().Trim();
-            if (image != "" && File.Exists(image))
+            string file = ClsGeneral.LocalPath(GlobalVariables.DrugImagePath + "\\Images\\" + image);
+            if (image != "" && File.Exists(file))
             {
-                using (Image img = Image.FromFile(image))
+                using (Image img = Image.FromFile(file))
                     picDrugImage.Image = new Bitmap(img);
             }
             if (!chosen)

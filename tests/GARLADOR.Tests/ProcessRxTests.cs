@@ -612,5 +612,37 @@ namespace GARLADOR.Tests
                 GlobalVariables.Rph = before[4]; GlobalVariables.RPHName = before[5]; GlobalVariables.RPH_RecordID = before[6];
             }
         }
+
+        /// <summary>
+        /// A drug's picture, kept as the Drug screen keeps it (its file name in rx_drug.DrugImage, the
+        /// file in the Images folder of the drug image folder of the settings), shows on the Rx
+        /// screen when the drug is picked.
+        /// </summary>
+        [Fact]
+        public void RxScreenShowsThePictureOfTheDrugPicked()
+        {
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "DrugImages" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(System.IO.Path.Combine(folder, "Images"));
+            using (System.Drawing.Bitmap picture = new System.Drawing.Bitmap(20, 20))
+                picture.Save(System.IO.Path.Combine(folder, "Images", "638123.png"), System.Drawing.Imaging.ImageFormat.Png);
+            string before = GlobalVariables.DrugImagePath;
+            GlobalVariables.DrugImagePath = folder.Replace('/', '\\');
+            try
+            {
+                string[] m = Masters("PICT, URE");
+                Rows("update rx_drug set DrugImage = '638123.png' where recordid = @D", "@D", int.Parse(m[2]));
+                using (ProcessRx form = OpenWindow())
+                {
+                    Call(form, "btnAdd_Click", form, EventArgs.Empty);
+                    Pick(form, form.txtPatient, m[0], "PICT, URE", "txtPatient_Leave");
+                    Pick(form, form.txtDrug, m[2], "LISINOPRIL 10 MG TABLET", "txtDrug_Leave");
+                    Assert.NotNull(((PictureBox)Field(form, "picDrugImage")).Image);
+                }
+            }
+            finally
+            {
+                GlobalVariables.DrugImagePath = before;
+            }
+        }
     }
 }
