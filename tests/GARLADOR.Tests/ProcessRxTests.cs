@@ -644,5 +644,34 @@ namespace GARLADOR.Tests
                 GlobalVariables.DrugImagePath = before;
             }
         }
+
+        /// <summary>
+        /// The Rx screen's remarks button of the plan shows the remark saved for the plan on the
+        /// Insurance Plan screen, for the patient's plan picked in the Rx's plan list.
+        /// </summary>
+        [Fact]
+        public void PlanRemarksOnTheRxScreenShowTheRemarkOfThePlanScreen()
+        {
+            string[] m = Masters("PLAN, RENA");
+            using (ProcessRx form = OpenWindow())
+            {
+                Call(form, "tlstripMenuInsurancePlan_Click", form, EventArgs.Empty);
+                InsurancePlan screen = ((Panel)Field(form, "panel___Container")).Controls.OfType<InsurancePlan>().Single();
+                Set(screen, "txtInsPlanCode", "RMKPLAN");
+                Set(screen, "txtInsPlanBin", "610099");
+                Set(screen, "txtRemark", "PRIOR AUTH FOR BRANDS");
+                Click(screen, "btnSave_Click");
+                string plan = Rows("select RecordID from rx_insurance where PlanCode = 'RMKPLAN'").Rows[0][0].ToString();
+                Insert("insert into RX_InsurancePlan (PatientID, Plan_ID, CardID, Status, Primaryplan) values (@P, @I, 'RC1', 1, 'Primary Plan')", "@P", int.Parse(m[0]), "@I", int.Parse(plan));
+                screen.Close();
+
+                Call(form, "btnAdd_Click", form, EventArgs.Empty);
+                Pick(form, form.txtPatient, m[0], "PLAN, RENA", "txtPatient_Leave");
+                Assert.Equal("RMKPLAN - RC1", ((ComboBox)Field(form, "cmbInsPlan")).Text);
+                Messages.Clear();
+                ((Button)Field(form, "btnRemarks__Ins")).PerformClick();
+                Assert.Equal(new[] { "Plan remarks :\r\nPRIOR AUTH FOR BRANDS" }, Messages);
+            }
+        }
     }
 }

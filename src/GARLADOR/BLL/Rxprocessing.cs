@@ -316,7 +316,7 @@ namespace GARLADOR.BLL
                 case "Prescriber":
                     return Field(Query("select isnull(Remark,'') as 'Remark' from rx_prescriber where recordid = @ID", "@ID", Id(id)), "Remark");
                 default:
-                    return Field(Query("select isnull(Remark,'') as 'Remark' from RX_InsurancePlan where recordid = @ID", "@ID", Id(id)), "Remark");
+                    return Field(Query("select isnull(i.Remark,'') as 'Remark' from RX_InsurancePlan p left join rx_insurance i on i.recordid = p.Plan_ID where p.recordid = @ID", "@ID", Id(id)), "Remark");
             }
         }
 
