@@ -612,5 +612,66 @@ namespace GARLADOR.Tests
                 GlobalVariables.Rph = before[4]; GlobalVariables.RPHName = before[5]; GlobalVariables.RPH_RecordID = before[6];
             }
         }
+
+        /// <summary>
+        /// A drug's picture, kept as the Drug screen keeps it (its file name in rx_drug.DrugImage, the
+        /// file in the Images folder of the drug image folder of the settings), shows on the Rx
+        /// screen when the drug is picked.
+        /// </summary>
+        [Fact]
+        public void RxScreenShowsThePictureOfTheDrugPicked()
+        {
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "DrugImages" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(System.IO.Path.Combine(folder, "Images"));
+            using (System.Drawing.Bitmap picture = new System.Drawing.Bitmap(20, 20))
+                picture.Save(System.IO.Path.Combine(folder, "Images", "638123.png"), System.Drawing.Imaging.ImageFormat.Png);
+            string before = GlobalVariables.DrugImagePath;
+            GlobalVariables.DrugImagePath = folder.Replace('/', '\\');
+            try
+            {
+                string[] m = Masters("PICT, URE");
+                Rows("update rx_drug set DrugImage = '638123.png' where recordid = @D", "@D", int.Parse(m[2]));
+                using (ProcessRx form = OpenWindow())
+                {
+                    Call(form, "btnAdd_Click", form, EventArgs.Empty);
+                    Pick(form, form.txtPatient, m[0], "PICT, URE", "txtPatient_Leave");
+                    Pick(form, form.txtDrug, m[2], "LISINOPRIL 10 MG TABLET", "txtDrug_Leave");
+                    Assert.NotNull(((PictureBox)Field(form, "picDrugImage")).Image);
+                }
+            }
+            finally
+            {
+                GlobalVariables.DrugImagePath = before;
+            }
+        }
+
+        /// <summary>
+        /// The Rx screen's remarks button of the plan shows the remark saved for the plan on the
+        /// Insurance Plan screen, for the patient's plan picked in the Rx's plan list.
+        /// </summary>
+        [Fact]
+        public void PlanRemarksOnTheRxScreenShowTheRemarkOfThePlanScreen()
+        {
+            string[] m = Masters("PLAN, RENA");
+            using (ProcessRx form = OpenWindow())
+            {
+                Call(form, "tlstripMenuInsurancePlan_Click", form, EventArgs.Empty);
+                InsurancePlan screen = ((Panel)Field(form, "panel___Container")).Controls.OfType<InsurancePlan>().Single();
+                Set(screen, "txtInsPlanCode", "RMKPLAN");
+                Set(screen, "txtInsPlanBin", "610099");
+                Set(screen, "txtRemark", "PRIOR AUTH FOR BRANDS");
+                Click(screen, "btnSave_Click");
+                string plan = Rows("select RecordID from rx_insurance where PlanCode = 'RMKPLAN'").Rows[0][0].ToString();
+                Insert("insert into RX_InsurancePlan (PatientID, Plan_ID, CardID, Status, Primaryplan) values (@P, @I, 'RC1', 1, 'Primary Plan')", "@P", int.Parse(m[0]), "@I", int.Parse(plan));
+                screen.Close();
+
+                Call(form, "btnAdd_Click", form, EventArgs.Empty);
+                Pick(form, form.txtPatient, m[0], "PLAN, RENA", "txtPatient_Leave");
+                Assert.Equal("RMKPLAN - RC1", ((ComboBox)Field(form, "cmbInsPlan")).Text);
+                Messages.Clear();
+                ((Button)Field(form, "btnRemarks__Ins")).PerformClick();
+                Assert.Equal(new[] { "Plan remarks :\r\nPRIOR AUTH FOR BRANDS" }, Messages);
+            }
+        }
     }
 }
