@@ -1510,7 +1510,7 @@ namespace GARLADOR
                 image.Save(file, System.Drawing.Imaging.ImageFormat.Jpeg);
                 string[] pages = new string[ScanPages.Length + 1];
                 ScanPages.CopyTo(pages, 0);
-                pages[pages.Length - 1] = file;
+                pages[pages.Length - 1] = GlobalVariables.SaveScanRxPath.Trim() != "" ? Path.GetFileName(file) : file;
                 ScanPages = pages;
                 ScanPage = pages.Length - 1;
                 ShowScanPage();
@@ -1533,9 +1533,10 @@ namespace GARLADOR
         {
             picBoxScanRx.Image = null;
             lblscanpage.Text = ScanPages.Length == 0 ? "0/0" : (ScanPage + 1) + "/" + ScanPages.Length;
-            if (ScanPages.Length == 0 || !File.Exists(ScanPages[ScanPage].Trim()))
+            string page = ScanPages.Length == 0 ? "" : Path.Combine(ClsGeneral.LocalPath(GlobalVariables.SaveScanRxPath.Trim()), ClsGeneral.LocalPath(ScanPages[ScanPage].Trim()));
+            if (ScanPages.Length == 0 || !File.Exists(page))
                 return;
-            using (Image img = Image.FromFile(ClsGeneral.LocalPath(ScanPages[ScanPage].Trim())))
+            using (Image img = Image.FromFile(page))
                 picBoxScanRx.Image = new Bitmap(img);
         }
 

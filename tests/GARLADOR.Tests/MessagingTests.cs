@@ -296,6 +296,74 @@ namespace GARLADOR.Tests
             }
         }
 
+        /// <summary>
+        /// A page scanned for a new Rx on the Rx screen is exported with the Rx from Reports >
+        /// Miscellaneous Reports > Send Drug/Rx Info with its scanned images.
+        /// </summary>
+        [Fact]
+        public void PageScannedOnTheRxScreenIsExportedBySendDrugInfo()
+        {
+            string scans = Path.Combine(MessagingStandIns.Folder, "RxScreenScans");
+            Directory.CreateDirectory(scans);
+            GlobalVariables.SaveScanRxPath = scans;
+            bool isScanner = GlobalVariables.IsScanner;
+            GlobalVariables.IsScanner = true;
+            GlobalVariables.Scanner = "Flatbed Scanner";
+            GlobalVariables.ScannerHR = "100";
+            long home = Insert("insert into RX_NursingHome (Nursing_HomeName, Status) values ('SCAN MANOR', 1)");
+            long rx = NewRx("5402", "SCANNED", "", "", home);
+            DataRow masters = DB.GetData("select patientid, prescriberid, drugid from rx_process where recordid = " + rx).Rows[0];
+            string pdfFolder = ClsGeneral.LocalPath("C:\\GARLADORExcel");
+            // the export is named by the second it is made in: an earlier test's export may bear its name
+            foreach (string earlier in Directory.Exists(pdfFolder) ? Directory.GetFiles(pdfFolder, "*.pdf") : new string[0])
+                File.Delete(earlier);
+            try
+            {
+                ProcessRx window = new ProcessRx(0);
+                window.ProcessRx_Load_Once();
+                window.Show();
+                using (window)
+                {
+                    Call(window, "btnAdd_Click", window, EventArgs.Empty);
+                    Pick(window, window.txtPatient, masters["patientid"].ToString(), "SCANNED, TEST", "txtPatient_Leave");
+                    Pick(window, window.txtPrescriber, masters["prescriberid"].ToString(), "WELBY, MARCUS", "txtPrescriber_Leave");
+                    Pick(window, window.txtDrug, masters["drugid"].ToString(), "AMOXICILLIN 500 MG CAP", "txtDrug_Leave");
+                    foreach (string[] typed in new[] { new[] { "txtQtyOrdered", "30" }, new[] { "txtQtyFilled", "30" }, new[] { "txtDays", "10" }, new[] { "txtRefill", "0" }, new[] { "txtSig", "1 CAP PO TID" } })
+                    {
+                        object box = Field<object>(window, typed[0]);
+                        if (box is Controls.NumGARLADORCtrl)
+                            ((Controls.NumGARLADORCtrl)box).textBox1.Text = typed[1];
+                        else
+                            ((Control)box).Text = typed[1];
+                    }
+                    Call(window, "btnScan_Click", window, EventArgs.Empty);
+                    Assert.Equal("1/1", Field<Label>(window, "lblscanpage").Text);
+                    Assert.NotNull(Field<PictureBox>(window, "picBoxScanRx").Image);
+                    Call(window, "btnSaveRx_Click", window, EventArgs.Empty);
+
+                    Call(window, "sendDrugInfoToolStripMenuItem_Click", window, EventArgs.Empty);
+                    SendDrugInfo form = Field<Panel>(window, "panel___Container").Controls.OfType<SendDrugInfo>().Single();
+                    Click(form, "btnGenerateReport_Click");
+                    DataGridView grid = Field<DataGridView>(form, "dgvNonPaid");
+                    DataGridViewRow saved = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["PatientName"].Value.ToString() == "SCANNED, TEST");
+                    saved.Cells["Select"].Value = true;
+                    Field<CheckBox>(form, "ChkScanImage").Checked = true;
+                    Field<CheckBox>(form, "chkDrugMono").Checked = false;
+                    Click(form, "btnExport_Click");
+                }
+            }
+            finally
+            {
+                GlobalVariables.IsScanner = isScanner;
+            }
+            string pdf = Directory.GetFiles(pdfFolder, "*.pdf").Single();
+            using (PdfDocument document = PdfDocument.Open(pdf))
+            {
+                Assert.Equal(1, document.NumberOfPages);
+            }
+            File.Delete(pdf);
+        }
+
         [Fact]
         public void FaxFromTheInboxIsSavedAsTheImageOfANewRx()
         {
