@@ -482,6 +482,7 @@ namespace GARLADOR
             chkHold.Checked = false;
             lbl__RxStatus.Text = "Refill";
             lbl__DispStatus.Text = "Not Dispensed";
+            CalculateQtyRemaining();
             SetRxMode("Add");
         }
 

@@ -281,5 +281,33 @@ namespace GARLADOR.Tests
                 Assert.Equal("9 ELM ST, ALBANY, NY - 12207", ((CrystalDecisions.Shared.ParameterDiscreteValue)sheet.DataDefinition.ParameterFields["PresAddress"].CurrentValues[0]).Value);
             }
         }
+
+        /// <summary>
+        /// Refill (Rx Process > Refill) of an Rx of 30 with 3 refills: the Rx screen's Qty Rem
+        /// shows the 60 that the refill leaves, as its save keeps it.
+        /// </summary>
+        [Fact]
+        public void RefillShowsTheQtyItLeavesRemaining()
+        {
+            int rxId = NewRx("QTYREM, QUINN", 3, false, DateTime.Today.AddDays(-40));
+            DB.GetData(new SqlCommand("update rx_process set siginfo = 'TAKE ONE DAILY' where recordid = " + rxId));
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "refillToolStripMenuItem_Click");
+                Refills form = Field<Panel>(window, "panel___Container").Controls.OfType<Refills>().Single();
+                Field<CheckBox>(form, "chkSearchByRxID").Checked = false;
+                SearchCombo box = Field<SearchCombo>(form, "txtPName");
+                box.TextBox1.Text = "QTYREM, QUINN";
+                box.Tag = Scalar("select patientid from rx_process where recordid = @Rx", "@Rx", rxId).ToString();
+                Click(form, "btnSearch_Click");
+                Field<DataGridView>(form, "dgvPatient").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordID"].Value.ToString() == rxId.ToString()).Cells["Select"].Value = true;
+                Click(form, "BtnRefill_Click_1");
+                Assert.Equal("60", Field<TextBox>(window, "txtTotalQtyRem").Text);
+                Click(window, "btnSaveRx_Click");
+            }
+            Assert.Equal(60, Scalar("select qtyrem from rx_process where parentrxid = @Rx and recordid <> @Rx", "@Rx", rxId));
+        }
     }
 }
