@@ -107,6 +107,49 @@ namespace GARLADOR.Tests
             Assert.Equal(2.5m, Convert.ToDecimal(DB.GetData("select Acquisition_Cost from rx_drug where recordid = " + drug).Rows[0][0]));
         }
 
+        /// <summary>
+        /// A purchase saved on Inventory Update with its acquisition cost typed as 2.5 and left
+        /// (2.50) shows Cost 2.50 on Return Inventory when it is picked for a return.
+        /// </summary>
+        [Fact]
+        public void ReturnInventoryShowsThePurchasesAcqCostAsEntered()
+        {
+            string shelf = NewInventoryType("ACQCOST");
+            string drug = NewDrug("METFORMIN 500MG ACQCOST", 1);
+            Vendor vendor = new Vendor { VendorName = "ACQ WHOLESALE", VendorAccNo = "AW-2", Status = "1" };
+            vendor.AddVendor(vendor);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuVendorFile_Click");
+                GARLADOR.InventoryUpdate form = Field<Panel>(window, "panel___Container").Controls.OfType<GARLADOR.InventoryUpdate>().Single();
+                SearchCombo box = Field<SearchCombo>(form, "txtDrugName");
+                box.TextBox1.Text = "METFORMIN 500MG ACQCOST";
+                box.Tag = drug;
+                Call(form, "txtDrugName_Leave", null, EventArgs.Empty);
+                Field<ComboBox>(form, "cmbVendor").SelectedValue = vendor.RecordId.ToString();
+                Set(form, "txtInvoiceNo", "INV-250");
+                Field<NumGARLADORCtrl>(form, "txtCredited").textBox1.Text = "10";
+                Field<ComboBox>(form, "cmbInventoryType").SelectedValue = shelf;
+                NumGARLADORCtrl cost = Field<NumGARLADORCtrl>(form, "txtAcqCost");
+                cost.textBox1.Focus();
+                cost.textBox1.Text = "2.5";
+                Field<TextBox>(form, "txtRemark").Focus();
+                Application.DoEvents();
+                Click(form, "btnSave_Click_1");
+                Assert.Equal("Inventory saved successfully...!!", Messages.Last());
+                Click(window, "regularInventoryManagmentToolStripMenuItem_Click");
+                Inventory.ReturnInventory returns = Field<Panel>(window, "panel___Container").Controls.OfType<Inventory.ReturnInventory>().Single();
+                SearchCombo search = Field<SearchCombo>(returns, "txtDrugSearch");
+                search.TextBox1.Text = "METFORMIN 500MG ACQCOST";
+                search.Tag = drug;
+                Click(returns, "btnSearch_Click");
+                Call(returns, "dgvDisplayPrint_CellDoubleClick", null, new DataGridViewCellEventArgs(1, 0));
+                Assert.Equal("2.50", Field<TextBox>(returns, "txtCost").Text);
+            }
+        }
+
         [Fact]
         public void AuditSetsTheCountedQuantityAndItsDeleteUndoesIt()
         {

@@ -1,7 +1,7 @@
 CREATE TABLE dbo.rx_inventoryupdate
 (
     recordid int IDENTITY(1,1) PRIMARY KEY,
-    AcqCost money NULL,
+    AcqCost decimal(18,2) NULL,
     AuditQty decimal(18,2) NULL,
     CreatedBy varchar(255) NULL,
     CreatedDate datetime NULL DEFAULT GETDATE(),
