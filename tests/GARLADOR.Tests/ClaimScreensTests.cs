@@ -92,9 +92,10 @@ namespace GARLADOR.Tests
 
         /// <summary>
         /// An Rx of a queued Rx's patient, prescriber, drug and plan entered on the Rx screen with
-        /// DAW 1 and origin Electronic and saved there (Save clicked); its record id.
+        /// DAW 1 and origin Electronic (and the fee typed, when given) and saved there (Save clicked);
+        /// its record id.
         /// </summary>
-        static string EnteredRx(ProcessRx window, string lastName)
+        static string EnteredRx(ProcessRx window, string lastName, string fee = null)
         {
             DataRow m = DB.GetData("select patientid, prescriberid, drugid, InsurancePlanID from rx_process where recordid = " + QueuedRx(lastName)).Rows[0];
             Click(window, "btnAdd_Click");
@@ -108,6 +109,12 @@ namespace GARLADOR.Tests
             Set(window, "txtSig", "1 TAB PO QD");
             Field<ComboBox>(window, "cmbDaw").SelectedValue = "1";
             Field<ComboBox>(window, "cmbRxOrigin").SelectedValue = "3";
+            if (fee != null)
+            {
+                GARLADOR.Controls.NumGARLADORCtrl fees = Field<GARLADOR.Controls.NumGARLADORCtrl>(window, "txtFees");
+                fees.textBox1.Focus();
+                fees.textBox1.Text = fee;
+            }
             Field<Button>(window, "btnSaveRx").Focus();
             Click(window, "btnSaveRx_Click");
             return DB.GetData("select max(recordid) from rx_process where patientid = " + m["patientid"]).Rows[0][0].ToString();
@@ -209,6 +216,25 @@ namespace GARLADOR.Tests
             finally
             {
                 claimSwitch.Kill();
+            }
+        }
+
+        /// <summary>
+        /// The Rx screen's Test Claim for an Rx saved there with a fee of 4.25 (4.25 once the box
+        /// is left): the claim dialog shows the fee and the total with two decimals.
+        /// </summary>
+        [Fact]
+        public void TestClaimShowsTheRxsFeeAsEntered()
+        {
+            using (ProcessRx window = OpenWindow())
+            {
+                EnteredRx(window, "CLAIMFEE", "4.25");
+                AdminTests.WithDialog<BelmeRix.RxTransmit.ReadyToSubmitClaim>(d =>
+                {
+                    Assert.Equal("4.25", Field<GARLADOR.Controls.NumGARLADORCtrl>(d, "txtFees").textBox1.Text);
+                    Assert.Equal("4.25", Field<GARLADOR.Controls.NumGARLADORCtrl>(d, "txtTotal").textBox1.Text);
+                    d.Close();
+                }, () => Click(window, "testClaimToolStripMenuItem_Click"));
             }
         }
 

@@ -1437,10 +1437,10 @@ namespace BelmeRix.RxTransmit
                     // claim codes below are not loaded.
                     dtpServiceDate.Value = Convert.ToDateTime(rx["Fill_Date"].ToString().Trim());
                     txtCost.textBox1.Text = string.Format("{0:0.00}", Convert.ToDouble(rx["TotalCost"].ToString().Trim()));
-                    txtmarkup.textBox1.Text = rx["Markup"].ToString().Trim();
-                    txtFees.textBox1.Text = rx["Fee"].ToString().Trim();
-                    txtssFee.textBox1.Text = rx["SSfee"].ToString().Trim();
-                    txtTotal.textBox1.Text = rx["total"].ToString().Trim();
+                    txtmarkup.textBox1.Text = string.Format("{0:0.00}", rx["Markup"]);
+                    txtFees.textBox1.Text = string.Format("{0:0.00}", rx["Fee"]);
+                    txtssFee.textBox1.Text = string.Format("{0:0.00}", rx["SSfee"]);
+                    txtTotal.textBox1.Text = string.Format("{0:0.00}", rx["total"]);
                     txtCompoundFee.textBox1.Text = "0.00";
                     try
                     {
