@@ -703,6 +703,39 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// "Pick old price on cash refill" ticked and saved on Miscellaneous Setting is on after
+        /// the next sign-in, which reads the settings as Login's load does.
+        /// </summary>
+        [Fact]
+        public void PickOldPriceSavedOnMiscellaneousSettingIsOnAfterSignIn()
+        {
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "mscSettingToolStripMenuItem_Click");
+                Miscellaneous form = Field<Panel>(window, "panel___Container").Controls.OfType<Miscellaneous>().First();
+                Set(form, "txtEmail", "pharmacy@example.org");
+                Set(form, "txtSMTPServer", "mail.example.org");
+                Set(form, "txtSMTPPort", "587");
+                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtDisCardAfterDateRangeForRegular").textBox1.Text = "30";
+                Field<CheckBox>(form, "ChkPickOldPrice").Checked = true;
+                Click(form, "btnSave_Click_1");
+                Click(window, "mscSettingToolStripMenuItem_Click");
+                Assert.True(Field<CheckBox>(Field<Panel>(window, "panel___Container").Controls.OfType<Miscellaneous>().First(), "ChkPickOldPrice").Checked);
+            }
+            GlobalVariables.PickOldPrice = false;
+            using (Login login = new Login(DateTime.Now))
+            {
+                login.GetMiscellaneousSetting();
+            }
+            bool picked = GlobalVariables.PickOldPrice;
+            DB.ExecuteQuery("update RX_Miscellaneous set PickOldPrice = 0");
+            GlobalVariables.PickOldPrice = false;
+            Assert.True(picked);
+        }
+
+        /// <summary>
         /// Text messages saved off in File > Settings > Miscellaneous Setting stay off after the
         /// screen is opened again: Refill Reminder's Send Text says the facility is disabled.
         /// </summary>

@@ -100,7 +100,7 @@ CREATE TABLE dbo.RX_Miscellaneous
     PhLogoHeight varchar(255) NULL,
     PhLogoPath varchar(255) NULL,
     PhLogoWidth varchar(255) NULL,
-    PickOldPrice money NULL,
+    PickOldPrice int NULL,
     Price_Code_for_Cash_340BRx varchar(255) NULL,
     ReceiptBarcodeHeight varchar(255) NULL,
     ReceiptBarcodeWidth varchar(255) NULL,
