@@ -106,6 +106,29 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// A pharmacy whose account the services locked (rx_pharmacy.IsLockAdvrx set to 1) is told so
+        /// when the sign-in window opens, and sign-in goes no further.
+        /// </summary>
+        [Fact]
+        public void LockedAccountIsToldAtSignIn()
+        {
+            DB.GetData("if not exists (select * from rx_pharmacy) insert into rx_pharmacy (Name) values ('LOCKED PHARMACY'); update rx_pharmacy set IsLockAdvrx = 1");
+            try
+            {
+                using (Login login = new Login(DateTime.Now))
+                {
+                    login.Show();
+                    Application.DoEvents();
+                }
+                Assert.Contains(Messages, m => m.StartsWith("Your account with SelnoRa has been locked"));
+            }
+            finally
+            {
+                DB.GetData("update rx_pharmacy set IsLockAdvrx = 0");
+            }
+        }
+
+        /// <summary>
         /// The built-in administrator, signed in as Login loads him, is named by his record id on
         /// what he saves: a claim reversed by hand is logged with him as its user.
         /// </summary>

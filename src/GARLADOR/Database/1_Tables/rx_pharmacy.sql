@@ -10,7 +10,7 @@ CREATE TABLE dbo.rx_pharmacy
     Fax varchar(255) NULL,
     GroupName varchar(255) NULL,
     IsAcceptsAssignment int NULL,
-    IsLockAdvrx bit NULL,
+    IsLockAdvrx int NULL,
     IsSurescript int NULL,
     Last_Price_Update varchar(255) NULL,
     Medicaid_Pin varchar(255) NULL,
