@@ -247,5 +247,51 @@ namespace GARLADOR.Tests
             Assert.Equal("2", shown);
             Assert.Empty(Messages);
         }
+
+        /// <summary>
+        /// The amounts of an Rx saved with total and copay 12 (12.00 on the Rx screen) show in
+        /// cents in Display Profile's row and in the Rx's refill history that a right-click on
+        /// its Rx# opens, not as 12.0000.
+        /// </summary>
+        [Fact]
+        public void ProfileShowsTheRxAmountsInCents()
+        {
+            int patientId = Scalar("insert into rx_patient (PName, FName, LName, DOB, Gender, Status) values ('CENTSON, CY', 'CY', 'CENTSON', '09/10/1966', 0, 1); select convert(int, scope_identity())");
+            NewRx(patientId, "NAPROXEN 500 MG TABLET", DateTime.Today);
+            string history = null;
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            using (Login login = new Login(DateTime.Now))
+            {
+                typeof(Login).GetMethod("LoadPatient", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(login, null);
+            }
+
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuDisplayProfile_Click");
+                profile form = Field<Panel>(window, "panel___Container").Controls.OfType<profile>().Single();
+                GARLADOR.Controls.SearchCombo box = Field<GARLADOR.Controls.SearchCombo>(form, "txtPName");
+                box.TextBox1.Text = "CENTSON";
+                Application.DoEvents();
+                Field<DataGridView>(form, "DGVPName").Rows[0].Selected = true;
+                typeof(GARLADOR.Controls.SearchCombo).GetMethod("TextBox1_KeyPress_1", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(box, new object[] { box.TextBox1, new KeyPressEventArgs('\r') });
+                Click(form, "btnSearch_Click");
+                DataGridView grid = Field<DataGridView>(form, "dgvPatient");
+                Assert.Equal("12.00 12.00 0.00", grid.Rows[0].Cells["Total"].FormattedValue + " " + grid.Rows[0].Cells["PatPaid"].FormattedValue + " " + grid.Rows[0].Cells["InsPaid"].FormattedValue);
+
+                System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns["RxPrintID"].Index, 0, false);
+                AdminTests.WithDialog<ProfileHistory>(h =>
+                {
+                    DataGridViewRow row = Field<DataGridView>(h, "dgvRefills").Rows[0];
+                    history = row.Cells["Total"].FormattedValue + " " + row.Cells["CoPay"].FormattedValue;
+                    h.Close();
+                }, () => typeof(profile).GetMethod("dgvPatient_MouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { grid, new MouseEventArgs(MouseButtons.Right, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0) }));
+            }
+            Assert.Equal("12.00 12.00", history);
+            Assert.Empty(Messages);
+        }
     }
 }

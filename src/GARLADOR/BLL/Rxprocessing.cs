@@ -89,7 +89,7 @@ namespace GARLADOR.BLL
             "p.recordid as 'RecordId', p.recordid as 'Rxid', p.parentrxid as 'parentrxid', p.RxPrintID as 'RxPrintID', " +
             "convert(varchar(10), p.fill_date, 101) as 'FillDate', pat.PName as 'Patient', d.Drug_Name as 'DrugName', p.drugid as 'DrugID', " +
             "pr.PrescriberName as 'Prescriber', p.prescriberid as 'PrescriberId', p.QtyFilled as 'Qty', p.qtyrem as 'REM', p.days as 'Days', " +
-            "p.Refills_Display as 'Ref', isnull(ins.PlanCode, 'CASH') as 'Plan', p.RxTotal as 'Total', p.Copay as 'CoPay', " +
+            "p.Refills_Display as 'Ref', isnull(ins.PlanCode, 'CASH') as 'Plan', convert(decimal(18,2), p.RxTotal) as 'Total', convert(decimal(18,2), p.Copay) as 'CoPay', " +
             "s.ShortDesc as 'RxS', ds.ShortDesc as 'Dis', case when isnull(p.PrintonMar,0) = 1 then 'Y' else 'N' end as 'MAR', " +
             "convert(varchar(20), isnull(p.status,1)) as 'Status', p.rxstatus as 'Rxstatus', " +
             "isnull(p.pendingstatus,0) as 'pendingstatus', p.Dispense_Status as 'Dispense_Status', isnull(p.Reason,'') as 'reason', " +
