@@ -175,15 +175,14 @@ namespace GARLADOR
                                 // The overdue lookup has its own try block, so a failure there is
                                 // reported but the rest of the profile still loads.
                                 System.Data.DataTable dtbind = GARLADOR.BLL.DB.GetData("Rxp_GetPatientoverdueBalance", "@PatientID", txtPName.Tag.ToString());
-                                // The balance label shows only when Due is numeric and is neither
-                                // empty nor the literal "0". The two monthly payment labels are
-                                // always hidden on this screen.
+                                // The balance label shows only when Due is numeric and not zero.
+                                // The two monthly payment labels are always hidden on this screen.
                                 if (dtbind.Rows.Count > 0 && ClsGeneral.IsNumeric(dtbind.Rows[0]["Due"].ToString()))
                                 {
                                     lblTotalThisMOnthPayment.Visible = false;
                                     lblTotalTillLastMonth.Visible = false;
                                     lblTotalDue.Visible = true;
-                                    if (dtbind.Rows[0]["Due"].ToString() != "" && dtbind.Rows[0]["Due"].ToString() != "0")
+                                    if (Convert.ToDecimal(dtbind.Rows[0]["Due"]) != 0)
                                     {
                                         if (ClsGeneral.IsNumeric(dtbind.Rows[0]["Due"].ToString()))
                                         {

@@ -293,5 +293,23 @@ namespace GARLADOR.Tests
             Assert.Equal("12.00 12.00", history);
             Assert.Empty(Messages);
         }
+
+        /// <summary>
+        /// A patient who owes nothing on a charge account has no OverDue Balance shown on Display
+        /// Profile (it read "OverDue Balance : 0.00").
+        /// </summary>
+        [Fact]
+        public void ProfileShowsNoOverdueBalanceWhenNothingIsOwed()
+        {
+            int patientId = Scalar("insert into rx_patient (PName, FName, LName, DOB, Gender, Status) values ('OWENOT, OLA', 'OLA', 'OWENOT', '11/12/1970', 0, 1); select convert(int, scope_identity())");
+            NewRx(patientId, "CETIRIZINE 10 MG TABLET", DateTime.Today);
+
+            using (profile form = OpenProfile("OWENOT"))
+            {
+                Click(form, "btnSearch_Click");
+                Assert.False(Field<Label>(form, "lblTotalDue").Visible);
+                Assert.Empty(Messages);
+            }
+        }
     }
 }
