@@ -404,7 +404,6 @@ namespace GARLADOR
                 //Last Filled Qty...
                 DataTable dtLastQtyFilled = DB.GetData("select top 1 qtyfilled from rx_process where parentrxid='" + parentrxid.Replace("'", "''") + "' order by recordid desc ");
                 string LastQtyFilled = ClsGeneral.GetDataField(dtLastQtyFilled, "qtyfilled", 0);
-                string isdel = "0";
                 // Keeps the first 12 characters of the unique id. The id must be at least 12
                 // digits long, or Substring throws.
                 string barcode = ClsGeneral.GenerateUniqueIntegerID().ToString().Substring(0, 12);
@@ -425,7 +424,7 @@ namespace GARLADOR
                     }
                     if (GenerateBarCode(barcode))
                     {
-                        DB.AutoRefillProcess(rxid, isdel, RefillQty, barcode, UniqueStringId, GlobalData.GlobalVariables.UserRID, GlobalData.GlobalVariables.TechName, 1, "0", 0, DateTime.Now.Date, GlobalData.GlobalVariables.RPH_RecordID);
+                        DB.AutoRefillProcess(rxid, dtRefillQtyCalculate.Rows[0]["RefillReM"].ToString(), RefillQty, barcode, UniqueStringId, GlobalData.GlobalVariables.UserRID, GlobalData.GlobalVariables.TechName, 1, "0", 0, DateTime.Now.Date, GlobalData.GlobalVariables.RPH_RecordID);
                     }
                 }
                 return true;

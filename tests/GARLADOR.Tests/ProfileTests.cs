@@ -311,5 +311,29 @@ namespace GARLADOR.Tests
                 Assert.Empty(Messages);
             }
         }
+
+        /// <summary>
+        /// Quick Refill of an Rx with 2 refills, its row ticked on the profile: the new fill shows
+        /// the one refill it leaves (Ref 1), as a refill from the Refill screen does, not 0.
+        /// </summary>
+        [Fact]
+        public void QuickRefillShowsTheRefillsLeft()
+        {
+            int patientId = Scalar("insert into rx_patient (PName, FName, LName, DOB, Gender, Status) values ('QUICKER, QUINN', 'QUINN', 'QUICKER', '04/05/1964', 0, 1); select convert(int, scope_identity())");
+            NewRx(patientId, "LORATADINE 10 MG TABLET", DateTime.Today.AddDays(-25));
+
+            using (profile form = OpenProfile("QUICKER"))
+            {
+                Click(form, "btnSearch_Click");
+                DataGridView grid = Field<DataGridView>(form, "dgvPatient");
+                ClickCell(grid, "DrugName", 0);
+                Click(form, "btnQuickRefill_Click");
+                Assert.StartsWith("Following Rx# are refilled Successfully", Messages.Single());
+
+                Click(form, "btnSearch_Click");
+                Assert.Equal(DateTime.Today.ToString("MM/dd/yyyy"), grid.Rows[0].Cells["FillDate"].Value.ToString());
+                Assert.Equal("1", grid.Rows[0].Cells["Ref"].Value.ToString());
+            }
+        }
     }
 }
