@@ -129,6 +129,36 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// A SureScripts-client-only install (ss_setting.IsSSClientOnly set to 1) takes no
+        /// administrator at sign-in: the sign-in window tells "Invalid username." before it checks
+        /// the password.
+        /// </summary>
+        [Fact]
+        public void SureScriptsClientOnlyInstallRefusesTheAdministratorAtSignIn()
+        {
+            DB.GetData("update ss_setting set IsSSClientOnly = 1");
+            try
+            {
+                using (Login login = new Login(DateTime.Now))
+                {
+                    login.Show();
+                    Application.DoEvents();
+                    Controls.SearchCombo user = Field<Controls.SearchCombo>(login, "txtUsername");
+                    user.TextBox1.Text = "ADMIN";
+                    user.Tag = DB.GetData("select RecordID from rx_user where UserID = 'admin'").Rows[0][0].ToString();
+                    Set(login, "txtPassword", "WRONG");
+                    Click(login, "btnLogin_Click");
+                }
+                Assert.Equal("Invalid username.", Messages[Messages.Count - 1]);
+            }
+            finally
+            {
+                DB.GetData("update ss_setting set IsSSClientOnly = 0");
+                GlobalVariables.SureScriptClientEnabledOnly = false;
+            }
+        }
+
+        /// <summary>
         /// The built-in administrator, signed in as Login loads him, is named by his record id on
         /// what he saves: a claim reversed by hand is logged with him as its user.
         /// </summary>

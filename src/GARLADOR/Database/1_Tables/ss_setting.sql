@@ -1,6 +1,6 @@
 CREATE TABLE dbo.ss_setting
 (
-    IsSSClientOnly bit NULL,
+    IsSSClientOnly int NULL,
     SS_Live varchar(255) NULL,
     SS_URL varchar(255) NULL
 )
