@@ -82,8 +82,11 @@ namespace GARLADOR.Tests
             return form;
         }
 
-        /// <summary>A new Rx of the patient, prescriber and drug given, entered and saved on the window; its record id.</summary>
-        static string EnterRx(ProcessRx form, string patient, string prescriber, string drug)
+        /// <summary>
+        /// A new Rx of the patient, prescriber and drug given, entered and saved on the window; its
+        /// record id; priced: at acquisition cost with no fee.
+        /// </summary>
+        static string EnterRx(ProcessRx form, string patient, string prescriber, string drug, bool priced = false)
         {
             Call(form, "btnAdd_Click", form, EventArgs.Empty);
             Pick(form, form.txtPatient, patient, "QUEUE, PAT", "txtPatient_Leave");
@@ -94,6 +97,12 @@ namespace GARLADOR.Tests
             ((NumGARLADORCtrl)Field(form, "txtDays")).textBox1.Text = "30";
             ((TextBox)Field(form, "txtRefill")).Text = "3";
             ((TextBox)Field(form, "txtSig")).Text = "1 TAB PO QD";
+            if (priced)
+            {
+                ((ComboBox)Field(form, "cmbCostBasis")).SelectedIndex = 1;
+                Type(form, "txtFees", "0.00");
+                Call(form, "Amounts_Changed", Field(form, "txtQtyFilled"), EventArgs.Empty);
+            }
             Call(form, "btnSaveRx_Click", form, EventArgs.Empty);
             return Rows("select max(recordid) as 'ID' from rx_process where patientid = @P", "@P", int.Parse(patient)).Rows[0]["ID"].ToString();
         }
@@ -221,8 +230,22 @@ namespace GARLADOR.Tests
                 {
                     form.ProcessRx_Load_Once();
                     form.Show();
-                    string rx = EnterRx(form, patient, prescriber, drug);
+                    string rx = EnterRx(form, patient, prescriber, drug, true);
                     Assert.Equal(1, Rows("select * from Rx_VerificationQueue where RXId = @ID and isnull(isVerified, 0) = 0", "@ID", int.Parse(rx)).Rows.Count);
+                    // listed in Verify Q, and opened there, with its amounts in cents (30 at 10.00 a 100)
+                    Call(form, "verificationQueueToolStripMenuItem_Click", form, EventArgs.Empty);
+                    Panel screens = (Panel)Field(form, "panel___Container");
+                    UnbilledVerificationLog queue = screens.Controls.OfType<UnbilledVerificationLog>().Single();
+                    DataGridView list = Field<DataGridView>(queue, "dgvSearch");
+                    DataGridViewRow row = list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["recordid"].Value.ToString() == rx);
+                    Assert.Equal("3.00", row.Cells["Total"].FormattedValue);
+                    typeof(UnbilledVerificationLog).GetMethod("dgvSearch_CellMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(queue, new object[] { list, new DataGridViewCellMouseEventArgs(2, row.Index, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)) });
+                    Rx_VerificationQueue verify = screens.Controls.OfType<Rx_VerificationQueue>().Single();
+                    DataGridViewRow[] shown = Field<DataGridView>(verify, "dgvRx").Rows.Cast<DataGridViewRow>().ToArray();
+                    Assert.Equal("3.00", shown.Single(r => r.Cells[0].Value.ToString() == "Copay").Cells["Current"].Value);
+                    Assert.Equal("3.00", shown.Single(r => r.Cells[0].Value.ToString() == "Total").Cells["Current"].Value);
+                    Click(verify, "btnClose_Click");
+                    Click(queue, "btnCancel1_Click");
 
                     foreach (bool onlyNewRx in new bool[] { true, false })
                     {
@@ -554,6 +577,50 @@ namespace GARLADOR.Tests
                 Assert.True(form.Controls.GetChildIndex(form.panel__1) < form.Controls.GetChildIndex(screens));
                 Assert.Equal("Edit", Field(form, "RxMode"));
                 Assert.Equal(rx, Field(form, "RxRecordID"));
+            }
+        }
+
+        /// <summary>
+        /// All Rx Q, both status boxes unticked and Generate pressed, lists an Rx priced 15.00 with
+        /// its amounts in cents, as the Rx screen shows them.
+        /// </summary>
+        [Fact]
+        public void AllRxQListsTheRxAmountsInCents()
+        {
+            string[] m = Masters("CENT, ALLY");
+            using (ProcessRx form = OpenWindow())
+            {
+                string rx = EnterRx(form, m[0], m[1], m[2], true);
+                Call(form, "allRxQToolStripMenuItem1_Click", form, EventArgs.Empty);
+                AllRxQ queue = ((Panel)Field(form, "panel___Container")).Controls.OfType<AllRxQ>().Single();
+                Field<CheckBox>(queue, "chkUnbilled").Checked = false;
+                Field<CheckBox>(queue, "chkRejected").Checked = false;
+                Click(queue, "btnGenReport_Click");
+                DataGridViewRow row = Field<DataGridView>(queue, "dgvSearch").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Recordid"].Value.ToString() == rx);
+                Assert.Equal(new object[] { "15.00", "15.00", "0.00", "15.00" }, new[] { "AcqCost", "Copay", "Ins Paid", "Total" }.Select(c => row.Cells[c].FormattedValue).ToArray());
+            }
+        }
+
+        /// <summary>
+        /// An Rx saved with Auto Refill ticked and due comes up in the Refill Queue with its total
+        /// and copay in cents.
+        /// </summary>
+        [Fact]
+        public void RefillQueueListsTheRxAmountsInCents()
+        {
+            string[] m = Masters("CENT, AUTO");
+            using (ProcessRx form = OpenWindow())
+            {
+                string rx = EnterRx(form, m[0], m[1], m[2], true);
+                Call(form, "btnEdit_Click", form, EventArgs.Empty);
+                ((CheckBox)Field(form, "chkAutoRefill")).Checked = true;
+                Call(form, "btnSaveRx_Click", form, EventArgs.Empty);
+                Rows("update rx_process set fill_date = fill_date - 31, due_date = due_date - 31 where recordid = @Rx", "@Rx", int.Parse(rx));
+                Call(form, "autoRefillQToolStripMenuItem_Click", form, EventArgs.Empty);
+                AutomaticRefillQueue queue = ((Panel)Field(form, "panel___Container")).Controls.OfType<AutomaticRefillQueue>().Single();
+                DataGridViewRow row = Field<DataGridView>(queue, "dgvList").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordId"].Value.ToString() == rx);
+                Assert.Equal("15.00", row.Cells["Total"].FormattedValue);
+                Assert.Equal("15.00", row.Cells["Copay"].FormattedValue);
             }
         }
 

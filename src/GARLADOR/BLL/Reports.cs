@@ -167,8 +167,8 @@ namespace GARLADOR.BLL
                     RxS + " as 'RxS', isnull(ds.ShortDesc, '') as 'DispS', " +
                     "case isnull(p.pendingstatus, 0) when 1 then 'Pending' when 2 then 'PartiallFill' else '' end as 'Pending Status', " +
                     "pat.PName as 'Patient', d.Drug_Name as 'Drug', convert(decimal(18,2), isnull(p.QtyFilled, 0)) as 'Dispensed QTY', convert(decimal(18,2), isnull(p.qtyrem, 0)) as 'Rem QTY', " +
-                    "d.Qty_In_Hand as 'QtyInHand', " + PlanCode + " as 'Ins Plan', " + AcqCost + " as 'AcqCost', " + PatPaid + " as 'Copay', " + InsPaid + " as 'Ins Paid', " +
-                    RxTotal + " as 'Total', case when isnull(p.AutoRefill, 0) = 1 then 'Y' else 'N' end as 'AutoRef', case when " + IsLtc + " then 'LTC' else 'RET' end as 'Type', " +
+                    "d.Qty_In_Hand as 'QtyInHand', " + PlanCode + " as 'Ins Plan', convert(decimal(18,2), " + AcqCost + ") as 'AcqCost', convert(decimal(18,2), " + PatPaid + ") as 'Copay', convert(decimal(18,2), " + InsPaid + ") as 'Ins Paid', " +
+                    "convert(decimal(18,2), " + RxTotal + ") as 'Total', case when isnull(p.AutoRefill, 0) = 1 then 'Y' else 'N' end as 'AutoRef', case when " + IsLtc + " then 'LTC' else 'RET' end as 'Type', " +
                     "isnull(p.pendingstatus, 0) as 'PendingStatus', isnull(p.InsurancePlanID, 0) as 'InsuranceID', p.patientid as 'PatientID', p.fill_date as 'Sort', " +
                     "(select max(tl.recordid) from TransmissionLog tl where tl.RxID = p.recordid and isnull(tl.Status, 1) = 1) as 'TLID'" +
                     RxJoins + "where 1 = 1" + FillDates(cmd, from, to) + InList(cmd, "p.rxstatus", statusList, "S");
@@ -195,7 +195,7 @@ namespace GARLADOR.BLL
         private const string LogColumns =
             "convert(bit, 0) as 'Select', 0 as 'SNo', p.recordid as 'recordid', convert(varchar(10), p.fill_date, 101) as 'FillDate', p.RxPrintID as 'Rx#', " +
             "pat.PName as 'Patient Name', d.Drug_Name as 'DrugName', pr.PrescriberName as 'Prescriber', convert(decimal(18,2), isnull(p.QtyFilled, 0)) as 'Qty', " +
-            PlanCode + " as 'Plan', " + RxTotal + " as 'Total', isnull(p.status, 1) as 'status', ";
+            PlanCode + " as 'Plan', convert(decimal(18,2), " + RxTotal + ") as 'Total', isnull(p.status, 1) as 'status', ";
 
         /// <summary>
         /// Hold Prescription Log: the fills filled in the days given of the plan (all with ""), in
