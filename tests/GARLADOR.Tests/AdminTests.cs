@@ -312,6 +312,52 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// Reports > Transfered Rx Report, opened from the main window's menu after an Rx went out
+        /// through Transfer Rx and another came in: each tab lists its Rx by Rx#, patient, drug and
+        /// pharmacy, with no record id among the columns shown.
+        /// </summary>
+        [Fact]
+        public void TransferedRxReportListsTheTransfersWithoutRecordIds()
+        {
+            string[] m = Masters("OUTLIST, OLA", "PRAVASTATIN 40 MG TABLET", "00093077198");
+            string rx = NewRx(m, 30, 2, GlobalVariables.CurrentDate);
+            string rxIn = NewRx(m, 30, 1, GlobalVariables.CurrentDate);
+            string pharmacy = Insert("insert into TransferPharmacy (Name, Address, City) values ('LIST PHARMACY', '3 LIST ST', 'SPRINGFIELD')");
+            string res;
+            new RxTransfer().TransferInRx(rxIn, pharmacy, "88123", GlobalVariables.CurrentDate, GlobalVariables.CurrentDate, null, "1", "L. LIST", GlobalVariables.UserRID, out res);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Call(window, "transferRxToolStripMenuItem1_Click", window, EventArgs.Empty);
+                TransferIn.TransferOutRx form = Field<Panel>(window, "panel___Container").Controls.OfType<TransferIn.TransferOutRx>().Single();
+                Field<CheckBox>(form, "chkRx").Checked = true;
+                TextBox rxNo = Field<TextBox>(form, "txtRxNo");
+                rxNo.Text = new Rxprocessing().GetRxPrintID(rx).Split('-')[0];
+                Call(form, "txtRxNo_KeyPress", rxNo, new KeyPressEventArgs('\r'));
+                WithDialog<TransferOutRxInfo>(d =>
+                {
+                    d.txtPharmacy.Tag = pharmacy;
+                    d.txtPharmacy.TextBox1.Text = "LIST PHARMACY";
+                    d.txtRPH.Text = "J. LIST";
+                    Call(d, "btnOk_Click", null, EventArgs.Empty);
+                }, () => Call(form, "btnTransferOne_Click_1", null, EventArgs.Empty));
+
+                Call(window, "tlstripMenuTransferedRxReport_Click", window, EventArgs.Empty);
+                TransferredRxReport report = Field<Panel>(window, "panel___Container").Controls.OfType<TransferredRxReport>().Single();
+                Click(report, "btnGenReport_Click");
+                foreach (string[] tab in new[] { new[] { "dgvToPharmacy", rx }, new[] { "dgvFromPharmacy", rxIn } })
+                {
+                    DataGridView grid = Field<DataGridView>(report, tab[0]);
+                    DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["PatientName"].Value.ToString() == "OUTLIST, OLA");
+                    Assert.Equal(new[] { new Rxprocessing().GetRxPrintID(tab[1]), "PRAVASTATIN 40 MG TABLET", "LIST PHARMACY" },
+                        new[] { row.Cells["Rx#"].Value.ToString(), row.Cells["DrugName"].Value.ToString(), row.Cells["PharmacyName"].Value.ToString() });
+                    Assert.DoesNotContain(grid.Columns.Cast<DataGridViewColumn>(), c => c.Visible && (c.Name == "RecordID" || c.Name == "parentrxid"));
+                }
+            }
+        }
+
+        /// <summary>
         /// A new Rx whose origin is another pharmacy asks for the transfer's details when it is
         /// saved: without the pharmacy it came from it is not saved; with it the transfer in is kept
         /// with the Rx and the Transferred Rx Report shows it.

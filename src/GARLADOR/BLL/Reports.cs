@@ -648,12 +648,12 @@ namespace GARLADOR.BLL
         {
             try
             {
-                string common = "select convert(bit, 0) as 'Select', 0 as 'SNo', t.RecordID as 'RecordID', p.recordid as 'Rxid', p.parentrxid as 'parentrxid', " +
+                string common = "select convert(bit, 0) as 'Select', 0 as 'SNo', p.recordid as 'Rxid', " +
                     "convert(varchar(10), p.fill_date, 101) as 'FillDate', p.RxPrintID as 'Rx#', pat.PName as 'PatientName', d.Drug_Name as 'DrugName', " +
                     "convert(varchar(10), t.createddate, 101) as 'Transferred', ";
                 string joins = RxJoins.Replace(" from rx_process p ", " from rx_transferin t inner join rx_process p on p.recordid = t.rxid ") +
                     "left join TransferPharmacy tp on tp.RecordId = t.PharmacyID where t.createddate >= @From and t.createddate < @ToNext ";
-                SqlCommand cmd = Command(common + "t.QtyTransfered as 'QtyTransfered', case when isnull(t.IsAllRefills, 0) = 1 then 'All' else 'Partial' end as 'Type', " +
+                SqlCommand cmd = Command(common + "t.QtyTransfered as 'QtyTransfered', t.RecordID as 'RecordID', case when isnull(t.IsAllRefills, 0) = 1 then 'All' else 'Partial' end as 'Type', " +
                     "isnull(t.Remarks, '') as 'Remark', isnull(t.RPH, '') as 'RPH', case when isnull(t.IsDeleted, 0) = 1 then 'Y' else 'N' end as 'Canceled', " +
                     "isnull(tp.Name, '') as 'PharmacyName'" + joins + "and isnull(t.type, 'out') = 'out' " + query + " order by t.createddate, t.RecordID",
                     "@From", from.Date, "@ToNext", to.Date.AddDays(1));
