@@ -386,6 +386,65 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// A held Rx given an auto transmit date from the profile (right-click on its RxS, the date
+        /// popup saved as it opens) and sent now from the Transmit Q, kept in the auto queue, is
+        /// rejected by the claim switch: Automatic Trans Q shows its status T-R, as Unbilled
+        /// Rejected Q does.
+        /// </summary>
+        [Fact]
+        public void RejectedRxShowsTheSameStatusInAutomaticTransQAsInUnbilledRejectedQ()
+        {
+            Process claimSwitch = StartClaimSwitch();
+            try
+            {
+                GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+                using (Login login = new Login(DateTime.Now))
+                {
+                    typeof(Login).GetMethod("LoadPatient", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(login, null);
+                }
+                using (ProcessRx window = OpenWindow())
+                {
+                    string rx = EnteredRx(window, "AUTOREJ");
+                    DB.GetData("update rx_insuranceplan set CardID = '' where recordid = (select InsurancePlanID from rx_process where recordid = " + rx + ")");
+                    Click(window, "btnEdit_Click");
+                    Field<CheckBox>(window, "chkHold").Checked = true;
+                    AdminTests.WithDialog<HoldRx>(h => Click(h, "btnHold_Click"), () => Click(window, "btnSaveRx_Click"));
+
+                    Click(window, "tlstripMenuDisplayProfile_Click");
+                    profile form = Field<Panel>(window, "panel___Container").Controls.OfType<profile>().Single();
+                    GARLADOR.Controls.SearchCombo box = Field<GARLADOR.Controls.SearchCombo>(form, "txtPName");
+                    box.TextBox1.Text = "AUTOREJ";
+                    Application.DoEvents();
+                    typeof(GARLADOR.Controls.SearchCombo).GetMethod("TextBox1_KeyPress_1", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { box.TextBox1, new KeyPressEventArgs('\r') });
+                    Click(form, "btnSearch_Click");
+                    DataGridView grid = Field<DataGridView>(form, "dgvPatient");
+                    System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns["RxS"].Index, 0, false);
+                    AdminTests.WithDialog<AutoTransmitDatePopup>(d => Click(d, "btnSave_Click"), () => typeof(profile).GetMethod("dgvPatient_MouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(form, new object[] { grid, new MouseEventArgs(MouseButtons.Right, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0) }));
+
+                    Validation.v.Hook = (text, buttons) => text.StartsWith("Do You want remove") ? DialogResult.No : DialogResult.Yes;
+                    Click(window, "transmitQToolStripMenuItem_Click");
+                    RxTransmit queue = Field<Panel>(window, "panel___Container").Controls.OfType<RxTransmit>().Single();
+                    Field<DataGridView>(queue, "grdRxList").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RxID"].Value.ToString() == rx).Cells["Select"].Value = true;
+                    queue.btnTransmit_Click(null, EventArgs.Empty);
+
+                    Click(window, "unbilledRejectedQToolStripMenuItem1_Click");
+                    UnbilledRejQ rejected = Field<Panel>(window, "panel___Container").Controls.OfType<UnbilledRejQ>().Single();
+                    Assert.Equal("T-R", Field<DataGridView>(rejected, "dgvSearch").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["recordid"].Value.ToString() == rx).Cells["RxS"].Value);
+                    Click(window, "automaticTransmitQueueToolStripMenuItem_Click");
+                    BelmeRix.RxProcess.AutoTransmitQueue auto = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.RxProcess.AutoTransmitQueue>().Single();
+                    Field<DateTimePicker>(auto, "DtpToDate").Value = DateTime.Today.AddDays(1);
+                    Click(auto, "btnGenerate_Click");
+                    Assert.Equal("T-R", Field<DataGridView>(auto, "dgvRefillStatus").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RxID"].Value.ToString() == rx).Cells["RxStatus"].Value);
+                }
+            }
+            finally
+            {
+                claimSwitch.Kill();
+            }
+        }
+
+        /// <summary>
         /// The paid Rx's Send to Secondary lists the patient's other plan by its code and the plan
         /// type the patient plan screen saved ("Secondry Plan").
         /// </summary>

@@ -1,8 +1,8 @@
 -- Rx statuses by the ids the code tests (6 hold, 7 unbilled, 4 rejected, 3 accepted, 2 reversed; 1,3,5,8,9,10 billed or paid).
 INSERT INTO dbo.mrxstatus (ID, ShortDesc, Status) VALUES (1, 'F', 'Filled')
 INSERT INTO dbo.mrxstatus (ID, ShortDesc, Status) VALUES (2, 'R', 'Reversed')
-INSERT INTO dbo.mrxstatus (ID, ShortDesc, Status) VALUES (3, 'A', 'Accepted')
-INSERT INTO dbo.mrxstatus (ID, ShortDesc, Status) VALUES (4, 'RJ', 'Rejected')
+INSERT INTO dbo.mrxstatus (ID, ShortDesc, Status) VALUES (3, 'T-A', 'Accepted')
+INSERT INTO dbo.mrxstatus (ID, ShortDesc, Status) VALUES (4, 'T-R', 'Rejected')
 INSERT INTO dbo.mrxstatus (ID, ShortDesc, Status) VALUES (5, 'C', 'Cash')
 INSERT INTO dbo.mrxstatus (ID, ShortDesc, Status) VALUES (6, 'H', 'Hold')
 INSERT INTO dbo.mrxstatus (ID, ShortDesc, Status) VALUES (7, 'U', 'Unbilled')
