@@ -164,7 +164,7 @@ namespace GARLADOR
         {
             SqlCommand cmd = new SqlCommand("select p.RecordID, p.RxPrintID as 'Rx#', convert(varchar(10),p.fill_date,101) as 'Fill Date', pat.PName as 'Patient', " +
                 "convert(varchar(10),pat.DOB,101) as 'DOB', d.Drug_Name as 'Drug', d.NDC_ProductID as 'NDC', p.QtyFilled as 'Qty', p.days as 'Days', " +
-                "p.Refills, p.siginfo as 'Sig', pr.PrescriberName as 'Prescriber', pr.DEA_Number as 'DEA#', isnull(ins.PlanName,'CASH') as 'Plan', " +
+                "convert(int, p.Refills) as 'Refills', p.siginfo as 'Sig', pr.PrescriberName as 'Prescriber', pr.DEA_Number as 'DEA#', isnull(ins.PlanName,'CASH') as 'Plan', " +
                 "convert(varchar(10),p.Written_Date,101) as 'Written Date', convert(decimal(18,2),p.Copay) as 'Copay', convert(decimal(18,2),p.Total) as 'Total' " +
                 "from rx_process p left join rx_patient pat on pat.RecordID = p.PatientID left join rx_drug d on d.RecordID = p.DrugID " +
                 "left join rx_prescriber pr on pr.RecordID = p.PrescriberID left join rx_insuranceplan ip on ip.RecordID = p.InsurancePlanID " +

@@ -244,6 +244,7 @@ namespace GARLADOR.Tests
                     DataGridViewRow[] shown = Field<DataGridView>(verify, "dgvRx").Rows.Cast<DataGridViewRow>().ToArray();
                     Assert.Equal("3.00", shown.Single(r => r.Cells[0].Value.ToString() == "Copay").Cells["Current"].Value);
                     Assert.Equal("3.00", shown.Single(r => r.Cells[0].Value.ToString() == "Total").Cells["Current"].Value);
+                    Assert.Equal("3", shown.Single(r => r.Cells[0].Value.ToString() == "Refills").Cells["Current"].Value);
                     Click(verify, "btnClose_Click");
                     Click(queue, "btnCancel1_Click");
 
@@ -603,7 +604,7 @@ namespace GARLADOR.Tests
 
         /// <summary>
         /// An Rx saved with Auto Refill ticked and due comes up in the Refill Queue with its total
-        /// and copay in cents.
+        /// and copay in cents and its 3 refills as 3 (not 3.00), as the Rx screen shows them.
         /// </summary>
         [Fact]
         public void RefillQueueListsTheRxAmountsInCents()
@@ -621,6 +622,7 @@ namespace GARLADOR.Tests
                 DataGridViewRow row = Field<DataGridView>(queue, "dgvList").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordId"].Value.ToString() == rx);
                 Assert.Equal("15.00", row.Cells["Total"].FormattedValue);
                 Assert.Equal("15.00", row.Cells["Copay"].FormattedValue);
+                Assert.Equal("3", row.Cells["Ref"].FormattedValue);
             }
         }
 

@@ -251,7 +251,7 @@ namespace GARLADOR.Tests
         /// <summary>
         /// The amounts of an Rx saved with total and copay 12 (12.00 on the Rx screen) show in
         /// cents in Display Profile's row and in the Rx's refill history that a right-click on
-        /// its Rx# opens, not as 12.0000.
+        /// its Rx# opens, not as 12.0000; the history gives its 2 refills as 2, not 2.00.
         /// </summary>
         [Fact]
         public void ProfileShowsTheRxAmountsInCents()
@@ -285,12 +285,12 @@ namespace GARLADOR.Tests
                 AdminTests.WithDialog<ProfileHistory>(h =>
                 {
                     DataGridViewRow row = Field<DataGridView>(h, "dgvRefills").Rows[0];
-                    history = row.Cells["Total"].FormattedValue + " " + row.Cells["CoPay"].FormattedValue;
+                    history = row.Cells["Total"].FormattedValue + " " + row.Cells["CoPay"].FormattedValue + " " + row.Cells["Ref"].FormattedValue;
                     h.Close();
                 }, () => typeof(profile).GetMethod("dgvPatient_MouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(form, new object[] { grid, new MouseEventArgs(MouseButtons.Right, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0) }));
             }
-            Assert.Equal("12.00 12.00", history);
+            Assert.Equal("12.00 12.00 2", history);
             Assert.Empty(Messages);
         }
 

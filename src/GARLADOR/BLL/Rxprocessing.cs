@@ -89,7 +89,7 @@ namespace GARLADOR.BLL
             "p.recordid as 'RecordId', p.recordid as 'Rxid', p.parentrxid as 'parentrxid', p.RxPrintID as 'RxPrintID', " +
             "convert(varchar(10), p.fill_date, 101) as 'FillDate', pat.PName as 'Patient', d.Drug_Name as 'DrugName', p.drugid as 'DrugID', " +
             "pr.PrescriberName as 'Prescriber', p.prescriberid as 'PrescriberId', p.QtyFilled as 'Qty', p.qtyrem as 'REM', p.days as 'Days', " +
-            "p.Refills_Display as 'Ref', isnull(ins.PlanCode, 'CASH') as 'Plan', convert(decimal(18,2), p.RxTotal) as 'Total', convert(decimal(18,2), p.Copay) as 'CoPay', " +
+            "convert(int, p.Refills_Display) as 'Ref', isnull(ins.PlanCode, 'CASH') as 'Plan', convert(decimal(18,2), p.RxTotal) as 'Total', convert(decimal(18,2), p.Copay) as 'CoPay', " +
             "s.ShortDesc as 'RxS', ds.ShortDesc as 'Dis', case when isnull(p.PrintonMar,0) = 1 then 'Y' else 'N' end as 'MAR', " +
             "convert(varchar(20), isnull(p.status,1)) as 'Status', p.rxstatus as 'Rxstatus', " +
             "isnull(p.pendingstatus,0) as 'pendingstatus', p.Dispense_Status as 'Dispense_Status', isnull(p.Reason,'') as 'reason', " +
@@ -473,7 +473,7 @@ namespace GARLADOR.BLL
             DateTime day = DateTime.Parse(date, CultureInfo.CurrentCulture).Date;
             return Query("select row_number() over (order by p.due_date, p.recordid) as 'SNo', p.recordid as 'RecordId', p.RxPrintID as 'Rx#', " +
                 "convert(varchar(10), p.fill_date, 101) as 'FillDate', pat.PName as 'Patient Name', d.Drug_Name as 'DrugName', pr.PrescriberName as 'Prescriber', " +
-                "isnull(ins.PlanCode,'CASH') as 'Plan', p.QtyFilled as 'Qty', p.days as 'Days', p.Refills_Display as 'Ref', convert(decimal(18,2), p.RxTotal) as 'Total', convert(decimal(18,2), p.Copay) as 'Copay', " +
+                "isnull(ins.PlanCode,'CASH') as 'Plan', p.QtyFilled as 'Qty', p.days as 'Days', convert(int, p.Refills_Display) as 'Ref', convert(decimal(18,2), p.RxTotal) as 'Total', convert(decimal(18,2), p.Copay) as 'Copay', " +
                 "s.ShortDesc as 'RxS', ds.ShortDesc as 'Dis' " +
                 "from rx_process p inner join rx_patientprofile pp on pp.rxid = p.recordid left join rx_patient pat on pat.recordid = p.patientid " +
                 "left join rx_drug d on d.recordid = p.drugid left join rx_prescriber pr on pr.recordid = p.prescriberid " +
