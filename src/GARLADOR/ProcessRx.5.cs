@@ -1031,7 +1031,7 @@ namespace GARLADOR
             string id = dt.Rows[0]["RecordID"].ToString();
             if (isNew && rx.RxOrigin == TransferInOrigin)
                 RecordTransferIn(id);
-            if (isNew && rx.RxStatus == "7")
+            if ((isNew || DtRx.Rows[0]["rxstatus"].ToString() == "6") && rx.RxStatus == "7")
                 AddToTransmitQueue(id);
             else if (isNew && rx.RxStatus == "5")
                 AddToPrintQueue(id, "1");

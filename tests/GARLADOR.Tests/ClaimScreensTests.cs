@@ -387,7 +387,8 @@ namespace GARLADOR.Tests
 
         /// <summary>
         /// A held Rx given an auto transmit date from the profile (right-click on its RxS, the date
-        /// popup saved as it opens) and sent now from the Transmit Q, kept in the auto queue, is
+        /// popup saved as it opens), taken off hold on the Rx screen and sent now from the Transmit Q,
+        /// kept in the auto queue, is
         /// rejected by the claim switch: Automatic Trans Q shows its status T-R, as Unbilled
         /// Rejected Q does.
         /// </summary>
@@ -422,6 +423,10 @@ namespace GARLADOR.Tests
                     AdminTests.WithDialog<AutoTransmitDatePopup>(d => Click(d, "btnSave_Click"), () => typeof(profile).GetMethod("dgvPatient_MouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
                         .Invoke(form, new object[] { grid, new MouseEventArgs(MouseButtons.Right, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0) }));
 
+                    Click(window, "btnEdit_Click");
+                    Field<CheckBox>(window, "chkHold").Checked = false;
+                    Click(window, "btnSaveRx_Click");
+
                     Validation.v.Hook = (text, buttons) => text.StartsWith("Do You want remove") ? DialogResult.No : DialogResult.Yes;
                     Click(window, "transmitQToolStripMenuItem_Click");
                     RxTransmit queue = Field<Panel>(window, "panel___Container").Controls.OfType<RxTransmit>().Single();
@@ -441,6 +446,31 @@ namespace GARLADOR.Tests
             finally
             {
                 claimSwitch.Kill();
+            }
+        }
+
+        /// <summary>
+        /// A plan Rx saved on the Rx screen, then edited, put on hold and saved, is no longer listed
+        /// in the Transmit Q, and All Rx Q lists it held (H).
+        /// </summary>
+        [Fact]
+        public void HeldRxLeavesTheTransmitQ()
+        {
+            using (ProcessRx window = OpenWindow())
+            {
+                string rx = EnteredRx(window, "HOLDQ");
+                Click(window, "btnEdit_Click");
+                Field<CheckBox>(window, "chkHold").Checked = true;
+                AdminTests.WithDialog<HoldRx>(h => Click(h, "btnHold_Click"), () => Click(window, "btnSaveRx_Click"));
+                Click(window, "transmitQToolStripMenuItem_Click");
+                RxTransmit queue = Field<Panel>(window, "panel___Container").Controls.OfType<RxTransmit>().Single();
+                Assert.DoesNotContain(Field<DataGridView>(queue, "grdRxList").Rows.Cast<DataGridViewRow>(), r => r.Cells["RxID"].Value.ToString() == rx);
+                Click(window, "allRxQToolStripMenuItem1_Click");
+                AllRxQ all = Field<Panel>(window, "panel___Container").Controls.OfType<AllRxQ>().Single();
+                Field<CheckBox>(all, "chkUnbilled").Checked = false;
+                Field<CheckBox>(all, "chkRejected").Checked = false;
+                Click(all, "btnGenReport_Click");
+                Assert.Equal("H", Field<DataGridView>(all, "dgvSearch").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Recordid"].Value.ToString() == rx).Cells["RxS"].Value);
             }
         }
 

@@ -158,6 +158,9 @@ BEGIN
         WHERE recordid = @RecordID
 
         UPDATE rx_patientprofile SET patientid = @PatientID WHERE rxid = @RecordID
+        -- A held Rx waits out of the transmit queue (taken off hold, it goes back in).
+        IF @RxStatus = 6
+            DELETE FROM TransmissionLog WHERE RxID = @RecordID AND ISNULL(Status, 1) = 1
         IF EXISTS (SELECT 1 FROM rx_rxother WHERE rxid = @RecordID)
             UPDATE rx_rxother SET RXcontrolClass = @ControlClass, SigCode = @SigCode, IsAutoRefillRequest = @AutoRefillRequest WHERE rxid = @RecordID
         ELSE
