@@ -687,6 +687,18 @@ namespace GARLADOR.Tests
             }
         }
 
+        /// <summary>Miscellaneous Setting opened from the main window's menu, the boxes its Save requires filled.</summary>
+        static Miscellaneous OpenMiscellaneousSetting(ProcessRx window)
+        {
+            Click(window, "mscSettingToolStripMenuItem_Click");
+            Miscellaneous form = Field<Panel>(window, "panel___Container").Controls.OfType<Miscellaneous>().First();
+            Set(form, "txtEmail", "pharmacy@example.org");
+            Set(form, "txtSMTPServer", "mail.example.org");
+            Set(form, "txtSMTPPort", "587");
+            Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtDisCardAfterDateRangeForRegular").textBox1.Text = "30";
+            return form;
+        }
+
         /// <summary>
         /// File > Settings > Miscellaneous Setting reopens with the Yes/No choices saved: Send
         /// Refill with Partial Qty, Cheque No Mandatory and the patients' default refill reminder.
@@ -698,12 +710,7 @@ namespace GARLADOR.Tests
             {
                 window.ProcessRx_Load_Once();
                 window.Show();
-                Click(window, "mscSettingToolStripMenuItem_Click");
-                Miscellaneous form = Field<Panel>(window, "panel___Container").Controls.OfType<Miscellaneous>().First();
-                Set(form, "txtEmail", "pharmacy@example.org");
-                Set(form, "txtSMTPServer", "mail.example.org");
-                Set(form, "txtSMTPPort", "587");
-                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtDisCardAfterDateRangeForRegular").textBox1.Text = "30";
+                Miscellaneous form = OpenMiscellaneousSetting(window);
                 Field<CheckBox>(form, "chkSendRefillReqInPoint").Checked = true;
                 Field<ComboBox>(form, "cmbChequeNoMandatory").SelectedIndex = 1;
                 Field<ComboBox>(form, "cmbDefaultPatientRefillRemindIndicator").SelectedIndex = 1;
@@ -730,12 +737,7 @@ namespace GARLADOR.Tests
             {
                 window.ProcessRx_Load_Once();
                 window.Show();
-                Click(window, "mscSettingToolStripMenuItem_Click");
-                Miscellaneous form = Field<Panel>(window, "panel___Container").Controls.OfType<Miscellaneous>().First();
-                Set(form, "txtEmail", "pharmacy@example.org");
-                Set(form, "txtSMTPServer", "mail.example.org");
-                Set(form, "txtSMTPPort", "587");
-                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtDisCardAfterDateRangeForRegular").textBox1.Text = "30";
+                Miscellaneous form = OpenMiscellaneousSetting(window);
                 Field<CheckBox>(form, "chkAutoRefill").Checked = true;
                 ComboBox list = Field<ComboBox>(form, "cmbAutoRefill");
                 Assert.True(list.Enabled);
@@ -759,12 +761,7 @@ namespace GARLADOR.Tests
             {
                 window.ProcessRx_Load_Once();
                 window.Show();
-                Click(window, "mscSettingToolStripMenuItem_Click");
-                Miscellaneous form = Field<Panel>(window, "panel___Container").Controls.OfType<Miscellaneous>().First();
-                Set(form, "txtEmail", "pharmacy@example.org");
-                Set(form, "txtSMTPServer", "mail.example.org");
-                Set(form, "txtSMTPPort", "587");
-                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtDisCardAfterDateRangeForRegular").textBox1.Text = "30";
+                Miscellaneous form = OpenMiscellaneousSetting(window);
                 Field<CheckBox>(form, "ChkPickOldPrice").Checked = true;
                 Click(form, "btnSave_Click_1");
                 Click(window, "mscSettingToolStripMenuItem_Click");
@@ -792,12 +789,7 @@ namespace GARLADOR.Tests
             {
                 window.ProcessRx_Load_Once();
                 window.Show();
-                Click(window, "mscSettingToolStripMenuItem_Click");
-                Miscellaneous form = Field<Panel>(window, "panel___Container").Controls.OfType<Miscellaneous>().First();
-                Set(form, "txtEmail", "pharmacy@example.org");
-                Set(form, "txtSMTPServer", "mail.example.org");
-                Set(form, "txtSMTPPort", "587");
-                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtDisCardAfterDateRangeForRegular").textBox1.Text = "30";
+                Miscellaneous form = OpenMiscellaneousSetting(window);
                 Field<ComboBox>(form, "cmbSMSFaci").Text = "No";
                 Click(form, "btnSave_Click_1");
                 Click(window, "mscSettingToolStripMenuItem_Click");
@@ -879,13 +871,8 @@ namespace GARLADOR.Tests
                 PhrmRxProcessing rx = Field<Panel>(window, "panel___Container").Controls.OfType<PhrmRxProcessing>().First();
                 Set(rx, "txtDispenseFee", "4.25");
                 Click(rx, "btnPhmySave_Click_1");
-                Click(window, "mscSettingToolStripMenuItem_Click");
-                Miscellaneous form = Field<Panel>(window, "panel___Container").Controls.OfType<Miscellaneous>().First();
+                Miscellaneous form = OpenMiscellaneousSetting(window);
                 Assert.Equal("4.25", Field<TextBox>(form, "txtDispenseFee").Text);
-                Set(form, "txtEmail", "pharmacy@example.org");
-                Set(form, "txtSMTPServer", "mail.example.org");
-                Set(form, "txtSMTPPort", "587");
-                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtDisCardAfterDateRangeForRegular").textBox1.Text = "30";
                 Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtOTCFee").textBox1.Text = "2.75";
                 Click(form, "btnSave_Click_1");
                 Click(window, "mscSettingToolStripMenuItem_Click");
