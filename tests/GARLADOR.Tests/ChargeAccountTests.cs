@@ -208,6 +208,27 @@ namespace GARLADOR.Tests
             }
         }
 
+        /// <summary>Acct Mgmt > Charge Account Statement totals last month's balance in dollars and cents, as its grid shows it.</summary>
+        [Fact]
+        public void ChargeAccountStatementTotalsTheBalanceInCents()
+        {
+            long billing = OpenAccount("TOTAL, TINA", 0);
+            ChargeCopay(billing, 5.50m, new DateTime(GlobalVariables.CurrentDate.Year, GlobalVariables.CurrentDate.Month, 1).AddDays(-10));
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuChargeAccountStatement_Click");
+                ChargeAccountStatement screen = Field<Panel>(window, "panel___Container").Controls.OfType<ChargeAccountStatement>().Single();
+                Controls.SearchCombo box = Field<Controls.SearchCombo>(screen, "txtPatienName");
+                box.TextBox1.Text = "TOTAL, TINA";
+                box.Tag = billing.ToString();
+                Click(screen, "btnGenStatement_Click");
+                Assert.Equal("5.50", Field<DataGridView>(screen, "dgvDisplayPrint").Rows[0].Cells["Balance"].FormattedValue);
+                Assert.Equal("Total Balance : 5.50", Field<Label>(screen, "lblTotalBal").Text);
+            }
+        }
+
         [Fact]
         public void StatementFiguresAgeTheBalanceByMonth()
         {

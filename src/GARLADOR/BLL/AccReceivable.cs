@@ -181,8 +181,8 @@ namespace GARLADOR.BLL
             command.CommandText = "select " + columns + " from rx_billing b inner join rx_patient p on p.recordid = b.patientid "
                 + "left join rx_master m on m.recordid = b.billingmode left join rx_master st on st.recordid = b.state left join rx_master pt on pt.recordid = p.PatientType "
                 + "left join rx_chargeaccountgroup g on g.recordid = b.ChargeAccGroup "
-                + "left join (select t.billingid, sum(case when " + TransDate + " < @MonthStart then " + Debit + " - " + Credit + " else 0 end) as Previous, "
-                + "sum(case when " + TransDate + " >= @MonthStart then " + Debit + " else 0 end) as Charges, sum(case when " + TransDate + " >= @MonthStart then " + Credit + " else 0 end) as Payment "
+                + "left join (select t.billingid, convert(decimal(18,2), sum(case when " + TransDate + " < @MonthStart then " + Debit + " - " + Credit + " else 0 end)) as Previous, "
+                + "convert(decimal(18,2), sum(case when " + TransDate + " >= @MonthStart then " + Debit + " else 0 end)) as Charges, convert(decimal(18,2), sum(case when " + TransDate + " >= @MonthStart then " + Credit + " else 0 end)) as Payment "
                 + "from RX_ChargeAccTransaction t where " + TransDate + " < @End group by t.billingid) bal on bal.billingid = b.recordid "
                 + "where isnull(b.status,0) = 1 and isnull(p.chargeaccount,0) = 1" + where + " order by p.PName, b.recordid";
             return SelectColumn(DB.GetData(command));
