@@ -295,6 +295,52 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// Wholesaler Invoice Import for McKesson, opened from the main window: an invoice file in the
+        /// shipped layout, with its header line, picked in the file dialog lists its two lines; Verify
+        /// &amp; Update adds 2 x 100 to the stock of the known NDC's drug and adds the unknown NDC as a
+        /// new drug holding its 3 x 30.
+        /// </summary>
+        [Fact]
+        public void McKessonInvoiceLinesGoIntoTheDrugsStock()
+        {
+            Vendor vendor = new Vendor { VendorName = "MCKESSON", VendorAccNo = "MCK-1", Status = "1" };
+            vendor.AddVendor(vendor);
+            DB.GetData("insert into sup_setting (IsActive, issftp, VendorAccountNumber) values (1, 0, 'MCK-1')");
+            string drug = DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Qty_In_Hand, Status) values ('ATENOLOL 25MG MCK', '00378021801', '10', 1); select convert(int, scope_identity())").Rows[0][0].ToString();
+            string file = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllLines(file, new[] { McKessonLine("ACCOUNT", "INVOICE", "NDC", "ITEM", "DESCRIPTION", "QTY", "UM", "SIZE", "COST"),
+                McKessonLine("123456", "9001", "00378021801", "1234567", "ATENOLOL 25MG MCK", "2", "EA", "100", "4.50"),
+                McKessonLine("123456", "9001", "00591040401", "7654321", "NEWDRUG 5MG MCK", "3", "EA", "30", "9.75") });
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Call(window, "wholesalerInvoiceImportToolStripMenuItem_Click", window, EventArgs.Empty);
+                BelmeRix.Inventory.WholsellerInvoiceImport form = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.Inventory.WholsellerInvoiceImport>().Single();
+                Field<ComboBox>(form, "cmbVendor").SelectedValue = vendor.RecordId.ToString();
+                AdminTests.WithDialog<Form>(d =>
+                {
+                    Func<Control, Control[]> all = null;
+                    all = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x))).ToArray();
+                    all(d).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                    all(d).OfType<Button>().First(b => b.Text == "Open").PerformClick();
+                }, () => Click(form, "btnInvoiceImport_Click"));
+                DataGridView grid = Field<DataGridView>(form, "dgvInvoice");
+                Assert.Equal(new[] { "ATENOLOL 25MG MCK 200", "NEWDRUG 5MG MCK 90" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["itemdescriptionbrand"].Value + " " + r.Cells["TotalQty"].Value));
+                Click(form, "btnSelectAll_Click");
+                Click(form, "btnUpdate_Click");
+            }
+            Assert.Equal(210m, OnHand(drug));
+            Assert.Equal(90m, OnHand(DB.GetData("select recordid from rx_drug where NDC_ProductID = '00591040401'").Rows[0][0].ToString()));
+        }
+
+        /// <summary>A line of a McKesson invoice in the layout of sup_InvoiceImportFormat.</summary>
+        static string McKessonLine(params string[] f)
+        {
+            return f[0].PadRight(7) + f[1].PadRight(11) + f[2].PadRight(12) + f[3].PadRight(8) + f[4].PadRight(31) + f[5].PadRight(6) + f[6].PadRight(3) + f[7].PadRight(7) + f[8].PadLeft(10);
+        }
+
+        /// <summary>
         /// Narcotic Inventory Management: a count of 37 entered on the Audit dialog (the box shows
         /// 37.00 once left) shows as 37.00 again when the audit's EDIT is opened.
         /// </summary>

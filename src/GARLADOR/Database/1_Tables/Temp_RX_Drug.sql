@@ -49,7 +49,7 @@ CREATE TABLE dbo.Temp_RX_Drug
     Lot varchar(255) NULL,
     Lot_Exp_Date datetime NULL,
     Manufacturer varchar(255) NULL,
-    Maximum_Refills decimal(18,3) NULL,
+    Maximum_Refills int NULL,
     MaxQtyOnHand decimal(18,3) NULL,
     McKessonItemNo varchar(255) NULL,
     MedicaidNo varchar(255) NULL,

@@ -52,7 +52,7 @@ CREATE TABLE dbo.rx_drug
     Lot varchar(255) NULL,
     Lot_Exp_Date datetime NULL,
     Manufacturer varchar(255) NULL,
-    Maximum_Refills decimal(18,3) NULL,
+    Maximum_Refills int NULL,
     MaxQtyOnHand float NULL,
     McKessonItemNo varchar(255) NULL,
     MedicaidNo varchar(255) NULL,
