@@ -720,7 +720,7 @@ namespace GARLADOR
             // grpSearch
             // 
             this.grpSearch.Location = new System.Drawing.Point(5, 35);
-            this.grpSearch.Size = new System.Drawing.Size(1095, 600);
+            this.grpSearch.Size = new System.Drawing.Size(960, 580);
             this.grpSearch.Visible = false;
             this.grpSearch.Name = "grpSearch";
             this.grpSearch.Controls.Add(this.lblSearch);
@@ -753,7 +753,7 @@ namespace GARLADOR
             // 
             // btnSearch
             // 
-            this.btnSearch.Location = new System.Drawing.Point(162, 32);
+            this.btnSearch.Location = new System.Drawing.Point(278, 32);
             this.btnSearch.Size = new System.Drawing.Size(80, 24);
             this.btnSearch.Name = "btnSearch";
             this.btnSearch.Text = "&Search";
@@ -771,7 +771,7 @@ namespace GARLADOR
             // 
             // btnDisplayAll
             // 
-            this.btnDisplayAll.Location = new System.Drawing.Point(248, 32);
+            this.btnDisplayAll.Location = new System.Drawing.Point(364, 32);
             this.btnDisplayAll.Size = new System.Drawing.Size(97, 24);
             this.btnDisplayAll.Name = "btnDisplayAll";
             this.btnDisplayAll.Text = "Display A&ll";
@@ -782,7 +782,7 @@ namespace GARLADOR
             // grpDrugTab
             // 
             this.grpDrugTab.Location = new System.Drawing.Point(5, 35);
-            this.grpDrugTab.Size = new System.Drawing.Size(1095, 560);
+            this.grpDrugTab.Size = new System.Drawing.Size(960, 520);
             this.grpDrugTab.Name = "grpDrugTab";
             this.grpDrugTab.TabIndex = 2;
             this.grpDrugTab.Controls.Add(this.tabPage1);
@@ -797,6 +797,7 @@ namespace GARLADOR
             // tabPage1
             // 
             this.tabPage1.Name = "tabPage1";
+            this.tabPage1.AutoScroll = true;
             this.tabPage1.Text = "Drug Information";
             this.tabPage1.UseVisualStyleBackColor = true;
             this.tabPage1.Controls.Add(this.groupBox3);
@@ -805,14 +806,14 @@ namespace GARLADOR
             // 
             // txtDIManufacturer
             // 
-            this.txtDIManufacturer.Location = new System.Drawing.Point(6, 30);
+            this.txtDIManufacturer.Location = new System.Drawing.Point(122, 30);
             this.txtDIManufacturer.Size = new System.Drawing.Size(150, 20);
             this.txtDIManufacturer.Name = "txtDIManufacturer";
             this.txtDIManufacturer.TabIndex = 3;
             // 
             // lblDIManufacturer
             // 
-            this.lblDIManufacturer.Location = new System.Drawing.Point(892, 6);
+            this.lblDIManufacturer.Location = new System.Drawing.Point(6, 30);
             this.lblDIManufacturer.Size = new System.Drawing.Size(110, 20);
             this.lblDIManufacturer.Name = "lblDIManufacturer";
             this.lblDIManufacturer.Text = "Manufacturer";
@@ -850,8 +851,8 @@ namespace GARLADOR
             // 
             // groupBox4
             // 
-            this.groupBox4.Location = new System.Drawing.Point(6, 245);
-            this.groupBox4.Size = new System.Drawing.Size(700, 150);
+            this.groupBox4.Location = new System.Drawing.Point(6, 322);
+            this.groupBox4.Size = new System.Drawing.Size(700, 273);
             this.groupBox4.Name = "groupBox4";
             this.groupBox4.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.groupBox4.Controls.Add(this.lblDIDrugAWP);
@@ -938,7 +939,7 @@ namespace GARLADOR
             // groupBox3
             // 
             this.groupBox3.Location = new System.Drawing.Point(6, 6);
-            this.groupBox3.Size = new System.Drawing.Size(1070, 235);
+            this.groupBox3.Size = new System.Drawing.Size(925, 312);
             this.groupBox3.Name = "groupBox3";
             this.groupBox3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.groupBox3.Controls.Add(this.lblDIDrugDesc);
@@ -1013,7 +1014,7 @@ namespace GARLADOR
             // 
             // cmbDIUnitOfMes
             // 
-            this.cmbDIUnitOfMes.Location = new System.Drawing.Point(344, 54);
+            this.cmbDIUnitOfMes.Location = new System.Drawing.Point(616, 30);
             this.cmbDIUnitOfMes.Size = new System.Drawing.Size(150, 21);
             this.cmbDIUnitOfMes.Name = "cmbDIUnitOfMes";
             this.cmbDIUnitOfMes.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -1030,7 +1031,7 @@ namespace GARLADOR
             // 
             // lblDIRefExprIn
             // 
-            this.lblDIRefExprIn.Location = new System.Drawing.Point(500, 54);
+            this.lblDIRefExprIn.Location = new System.Drawing.Point(6, 56);
             this.lblDIRefExprIn.Size = new System.Drawing.Size(110, 20);
             this.lblDIRefExprIn.Name = "lblDIRefExprIn";
             this.lblDIRefExprIn.Text = "Refills Expire In";
@@ -1038,7 +1039,7 @@ namespace GARLADOR
             // 
             // cmbRifillExp
             // 
-            this.cmbRifillExp.Location = new System.Drawing.Point(616, 54);
+            this.cmbRifillExp.Location = new System.Drawing.Point(122, 56);
             this.cmbRifillExp.Size = new System.Drawing.Size(150, 21);
             this.cmbRifillExp.Name = "cmbRifillExp";
             this.cmbRifillExp.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -1047,7 +1048,7 @@ namespace GARLADOR
             // 
             // lblDIUnitOfMeasure
             // 
-            this.lblDIUnitOfMeasure.Location = new System.Drawing.Point(228, 54);
+            this.lblDIUnitOfMeasure.Location = new System.Drawing.Point(500, 30);
             this.lblDIUnitOfMeasure.Size = new System.Drawing.Size(110, 20);
             this.lblDIUnitOfMeasure.Name = "lblDIUnitOfMeasure";
             this.lblDIUnitOfMeasure.Text = "Unit of Measure *";
@@ -1055,7 +1056,7 @@ namespace GARLADOR
             // 
             // lblDIPackageSize
             // 
-            this.lblDIPackageSize.Location = new System.Drawing.Point(6, 54);
+            this.lblDIPackageSize.Location = new System.Drawing.Point(278, 30);
             this.lblDIPackageSize.Size = new System.Drawing.Size(110, 20);
             this.lblDIPackageSize.Name = "lblDIPackageSize";
             this.lblDIPackageSize.Text = "Package Size *";
@@ -1063,7 +1064,7 @@ namespace GARLADOR
             // 
             // cmbDIControlClass
             // 
-            this.cmbDIControlClass.Location = new System.Drawing.Point(122, 80);
+            this.cmbDIControlClass.Location = new System.Drawing.Point(666, 56);
             this.cmbDIControlClass.Size = new System.Drawing.Size(150, 21);
             this.cmbDIControlClass.Name = "cmbDIControlClass";
             this.cmbDIControlClass.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -1072,7 +1073,7 @@ namespace GARLADOR
             // 
             // lblDIControlClass
             // 
-            this.lblDIControlClass.Location = new System.Drawing.Point(6, 80);
+            this.lblDIControlClass.Location = new System.Drawing.Point(550, 56);
             this.lblDIControlClass.Size = new System.Drawing.Size(110, 20);
             this.lblDIControlClass.Name = "lblDIControlClass";
             this.lblDIControlClass.Text = "Control Class *";
@@ -1080,7 +1081,7 @@ namespace GARLADOR
             // 
             // cmbDIDrugType
             // 
-            this.cmbDIDrugType.Location = new System.Drawing.Point(888, 54);
+            this.cmbDIDrugType.Location = new System.Drawing.Point(394, 56);
             this.cmbDIDrugType.Size = new System.Drawing.Size(150, 21);
             this.cmbDIDrugType.Name = "cmbDIDrugType";
             this.cmbDIDrugType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -1090,7 +1091,7 @@ namespace GARLADOR
             // 
             // lblDIDrugType
             // 
-            this.lblDIDrugType.Location = new System.Drawing.Point(772, 54);
+            this.lblDIDrugType.Location = new System.Drawing.Point(278, 56);
             this.lblDIDrugType.Size = new System.Drawing.Size(110, 20);
             this.lblDIDrugType.Name = "lblDIDrugType";
             this.lblDIDrugType.Text = "Drug Type *";
@@ -1122,7 +1123,7 @@ namespace GARLADOR
             // grpBrandGenric
             // 
             this.grpBrandGenric.Location = new System.Drawing.Point(6, 6);
-            this.grpBrandGenric.Size = new System.Drawing.Size(1070, 500);
+            this.grpBrandGenric.Size = new System.Drawing.Size(925, 485);
             this.grpBrandGenric.Name = "grpBrandGenric";
             this.grpBrandGenric.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.grpBrandGenric.Controls.Add(this.lblBGeneric);
@@ -1164,8 +1165,8 @@ namespace GARLADOR
             // 
             // groupBox2
             // 
-            this.groupBox2.Location = new System.Drawing.Point(6, 100);
-            this.groupBox2.Size = new System.Drawing.Size(1070, 90);
+            this.groupBox2.Location = new System.Drawing.Point(6, 95);
+            this.groupBox2.Size = new System.Drawing.Size(925, 110);
             this.groupBox2.Name = "groupBox2";
             this.groupBox2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.groupBox2.Controls.Add(this.lbl1);
@@ -1194,7 +1195,7 @@ namespace GARLADOR
             // 
             // lblCQtyOrPercent
             // 
-            this.lblCQtyOrPercent.Location = new System.Drawing.Point(822, 56);
+            this.lblCQtyOrPercent.Location = new System.Drawing.Point(550, 56);
             this.lblCQtyOrPercent.Size = new System.Drawing.Size(110, 20);
             this.lblCQtyOrPercent.Name = "lblCQtyOrPercent";
             this.lblCQtyOrPercent.Text = "Qty";
@@ -1227,7 +1228,7 @@ namespace GARLADOR
             // groupBox1
             // 
             this.groupBox1.Location = new System.Drawing.Point(6, 6);
-            this.groupBox1.Size = new System.Drawing.Size(1070, 90);
+            this.groupBox1.Size = new System.Drawing.Size(925, 85);
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.groupBox1.Controls.Add(this.label2);
@@ -1267,7 +1268,7 @@ namespace GARLADOR
             // 
             // btnCDClear
             // 
-            this.btnCDClear.Location = new System.Drawing.Point(162, 79);
+            this.btnCDClear.Location = new System.Drawing.Point(550, 55);
             this.btnCDClear.Size = new System.Drawing.Size(80, 24);
             this.btnCDClear.Name = "btnCDClear";
             this.btnCDClear.Text = "Clear";
@@ -1326,7 +1327,7 @@ namespace GARLADOR
             // dgvBrandGenDrug
             // 
             this.dgvBrandGenDrug.Location = new System.Drawing.Point(6, 34);
-            this.dgvBrandGenDrug.Size = new System.Drawing.Size(1060, 430);
+            this.dgvBrandGenDrug.Size = new System.Drawing.Size(913, 430);
             this.dgvBrandGenDrug.Name = "dgvBrandGenDrug";
             this.dgvBrandGenDrug.AllowUserToAddRows = false;
             this.dgvBrandGenDrug.AllowUserToDeleteRows = false;
@@ -1499,7 +1500,7 @@ namespace GARLADOR
             // dgvList
             // 
             this.dgvList.Location = new System.Drawing.Point(6, 112);
-            this.dgvList.Size = new System.Drawing.Size(1080, 470);
+            this.dgvList.Size = new System.Drawing.Size(948, 462);
             this.dgvList.Name = "dgvList";
             this.dgvList.AllowUserToAddRows = false;
             this.dgvList.AllowUserToDeleteRows = false;
@@ -1514,7 +1515,7 @@ namespace GARLADOR
             // 
             // btnPrint
             // 
-            this.btnPrint.Location = new System.Drawing.Point(470, 60);
+            this.btnPrint.Location = new System.Drawing.Point(6, 60);
             this.btnPrint.Size = new System.Drawing.Size(80, 24);
             this.btnPrint.Name = "btnPrint";
             this.btnPrint.Text = "&Print";
@@ -1524,7 +1525,7 @@ namespace GARLADOR
             // 
             // btnClose
             // 
-            this.btnClose.Location = new System.Drawing.Point(673, 60);
+            this.btnClose.Location = new System.Drawing.Point(209, 60);
             this.btnClose.Size = new System.Drawing.Size(80, 24);
             this.btnClose.Name = "btnClose";
             this.btnClose.Text = "&Close";
@@ -1574,8 +1575,8 @@ namespace GARLADOR
             // 
             // grpButton
             // 
-            this.grpButton.Location = new System.Drawing.Point(5, 600);
-            this.grpButton.Size = new System.Drawing.Size(1095, 80);
+            this.grpButton.Location = new System.Drawing.Point(5, 560);
+            this.grpButton.Size = new System.Drawing.Size(960, 58);
             this.grpButton.Name = "grpButton";
             this.grpButton.Controls.Add(this.btnDISave);
             this.grpButton.Controls.Add(this.btnDISaveExit);
@@ -1754,7 +1755,7 @@ namespace GARLADOR
             // 
             // label66
             // 
-            this.label66.Location = new System.Drawing.Point(759, 60);
+            this.label66.Location = new System.Drawing.Point(295, 60);
             this.label66.Size = new System.Drawing.Size(110, 20);
             this.label66.Name = "label66";
             this.label66.Text = "S.No.";
@@ -1762,7 +1763,7 @@ namespace GARLADOR
             // 
             // txtSNo
             // 
-            this.txtSNo.Location = new System.Drawing.Point(875, 60);
+            this.txtSNo.Location = new System.Drawing.Point(411, 60);
             this.txtSNo.Size = new System.Drawing.Size(150, 20);
             this.txtSNo.Name = "txtSNo";
             this.txtSNo.TabIndex = 38;
@@ -1855,21 +1856,21 @@ namespace GARLADOR
             // 
             // txtMedicaidNo
             // 
-            this.txtMedicaidNo.Location = new System.Drawing.Point(278, 258);
+            this.txtMedicaidNo.Location = new System.Drawing.Point(394, 209);
             this.txtMedicaidNo.Size = new System.Drawing.Size(150, 20);
             this.txtMedicaidNo.Name = "txtMedicaidNo";
             this.txtMedicaidNo.TabIndex = 46;
             // 
             // txtmedicareNo
             // 
-            this.txtmedicareNo.Location = new System.Drawing.Point(6, 258);
+            this.txtmedicareNo.Location = new System.Drawing.Point(122, 209);
             this.txtmedicareNo.Size = new System.Drawing.Size(150, 20);
             this.txtmedicareNo.Name = "txtmedicareNo";
             this.txtmedicareNo.TabIndex = 47;
             // 
             // LblMedicaidNo
             // 
-            this.LblMedicaidNo.Location = new System.Drawing.Point(162, 258);
+            this.LblMedicaidNo.Location = new System.Drawing.Point(278, 209);
             this.LblMedicaidNo.Size = new System.Drawing.Size(110, 20);
             this.LblMedicaidNo.Name = "LblMedicaidNo";
             this.LblMedicaidNo.Text = "Medicaid No";
@@ -1877,7 +1878,7 @@ namespace GARLADOR
             // 
             // LblMedicareNo
             // 
-            this.LblMedicareNo.Location = new System.Drawing.Point(822, 234);
+            this.LblMedicareNo.Location = new System.Drawing.Point(6, 209);
             this.LblMedicareNo.Size = new System.Drawing.Size(110, 20);
             this.LblMedicareNo.Name = "LblMedicareNo";
             this.LblMedicareNo.Text = "Medicare No";
@@ -1885,7 +1886,7 @@ namespace GARLADOR
             // 
             // btnUpdateDrugFromOnline
             // 
-            this.btnUpdateDrugFromOnline.Location = new System.Drawing.Point(556, 60);
+            this.btnUpdateDrugFromOnline.Location = new System.Drawing.Point(92, 60);
             this.btnUpdateDrugFromOnline.Size = new System.Drawing.Size(111, 24);
             this.btnUpdateDrugFromOnline.Name = "btnUpdateDrugFromOnline";
             this.btnUpdateDrugFromOnline.Text = "Update Online";
@@ -1895,7 +1896,7 @@ namespace GARLADOR
             // 
             // btnUnselectAll
             // 
-            this.btnUnselectAll.Location = new System.Drawing.Point(102, 60);
+            this.btnUnselectAll.Location = new System.Drawing.Point(563, 32);
             this.btnUnselectAll.Size = new System.Drawing.Size(104, 24);
             this.btnUnselectAll.Name = "btnUnselectAll";
             this.btnUnselectAll.Text = "Unselect All";
@@ -1905,7 +1906,7 @@ namespace GARLADOR
             // 
             // btnSelectAll
             // 
-            this.btnSelectAll.Location = new System.Drawing.Point(6, 60);
+            this.btnSelectAll.Location = new System.Drawing.Point(467, 32);
             this.btnSelectAll.Size = new System.Drawing.Size(90, 24);
             this.btnSelectAll.Name = "btnSelectAll";
             this.btnSelectAll.Text = "Select All";
@@ -1915,7 +1916,7 @@ namespace GARLADOR
             // 
             // label31
             // 
-            this.label31.Location = new System.Drawing.Point(6, 88);
+            this.label31.Location = new System.Drawing.Point(567, 60);
             this.label31.Size = new System.Drawing.Size(110, 20);
             this.label31.Name = "label31";
             this.label31.Text = "";
@@ -1923,7 +1924,7 @@ namespace GARLADOR
             // 
             // progressBar1
             // 
-            this.progressBar1.Location = new System.Drawing.Point(122, 88);
+            this.progressBar1.Location = new System.Drawing.Point(683, 60);
             this.progressBar1.Size = new System.Drawing.Size(200, 18);
             this.progressBar1.Name = "progressBar1";
             this.progressBar1.Visible = false;
@@ -1940,7 +1941,7 @@ namespace GARLADOR
             // 
             // btnExport
             // 
-            this.btnExport.Location = new System.Drawing.Point(384, 60);
+            this.btnExport.Location = new System.Drawing.Point(845, 32);
             this.btnExport.Size = new System.Drawing.Size(80, 24);
             this.btnExport.Name = "btnExport";
             this.btnExport.Text = "Export";
@@ -1950,14 +1951,14 @@ namespace GARLADOR
             // 
             // txtPotUnitCode
             // 
-            this.txtPotUnitCode.Location = new System.Drawing.Point(6, 30);
+            this.txtPotUnitCode.Location = new System.Drawing.Point(122, 30);
             this.txtPotUnitCode.Size = new System.Drawing.Size(150, 20);
             this.txtPotUnitCode.Name = "txtPotUnitCode";
             this.txtPotUnitCode.TabIndex = 53;
             // 
             // label32
             // 
-            this.label32.Location = new System.Drawing.Point(822, 6);
+            this.label32.Location = new System.Drawing.Point(6, 30);
             this.label32.Size = new System.Drawing.Size(110, 20);
             this.label32.Name = "label32";
             this.label32.Text = "Potency Unit Code";
@@ -1987,7 +1988,7 @@ namespace GARLADOR
             // 
             // btnCmdDelete
             // 
-            this.btnCmdDelete.Location = new System.Drawing.Point(792, 80);
+            this.btnCmdDelete.Location = new System.Drawing.Point(636, 80);
             this.btnCmdDelete.Size = new System.Drawing.Size(80, 24);
             this.btnCmdDelete.Name = "btnCmdDelete";
             this.btnCmdDelete.Text = "Delete";
@@ -1997,7 +1998,7 @@ namespace GARLADOR
             // 
             // btnCmdAdd
             // 
-            this.btnCmdAdd.Location = new System.Drawing.Point(706, 80);
+            this.btnCmdAdd.Location = new System.Drawing.Point(550, 80);
             this.btnCmdAdd.Size = new System.Drawing.Size(80, 24);
             this.btnCmdAdd.Name = "btnCmdAdd";
             this.btnCmdAdd.Text = "Add";
@@ -2007,8 +2008,8 @@ namespace GARLADOR
             // 
             // dgvCompound
             // 
-            this.dgvCompound.Location = new System.Drawing.Point(6, 194);
-            this.dgvCompound.Size = new System.Drawing.Size(1070, 250);
+            this.dgvCompound.Location = new System.Drawing.Point(6, 209);
+            this.dgvCompound.Size = new System.Drawing.Size(925, 250);
             this.dgvCompound.Name = "dgvCompound";
             this.dgvCompound.AllowUserToAddRows = false;
             this.dgvCompound.AllowUserToDeleteRows = false;
@@ -2019,7 +2020,7 @@ namespace GARLADOR
             // 
             // btnInactive
             // 
-            this.btnInactive.Location = new System.Drawing.Point(298, 60);
+            this.btnInactive.Location = new System.Drawing.Point(759, 32);
             this.btnInactive.Size = new System.Drawing.Size(80, 24);
             this.btnInactive.Name = "btnInactive";
             this.btnInactive.Text = "Inactive";
@@ -2029,7 +2030,7 @@ namespace GARLADOR
             // 
             // btnActive
             // 
-            this.btnActive.Location = new System.Drawing.Point(212, 60);
+            this.btnActive.Location = new System.Drawing.Point(673, 32);
             this.btnActive.Size = new System.Drawing.Size(80, 24);
             this.btnActive.Name = "btnActive";
             this.btnActive.Text = "Active";
@@ -2039,14 +2040,14 @@ namespace GARLADOR
             // 
             // txtBarcode
             // 
-            this.txtBarcode.Location = new System.Drawing.Point(626, 183);
+            this.txtBarcode.Location = new System.Drawing.Point(122, 160);
             this.txtBarcode.Size = new System.Drawing.Size(150, 20);
             this.txtBarcode.Name = "txtBarcode";
             this.txtBarcode.TabIndex = 60;
             // 
             // label34
             // 
-            this.label34.Location = new System.Drawing.Point(510, 183);
+            this.label34.Location = new System.Drawing.Point(6, 160);
             this.label34.Size = new System.Drawing.Size(110, 20);
             this.label34.Name = "label34";
             this.label34.Text = "Barcode";
@@ -2064,7 +2065,7 @@ namespace GARLADOR
             // 
             // chkPrintEduMsg
             // 
-            this.chkPrintEduMsg.Location = new System.Drawing.Point(162, 330);
+            this.chkPrintEduMsg.Location = new System.Drawing.Point(162, 257);
             this.chkPrintEduMsg.Size = new System.Drawing.Size(150, 20);
             this.chkPrintEduMsg.Name = "chkPrintEduMsg";
             this.chkPrintEduMsg.Text = "Print Education Message";
@@ -2111,7 +2112,7 @@ namespace GARLADOR
             // 
             // lblItemNo1
             // 
-            this.lblItemNo1.Location = new System.Drawing.Point(6, 234);
+            this.lblItemNo1.Location = new System.Drawing.Point(6, 185);
             this.lblItemNo1.Size = new System.Drawing.Size(110, 20);
             this.lblItemNo1.Name = "lblItemNo1";
             this.lblItemNo1.Text = "McKesson Item No";
@@ -2119,7 +2120,7 @@ namespace GARLADOR
             // 
             // labUPC
             // 
-            this.labUPC.Location = new System.Drawing.Point(782, 183);
+            this.labUPC.Location = new System.Drawing.Point(278, 160);
             this.labUPC.Size = new System.Drawing.Size(110, 20);
             this.labUPC.Name = "labUPC";
             this.labUPC.Text = "UPC";
@@ -2127,21 +2128,21 @@ namespace GARLADOR
             // 
             // txtItemNo1
             // 
-            this.txtItemNo1.Location = new System.Drawing.Point(122, 234);
+            this.txtItemNo1.Location = new System.Drawing.Point(122, 185);
             this.txtItemNo1.Size = new System.Drawing.Size(150, 20);
             this.txtItemNo1.Name = "txtItemNo1";
             this.txtItemNo1.TabIndex = 66;
             // 
             // txtUPC
             // 
-            this.txtUPC.Location = new System.Drawing.Point(898, 183);
+            this.txtUPC.Location = new System.Drawing.Point(394, 160);
             this.txtUPC.Size = new System.Drawing.Size(150, 20);
             this.txtUPC.Name = "txtUPC";
             this.txtUPC.TabIndex = 67;
             // 
             // lblItemNo2
             // 
-            this.lblItemNo2.Location = new System.Drawing.Point(278, 234);
+            this.lblItemNo2.Location = new System.Drawing.Point(278, 185);
             this.lblItemNo2.Size = new System.Drawing.Size(110, 20);
             this.lblItemNo2.Name = "lblItemNo2";
             this.lblItemNo2.Text = "Cardinal Item No";
@@ -2149,21 +2150,21 @@ namespace GARLADOR
             // 
             // txtItemNo3
             // 
-            this.txtItemNo3.Location = new System.Drawing.Point(666, 234);
+            this.txtItemNo3.Location = new System.Drawing.Point(666, 185);
             this.txtItemNo3.Size = new System.Drawing.Size(150, 20);
             this.txtItemNo3.Name = "txtItemNo3";
             this.txtItemNo3.TabIndex = 68;
             // 
             // txtItemNo2
             // 
-            this.txtItemNo2.Location = new System.Drawing.Point(394, 234);
+            this.txtItemNo2.Location = new System.Drawing.Point(394, 185);
             this.txtItemNo2.Size = new System.Drawing.Size(150, 20);
             this.txtItemNo2.Name = "txtItemNo2";
             this.txtItemNo2.TabIndex = 69;
             // 
             // lblItemNo3
             // 
-            this.lblItemNo3.Location = new System.Drawing.Point(550, 234);
+            this.lblItemNo3.Location = new System.Drawing.Point(550, 185);
             this.lblItemNo3.Size = new System.Drawing.Size(110, 20);
             this.lblItemNo3.Name = "lblItemNo3";
             this.lblItemNo3.Text = "Smith Drug Item No";
@@ -2171,7 +2172,7 @@ namespace GARLADOR
             // 
             // txtQuantity1
             // 
-            this.txtQuantity1.Location = new System.Drawing.Point(6, 80);
+            this.txtQuantity1.Location = new System.Drawing.Point(666, 56);
             this.txtQuantity1.Size = new System.Drawing.Size(150, 20);
             this.txtQuantity1.Name = "txtQuantity1";
             this.txtQuantity1.TabIndex = 70;
@@ -2197,14 +2198,14 @@ namespace GARLADOR
             // 
             // DtpLotExpDate
             // 
-            this.DtpLotExpDate.Location = new System.Drawing.Point(394, 183);
+            this.DtpLotExpDate.Location = new System.Drawing.Point(666, 134);
             this.DtpLotExpDate.Size = new System.Drawing.Size(110, 22);
             this.DtpLotExpDate.Name = "DtpLotExpDate";
             this.DtpLotExpDate.TabIndex = 72;
             // 
             // lblDILotExprDate
             // 
-            this.lblDILotExprDate.Location = new System.Drawing.Point(278, 183);
+            this.lblDILotExprDate.Location = new System.Drawing.Point(550, 134);
             this.lblDILotExprDate.Size = new System.Drawing.Size(110, 20);
             this.lblDILotExprDate.Name = "lblDILotExprDate";
             this.lblDILotExprDate.Text = "Lot Exp Date";
@@ -2212,7 +2213,7 @@ namespace GARLADOR
             // 
             // txtPackageSize
             // 
-            this.txtPackageSize.Location = new System.Drawing.Point(122, 54);
+            this.txtPackageSize.Location = new System.Drawing.Point(394, 30);
             this.txtPackageSize.Size = new System.Drawing.Size(100, 22);
             this.txtPackageSize.Name = "txtPackageSize";
             this.txtPackageSize.TabIndex = 73;
@@ -2220,14 +2221,14 @@ namespace GARLADOR
             // 
             // txtDILot
             // 
-            this.txtDILot.Location = new System.Drawing.Point(122, 183);
+            this.txtDILot.Location = new System.Drawing.Point(394, 134);
             this.txtDILot.Size = new System.Drawing.Size(150, 20);
             this.txtDILot.Name = "txtDILot";
             this.txtDILot.TabIndex = 74;
             // 
             // lblDILot
             // 
-            this.lblDILot.Location = new System.Drawing.Point(6, 183);
+            this.lblDILot.Location = new System.Drawing.Point(278, 134);
             this.lblDILot.Size = new System.Drawing.Size(110, 20);
             this.lblDILot.Name = "lblDILot";
             this.lblDILot.Text = "Lot";
@@ -2254,7 +2255,7 @@ namespace GARLADOR
             // txtEMDEduMsg
             // 
             this.txtEMDEduMsg.Location = new System.Drawing.Point(6, 83);
-            this.txtEMDEduMsg.Size = new System.Drawing.Size(1060, 440);
+            this.txtEMDEduMsg.Size = new System.Drawing.Size(925, 405);
             this.txtEMDEduMsg.Name = "txtEMDEduMsg";
             this.txtEMDEduMsg.TabIndex = 76;
             // 
@@ -2279,7 +2280,7 @@ namespace GARLADOR
             // 
             // cmbSStatus
             // 
-            this.cmbSStatus.Location = new System.Drawing.Point(6, 32);
+            this.cmbSStatus.Location = new System.Drawing.Point(122, 32);
             this.cmbSStatus.Size = new System.Drawing.Size(150, 21);
             this.cmbSStatus.Name = "cmbSStatus";
             this.cmbSStatus.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -2289,7 +2290,7 @@ namespace GARLADOR
             // 
             // label42
             // 
-            this.label42.Location = new System.Drawing.Point(912, 6);
+            this.label42.Location = new System.Drawing.Point(6, 32);
             this.label42.Size = new System.Drawing.Size(110, 20);
             this.label42.Name = "label42";
             this.label42.Text = "Status";
@@ -2333,7 +2334,7 @@ namespace GARLADOR
             // 
             // cmbRxNetDrug
             // 
-            this.cmbRxNetDrug.Location = new System.Drawing.Point(434, 330);
+            this.cmbRxNetDrug.Location = new System.Drawing.Point(434, 257);
             this.cmbRxNetDrug.Size = new System.Drawing.Size(150, 21);
             this.cmbRxNetDrug.Name = "cmbRxNetDrug";
             this.cmbRxNetDrug.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -2344,7 +2345,7 @@ namespace GARLADOR
             // 
             // lblRxNetPrice
             // 
-            this.lblRxNetPrice.Location = new System.Drawing.Point(318, 330);
+            this.lblRxNetPrice.Location = new System.Drawing.Point(318, 257);
             this.lblRxNetPrice.Size = new System.Drawing.Size(110, 20);
             this.lblRxNetPrice.Name = "lblRxNetPrice";
             this.lblRxNetPrice.Text = "Rx-Net Drug";
@@ -2384,7 +2385,7 @@ namespace GARLADOR
             // 
             // btncopyfrom
             // 
-            this.btncopyfrom.Location = new System.Drawing.Point(862, 330);
+            this.btncopyfrom.Location = new System.Drawing.Point(6, 282);
             this.btncopyfrom.Size = new System.Drawing.Size(83, 24);
             this.btncopyfrom.Name = "btncopyfrom";
             this.btncopyfrom.Text = "Copy From";
@@ -2394,14 +2395,14 @@ namespace GARLADOR
             // 
             // txtSchedule
             // 
-            this.txtSchedule.Location = new System.Drawing.Point(6, 306);
+            this.txtSchedule.Location = new System.Drawing.Point(666, 233);
             this.txtSchedule.Size = new System.Drawing.Size(150, 20);
             this.txtSchedule.Name = "txtSchedule";
             this.txtSchedule.TabIndex = 86;
             // 
             // lblSchedule
             // 
-            this.lblSchedule.Location = new System.Drawing.Point(832, 282);
+            this.lblSchedule.Location = new System.Drawing.Point(550, 233);
             this.lblSchedule.Size = new System.Drawing.Size(110, 20);
             this.lblSchedule.Name = "lblSchedule";
             this.lblSchedule.Text = "Schedule";
@@ -2409,14 +2410,14 @@ namespace GARLADOR
             // 
             // txtQuickSearchDrug
             // 
-            this.txtQuickSearchDrug.Location = new System.Drawing.Point(676, 282);
+            this.txtQuickSearchDrug.Location = new System.Drawing.Point(394, 233);
             this.txtQuickSearchDrug.Size = new System.Drawing.Size(150, 20);
             this.txtQuickSearchDrug.Name = "txtQuickSearchDrug";
             this.txtQuickSearchDrug.TabIndex = 87;
             // 
             // lblQuickSearch
             // 
-            this.lblQuickSearch.Location = new System.Drawing.Point(560, 282);
+            this.lblQuickSearch.Location = new System.Drawing.Point(278, 233);
             this.lblQuickSearch.Size = new System.Drawing.Size(110, 20);
             this.lblQuickSearch.Name = "lblQuickSearch";
             this.lblQuickSearch.Text = "Quick Search";
@@ -2560,7 +2561,7 @@ namespace GARLADOR
             // 
             // grpBox6
             // 
-            this.grpBox6.Location = new System.Drawing.Point(6, 399);
+            this.grpBox6.Location = new System.Drawing.Point(6, 599);
             this.grpBox6.Size = new System.Drawing.Size(360, 150);
             this.grpBox6.Name = "grpBox6";
             this.grpBox6.Text = "grp Box6";
@@ -2581,6 +2582,7 @@ namespace GARLADOR
             // tabPage2
             // 
             this.tabPage2.Name = "tabPage2";
+            this.tabPage2.AutoScroll = true;
             this.tabPage2.Text = "Warning Labels";
             this.tabPage2.UseVisualStyleBackColor = true;
             this.tabPage2.Controls.Add(this.groupBox7);
@@ -2590,7 +2592,7 @@ namespace GARLADOR
             // 
             // label46
             // 
-            this.label46.Location = new System.Drawing.Point(6, 414);
+            this.label46.Location = new System.Drawing.Point(6, 558);
             this.label46.Size = new System.Drawing.Size(110, 20);
             this.label46.Name = "label46";
             this.label46.Text = "";
@@ -2748,7 +2750,7 @@ namespace GARLADOR
             // 
             // label51
             // 
-            this.label51.Location = new System.Drawing.Point(6, 438);
+            this.label51.Location = new System.Drawing.Point(6, 582);
             this.label51.Size = new System.Drawing.Size(110, 20);
             this.label51.Name = "label51";
             this.label51.Text = "";
@@ -2756,8 +2758,8 @@ namespace GARLADOR
             // 
             // groupBox8
             // 
-            this.groupBox8.Location = new System.Drawing.Point(6, 210);
-            this.groupBox8.Size = new System.Drawing.Size(520, 200);
+            this.groupBox8.Location = new System.Drawing.Point(6, 294);
+            this.groupBox8.Size = new System.Drawing.Size(520, 260);
             this.groupBox8.Name = "groupBox8";
             this.groupBox8.Text = "Federal Warnings";
             this.groupBox8.Controls.Add(this.label47);
@@ -2774,7 +2776,7 @@ namespace GARLADOR
             // groupBox7
             // 
             this.groupBox7.Location = new System.Drawing.Point(6, 6);
-            this.groupBox7.Size = new System.Drawing.Size(520, 200);
+            this.groupBox7.Size = new System.Drawing.Size(520, 284);
             this.groupBox7.Name = "groupBox7";
             this.groupBox7.Text = "Custom Warnings";
             this.groupBox7.Controls.Add(this.lblCustomWarning);
@@ -2798,7 +2800,7 @@ namespace GARLADOR
             // 
             // btnOrder
             // 
-            this.btnOrder.Location = new System.Drawing.Point(951, 330);
+            this.btnOrder.Location = new System.Drawing.Point(95, 282);
             this.btnOrder.Size = new System.Drawing.Size(80, 24);
             this.btnOrder.Name = "btnOrder";
             this.btnOrder.Text = "Order";
@@ -2809,6 +2811,7 @@ namespace GARLADOR
             // tabPage6
             // 
             this.tabPage6.Name = "tabPage6";
+            this.tabPage6.AutoScroll = true;
             this.tabPage6.Text = "Documents";
             this.tabPage6.UseVisualStyleBackColor = true;
             this.tabPage6.Controls.Add(this.label152);
@@ -2926,7 +2929,7 @@ namespace GARLADOR
             // DocPanel
             // 
             this.DocPanel.Location = new System.Drawing.Point(6, 358);
-            this.DocPanel.Size = new System.Drawing.Size(1060, 440);
+            this.DocPanel.Size = new System.Drawing.Size(925, 440);
             this.DocPanel.Name = "DocPanel";
             this.DocPanel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.DocPanel.Controls.Add(this.DocumentPanel);
@@ -2969,7 +2972,7 @@ namespace GARLADOR
             // DocumentPanel
             // 
             this.DocumentPanel.Location = new System.Drawing.Point(6, 6);
-            this.DocumentPanel.Size = new System.Drawing.Size(1050, 430);
+            this.DocumentPanel.Size = new System.Drawing.Size(913, 430);
             this.DocumentPanel.Name = "DocumentPanel";
             this.DocumentPanel.AutoScroll = true;
             this.DocumentPanel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
@@ -3010,7 +3013,7 @@ namespace GARLADOR
             // 
             // label6
             // 
-            this.label6.Location = new System.Drawing.Point(822, 6);
+            this.label6.Location = new System.Drawing.Point(6, 31);
             this.label6.Size = new System.Drawing.Size(110, 20);
             this.label6.Name = "label6";
             this.label6.Text = "Charge/Min";
@@ -3018,7 +3021,7 @@ namespace GARLADOR
             // 
             // txtChargePerMin
             // 
-            this.txtChargePerMin.Location = new System.Drawing.Point(6, 31);
+            this.txtChargePerMin.Location = new System.Drawing.Point(122, 31);
             this.txtChargePerMin.Size = new System.Drawing.Size(150, 20);
             this.txtChargePerMin.Name = "txtChargePerMin";
             this.txtChargePerMin.TabIndex = 117;
@@ -3040,21 +3043,21 @@ namespace GARLADOR
             // 
             // txtMarkUp
             // 
-            this.txtMarkUp.Location = new System.Drawing.Point(666, 55);
+            this.txtMarkUp.Location = new System.Drawing.Point(122, 55);
             this.txtMarkUp.Size = new System.Drawing.Size(150, 20);
             this.txtMarkUp.Name = "txtMarkUp";
             this.txtMarkUp.TabIndex = 119;
             // 
             // txtSubTotal
             // 
-            this.txtSubTotal.Location = new System.Drawing.Point(394, 55);
+            this.txtSubTotal.Location = new System.Drawing.Point(666, 31);
             this.txtSubTotal.Size = new System.Drawing.Size(150, 20);
             this.txtSubTotal.Name = "txtSubTotal";
             this.txtSubTotal.TabIndex = 120;
             // 
             // label44
             // 
-            this.label44.Location = new System.Drawing.Point(6, 55);
+            this.label44.Location = new System.Drawing.Point(278, 31);
             this.label44.Size = new System.Drawing.Size(110, 20);
             this.label44.Name = "label44";
             this.label44.Text = "Total Min Charge";
@@ -3062,14 +3065,14 @@ namespace GARLADOR
             // 
             // txtCVolume
             // 
-            this.txtCVolume.Location = new System.Drawing.Point(122, 56);
+            this.txtCVolume.Location = new System.Drawing.Point(666, 32);
             this.txtCVolume.Size = new System.Drawing.Size(150, 20);
             this.txtCVolume.Name = "txtCVolume";
             this.txtCVolume.TabIndex = 121;
             // 
             // label39
             // 
-            this.label39.Location = new System.Drawing.Point(6, 32);
+            this.label39.Location = new System.Drawing.Point(278, 32);
             this.label39.Size = new System.Drawing.Size(110, 20);
             this.label39.Name = "label39";
             this.label39.Text = "Pack";
@@ -3077,14 +3080,14 @@ namespace GARLADOR
             // 
             // txtCPack
             // 
-            this.txtCPack.Location = new System.Drawing.Point(122, 32);
+            this.txtCPack.Location = new System.Drawing.Point(394, 32);
             this.txtCPack.Size = new System.Drawing.Size(150, 20);
             this.txtCPack.Name = "txtCPack";
             this.txtCPack.TabIndex = 122;
             // 
             // label38
             // 
-            this.label38.Location = new System.Drawing.Point(756, 6);
+            this.label38.Location = new System.Drawing.Point(6, 32);
             this.label38.Size = new System.Drawing.Size(110, 20);
             this.label38.Name = "label38";
             this.label38.Text = "DIN";
@@ -3092,14 +3095,14 @@ namespace GARLADOR
             // 
             // txtDinNo
             // 
-            this.txtDinNo.Location = new System.Drawing.Point(872, 6);
+            this.txtDinNo.Location = new System.Drawing.Point(122, 32);
             this.txtDinNo.Size = new System.Drawing.Size(150, 20);
             this.txtDinNo.Name = "txtDinNo";
             this.txtDinNo.TabIndex = 123;
             // 
             // label56
             // 
-            this.label56.Location = new System.Drawing.Point(434, 80);
+            this.label56.Location = new System.Drawing.Point(278, 80);
             this.label56.Size = new System.Drawing.Size(110, 20);
             this.label56.Name = "label56";
             this.label56.Text = "Sub Total";
@@ -3107,14 +3110,14 @@ namespace GARLADOR
             // 
             // txtCSubTotal
             // 
-            this.txtCSubTotal.Location = new System.Drawing.Point(550, 80);
+            this.txtCSubTotal.Location = new System.Drawing.Point(394, 80);
             this.txtCSubTotal.Size = new System.Drawing.Size(150, 20);
             this.txtCSubTotal.Name = "txtCSubTotal";
             this.txtCSubTotal.TabIndex = 124;
             // 
             // label55
             // 
-            this.label55.Location = new System.Drawing.Point(162, 80);
+            this.label55.Location = new System.Drawing.Point(6, 80);
             this.label55.Size = new System.Drawing.Size(110, 20);
             this.label55.Name = "label55";
             this.label55.Text = "Unit Cost";
@@ -3122,14 +3125,14 @@ namespace GARLADOR
             // 
             // txtCUnitCost
             // 
-            this.txtCUnitCost.Location = new System.Drawing.Point(278, 80);
+            this.txtCUnitCost.Location = new System.Drawing.Point(122, 80);
             this.txtCUnitCost.Size = new System.Drawing.Size(150, 20);
             this.txtCUnitCost.Name = "txtCUnitCost";
             this.txtCUnitCost.TabIndex = 125;
             // 
             // label54
             // 
-            this.label54.Location = new System.Drawing.Point(550, 56);
+            this.label54.Location = new System.Drawing.Point(278, 56);
             this.label54.Size = new System.Drawing.Size(110, 20);
             this.label54.Name = "label54";
             this.label54.Text = "Form";
@@ -3137,14 +3140,14 @@ namespace GARLADOR
             // 
             // txtCForm
             // 
-            this.txtCForm.Location = new System.Drawing.Point(666, 56);
+            this.txtCForm.Location = new System.Drawing.Point(394, 56);
             this.txtCForm.Size = new System.Drawing.Size(150, 20);
             this.txtCForm.Name = "txtCForm";
             this.txtCForm.TabIndex = 126;
             // 
             // label53
             // 
-            this.label53.Location = new System.Drawing.Point(278, 56);
+            this.label53.Location = new System.Drawing.Point(6, 56);
             this.label53.Size = new System.Drawing.Size(110, 20);
             this.label53.Name = "label53";
             this.label53.Text = "Strength";
@@ -3152,14 +3155,14 @@ namespace GARLADOR
             // 
             // txtCStrength
             // 
-            this.txtCStrength.Location = new System.Drawing.Point(394, 56);
+            this.txtCStrength.Location = new System.Drawing.Point(122, 56);
             this.txtCStrength.Size = new System.Drawing.Size(150, 20);
             this.txtCStrength.Name = "txtCStrength";
             this.txtCStrength.TabIndex = 127;
             // 
             // label60
             // 
-            this.label60.Location = new System.Drawing.Point(6, 56);
+            this.label60.Location = new System.Drawing.Point(550, 32);
             this.label60.Size = new System.Drawing.Size(110, 20);
             this.label60.Name = "label60";
             this.label60.Text = "Volume";
@@ -3167,7 +3170,7 @@ namespace GARLADOR
             // 
             // label59
             // 
-            this.label59.Location = new System.Drawing.Point(822, 55);
+            this.label59.Location = new System.Drawing.Point(278, 55);
             this.label59.Size = new System.Drawing.Size(110, 20);
             this.label59.Name = "label59";
             this.label59.Text = "Total Mixture Cost";
@@ -3175,7 +3178,7 @@ namespace GARLADOR
             // 
             // label58
             // 
-            this.label58.Location = new System.Drawing.Point(550, 55);
+            this.label58.Location = new System.Drawing.Point(6, 55);
             this.label58.Size = new System.Drawing.Size(110, 20);
             this.label58.Name = "label58";
             this.label58.Text = "Mark Up";
@@ -3183,7 +3186,7 @@ namespace GARLADOR
             // 
             // label57
             // 
-            this.label57.Location = new System.Drawing.Point(278, 55);
+            this.label57.Location = new System.Drawing.Point(550, 31);
             this.label57.Size = new System.Drawing.Size(110, 20);
             this.label57.Name = "label57";
             this.label57.Text = "Sub Total";
@@ -3191,14 +3194,14 @@ namespace GARLADOR
             // 
             // txtTotalMixtureCost
             // 
-            this.txtTotalMixtureCost.Location = new System.Drawing.Point(6, 79);
+            this.txtTotalMixtureCost.Location = new System.Drawing.Point(394, 55);
             this.txtTotalMixtureCost.Size = new System.Drawing.Size(150, 20);
             this.txtTotalMixtureCost.Name = "txtTotalMixtureCost";
             this.txtTotalMixtureCost.TabIndex = 128;
             // 
             // txtTotalMin
             // 
-            this.txtTotalMin.Location = new System.Drawing.Point(122, 55);
+            this.txtTotalMin.Location = new System.Drawing.Point(394, 31);
             this.txtTotalMin.Size = new System.Drawing.Size(150, 20);
             this.txtTotalMin.Name = "txtTotalMin";
             this.txtTotalMin.TabIndex = 129;
@@ -3220,7 +3223,7 @@ namespace GARLADOR
             // 
             // lblIsFormulary
             // 
-            this.lblIsFormulary.Location = new System.Drawing.Point(6, 330);
+            this.lblIsFormulary.Location = new System.Drawing.Point(6, 257);
             this.lblIsFormulary.Size = new System.Drawing.Size(150, 20);
             this.lblIsFormulary.Name = "lblIsFormulary";
             this.lblIsFormulary.Text = "Formulary";
@@ -3229,6 +3232,7 @@ namespace GARLADOR
             // tbOtherInfo
             // 
             this.tbOtherInfo.Name = "tbOtherInfo";
+            this.tbOtherInfo.AutoScroll = true;
             this.tbOtherInfo.Text = "Other Information";
             this.tbOtherInfo.UseVisualStyleBackColor = true;
             this.tbOtherInfo.Controls.Add(this.groupBox5);
@@ -3238,7 +3242,7 @@ namespace GARLADOR
             // groupBox5
             // 
             this.groupBox5.Location = new System.Drawing.Point(6, 6);
-            this.groupBox5.Size = new System.Drawing.Size(1070, 250);
+            this.groupBox5.Size = new System.Drawing.Size(925, 317);
             this.groupBox5.Name = "groupBox5";
             this.groupBox5.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.groupBox5.Controls.Add(this.lblRoute);
@@ -3278,14 +3282,14 @@ namespace GARLADOR
             // 
             // txtCoating
             // 
-            this.txtCoating.Location = new System.Drawing.Point(394, 102);
+            this.txtCoating.Location = new System.Drawing.Point(122, 78);
             this.txtCoating.Size = new System.Drawing.Size(150, 20);
             this.txtCoating.Name = "txtCoating";
             this.txtCoating.TabIndex = 132;
             // 
             // lblCoating
             // 
-            this.lblCoating.Location = new System.Drawing.Point(278, 102);
+            this.lblCoating.Location = new System.Drawing.Point(6, 78);
             this.lblCoating.Size = new System.Drawing.Size(110, 20);
             this.lblCoating.Name = "lblCoating";
             this.lblCoating.Text = "Coating";
@@ -3293,7 +3297,7 @@ namespace GARLADOR
             // 
             // lblSupplier
             // 
-            this.lblSupplier.Location = new System.Drawing.Point(6, 152);
+            this.lblSupplier.Location = new System.Drawing.Point(6, 103);
             this.lblSupplier.Size = new System.Drawing.Size(110, 20);
             this.lblSupplier.Name = "lblSupplier";
             this.lblSupplier.Text = "Supplier";
@@ -3301,7 +3305,7 @@ namespace GARLADOR
             // 
             // cmbsupplier
             // 
-            this.cmbsupplier.Location = new System.Drawing.Point(122, 152);
+            this.cmbsupplier.Location = new System.Drawing.Point(122, 103);
             this.cmbsupplier.Size = new System.Drawing.Size(150, 21);
             this.cmbsupplier.Name = "cmbsupplier";
             this.cmbsupplier.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -3311,7 +3315,7 @@ namespace GARLADOR
             // 
             // lblPriceupdate
             // 
-            this.lblPriceupdate.Location = new System.Drawing.Point(822, 102);
+            this.lblPriceupdate.Location = new System.Drawing.Point(550, 78);
             this.lblPriceupdate.Size = new System.Drawing.Size(110, 20);
             this.lblPriceupdate.Name = "lblPriceupdate";
             this.lblPriceupdate.Text = "Price Update";
@@ -3319,7 +3323,7 @@ namespace GARLADOR
             // 
             // cmbpriceupdate
             // 
-            this.cmbpriceupdate.Location = new System.Drawing.Point(6, 127);
+            this.cmbpriceupdate.Location = new System.Drawing.Point(666, 78);
             this.cmbpriceupdate.Size = new System.Drawing.Size(150, 21);
             this.cmbpriceupdate.Name = "cmbpriceupdate";
             this.cmbpriceupdate.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -3329,7 +3333,7 @@ namespace GARLADOR
             // 
             // lblDrugUpdate
             // 
-            this.lblDrugUpdate.Location = new System.Drawing.Point(550, 102);
+            this.lblDrugUpdate.Location = new System.Drawing.Point(278, 78);
             this.lblDrugUpdate.Size = new System.Drawing.Size(110, 20);
             this.lblDrugUpdate.Name = "lblDrugUpdate";
             this.lblDrugUpdate.Text = "Drug Update";
@@ -3337,7 +3341,7 @@ namespace GARLADOR
             // 
             // cmbDrugUpdate
             // 
-            this.cmbDrugUpdate.Location = new System.Drawing.Point(666, 102);
+            this.cmbDrugUpdate.Location = new System.Drawing.Point(394, 78);
             this.cmbDrugUpdate.Size = new System.Drawing.Size(150, 21);
             this.cmbDrugUpdate.Name = "cmbDrugUpdate";
             this.cmbDrugUpdate.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -3347,7 +3351,7 @@ namespace GARLADOR
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Location = new System.Drawing.Point(626, 152);
+            this.pictureBox1.Location = new System.Drawing.Point(626, 103);
             this.pictureBox1.Size = new System.Drawing.Size(120, 80);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
@@ -3357,7 +3361,7 @@ namespace GARLADOR
             // 
             // cmbFormula
             // 
-            this.cmbFormula.Location = new System.Drawing.Point(706, 330);
+            this.cmbFormula.Location = new System.Drawing.Point(706, 257);
             this.cmbFormula.Size = new System.Drawing.Size(150, 21);
             this.cmbFormula.Name = "cmbFormula";
             this.cmbFormula.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -3366,7 +3370,7 @@ namespace GARLADOR
             // 
             // label43
             // 
-            this.label43.Location = new System.Drawing.Point(590, 330);
+            this.label43.Location = new System.Drawing.Point(590, 257);
             this.label43.Size = new System.Drawing.Size(110, 20);
             this.label43.Name = "label43";
             this.label43.Text = "Formula";
@@ -3374,7 +3378,7 @@ namespace GARLADOR
             // 
             // txtDICurrentQtyOnHand
             // 
-            this.txtDICurrentQtyOnHand.Location = new System.Drawing.Point(122, 130);
+            this.txtDICurrentQtyOnHand.Location = new System.Drawing.Point(122, 106);
             this.txtDICurrentQtyOnHand.Size = new System.Drawing.Size(150, 20);
             this.txtDICurrentQtyOnHand.Name = "txtDICurrentQtyOnHand";
             this.txtDICurrentQtyOnHand.TabIndex = 137;
@@ -3382,7 +3386,7 @@ namespace GARLADOR
             // 
             // btnUpdateQtyOnHand
             // 
-            this.btnUpdateQtyOnHand.Location = new System.Drawing.Point(278, 130);
+            this.btnUpdateQtyOnHand.Location = new System.Drawing.Point(278, 106);
             this.btnUpdateQtyOnHand.Size = new System.Drawing.Size(90, 24);
             this.btnUpdateQtyOnHand.Name = "btnUpdateQtyOnHand";
             this.btnUpdateQtyOnHand.Text = "Update QOH";
@@ -3396,14 +3400,14 @@ namespace GARLADOR
             // 
             // txtBackColor
             // 
-            this.txtBackColor.Location = new System.Drawing.Point(394, 54);
+            this.txtBackColor.Location = new System.Drawing.Point(666, 30);
             this.txtBackColor.Size = new System.Drawing.Size(150, 20);
             this.txtBackColor.Name = "txtBackColor";
             this.txtBackColor.TabIndex = 139;
             // 
             // label37
             // 
-            this.label37.Location = new System.Drawing.Point(278, 54);
+            this.label37.Location = new System.Drawing.Point(550, 30);
             this.label37.Size = new System.Drawing.Size(110, 20);
             this.label37.Name = "label37";
             this.label37.Text = "Back Color";
@@ -3411,7 +3415,7 @@ namespace GARLADOR
             // 
             // txtSideEffect
             // 
-            this.txtSideEffect.Location = new System.Drawing.Point(624, 236);
+            this.txtSideEffect.Location = new System.Drawing.Point(122, 251);
             this.txtSideEffect.Size = new System.Drawing.Size(380, 60);
             this.txtSideEffect.Name = "txtSideEffect";
             this.txtSideEffect.Multiline = true;
@@ -3420,7 +3424,7 @@ namespace GARLADOR
             // 
             // lblSideEffect
             // 
-            this.lblSideEffect.Location = new System.Drawing.Point(508, 236);
+            this.lblSideEffect.Location = new System.Drawing.Point(6, 251);
             this.lblSideEffect.Size = new System.Drawing.Size(110, 20);
             this.lblSideEffect.Name = "lblSideEffect";
             this.lblSideEffect.Text = "Side Effect";
@@ -3428,7 +3432,7 @@ namespace GARLADOR
             // 
             // label36
             // 
-            this.label36.Location = new System.Drawing.Point(6, 209);
+            this.label36.Location = new System.Drawing.Point(550, 160);
             this.label36.Size = new System.Drawing.Size(110, 20);
             this.label36.Name = "label36";
             this.label36.Text = "FSA Type";
@@ -3436,7 +3440,7 @@ namespace GARLADOR
             // 
             // cmbFSAType
             // 
-            this.cmbFSAType.Location = new System.Drawing.Point(122, 209);
+            this.cmbFSAType.Location = new System.Drawing.Point(666, 160);
             this.cmbFSAType.Size = new System.Drawing.Size(150, 21);
             this.cmbFSAType.Name = "cmbFSAType";
             this.cmbFSAType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -3446,7 +3450,7 @@ namespace GARLADOR
             // 
             // label35
             // 
-            this.label35.Location = new System.Drawing.Point(510, 152);
+            this.label35.Location = new System.Drawing.Point(510, 103);
             this.label35.Size = new System.Drawing.Size(110, 20);
             this.label35.Name = "label35";
             this.label35.Text = "35";
@@ -3454,14 +3458,14 @@ namespace GARLADOR
             // 
             // txtDrugMaxQty
             // 
-            this.txtDrugMaxQty.Location = new System.Drawing.Point(762, 130);
+            this.txtDrugMaxQty.Location = new System.Drawing.Point(762, 106);
             this.txtDrugMaxQty.Size = new System.Drawing.Size(100, 22);
             this.txtDrugMaxQty.Name = "txtDrugMaxQty";
             this.txtDrugMaxQty.TabIndex = 142;
             // 
             // cmbDrugSupply
             // 
-            this.cmbDrugSupply.Location = new System.Drawing.Point(6, 158);
+            this.cmbDrugSupply.Location = new System.Drawing.Point(122, 134);
             this.cmbDrugSupply.Size = new System.Drawing.Size(150, 21);
             this.cmbDrugSupply.Name = "cmbDrugSupply";
             this.cmbDrugSupply.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -3471,7 +3475,7 @@ namespace GARLADOR
             // 
             // label33
             // 
-            this.label33.Location = new System.Drawing.Point(868, 130);
+            this.label33.Location = new System.Drawing.Point(6, 134);
             this.label33.Size = new System.Drawing.Size(110, 20);
             this.label33.Name = "label33";
             this.label33.Text = "Drug Supply";
@@ -3486,7 +3490,7 @@ namespace GARLADOR
             // 
             // lblSig
             // 
-            this.lblSig.Location = new System.Drawing.Point(6, 282);
+            this.lblSig.Location = new System.Drawing.Point(550, 209);
             this.lblSig.Size = new System.Drawing.Size(110, 20);
             this.lblSig.Name = "lblSig";
             this.lblSig.Text = "Sig Info";
@@ -3501,7 +3505,7 @@ namespace GARLADOR
             // 
             // txtSiginfo
             // 
-            this.txtSiginfo.Location = new System.Drawing.Point(122, 282);
+            this.txtSiginfo.Location = new System.Drawing.Point(666, 209);
             this.txtSiginfo.Size = new System.Drawing.Size(160, 20);
             this.txtSiginfo.Name = "txtSiginfo";
             this.txtSiginfo.TabIndex = 146;
@@ -3515,42 +3519,42 @@ namespace GARLADOR
             // 
             // txtTherapeuticClass
             // 
-            this.txtTherapeuticClass.Location = new System.Drawing.Point(404, 282);
+            this.txtTherapeuticClass.Location = new System.Drawing.Point(122, 233);
             this.txtTherapeuticClass.Size = new System.Drawing.Size(150, 20);
             this.txtTherapeuticClass.Name = "txtTherapeuticClass";
             this.txtTherapeuticClass.TabIndex = 148;
             // 
             // txtBackID
             // 
-            this.txtBackID.Location = new System.Drawing.Point(122, 102);
+            this.txtBackID.Location = new System.Drawing.Point(666, 54);
             this.txtBackID.Size = new System.Drawing.Size(150, 20);
             this.txtBackID.Name = "txtBackID";
             this.txtBackID.TabIndex = 149;
             // 
             // txtImprint
             // 
-            this.txtImprint.Location = new System.Drawing.Point(6, 78);
+            this.txtImprint.Location = new System.Drawing.Point(394, 54);
             this.txtImprint.Size = new System.Drawing.Size(150, 20);
             this.txtImprint.Name = "txtImprint";
             this.txtImprint.TabIndex = 150;
             // 
             // txtDIMinQtyOnHand
             // 
-            this.txtDIMinQtyOnHand.Location = new System.Drawing.Point(490, 130);
+            this.txtDIMinQtyOnHand.Location = new System.Drawing.Point(490, 106);
             this.txtDIMinQtyOnHand.Size = new System.Drawing.Size(150, 20);
             this.txtDIMinQtyOnHand.Name = "txtDIMinQtyOnHand";
             this.txtDIMinQtyOnHand.TabIndex = 151;
             // 
             // txtShape
             // 
-            this.txtShape.Location = new System.Drawing.Point(666, 54);
+            this.txtShape.Location = new System.Drawing.Point(122, 54);
             this.txtShape.Size = new System.Drawing.Size(150, 20);
             this.txtShape.Name = "txtShape";
             this.txtShape.TabIndex = 152;
             // 
             // txtRemark
             // 
-            this.txtRemark.Location = new System.Drawing.Point(122, 236);
+            this.txtRemark.Location = new System.Drawing.Point(122, 187);
             this.txtRemark.Size = new System.Drawing.Size(380, 60);
             this.txtRemark.Name = "txtRemark";
             this.txtRemark.Multiline = true;
@@ -3559,14 +3563,14 @@ namespace GARLADOR
             // 
             // txtColor
             // 
-            this.txtColor.Location = new System.Drawing.Point(122, 54);
+            this.txtColor.Location = new System.Drawing.Point(394, 30);
             this.txtColor.Size = new System.Drawing.Size(150, 20);
             this.txtColor.Name = "txtColor";
             this.txtColor.TabIndex = 154;
             // 
             // label27
             // 
-            this.label27.Location = new System.Drawing.Point(6, 102);
+            this.label27.Location = new System.Drawing.Point(550, 54);
             this.label27.Size = new System.Drawing.Size(110, 20);
             this.label27.Name = "label27";
             this.label27.Text = "Back ID";
@@ -3574,7 +3578,7 @@ namespace GARLADOR
             // 
             // cmbDIActiveDrug
             // 
-            this.cmbDIActiveDrug.Location = new System.Drawing.Point(6, 105);
+            this.cmbDIActiveDrug.Location = new System.Drawing.Point(666, 81);
             this.cmbDIActiveDrug.Size = new System.Drawing.Size(150, 21);
             this.cmbDIActiveDrug.Name = "cmbDIActiveDrug";
             this.cmbDIActiveDrug.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -3584,7 +3588,7 @@ namespace GARLADOR
             // 
             // label45
             // 
-            this.label45.Location = new System.Drawing.Point(278, 152);
+            this.label45.Location = new System.Drawing.Point(278, 103);
             this.label45.Size = new System.Drawing.Size(110, 20);
             this.label45.Name = "label45";
             this.label45.Text = "45";
@@ -3592,7 +3596,7 @@ namespace GARLADOR
             // 
             // lblDIGenDrug
             // 
-            this.lblDIGenDrug.Location = new System.Drawing.Point(278, 80);
+            this.lblDIGenDrug.Location = new System.Drawing.Point(6, 81);
             this.lblDIGenDrug.Size = new System.Drawing.Size(110, 20);
             this.lblDIGenDrug.Name = "lblDIGenDrug";
             this.lblDIGenDrug.Text = "Brand Drug";
@@ -3600,7 +3604,7 @@ namespace GARLADOR
             // 
             // label
             // 
-            this.label.Location = new System.Drawing.Point(394, 152);
+            this.label.Location = new System.Drawing.Point(394, 103);
             this.label.Size = new System.Drawing.Size(110, 20);
             this.label.Name = "label";
             this.label.Text = "";
@@ -3608,7 +3612,7 @@ namespace GARLADOR
             // 
             // cmbCompoundDrug
             // 
-            this.cmbCompoundDrug.Location = new System.Drawing.Point(666, 80);
+            this.cmbCompoundDrug.Location = new System.Drawing.Point(394, 81);
             this.cmbCompoundDrug.Size = new System.Drawing.Size(150, 21);
             this.cmbCompoundDrug.Name = "cmbCompoundDrug";
             this.cmbCompoundDrug.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -3619,7 +3623,7 @@ namespace GARLADOR
             // 
             // label26
             // 
-            this.label26.Location = new System.Drawing.Point(822, 54);
+            this.label26.Location = new System.Drawing.Point(278, 54);
             this.label26.Size = new System.Drawing.Size(110, 20);
             this.label26.Name = "label26";
             this.label26.Text = "Imprint";
@@ -3627,7 +3631,7 @@ namespace GARLADOR
             // 
             // cmbDIBrandDrug
             // 
-            this.cmbDIBrandDrug.Location = new System.Drawing.Point(394, 80);
+            this.cmbDIBrandDrug.Location = new System.Drawing.Point(122, 81);
             this.cmbDIBrandDrug.Size = new System.Drawing.Size(150, 21);
             this.cmbDIBrandDrug.Name = "cmbDIBrandDrug";
             this.cmbDIBrandDrug.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -3638,7 +3642,7 @@ namespace GARLADOR
             // 
             // label9
             // 
-            this.label9.Location = new System.Drawing.Point(288, 282);
+            this.label9.Location = new System.Drawing.Point(6, 233);
             this.label9.Size = new System.Drawing.Size(110, 20);
             this.label9.Name = "label9";
             this.label9.Text = "Therapeutic Class";
@@ -3646,7 +3650,7 @@ namespace GARLADOR
             // 
             // lblDICompDrug
             // 
-            this.lblDICompDrug.Location = new System.Drawing.Point(550, 80);
+            this.lblDICompDrug.Location = new System.Drawing.Point(278, 81);
             this.lblDICompDrug.Size = new System.Drawing.Size(110, 20);
             this.lblDICompDrug.Name = "lblDICompDrug";
             this.lblDICompDrug.Text = "Compound Drug";
@@ -3654,7 +3658,7 @@ namespace GARLADOR
             // 
             // label7
             // 
-            this.label7.Location = new System.Drawing.Point(6, 54);
+            this.label7.Location = new System.Drawing.Point(278, 30);
             this.label7.Size = new System.Drawing.Size(110, 20);
             this.label7.Name = "label7";
             this.label7.Text = "Color";
@@ -3662,7 +3666,7 @@ namespace GARLADOR
             // 
             // label1
             // 
-            this.label1.Location = new System.Drawing.Point(550, 54);
+            this.label1.Location = new System.Drawing.Point(6, 54);
             this.label1.Size = new System.Drawing.Size(110, 20);
             this.label1.Name = "label1";
             this.label1.Text = "Shape";
@@ -3670,7 +3674,7 @@ namespace GARLADOR
             // 
             // label4
             // 
-            this.label4.Location = new System.Drawing.Point(374, 130);
+            this.label4.Location = new System.Drawing.Point(374, 106);
             this.label4.Size = new System.Drawing.Size(110, 20);
             this.label4.Name = "label4";
             this.label4.Text = "Min Qty";
@@ -3678,7 +3682,7 @@ namespace GARLADOR
             // 
             // lblDICuQryOnHand
             // 
-            this.lblDICuQryOnHand.Location = new System.Drawing.Point(6, 130);
+            this.lblDICuQryOnHand.Location = new System.Drawing.Point(6, 106);
             this.lblDICuQryOnHand.Size = new System.Drawing.Size(110, 20);
             this.lblDICuQryOnHand.Name = "lblDICuQryOnHand";
             this.lblDICuQryOnHand.Text = "Qty On Hand";
@@ -3686,7 +3690,7 @@ namespace GARLADOR
             // 
             // lblDIMaxQtyOnHand
             // 
-            this.lblDIMaxQtyOnHand.Location = new System.Drawing.Point(646, 130);
+            this.lblDIMaxQtyOnHand.Location = new System.Drawing.Point(646, 106);
             this.lblDIMaxQtyOnHand.Size = new System.Drawing.Size(110, 20);
             this.lblDIMaxQtyOnHand.Name = "lblDIMaxQtyOnHand";
             this.lblDIMaxQtyOnHand.Text = "Max Qty";
@@ -3694,7 +3698,7 @@ namespace GARLADOR
             // 
             // lblRxRemark
             // 
-            this.lblRxRemark.Location = new System.Drawing.Point(6, 236);
+            this.lblRxRemark.Location = new System.Drawing.Point(6, 187);
             this.lblRxRemark.Size = new System.Drawing.Size(110, 20);
             this.lblRxRemark.Name = "lblRxRemark";
             this.lblRxRemark.Text = "Remark";
@@ -3702,7 +3706,7 @@ namespace GARLADOR
             // 
             // lblDIActDrug
             // 
-            this.lblDIActDrug.Location = new System.Drawing.Point(822, 80);
+            this.lblDIActDrug.Location = new System.Drawing.Point(550, 81);
             this.lblDIActDrug.Size = new System.Drawing.Size(110, 20);
             this.lblDIActDrug.Name = "lblDIActDrug";
             this.lblDIActDrug.Text = "Active Drug";
@@ -3710,8 +3714,8 @@ namespace GARLADOR
             // 
             // dgvpackage
             // 
-            this.dgvpackage.Location = new System.Drawing.Point(6, 298);
-            this.dgvpackage.Size = new System.Drawing.Size(1070, 200);
+            this.dgvpackage.Location = new System.Drawing.Point(6, 365);
+            this.dgvpackage.Size = new System.Drawing.Size(925, 200);
             this.dgvpackage.Name = "dgvpackage";
             this.dgvpackage.AllowUserToAddRows = false;
             this.dgvpackage.AllowUserToDeleteRows = false;
@@ -3721,8 +3725,8 @@ namespace GARLADOR
             // 
             // panel3
             // 
-            this.panel3.Location = new System.Drawing.Point(6, 260);
-            this.panel3.Size = new System.Drawing.Size(1070, 34);
+            this.panel3.Location = new System.Drawing.Point(6, 327);
+            this.panel3.Size = new System.Drawing.Size(925, 34);
             this.panel3.Name = "panel3";
             this.panel3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.panel3.Controls.Add(this.btnAddNewPack);
@@ -3769,7 +3773,7 @@ namespace GARLADOR
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1110, 690);
+            this.ClientSize = new System.Drawing.Size(970, 618);
             this.Controls.Add(this.btnAdd);
             this.Controls.Add(this.btnEdit);
             this.Controls.Add(this.btnDisplay);

@@ -38,6 +38,21 @@ namespace GARLADOR.Tests
             form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(form, args);
         }
 
+        /// <summary>
+        /// What a user sees and can press: the control lies inside each panel around it up to the
+        /// main window, a scrolling tab page scrolled to it as a user scrolls it.
+        /// </summary>
+        static void AssertReachable(Control control)
+        {
+            Assert.True(control.Visible, control.Name + " hidden");
+            for (Control c = control; c.Parent != null; c = c.Parent)
+            {
+                if (c.Parent is ScrollableControl && ((ScrollableControl)c.Parent).AutoScroll)
+                    ((ScrollableControl)c.Parent).ScrollControlIntoView(c);
+                Assert.True(c.Parent.ClientRectangle.Contains(c.Bounds), c.Name + " lies outside " + c.Parent.Name);
+            }
+        }
+
         [Fact]
         public void VendorMasterAddsFindsAndEditsAVendor()
         {
@@ -548,8 +563,10 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
-        /// File > Drug > Drug File: a drug found and opened, its acquisition cost changed and saved;
-        /// its Drug Price History lists the new cost with the drug's AWP.
+        /// File > Drug > Drug File: a drug found and opened, its acquisition cost changed and saved
+        /// with Zero Markup and a cash price basis, which show again when it is opened again; its
+        /// Order opens the drug's order popup and its Drug Price History lists the new cost with the
+        /// drug's AWP.
         /// </summary>
         [Fact]
         public void DrugPriceHistoryListsTheCostSavedOnTheDrugScreen()
@@ -572,10 +589,34 @@ namespace GARLADOR.Tests
                 Field<ComboBox>(form, "cmbDIControlClass").SelectedIndex = 1;
                 Field<ComboBox>(form, "cmbRifillExp").SelectedIndex = 1;
                 Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtAcquisitionCost").textBox1.Text = "10.10";
+                AssertReachable(Field<CheckBox>(form, "chkzeromarkup"));
+                Field<CheckBox>(form, "chkzeromarkup").Checked = true;
+                ComboBox cash = Field<ComboBox>(form, "cmbPriceForCash");
+                AssertReachable(cash);
+                Assert.True(cash.Enabled);
+                cash.SelectedIndex = 1;
                 Field<Button>(form, "btnDISave").Focus();
                 Call(form, "btnDISave_Click", Field<Button>(form, "btnDISave"), EventArgs.Empty);
 
                 Call(form, "dgvList_CellDoubleClick", Field<DataGridView>(form, "dgvList"), new DataGridViewCellEventArgs(1, 0));
+                Assert.Equal("Acq. Cost", cash.Text);
+                string order = null;
+                using (Timer timer = new Timer { Interval = 200 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        BelmeRix.Drug.OrderPopUp popup = Application.OpenForms.OfType<BelmeRix.Drug.OrderPopUp>().FirstOrDefault(f => f.Visible);
+                        if (popup == null)
+                            return;
+                        timer.Stop();
+                        order = Field<Label>(popup, "lblDrugName1").Text;
+                        Click(popup, "btnCancel_Click");
+                    };
+                    timer.Start();
+                    AssertReachable(Field<Button>(form, "btnOrder"));
+                    Field<Button>(form, "btnOrder").PerformClick();
+                }
+                Assert.Equal("HISTOLOL 5MG TAB", order);
                 Click(form, "btnDrugPriceHistory_Click");
                 DataGridView history = Field<DataGridView>(Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.Drug.DrugPriceChangeHistory>().Single(), "dgvHistory");
                 Assert.Equal("10.10 12.00", history.Rows[0].Cells["NewCost"].Value + " " + history.Rows[0].Cells["NewAWP"].Value);
@@ -583,8 +624,8 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
-        /// File > Drug > Drug File, Add, Copy From: the drug picked in the copy search fills the
-        /// screen (the search opened with an error and nothing was copied).
+        /// File > Drug > Drug File, Add, Copy From (inside its panel): the drug picked in the copy
+        /// search fills the screen (the search opened with an error and nothing was copied).
         /// </summary>
         [Fact]
         public void DrugScreenCopiesTheDrugPickedInCopyFrom()
@@ -611,6 +652,7 @@ namespace GARLADOR.Tests
                     };
                     timer.Start();
                     Messages.Clear();
+                    AssertReachable(Field<Button>(form, "btncopyfrom"));
                     Field<Button>(form, "btncopyfrom").PerformClick();
                 }
                 Assert.Empty(Messages);
