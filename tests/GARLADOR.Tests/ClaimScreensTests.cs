@@ -182,6 +182,59 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// After the sign-in window (which takes the computer's name), an Rx saved on the Rx screen
+        /// and paid from the Transmit Q, ticked on Display Profile and sent with Rev Rx, goes into
+        /// the Reversal Q: the profile says so, and Reversal Rx's Search lists it.
+        /// </summary>
+        [Fact]
+        public void PaidRxSentForReversalFromTheProfileIsListedInReversalRx()
+        {
+            Process claimSwitch = StartClaimSwitch();
+            try
+            {
+                GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+                using (Login login = new Login(DateTime.Now))
+                {
+                    login.Show();
+                    Application.DoEvents();
+                    typeof(Login).GetMethod("LoadPatient", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(login, null);
+                }
+                using (ProcessRx window = OpenWindow())
+                {
+                    string rx = EnteredRx(window, "REVERSER");
+                    Click(window, "transmitQToolStripMenuItem_Click");
+                    RxTransmit queue = Field<Panel>(window, "panel___Container").Controls.OfType<RxTransmit>().Single();
+                    Field<DataGridView>(queue, "grdRxList").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RxID"].Value.ToString() == rx).Cells["Select"].Value = true;
+                    queue.btnTransmit_Click(null, EventArgs.Empty);
+                    Assert.Equal(1, DB.GetData("select recordid from Rx_ClaimTransmission where rxid = " + rx + " and IsClaimAccepted = 1").Rows.Count);
+
+                    Click(window, "tlstripMenuDisplayProfile_Click");
+                    profile form = Field<Panel>(window, "panel___Container").Controls.OfType<profile>().Single();
+                    GARLADOR.Controls.SearchCombo box = Field<GARLADOR.Controls.SearchCombo>(form, "txtPName");
+                    box.TextBox1.Text = "REVERSER";
+                    Application.DoEvents();
+                    typeof(GARLADOR.Controls.SearchCombo).GetMethod("TextBox1_KeyPress_1", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { box.TextBox1, new KeyPressEventArgs('\r') });
+                    Click(form, "btnSearch_Click");
+                    DataGridView grid = Field<DataGridView>(form, "dgvPatient");
+                    ClickCell(grid, "DrugName", grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordId"].Value.ToString() == rx).Index);
+                    Messages.Clear();
+                    Click(form, "btnReverseRx_Click");
+                    string printId = new Rxprocessing().GetRxPrintID(rx);
+                    Assert.Equal("Rx# ( " + printId + " )\r\nsuccessfully added in Reversal Q.", Messages.Single());
+
+                    Click(window, "reversalRxToolStripMenuItem1_Click");
+                    BelmeRix.RxReveverse reversal = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.RxReveverse>().Single();
+                    Click(reversal, "btnGetSearchRx_Click");
+                    Assert.Equal(printId, Field<DataGridView>(reversal, "grdRxList").Rows.Cast<DataGridViewRow>().Single().Cells["Rx#"].Value.ToString());
+                }
+            }
+            finally
+            {
+                claimSwitch.Kill();
+            }
+        }
+
+        /// <summary>
         /// The Rx screen's Test Claim for an Rx saved there with DAW 1: the claim dialog shows DAW 1
         /// and its Transmit sends it (D8 1) to the switch, which pays it; Transmit on the paid
         /// claim's screen opens the secondary claim, also with DAW 1.

@@ -1,6 +1,6 @@
 CREATE TABLE dbo.rx_ReverseQ
 (
-    ComputerID int NULL,
+    ComputerID varchar(255) NULL,
     CreatedDate datetime NULL DEFAULT GETDATE(),
     RxID int NULL
 )
