@@ -44,7 +44,7 @@ namespace GARLADOR
             // 
             this.lblCount.AutoSize = true;
             this.lblCount.ForeColor = System.Drawing.Color.Maroon;
-            this.lblCount.Location = new System.Drawing.Point(300, 36);
+            this.lblCount.Location = new System.Drawing.Point(12, 370);
             this.lblCount.Name = "lblCount";
             this.lblCount.Text = "";
             // 

@@ -328,6 +328,7 @@ namespace GARLADOR
             this.tabPage1.Name = "tabPage1";
             this.tabPage1.Text = "Formula Information";
             this.tabPage1.UseVisualStyleBackColor = true;
+            this.tabPage1.Controls.Add(this.DGVSearchParent);
             this.tabPage1.Controls.Add(this.groupBox3);
             this.tabPage1.Controls.Add(this.groupBox4);
             this.tabPage1.Controls.Add(this.groupBox5);
@@ -543,7 +544,6 @@ namespace GARLADOR
             this.groupBox3.Controls.Add(this.LblMedicaidNo);
             this.groupBox3.Controls.Add(this.txtMedicaidNo);
             this.groupBox3.Controls.Add(this.chkPrintEduMsg);
-            this.groupBox3.Controls.Add(this.DGVSearchParent);
             // 
             // cmbDIUnitOfMes
             // 
@@ -1404,7 +1404,7 @@ namespace GARLADOR
             // 
             // DGVsearchDrug1
             // 
-            this.DGVsearchDrug1.Location = new System.Drawing.Point(6, 430);
+            this.DGVsearchDrug1.Location = new System.Drawing.Point(244, 100);
             this.DGVsearchDrug1.Size = new System.Drawing.Size(600, 150);
             this.DGVsearchDrug1.Name = "DGVsearchDrug1";
             this.DGVsearchDrug1.AllowUserToAddRows = false;
@@ -1416,7 +1416,7 @@ namespace GARLADOR
             // 
             // DGVsearchDrug
             // 
-            this.DGVsearchDrug.Location = new System.Drawing.Point(6, 586);
+            this.DGVsearchDrug.Location = new System.Drawing.Point(122, 28);
             this.DGVsearchDrug.Size = new System.Drawing.Size(600, 150);
             this.DGVsearchDrug.Name = "DGVsearchDrug";
             this.DGVsearchDrug.AllowUserToAddRows = false;

@@ -914,13 +914,16 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
-        /// File > Drug > Drug Compound Master: the Parent Drug box, entered and typed into, shows
-        /// its matches in the search list within the Formula Information box.
+        /// File > Drug > Drug Compound Master: the Parent Drug box, the ingredient's drug box
+        /// (Compound Drug tab) and the search box of Display, entered and typed into, show their
+        /// matches (eight drugs, eight formulas) in a search list on top, not cut off at the foot of
+        /// its box or tab; a click on an ingredient's match puts that drug in the box.
         /// </summary>
         [Fact]
-        public void CompoundFormulaParentDrugSearchShowsItsMatches()
+        public void CompoundFormulaSearchListsShowTheirMatches()
         {
-            DB.GetData("insert into rx_drug (Drug_Name, Status, Active_Drug) values ('PARATORIN 10MG TAB', 1, 1), ('PARATORIN 20MG TAB', 1, 1), ('PARATORIN 40MG TAB', 1, 1)");
+            for (int i = 1; i <= 8; i++)
+                DB.GetData("insert into rx_drug (Drug_Name, Status, Active_Drug, IsFormula) values ('PARATORIN " + i + "0MG TAB', 1, 1, 0), ('PARATORIN " + i + " CREAM', 1, 1, 1)");
             GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
             using (ProcessRx window = new ProcessRx(0))
             {
@@ -928,15 +931,27 @@ namespace GARLADOR.Tests
                 window.Show();
                 Click(window, "drugCompoundMasterToolStripMenuItem_Click");
                 DrugCompoundMaster form = Field<Panel>(window, "panel___Container").Controls.OfType<DrugCompoundMaster>().Single();
-                TextBox box = Field<GARLADOR.Controls.SearchCombo>(form, "txtSearchParentDrug").TextBox1;
-                box.Focus();
-                foreach (char c in "PARATOR")
-                    box.AppendText(c.ToString());
-                Application.DoEvents();
-                DataGridView list = Field<DataGridView>(form, "DGVSearchParent");
-                Assert.True(list.Visible);
-                Assert.Equal(3, list.Rows.Count);
-                Assert.True(Field<Panel>(form, "groupBox3").ClientRectangle.Contains(list.Bounds));
+                foreach (string name in new[] { "txtSearchParentDrug", "txtCDDNamePId1", "txtSearch" })
+                {
+                    if (name == "txtCDDNamePId1")
+                        Field<TabControl>(form, "grpDrugTab").SelectedIndex = 1;
+                    if (name == "txtSearch")
+                        Click(form, "btnDisplay_Click");
+                    GARLADOR.Controls.SearchCombo box = Field<GARLADOR.Controls.SearchCombo>(form, name);
+                    box.TextBox1.Focus();
+                    foreach (char c in "PARATOR")
+                        box.TextBox1.AppendText(c.ToString());
+                    Application.DoEvents();
+                    DataGridView list = box.SetCtr;
+                    Assert.True(list.Visible);
+                    Assert.Equal(name == "txtCDDNamePId1" ? 16 : 8, list.Rows.Count);
+                    Assert.True(list.Parent.ClientRectangle.Contains(list.Bounds) && list.Parent.Controls.GetChildIndex(list) == 0, name);
+                    if (name == "txtCDDNamePId1")
+                    {
+                        ClickCell(list, "DrugName", 0);
+                        Assert.Equal(list.Rows[0].Cells["DrugName"].Value.ToString(), box.TextBox1.Text);
+                    }
+                }
             }
         }
 

@@ -578,6 +578,14 @@ namespace GARLADOR.Tests
                 Assert.True(form.Controls.GetChildIndex(form.panel__1) < form.Controls.GetChildIndex(screens));
                 Assert.Equal("Edit", Field(form, "RxMode"));
                 Assert.Equal(rx, Field(form, "RxRecordID"));
+
+                // the window maximized on a 1366 x 768 screen shows the Rx's P (pending) button in
+                // the Rx header, and a press on it takes the Rx off the pending queue
+                form.Size = new System.Drawing.Size(1366, 768);
+                Button pending = Field<Button>(form, "btn___PendingStatus");
+                Assert.True(pending.Visible && pending.Parent.ClientRectangle.Contains(pending.Bounds));
+                pending.PerformClick();
+                Assert.False(pending.Visible);
             }
         }
 

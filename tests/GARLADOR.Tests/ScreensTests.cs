@@ -85,6 +85,32 @@ namespace GARLADOR.Tests
             }
         }
 
+        /// <summary>
+        /// View Updates (F6 on the sign-in window's Cancel, as admin with the tools password) on a
+        /// database with no version notes: "No updates published." shows clear of the installed
+        /// version, whose text carries the build's commit.
+        /// </summary>
+        [Fact]
+        public void ViewUpdatesShowsThatNoUpdatesArePublishedClearOfTheVersion()
+        {
+            using (Login login = new Login(DateTime.Now))
+            {
+                login.Show();
+                Application.DoEvents();
+                Field<Controls.SearchCombo>(login, "txtUsername").TextBox1.Text = "admin";
+                Set(login, "txtPassword", "admin_tools_password");
+                Button cancel = Field<Button>(login, "btnCancel");
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cancel, new object[] { new KeyEventArgs(Keys.F6) });
+                using (AutoUpdator updates = Application.OpenForms.OfType<AutoUpdator>().Single())
+                {
+                    Application.DoEvents();
+                    Label count = Field<Label>(updates, "lblCount");
+                    Assert.Equal("No updates published.", count.Text);
+                    Assert.False(count.Bounds.IntersectsWith(Field<Label>(updates, "lblVersion").Bounds));
+                }
+            }
+        }
+
         /// <summary>Home > NPI LookUp hands the NPI registry's address to the desktop's opener and the main window stays.</summary>
         [Fact]
         public void NpiLookUpOpensTheRegistryWithTheDesktopOpener()
