@@ -307,7 +307,7 @@ namespace GARLADOR.Tests
             vendor.AddVendor(vendor);
             DB.GetData("insert into sup_setting (IsActive, issftp, VendorAccountNumber) values (1, 0, 'MCK-1')");
             string drug = DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Qty_In_Hand, Status) values ('ATENOLOL 25MG MCK', '00378021801', '10', 1); select convert(int, scope_identity())").Rows[0][0].ToString();
-            string file = System.IO.Path.GetTempFileName();
+            string file = System.IO.Path.Combine(System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "garlador-invoice-" + Guid.NewGuid().ToString("N"))).FullName, "invoice.txt");
             System.IO.File.WriteAllLines(file, new[] { McKessonLine("ACCOUNT", "INVOICE", "NDC", "ITEM", "DESCRIPTION", "QTY", "UM", "SIZE", "COST"),
                 McKessonLine("123456", "9001", "00378021801", "1234567", "ATENOLOL 25MG MCK", "2", "EA", "100", "4.50"),
                 McKessonLine("123456", "9001", "00591040401", "7654321", "NEWDRUG 5MG MCK", "3", "EA", "30", "9.75") });
@@ -318,6 +318,9 @@ namespace GARLADOR.Tests
                 Call(window, "wholesalerInvoiceImportToolStripMenuItem_Click", window, EventArgs.Empty);
                 BelmeRix.Inventory.WholsellerInvoiceImport form = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.Inventory.WholsellerInvoiceImport>().Single();
                 Field<ComboBox>(form, "cmbVendor").SelectedValue = vendor.RecordId.ToString();
+                // Mono's file dialog opens in the folder it was last left in, kept in the user's Mono
+                // settings (one that is gone stops it with a message): the user browses to the invoice's.
+                typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig").GetMethod("SetValue").Invoke(null, new object[] { "FileDialog", "LastFolder", System.IO.Path.GetDirectoryName(file) });
                 AdminTests.WithDialog<Form>(d =>
                 {
                     Func<Control, Control[]> all = null;
