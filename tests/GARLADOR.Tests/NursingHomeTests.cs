@@ -352,5 +352,34 @@ namespace GARLADOR.Tests
             }
             Assert.Empty(new nursing().ListCombo().Select("Nursing_HomeName = 'NHM CLOSED'"));
         }
+
+        /// <summary>A form deleted on Form Master is no longer offered by Print MAR and MAR Setting.</summary>
+        [Fact]
+        public void FormDeletedOnFormMasterLeavesTheMarFormLists()
+        {
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                System.Windows.Forms.Panel container = Field<System.Windows.Forms.Panel>(window, "panel___Container");
+                Click(window, "tlstripMenuNursingHomeFromManager_Click");
+                NursingHomeFormManager forms = container.Controls.OfType<NursingHomeFormManager>().Single();
+                Set(forms, "txtFormName", "RETIRED MAR");
+                Click(forms, "btnSave_Click_1");
+                Click(forms, "btnDesplay_Click");
+                Set(forms, "txtSearchFormName", "RETIRED MAR");
+                Click(forms, "btnsearchiconSearch_Click");
+                ClickCell(Field<System.Windows.Forms.DataGridView>(forms, "grdListAll"), "Form Name", 0);
+                Click(forms, "btnDelete_Click_1");
+                Assert.Contains("Form deleted successfully.", Messages);
+                Click(window, "tlstripMenuPrintMAR_Click");
+                Click(window, "mARSettingToolStripMenuItem1_Click");
+                foreach (System.Windows.Forms.ComboBox list in new[] { Field<System.Windows.Forms.ComboBox>(container.Controls.OfType<PrintMAR>().Single(), "cmbForm"),
+                                                                      Field<System.Windows.Forms.ComboBox>(container.Controls.OfType<BelmeRix.Administration.LTCMarReportSetting>().Single(), "CmbDefaultForm") })
+                {
+                    Assert.DoesNotContain("RETIRED MAR", list.Items.Cast<object>().Select(list.GetItemText));
+                }
+            }
+        }
     }
 }

@@ -57,12 +57,14 @@ namespace GARLADOR.BLL
             }
         }
 
-        /// <summary>Marks the form of RecordID deleted; it leaves the lists.</summary>
+        /// <summary>Deletes the form of RecordID; it leaves the lists (Print MAR and MAR Setting list every row).</summary>
         public string DeleteForm()
         {
             try
             {
-                DB.SetData(DbValue.Update("RX_FormType", "RecordID", RecordID, "Status", (int)Utils.Status.Deleted, "ModifiedDate", DateTime.Now));
+                SqlCommand command = new SqlCommand("delete from RX_FormType where RecordID = @RecordID");
+                command.Parameters.AddWithValue("@RecordID", RecordID);
+                DB.SetData(command);
                 return Utils.Result.Success.ToString();
             }
             catch (Exception ex)
