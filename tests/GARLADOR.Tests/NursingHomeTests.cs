@@ -381,5 +381,32 @@ namespace GARLADOR.Tests
                 }
             }
         }
+    
+
+        /// <summary>
+        /// Print MAR gives a form of Form Master its MAR disclaimer line with the default literal
+        /// order settings, which MAR Setting shows for the form: 35 characters a line, 100 of the sig a block.
+        /// </summary>
+        [Fact]
+        public void MarSettingShowsTheLiteralOrderDefaultsPrintMarGaveANewForm()
+        {
+            DB.ExecuteQuery("delete from Rx_MARReport where item = 'MARDisclaimer'"); // as on a new database
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                System.Windows.Forms.Panel container = Field<System.Windows.Forms.Panel>(window, "panel___Container");
+                Click(window, "tlstripMenuNursingHomeFromManager_Click");
+                Set(container.Controls.OfType<NursingHomeFormManager>().Single(), "txtFormName", "LITERAL MAR");
+                Click(container.Controls.OfType<NursingHomeFormManager>().Single(), "btnSave_Click_1");
+                Click(window, "tlstripMenuPrintMAR_Click");
+                Click(window, "mARSettingToolStripMenuItem1_Click");
+                BelmeRix.Administration.LTCMarReportSetting setting = container.Controls.OfType<BelmeRix.Administration.LTCMarReportSetting>().Single();
+                System.Windows.Forms.ComboBox form = Field<System.Windows.Forms.ComboBox>(setting, "CmbDefaultForm");
+                form.SelectedIndex = form.Items.Cast<object>().Select(form.GetItemText).ToList().IndexOf("LITERAL MAR");
+                Assert.Equal("35", Field<GARLADOR.Controls.NumGARLADORCtrl>(setting, "txtLiteralLineBreak").textBox1.Text);
+                Assert.Equal("100", Field<GARLADOR.Controls.NumGARLADORCtrl>(setting, "txtTotalSigCharPerBlock").textBox1.Text);
+            }
+        }
     }
 }

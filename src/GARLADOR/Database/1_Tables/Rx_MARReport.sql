@@ -11,8 +11,8 @@ CREATE TABLE dbo.Rx_MARReport
     Rx_SectionGap varchar(255) NULL,
     FontFamily varchar(255) NULL,
     formtype int NULL,
-    TotalSigCharPerBlock varchar(255) NULL,
-    LinesPerBlockOfLiteralOrder varchar(255) NULL,
     LiteralOrderLineBreak varchar(255) NULL,
+    LinesPerBlockOfLiteralOrder varchar(255) NULL,
+    TotalSigCharPerBlock varchar(255) NULL,
     AllergyLength varchar(255) NULL
 )
