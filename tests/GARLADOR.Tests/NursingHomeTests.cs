@@ -70,6 +70,7 @@ namespace GARLADOR.Tests
             int fay = Patient("RXLOG, FAY", home);
             int april = Fill(fay, "RXLOG APRIL", "08:00 AM,,,,,", new DateTime(2026, 4, 10));
             Fill(fay, "RXLOG MAY", "08:00 AM,,,,,", new DateTime(2026, 5, 10));
+            DB.ExecuteQuery("update rx_process set IsTreatment = 1 where recordid = " + april); // Maint "Yes" on the MAR timings dialog
             using (NursingHomeRxLog screen = new NursingHomeRxLog())
             {
                 screen.Show();
@@ -79,6 +80,7 @@ namespace GARLADOR.Tests
                 Click(screen, "btnGenReport_Click_1");
                 System.Windows.Forms.DataGridView grid = Field<System.Windows.Forms.DataGridView>(screen, "dgvSearch");
                 Assert.Equal(new[] { april }, grid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Select(r => Convert.ToInt32(r.Cells["RecordId"].Value)).ToArray());
+                Assert.Equal("Yes", grid.Rows[0].Cells["MaintMAR"].Value);
 
                 Field<System.Windows.Forms.DateTimePicker>(screen, "DtpFrom").Value = new DateTime(2026, 3, 1);
                 Field<System.Windows.Forms.DateTimePicker>(screen, "DtpTo").Value = new DateTime(2026, 3, 31);
