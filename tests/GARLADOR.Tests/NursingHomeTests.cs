@@ -70,6 +70,7 @@ namespace GARLADOR.Tests
             int fay = Patient("RXLOG, FAY", home);
             int april = Fill(fay, "RXLOG APRIL", "08:00 AM,,,,,", new DateTime(2026, 4, 10));
             Fill(fay, "RXLOG MAY", "08:00 AM,,,,,", new DateTime(2026, 5, 10));
+            DB.ExecuteQuery("update rx_process set IsTreatment = 1 where recordid = " + april); // Maint "Yes" on the MAR timings dialog
             using (NursingHomeRxLog screen = new NursingHomeRxLog())
             {
                 screen.Show();
@@ -79,6 +80,7 @@ namespace GARLADOR.Tests
                 Click(screen, "btnGenReport_Click_1");
                 System.Windows.Forms.DataGridView grid = Field<System.Windows.Forms.DataGridView>(screen, "dgvSearch");
                 Assert.Equal(new[] { april }, grid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Select(r => Convert.ToInt32(r.Cells["RecordId"].Value)).ToArray());
+                Assert.Equal("Yes", grid.Rows[0].Cells["MaintMAR"].Value);
 
                 Field<System.Windows.Forms.DateTimePicker>(screen, "DtpFrom").Value = new DateTime(2026, 3, 1);
                 Field<System.Windows.Forms.DateTimePicker>(screen, "DtpTo").Value = new DateTime(2026, 3, 31);
@@ -351,6 +353,62 @@ namespace GARLADOR.Tests
                 Assert.Equal("Record Not Found..!!", Messages[Messages.Count - 1]);
             }
             Assert.Empty(new nursing().ListCombo().Select("Nursing_HomeName = 'NHM CLOSED'"));
+        }
+
+        /// <summary>A form deleted on Form Master is no longer offered by Print MAR and MAR Setting.</summary>
+        [Fact]
+        public void FormDeletedOnFormMasterLeavesTheMarFormLists()
+        {
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                System.Windows.Forms.Panel container = Field<System.Windows.Forms.Panel>(window, "panel___Container");
+                Click(window, "tlstripMenuNursingHomeFromManager_Click");
+                NursingHomeFormManager forms = container.Controls.OfType<NursingHomeFormManager>().Single();
+                Set(forms, "txtFormName", "RETIRED MAR");
+                Click(forms, "btnSave_Click_1");
+                Click(forms, "btnDesplay_Click");
+                Set(forms, "txtSearchFormName", "RETIRED MAR");
+                Click(forms, "btnsearchiconSearch_Click");
+                ClickCell(Field<System.Windows.Forms.DataGridView>(forms, "grdListAll"), "Form Name", 0);
+                Click(forms, "btnDelete_Click_1");
+                Assert.Contains("Form deleted successfully.", Messages);
+                Click(window, "tlstripMenuPrintMAR_Click");
+                Click(window, "mARSettingToolStripMenuItem1_Click");
+                foreach (System.Windows.Forms.ComboBox list in new[] { Field<System.Windows.Forms.ComboBox>(container.Controls.OfType<PrintMAR>().Single(), "cmbForm"),
+                                                                      Field<System.Windows.Forms.ComboBox>(container.Controls.OfType<BelmeRix.Administration.LTCMarReportSetting>().Single(), "CmbDefaultForm") })
+                {
+                    Assert.DoesNotContain("RETIRED MAR", list.Items.Cast<object>().Select(list.GetItemText));
+                }
+            }
+        }
+    
+
+        /// <summary>
+        /// Print MAR gives a form of Form Master its MAR disclaimer line with the default literal
+        /// order settings, which MAR Setting shows for the form: 35 characters a line, 100 of the sig a block.
+        /// </summary>
+        [Fact]
+        public void MarSettingShowsTheLiteralOrderDefaultsPrintMarGaveANewForm()
+        {
+            DB.ExecuteQuery("delete from Rx_MARReport where item = 'MARDisclaimer'"); // as on a new database
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                System.Windows.Forms.Panel container = Field<System.Windows.Forms.Panel>(window, "panel___Container");
+                Click(window, "tlstripMenuNursingHomeFromManager_Click");
+                Set(container.Controls.OfType<NursingHomeFormManager>().Single(), "txtFormName", "LITERAL MAR");
+                Click(container.Controls.OfType<NursingHomeFormManager>().Single(), "btnSave_Click_1");
+                Click(window, "tlstripMenuPrintMAR_Click");
+                Click(window, "mARSettingToolStripMenuItem1_Click");
+                BelmeRix.Administration.LTCMarReportSetting setting = container.Controls.OfType<BelmeRix.Administration.LTCMarReportSetting>().Single();
+                System.Windows.Forms.ComboBox form = Field<System.Windows.Forms.ComboBox>(setting, "CmbDefaultForm");
+                form.SelectedIndex = form.Items.Cast<object>().Select(form.GetItemText).ToList().IndexOf("LITERAL MAR");
+                Assert.Equal("35", Field<GARLADOR.Controls.NumGARLADORCtrl>(setting, "txtLiteralLineBreak").textBox1.Text);
+                Assert.Equal("100", Field<GARLADOR.Controls.NumGARLADORCtrl>(setting, "txtTotalSigCharPerBlock").textBox1.Text);
+            }
         }
     }
 }
