@@ -927,17 +927,41 @@ namespace GARLADOR.Tests
             }
         }
 
-        /// <summary>Import Mckesson Catalog lists the catalogue's rows with the type their item code names.</summary>
+        /// <summary>
+        /// Import Mckesson Catalog lists the catalogue's rows with the type their item code names;
+        /// Update of an Rx drug's row gives the drug the new prices, which its Drug Price History lists.
+        /// </summary>
         [Fact]
         public void McKessonCatalogueListsItsRowsByItemType()
         {
             Insert("insert into rx_vendor (VendorName, VendorAccNo, Status) values ('MCKESSON', 'MK2002', 1)");
             Insert("insert into sup_vendordrugpricedetail (VendorAccNo, VendorItemNumber, NDC, DrugName, itemtype, Pack, Size, AcqCost, AWP, CreatedDate) values ('MK2002', '1234567', '00904201360', 'CATALOG ASPIRIN', 'N', '1', '100', 0.02, 0.05, @D)", "@D", DateTime.Now);
-            using (BelmeRix.Inventory.AutoVendorDrugPriceUpdate form = Open(new BelmeRix.Inventory.AutoVendorDrugPriceUpdate()))
+            Insert("insert into sup_vendordrugpricedetail (VendorAccNo, VendorItemNumber, NDC, DrugName, itemtype, Pack, Size, AcqCost, AWP, CreatedDate) values ('MK2002', '7654321', '00904201460', 'CATALOGOL 10MG TAB', 'E', '1', '100', 0.02, 5.25, @D)", "@D", DateTime.Now);
+            Insert("insert into rx_drug (Drug_Name, NDC_ProductID, Pkg_Size, Acquisition_Cost, Drug_AWP, Status, Active_Drug) values ('CATALOGOL 10MG TAB', '00904-2014-60', 100, 1.5, 3, 1, 1)");
+            ClsGeneral.LoadDrug();
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            using (ProcessRx window = new ProcessRx(0))
             {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "importMckessonCatalogToolStripMenuItem_Click");
+                BelmeRix.Inventory.AutoVendorDrugPriceUpdate form = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.Inventory.AutoVendorDrugPriceUpdate>().Single();
                 Assert.Empty(Messages);
                 DataGridViewRow row = Field<DataGridView>(form, "dgvInvoice").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Drug"].Value.ToString() == "CATALOG ASPIRIN");
                 Assert.Equal("OTC|MCKESSON", row.Cells["Type"].Value + "|" + row.Cells["VendorName"].Value);
+                Click(form, "btnSelectAll_Click");
+                Click(form, "btnUpdate_Click");
+                Assert.Equal("Drug Price Updated succefully.", Messages.Last());
+
+                Click(window, "drugFileToolStripMenuItem1_Click");
+                GARLADOR.Drug drug = Field<Panel>(window, "panel___Container").Controls.OfType<GARLADOR.Drug>().Single();
+                Click(drug, "btnDisplay_Click");
+                Field<Controls.SearchCombo>(drug, "txtSearch").TextBox1.Text = "CATALOGOL";
+                Click(drug, "btnSearch_Click");
+                Call(drug, "dgvList_CellDoubleClick", Field<DataGridView>(drug, "dgvList"), new DataGridViewCellEventArgs(1, 0));
+                Click(drug, "btnDrugPriceHistory_Click");
+                DataGridView history = Field<DataGridView>(Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.Drug.DrugPriceChangeHistory>().Single(), "dgvHistory");
+                Assert.Equal("2.00 5.25 Vendor Auto Drug Price Update", history.Rows[0].Cells["NewCost"].Value + " " + history.Rows[0].Cells["NewAWP"].Value + " " + history.Rows[0].Cells["Source"].Value);
             }
         }
 

@@ -486,7 +486,8 @@ namespace GARLADOR.BLL
 
         /// <summary>
         /// Records a price of the drug in Rx_DrugPriceHistory when it differs from the last one
-        /// recorded (a blank or unknown drug records nothing).
+        /// recorded; DrugID "0" (a vendor price file) records it for each drug of the NDC (a blank
+        /// or unknown drug records nothing).
         /// </summary>
         public bool DrugPriceHistory(string DrugID, string NDC, string AcqCost, string AWP, string UserID, string Source)
         {
@@ -495,7 +496,14 @@ namespace GARLADOR.BLL
                 long id = DbValue.ID(DrugID);
                 if (id <= 0)
                 {
-                    return false;
+                    SqlCommand byNdc = new SqlCommand("select RecordID from rx_drug where replace(NDC_ProductID,'-','') = @NDC and @NDC <> ''");
+                    byNdc.Parameters.AddWithValue("@NDC", (NDC ?? "").Replace("-", "").Trim());
+                    bool recorded = false;
+                    foreach (DataRow drug in DB.GetData(byNdc).Rows)
+                    {
+                        recorded = DrugPriceHistory(drug["RecordID"].ToString(), NDC, AcqCost, AWP, UserID, Source) | recorded;
+                    }
+                    return recorded;
                 }
                 SqlCommand last = new SqlCommand("select top 1 AcqCost, AWP from Rx_DrugPriceHistory where DrugID = @DrugID order by RecordID desc");
                 last.Parameters.AddWithValue("@DrugID", id);
