@@ -109,7 +109,8 @@ namespace GARLADOR.Tests
 
         /// <summary>
         /// A purchase saved on Inventory Update with its acquisition cost typed as 2.5 and left
-        /// (2.50) shows Cost 2.50 on Return Inventory when it is picked for a return.
+        /// (2.50) is listed on Return Inventory without the ids of transfers and shows Cost 2.50
+        /// when it is picked for a return.
         /// </summary>
         [Fact]
         public void ReturnInventoryShowsThePurchasesAcqCostAsEntered()
@@ -145,6 +146,9 @@ namespace GARLADOR.Tests
                 search.TextBox1.Text = "METFORMIN 500MG ACQCOST";
                 search.Tag = drug;
                 Click(returns, "btnSearch_Click");
+                DataGridView list = Field<DataGridView>(returns, "dgvDisplayPrint");
+                Assert.Equal("Dated|Drug Name|Invoice No.|Type|InvType|QTY|QTY Credited|QTY Debited|QOH|AcqCost|Vendor|Remark",
+                    string.Join("|", list.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible && c.Name != "SNo").Select(c => c.HeaderText)));
                 Call(returns, "dgvDisplayPrint_CellDoubleClick", null, new DataGridViewCellEventArgs(1, 0));
                 Assert.Equal("2.50", Field<TextBox>(returns, "txtCost").Text);
             }

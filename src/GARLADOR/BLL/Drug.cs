@@ -654,15 +654,18 @@ namespace GARLADOR.BLL
         /// <summary>
         /// The drug's inventory entries of one kind (Purchased when none is named; a name with a
         /// dot, e.g. "Transfered.Data", is taken up to the dot), numbered in SNo: the inventory
-        /// type's id (InventoryType) and name (InvType), and for a transfer its side (To, From)
-        /// and the other side's inventory type (TranferInvType).
+        /// type's id (InventoryType) and name (InvType), and for a transfer the ids its screen
+        /// reads (RefRecordID, DrugID), its side (To, From) and the other side's inventory type
+        /// (TranferInvType).
         /// </summary>
         public DataTable SearchInventory(string DrugID, string Type = "Purchased")
         {
             string type = (Type ?? "Purchased").Split('.')[0].Trim();
-            SqlCommand command = new SqlCommand("select i.RecordID, i.RefRecordid as 'RefRecordID', i.drugid as 'DrugID', convert(varchar(10), i.PurchaseDate, 101) as 'Dated', "
+            bool transfer = type == "Transfered";
+            SqlCommand command = new SqlCommand("select i.RecordID, " + (transfer ? "i.RefRecordid as 'RefRecordID', i.drugid as 'DrugID', " : "") + "convert(varchar(10), i.PurchaseDate, 101) as 'Dated', "
                 + "isnull(d.Drug_Name, i.DrugName) as 'Drug Name', isnull(i.NDC_ProductID, d.NDC_ProductID) as 'NDC #', isnull(i.InvoiceNo,'') as 'Invoice No.', "
-                + "i.Type, replace(i.Type, 'Transfered ', '') as 'TransferType', isnull(t.InvType,'') as 'InvType', i.InventoryType as 'InventoryType', r.InventoryType as 'TranferInvType', "
+                + "i.Type, " + (transfer ? "replace(i.Type, 'Transfered ', '') as 'TransferType', " : "") + "isnull(t.InvType,'') as 'InvType', i.InventoryType as 'InventoryType', "
+                + (transfer ? "r.InventoryType as 'TranferInvType', " : "")
                 + "case when i.Type = 'Purchased' then i.QtyCredited else i.QtyDebited end as 'QTY', i.QtyCredited as 'QTY Credited', i.QtyDebited as 'QTY Debited', "
                 + "isnull(d.Qty_In_Hand,'0') as 'QOH', i.AcqCost, isnull(i.VendorName,'') as 'Vendor', isnull(i.Remark,'') as 'Remark' "
                 + "from rx_inventoryupdate i left join rx_drug d on d.RecordID = i.drugid left join rx_inventorytype t on t.RecordID = i.InventoryType left join rx_inventoryupdate r on r.recordid = i.RefRecordid "
