@@ -154,6 +154,25 @@ namespace GARLADOR.Tests
             }
         }
 
+        /// <summary>Reorder Inventory Management lists a drug below its minimum on hand, without its record id.</summary>
+        [Fact]
+        public void ReorderInventoryListsADrugBelowItsMinimum()
+        {
+            DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Pkg_Size, Qty_In_Hand, Min_Qty_On_Hand, MaxQtyOnHand, Control_Class, Status, Active_Drug) values ('SERTRALINE 50MG REORDER', '00049-4900-66', 100, '10', 50, 100, 1, 1, 1)");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "returnInventoryToolStripMenuItem_Click");
+                RecorderInventoryReport form = Field<Panel>(window, "panel___Container").Controls.OfType<RecorderInventoryReport>().Single();
+                Field<TabControl>(form, "tabSaleData").SelectedIndex = 1;
+                DataGridView rol = Field<DataGridView>(form, "dgvROL");
+                DataGridViewRow row = rol.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Drug Name"].Value.ToString() == "SERTRALINE 50MG REORDER");
+                Assert.Equal("10 50 100", row.Cells["QOH"].Value + " " + row.Cells["MinQty"].Value + " " + row.Cells["OrderQty"].Value);
+                Assert.DoesNotContain(rol.Columns.Cast<DataGridViewColumn>(), c => c.Visible && c.Name == "RecordID");
+            }
+        }
+
         [Fact]
         public void AuditSetsTheCountedQuantityAndItsDeleteUndoesIt()
         {

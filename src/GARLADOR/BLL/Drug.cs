@@ -739,14 +739,14 @@ namespace GARLADOR.BLL
                 }
             }
             string only = ids.Count > 0 ? " and D.RecordID in (" + string.Join(",", ids.ToArray()) + ")" : "";
-            used.CommandText = "select D.RecordID, isnull(D.Drug_Name,'') as 'Drug Name', isnull(D.Control_Class,0) as 'Class', D.Pkg_Size as 'Pkg Size', "
+            used.CommandText = "select isnull(D.Drug_Name,'') as 'Drug Name', isnull(D.Control_Class,0) as 'Class', D.Pkg_Size as 'Pkg Size', "
                 + "isnull(D.NDC_ProductID,'') as 'DIN', isnull(D.Qty_In_Hand,'0') as 'QOH', sum(isnull(P.QtyFilled,0)) as 'QtyUsed', D.Drug_AWP as 'AWP', "
                 + "case when isnull(D.Generic_Drug,'0') = '1' then 'Y' else 'N' end as 'Generic' from rx_process P inner join rx_drug D on D.RecordID = P.drugid "
                 + "where P.fill_date >= @From and P.fill_date < dateadd(day, 1, @To)" + only
                 + " group by D.RecordID, D.Drug_Name, D.Control_Class, D.Pkg_Size, D.NDC_ProductID, D.Qty_In_Hand, D.Drug_AWP, D.Generic_Drug order by D.Drug_Name";
             used.Parameters.AddWithValue("@From", DbValue.Date(FromDate));
             used.Parameters.AddWithValue("@To", DbValue.Date(ToDate));
-            reorder.CommandText = "select D.RecordID, isnull(D.Drug_Name,'') as 'Drug Name', isnull(D.Control_Class,0) as 'Class', D.Pkg_Size as 'Pkg Size', "
+            reorder.CommandText = "select isnull(D.Drug_Name,'') as 'Drug Name', isnull(D.Control_Class,0) as 'Class', D.Pkg_Size as 'Pkg Size', "
                 + "isnull(D.NDC_ProductID,'') as 'NDC', isnull(D.Qty_In_Hand,'0') as 'QOH', isnull(D.Min_Qty_On_Hand,0) as 'MinQty', isnull(D.MaxQtyOnHand,0) as 'MaxQty', "
                 + "D.Drug_AWP as 'AWP', case when isnull(D.Generic_Drug,'0') = '1' then 'Y' else 'N' end as 'Generic' from rx_drug D "
                 + "where isnull(D.Status,1) <> 2 and isnull(D.Active_Drug,0) = 1 and convert(decimal(18,3), isnull(D.Qty_In_Hand,'0')) < isnull(D.Min_Qty_On_Hand,0)" + only
