@@ -109,7 +109,8 @@ namespace GARLADOR.Tests
 
         /// <summary>
         /// A purchase saved on Inventory Update with its acquisition cost typed as 2.5 and left
-        /// (2.50) shows Cost 2.50 on Return Inventory when it is picked for a return.
+        /// (2.50) is listed on Return Inventory without the ids of transfers and shows Cost 2.50
+        /// when it is picked for a return.
         /// </summary>
         [Fact]
         public void ReturnInventoryShowsThePurchasesAcqCostAsEntered()
@@ -145,8 +146,30 @@ namespace GARLADOR.Tests
                 search.TextBox1.Text = "METFORMIN 500MG ACQCOST";
                 search.Tag = drug;
                 Click(returns, "btnSearch_Click");
+                DataGridView list = Field<DataGridView>(returns, "dgvDisplayPrint");
+                Assert.Equal("Dated|Drug Name|Invoice No.|Type|InvType|QTY|QTY Credited|QTY Debited|QOH|AcqCost|Vendor|Remark",
+                    string.Join("|", list.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible && c.Name != "SNo").Select(c => c.HeaderText)));
                 Call(returns, "dgvDisplayPrint_CellDoubleClick", null, new DataGridViewCellEventArgs(1, 0));
                 Assert.Equal("2.50", Field<TextBox>(returns, "txtCost").Text);
+            }
+        }
+
+        /// <summary>Reorder Inventory Management lists a drug below its minimum on hand, without its record id.</summary>
+        [Fact]
+        public void ReorderInventoryListsADrugBelowItsMinimum()
+        {
+            DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Pkg_Size, Qty_In_Hand, Min_Qty_On_Hand, MaxQtyOnHand, Control_Class, Status, Active_Drug) values ('SERTRALINE 50MG REORDER', '00049-4900-66', 100, '10', 50, 100, 1, 1, 1)");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "returnInventoryToolStripMenuItem_Click");
+                RecorderInventoryReport form = Field<Panel>(window, "panel___Container").Controls.OfType<RecorderInventoryReport>().Single();
+                Field<TabControl>(form, "tabSaleData").SelectedIndex = 1;
+                DataGridView rol = Field<DataGridView>(form, "dgvROL");
+                DataGridViewRow row = rol.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Drug Name"].Value.ToString() == "SERTRALINE 50MG REORDER");
+                Assert.Equal("10 50 100", row.Cells["QOH"].Value + " " + row.Cells["MinQty"].Value + " " + row.Cells["OrderQty"].Value);
+                Assert.DoesNotContain(rol.Columns.Cast<DataGridViewColumn>(), c => c.Visible && c.Name == "RecordID");
             }
         }
 

@@ -486,7 +486,8 @@ namespace GARLADOR.BLL
 
         /// <summary>
         /// Records a price of the drug in Rx_DrugPriceHistory when it differs from the last one
-        /// recorded (a blank or unknown drug records nothing).
+        /// recorded; DrugID "0" (a vendor price file) records it for each drug of the NDC (a blank
+        /// or unknown drug records nothing).
         /// </summary>
         public bool DrugPriceHistory(string DrugID, string NDC, string AcqCost, string AWP, string UserID, string Source)
         {
@@ -495,7 +496,14 @@ namespace GARLADOR.BLL
                 long id = DbValue.ID(DrugID);
                 if (id <= 0)
                 {
-                    return false;
+                    SqlCommand byNdc = new SqlCommand("select RecordID from rx_drug where replace(NDC_ProductID,'-','') = @NDC and @NDC <> ''");
+                    byNdc.Parameters.AddWithValue("@NDC", (NDC ?? "").Replace("-", "").Trim());
+                    bool recorded = false;
+                    foreach (DataRow drug in DB.GetData(byNdc).Rows)
+                    {
+                        recorded = DrugPriceHistory(drug["RecordID"].ToString(), NDC, AcqCost, AWP, UserID, Source) | recorded;
+                    }
+                    return recorded;
                 }
                 SqlCommand last = new SqlCommand("select top 1 AcqCost, AWP from Rx_DrugPriceHistory where DrugID = @DrugID order by RecordID desc");
                 last.Parameters.AddWithValue("@DrugID", id);
@@ -646,15 +654,18 @@ namespace GARLADOR.BLL
         /// <summary>
         /// The drug's inventory entries of one kind (Purchased when none is named; a name with a
         /// dot, e.g. "Transfered.Data", is taken up to the dot), numbered in SNo: the inventory
-        /// type's id (InventoryType) and name (InvType), and for a transfer its side (To, From)
-        /// and the other side's inventory type (TranferInvType).
+        /// type's id (InventoryType) and name (InvType), and for a transfer the ids its screen
+        /// reads (RefRecordID, DrugID), its side (To, From) and the other side's inventory type
+        /// (TranferInvType).
         /// </summary>
         public DataTable SearchInventory(string DrugID, string Type = "Purchased")
         {
             string type = (Type ?? "Purchased").Split('.')[0].Trim();
-            SqlCommand command = new SqlCommand("select i.RecordID, i.RefRecordid as 'RefRecordID', i.drugid as 'DrugID', convert(varchar(10), i.PurchaseDate, 101) as 'Dated', "
+            bool transfer = type == "Transfered";
+            SqlCommand command = new SqlCommand("select i.RecordID, " + (transfer ? "i.RefRecordid as 'RefRecordID', i.drugid as 'DrugID', " : "") + "convert(varchar(10), i.PurchaseDate, 101) as 'Dated', "
                 + "isnull(d.Drug_Name, i.DrugName) as 'Drug Name', isnull(i.NDC_ProductID, d.NDC_ProductID) as 'NDC #', isnull(i.InvoiceNo,'') as 'Invoice No.', "
-                + "i.Type, replace(i.Type, 'Transfered ', '') as 'TransferType', isnull(t.InvType,'') as 'InvType', i.InventoryType as 'InventoryType', r.InventoryType as 'TranferInvType', "
+                + "i.Type, " + (transfer ? "replace(i.Type, 'Transfered ', '') as 'TransferType', " : "") + "isnull(t.InvType,'') as 'InvType', i.InventoryType as 'InventoryType', "
+                + (transfer ? "r.InventoryType as 'TranferInvType', " : "")
                 + "case when i.Type = 'Purchased' then i.QtyCredited else i.QtyDebited end as 'QTY', i.QtyCredited as 'QTY Credited', i.QtyDebited as 'QTY Debited', "
                 + "isnull(d.Qty_In_Hand,'0') as 'QOH', i.AcqCost, isnull(i.VendorName,'') as 'Vendor', isnull(i.Remark,'') as 'Remark' "
                 + "from rx_inventoryupdate i left join rx_drug d on d.RecordID = i.drugid left join rx_inventorytype t on t.RecordID = i.InventoryType left join rx_inventoryupdate r on r.recordid = i.RefRecordid "
@@ -728,14 +739,14 @@ namespace GARLADOR.BLL
                 }
             }
             string only = ids.Count > 0 ? " and D.RecordID in (" + string.Join(",", ids.ToArray()) + ")" : "";
-            used.CommandText = "select D.RecordID, isnull(D.Drug_Name,'') as 'Drug Name', isnull(D.Control_Class,0) as 'Class', D.Pkg_Size as 'Pkg Size', "
+            used.CommandText = "select isnull(D.Drug_Name,'') as 'Drug Name', isnull(D.Control_Class,0) as 'Class', D.Pkg_Size as 'Pkg Size', "
                 + "isnull(D.NDC_ProductID,'') as 'DIN', isnull(D.Qty_In_Hand,'0') as 'QOH', sum(isnull(P.QtyFilled,0)) as 'QtyUsed', D.Drug_AWP as 'AWP', "
                 + "case when isnull(D.Generic_Drug,'0') = '1' then 'Y' else 'N' end as 'Generic' from rx_process P inner join rx_drug D on D.RecordID = P.drugid "
                 + "where P.fill_date >= @From and P.fill_date < dateadd(day, 1, @To)" + only
                 + " group by D.RecordID, D.Drug_Name, D.Control_Class, D.Pkg_Size, D.NDC_ProductID, D.Qty_In_Hand, D.Drug_AWP, D.Generic_Drug order by D.Drug_Name";
             used.Parameters.AddWithValue("@From", DbValue.Date(FromDate));
             used.Parameters.AddWithValue("@To", DbValue.Date(ToDate));
-            reorder.CommandText = "select D.RecordID, isnull(D.Drug_Name,'') as 'Drug Name', isnull(D.Control_Class,0) as 'Class', D.Pkg_Size as 'Pkg Size', "
+            reorder.CommandText = "select isnull(D.Drug_Name,'') as 'Drug Name', isnull(D.Control_Class,0) as 'Class', D.Pkg_Size as 'Pkg Size', "
                 + "isnull(D.NDC_ProductID,'') as 'NDC', isnull(D.Qty_In_Hand,'0') as 'QOH', isnull(D.Min_Qty_On_Hand,0) as 'MinQty', isnull(D.MaxQtyOnHand,0) as 'MaxQty', "
                 + "D.Drug_AWP as 'AWP', case when isnull(D.Generic_Drug,'0') = '1' then 'Y' else 'N' end as 'Generic' from rx_drug D "
                 + "where isnull(D.Status,1) <> 2 and isnull(D.Active_Drug,0) = 1 and convert(decimal(18,3), isnull(D.Qty_In_Hand,'0')) < isnull(D.Min_Qty_On_Hand,0)" + only
