@@ -454,7 +454,8 @@ namespace GARLADOR.Tests
         /// <summary>
         /// Charge Account Statement sends last month's statement of a VFI account to the VFI host
         /// of the settings (File > Settings > Miscellaneous Setting); Acct Mgmt > Charge Account
-        /// Reports > VFI History then lists it as sent.
+        /// Reports > VFI History then lists it as sent, with its balance in cents, as do Charge
+        /// Account Statement History and Charge Account payment's last statement balance.
         /// </summary>
         [Fact]
         public void VfiStatementSentIsListedInTheVfiHistory()
@@ -495,7 +496,18 @@ namespace GARLADOR.Tests
                     DataGridViewRow sent = Field<DataGridView>(history, "dgv").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["PatientName"].Value.ToString() == "VFI, VERA");
                     Assert.StartsWith("Sent", sent.Cells["Status"].Value.ToString());
                     Assert.True((bool)sent.Cells["Sent"].Value);
-                    Assert.Equal("21.00", string.Format("{0:0.00}", sent.Cells["TotalBalance"].Value));
+                    Assert.Equal("21.00", sent.Cells["TotalBalance"].FormattedValue);
+
+                    Click(window, "chargeAccountStatementHistoryToolStripMenuItem_Click");
+                    ChargeAccReportDetail statements = container.Controls.OfType<ChargeAccReportDetail>().Single();
+                    Click(statements, "btnGenReport_Click");
+                    Assert.Equal("21.00", Field<DataGridView>(statements, "dgvChargeAccReport").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Patient Name"].Value.ToString() == "VFI, VERA").Cells["BillingAmount"].FormattedValue);
+                    Click(window, "tlstripMenuAccountBalance_Click");
+                    ChargeAccPayment payment = container.Controls.OfType<ChargeAccPayment>().Single();
+                    Field<Controls.SearchCombo>(payment, "txtPatienName").TextBox1.Text = "VFI, VERA";
+                    Field<Controls.SearchCombo>(payment, "txtPatienName").Tag = billing.ToString();
+                    Click(payment, "btnGenStatement_Click_1");
+                    Assert.Equal("21.00", Field<DataGridView>(payment, "dgvDisplayPrint").Rows[0].Cells["LastStatementBalance"].FormattedValue);
                 }
                 finally
                 {

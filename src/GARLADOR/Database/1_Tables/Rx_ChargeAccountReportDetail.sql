@@ -1,7 +1,7 @@
 CREATE TABLE dbo.Rx_ChargeAccountReportDetail
 (
     id int IDENTITY(1,1) PRIMARY KEY,
-    BillingAmount money NULL,
+    BillingAmount varchar(50) NULL,
     BillingID int NULL,
     CreatedDate datetime NULL DEFAULT GETDATE(),
     InvoiceNo varchar(255) NULL,

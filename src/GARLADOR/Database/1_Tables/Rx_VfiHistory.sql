@@ -11,6 +11,6 @@ CREATE TABLE dbo.Rx_VfiHistory
     PatientID int NULL,
     Status varchar(max) NULL,
     ToDate datetime NULL,
-    TotalBalance money NULL,
+    TotalBalance varchar(50) NULL,
     VFIFilePath varchar(255) NULL
 )
