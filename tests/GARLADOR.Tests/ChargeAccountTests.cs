@@ -336,6 +336,34 @@ namespace GARLADOR.Tests
             Assert.Equal(new[] { "Saved Successfully." }, Messages);
         }
 
+        /// <summary>Acct Mgmt > Charge Account Transaction Transfer lists an account's charges in dollars and cents, as its credits.</summary>
+        [Fact]
+        public void TransactionTransferListsTheChargesInCents()
+        {
+            long billing = OpenAccount("MOVE, MIA", 0);
+            ChargeCopay(billing, 12.50m, GlobalVariables.CurrentDate);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "chargeAccountTransactionTransferToolStripMenuItem_Click");
+                Form screen = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single();
+                // the patient picked in the Patient box, which is then left for From
+                Controls.SearchCombo patient = Field<Controls.SearchCombo>(screen, "txtPatienName");
+                patient.TextBox1.Focus();
+                patient.TextBox1.Text = "MOVE, MIA";
+                patient.Tag = billing.ToString();
+                ComboBox from = Field<ComboBox>(screen, "cmbFrom");
+                from.Focus();
+                from.SelectedIndex = 1;
+                Click(screen, "btnGetData_Click");
+                DataGridViewRow charge = Field<DataGridView>(screen, "dgvSearch").Rows[0];
+                Assert.Equal("12.50", charge.Cells["Debited"].FormattedValue);
+                Assert.Equal("0.00", charge.Cells["Credited"].FormattedValue);
+            }
+            Assert.Empty(Messages);
+        }
+
         /// <summary>A group payment edited from Charge Account Group Payment (Edit Payment) is saved and the screen comes back without an error.</summary>
         [Fact]
         public void GroupPaymentIsEditedFromTheGroupPaymentScreen()

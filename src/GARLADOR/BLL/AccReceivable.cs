@@ -410,7 +410,7 @@ namespace GARLADOR.BLL
             {
                 SqlCommand command = new SqlCommand();
                 string sql = "select convert(bit,0) as 'Select', Row_Number() Over(order by " + TransDate + ", t.recordid) as 'SNo', convert(varchar(10), " + TransDate + ", 101) as 'Date', "
-                    + "isnull(p.PName,'') as 'Patient Name', isnull(t.perticular,'') as 'Particular', " + Debit + " as 'Debited', " + Credit + " as 'Credited', "
+                    + "isnull(p.PName,'') as 'Patient Name', isnull(t.perticular,'') as 'Particular', convert(decimal(18,2), " + Debit + ") as 'Debited', " + Credit + " as 'Credited', "
                     + "t.billingid as 'BillingID', t.recordid as 'RecordID', t.patientid as 'PatientID' from RX_ChargeAccTransaction t left join rx_patient p on p.recordid = t.patientid "
                     + "where " + AccountFilter(command, billingId, patientId);
                 DateTime d;
