@@ -148,7 +148,8 @@ namespace GARLADOR.Tests
         /// <summary>
         /// Rx Profile > Print Profile of a patient entered on the patient screen as female in New
         /// York, printed (the print dialog cancelled): the report's data has her gender and state,
-        /// and the pharmacy's state, as words and codes, not as their list record ids.
+        /// and the pharmacy's state, as words and codes, not as their list record ids; the list
+        /// shows the Rx's amounts in dollars and cents, as Display Profile does.
         /// </summary>
         [Fact]
         public void PrintProfileShowsGenderAndStatesAsText()
@@ -182,6 +183,8 @@ namespace GARLADOR.Tests
                 box.locktextchange = false;
                 box.Tag = patientId.ToString();
                 Click(form, "btnGenReport_Click");
+                DataGridViewRow listed = Field<DataGridView>(form, "dgvList").Rows[0];
+                Assert.Equal(new object[] { "12.00", "0.00", "12.00" }, new[] { "Total", "InsPaid", "Pat Paid" }.Select(c => listed.Cells[c].FormattedValue));
                 Click(form, "btnSelectAll_Click");
                 AdminTests.WithDialog<Form>(d => d.Close(), () => Click(form, "btnPrintLog_Click"));
 

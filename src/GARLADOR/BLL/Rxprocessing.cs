@@ -436,7 +436,7 @@ namespace GARLADOR.BLL
             string sql = "select convert(bit,0) as 'Select', row_number() over (order by p.fill_date desc, p.recordid desc) as 'SNo', p.recordid as 'RecordId', p.recordid as 'Rxid', " +
                 "p.RxPrintID as 'Rx#', convert(varchar(10), p.fill_date, 101) as 'FillDate', convert(varchar(10), p.Written_Date, 101) as 'WrittenDate', pat.PName as 'Patient Name', " +
                 "d.Drug_Name as 'DrugName', isnull(p.siginfo,'') as 'Sig', pr.PrescriberName as 'Prescriber', p.QtyFilled as 'Qty', p.days as 'Days', p.Refills_Display as 'Ref', " +
-                "isnull(ins.PlanCode,'CASH') as 'Plan', isnull(p.RxTotal,0) as 'Total', convert(money, isnull(p.ApprovedByIns,'0')) as 'InsPaid', dbo.fn_GetRxCoapy(p.recordid) as 'Pat Paid', " +
+                "isnull(ins.PlanCode,'CASH') as 'Plan', convert(decimal(18,2), isnull(p.RxTotal,0)) as 'Total', convert(decimal(18,2), convert(money, isnull(p.ApprovedByIns,'0'))) as 'InsPaid', convert(decimal(18,2), dbo.fn_GetRxCoapy(p.recordid)) as 'Pat Paid', " +
                 "s.ShortDesc as 'RxS', ds.ShortDesc as 'Dis' " +
                 "from rx_process p left join rx_patient pat on pat.recordid = p.patientid left join rx_drug d on d.recordid = p.drugid " +
                 "left join rx_prescriber pr on pr.recordid = p.prescriberid left join RX_InsurancePlan ip on ip.recordid = p.InsurancePlanID " +
