@@ -228,11 +228,7 @@ namespace GARLADOR
                                             // subtracting, so Due 120.456 and a payment of 20.004
                                             // give 120.46 - 20.00 = 100.46.
                                             dr["TotalOverdue"] = Math.Round(Convert.ToDecimal(dr["Due"]), 2) - Math.Round(Convert.ToDecimal(drSerach["AmountPaidThisMonth"]), 2);
-                                            // The paid amount is stored rounded to one place,
-                                            // while TotalOverdue above used the two-place value,
-                                            // so a payment of 20.05 shows as 20.1 (20.0 under
-                                            // banker's rounding) but is subtracted as 20.05.
-                                            dr["AmountPaidThisMonth"] = Math.Round(Convert.ToDecimal(drSerach["AmountPaidThisMonth"]), 1);
+                                            dr["AmountPaidThisMonth"] = Math.Round(Convert.ToDecimal(drSerach["AmountPaidThisMonth"]), 2);
                                             dr["Due"] = Math.Round(Convert.ToDecimal(dr["Due"]), 2);
                                         }
                                     }
@@ -302,7 +298,7 @@ namespace GARLADOR
                                         if (ClsGeneral.IsNumeric(dr["Due"].ToString()) && ClsGeneral.IsNumeric(drSerach["AmountPaidThisMonth"].ToString()))
                                         {
                                             dr["TotalOverdue"] = Math.Round(Convert.ToDecimal(dr["Due"]), 2) - Math.Round(Convert.ToDecimal(drSerach["AmountPaidThisMonth"]), 2);
-                                            dr["AmountPaidThisMonth"] = Math.Round(Convert.ToDecimal(drSerach["AmountPaidThisMonth"]), 1);
+                                            dr["AmountPaidThisMonth"] = Math.Round(Convert.ToDecimal(drSerach["AmountPaidThisMonth"]), 2);
                                             dr["Due"] = Math.Round(Convert.ToDecimal(dr["Due"]), 2);
                                         }
                                     }

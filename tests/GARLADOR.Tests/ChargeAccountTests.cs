@@ -364,6 +364,31 @@ namespace GARLADOR.Tests
             Assert.Empty(Messages);
         }
 
+        /// <summary>
+        /// Acct Mgmt > Charge Account Reports > Charge Acc Overdue Balance lists a payment made
+        /// since the month picked as it was paid, and takes it off the overdue balance.
+        /// </summary>
+        [Fact]
+        public void OverdueBalanceShowsThePaymentAsPaid()
+        {
+            long billing = OpenAccount("OVERDUE, OLA", 0);
+            ChargeCopay(billing, 20m, GlobalVariables.CurrentDate.AddMonths(-3));
+            using (PatientPayment form = new PatientPayment { BillingID = billing.ToString(), PName = "OVERDUE, OLA" })
+            {
+                Pay(form, "7.25", "CASH");
+            }
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "patientOverdueBalanceToolStripMenuItem_Click");
+                Form screen = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single();
+                Click(screen, "btnGenReport_Click");
+                DataGridViewRow row = Field<DataGridView>(screen, "dgvChargeAccReport").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["PatientName"].Value.ToString() == "OVERDUE, OLA");
+                Assert.Equal(new object[] { "20.00", "7.25", "12.75" }, new[] { "Due", "AmountPaidThisMonth", "TotalOverdue" }.Select(c => row.Cells[c].FormattedValue));
+            }
+        }
+
         /// <summary>A group payment edited from Charge Account Group Payment (Edit Payment) is saved and the screen comes back without an error.</summary>
         [Fact]
         public void GroupPaymentIsEditedFromTheGroupPaymentScreen()
