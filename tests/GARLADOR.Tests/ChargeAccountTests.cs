@@ -336,6 +336,59 @@ namespace GARLADOR.Tests
             Assert.Equal(new[] { "Saved Successfully." }, Messages);
         }
 
+        /// <summary>Acct Mgmt > Charge Account Transaction Transfer lists an account's charges in dollars and cents, as its credits.</summary>
+        [Fact]
+        public void TransactionTransferListsTheChargesInCents()
+        {
+            long billing = OpenAccount("MOVE, MIA", 0);
+            ChargeCopay(billing, 12.50m, GlobalVariables.CurrentDate);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "chargeAccountTransactionTransferToolStripMenuItem_Click");
+                Form screen = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single();
+                // the patient picked in the Patient box, which is then left for From
+                Controls.SearchCombo patient = Field<Controls.SearchCombo>(screen, "txtPatienName");
+                patient.TextBox1.Focus();
+                patient.TextBox1.Text = "MOVE, MIA";
+                patient.Tag = billing.ToString();
+                ComboBox from = Field<ComboBox>(screen, "cmbFrom");
+                from.Focus();
+                from.SelectedIndex = 1;
+                Click(screen, "btnGetData_Click");
+                DataGridViewRow charge = Field<DataGridView>(screen, "dgvSearch").Rows[0];
+                Assert.Equal("12.50", charge.Cells["Debited"].FormattedValue);
+                Assert.Equal("0.00", charge.Cells["Credited"].FormattedValue);
+            }
+            Assert.Empty(Messages);
+        }
+
+        /// <summary>
+        /// Acct Mgmt > Charge Account Reports > Charge Acc Overdue Balance lists a payment made
+        /// since the month picked as it was paid, and takes it off the overdue balance.
+        /// </summary>
+        [Fact]
+        public void OverdueBalanceShowsThePaymentAsPaid()
+        {
+            long billing = OpenAccount("OVERDUE, OLA", 0);
+            ChargeCopay(billing, 20m, GlobalVariables.CurrentDate.AddMonths(-3));
+            using (PatientPayment form = new PatientPayment { BillingID = billing.ToString(), PName = "OVERDUE, OLA" })
+            {
+                Pay(form, "7.25", "CASH");
+            }
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "patientOverdueBalanceToolStripMenuItem_Click");
+                Form screen = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single();
+                Click(screen, "btnGenReport_Click");
+                DataGridViewRow row = Field<DataGridView>(screen, "dgvChargeAccReport").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["PatientName"].Value.ToString() == "OVERDUE, OLA");
+                Assert.Equal(new object[] { "20.00", "7.25", "12.75" }, new[] { "Due", "AmountPaidThisMonth", "TotalOverdue" }.Select(c => row.Cells[c].FormattedValue));
+            }
+        }
+
         /// <summary>A group payment edited from Charge Account Group Payment (Edit Payment) is saved and the screen comes back without an error.</summary>
         [Fact]
         public void GroupPaymentIsEditedFromTheGroupPaymentScreen()
@@ -454,7 +507,8 @@ namespace GARLADOR.Tests
         /// <summary>
         /// Charge Account Statement sends last month's statement of a VFI account to the VFI host
         /// of the settings (File > Settings > Miscellaneous Setting); Acct Mgmt > Charge Account
-        /// Reports > VFI History then lists it as sent.
+        /// Reports > VFI History then lists it as sent, with its balance in cents, as do Charge
+        /// Account Statement History and Charge Account payment's last statement balance.
         /// </summary>
         [Fact]
         public void VfiStatementSentIsListedInTheVfiHistory()
@@ -495,7 +549,18 @@ namespace GARLADOR.Tests
                     DataGridViewRow sent = Field<DataGridView>(history, "dgv").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["PatientName"].Value.ToString() == "VFI, VERA");
                     Assert.StartsWith("Sent", sent.Cells["Status"].Value.ToString());
                     Assert.True((bool)sent.Cells["Sent"].Value);
-                    Assert.Equal("21.00", string.Format("{0:0.00}", sent.Cells["TotalBalance"].Value));
+                    Assert.Equal("21.00", sent.Cells["TotalBalance"].FormattedValue);
+
+                    Click(window, "chargeAccountStatementHistoryToolStripMenuItem_Click");
+                    ChargeAccReportDetail statements = container.Controls.OfType<ChargeAccReportDetail>().Single();
+                    Click(statements, "btnGenReport_Click");
+                    Assert.Equal("21.00", Field<DataGridView>(statements, "dgvChargeAccReport").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Patient Name"].Value.ToString() == "VFI, VERA").Cells["BillingAmount"].FormattedValue);
+                    Click(window, "tlstripMenuAccountBalance_Click");
+                    ChargeAccPayment payment = container.Controls.OfType<ChargeAccPayment>().Single();
+                    Field<Controls.SearchCombo>(payment, "txtPatienName").TextBox1.Text = "VFI, VERA";
+                    Field<Controls.SearchCombo>(payment, "txtPatienName").Tag = billing.ToString();
+                    Click(payment, "btnGenStatement_Click_1");
+                    Assert.Equal("21.00", Field<DataGridView>(payment, "dgvDisplayPrint").Rows[0].Cells["LastStatementBalance"].FormattedValue);
                 }
                 finally
                 {
