@@ -163,6 +163,31 @@ namespace GARLADOR.Tests
                 Assert.Equal("20", ((TextBox)Field(form, "txtQtyFilled")).Text);
                 Assert.Equal("DOE, ANN", form.txtPatient.TextBox1.Text);
                 Assert.Equal("LISINOPRIL 10 MG TABLET", form.txtDrug.TextBox1.Text);
+
+                // Reports > Rx Changed History compares the Rx as it is now with it before the edit
+                Call(form, "rxChangedHistoryToolStripMenuItem1_Click", form, EventArgs.Empty);
+                Form history = ((Panel)Field(form, "panel___Container")).Controls.OfType<GARLADOR.RxProcess.CheckRxHistory>().Single();
+                Set(history, "txtSearchRx", r["RxPrintID"].ToString());
+                Click(history, "btnSearchRx_Click");
+                foreach (DataGridViewRow version in Field<DataGridView>(history, "dgvSearchRx").Rows)
+                    version.Cells["select"].Value = true;
+                DataGridViewRow[] compared = null;
+                using (Timer reader = new Timer { Interval = 200 })
+                {
+                    reader.Tick += (s, e) =>
+                    {
+                        Form popup = Application.OpenForms.OfType<BelmeRix.RxProcess.RxChangedHisPopUp>().FirstOrDefault(f => f.Visible);
+                        compared = compared ?? popup?.Controls.OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().ToArray();
+                        popup?.Close();
+                    };
+                    reader.Start();
+                    Click(history, "btnCompare_Click");
+                }
+                Assert.DoesNotContain("Please Select atleast Two Records to Compare..!!", Messages);
+                DataGridViewRow qty = compared.Single(x => x.Cells[0].Value.ToString() == "Qty");
+                Assert.Equal(new[] { "30.00", "20.00", "Gold" }, new[] { qty.Cells["Value1"].Value, qty.Cells["Value2"].Value, qty.Cells["Value2"].Style.BackColor.Name });
+                Assert.Equal("15.00", compared.Single(x => x.Cells[0].Value.ToString() == "Total").Cells["Value1"].Value);
+                Assert.Single(compared, x => x.Cells["Value2"].Style.BackColor.Name == "Gold" && x.Cells[0].Value.ToString().StartsWith("Qty"));
             }
         }
 

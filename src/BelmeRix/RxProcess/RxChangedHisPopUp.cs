@@ -106,7 +106,7 @@ namespace BelmeRix.RxProcess
         {
             string columns = "select x.RxPrintID as 'Rx#', convert(varchar(10),x.fill_date,101) as 'Fill Date', d.Drug_Name as 'Drug', x.QtyFilled as 'Qty', " +
                 "x.Orderedqty as 'Qty Ordered', x.days as 'Days', x.siginfo as 'Sig', pr.PrescriberName as 'Prescriber', ins.PlanName as 'Plan', " +
-                "x.Copay, x.AcqCost as 'Acq. Cost', x.Total, x.Timings, x.PRNDays, s.Status as 'Rx Status', convert(varchar(10),x.Written_Date,101) as 'Written Date', " +
+                "convert(decimal(18,2), x.Copay) as 'Copay', convert(decimal(18,2), x.AcqCost) as 'Acq. Cost', convert(decimal(18,2), x.Total) as 'Total', x.Timings, x.PRNDays, s.Status as 'Rx Status', convert(varchar(10),x.Written_Date,101) as 'Written Date', " +
                 "x.Remarks, u.Username as 'Modified By', x.modifieddate as 'Modified Date' ";
             string joins = " x left join rx_drug d on d.recordid = x.drugid left join rx_prescriber pr on pr.recordid = x.prescriberid " +
                 "left join rx_insuranceplan ip on ip.recordid = x.InsurancePlanID left join rx_insurance ins on ins.recordid = ip.Plan_ID " +

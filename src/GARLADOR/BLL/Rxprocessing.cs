@@ -557,21 +557,25 @@ namespace GARLADOR.BLL
 
         /// <summary>
         /// The values an Rx# had before each change (RX_History), the last change first, with who
-        /// changed it and the active flag and reason it had.
+        /// changed it and the active flag and reason it had; above them the values a changed fill
+        /// has now (rx_process), under TransID 99999999 as the compare popup reads them.
         /// </summary>
         public DataTable CheckRxHistory(string rxNo)
         {
             rxNo = (rxNo ?? "").Trim();
-            return Query("select convert(bit,0) as 'select', row_number() over (order by t.CreatedDate desc) as 'SNo', h.RecordID as 'RecordId', h.RxPrintID as 'Rx#', " +
+            return Query("select convert(bit,0) as 'select', row_number() over (order by case when h.transid = '99999999' then 0 else 1 end, h.CreatedDate desc) as 'SNo', h.RecordID as 'RecordId', h.RxPrintID as 'Rx#', " +
                 "convert(varchar(10), h.fill_date, 101) as 'FillDate', d.Drug_Name as 'DrugName', pat.PName as 'Patient', h.transid as 'TransID', " +
-                "convert(varchar(10), t.CreatedDate, 101) as 'ModifiedDate', isnull(u.UserID, t.CreatedBy) as 'ModifiedBy', " +
+                "convert(varchar(10), h.CreatedDate, 101) as 'ModifiedDate', isnull(u.UserID, h.CreatedBy) as 'ModifiedBy', " +
                 "case when isnull(h.status,1) = 0 then 'N' else 'Y' end as 'RxInactiveStatus', isnull(h.Reason,'') as 'RxInactiveReason', " +
                 "pr.PrescriberName as 'Prescriber', s.ShortDesc as 'RxS', ds.ShortDesc as 'DisP' " +
-                "from RX_History h inner join ttransactions t on convert(varchar(50), t.TransID) = h.transid " +
+                "from (select h.RecordID, h.RxPrintID, h.fill_date, h.patientid, h.drugid, h.prescriberid, h.transid, h.status, h.Reason, h.rxstatus, h.Dispense_Status, h.rxgroupid, h.RxSearchID, " +
+                "t.CreatedDate, t.CreatedBy from RX_History h inner join ttransactions t on convert(varchar(50), t.TransID) = h.transid union all " +
+                "select p.recordid, p.RxPrintID, p.fill_date, p.patientid, p.drugid, p.prescriberid, '99999999', p.status, p.Reason, p.rxstatus, p.Dispense_Status, p.rxgroupid, p.RxSearchID, " +
+                "p.modifieddate, convert(varchar(50), p.ModifiedBy) from rx_process p where p.recordid in (select rxid from RX_History)) h " +
                 "left join rx_patient pat on pat.recordid = h.patientid left join rx_drug d on d.recordid = h.drugid left join rx_prescriber pr on pr.recordid = h.prescriberid " +
                 "left join mrxstatus s on s.ID = h.rxstatus left join mrxdeliverystatus ds on ds.ID = h.Dispense_Status " +
-                "left join rx_user u on convert(varchar(50), u.recordid) = t.CreatedBy " +
-                "where h.RxPrintID = @No or h.rxgroupid = @No or convert(varchar(20), h.RxSearchID) = @S order by t.CreatedDate desc", "@No", rxNo, "@S", rxNo.Replace("-", ""));
+                "left join rx_user u on convert(varchar(50), u.recordid) = h.CreatedBy " +
+                "where h.RxPrintID = @No or h.rxgroupid = @No or convert(varchar(20), h.RxSearchID) = @S order by case when h.transid = '99999999' then 0 else 1 end, h.CreatedDate desc", "@No", rxNo, "@S", rxNo.Replace("-", ""));
         }
 
         #endregion
