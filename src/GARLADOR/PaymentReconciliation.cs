@@ -330,9 +330,10 @@ namespace GARLADOR
                 dynamicquery += " and Plan_ID=" + planId.ToString();
             }
             // The appended text has no leading space, so the last date clause or the Plan_ID value
-            // runs straight into "and". Rows already reconciled (a null status counts as 0) or
-            // reversed are always left out.
-            return dynamicquery + "and isnull(reconcilestatus,0)=0 and isnull(isreversed,0) !=1";
+            // runs straight into "and". Only rows of the status picked in cmbStatus are listed (its
+            // index is the status: 0 new, a null status counting as 0, 1 reconciled, 2 over paid,
+            // 3 under paid); reversed rows are always left out.
+            return dynamicquery + "and isnull(reconcilestatus,0)=" + cmbStatus.SelectedIndex + " and isnull(isreversed,0) !=1";
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
@@ -452,8 +453,8 @@ namespace GARLADOR
                     objPayment.SelectedRecordID = SelectedRecordID;
                     ClsGeneral.BackGroundPopup(objPayment);
                     // Status 1 means the popup finished the reconcile. The report is reloaded on
-                    // either outcome, and because the query keeps only rows whose reconcilestatus
-                    // is 0, reconciled rows drop out of the grid.
+                    // either outcome, and because the query keeps only rows of the status picked,
+                    // reconciled rows drop out of the grid.
                     if (objPayment.Status == 1)
                     {
                         v.MsgBox("Selected Rxs Reconciled successfully..!!");

@@ -367,10 +367,11 @@ namespace GARLADOR.Tests
 
         /// <summary>
         /// Recon > Payment Reconciliation lists an Rx changed to accepted (Change Rx Status, plan
-        /// paid 37.75 of 47.75) with its amounts in dollars and cents, as Insurance Billing shows them.
+        /// paid 37.75 of 47.75) with its amounts in dollars and cents, as Insurance Billing shows
+        /// them; marked Over Paid, it is listed under that status.
         /// </summary>
         [Fact]
-        public void PaymentReconciliationShowsTheClaimsAmountsInCents()
+        public void PaymentReconciliationShowsTheClaimInCentsAndUnderItsStatus()
         {
             string rx = SaveRx("RECON, RAY", "0REC", "7", "0", DateTime.Today);
             Assert.True(new Rxprocessing().ChangeRxStatus("1", rx, "3", "10.00", "37.75", "2.25", "35.50", "1"));
@@ -384,6 +385,11 @@ namespace GARLADOR.Tests
                 DataGridViewRow row = Field<DataGridView>(form, "dgvSearch").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RxID"].Value.ToString() == rx);
                 Assert.Equal("10.00", row.Cells["Copay"].FormattedValue);
                 Assert.Equal("37.75", row.Cells["PaidByIns"].FormattedValue);
+                row.Cells["Select"].Value = true;
+                Click(form, "btnOverPaid_Click");
+                Field<ComboBox>(form, "cmbStatus").SelectedIndex = 2;
+                Click(form, "btnGenReport_Click");
+                Assert.Single(Field<DataGridView>(form, "dgvSearch").Rows.Cast<DataGridViewRow>(), r => r.Cells["RxID"].Value.ToString() == rx);
             }
         }
 
