@@ -48,6 +48,19 @@ namespace GARLADOR.Tests
             return Convert.ToDecimal(DB.GetData("Rxp_GetPatientBillingBalance", "@BillingID", billingId).Rows[0]["Balance"]);
         }
 
+        /// <summary>The main window shown, a screen opened from its menu with the account's patient picked in its Patient box.</summary>
+        static T WithAccountPicked<T>(ProcessRx window, string menuHandler, string name, long billingId) where T : Control
+        {
+            window.ProcessRx_Load_Once();
+            window.Show();
+            Click(window, menuHandler);
+            T screen = Field<Panel>(window, "panel___Container").Controls.OfType<T>().Single();
+            Controls.SearchCombo box = Field<Controls.SearchCombo>(screen, "txtPatienName");
+            box.TextBox1.Text = name;
+            box.Tag = billingId.ToString();
+            return screen;
+        }
+
         /// <summary>Opens the payment popup as the payment screens fill it, types the amount and saves.</summary>
         void Pay(PatientPayment form, string amount, string mode)
         {
@@ -196,13 +209,7 @@ namespace GARLADOR.Tests
             ChargeCopay(billing, 6.25m, GlobalVariables.CurrentDate);
             using (ProcessRx window = new ProcessRx(0))
             {
-                window.ProcessRx_Load_Once();
-                window.Show();
-                Click(window, "tlstripMenuAccountBalance_Click");
-                ChargeAccPayment screen = Field<Panel>(window, "panel___Container").Controls.OfType<ChargeAccPayment>().Single();
-                Controls.SearchCombo box = Field<Controls.SearchCombo>(screen, "txtPatienName");
-                box.TextBox1.Text = "CENTS, CARA";
-                box.Tag = billing.ToString();
+                ChargeAccPayment screen = WithAccountPicked<ChargeAccPayment>(window, "tlstripMenuAccountBalance_Click", "CENTS, CARA", billing);
                 Click(screen, "btnGenStatement_Click_1");
                 Assert.Equal("6.25", Field<DataGridView>(screen, "dgvDisplayPrint").Rows[0].Cells["Balance"].FormattedValue);
             }
@@ -216,13 +223,7 @@ namespace GARLADOR.Tests
             ChargeCopay(billing, 5.50m, new DateTime(GlobalVariables.CurrentDate.Year, GlobalVariables.CurrentDate.Month, 1).AddDays(-10));
             using (ProcessRx window = new ProcessRx(0))
             {
-                window.ProcessRx_Load_Once();
-                window.Show();
-                Click(window, "tlstripMenuChargeAccountStatement_Click");
-                ChargeAccountStatement screen = Field<Panel>(window, "panel___Container").Controls.OfType<ChargeAccountStatement>().Single();
-                Controls.SearchCombo box = Field<Controls.SearchCombo>(screen, "txtPatienName");
-                box.TextBox1.Text = "TOTAL, TINA";
-                box.Tag = billing.ToString();
+                ChargeAccountStatement screen = WithAccountPicked<ChargeAccountStatement>(window, "tlstripMenuChargeAccountStatement_Click", "TOTAL, TINA", billing);
                 Click(screen, "btnGenStatement_Click");
                 Assert.Equal("5.50", Field<DataGridView>(screen, "dgvDisplayPrint").Rows[0].Cells["Balance"].FormattedValue);
                 Assert.Equal("Total Balance : 5.50", Field<Label>(screen, "lblTotalBal").Text);

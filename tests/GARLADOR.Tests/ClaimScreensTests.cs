@@ -90,6 +90,19 @@ namespace GARLADOR.Tests
             return window;
         }
 
+        /// <summary>Display Profile opened from the menu, the patient picked in its name box and Search pressed.</summary>
+        static profile SearchedProfile(ProcessRx window, string lastName)
+        {
+            Click(window, "tlstripMenuDisplayProfile_Click");
+            profile form = Field<Panel>(window, "panel___Container").Controls.OfType<profile>().Single();
+            GARLADOR.Controls.SearchCombo box = Field<GARLADOR.Controls.SearchCombo>(form, "txtPName");
+            box.TextBox1.Text = lastName;
+            Application.DoEvents();
+            typeof(GARLADOR.Controls.SearchCombo).GetMethod("TextBox1_KeyPress_1", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { box.TextBox1, new KeyPressEventArgs('\r') });
+            Click(form, "btnSearch_Click");
+            return form;
+        }
+
         /// <summary>
         /// An Rx of a queued Rx's patient, prescriber, drug and plan entered on the Rx screen with
         /// DAW 1 and origin Electronic (and the fee typed, when given) and saved there (Save clicked);
@@ -208,13 +221,7 @@ namespace GARLADOR.Tests
                     queue.btnTransmit_Click(null, EventArgs.Empty);
                     Assert.Equal(1, DB.GetData("select recordid from Rx_ClaimTransmission where rxid = " + rx + " and IsClaimAccepted = 1").Rows.Count);
 
-                    Click(window, "tlstripMenuDisplayProfile_Click");
-                    profile form = Field<Panel>(window, "panel___Container").Controls.OfType<profile>().Single();
-                    GARLADOR.Controls.SearchCombo box = Field<GARLADOR.Controls.SearchCombo>(form, "txtPName");
-                    box.TextBox1.Text = "REVERSER";
-                    Application.DoEvents();
-                    typeof(GARLADOR.Controls.SearchCombo).GetMethod("TextBox1_KeyPress_1", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { box.TextBox1, new KeyPressEventArgs('\r') });
-                    Click(form, "btnSearch_Click");
+                    profile form = SearchedProfile(window, "REVERSER");
                     DataGridView grid = Field<DataGridView>(form, "dgvPatient");
                     ClickCell(grid, "DrugName", grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordId"].Value.ToString() == rx).Index);
                     Messages.Clear();
@@ -464,13 +471,7 @@ namespace GARLADOR.Tests
                     Field<CheckBox>(window, "chkHold").Checked = true;
                     AdminTests.WithDialog<HoldRx>(h => Click(h, "btnHold_Click"), () => Click(window, "btnSaveRx_Click"));
 
-                    Click(window, "tlstripMenuDisplayProfile_Click");
-                    profile form = Field<Panel>(window, "panel___Container").Controls.OfType<profile>().Single();
-                    GARLADOR.Controls.SearchCombo box = Field<GARLADOR.Controls.SearchCombo>(form, "txtPName");
-                    box.TextBox1.Text = "AUTOREJ";
-                    Application.DoEvents();
-                    typeof(GARLADOR.Controls.SearchCombo).GetMethod("TextBox1_KeyPress_1", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { box.TextBox1, new KeyPressEventArgs('\r') });
-                    Click(form, "btnSearch_Click");
+                    profile form = SearchedProfile(window, "AUTOREJ");
                     DataGridView grid = Field<DataGridView>(form, "dgvPatient");
                     System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns["RxS"].Index, 0, false);
                     AdminTests.WithDialog<AutoTransmitDatePopup>(d => Click(d, "btnSave_Click"), () => typeof(profile).GetMethod("dgvPatient_MouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
