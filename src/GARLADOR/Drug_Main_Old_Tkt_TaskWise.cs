@@ -746,6 +746,7 @@ namespace GARLADOR
 
                 if (txtQuickSearchDrug.Text.Trim() != string.Empty)
                 {
+                    if (iDrugId == "") iDrugId = "0";
                     DataTable dt = DB.GetData("Select QuickSearchdrug from rx_drug where QuickSearchdrug = '" + txtQuickSearchDrug.Text.Replace("'", "''") + "' and recordid != " + iDrugId);
 
                     if (dt.Rows.Count > 0)

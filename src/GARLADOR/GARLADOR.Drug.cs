@@ -390,7 +390,8 @@ namespace GARLADOR
                 {
 
                     // iDrugId is passed by ref and holds the new record's id afterwards. The Lexi
-                    // update, the global refresh values and FromRx below all rely on it.
+                    // update, the global refresh values, the warning labels and FromRx below all
+                    // rely on it.
                     objDrug.AddDrugDetail(objDrug, objDrugGeneric, compCode, compMonographFilePath, compUnitCost, compSubTotal, compPercentage, compPotUnitCode, compBaseType, compQty, compButtonPress, compEmergency, objLongTermDrugCompanyDetail, ref iDrugId).ToString();
 
                     if (obj == null)
@@ -402,6 +403,7 @@ namespace GARLADOR
                     GlobalData.GlobalVariables.DrugRID = iDrugId;
                     GlobalData.GlobalVariables.Drug_Name = txtDIDrugDesc.Text;
                     drugName = txtDIDrugDesc.Text;
+                    warninglabel();
                     // A non-empty TempDrugId means the drug came from the temporary import table.
                     // Its temp row is deleted, the form closes and the method returns early. This
                     // path skips the form reset and the Save & Exit caption checks.
@@ -996,6 +998,8 @@ namespace GARLADOR
                 lblMonoImage.Text = "";
                 lblImage.Text = "";
                 txtPotUnitCode.Text = "";
+                foreach (TextBox label in new TextBox[] { txtCW1, txtCW2, txtCW3, txtCW4, txtCW5, txtFW1, txtFW2, txtFW3, txtFW4, txtFW5 })
+                    label.Text = "";
                 chkPrintEduMsg.Checked = false;
                 lblIsFormulary.Checked = false;
                 pbDrgImg.Image = null;

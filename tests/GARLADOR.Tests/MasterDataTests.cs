@@ -625,12 +625,14 @@ namespace GARLADOR.Tests
 
         /// <summary>
         /// File > Drug > Drug File, Add, Copy From (inside its panel): the drug picked in the copy
-        /// search fills the screen (the search opened with an error and nothing was copied).
+        /// search fills the screen (the search opened with an error and nothing was copied); given a
+        /// new name and NDC, its Quick Search kept, Save adds the new drug (it said "Incorrect syntax
+        /// near '!='." and wrote nothing).
         /// </summary>
         [Fact]
         public void DrugScreenCopiesTheDrugPickedInCopyFrom()
         {
-            long id = Convert.ToInt64(DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Acquisition_Cost, Status, Active_Drug) values ('COPYOLOL 5MG TAB', '55555090903', 9.75, 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0]);
+            long id = Convert.ToInt64(DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Acquisition_Cost, Pkg_Size, Unit_Of_Measure, Drug_Type, Control_Class, Refills_Expire_In, QuickSearchdrug, Status, Active_Drug) values ('COPYOLOL 5MG TAB', '55555090903', 9.75, 100, 1201, 1, 1, 2479, 'COPY5', 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0]);
             GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
             using (ProcessRx window = new ProcessRx(0))
             {
@@ -657,6 +659,50 @@ namespace GARLADOR.Tests
                 }
                 Assert.Empty(Messages);
                 Assert.Equal("COPYOLOL 5MG TAB 9.75", Field<TextBox>(form, "txtDIDrugDesc").Text + " " + Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtAcquisitionCost").textBox1.Text);
+
+                Set(form, "txtDIDrugDesc", "COPYOLOL 10MG TAB");
+                Set(form, "txtDIProductID", "55555-0909-06");
+                Field<Button>(form, "btnDISave").Focus();
+                Call(form, "btnDISave_Click", Field<Button>(form, "btnDISave"), EventArgs.Empty);
+                Assert.Equal(new[] { "This Quick Search Key Already Exists" }, Messages);
+            }
+            Assert.Equal("55555090906 COPY5", DB.GetData("select NDC_ProductID + ' ' + QuickSearchdrug from rx_drug where Drug_Name = 'COPYOLOL 10MG TAB'").Rows[0][0].ToString());
+        }
+
+        /// <summary>
+        /// File > Drug > Drug File: a warning label typed while adding a drug is saved with it (it was
+        /// saved only on an edit); a drug without labels opens with empty label boxes (they kept the
+        /// labels of the drug before), and the new drug opens with its label.
+        /// </summary>
+        [Fact]
+        public void DrugScreenSavesAndShowsEachDrugsWarningLabels()
+        {
+            ClsGeneral.LoadDrug();
+            DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Acquisition_Cost, Status, Active_Drug) values ('PLAINOLOL 5MG TAB', '55555090907', 9.75, 1, 1)");
+            using (GARLADOR.Drug form = Open(new GARLADOR.Drug()))
+            {
+                Click(form, "btnAdd_Click");
+                Set(form, "txtDIDrugDesc", "LABELOLOL 5MG TAB");
+                Set(form, "txtDIProductID", "55555-0909-08");
+                Field<ComboBox>(form, "cmbDIUnitOfMes").SelectedIndex = 1;
+                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtPackageSize").textBox1.Text = "100";
+                Field<ComboBox>(form, "cmbDIDrugType").SelectedIndex = 1;
+                Field<ComboBox>(form, "cmbDIControlClass").SelectedIndex = 1;
+                Field<ComboBox>(form, "cmbRifillExp").SelectedIndex = 1;
+                Field<TabControl>(form, "grpDrugTab").SelectedTab = Field<TabPage>(form, "tabPage2");
+                Set(form, "txtCW1", "TAKE WITH FOOD");
+                Field<Button>(form, "btnDISave").Focus();
+                Call(form, "btnDISave_Click", Field<Button>(form, "btnDISave"), EventArgs.Empty);
+                Assert.Empty(Messages);
+
+                foreach (string[] drug in new[] { new[] { "PLAINOLOL", "" }, new[] { "LABELOLOL", "TAKE WITH FOOD" } })
+                {
+                    Click(form, "btnDisplay_Click");
+                    Field<GARLADOR.Controls.SearchCombo>(form, "txtSearch").TextBox1.Text = drug[0];
+                    Click(form, "btnSearch_Click");
+                    Call(form, "dgvList_CellDoubleClick", Field<DataGridView>(form, "dgvList"), new DataGridViewCellEventArgs(1, 0));
+                    Assert.Equal(drug[1], Field<TextBox>(form, "txtCW1").Text);
+                }
             }
         }
 
