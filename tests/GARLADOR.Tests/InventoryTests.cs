@@ -330,27 +330,13 @@ namespace GARLADOR.Tests
             vendor.AddVendor(vendor);
             DB.GetData("insert into sup_setting (IsActive, issftp, VendorAccountNumber) values (1, 0, 'MCK-1')");
             string drug = DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Qty_In_Hand, Status) values ('ATENOLOL 25MG MCK', '00378021801', '10', 1); select convert(int, scope_identity())").Rows[0][0].ToString();
-            string file = System.IO.Path.Combine(System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "garlador-invoice-" + Guid.NewGuid().ToString("N"))).FullName, "invoice.txt");
-            System.IO.File.WriteAllLines(file, new[] { McKessonLine("ACCOUNT", "INVOICE", "NDC", "ITEM", "DESCRIPTION", "QTY", "UM", "SIZE", "COST"),
-                McKessonLine("123456", "9001", "00378021801", "1234567", "ATENOLOL 25MG MCK", "2", "EA", "100", "4.50"),
-                McKessonLine("123456", "9001", "00591040401", "7654321", "NEWDRUG 5MG MCK", "3", "EA", "30", "9.75") });
             using (ProcessRx window = new ProcessRx(0))
             {
                 window.ProcessRx_Load_Once();
                 window.Show();
-                Call(window, "wholesalerInvoiceImportToolStripMenuItem_Click", window, EventArgs.Empty);
-                BelmeRix.Inventory.WholsellerInvoiceImport form = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.Inventory.WholsellerInvoiceImport>().Single();
-                Field<ComboBox>(form, "cmbVendor").SelectedValue = vendor.RecordId.ToString();
-                // Mono's file dialog opens in the folder it was last left in, kept in the user's Mono
-                // settings (one that is gone stops it with a message): the user browses to the invoice's.
-                typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig").GetMethod("SetValue").Invoke(null, new object[] { "FileDialog", "LastFolder", System.IO.Path.GetDirectoryName(file) });
-                AdminTests.WithDialog<Form>(d =>
-                {
-                    Func<Control, Control[]> all = null;
-                    all = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x))).ToArray();
-                    all(d).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                    all(d).OfType<Button>().First(b => b.Text == "Open").PerformClick();
-                }, () => Click(form, "btnInvoiceImport_Click"));
+                BelmeRix.Inventory.WholsellerInvoiceImport form = PickMcKessonInvoice(window, vendor,
+                    McKessonLine("123456", "9001", "00378021801", "1234567", "ATENOLOL 25MG MCK", "2", "EA", "100", "4.50"),
+                    McKessonLine("123456", "9001", "00591040401", "7654321", "NEWDRUG 5MG MCK", "3", "EA", "30", "9.75"));
                 DataGridView grid = Field<DataGridView>(form, "dgvInvoice");
                 Assert.Equal(new[] { "ATENOLOL 25MG MCK 200", "NEWDRUG 5MG MCK 90" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["itemdescriptionbrand"].Value + " " + r.Cells["TotalQty"].Value));
                 Click(form, "btnSelectAll_Click");
@@ -358,6 +344,69 @@ namespace GARLADOR.Tests
             }
             Assert.Equal(210m, OnHand(drug));
             Assert.Equal(90m, OnHand(DB.GetData("select recordid from rx_drug where NDC_ProductID = '00591040401'").Rows[0][0].ToString()));
+        }
+
+        /// <summary>
+        /// A purchase of 2 x 100 imported through Wholesaler Invoice Import goes back to the vendor on
+        /// Return Inventory, both opened from the main window's menu: the purchase picked shows the
+        /// drug's 200 as QOH, and 50 returned as Expired, with no message but the success, lower its
+        /// stock and its inventory type's to 150 and are kept as a Returned row.
+        /// </summary>
+        [Fact]
+        public void AnImportedPurchaseIsReturnedOnReturnInventory()
+        {
+            NewInventoryType("IMPORTED");
+            Vendor vendor = new Vendor { VendorName = "MCKESSON RETURNS", VendorAccNo = "MCK-2", Status = "1" };
+            vendor.AddVendor(vendor);
+            string drug = DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Qty_In_Hand, Status) values ('LOSARTAN 50MG MCK', '00093736598', '0', 1); select convert(int, scope_identity())").Rows[0][0].ToString();
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                BelmeRix.Inventory.WholsellerInvoiceImport form = PickMcKessonInvoice(window, vendor, McKessonLine("123456", "9002", "00093736598", "2345678", "LOSARTAN 50MG MCK", "2", "EA", "100", "6.25"));
+                Click(form, "btnSelectAll_Click");
+                Click(form, "btnUpdate_Click");
+                Click(window, "regularInventoryManagmentToolStripMenuItem_Click");
+                Inventory.ReturnInventory returns = Field<Panel>(window, "panel___Container").Controls.OfType<Inventory.ReturnInventory>().Single();
+                SearchCombo search = Field<SearchCombo>(returns, "txtDrugSearch");
+                search.TextBox1.Text = "LOSARTAN 50MG MCK";
+                search.Tag = drug;
+                Click(returns, "btnSearch_Click");
+                int shown = Messages.Count;
+                Call(returns, "dgvDisplayPrint_CellDoubleClick", null, new DataGridViewCellEventArgs(1, 0));
+                Assert.Equal("200", Field<TextBox>(returns, "__txtQoh").Text);
+                Field<NumGARLADORCtrl>(returns, "txtReturnQty").textBox1.Text = "50";
+                Field<ComboBox>(returns, "cmbReason").Text = "Expired";
+                Click(returns, "btnReturn_Click");
+                Assert.Equal(new[] { "Qty Returned Successfully..!!" }, Messages.Skip(shown));
+            }
+            Assert.Equal(150m, OnHand(drug));
+            Assert.Equal(150m, OfType(drug, DB.GetData("select InventoryType from rx_inventoryupdate where Type = 'Purchased' and drugid = " + drug).Rows[0][0].ToString()));
+            Assert.Equal(50m, Convert.ToDecimal(DB.GetData("select QtyDebited from rx_inventoryupdate where Type = 'Returned' and drugid = " + drug).Rows[0][0]));
+        }
+
+        /// <summary>
+        /// Wholesaler Invoice Import opened from the window's menu for the vendor, with a McKesson
+        /// invoice file of a header line and the lines picked in its file dialog.
+        /// </summary>
+        static BelmeRix.Inventory.WholsellerInvoiceImport PickMcKessonInvoice(ProcessRx window, Vendor vendor, params string[] lines)
+        {
+            string file = System.IO.Path.Combine(System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "garlador-invoice-" + Guid.NewGuid().ToString("N"))).FullName, "invoice.txt");
+            System.IO.File.WriteAllLines(file, new[] { McKessonLine("ACCOUNT", "INVOICE", "NDC", "ITEM", "DESCRIPTION", "QTY", "UM", "SIZE", "COST") }.Concat(lines));
+            Call(window, "wholesalerInvoiceImportToolStripMenuItem_Click", window, EventArgs.Empty);
+            BelmeRix.Inventory.WholsellerInvoiceImport form = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.Inventory.WholsellerInvoiceImport>().Single();
+            Field<ComboBox>(form, "cmbVendor").SelectedValue = vendor.RecordId.ToString();
+            // Mono's file dialog opens in the folder it was last left in, kept in the user's Mono
+            // settings (one that is gone stops it with a message): the user browses to the invoice's.
+            typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig").GetMethod("SetValue").Invoke(null, new object[] { "FileDialog", "LastFolder", System.IO.Path.GetDirectoryName(file) });
+            AdminTests.WithDialog<Form>(d =>
+            {
+                Func<Control, Control[]> all = null;
+                all = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x))).ToArray();
+                all(d).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                all(d).OfType<Button>().First(b => b.Text == "Open").PerformClick();
+            }, () => Click(form, "btnInvoiceImport_Click"));
+            return form;
         }
 
         /// <summary>A line of a McKesson invoice in the layout of sup_InvoiceImportFormat.</summary>

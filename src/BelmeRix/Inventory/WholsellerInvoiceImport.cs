@@ -1477,6 +1477,8 @@ namespace BelmeRix.Inventory
                 objInventoryUpdate.FormNo = "";
                 objInventoryUpdate.CreatedBy = GlobalVariables.UserRID.ToString();
                 objInventoryUpdate.Status = GARLADOR.Utils.Status.Active.GetHashCode().ToString();
+                // Into the first inventory type, the one a pharmacy with a single type keeps its stock in.
+                objInventoryUpdate.InventoryType = DB.GetData("select isnull(min(recordid), 0) from rx_inventorytype").Rows[0][0].ToString();
                 return Result = objInventoryUpdate.AddInventoryUpdateDetail(objInventoryUpdate);
             }
             catch (Exception ex)
