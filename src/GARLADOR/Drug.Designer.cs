@@ -798,6 +798,7 @@ namespace GARLADOR
             // 
             this.tabPage1.Name = "tabPage1";
             this.tabPage1.AutoScroll = true;
+            this.tabPage1.VisibleChanged += new System.EventHandler(this.tabPage_VisibleChanged);
             this.tabPage1.Text = "Drug Information";
             this.tabPage1.UseVisualStyleBackColor = true;
             this.tabPage1.Controls.Add(this.groupBox3);
@@ -2353,7 +2354,7 @@ namespace GARLADOR
             // 
             // lblIntervention
             // 
-            this.lblIntervention.Location = new System.Drawing.Point(450, 58);
+            this.lblIntervention.Location = new System.Drawing.Point(6, 122);
             this.lblIntervention.Size = new System.Drawing.Size(110, 20);
             this.lblIntervention.Name = "lblIntervention";
             this.lblIntervention.Text = "Intervention";
@@ -2361,7 +2362,7 @@ namespace GARLADOR
             // 
             // cmdIntervention
             // 
-            this.cmdIntervention.Location = new System.Drawing.Point(6, 122);
+            this.cmdIntervention.Location = new System.Drawing.Point(122, 122);
             this.cmdIntervention.Size = new System.Drawing.Size(150, 21);
             this.cmdIntervention.Name = "cmdIntervention";
             this.cmdIntervention.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -2583,6 +2584,7 @@ namespace GARLADOR
             // 
             this.tabPage2.Name = "tabPage2";
             this.tabPage2.AutoScroll = true;
+            this.tabPage2.VisibleChanged += new System.EventHandler(this.tabPage_VisibleChanged);
             this.tabPage2.Text = "Warning Labels";
             this.tabPage2.UseVisualStyleBackColor = true;
             this.tabPage2.Controls.Add(this.groupBox7);
@@ -2812,6 +2814,7 @@ namespace GARLADOR
             // 
             this.tabPage6.Name = "tabPage6";
             this.tabPage6.AutoScroll = true;
+            this.tabPage6.VisibleChanged += new System.EventHandler(this.tabPage_VisibleChanged);
             this.tabPage6.Text = "Documents";
             this.tabPage6.UseVisualStyleBackColor = true;
             this.tabPage6.Controls.Add(this.label152);
@@ -2975,6 +2978,7 @@ namespace GARLADOR
             this.DocumentPanel.Size = new System.Drawing.Size(913, 430);
             this.DocumentPanel.Name = "DocumentPanel";
             this.DocumentPanel.AutoScroll = true;
+            this.DocumentPanel.VisibleChanged += new System.EventHandler(this.tabPage_VisibleChanged);
             this.DocumentPanel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             // 
             // panel4
@@ -3233,6 +3237,7 @@ namespace GARLADOR
             // 
             this.tbOtherInfo.Name = "tbOtherInfo";
             this.tbOtherInfo.AutoScroll = true;
+            this.tbOtherInfo.VisibleChanged += new System.EventHandler(this.tabPage_VisibleChanged);
             this.tbOtherInfo.Text = "Other Information";
             this.tbOtherInfo.UseVisualStyleBackColor = true;
             this.tbOtherInfo.Controls.Add(this.groupBox5);
@@ -3453,7 +3458,7 @@ namespace GARLADOR
             this.label35.Location = new System.Drawing.Point(510, 103);
             this.label35.Size = new System.Drawing.Size(110, 20);
             this.label35.Name = "label35";
-            this.label35.Text = "35";
+            this.label35.Visible = false;
             this.label35.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // txtDrugMaxQty
@@ -3591,7 +3596,7 @@ namespace GARLADOR
             this.label45.Location = new System.Drawing.Point(278, 103);
             this.label45.Size = new System.Drawing.Size(110, 20);
             this.label45.Name = "label45";
-            this.label45.Text = "45";
+            this.label45.Visible = false;
             this.label45.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // lblDIGenDrug

@@ -891,5 +891,13 @@ namespace GARLADOR
 
             }
         }
+
+        private void tabPage_VisibleChanged(object sender, EventArgs e)
+        {
+            // Mono sets back the scroll bar of a scrolled page (or panel) that is hidden by another
+            // tab but leaves its controls scrolled, so the page came back with no bar: the page
+            // goes back to its top instead.
+            ((ScrollableControl)sender).AutoScrollPosition = new Point(0, 0);
+        }
     }
 }

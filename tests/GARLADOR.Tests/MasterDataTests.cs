@@ -915,6 +915,42 @@ namespace GARLADOR.Tests
             Assert.Equal(24.60m, Convert.ToDecimal(DB.GetData("select Drug_AWP from rx_drug where Drug_Name = 'AWPOLOL 5MG TAB'").Rows[0][0]));
         }
 
+        /// <summary>
+        /// File > Drug: Warning Labels scrolled down with the wheel, then Drug Information, then
+        /// Warning Labels again: FW5 is still reached by scrolling (the page came back with no
+        /// scroll bar); Other Information shows no made-up number for a label, and each
+        /// Intervention label stands left of its box on the same row.
+        /// </summary>
+        [Fact]
+        public void DrugScreenTabsKeepTheirScrollBarAndLabelsStandByTheirBoxes()
+        {
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "drugFileToolStripMenuItem1_Click");
+                GARLADOR.Drug form = Field<Panel>(window, "panel___Container").Controls.OfType<GARLADOR.Drug>().Single();
+                TabControl tabs = Field<TabControl>(form, "grpDrugTab");
+                TabPage labels = Field<TabPage>(form, "tabPage2");
+                tabs.SelectedTab = labels;
+                typeof(Control).GetMethod("OnMouseWheel", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(labels, new object[] { new MouseEventArgs(MouseButtons.None, 0, 10, 10, -120) });
+                tabs.SelectedTab = Field<TabPage>(form, "tabPage1");
+                tabs.SelectedTab = labels;
+                AssertReachable(Field<TextBox>(form, "txtFW5"));
+
+                tabs.SelectedTab = Field<TabPage>(form, "tbOtherInfo");
+                Assert.DoesNotContain(Field<Panel>(form, "groupBox5").Controls.OfType<Label>(), l => l.Visible && l.Text.Length > 0 && l.Text.All(char.IsDigit));
+                tabs.SelectedTab = Field<TabPage>(form, "tabPage1");
+                foreach (string[] pair in new[] { new[] { "lblIntervention", "cmdIntervention" }, new[] { "lblIntvent", "txtInteven" } })
+                {
+                    Control label = Field<Control>(form, pair[0]), box = Field<Control>(form, pair[1]);
+                    Assert.Equal(box.Top, label.Top);
+                    Assert.InRange(box.Left - label.Right, 0, 20);
+                }
+            }
+        }
+
         /// <summary>Edit Pack saves a drug that has no default quantity or volume, nothing changed.</summary>
         [Fact]
         public void EditPackSavesADrugWithoutDefaultQuantityOrVolume()
