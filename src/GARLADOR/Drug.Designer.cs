@@ -187,6 +187,7 @@ namespace GARLADOR
         private System.Windows.Forms.TextBox txtInteven;
         private System.Windows.Forms.Label lblIntvent;
         private System.Windows.Forms.TextBox txtInteven1;
+        private System.Windows.Forms.Label lblIntvent1;
         private System.Windows.Forms.GroupBox grpBox6;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.TabPage tabPage2;
@@ -542,6 +543,7 @@ namespace GARLADOR
             this.txtInteven = new System.Windows.Forms.TextBox();
             this.lblIntvent = new System.Windows.Forms.Label();
             this.txtInteven1 = new System.Windows.Forms.TextBox();
+            this.lblIntvent1 = new System.Windows.Forms.Label();
             this.grpBox6 = new System.Windows.Forms.GroupBox();
             this.panel1 = new System.Windows.Forms.Panel();
             this.tabPage2 = new System.Windows.Forms.TabPage();
@@ -882,6 +884,7 @@ namespace GARLADOR
             this.groupBox4.Controls.Add(this.txtPriceForODB);
             this.groupBox4.Controls.Add(this.cmbPriceForODB1);
             this.groupBox4.Controls.Add(this.txtInteven1);
+            this.groupBox4.Controls.Add(this.lblIntvent1);
             this.groupBox4.Controls.Add(this.lblPriceForOther);
             this.groupBox4.Controls.Add(this.cmbPriceForOther);
             this.groupBox4.Controls.Add(this.txtPriceForOther);
@@ -2555,10 +2558,18 @@ namespace GARLADOR
             // 
             // txtInteven1
             // 
-            this.txtInteven1.Location = new System.Drawing.Point(6, 222);
+            this.txtInteven1.Location = new System.Drawing.Point(122, 222);
             this.txtInteven1.Size = new System.Drawing.Size(150, 20);
             this.txtInteven1.Name = "txtInteven1";
             this.txtInteven1.TabIndex = 99;
+            // 
+            // lblIntvent1
+            // 
+            this.lblIntvent1.Location = new System.Drawing.Point(6, 222);
+            this.lblIntvent1.Size = new System.Drawing.Size(110, 20);
+            this.lblIntvent1.Name = "lblIntvent1";
+            this.lblIntvent1.Text = "Intervention";
+            this.lblIntvent1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // grpBox6
             // 

@@ -988,7 +988,7 @@ namespace GARLADOR.Tests
                 tabs.SelectedTab = Field<TabPage>(form, "tbOtherInfo");
                 Assert.DoesNotContain(Field<Panel>(form, "groupBox5").Controls.OfType<Label>(), l => l.Visible && l.Text.Length > 0 && l.Text.All(char.IsDigit));
                 tabs.SelectedTab = Field<TabPage>(form, "tabPage1");
-                foreach (string[] pair in new[] { new[] { "lblIntervention", "cmdIntervention" }, new[] { "lblIntvent", "txtInteven" } })
+                foreach (string[] pair in new[] { new[] { "lblIntervention", "cmdIntervention" }, new[] { "lblIntvent", "txtInteven" }, new[] { "lblIntvent1", "txtInteven1" } })
                 {
                     Control label = Field<Control>(form, pair[0]), box = Field<Control>(form, pair[1]);
                     Assert.Equal(box.Top, label.Top);
