@@ -928,56 +928,75 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
-        /// Import Mckesson Catalog lists the catalogue's rows with the type their item code names;
-        /// Update of an Rx drug's row gives the drug the new prices, which its Drug Price History lists.
+        /// A wholesaler's price file of two lines, brought in by the wholesaler service, is listed by
+        /// Import Mckesson Catalog with each drug's cost before; Verify &amp; Update gives both drugs the
+        /// catalogue's cost and AWP.
         /// </summary>
         [Fact]
-        public void McKessonCatalogueListsItsRowsByItemType()
+        public void WholesalerCatalogueUpdatesItsDrugsPrices()
         {
             Insert("insert into rx_vendor (VendorName, VendorAccNo, Status) values ('MCKESSON', 'MK2002', 1)");
-            Insert("insert into sup_vendordrugpricedetail (VendorAccNo, VendorItemNumber, NDC, DrugName, itemtype, Pack, Size, AcqCost, AWP, CreatedDate) values ('MK2002', '1234567', '00904201360', 'CATALOG ASPIRIN', 'N', '1', '100', 0.02, 0.05, @D)", "@D", DateTime.Now);
-            Insert("insert into sup_vendordrugpricedetail (VendorAccNo, VendorItemNumber, NDC, DrugName, itemtype, Pack, Size, AcqCost, AWP, CreatedDate) values ('MK2002', '7654321', '00904201460', 'CATALOGOL 10MG TAB', 'E', '1', '100', 0.02, 5.25, @D)", "@D", DateTime.Now);
             Insert("insert into rx_drug (Drug_Name, NDC_ProductID, Pkg_Size, Acquisition_Cost, Drug_AWP, Status, Active_Drug) values ('CATALOGOL 10MG TAB', '00904-2014-60', 100, 1.5, 3, 1, 1)");
-            ClsGeneral.LoadDrug();
-            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            Insert("insert into rx_drug (Drug_Name, NDC_ProductID, Pkg_Size, Acquisition_Cost, Drug_AWP, Status, Active_Drug) values ('CATALOGAM 5MG TAB', '00904-2015-30', 30, 2, 4, 1, 1)");
+            Wholesaler("price", "MK2002", "VendorItemNumber,NDC,DrugName,ItemType,Pack,Size,UnitOfMeasure,AcqCost,AWP,Manufacture",
+                "7654321,00904-2014-60,CATALOGOL 10MG TAB,R,1,100,EA,0.02,5.25,MAJOR",
+                "7654322,00904201530,CATALOGAM 5MG TAB,R,1,30,EA,0.10,9.50,MAJOR");
             using (ProcessRx window = new ProcessRx(0))
             {
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "importMckessonCatalogToolStripMenuItem_Click");
                 BelmeRix.Inventory.AutoVendorDrugPriceUpdate form = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.Inventory.AutoVendorDrugPriceUpdate>().Single();
-                Assert.Empty(Messages);
-                DataGridViewRow row = Field<DataGridView>(form, "dgvInvoice").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Drug"].Value.ToString() == "CATALOG ASPIRIN");
-                Assert.Equal("OTC|MCKESSON", row.Cells["Type"].Value + "|" + row.Cells["VendorName"].Value);
+                Assert.Equal(new[] { "CATALOGAM 5MG TAB 3.00 2", "CATALOGOL 10MG TAB 2.00 1.5" }, Field<DataGridView>(form, "dgvInvoice").Rows.Cast<DataGridViewRow>()
+                    .Select(r => r.Cells["Drug"].Value + " " + r.Cells["AcqCost"].Value + " " + Convert.ToDecimal(r.Cells["OldAcqCost"].Value).ToString("0.##")));
                 Click(form, "btnSelectAll_Click");
                 Click(form, "btnUpdate_Click");
                 Assert.Equal("Drug Price Updated succefully.", Messages.Last());
-
-                Click(window, "drugFileToolStripMenuItem1_Click");
-                GARLADOR.Drug drug = Field<Panel>(window, "panel___Container").Controls.OfType<GARLADOR.Drug>().Single();
-                Click(drug, "btnDisplay_Click");
-                Field<Controls.SearchCombo>(drug, "txtSearch").TextBox1.Text = "CATALOGOL";
-                Click(drug, "btnSearch_Click");
-                Call(drug, "dgvList_CellDoubleClick", Field<DataGridView>(drug, "dgvList"), new DataGridViewCellEventArgs(1, 0));
-                Click(drug, "btnDrugPriceHistory_Click");
-                DataGridView history = Field<DataGridView>(Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.Drug.DrugPriceChangeHistory>().Single(), "dgvHistory");
-                Assert.Equal("2.00 5.25 Vendor Auto Drug Price Update", history.Rows[0].Cells["NewCost"].Value + " " + history.Rows[0].Cells["NewAWP"].Value + " " + history.Rows[0].Cells["Source"].Value);
             }
+            Assert.Equal(new[] { "3.00 9.50", "2.00 5.25" }, Rows("select Acquisition_Cost, Drug_AWP from rx_drug where Drug_Name like 'CATALOG%' order by Drug_Name").Rows.Cast<DataRow>()
+                .Select(r => Convert.ToDecimal(r[0]).ToString("0.00") + " " + Convert.ToDecimal(r[1]).ToString("0.00")));
         }
 
-        /// <summary>View Received Invoice lists a vendor's invoice by the vendor's account number.</summary>
+        /// <summary>
+        /// A wholesaler's invoice of two lines, brought in by the wholesaler service, is listed with
+        /// its vendor by Administration > Vendor PO &amp;&amp; Invoice > View Received Invoice; Verify &amp;
+        /// Update adds each line's units (quantity x size) to its drug's stock.
+        /// </summary>
         [Fact]
-        public void ReceivedInvoiceIsListedWithItsVendor()
+        public void ReceivedInvoiceAddsItsQuantitiesToTheDrugsStock()
         {
             Insert("insert into rx_vendor (VendorName, VendorAccNo, Status) values ('RIVER WHOLESALE', 'VA1001', 1)");
-            Insert("insert into sup_vendorinvoicedetail (VendorAccountNumber, InvoiceNumber, invoiceddate, DrugName, NDC, itemtype, Pack, Size, PkgSize, qtyinvoiced, TotalQty, unitprice, InvoiceAmount1, IsUpdated, CreatedDate) " +
-                "values ('VA1001', 'INV-77', @D, 'INVOICED ASPIRIN', '00904201360', 'N', '1', '100', 100, '2', 2, 3.5, '7', 1, @D)", "@D", DateTime.Now);
-            using (BelmeRix.Inventory.AutomaticVendorInvoiceUpdate form = Open(new BelmeRix.Inventory.AutomaticVendorInvoiceUpdate()))
+            Rows("insert into sup_setting (VendorAccountNumber, VendorName, IsActive, issftp) values ('VA1001', 'RIVER WHOLESALE', 1, 0)");
+            Insert("insert into rx_inventorytype (InvType, InvDesc, status) values ('RIVER SHELF', 'RIVER SHELF', 1)");
+            Insert("insert into rx_drug (Drug_Name, NDC_ProductID, Qty_In_Hand, Status, Active_Drug) values ('INVOICED ATENOLOL 25MG', '00378-0218-01', '10', 1, 1)");
+            Insert("insert into rx_drug (Drug_Name, NDC_ProductID, Qty_In_Hand, Status, Active_Drug) values ('INVOICED LISINOPRIL 10MG', '00591-0404-01', '0', 1, 1)");
+            Wholesaler("invoice", "VA1001", "InvoiceNumber,InvoicedDate,NDC,DrugName,ItemType,Pack,Size,QtyInvoiced,UnitPrice",
+                "INV-77,12/01/2026,00378021801,INVOICED ATENOLOL 25MG,R,1,100,2,4.50",
+                "INV-77,12/01/2026,00591040401,INVOICED LISINOPRIL 10MG,R,1,30,3,9.75");
+            using (ProcessRx window = new ProcessRx(0))
             {
-                Assert.Empty(Messages);
-                DataGridViewRow row = Field<DataGridView>(form, "dgvInvoice").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["InvoiceNumber"].Value.ToString() == "INV-77");
-                Assert.Equal("RIVER WHOLESALE", row.Cells["VendorName"].Value.ToString());
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Assert.True(Field<ToolStripMenuItem>(window, "vendorInvoiceToolStripMenuItem").Available);
+                Click(window, "viewReceivedInvoiceToolStripMenuItem_Click");
+                BelmeRix.Inventory.AutomaticVendorInvoiceUpdate form = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.Inventory.AutomaticVendorInvoiceUpdate>().Single();
+                Assert.Equal(new[] { "RIVER WHOLESALE INV-77 INVOICED LISINOPRIL 10MG 90", "RIVER WHOLESALE INV-77 INVOICED ATENOLOL 25MG 200" }, Field<DataGridView>(form, "dgvInvoice").Rows.Cast<DataGridViewRow>()
+                    .Select(r => r.Cells["VendorName"].Value + " " + r.Cells["InvoiceNumber"].Value + " " + r.Cells["Drug"].Value + " " + r.Cells["TotalQty"].Value));
+                Field<ComboBox>(form, "cmbInventoryType").SelectedIndex = 1;
+                Click(form, "btnSelectAll_Click");
+                Click(form, "btnUpdate_Click");
+                Assert.Equal("Updated Successfully..", Messages.Last());
             }
+            Assert.Equal(new[] { 210m, 90m }, Rows("select Qty_In_Hand from rx_drug where Drug_Name like 'INVOICED %' order by Drug_Name").Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r[0])));
+        }
+
+        /// <summary>A wholesaler's file of these lines, brought into the database by the wholesaler service (stubs/WholesalerService) as the README starts it.</summary>
+        static void Wholesaler(string kind, string vendor, params string[] lines)
+        {
+            string file = Path.Combine(Path.GetTempPath(), "garlador-" + kind + "-" + Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllLines(file, lines);
+            SqlServerFixture.RunStandIn("WholesalerService", "\"" + DB.ConnectionString + "\" " + kind + " " + vendor + " \"" + file + "\"");
+            File.Delete(file);
         }
 
         /// <summary>A record picked in a search box of the Rx screen, and the box left.</summary>

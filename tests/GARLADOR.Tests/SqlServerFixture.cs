@@ -132,13 +132,7 @@ namespace GARLADOR.Tests
         /// </summary>
         public static Process StartStandIn(string name, int portCount, Func<int[], string> arguments, string readyLine, out int[] ports)
         {
-            string repo = FindRepo();
-            string config = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory).Parent.Name;
-            string dll = Path.Combine(repo, "stubs", name, "bin", config, "net10.0", name + ".dll");
-            if (!File.Exists(dll))
-            {
-                dll = Path.Combine(repo, "stubs", name, "bin", "Debug", "net10.0", name + ".dll");
-            }
+            string dll = StandInDll(name);
             string errors = "";
             for (int attempt = 0; attempt < 3; attempt++)
             {
@@ -196,6 +190,40 @@ namespace GARLADOR.Tests
                 }
             }
             throw new InvalidOperationException("The stand-in did not start: " + dll + Environment.NewLine + errors);
+        }
+
+        /// <summary>
+        /// Runs a stand-in of stubs/ that does its job once and exits (its net10.0 build) with the
+        /// given arguments, and waits for it; throws with what it wrote when it fails.
+        /// </summary>
+        public static void RunStandIn(string name, string arguments)
+        {
+            ProcessStartInfo start = new ProcessStartInfo("dotnet", "\"" + StandInDll(name) + "\" " + arguments);
+            start.UseShellExecute = false;
+            start.RedirectStandardOutput = true;
+            start.RedirectStandardError = true;
+            using (Process process = Process.Start(start))
+            {
+                System.Threading.Tasks.Task<string> error = process.StandardError.ReadToEndAsync();
+                string output = process.StandardOutput.ReadToEnd();
+                if (!process.WaitForExit(120000) || process.ExitCode != 0)
+                {
+                    throw new InvalidOperationException("The stand-in " + name + " failed: " + output + error.Result);
+                }
+            }
+        }
+
+        /// <summary>The stand-in's program: its build of the test's configuration, else the Debug one.</summary>
+        static string StandInDll(string name)
+        {
+            string repo = FindRepo();
+            string config = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory).Parent.Name;
+            string dll = Path.Combine(repo, "stubs", name, "bin", config, "net10.0", name + ".dll");
+            if (!File.Exists(dll))
+            {
+                dll = Path.Combine(repo, "stubs", name, "bin", "Debug", "net10.0", name + ".dll");
+            }
+            return dll;
         }
 
         static int FreePort()
