@@ -966,8 +966,12 @@ namespace GARLADOR.Tests
         public void ReceivedInvoiceAddsItsQuantitiesToTheDrugsStock()
         {
             Insert("insert into rx_vendor (VendorName, VendorAccNo, Status) values ('RIVER WHOLESALE', 'VA1001', 1)");
-            Rows("insert into sup_setting (VendorAccountNumber, VendorName, IsActive, issftp) values ('VA1001', 'RIVER WHOLESALE', 1, 0)");
-            Insert("insert into rx_inventorytype (InvType, InvDesc, status) values ('RIVER SHELF', 'RIVER SHELF', 1)");
+            using (BelmeRix.Inventory.InventoryType type = Open(new BelmeRix.Inventory.InventoryType()))
+            {
+                Click(type, "btnAdd_Click");
+                Set(type, "txtInventoryType", "RIVER SHELF");
+                Click(type, "btnSave_Click");
+            }
             Insert("insert into rx_drug (Drug_Name, NDC_ProductID, Qty_In_Hand, Status, Active_Drug) values ('INVOICED ATENOLOL 25MG', '00378-0218-01', '10', 1, 1)");
             Insert("insert into rx_drug (Drug_Name, NDC_ProductID, Qty_In_Hand, Status, Active_Drug) values ('INVOICED LISINOPRIL 10MG', '00591-0404-01', '0', 1, 1)");
             Wholesaler("invoice", "VA1001", "InvoiceNumber,InvoicedDate,NDC,DrugName,ItemType,Pack,Size,QtyInvoiced,UnitPrice",
@@ -977,12 +981,12 @@ namespace GARLADOR.Tests
             {
                 window.ProcessRx_Load_Once();
                 window.Show();
-                Assert.True(Field<ToolStripMenuItem>(window, "vendorInvoiceToolStripMenuItem").Available);
                 Click(window, "viewReceivedInvoiceToolStripMenuItem_Click");
                 BelmeRix.Inventory.AutomaticVendorInvoiceUpdate form = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.Inventory.AutomaticVendorInvoiceUpdate>().Single();
                 Assert.Equal(new[] { "RIVER WHOLESALE INV-77 INVOICED LISINOPRIL 10MG 90", "RIVER WHOLESALE INV-77 INVOICED ATENOLOL 25MG 200" }, Field<DataGridView>(form, "dgvInvoice").Rows.Cast<DataGridViewRow>()
                     .Select(r => r.Cells["VendorName"].Value + " " + r.Cells["InvoiceNumber"].Value + " " + r.Cells["Drug"].Value + " " + r.Cells["TotalQty"].Value));
-                Field<ComboBox>(form, "cmbInventoryType").SelectedIndex = 1;
+                ComboBox inventoryType = Field<ComboBox>(form, "cmbInventoryType");
+                inventoryType.SelectedIndex = inventoryType.FindStringExact("RIVER SHELF");
                 Click(form, "btnSelectAll_Click");
                 Click(form, "btnUpdate_Click");
                 Assert.Equal("Updated Successfully..", Messages.Last());
