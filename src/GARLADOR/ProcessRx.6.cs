@@ -274,8 +274,8 @@ namespace GARLADOR
         private void pMPReportSendManuallyToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new GARLADOR.Reports.PMPSendManually()); }
         private void pMPReportSentToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new GARLADOR.Reports.PMPSendedReport()); }
         private void sendPOToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Supplier()); }
-        private void invoiceUpdatedHistoryToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.VendorAutoInvoiceList { IsUpdated = "1" }); } // the invoices updated (the list's own default, "0", is those still to update)
-        private void viewReceivedInvoiceToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Inventory.AutomaticVendorInvoiceUpdate { IsUpdated = "0" }); } // the received invoice lines still to update (the screen's own default, "1", is those updated)
+        private void invoiceUpdatedHistoryToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Inventory.AutomaticVendorInvoiceUpdate()); }
+        private void viewReceivedInvoiceToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.VendorAutoInvoiceList()); }
         private void viewSentPOToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.ViewSentPORequest()); }
         private void wholesalerInvoiceImportToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new BelmeRix.Inventory.WholsellerInvoiceImport()); }
         private void changeDeliveryStatusToolStripMenuItem_Click(object sender, EventArgs e) { LoadForm(new DispenceDelivery.ChangeDeliveryStatus()); }

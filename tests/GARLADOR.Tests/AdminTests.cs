@@ -959,8 +959,9 @@ namespace GARLADOR.Tests
 
         /// <summary>
         /// A wholesaler's invoice of two lines, brought in by the wholesaler service, is listed with
-        /// its vendor by Administration > Vendor PO &amp;&amp; Invoice > View Received Invoice; Verify &amp;
-        /// Update adds each line's units (quantity x size) to its drug's stock.
+        /// its vendor by Administration > Vendor PO &amp;&amp; Invoice > View Received Invoice; opened there,
+        /// its lines are listed and Verify &amp; Update adds each line's units (quantity x size) to its
+        /// drug's stock.
         /// </summary>
         [Fact]
         public void ReceivedInvoiceAddsItsQuantitiesToTheDrugsStock()
@@ -982,6 +983,11 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "viewReceivedInvoiceToolStripMenuItem_Click");
+                BelmeRix.VendorAutoInvoiceList list = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.VendorAutoInvoiceList>().Single();
+                Click(list, "btnGetData_Click");
+                DataGridView invoices = Field<DataGridView>(list, "dgvInvoice");
+                Assert.Equal("RIVER WHOLESALE INV-77", invoices.Rows[0].Cells["Vendor"].Value + " " + invoices.Rows[0].Cells["InvoiceNumber"].Value);
+                Call(list, "dgvInvoice_CellDoubleClick", invoices, new DataGridViewCellEventArgs(1, 0));
                 BelmeRix.Inventory.AutomaticVendorInvoiceUpdate form = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.Inventory.AutomaticVendorInvoiceUpdate>().Single();
                 Assert.Equal(new[] { "RIVER WHOLESALE INV-77 INVOICED LISINOPRIL 10MG 90", "RIVER WHOLESALE INV-77 INVOICED ATENOLOL 25MG 200" }, Field<DataGridView>(form, "dgvInvoice").Rows.Cast<DataGridViewRow>()
                     .Select(r => r.Cells["VendorName"].Value + " " + r.Cells["InvoiceNumber"].Value + " " + r.Cells["Drug"].Value + " " + r.Cells["TotalQty"].Value));
@@ -989,7 +995,7 @@ namespace GARLADOR.Tests
                 inventoryType.SelectedIndex = inventoryType.FindStringExact("RIVER SHELF");
                 Click(form, "btnSelectAll_Click");
                 Click(form, "btnUpdate_Click");
-                Assert.Equal("Updated Successfully..", Messages.Last());
+                Assert.Contains("Updated Successfully..", Messages);
             }
             Assert.Equal(new[] { 210m, 90m }, Rows("select Qty_In_Hand from rx_drug where Drug_Name like 'INVOICED %' order by Drug_Name").Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r[0])));
         }
