@@ -358,12 +358,12 @@ namespace GARLADOR.Tests
             NewInventoryType("IMPORTED");
             Vendor vendor = new Vendor { VendorName = "MCKESSON RETURNS", VendorAccNo = "MCK-2", Status = "1" };
             vendor.AddVendor(vendor);
-            string drug = DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Qty_In_Hand, Status) values ('LOSARTAN 50MG MCK', '00093736598', '0', 1); select convert(int, scope_identity())").Rows[0][0].ToString();
+            string drug = DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Qty_In_Hand, Status) values ('LOSARTAN 50MG MCK', '00093736501', '0', 1); select convert(int, scope_identity())").Rows[0][0].ToString();
             using (ProcessRx window = new ProcessRx(0))
             {
                 window.ProcessRx_Load_Once();
                 window.Show();
-                BelmeRix.Inventory.WholsellerInvoiceImport form = PickMcKessonInvoice(window, vendor, McKessonLine("123456", "9002", "00093736598", "2345678", "LOSARTAN 50MG MCK", "2", "EA", "100", "6.25"));
+                BelmeRix.Inventory.WholsellerInvoiceImport form = PickMcKessonInvoice(window, vendor, McKessonLine("123456", "9002", "00093736501", "2345678", "LOSARTAN 50MG MCK", "2", "EA", "100", "6.25"));
                 Click(form, "btnSelectAll_Click");
                 Click(form, "btnUpdate_Click");
                 Click(window, "regularInventoryManagmentToolStripMenuItem_Click");
