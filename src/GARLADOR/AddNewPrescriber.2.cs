@@ -559,6 +559,8 @@ namespace GARLADOR
                         cmbActivePrescriber.SelectedIndex = Convert.ToInt32(dt.Rows[0]["Active_Presciber"].ToString());
                     if (dt.Rows[0]["DefaultAddress"].ToString() != "" && dt.Rows[0]["DefaultAddress"].ToString() != null)
                         cmbDefaultAddress.SelectedIndex = Convert.ToInt32(dt.Rows[0]["DefaultAddress"].ToString());
+                    else
+                        cmbDefaultAddress.SelectedIndex = 0;
 
                     txtSureScriptsSPI.Text = dt.Rows[0]["Sure_Scripts_SPI"].ToString();
                     txtClinicName.Text = dt.Rows[0]["Clinic_Name"].ToString();

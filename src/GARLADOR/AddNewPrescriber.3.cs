@@ -747,6 +747,7 @@ namespace GARLADOR
             ClsGeneral.EnabledButton(new Button[] {btnAdd, btnDisplay }, true);
             ClsGeneral.SelectedButton(btnAdd);	
             BlankField();
+            recordid = "";
             lblPrescriberName.Visible = false;
             pnllist.Visible = false;            
             grpAddPrescriber.Visible = true;
@@ -1058,6 +1059,8 @@ namespace GARLADOR
                 // An empty Tag means nothing was picked from the list, so nothing is copied.
                 if (txtCopyFrom.Tag.ToString() == "") return;
                 editprescriber(txtCopyFrom.Tag.ToString());
+                // editprescriber puts the screen in edit mode; the copy is saved as a new prescriber.
+                preflag = "";
                 cmbActivePrescriber.Enabled = true;
             }
         }

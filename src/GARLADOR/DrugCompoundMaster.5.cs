@@ -143,7 +143,7 @@ namespace GARLADOR
                     objDrug.PrintEducMsg = 1;
                 }
                 else { objDrug.PrintEducMsg = 0; }
-                objDrug.B_Drug = cmbDIActiveDrug.SelectedIndex.ToString();
+                objDrug.B_Drug = cmbDi340BDrug.SelectedIndex.ToString();
                 objDrug.Remark = txtRemark.Text;
                 objDrug.SideEffect = txtSideEffect.Text;
                 objDrug.DrugDosageForm = txtDrugDosageForm.Text;

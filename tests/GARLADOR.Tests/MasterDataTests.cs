@@ -1153,5 +1153,118 @@ namespace GARLADOR.Tests
             Assert.Equal(Result.Success.ToString(), p.AddPrescriber(p, out id));
             return id;
         }
+
+        /// <summary>Opens the main window and the screen of the menu handler, as a user clicks it.</summary>
+        static T FromMenu<T>(ProcessRx window, string handler) where T : Form
+        {
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            window.ProcessRx_Load_Once();
+            window.Show();
+            Click(window, handler);
+            return Field<Panel>(window, "panel___Container").Controls.OfType<T>().Single();
+        }
+
+        /// <summary>
+        /// File > Patient > Patient Referral Master: a referral saved inactive shows its Active box
+        /// unticked when found and opened again, and a save keeps it inactive (Active was kept as a
+        /// bit, read back as "False", which the screen took for active).
+        /// </summary>
+        [Fact]
+        public void ReferralMasterShowsAnInactiveReferralAsInactive()
+        {
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                BelmeRix.Patients.PatientReferialMaster form = FromMenu<BelmeRix.Patients.PatientReferialMaster>(window, "patientReferialMasterToolStripMenuItem_Click");
+                Click(form, "btnAdd_Click");
+                Set(form, "txtName", "IDLE REFERRER");
+                Set(form, "txtDescription", "NO LONGER SENDS PATIENTS");
+                Click(form, "btnPSave_Click");
+                Click(form, "btnDisplay_Click");
+                Set(form, "txtSearchpatient", "IDLE REFERRER");
+                Click(form, "btnSearch_Click");
+                Call(form, "dgv_CellDoubleClick", Field<DataGridView>(form, "dgv"), new DataGridViewCellEventArgs(1, 0));
+                Assert.Equal("IDLE REFERRER", Field<TextBox>(form, "txtName").Text);
+                Assert.False(Field<CheckBox>(form, "chkActive").Checked);
+                Click(form, "btnPSave_Click");
+            }
+            Assert.Equal("0", DB.GetData("select Active from Rx_PatientReferialMaster where Name = 'IDLE REFERRER'").Rows[0][0].ToString());
+        }
+
+        /// <summary>
+        /// File > Prescriber > Prescriber File: a prescriber saved without a default address,
+        /// opened from the list after one saved with Address 3, shows none (he showed the first
+        /// one's, and a save wrote it onto him).
+        /// </summary>
+        [Fact]
+        public void PrescriberScreenShowsNoDefaultAddressLeftFromThePrescriberOpenedBefore()
+        {
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                AddNewPrescriber form = FromMenu<AddNewPrescriber>(window, "prescriberFileToolStripMenuItem_Click");
+                Set(form, "txtLastName", "THIRDPLACE");
+                Set(form, "txtFName", "TESS");
+                Field<ComboBox>(form, "cmbDefaultAddress").SelectedIndex = 2;
+                Click(form, "btnSave_Click_1");
+                Click(form, "btnAdd_Click");
+                Set(form, "txtLastName", "NOPLACE");
+                Set(form, "txtFName", "NED");
+                Click(form, "btnSave_Click_1");
+                foreach (string name in new[] { "THIRDPLACE", "NOPLACE" })
+                {
+                    string id = DB.GetData("select RecordID from RX_prescriber where LName = '" + name + "'").Rows[0][0].ToString();
+                    Click(form, "btnDisplay_Click");
+                    Click(form, "btnDispayAll_Click");
+                    DataGridView list = Field<DataGridView>(form, "dgvList");
+                    Call(form, "dgvList_CellDoubleClick", list, new DataGridViewCellEventArgs(1, list.Rows.Cast<DataGridViewRow>().First(r => r.Cells["RecordId"].Value.ToString() == id).Index));
+                }
+                Assert.Equal("NOPLACE", Field<TextBox>(form, "txtLastName").Text);
+                Assert.Equal(0, Field<ComboBox>(form, "cmbDefaultAddress").SelectedIndex);
+            }
+        }
+
+        /// <summary>
+        /// File > Drug > Drug Compound Master: a formula saved with 340B Drug "No" shows "No" again
+        /// when opened (the save wrote the Active Drug choice as its 340B flag).
+        /// </summary>
+        [Fact]
+        public void CompoundFormulaShowsThe340BChoiceSaved()
+        {
+            SaveAndOpenFormula("NON340B", form => Field<ComboBox>(form, "cmbDi340BDrug").SelectedIndex = 0,
+                form => Assert.Equal("No", Field<ComboBox>(form, "cmbDi340BDrug").Text));
+        }
+
+        /// <summary>
+        /// File > Prescriber > Prescriber File: after a prescriber is opened from the list, Add and
+        /// Copy From him, then Save with another last name, adds a new prescriber with his city
+        /// (Copy From was refused once any prescriber had been opened, and a copy's Save went to
+        /// the update of no record and wrote nothing, without a word).
+        /// </summary>
+        [Fact]
+        public void PrescriberScreenAddsAPrescriberCopiedFromAnother()
+        {
+            long id;
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                AddNewPrescriber form = FromMenu<AddNewPrescriber>(window, "prescriberFileToolStripMenuItem_Click");
+                Set(form, "txtLastName", "ORIGINAL");
+                Set(form, "txtFName", "OLGA");
+                Set(form, "txtCity", "SCHENECTADY");
+                Click(form, "btnSave_Click_1");
+                id = Convert.ToInt64(DB.GetData("select RecordID from RX_prescriber where LName = 'ORIGINAL'").Rows[0][0]);
+                Click(form, "btnDisplay_Click");
+                Click(form, "btnDispayAll_Click");
+                DataGridView list = Field<DataGridView>(form, "dgvList");
+                Call(form, "dgvList_CellDoubleClick", list, new DataGridViewCellEventArgs(1, list.Rows.Cast<DataGridViewRow>().First(r => r.Cells["RecordId"].Value.ToString() == id.ToString()).Index));
+
+                Click(form, "btnAdd_Click");
+                Pick(Field<GARLADOR.Controls.SearchCombo>(form, "txtCopyFrom"), id, "ORIGINAL,OLGA");
+                Click(form, "txtCopyFrom_Leave");
+                Set(form, "txtLastName", "COPIED");
+                Click(form, "btnSave_Click_1");
+            }
+            Assert.Empty(Messages);
+            Assert.Equal("SCHENECTADY", DB.GetData("select City from RX_prescriber where LName = 'COPIED'").Rows[0][0].ToString());
+            Assert.Equal("ORIGINAL", DB.GetData("select LName from RX_prescriber where RecordID = " + id).Rows[0][0].ToString());
+        }
     }
 }

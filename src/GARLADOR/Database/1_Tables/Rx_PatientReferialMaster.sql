@@ -1,7 +1,7 @@
 CREATE TABLE dbo.Rx_PatientReferialMaster
 (
     recordid int IDENTITY(1,1) PRIMARY KEY,
-    Active bit NULL,
+    Active int NULL,
     Description varchar(max) NULL,
     Name varchar(255) NULL
 )
