@@ -247,7 +247,7 @@ namespace GARLADOR
                         // The IN list is every active Lexi ID plus this row's ID. A class with
                         // more than one matching row means at least two listed drugs share a
                         // therapy class.
-                        Dt1 = DB.GetData("select dtclass_ID from dbo.Lexi_DUP_THERAPY_CLASS_GENDRUG where drug_id in ( " + GenDrugID + ",'" + dr["Lexi_Drug_ID"].ToString().Replace("'", "''") + "') group by dtclass_ID having count(dtclass_ID) > 1");
+                        Dt1 = DB.GetData("select dtclass_ID from dbo.Lexi_DUP_THERAPY_CLASS_GENDRUG where drug_id in ( " + (GenDrugID == "" ? "" : GenDrugID + ",") + "'" + dr["Lexi_Drug_ID"].ToString().Replace("'", "''") + "') group by dtclass_ID having count(dtclass_ID) > 1");
                         if (Dt1.Rows.Count > 0)
                         {
                             // Only the first matching class is reported for each drug.

@@ -529,5 +529,35 @@ namespace GARLADOR.Tests
                 return false;
             }
         }
+
+        /// <summary>
+        /// Reports > Patient Interection Check of a patient with an active Rx of a drug that has no
+        /// drug-database (Lexi) id and that the patient is allergic to: the check runs without an
+        /// error and shows the patient allergic to that drug.
+        /// </summary>
+        [Fact]
+        public void PatientInteractionCheckShowsTheDrugThePatientIsAllergicTo()
+        {
+            string drug = Insert("insert into rx_drug (Drug_Name, NDC_ProductID, Pkg_Size, Control_Class, Status) values ('ALLERGEN 20 MG TABLET', '00093-3333-01', 100, 1, 1)");
+            string rx = SaveRx("ALLERGIC, AL", null, "5", "0", DateTime.Today);
+            Rows("update rx_process set drugid = @D where recordid = @R", "@D", int.Parse(drug), "@R", int.Parse(rx));
+            string patient = Rows("select patientid from rx_process where recordid = @R", "@R", int.Parse(rx)).Rows[0][0].ToString();
+            Rows("insert into Rx_PatientAlergyMaster (alergyid, alergytext, alergytype, patientid) values (@D, 'ALLERGEN', 2, @P)", "@D", int.Parse(drug), "@P", int.Parse(patient));
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "toolStripMenuItem2_Click");
+                PatientInterection form = Field<Panel>(window, "panel___Container").Controls.OfType<PatientInterection>().Single();
+                GARLADOR.Controls.SearchCombo box = Field<GARLADOR.Controls.SearchCombo>(form, "txtPatientName");
+                box.TextBox1.Text = "ALLERGIC, AL";
+                box.Tag = patient;
+                Click(form, "btnSearchRx_Click");
+                Assert.Empty(Messages);
+                string shown = Field<RichTextBox>(form, "txtEduMsgBox").Text;
+                Assert.Contains("PATIENT : 'ALLERGIC, AL'", shown);
+                Assert.Contains("Allergic to  ''ALLERGEN 20 MG TABLET'", shown);
+            }
+        }
     }
 }
