@@ -335,7 +335,7 @@ namespace GARLADOR
             try
             {
                 Cursor.Current = Cursors.WaitCursor;
-                string str2 = "SELECT  Row_Number() Over(order by d.drug_name ) as SNo,D.Drug_Name AS 'Drug Name',dbo.formatndc(D.NDC_ProductID) AS 'DIN',COUNT(P.Recordid) AS 'Total Rx',cast(ROUND(sum(convert(money,isnull(P.QtyFilled,'0.00'))),2) as float) as 'Total Quantity',  cast(ROUND(sum(convert(money,isnull(P.AcqCost,'0.00'))),2) as float) as 'Total AcqCost'  FROM RXv_Process P LEFT JOIN RX_Drug D ON P.DrugID= D.RecordID LEFT JOIN rx_prescriber Pr ON Pr.RecordID= P.PrescriberId LEFT JOIN RX_Insurance I ON I.RecordID= P.InsurancePlanId ";
+                string str2 = "SELECT  Row_Number() Over(order by d.drug_name ) as SNo,D.Drug_Name AS 'Drug Name',dbo.formatndc(D.NDC_ProductID) AS 'DIN',COUNT(P.Recordid) AS 'Total Rx',cast(ROUND(sum(convert(money,isnull(P.QtyFilled,'0.00'))),2) as float) as 'Total Quantity',  cast(ROUND(sum(convert(money,isnull(P.AcqCost,'0.00'))),2) as float) as 'Total AcqCost'  FROM RXv_Process P LEFT JOIN RX_Drug D ON P.DrugID= D.RecordID LEFT JOIN rx_prescriber Pr ON Pr.RecordID= P.PrescriberId LEFT JOIN RX_Insurance I ON I.RecordID= P.PlanId ";
                 System.Data.DataTable dt = BLL.DB.GetData(str2 + getdynamicquery());
                 dt.DefaultView.RowFilter = "";
 

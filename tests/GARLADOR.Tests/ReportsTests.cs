@@ -559,5 +559,35 @@ namespace GARLADOR.Tests
                 Assert.Contains("Allergic to  ''ALLERGEN 20 MG TABLET'", shown);
             }
         }
+
+        /// <summary>
+        /// Reports > Summary > Drug Usage Summary with a plan code typed lists the drug of the day's
+        /// Rx billed to that plan, whose patient's plan record has an id other than the plan's.
+        /// </summary>
+        [Fact]
+        public void DrugUsageSummaryOfAPlanListsTheDrugOfItsRx()
+        {
+            string rx = SaveRx("DRUGUSE, DUSTY", null, "3", "0", DateTime.Today);
+            string drug = Insert("insert into rx_drug (Drug_Name, NDC_ProductID, Pkg_Size, Control_Class, Status) values ('DRUGUSE 15 MG TABLET', '00093-4444-01', 100, 1, 1)");
+            string insurance = Insert("insert into rx_insurance (PlanCode, PlanName, Status) values ('DUSPLAN', 'DUSPLAN', 1)");
+            string plan;
+            do
+                plan = Insert("insert into RX_InsurancePlan (PatientID, Plan_ID, CardID, Status) select patientid, " + insurance + ", 'C1', 1 from rx_process where recordid = " + rx);
+            while (plan == insurance);
+            Rows("update rx_process set drugid = @D, InsurancePlanID = @I where recordid = @R", "@D", int.Parse(drug), "@I", int.Parse(plan), "@R", int.Parse(rx));
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuDrSummary_Click");
+                DrugUsageSummary form = Field<Panel>(window, "panel___Container").Controls.OfType<DrugUsageSummary>().Single();
+                Set(form, "txtPlan", "DUSPLAN");
+                Click(form, "btnGetData_Click_1");
+                Assert.Empty(Messages);
+                DataRow row = ((DataTable)Field<DataGridView>(form, "dgvReport").DataSource).Rows.Cast<DataRow>().Single();
+                Assert.Equal("DRUGUSE 15 MG TABLET", row["Drug Name"]);
+                Assert.Equal(1, Convert.ToInt32(row["Total Rx"]));
+            }
+        }
     }
 }
