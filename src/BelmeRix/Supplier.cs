@@ -996,6 +996,16 @@ namespace BelmeRix
                 DataRow[] rowsToCopy = ((DataTable)dgvFinalOrder.DataSource).Select("Recordid in ("+OrderIDs+")");
 
                 DataTable tblCopy = rowsToCopy.CopyToDataTable();
+                // The order keeps the quantity, NDC and item number sent, as edited in the list.
+                foreach (DataRow dr in tblCopy.Rows)
+                {
+                    System.Data.SqlClient.SqlCommand sent = new System.Data.SqlClient.SqlCommand("update Sup_POOrderList set OrderedQty = @Qty, NDC = @NDC, ItemNo = @ItemNo where Recordid = @ID");
+                    sent.Parameters.AddWithValue("@Qty", DbValue.Dec(dr["OrdQty"].ToString()));
+                    sent.Parameters.AddWithValue("@NDC", dr["NDC"].ToString().Trim());
+                    sent.Parameters.AddWithValue("@ItemNo", dr["ItemNo"].ToString().Trim());
+                    sent.Parameters.AddWithValue("@ID", dr["Recordid"]);
+                    DB.SetData(sent);
+                }
 
                 if (tblCopy.Rows.Count > 0)
                 {

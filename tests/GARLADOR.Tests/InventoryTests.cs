@@ -484,8 +484,9 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
-        /// Send PO To Vendor uploads a pack size 100, quantity 2 order to the vendor's FTP inbox;
-        /// View Sent PO's drug list of that order shows 100 and 2.
+        /// Send PO To Vendor uploads a pack size 100, quantity 2 order, its quantity changed to 3
+        /// in the order list, to the vendor's FTP inbox; View Sent PO's drug list of that order
+        /// shows 100 and 3, as sent.
         /// </summary>
         [Fact]
         public void ViewSentPOShowsThePackSizeAndQuantitySent()
@@ -511,10 +512,16 @@ namespace GARLADOR.Tests
                         Set(form, "txtPkg_Size", "100");
                         Set(form, "txtPackToOrder", "2");
                         Click(form, "btnAdd_Click");
+                        DataGridView list = Field<DataGridView>(form, "dgvFinalOrder");
+                        list.CurrentCell = list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["DrugName"].Value.ToString() == "METFORMIN 500MG PO").Cells["OrdQty"];
+                        list.BeginEdit(true);
+                        list.EditingControl.Text = "3";
+                        list.EndEdit();
                         Click(form, "btnSelectAll_Click");
                         Click(form, "btnSendReq_Click");
                     }
                     Assert.Contains(Messages, m => m.EndsWith("uploaded successfully to PO WHOLESALE."));
+                    Assert.Contains("*3*EA***N4*00406055201*", System.IO.File.ReadAllText(System.IO.Directory.GetFiles(folder, "*.850", System.IO.SearchOption.AllDirectories).Single()));
                     using (BelmeRix.ViewSentPORequest form = Open(new BelmeRix.ViewSentPORequest()))
                     {
                         Click(form, "btnView_Click");
@@ -526,7 +533,7 @@ namespace GARLADOR.Tests
                             shown = row.Cells["PkgSize"].Value + " " + row.Cells["OrderedQty"].Value;
                             popup.Close();
                         }, () => Call(form, "dgvDetail_CellClick", sent, new DataGridViewCellEventArgs(sent.Columns["VendorName"].Index, 0)));
-                        Assert.Equal("100 2", shown);
+                        Assert.Equal("100 3", shown);
                     }
                 }
                 finally
