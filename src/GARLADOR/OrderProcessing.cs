@@ -1086,8 +1086,7 @@ namespace GARLADOR
                 string No = "";
                 string id = GetCheckedDetail(dgvSearch, "select", "recordid");
                 if (id == "") return;
-                DataTable dtven = DB.GetData("select CustomerAccNo from RX_Vendor");
-                DataTable dtdrug = DB.GetData("select dru.McKessonItemNo,que.Qty,dru.drug_name from rx_orderque que left join rx_drug dru on que.drugid= dru.RecordID left join RX_Vendor ven on que.vendorid = ven.RecordID where que.recordid != '' and que.recordid in ( " + id + " ) ");
+                DataTable dtdrug = DB.GetData("select dru.McKessonItemNo,que.Qty,dru.drug_name,ven.CustomerAccNo from rx_orderque que left join rx_drug dru on que.drugid= dru.RecordID left join RX_Vendor ven on que.vendorid = ven.RecordID where que.recordid != '' and que.recordid in ( " + id + " ) ");
                 DataTable dtord = DB.GetData("select max(recordid) as recordid from rx_SubmitedOrder ");
                 int y;
                 for (y = 0; y < dtdrug.Rows.Count; y++)
@@ -1095,10 +1094,7 @@ namespace GARLADOR
                     Item = dtdrug.Rows[y]["drug_name"].ToString();
                     QtyOrder = dtdrug.Rows[y]["Qty"].ToString();
                     No = dtdrug.Rows[y]["McKessonItemNo"].ToString();
-                    if (y < dtven.Rows.Count)
-                    {
-                        CustomerAccno = dtven.Rows[y]["CustomerAccNo"].ToString();
-                    }
+                    CustomerAccno = dtdrug.Rows[y]["CustomerAccNo"].ToString();
                     QtyOrder = AddStringToLeft(QtyOrder, 4, "0");
                     SentItem = SentItem + No + QtyOrder + "+";
                     if (y < dtord.Rows.Count)

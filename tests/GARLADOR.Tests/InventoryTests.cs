@@ -453,14 +453,16 @@ namespace GARLADOR.Tests
         /// <summary>
         /// Order Inventory, signed in as the administrator: 2 packs of a drug queued for a vendor
         /// (the Qty box left, so it shows 2.00) and submitted go into the wholesaler's order file as
-        /// the drug's item number and a four-digit quantity (0002).
+        /// the drug's item number and a four-digit quantity (0002), under that vendor's customer
+        /// account number (another vendor, listed before it, has its own).
         /// </summary>
         [Fact]
         public void OrderInventorySendsTheQueuedQuantityAsFourDigits()
         {
-            Vendor vendor = new Vendor { VendorName = "ORDER WHOLESALE", VendorAccNo = "OW-1", CustomerAccNo = "CUST-9", Status = "1" };
+            Vendor other = new Vendor { VendorName = "OTHER WHOLESALE", VendorAccNo = "OW-0", CustomerAccNo = "OTHER-CUST", Status = "1" };
+            other.AddVendor(other);
+            Vendor vendor = new Vendor { VendorName = "ORDER WHOLESALE", VendorAccNo = "OW-1", CustomerAccNo = "ORDER-CUST", Status = "1" };
             vendor.AddVendor(vendor);
-            DB.SetData(new System.Data.SqlClient.SqlCommand("update rx_vendor set CustomerAccNo = 'CUST-9' where isnull(CustomerAccNo, '') = ''"));
             string drug = NewDrug("LISINOPRIL 10MG ORDER", 1);
             DB.SetData(new System.Data.SqlClient.SqlCommand("update rx_drug set McKessonItemNo = '1234567', Pkg_Size = 100 where recordid = " + drug));
             using (OrderProcessing form = Open(new OrderProcessing()))
@@ -480,7 +482,7 @@ namespace GARLADOR.Tests
                 Click(form, "btnSelectall_Click");
                 Click(form, "btnSubmitOrder_Click");
             }
-            Assert.Contains("+12345670002+", System.IO.File.ReadAllText(Messages.First(m => m.EndsWith("MEDIS.ORD"))));
+            Assert.Matches(@"^ACE0000000\+ORDER-CUST\+PONPZ\d{6}\+12345670002\+", System.IO.File.ReadAllText(Messages.First(m => m.EndsWith("MEDIS.ORD"))));
         }
 
         /// <summary>
