@@ -650,5 +650,39 @@ namespace GARLADOR.Tests
                 }
             }
         }
+
+        /// <summary>
+        /// Return Inventory: after a return is changed (Edit Returned Inv, 50 to 30), the list
+        /// shown is the drug's purchases again, and the purchase picked there starts a new return
+        /// of 10, kept as a Returned row beside the first, the purchase left as received.
+        /// </summary>
+        [Fact]
+        public void ReturnInventoryStartsANewReturnAfterAReturnIsChanged()
+        {
+            string drug = NewDrug("ATORVASTATIN 20MG RETURNS", 1);
+            Receive(drug, NewInventoryType("RETURNS"), "100");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "regularInventoryManagmentToolStripMenuItem_Click");
+                Inventory.ReturnInventory form = Field<Panel>(window, "panel___Container").Controls.OfType<Inventory.ReturnInventory>().Single();
+                SearchCombo search = Field<SearchCombo>(form, "txtDrugSearch");
+                search.TextBox1.Text = "ATORVASTATIN 20MG RETURNS";
+                search.Tag = drug;
+                foreach (string[] step in new[] { new[] { "btnSearch_Click", "50" }, new[] { "btnEditReturned_Click", "30" }, new[] { null, "10" } })
+                {
+                    if (step[0] != null)
+                        Click(form, step[0]);
+                    Call(form, "dgvDisplayPrint_CellDoubleClick", null, new DataGridViewCellEventArgs(1, 0));
+                    Field<NumGARLADORCtrl>(form, "txtReturnQty").textBox1.Text = step[1];
+                    Field<ComboBox>(form, "cmbReason").Text = "Expired";
+                    Click(form, "btnReturn_Click");
+                }
+                Assert.Equal("&Return Inv", Field<Button>(form, "btnReturn").Text);
+            }
+            Assert.Equal(new[] { "Purchased 0.00", "Returned 30.00", "Returned 10.00" }, DB.GetData("select Type, QtyDebited from rx_inventoryupdate where drugid = " + drug + " order by recordid").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
+            Assert.Equal(60m, OnHand(drug));
+        }
     }
 }

@@ -643,12 +643,14 @@ namespace GARLADOR.Inventory
                 BlankField();
                 grpDisplayResult.Visible = true;
                 grpQtyReturn.Visible = false;
-                // Reloads the purchase-entry list with the same query as btnSearch_Click,
-                // whichever list was shown before.
+                // Reloads the purchase-entry list as btnSearch_Click does, whichever list was shown
+                // before, so a row picked next starts a new return.
                 if (txtDrugSearch.TextBox1.Text.Trim() != "")
                 {
                     dtDrug = objDrug.SearchInventory(txtDrugSearch.Tag.ToString()); //Bug #50681 : ID 146
+                    IsEditMode = false;
                     dgvDisplayPrint.DataSource = dtDrug;
+                    SetDrugListColumnWidth();
                     dgvDisplayPrint.Visible = true;
                 }
                 txtDrugSearch.TextBox1.Focus();
