@@ -395,7 +395,7 @@ namespace GARLADOR
                     txtDrugName.TextBox1.SelectAll();
                     return false;
                 }
-                if (lblDrugNDC.Text.Trim().Replace("Drug DIN    : ", "") == String.Empty)
+                if (Convert.ToString(txtDrugName.Tag).Trim() == String.Empty)
                 {
                     Validation.v.MsgBox("Invalid drug name");
                     txtDrugName.TextBox1.Focus();

@@ -684,5 +684,40 @@ namespace GARLADOR.Tests
             Assert.Equal(new[] { "Purchased 0.00", "Returned 30.00", "Returned 10.00" }, DB.GetData("select Type, QtyDebited from rx_inventoryupdate where drugid = " + drug + " order by recordid").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
             Assert.Equal(60m, OnHand(drug));
         }
+
+        /// <summary>
+        /// Inventory Update, after a purchase is saved: a drug name typed but not picked from the
+        /// drug list is refused as an invalid drug, and no purchase is kept for it.
+        /// </summary>
+        [Fact]
+        public void InventoryUpdateRefusesADrugNameNotPicked()
+        {
+            string shelf = NewInventoryType("UNPICKED");
+            string drug = NewDrug("AMLODIPINE 5MG PICKED", 1);
+            Vendor vendor = new Vendor { VendorName = "PICKED WHOLESALE", VendorAccNo = "PK-1", Status = "1" };
+            vendor.AddVendor(vendor);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuVendorFile_Click");
+                GARLADOR.InventoryUpdate form = Field<Panel>(window, "panel___Container").Controls.OfType<GARLADOR.InventoryUpdate>().Single();
+                foreach (string[] typed in new[] { new[] { "AMLODIPINE 5MG PICKED", drug }, new[] { "AMLODIPINE 5MG TYPED", "" } })
+                {
+                    SearchCombo box = Field<SearchCombo>(form, "txtDrugName");
+                    box.TextBox1.Text = typed[0];
+                    box.Tag = typed[1];
+                    Call(form, "txtDrugName_Leave", null, EventArgs.Empty);
+                    Field<ComboBox>(form, "cmbVendor").SelectedValue = vendor.RecordId.ToString();
+                    Set(form, "txtInvoiceNo", "INV-PK");
+                    Field<NumGARLADORCtrl>(form, "txtCredited").textBox1.Text = "10";
+                    Field<NumGARLADORCtrl>(form, "txtAcqCost").textBox1.Text = "2.00";
+                    Field<ComboBox>(form, "cmbInventoryType").SelectedValue = shelf;
+                    Click(form, "btnSave_Click_1");
+                }
+                Assert.Equal("Invalid drug name", Messages.Last());
+            }
+            Assert.Equal(0, DB.GetData("select count(*) from rx_inventoryupdate where DrugName = 'AMLODIPINE 5MG TYPED'").Rows[0][0]);
+        }
     }
 }
