@@ -730,7 +730,7 @@ namespace GARLADOR
         {
             try
             {
-                if (Convert.ToString(txtDrug.Tag) == "" && txtDrug.TextBox1.Text == "")
+                if (Convert.ToString(txtDrug.Tag) == "" || txtDrug.TextBox1.Text == "")
                 {
                     Validation.v.MsgBox("Invalid Drug..!!");
                     txtDrug.TextBox1.Focus();

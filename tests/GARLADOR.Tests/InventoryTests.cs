@@ -719,5 +719,33 @@ namespace GARLADOR.Tests
             }
             Assert.Equal(0, DB.GetData("select count(*) from rx_inventoryupdate where DrugName = 'AMLODIPINE 5MG TYPED'").Rows[0][0]);
         }
+
+        /// <summary>
+        /// Order Inventory: Add to Queue with a drug name typed but not picked from the drug list
+        /// says Invalid Drug, and nothing is queued for the vendor.
+        /// </summary>
+        [Fact]
+        public void OrderInventoryRefusesADrugNameNotPicked()
+        {
+            Vendor vendor = new Vendor { VendorName = "QUEUE WHOLESALE", VendorAccNo = "QW-1", CustomerAccNo = "QUEUE-CUST", Status = "1" };
+            vendor.AddVendor(vendor);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "orderInventoryToolStripMenuItem_Click");
+                OrderProcessing form = Field<Panel>(window, "panel___Container").Controls.OfType<OrderProcessing>().Single();
+                Field<CheckBox>(form, "chkismanual").Checked = true;
+                Field<ComboBox>(form, "cmbVendor").SelectedValue = vendor.RecordId.ToString();
+                SearchCombo box = Field<SearchCombo>(form, "txtDrug");
+                box.TextBox1.Text = "NO SUCH DRUG 10MG";
+                box.Tag = "";
+                Field<NumGARLADORCtrl>(form, "txtCredited").textBox1.Text = "2";
+                Messages.Clear();
+                Click(form, "btnGenReport_Click");
+                Assert.Equal(new[] { "Invalid Drug..!!" }, Messages);
+            }
+            Assert.Equal(0, DB.GetData("select count(*) from rx_orderque where vendorid = " + vendor.RecordId).Rows[0][0]);
+        }
     }
 }
