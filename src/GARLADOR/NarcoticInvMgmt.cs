@@ -339,10 +339,10 @@ namespace GARLADOR
 
                 BLL.InventoryUpdate cs = new BLL.InventoryUpdate();
 
-                // The opening balance is every movement of the vendor and inventory type picked
-                // (as the period rows) from 01/01/1900 up to the day before the From date. It is merged below the period rows, so its Qty Rem becomes the seed
+                // The opening balance is every movement from 01/01/1900 up to the day before the
+                // From date. It is merged below the period rows, so its Qty Rem becomes the seed
                 // for qtyremaining. For a From date of 03/01/2024 the range ends at 02/29/2024.
-                ds1 = cs.GetIDForNorcotictotal(selectedvalue, "01/01/1900", Convert.ToDateTime(srating).AddDays(-1).ToString("MM/dd/yyyy"), cmbVendor.SelectedValue.ToString(), cmbInventoryType.SelectedValue.ToString().Trim());
+                ds1 = cs.GetIDForNorcotictotal(selectedvalue, "01/01/1900", Convert.ToDateTime(srating).AddDays(-1).ToString("MM/dd/yyyy"));
 
                 // SelectedValue of "0" in either combo is the inserted "Select" or "-- Select All
                 // --" row. If cmbVendor was never bound because no vendors were found,

@@ -384,10 +384,10 @@ namespace GARLADOR
                 // example, "123" becomes "00000000123".
                 selectedvalue = ClsGeneral.AddStringToLeft(selectedvalue, 11, "0");
                 BLL.InventoryUpdate objInventoryUpdate = new BLL.InventoryUpdate();
-                // This fetches the totals of the vendor and inventory type picked (as the period
-                // rows) from 01/01/1900 up to the day before From, which gives the opening balance. For example, with From = 03/01/2024 the range ends
+                // This fetches the totals from 01/01/1900 up to the day before From, which gives
+                // the opening balance. For example, with From = 03/01/2024 the range ends
                 // 02/29/2024, so no movement on the first day is counted twice.
-                dscompute = objInventoryUpdate.GetIDForNorcotictotal(selectedvalue, "01/01/1900", Convert.ToDateTime(FromDate).AddDays(-1).ToString("MM/dd/yyyy"), cmbVendor.SelectedValue.ToString(), cmbInventoryType.SelectedValue.ToString().Trim());                
+                dscompute = objInventoryUpdate.GetIDForNorcotictotal(selectedvalue, "01/01/1900", Convert.ToDateTime(FromDate).AddDays(-1).ToString("MM/dd/yyyy"));                
                 ds = objInventoryUpdate.GetIDForNorcotic(selectedvalue, FromDate, ToDate, cmbVendor.SelectedValue.ToString(), cmbInventoryType.SelectedValue.ToString().Trim());
                 dt = ds.Tables[0];
                 if (dscompute.Tables.Count > 0)

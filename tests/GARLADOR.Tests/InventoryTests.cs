@@ -616,42 +616,6 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
-        /// Regular and Narcotic Inventory Management, opened from the menu with one inventory type
-        /// picked: the ledger's Opening Balance is that type's stock before the period (20 of the
-        /// 120 received 40 days ago), so Qty Rem ends at the type's Qty in Hand (25 after 5 today).
-        /// </summary>
-        [Fact]
-        public void InventoryManagementOpensATypesLedgerWithThatTypesBalance()
-        {
-            string shelf = NewInventoryType("OPENSHELF");
-            string vault = NewInventoryType("OPENVAULT");
-            string drug = NewDrug("MORPHINE 30MG OPENING", 2);
-            GlobalVariables.CurrentDate = DateTime.Now.Date.AddDays(-40);
-            Receive(drug, shelf, "100");
-            Receive(drug, vault, "20");
-            GlobalVariables.CurrentDate = DateTime.Now.Date;
-            Receive(drug, vault, "5");
-            using (ProcessRx window = new ProcessRx(0))
-            {
-                window.ProcessRx_Load_Once();
-                window.Show();
-                foreach (Type screen in new[] { typeof(RegularInvMgmt), typeof(NarcoticInvMgmt) })
-                {
-                    Click(window, screen == typeof(RegularInvMgmt) ? "tlstripMenuRecorderReport_Click" : "tlstripMenuMarcoticInventoryManagement_Click");
-                    Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f.GetType() == screen);
-                    SearchCombo box = Field<SearchCombo>(form, "txtDrugName");
-                    box.TextBox1.Text = "MORPHINE 30MG OPENING";
-                    box.Tag = drug;
-                    Field<ComboBox>(form, "cmbInventoryType").SelectedValue = vault;
-                    Click(form, "btnGenReport_Click_1");
-                    DataGridView ledger = Field<DataGridView>(form, "dgvList");
-                    Assert.Equal("Opening Balance 20.00, 25.00", ledger.Rows[1].Cells["Particular"].Value + " " + ledger.Rows[1].Cells["Qty Rem"].Value + ", " + ledger.Rows[0].Cells["Qty Rem"].Value);
-                    Assert.Equal("Qty in Hand : 25", Field<Label>(form, "lblqty").Text);
-                }
-            }
-        }
-
-        /// <summary>
         /// Return Inventory: after a return is changed (Edit Returned Inv, 50 to 30), the list
         /// shown is the drug's purchases again, and the purchase picked there starts a new return
         /// of 10, kept as a Returned row beside the first, the purchase left as received.

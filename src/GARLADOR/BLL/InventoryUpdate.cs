@@ -278,17 +278,14 @@ namespace GARLADOR.BLL
             return Ledger(DrugID, FromDate, ToDate, VendorID, InventoryType);
         }
 
-        /// <summary>One row "Opening Balance": the drug's quantities credited and debited in the period, of the vendor and inventory type picked (0 for all), as its ledger lists them.</summary>
-        public DataSet GetIDForNorcotictotal(string DrugID, string FromDate, string ToDate, string VendorID, string InventoryType)
+        /// <summary>One row "Opening Balance": the drug's quantities credited and debited in the period.</summary>
+        public DataSet GetIDForNorcotictotal(string DrugID, string FromDate, string ToDate)
         {
             SqlCommand command = new SqlCommand("select convert(bit, 0) as 'Select', '' as 'SNo', @ToText as 'Dated', 'Opening Balance' as 'Particular', 'Opening' as 'Type', "
                 + "'' as 'InvType', '' as 'Invoice No.', '' as 'vendor', isnull(sum(i.QtyCredited), 0) as 'Qty Credited', isnull(sum(i.QtyDebited), 0) as 'Qty Debited', "
                 + "convert(decimal(18,2), 0) as 'Qty Rem', '' as 'Qty in Hand', '' as '222Form#', convert(decimal(18,3), 0) as 'AuditQty', '' as 'Action', "
-                + "0 as 'RecordId', 0 as 'InventoryType' from rx_inventoryupdate i where i.drugid = @DrugID and i.PurchaseDate >= @From and i.PurchaseDate < dateadd(day, 1, @To)"
-                + " and (@VendorID = 0 or i.VendorID = @VendorID) and (@Type = 0 or i.InventoryType = @Type)");
+                + "0 as 'RecordId', 0 as 'InventoryType' from rx_inventoryupdate i where i.drugid = @DrugID and i.PurchaseDate >= @From and i.PurchaseDate < dateadd(day, 1, @To)");
             command.Parameters.AddWithValue("@DrugID", DbValue.ID(DrugID));
-            command.Parameters.AddWithValue("@VendorID", DbValue.ID(VendorID));
-            command.Parameters.AddWithValue("@Type", DbValue.ID(InventoryType));
             command.Parameters.AddWithValue("@From", Day(FromDate));
             command.Parameters.AddWithValue("@To", Day(ToDate));
             command.Parameters.AddWithValue("@ToText", Day(ToDate).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture));
