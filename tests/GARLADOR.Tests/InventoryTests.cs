@@ -453,14 +453,16 @@ namespace GARLADOR.Tests
         /// <summary>
         /// Order Inventory, signed in as the administrator: 2 packs of a drug queued for a vendor
         /// (the Qty box left, so it shows 2.00) and submitted go into the wholesaler's order file as
-        /// the drug's item number and a four-digit quantity (0002).
+        /// the drug's item number and a four-digit quantity (0002), under that vendor's customer
+        /// account number (another vendor, listed before it, has its own).
         /// </summary>
         [Fact]
         public void OrderInventorySendsTheQueuedQuantityAsFourDigits()
         {
-            Vendor vendor = new Vendor { VendorName = "ORDER WHOLESALE", VendorAccNo = "OW-1", CustomerAccNo = "CUST-9", Status = "1" };
+            Vendor other = new Vendor { VendorName = "OTHER WHOLESALE", VendorAccNo = "OW-0", CustomerAccNo = "OTHER-CUST", Status = "1" };
+            other.AddVendor(other);
+            Vendor vendor = new Vendor { VendorName = "ORDER WHOLESALE", VendorAccNo = "OW-1", CustomerAccNo = "ORDER-CUST", Status = "1" };
             vendor.AddVendor(vendor);
-            DB.SetData(new System.Data.SqlClient.SqlCommand("update rx_vendor set CustomerAccNo = 'CUST-9' where isnull(CustomerAccNo, '') = ''"));
             string drug = NewDrug("LISINOPRIL 10MG ORDER", 1);
             DB.SetData(new System.Data.SqlClient.SqlCommand("update rx_drug set McKessonItemNo = '1234567', Pkg_Size = 100 where recordid = " + drug));
             using (OrderProcessing form = Open(new OrderProcessing()))
@@ -480,12 +482,13 @@ namespace GARLADOR.Tests
                 Click(form, "btnSelectall_Click");
                 Click(form, "btnSubmitOrder_Click");
             }
-            Assert.Contains("+12345670002+", System.IO.File.ReadAllText(Messages.First(m => m.EndsWith("MEDIS.ORD"))));
+            Assert.Matches(@"^ACE0000000\+ORDER-CUST\+PONPZ\d{6}\+12345670002\+", System.IO.File.ReadAllText(Messages.First(m => m.EndsWith("MEDIS.ORD"))));
         }
 
         /// <summary>
-        /// Send PO To Vendor uploads a pack size 100, quantity 2 order to the vendor's FTP inbox;
-        /// View Sent PO's drug list of that order shows 100 and 2.
+        /// Send PO To Vendor uploads a pack size 100, quantity 2 order, its quantity changed to 3
+        /// in the order list, to the vendor's FTP inbox; View Sent PO's drug list of that order
+        /// shows 100 and 3, as sent.
         /// </summary>
         [Fact]
         public void ViewSentPOShowsThePackSizeAndQuantitySent()
@@ -511,10 +514,16 @@ namespace GARLADOR.Tests
                         Set(form, "txtPkg_Size", "100");
                         Set(form, "txtPackToOrder", "2");
                         Click(form, "btnAdd_Click");
+                        DataGridView list = Field<DataGridView>(form, "dgvFinalOrder");
+                        list.CurrentCell = list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["DrugName"].Value.ToString() == "METFORMIN 500MG PO").Cells["OrdQty"];
+                        list.BeginEdit(true);
+                        list.EditingControl.Text = "3";
+                        list.EndEdit();
                         Click(form, "btnSelectAll_Click");
                         Click(form, "btnSendReq_Click");
                     }
                     Assert.Contains(Messages, m => m.EndsWith("uploaded successfully to PO WHOLESALE."));
+                    Assert.Contains("*3*EA***N4*00406055201*", System.IO.File.ReadAllText(System.IO.Directory.GetFiles(folder, "*.850", System.IO.SearchOption.AllDirectories).Single()));
                     using (BelmeRix.ViewSentPORequest form = Open(new BelmeRix.ViewSentPORequest()))
                     {
                         Click(form, "btnView_Click");
@@ -526,7 +535,7 @@ namespace GARLADOR.Tests
                             shown = row.Cells["PkgSize"].Value + " " + row.Cells["OrderedQty"].Value;
                             popup.Close();
                         }, () => Call(form, "dgvDetail_CellClick", sent, new DataGridViewCellEventArgs(sent.Columns["VendorName"].Index, 0)));
-                        Assert.Equal("100 2", shown);
+                        Assert.Equal("100 3", shown);
                     }
                 }
                 finally
@@ -604,6 +613,103 @@ namespace GARLADOR.Tests
                 timer.Start();
                 Call(form, "btnTransfer_Click", null, EventArgs.Empty);
             }
+        }
+
+        /// <summary>
+        /// Return Inventory: after a return is changed (Edit Returned Inv, 50 to 30), the list
+        /// shown is the drug's purchases again, and the purchase picked there starts a new return
+        /// of 10, kept as a Returned row beside the first, the purchase left as received.
+        /// </summary>
+        [Fact]
+        public void ReturnInventoryStartsANewReturnAfterAReturnIsChanged()
+        {
+            string drug = NewDrug("ATORVASTATIN 20MG RETURNS", 1);
+            Receive(drug, NewInventoryType("RETURNS"), "100");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "regularInventoryManagmentToolStripMenuItem_Click");
+                Inventory.ReturnInventory form = Field<Panel>(window, "panel___Container").Controls.OfType<Inventory.ReturnInventory>().Single();
+                SearchCombo search = Field<SearchCombo>(form, "txtDrugSearch");
+                search.TextBox1.Text = "ATORVASTATIN 20MG RETURNS";
+                search.Tag = drug;
+                foreach (string[] step in new[] { new[] { "btnSearch_Click", "50" }, new[] { "btnEditReturned_Click", "30" }, new[] { null, "10" } })
+                {
+                    if (step[0] != null)
+                        Click(form, step[0]);
+                    Call(form, "dgvDisplayPrint_CellDoubleClick", null, new DataGridViewCellEventArgs(1, 0));
+                    Field<NumGARLADORCtrl>(form, "txtReturnQty").textBox1.Text = step[1];
+                    Field<ComboBox>(form, "cmbReason").Text = "Expired";
+                    Click(form, "btnReturn_Click");
+                }
+                Assert.Equal("&Return Inv", Field<Button>(form, "btnReturn").Text);
+            }
+            Assert.Equal(new[] { "Purchased 0.00", "Returned 30.00", "Returned 10.00" }, DB.GetData("select Type, QtyDebited from rx_inventoryupdate where drugid = " + drug + " order by recordid").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
+            Assert.Equal(60m, OnHand(drug));
+        }
+
+        /// <summary>
+        /// Inventory Update, after a purchase is saved: a drug name typed but not picked from the
+        /// drug list is refused as an invalid drug, and no purchase is kept for it.
+        /// </summary>
+        [Fact]
+        public void InventoryUpdateRefusesADrugNameNotPicked()
+        {
+            string shelf = NewInventoryType("UNPICKED");
+            string drug = NewDrug("AMLODIPINE 5MG PICKED", 1);
+            Vendor vendor = new Vendor { VendorName = "PICKED WHOLESALE", VendorAccNo = "PK-1", Status = "1" };
+            vendor.AddVendor(vendor);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuVendorFile_Click");
+                GARLADOR.InventoryUpdate form = Field<Panel>(window, "panel___Container").Controls.OfType<GARLADOR.InventoryUpdate>().Single();
+                foreach (string[] typed in new[] { new[] { "AMLODIPINE 5MG PICKED", drug }, new[] { "AMLODIPINE 5MG TYPED", "" } })
+                {
+                    SearchCombo box = Field<SearchCombo>(form, "txtDrugName");
+                    box.TextBox1.Text = typed[0];
+                    box.Tag = typed[1];
+                    Call(form, "txtDrugName_Leave", null, EventArgs.Empty);
+                    Field<ComboBox>(form, "cmbVendor").SelectedValue = vendor.RecordId.ToString();
+                    Set(form, "txtInvoiceNo", "INV-PK");
+                    Field<NumGARLADORCtrl>(form, "txtCredited").textBox1.Text = "10";
+                    Field<NumGARLADORCtrl>(form, "txtAcqCost").textBox1.Text = "2.00";
+                    Field<ComboBox>(form, "cmbInventoryType").SelectedValue = shelf;
+                    Click(form, "btnSave_Click_1");
+                }
+                Assert.Equal("Invalid drug name", Messages.Last());
+            }
+            Assert.Equal(0, DB.GetData("select count(*) from rx_inventoryupdate where DrugName = 'AMLODIPINE 5MG TYPED'").Rows[0][0]);
+        }
+
+        /// <summary>
+        /// Order Inventory: Add to Queue with a drug name typed but not picked from the drug list
+        /// says Invalid Drug, and nothing is queued for the vendor.
+        /// </summary>
+        [Fact]
+        public void OrderInventoryRefusesADrugNameNotPicked()
+        {
+            Vendor vendor = new Vendor { VendorName = "QUEUE WHOLESALE", VendorAccNo = "QW-1", CustomerAccNo = "QUEUE-CUST", Status = "1" };
+            vendor.AddVendor(vendor);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "orderInventoryToolStripMenuItem_Click");
+                OrderProcessing form = Field<Panel>(window, "panel___Container").Controls.OfType<OrderProcessing>().Single();
+                Field<CheckBox>(form, "chkismanual").Checked = true;
+                Field<ComboBox>(form, "cmbVendor").SelectedValue = vendor.RecordId.ToString();
+                SearchCombo box = Field<SearchCombo>(form, "txtDrug");
+                box.TextBox1.Text = "NO SUCH DRUG 10MG";
+                box.Tag = "";
+                Field<NumGARLADORCtrl>(form, "txtCredited").textBox1.Text = "2";
+                Messages.Clear();
+                Click(form, "btnGenReport_Click");
+                Assert.Equal(new[] { "Invalid Drug..!!" }, Messages);
+            }
+            Assert.Equal(0, DB.GetData("select count(*) from rx_orderque where vendorid = " + vendor.RecordId).Rows[0][0]);
         }
     }
 }
