@@ -185,6 +185,7 @@ namespace GARLADOR
         {
             try
             {
+                DtDefaultRxSettings = DB.GetData("select top 1 * from RX_PhrmRxProsessing");
                 ClearRx();
                 SetRxMode("Add");
                 SetDefaults();

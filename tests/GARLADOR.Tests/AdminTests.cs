@@ -1009,6 +1009,29 @@ namespace GARLADOR.Tests
             File.Delete(file);
         }
 
+        /// <summary>
+        /// The dispensing fee saved on File > Settings > Rx Processing Setting is the fee of the
+        /// next new Rx on the same main window, without signing in again.
+        /// </summary>
+        [Fact]
+        public void DispensingFeeSavedOnRxSettingIsTheNextNewRxsFee()
+        {
+            object before = Rows("select top 1 DispenseingFees from RX_PhrmRxProsessing").Rows[0][0];
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "rxSettingToolStripMenuItem_Click");
+                PhrmRxProcessing rx = Field<Panel>(window, "panel___Container").Controls.OfType<PhrmRxProcessing>().First();
+                Set(rx, "txtDispenseFee", "6.40");
+                Click(rx, "btnPhmySave_Click_1");
+                Click(window, "btnAdd_Click");
+                string fee = Field<GARLADOR.Controls.NumGARLADORCtrl>(window, "txtFees").textBox1.Text;
+                Rows("update RX_PhrmRxProsessing set DispenseingFees = @F", "@F", before);
+                Assert.Equal("6.40", fee);
+            }
+        }
+
         /// <summary>A record picked in a search box of the Rx screen, and the box left.</summary>
         static void Pick(ProcessRx form, Controls.SearchComboNew box, string id, string text, string leaveHandler)
         {
