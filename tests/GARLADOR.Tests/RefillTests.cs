@@ -309,5 +309,39 @@ namespace GARLADOR.Tests
             }
             Assert.Equal(60, Scalar("select qtyrem from rx_process where parentrxid = @Rx and recordid <> @Rx", "@Rx", rxId));
         }
+
+        /// <summary>
+        /// Batch Refill (Rx Process > Batch Refill): an Rx ticked there and set with One Time
+        /// Refill for tomorrow is listed in Auto Refill Q's one-time tab among the pending ones,
+        /// to be processed on that day.
+        /// </summary>
+        [Fact]
+        public void OneTimeRefillSetOnBatchRefillIsPendingInAutoRefillQ()
+        {
+            int rxId = NewRx("ONCE, OTTO", 2, false, DateTime.Today.AddDays(-40));
+            DateTime on = DateTime.Today.AddDays(1);
+            GlobalVariables.UserRID = Scalar("select RecordID from rx_user where UserID = 'admin'").ToString();
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "batchRefillToolStripMenuItem_Click");
+                ListMaintainRx batch = Field<Panel>(window, "panel___Container").Controls.OfType<ListMaintainRx>().Single();
+                Field<DateTimePicker>(batch, "dtpFrom").Value = DateTime.Today.AddDays(-60);
+                Click(batch, "btnGenerateReport_Click");
+                Field<DataGridView>(batch, "dgvNonPaid").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["recordid"].Value.ToString() == rxId.ToString()).Cells["select"].Value = true;
+                Field<CheckBox>(batch, "chkOneTimeRefill").Checked = true;
+                Field<DateTimePicker>(batch, "dtpOn").Value = on;
+                AdminTests.WithDialog<BelmeRix.TransferIn.ShowTransfereLog>(d => d.Close(), () => Click(batch, "btnAutoRefill_Click"));
+
+                Click(window, "autoRefillQToolStripMenuItem1_Click");
+                BelmeRix.RxProcess.AutoRefillQueue queue = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.RxProcess.AutoRefillQueue>().Single();
+                Field<DateTimePicker>(queue, "DtpToDate").Value = on;
+                Field<ComboBox>(queue, "cmbRefillStatus").Text = "Pending";
+                Click(queue, "btnGenerate_Click");
+                DataGridViewRow row = Field<DataGridView>(queue, "dgvFutureRefillStatus").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RxID"].Value.ToString() == rxId.ToString());
+                Assert.Equal("To Be Processed On - " + on.ToString("MM/dd/yyyy"), row.Cells["Remark"].Value);
+            }
+        }
     }
 }

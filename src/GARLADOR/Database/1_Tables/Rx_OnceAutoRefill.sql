@@ -7,6 +7,6 @@ CREATE TABLE dbo.Rx_OnceAutoRefill
     ProcessDate datetime NULL,
     Remarks varchar(max) NULL,
     RxID int NULL,
-    Status int NULL,
+    Status int NULL DEFAULT 1,
     x987654321 int NULL
 )
