@@ -1036,9 +1036,11 @@ namespace GARLADOR
             else if (isNew && rx.RxStatus == "5")
                 AddToPrintQueue(id, "1");
             // with the Verification Q on, a new Rx# waits for the pharmacist, and a refill too
-            // unless only new Rx#s are verified
+            // unless only new Rx#s are verified; one he rejected waits again once edited
             if (isNew && (!IsRefillEntry || !GlobalVariables.IsNewRxInVerfyQ) && objRx.IsVerificationQueueApplied())
                 objRx.AddToVerificationQueue(id);
+            else if (!isNew)
+                objRx.ReopenRejectedVerification(id);
             InactiveReasonforInactivecurrentRx = "";
             return id;
         }

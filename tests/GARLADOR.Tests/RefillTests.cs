@@ -343,5 +343,68 @@ namespace GARLADOR.Tests
                 Assert.Equal("To Be Processed On - " + on.ToString("MM/dd/yyyy"), row.Cells["Remark"].Value);
             }
         }
+
+        /// <summary>
+        /// With the Verification Q on, an Rx entered on the Rx screen and rejected by the pharmacist
+        /// in Verify Q, then ticked in Verify Rejected Q, opened with Edit and saved with its
+        /// quantity mended, leaves Verify Rejected Q and waits in Verify Q again with that quantity.
+        /// </summary>
+        [Fact]
+        public void RxRejectedInVerifyQAndEditedWaitsInVerifyQAgain()
+        {
+            DataRow m = DB.GetData("select patientid, prescriberid, drugid from rx_process where recordid = " + NewRx("REVERIFY, RITA", 2, false, DateTime.Today.AddDays(-40))).Rows[0];
+            DataTable settings = DB.GetData("select RecordID, Apply_Verification_Queue from RX_Miscellaneous");
+            DB.GetData("update RX_Miscellaneous set Apply_Verification_Queue = 1");
+            try
+            {
+                using (ProcessRx window = new ProcessRx(0))
+                {
+                    window.ProcessRx_Load_Once();
+                    window.Show();
+                    Click(window, "btnAdd_Click");
+                    ProcessRxTests.Pick(window, window.txtPatient, m["patientid"].ToString(), "REVERIFY, RITA", "txtPatient_Leave");
+                    ProcessRxTests.Pick(window, window.txtPrescriber, m["prescriberid"].ToString(), "SMITH, JOHN", "txtPrescriber_Leave");
+                    ProcessRxTests.Pick(window, window.txtDrug, m["drugid"].ToString(), "AMOXICILLIN 500MG CAP", "txtDrug_Leave");
+                    Set(window, "txtQtyOrdered", "30");
+                    Set(window, "txtQtyFilled", "30");
+                    Field<NumGARLADORCtrl>(window, "txtDays").textBox1.Text = "30";
+                    Set(window, "txtSig", "1 TAB PO QD");
+                    Click(window, "btnSaveRx_Click");
+                    string rx = Scalar("select max(recordid) from rx_process where patientid = @P", "@P", m["patientid"]).ToString();
+
+                    Click(window, "verificationQueueToolStripMenuItem_Click");
+                    UnbilledVerificationLog queue = Field<Panel>(window, "panel___Container").Controls.OfType<UnbilledVerificationLog>().Single();
+                    DataGridView list = Field<DataGridView>(queue, "dgvSearch");
+                    int index = list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["recordid"].Value.ToString() == rx).Index;
+                    typeof(UnbilledVerificationLog).GetMethod("dgvSearch_CellMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(queue, new object[] { list, new DataGridViewCellMouseEventArgs(2, index, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)) });
+                    Rx_VerificationQueue verify = Field<Panel>(window, "panel___Container").Controls.OfType<Rx_VerificationQueue>().Single();
+                    AdminTests.WithDialog<BelmeRix.PopUp.ResponseRejectedReason>(d => { Set(d, "txtReason", "WRONG QTY"); Click(d, "btnOK_Click"); }, () => Click(verify, "btnReject_Click"));
+
+                    Click(window, "verifyRejectedQToolStripMenuItem_Click");
+                    RejectedVerificationLog rejected = Field<Panel>(window, "panel___Container").Controls.OfType<RejectedVerificationLog>().Single();
+                    Field<DataGridView>(rejected, "dgvSearch").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["recordid"].Value.ToString() == rx).Cells["Select"].Value = true;
+                    Click(rejected, "btnEdit_Click");
+                    Set(window, "txtQtyFilled", "28");
+                    Click(window, "btnSaveRx_Click");
+
+                    Click(window, "verifyRejectedQToolStripMenuItem_Click");
+                    rejected = Field<Panel>(window, "panel___Container").Controls.OfType<RejectedVerificationLog>().First();
+                    Assert.DoesNotContain(Field<DataGridView>(rejected, "dgvSearch").Rows.Cast<DataGridViewRow>(), r => r.Cells["recordid"].Value.ToString() == rx);
+                    Click(window, "verificationQueueToolStripMenuItem_Click");
+                    queue = Field<Panel>(window, "panel___Container").Controls.OfType<UnbilledVerificationLog>().First();
+                    Assert.Equal("28.00", Field<DataGridView>(queue, "dgvSearch").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["recordid"].Value.ToString() == rx).Cells["Qty"].FormattedValue);
+                }
+            }
+            finally
+            {
+                foreach (DataRow r in settings.Rows)
+                {
+                    SqlCommand restore = new SqlCommand("update RX_Miscellaneous set Apply_Verification_Queue = @A where RecordID = @ID");
+                    restore.Parameters.AddWithValue("@A", r["Apply_Verification_Queue"]);
+                    restore.Parameters.AddWithValue("@ID", r["RecordID"]);
+                    DB.GetData(restore);
+                }
+            }
+        }
     }
 }

@@ -355,6 +355,17 @@ namespace GARLADOR.BLL
             return DB.SetData(cmd);
         }
 
+        /// <summary>
+        /// A fill the pharmacist rejected, edited and saved again, waits in the Verify Q again:
+        /// its latest entry there, rejected (2), is reopened (3).
+        /// </summary>
+        public bool ReopenRejectedVerification(string recordId)
+        {
+            SqlCommand cmd = new SqlCommand("update Rx_VerificationQueue set isVerified = 3 where recordId = (select max(recordId) from Rx_VerificationQueue where RXId = @ID) and isVerified = 2");
+            cmd.Parameters.AddWithValue("@ID", Id(recordId));
+            return DB.SetData(cmd);
+        }
+
         /// <summary>Deletes a fill with its reason (RXP_DeleteRx); it stays in the deleted Rx history.</summary>
         public bool DeleteRx(string recordId, string reason, string userId, string rphId)
         {
