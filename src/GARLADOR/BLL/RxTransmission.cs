@@ -52,8 +52,8 @@ namespace GARLADOR.BLL
             "case when isnull(p.IsRefill,0) = 1 then 'Refill' else 'New' end as 'Type', ";
 
         /// <summary>
-        /// The queue ("Transmission"): each waiting Rx with its patient, plan and fill date, the
-        /// oldest first.
+        /// The queue ("Transmission"): each waiting Rx with its patient, plan and fill date (and
+        /// the day the Automatic Trans Q is to send it, if it waits there), the oldest first.
         /// </summary>
         public DataTable GetAllTransmission(string type)
         {
@@ -61,7 +61,7 @@ namespace GARLADOR.BLL
                 "p.RxPrintID as 'rxprintid', p.RxPrintID as 'Rx#', p.patientid as 'PatientID', isnull(pat.PName, t.PatientName) as 'Patient', isnull(d.Drug_Name, t.DrugName) as 'Drug', " +
                 "ins.PlanCode as 'Ins Plan', p.InsurancePlanID as 'InsuranceID', convert(varchar(10), p.fill_date, 101) as 'FillDate', " + ListFlags +
                 "'Waiting' as 'Status', convert(varchar(10), t.CreatedDate, 101) as 'Transmit Date', convert(varchar(8), t.CreatedDate, 108) as 'Transmit Time', " +
-                "0 as 'IsCOB', 0 as 'IsPartialFill', p.fill_date as 'ToBeProcessedDate' " +
+                "0 as 'IsCOB', 0 as 'IsPartialFill', (select convert(varchar(10), max(a.ToBeProcessedDate), 101) from Rx_AutoTransmitQueue a where a.rxid = p.recordid and a.status = 1) as 'ToBeProcessedDate' " +
                 "from TransmissionLog t inner join rx_process p on p.recordid = t.RxID left join rx_patient pat on pat.recordid = p.patientid " +
                 "left join rx_drug d on d.recordid = p.drugid left join rx_insuranceplan ip on ip.recordid = p.InsurancePlanID left join rx_insurance ins on ins.recordid = ip.Plan_ID " +
                 "where isnull(t.Status,1) = 1 order by t.recordid"));
