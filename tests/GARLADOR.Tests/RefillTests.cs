@@ -309,5 +309,159 @@ namespace GARLADOR.Tests
             }
             Assert.Equal(60, Scalar("select qtyrem from rx_process where parentrxid = @Rx and recordid <> @Rx", "@Rx", rxId));
         }
+
+        /// <summary>
+        /// Batch Refill (Rx Process > Batch Refill): an Rx ticked there and set with One Time
+        /// Refill for tomorrow is listed in Auto Refill Q's one-time tab among the pending ones,
+        /// to be processed on that day.
+        /// </summary>
+        [Fact]
+        public void OneTimeRefillSetOnBatchRefillIsPendingInAutoRefillQ()
+        {
+            int rxId = NewRx("ONCE, OTTO", 2, false, DateTime.Today.AddDays(-40));
+            DateTime on = DateTime.Today.AddDays(1);
+            GlobalVariables.UserRID = Scalar("select RecordID from rx_user where UserID = 'admin'").ToString();
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "batchRefillToolStripMenuItem_Click");
+                ListMaintainRx batch = Field<Panel>(window, "panel___Container").Controls.OfType<ListMaintainRx>().Single();
+                Field<DateTimePicker>(batch, "dtpFrom").Value = DateTime.Today.AddDays(-60);
+                Click(batch, "btnGenerateReport_Click");
+                Field<DataGridView>(batch, "dgvNonPaid").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["recordid"].Value.ToString() == rxId.ToString()).Cells["select"].Value = true;
+                Field<CheckBox>(batch, "chkOneTimeRefill").Checked = true;
+                Field<DateTimePicker>(batch, "dtpOn").Value = on;
+                AdminTests.WithDialog<BelmeRix.TransferIn.ShowTransfereLog>(d => d.Close(), () => Click(batch, "btnAutoRefill_Click"));
+
+                Click(window, "autoRefillQToolStripMenuItem1_Click");
+                BelmeRix.RxProcess.AutoRefillQueue queue = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.RxProcess.AutoRefillQueue>().Single();
+                Field<DateTimePicker>(queue, "DtpToDate").Value = on;
+                Field<ComboBox>(queue, "cmbRefillStatus").Text = "Pending";
+                Click(queue, "btnGenerate_Click");
+                DataGridViewRow row = Field<DataGridView>(queue, "dgvFutureRefillStatus").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RxID"].Value.ToString() == rxId.ToString());
+                Assert.Equal("To Be Processed On - " + on.ToString("MM/dd/yyyy"), row.Cells["Remark"].Value);
+            }
+        }
+
+        /// <summary>
+        /// With the Verification Q on, an Rx entered on the Rx screen and rejected by the pharmacist
+        /// in Verify Q, then ticked in Verify Rejected Q, opened with Edit and saved with its
+        /// quantity mended, leaves Verify Rejected Q and waits in Verify Q again with that quantity.
+        /// </summary>
+        [Fact]
+        public void RxRejectedInVerifyQAndEditedWaitsInVerifyQAgain()
+        {
+            DataRow m = DB.GetData("select patientid, prescriberid, drugid from rx_process where recordid = " + NewRx("REVERIFY, RITA", 2, false, DateTime.Today.AddDays(-40))).Rows[0];
+            DataTable settings = DB.GetData("select RecordID, Apply_Verification_Queue from RX_Miscellaneous");
+            DB.GetData("update RX_Miscellaneous set Apply_Verification_Queue = 1");
+            try
+            {
+                using (ProcessRx window = new ProcessRx(0))
+                {
+                    window.ProcessRx_Load_Once();
+                    window.Show();
+                    Click(window, "btnAdd_Click");
+                    ProcessRxTests.Pick(window, window.txtPatient, m["patientid"].ToString(), "REVERIFY, RITA", "txtPatient_Leave");
+                    ProcessRxTests.Pick(window, window.txtPrescriber, m["prescriberid"].ToString(), "SMITH, JOHN", "txtPrescriber_Leave");
+                    ProcessRxTests.Pick(window, window.txtDrug, m["drugid"].ToString(), "AMOXICILLIN 500MG CAP", "txtDrug_Leave");
+                    Set(window, "txtQtyOrdered", "30");
+                    Set(window, "txtQtyFilled", "30");
+                    Field<NumGARLADORCtrl>(window, "txtDays").textBox1.Text = "30";
+                    Set(window, "txtSig", "1 TAB PO QD");
+                    Click(window, "btnSaveRx_Click");
+                    string rx = Scalar("select max(recordid) from rx_process where patientid = @P", "@P", m["patientid"]).ToString();
+
+                    Click(window, "verificationQueueToolStripMenuItem_Click");
+                    UnbilledVerificationLog queue = Field<Panel>(window, "panel___Container").Controls.OfType<UnbilledVerificationLog>().Single();
+                    DataGridView list = Field<DataGridView>(queue, "dgvSearch");
+                    int index = list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["recordid"].Value.ToString() == rx).Index;
+                    typeof(UnbilledVerificationLog).GetMethod("dgvSearch_CellMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(queue, new object[] { list, new DataGridViewCellMouseEventArgs(2, index, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)) });
+                    Rx_VerificationQueue verify = Field<Panel>(window, "panel___Container").Controls.OfType<Rx_VerificationQueue>().Single();
+                    AdminTests.WithDialog<BelmeRix.PopUp.ResponseRejectedReason>(d => { Set(d, "txtReason", "WRONG QTY"); Click(d, "btnOK_Click"); }, () => Click(verify, "btnReject_Click"));
+
+                    Click(window, "verifyRejectedQToolStripMenuItem_Click");
+                    RejectedVerificationLog rejected = Field<Panel>(window, "panel___Container").Controls.OfType<RejectedVerificationLog>().Single();
+                    Field<DataGridView>(rejected, "dgvSearch").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["recordid"].Value.ToString() == rx).Cells["Select"].Value = true;
+                    Click(rejected, "btnEdit_Click");
+                    Set(window, "txtQtyFilled", "28");
+                    Click(window, "btnSaveRx_Click");
+
+                    Click(window, "verifyRejectedQToolStripMenuItem_Click");
+                    rejected = Field<Panel>(window, "panel___Container").Controls.OfType<RejectedVerificationLog>().First();
+                    Assert.DoesNotContain(Field<DataGridView>(rejected, "dgvSearch").Rows.Cast<DataGridViewRow>(), r => r.Cells["recordid"].Value.ToString() == rx);
+                    Click(window, "verificationQueueToolStripMenuItem_Click");
+                    queue = Field<Panel>(window, "panel___Container").Controls.OfType<UnbilledVerificationLog>().First();
+                    Assert.Equal("28.00", Field<DataGridView>(queue, "dgvSearch").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["recordid"].Value.ToString() == rx).Cells["Qty"].FormattedValue);
+                }
+            }
+            finally
+            {
+                foreach (DataRow r in settings.Rows)
+                {
+                    SqlCommand restore = new SqlCommand("update RX_Miscellaneous set Apply_Verification_Queue = @A where RecordID = @ID");
+                    restore.Parameters.AddWithValue("@A", r["Apply_Verification_Queue"]);
+                    restore.Parameters.AddWithValue("@ID", r["RecordID"]);
+                    DB.GetData(restore);
+                }
+            }
+        }
+
+        /// <summary>
+        /// A plan Rx entered on the Rx screen and put on hold, given a transmit day on Display
+        /// Profile (its H right-clicked), is listed in Automatic Trans Q on that day; opened there with
+        /// Edit and saved off hold, it waits in the Transmit Q with that day as its ToBeProcessedDate.
+        /// </summary>
+        [Fact]
+        public void HeldRxScheduledForTransmissionShowsItsDayInTheTransmitQ()
+        {
+            DataRow m = DB.GetData("select patientid, prescriberid, drugid, InsurancePlanID from rx_process where recordid = " + NewRx("SCHEDULE, SID", 2, true, DateTime.Today.AddDays(-40))).Rows[0];
+            string day = DateTime.Today.AddDays(1).ToString("MM/dd/yyyy");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "btnAdd_Click");
+                ProcessRxTests.Pick(window, window.txtPatient, m["patientid"].ToString(), "SCHEDULE, SID", "txtPatient_Leave");
+                ProcessRxTests.Pick(window, window.txtPrescriber, m["prescriberid"].ToString(), "SMITH, JOHN", "txtPrescriber_Leave");
+                ProcessRxTests.Pick(window, window.txtDrug, m["drugid"].ToString(), "AMOXICILLIN 500MG CAP", "txtDrug_Leave");
+                Field<ComboBox>(window, "cmbInsPlan").SelectedValue = m["InsurancePlanID"].ToString();
+                Set(window, "txtQtyOrdered", "30");
+                Set(window, "txtQtyFilled", "30");
+                Field<NumGARLADORCtrl>(window, "txtDays").textBox1.Text = "30";
+                Set(window, "txtSig", "1 TAB PO QD");
+                Click(window, "btnSaveRx_Click");
+                string rx = Scalar("select max(recordid) from rx_process where patientid = @P", "@P", m["patientid"]).ToString();
+                Click(window, "btnEdit_Click");
+                Field<CheckBox>(window, "chkHold").Checked = true;
+                AdminTests.WithDialog<HoldRx>(h => Click(h, "btnHold_Click"), () => Click(window, "btnSaveRx_Click"));
+
+                Click(window, "tlstripMenuDisplayProfile_Click");
+                profile form = Field<Panel>(window, "panel___Container").Controls.OfType<profile>().Single();
+                SearchCombo box = Field<SearchCombo>(form, "txtPName");
+                box.TextBox1.Text = "SCHEDULE, SID";
+                box.Tag = m["patientid"].ToString();
+                Click(form, "btnSearch_Click");
+                DataGridView grid = Field<DataGridView>(form, "dgvPatient");
+                System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns["RxS"].Index, grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordId"].Value.ToString() == rx).Index, false);
+                AdminTests.WithDialog<AutoTransmitDatePopup>(d => Click(d, "btnSave_Click"), () => typeof(profile).GetMethod("dgvPatient_MouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { grid, new MouseEventArgs(MouseButtons.Right, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0) }));
+
+                Click(window, "automaticTransmitQueueToolStripMenuItem_Click");
+                BelmeRix.RxProcess.AutoTransmitQueue auto = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.RxProcess.AutoTransmitQueue>().Single();
+                Field<DateTimePicker>(auto, "DtpToDate").Value = DateTime.Today.AddDays(1);
+                Click(auto, "btnGenerate_Click");
+                DataGridViewRow row = Field<DataGridView>(auto, "dgvRefillStatus").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RxID"].Value.ToString() == rx);
+                Assert.Equal(day, row.Cells["Transmission Date"].Value);
+                row.Cells["Select"].Value = true;
+                Click(auto, "btnEdit_Click");
+                Field<CheckBox>(window, "chkHold").Checked = false;
+                Click(window, "btnSaveRx_Click");
+
+                Click(window, "transmitQToolStripMenuItem_Click");
+                RxTransmit queue = Field<Panel>(window, "panel___Container").Controls.OfType<RxTransmit>().Single();
+                Assert.Equal(day, Field<DataGridView>(queue, "grdRxList").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RxID"].Value.ToString() == rx).Cells["ToBeProcessedDate"].Value);
+            }
+        }
     }
 }
