@@ -569,6 +569,36 @@ namespace GARLADOR.Tests
                 }
             }
         }
+
+        /// <summary>
+        /// Acct Mgmt > Charge Account Group Payment: a payment of 10 taken for the group with
+        /// Payment is listed by Edit Payment as 10.00, as a patient's payment is listed.
+        /// </summary>
+        [Fact]
+        public void GroupPaymentIsListedInCents()
+        {
+            long group = Insert("insert into rx_chargeaccountgroup (GroupName, status, BillingMode) values ('ELM COURT', 1, 884)");
+            ChargeCopay(OpenAccount("ELM, EDDA", group), 30m, GlobalVariables.CurrentDate);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuGroupAccountBalance_Click");
+                ChargeAccGroupPayment screen = Field<Panel>(window, "panel___Container").Controls.OfType<ChargeAccGroupPayment>().Single();
+                Field<ComboBox>(screen, "cmbGroup").SelectedValue = group.ToString();
+                Click(screen, "btnGenStatement_Click_1");
+                AdminTests.WithDialog<PatientPayment>(d =>
+                {
+                    Field<Controls.NumGARLADORCtrl>(d, "txtAmount").textBox1.Text = "10";
+                    Set(d, "cmbPayMode", "CHEQUE");
+                    Click(d, "btnSave_Click");
+                }, () => Click(screen, "btnPayment_Click"));
+                Field<ComboBox>(screen, "cmbGroup").SelectedValue = group.ToString();
+                Click(screen, "button1_Click");
+                Assert.Equal("10.00", Field<DataGridView>(screen, "dgvDisplayPrint").Rows[0].Cells["Amount Paid"].FormattedValue);
+            }
+            Assert.Equal(new[] { "Payment Saved Successfully..!!" }, Messages);
+        }
     }
 
     /// <summary>A charge account opened as the program opens one: with a patient brought from another store.</summary>

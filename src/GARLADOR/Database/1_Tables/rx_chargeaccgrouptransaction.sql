@@ -3,8 +3,8 @@
 CREATE TABLE dbo.rx_chargeaccgrouptransaction
 (
     recordid int IDENTITY(100000001,1) PRIMARY KEY,
-    AmtCredited money NULL,
-    AmtDebited money NULL,
+    AmtCredited decimal(18,2) NULL,
+    AmtDebited decimal(18,2) NULL,
     billingid int NULL,
     CreatedBy int NULL,
     CreatedDate datetime NULL DEFAULT GETDATE(),
