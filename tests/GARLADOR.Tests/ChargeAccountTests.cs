@@ -599,6 +599,40 @@ namespace GARLADOR.Tests
             }
             Assert.Equal(new[] { "Payment Saved Successfully..!!" }, Messages);
         }
+
+        /// <summary>
+        /// Acct Mgmt > Charge Account Reports > Charge Account Payment History Report: History of
+        /// a payment edited from 20 to 25 lists the payment and the kept one in cents.
+        /// </summary>
+        [Fact]
+        public void PaymentHistoryListsTheEditedPaymentInCents()
+        {
+            long billing = OpenAccount("HISTORY, HAL", 0);
+            ChargeCopay(billing, 30m, GlobalVariables.CurrentDate);
+            using (PatientPayment form = new PatientPayment { BillingID = billing.ToString(), PName = "HISTORY, HAL" })
+            {
+                Pay(form, "20", "CASH");
+            }
+            string paid = DB.GetData("RXP_GetPayments", "@BillingID", billing).Rows[0]["RecordID"].ToString();
+            using (PatientPayment form = new PatientPayment { type = "EditPayment", recordid = paid, BillingID = billing.ToString(), PName = "HISTORY, HAL", PBalance = "20", Paymode = "CASH" })
+            {
+                Pay(form, "25", "CASH");
+            }
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                Form screen = WithAccountPicked<BelmeRix.AccountReceivables.ChargeAccPaymentHistoryReport>(window, "chargeAccHistoryReportToolStripMenuItem_Click", "HISTORY, HAL", billing);
+                Click(screen, "btnGenReport_Click");
+                DataGridView list = Field<DataGridView>(screen, "dgvSearch");
+                int payment = list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Perticular"].Value.ToString() == "PAYMENT BY CASH").Index;
+                object[] amounts = null;
+                AdminTests.WithDialog<BelmeRix.PopUp.PaymentHistoryPopup>(popup =>
+                {
+                    amounts = popup.dgvSearch.Rows.Cast<DataGridViewRow>().SelectMany(r => new[] { r.Cells["AmtCredited"].FormattedValue, r.Cells["AmtDebited"].FormattedValue }).ToArray();
+                    popup.Close();
+                }, () => ClickCell(list, "btnHistory", payment));
+                Assert.Equal(new object[] { "25.00", "0.00", "20.00", "0.00" }, amounts);
+            }
+        }
     }
 
     /// <summary>A charge account opened as the program opens one: with a patient brought from another store.</summary>

@@ -2,8 +2,8 @@ CREATE TABLE dbo.Rx_ChargeAccPaymentHistory
 (
     TransID int IDENTITY(1,1) PRIMARY KEY,
     recordid int NULL,
-    AmtCredited money NULL,
-    AmtDebited money NULL,
+    AmtCredited decimal(18,2) NULL,
+    AmtDebited decimal(18,2) NULL,
     billingid int NULL,
     ChargeAccEditType varchar(255) NULL,
     createdby int NULL,
