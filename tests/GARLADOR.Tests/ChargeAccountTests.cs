@@ -569,6 +569,70 @@ namespace GARLADOR.Tests
                 }
             }
         }
+
+        /// <summary>
+        /// Acct Mgmt > Charge Account Group Payment: a payment of 10 taken for the group with
+        /// Payment is listed by Edit Payment as 10.00, as a patient's payment is listed.
+        /// </summary>
+        [Fact]
+        public void GroupPaymentIsListedInCents()
+        {
+            long group = Insert("insert into rx_chargeaccountgroup (GroupName, status, BillingMode) values ('ELM COURT', 1, 884)");
+            ChargeCopay(OpenAccount("ELM, EDDA", group), 30m, GlobalVariables.CurrentDate);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuGroupAccountBalance_Click");
+                ChargeAccGroupPayment screen = Field<Panel>(window, "panel___Container").Controls.OfType<ChargeAccGroupPayment>().Single();
+                Field<ComboBox>(screen, "cmbGroup").SelectedValue = group.ToString();
+                Click(screen, "btnGenStatement_Click_1");
+                AdminTests.WithDialog<PatientPayment>(d =>
+                {
+                    Field<Controls.NumGARLADORCtrl>(d, "txtAmount").textBox1.Text = "10";
+                    Set(d, "cmbPayMode", "CHEQUE");
+                    Click(d, "btnSave_Click");
+                }, () => Click(screen, "btnPayment_Click"));
+                Field<ComboBox>(screen, "cmbGroup").SelectedValue = group.ToString();
+                Click(screen, "button1_Click");
+                Assert.Equal("10.00", Field<DataGridView>(screen, "dgvDisplayPrint").Rows[0].Cells["Amount Paid"].FormattedValue);
+            }
+            Assert.Equal(new[] { "Payment Saved Successfully..!!" }, Messages);
+        }
+
+        /// <summary>
+        /// Acct Mgmt > Charge Account Reports > Charge Account Payment History Report: History of
+        /// a payment edited from 20 to 25 lists the payment and the kept one in cents.
+        /// </summary>
+        [Fact]
+        public void PaymentHistoryListsTheEditedPaymentInCents()
+        {
+            long billing = OpenAccount("HISTORY, HAL", 0);
+            ChargeCopay(billing, 30m, GlobalVariables.CurrentDate);
+            using (PatientPayment form = new PatientPayment { BillingID = billing.ToString(), PName = "HISTORY, HAL" })
+            {
+                Pay(form, "20", "CASH");
+            }
+            string paid = DB.GetData("RXP_GetPayments", "@BillingID", billing).Rows[0]["RecordID"].ToString();
+            using (PatientPayment form = new PatientPayment { type = "EditPayment", recordid = paid, BillingID = billing.ToString(), PName = "HISTORY, HAL", PBalance = "20", Paymode = "CASH" })
+            {
+                Pay(form, "25", "CASH");
+            }
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                Form screen = WithAccountPicked<BelmeRix.AccountReceivables.ChargeAccPaymentHistoryReport>(window, "chargeAccHistoryReportToolStripMenuItem_Click", "HISTORY, HAL", billing);
+                Click(screen, "btnGenReport_Click");
+                DataGridView list = Field<DataGridView>(screen, "dgvSearch");
+                int payment = list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Perticular"].Value.ToString() == "PAYMENT BY CASH").Index;
+                object[] amounts = null;
+                AdminTests.WithDialog<BelmeRix.PopUp.PaymentHistoryPopup>(popup =>
+                {
+                    amounts = popup.dgvSearch.Rows.Cast<DataGridViewRow>().SelectMany(r => new[] { r.Cells["AmtCredited"].FormattedValue, r.Cells["AmtDebited"].FormattedValue }).ToArray();
+                    popup.Close();
+                }, () => ClickCell(list, "btnHistory", payment));
+                Assert.Equal(new object[] { "25.00", "0.00", "20.00", "0.00" }, amounts);
+            }
+        }
     }
 
     /// <summary>A charge account opened as the program opens one: with a patient brought from another store.</summary>
