@@ -205,5 +205,33 @@ namespace GARLADOR.Tests
             Assert.Equal("2", Rows("select Dispense_Status from rx_process where recordid = @ID", "@ID", int.Parse(rx[0])).Rows[0][0].ToString());
             Assert.Equal("9", Rows("select Dispense_Status from rx_process where recordid = @ID", "@ID", int.Parse(rx[1])).Rows[0][0].ToString());
         }
+
+        /// <summary>
+        /// The delivery sheet that Delivery Log's Print gives the driver shows what the patient
+        /// pays in dollars and cents, as the log's list does.
+        /// </summary>
+        [Fact]
+        public void DeliverySheetShowsPatPaidInCents()
+        {
+            GlobalVariables.CurrentDate = DateTime.Now.Date;
+            GlobalVariables.PharmacyName = "";
+            string patient = Rows("insert into rx_patient (PName, status) values ('SHEET, SAL', 1); select convert(int, scope_identity()) as 'ID'").Rows[0]["ID"].ToString();
+            Rows("insert into rx_process (patientid, drugid, RxPrintID, Copay, fill_date, rxstatus, Dispense_Status, status) values (@P, 0, '770095-0', 8.50, getdate(), 5, 2, 1)", "@P", int.Parse(patient));
+            Rows("insert into RX_DeliveryDriver (DriverName, Status) values ('DRIVER, SID', 1)");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "deliveryLogToolStripMenuItem_Click");
+                System.Windows.Forms.Form form = Field<System.Windows.Forms.Panel>(window, "panel___Container").Controls.OfType<System.Windows.Forms.Form>().First();
+                Click(form, "btnShow_Click");
+                System.Windows.Forms.DataGridView grid = Field<System.Windows.Forms.DataGridView>(form, "dgvList");
+                ClickCell(grid, "Rx#", grid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Single(r => r.Cells["Rx#"].Value.ToString() == "770095-0").Index);
+                System.Windows.Forms.ComboBox drivers = Field<System.Windows.Forms.ComboBox>(form, "cmbDeliveryDeriver");
+                drivers.SelectedIndex = drivers.Items.Cast<object>().Select(drivers.GetItemText).ToList().IndexOf("DRIVER, SID");
+                AdminTests.WithDialog<System.Windows.Forms.Form>(d => d.Close(), () => Click(form, "btnPrint_Click"));
+                Assert.Matches(@"PatPaid\s*: 8\.50\r?\n", Field<Reportview>(form, "objReportview").Rpt.Controls.OfType<System.Windows.Forms.TextBox>().Single().Text);
+            }
+        }
     }
 }

@@ -227,7 +227,7 @@ namespace GARLADOR.BLL
             command.CommandText = "select p.recordid as 'RecordID', p.recordid as 'RxID', isnull(p.RxPrintID,'') as 'RxPrintId', p.patientid as 'PatientId', "
                 + "convert(varchar(10), p.fill_date, 101) as 'Fill_Date', convert(varchar(10), p.fill_date, 101) as 'FillDate', isnull(pat.PName,'') as 'Patient Name', "
                 + "isnull(pat.Address,'') as 'Address', isnull(pat.City,'') as 'City', isnull(st.Code,'') as 'State', isnull(pat.Zip,'') as 'Zip', isnull(pat.Phone,'') as 'Phone', "
-                + "isnull(d.Drug_Name,'') as 'Drug', isnull(p.QtyFilled,0) as 'Qty', isnull(p.Copay,0) as 'PatPaid', isnull(pat.PatientType,0) as 'PatientType', "
+                + "isnull(d.Drug_Name,'') as 'Drug', isnull(p.QtyFilled,0) as 'Qty', convert(decimal(18,2), isnull(p.Copay,0)) as 'PatPaid', isnull(pat.PatientType,0) as 'PatientType', "
                 + "isnull(pat.NursingID,0) as 'NursingID', isnull(nh.Nursing_HomeName,'') as 'Nursing_HomeName', isnull(ds.Status,'') as 'DeliveryStatus'"
                 + RxJoins + "where p.recordid in (" + string.Join(",", names.ToArray()) + ") order by pat.PName, p.fill_date";
             return DB.GetData(command);
