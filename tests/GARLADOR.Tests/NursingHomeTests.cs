@@ -63,6 +63,10 @@ namespace GARLADOR.Tests
             return report;
         }
 
+        /// <summary>
+        /// Nursing Home Rx Log lists the home's fills of the dates given only, with the Rx's
+        /// maintenance mark and its drug's type as the screens save them.
+        /// </summary>
         [Fact]
         public void RxLogShowsTheHomesFillsOfTheDateRangeOnly()
         {
@@ -71,6 +75,7 @@ namespace GARLADOR.Tests
             int april = Fill(fay, "RXLOG APRIL", "08:00 AM,,,,,", new DateTime(2026, 4, 10));
             Fill(fay, "RXLOG MAY", "08:00 AM,,,,,", new DateTime(2026, 5, 10));
             DB.ExecuteQuery("update rx_process set IsTreatment = 1 where recordid = " + april); // Maint "Yes" on the MAR timings dialog
+            DB.ExecuteQuery("update rx_drug set Drug_Type = '1' where Drug_Name = 'RXLOG APRIL'"); // Rx, as the Drug screen saves its Drug Type
             using (NursingHomeRxLog screen = new NursingHomeRxLog())
             {
                 screen.Show();
@@ -81,6 +86,7 @@ namespace GARLADOR.Tests
                 System.Windows.Forms.DataGridView grid = Field<System.Windows.Forms.DataGridView>(screen, "dgvSearch");
                 Assert.Equal(new[] { april }, grid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Select(r => Convert.ToInt32(r.Cells["RecordId"].Value)).ToArray());
                 Assert.Equal("Yes", grid.Rows[0].Cells["MaintMAR"].Value);
+                Assert.Equal("Rx", grid.Rows[0].Cells["DrugType"].Value);
 
                 Field<System.Windows.Forms.DateTimePicker>(screen, "DtpFrom").Value = new DateTime(2026, 3, 1);
                 Field<System.Windows.Forms.DateTimePicker>(screen, "DtpTo").Value = new DateTime(2026, 3, 31);

@@ -90,7 +90,7 @@ namespace GARLADOR.BLL
             try
             {
                 string sql = "select convert(varchar(10), row_number() over (order by PR.fill_date desc, PR.recordid desc)) as 'SNo', " +
-                             "PR.recordid as 'RecordId', isnull(PR.eMarID,0) as 'emarid', isnull(PR.RxPrintID,'') as 'Rx #', isnull(D.Drug_Type,'') as 'DrugType', " +
+                             "PR.recordid as 'RecordId', isnull(PR.eMarID,0) as 'emarid', isnull(PR.RxPrintID,'') as 'Rx #', case isnull(D.Drug_Type,'0') when '1' then 'Rx' when '2' then 'OTC' else '' end as 'DrugType', " +
                              "convert(varchar(10), PR.fill_date, 101) as 'Fill Date', isnull(P.PName,'') as 'Patient Name', isnull(D.Drug_Name,'') as 'Drug Name', " +
                              "isnull(NH.Nursing_HomeName,'') as 'LTC', case isnull(PR.IsTreatment,0) when 1 then 'Yes' else 'No' end as 'MaintMAR', " +
                              "case isnull(PR.IsPRN,0) when 1 then 'Yes' else 'No' end as 'PRN', isnull(S.ShortDesc,'') as 'RxS', " +
