@@ -537,6 +537,9 @@ namespace GARLADOR
 
                         txtDispenseFee.Text = dt.Rows[0]["DispenseingFees"].ToString().Trim();
                         txtGenericFee.Text = dt.Rows[0]["GenericFee"].ToString().Trim();
+                        // the cost basis and the stop at the Rx origin are set on Miscellaneous; a save here keeps them
+                        objPhrmRxProsessing.CostBasisSelect = dt.Rows[0]["CostBasisSelect"].ToString();
+                        objPhrmRxProsessing.Stop_RX_Origin_Code = dt.Rows[0]["Stop_RX_Origin_Code"].ToString();
 
                         txtSSID.Text = dt.Rows[0]["SureScriptID"].ToString().Trim();
                         txtSSAccName.Text = dt.Rows[0]["SureScriptUserName"].ToString().Trim();

@@ -775,5 +775,40 @@ namespace GARLADOR.Tests
                 Assert.Equal(new[] { "Plan remarks :\r\nPRIOR AUTH FOR BRANDS" }, Messages);
             }
         }
+
+        /// <summary>
+        /// The cost basis picked on File > Settings > Miscellaneous (Unit Cost) stays the pharmacy's
+        /// after File > Settings > Rx Processing is saved: a new Rx is priced at the drug's unit cost.
+        /// </summary>
+        [Fact]
+        public void CostBasisOfMiscellaneousSurvivesTheRxProcessingSaveAndPricesTheRx()
+        {
+            string firstStart = "";
+            foreach (string table in new[] { "RX_PhrmRxProsessing", "RX_Miscellaneous" })
+                firstStart += "delete from " + table + "\n" + System.IO.File.ReadAllText(System.IO.Path.Combine(SqlServerFixture.FindRepo(), "src", "GARLADOR", "Database", "5_Data", table + ".sql")) + "\n";
+            Rows(firstStart);
+            string[] m = Masters("BASIS, UNA");
+            Rows("update rx_drug set UnitCost = 0.6 where recordid = @D", "@D", int.Parse(m[2]));
+            using (ProcessRx window = OpenWindow())
+            {
+                Call(window, "mscSettingToolStripMenuItem_Click", window, EventArgs.Empty);
+                Panel screens = (Panel)Field(window, "panel___Container");
+                Miscellaneous misc = screens.Controls.OfType<Miscellaneous>().Single();
+                Field<ComboBox>(misc, "cmbCostBasis").SelectedIndex = 3;
+                Click(misc, "btnSave_Click_1");
+                Call(window, "rxSettingToolStripMenuItem_Click", window, EventArgs.Empty);
+                Click(screens.Controls.OfType<PhrmRxProcessing>().Single(), "btnPhmySave_Click_1");
+                Assert.Equal("Rx-processing updated successfully.", Messages.Last());
+
+                Call(window, "btnAdd_Click", window, EventArgs.Empty);
+                Pick(window, window.txtPatient, m[0], "BASIS, UNA", "txtPatient_Leave");
+                Pick(window, window.txtDrug, m[2], "LISINOPRIL 10 MG TABLET", "txtDrug_Leave");
+                Type(window, "txtQtyFilled", "30");
+                Call(window, "Amounts_Changed", Field(window, "txtQtyFilled"), EventArgs.Empty);
+                Assert.Equal("Unit Cost", ((ComboBox)Field(window, "cmbCostBasis")).Text);
+                Assert.Equal("18.00", ((NumGARLADORCtrl)Field(window, "txtCost")).textBox1.Text);
+            }
+            Rows(firstStart);
+        }
     }
 }
