@@ -553,6 +553,32 @@ namespace GARLADOR.Tests
             box.locktextchange = false;
             Call(form, leaveHandler, box.TextBox1, EventArgs.Empty);
         }
+
+        /// <summary>
+        /// An 835 remittance names a claim by the Rx number the claim sent (12 of Rx# 12-0):
+        /// Reconcile 835 puts the paid amount on the claim of an Rx saved as the Rx screen saves it.
+        /// </summary>
+        [Fact]
+        public void RemittanceOf835ReconcilesTheRxByTheNumberItsClaimSent()
+        {
+            DataRow masters = DB.GetData("select patientid, prescriberid, drugid from rx_process where recordid = " + NewRx("", "REMITNO", "", "")).Rows[0];
+            Rxprocessing saved = new Rxprocessing { PatientID = masters["patientid"].ToString(), PrescriberID = masters["prescriberid"].ToString(), DrugID = masters["drugid"].ToString(),
+                WrittenDate = DateTime.Today, FillDate = DateTime.Today, Days = 10, QtyOrdered = 30, QtyFilled = 30, RxOrigin = "1", RxStatus = "5", ControlClass = "0", UserID = "1" };
+            string rx = saved.SaveRx().Rows[0]["RecordID"].ToString();
+            Insert("insert into rx_acceptedclaimtransmission (rxid, TotalClaimAmt, AmtApprovedByIns, CopayAmt, ReconcileStatus, isreversed) values (@Rx, 20, 0, 0, 0, 0)", "@Rx", rx);
+            string rxNumber = DB.GetData("select RxPrintID from rx_process where recordid = " + rx).Rows[0][0].ToString().Split('-')[0];
+            string remittance = "ISA*00*          *00*          *ZZ*PAYER          *ZZ*PHARMACY       *261213*1200*^*00501*000000002*0*P*:~" +
+                "GS*HP*PAYER*PHARMACY*20261213*1200*2*X*005010X221A1~ST*835*0002~BPR*I*16.00*C*ACH~TRN*1*EFT7789*1512345678~" +
+                "CLP*" + rxNumber + "*1*20.00*16.00*4.00*MC*PAYERCLAIM03~SE*5*0002~GE*1*2~IEA*1*000000002~";
+            using (BelmeRix.Reconcile835.GetMessages form = Open(new BelmeRix.Reconcile835.GetMessages()))
+            {
+                Field<TextBox>(form, "txtMessage").Text = remittance;
+                Click(form, "btnGetResponse_Click");
+            }
+            Assert.Contains("1 claim(s) read from the 835, 1 reconciled with their Rx#.", Messages);
+            DataTable recon = new GARLADOR.BLL.Reports { DynamicQuery = " where RxID = " + rx }.PaymentRecon().Tables[0];
+            Assert.Equal(16.00m, Convert.ToDecimal(recon.Rows[0]["PaidByIns"]));
+        }
     }
     /// <summary>The ezMAR registration of a new pharmacy on the central services, with its mail.</summary>
     [Collection("Database")]

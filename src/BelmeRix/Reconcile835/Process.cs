@@ -117,8 +117,9 @@ namespace BelmeRix.Reconcile835
         #region Update
 
         /// <summary>
-        /// The latest accepted, not reversed claim of the Rx# gets the paid amounts; a claim the
-        /// plan reversed (status 22) is left alone.
+        /// The latest accepted, not reversed claim of the Rx# (as the claim sent it, the Rx# without
+        /// its fill, or the whole Rx#) gets the paid amounts; a claim the plan reversed (status 22)
+        /// is left alone.
         /// </summary>
         bool UpdateClaim(DataRow claim)
         {
@@ -127,7 +128,7 @@ namespace BelmeRix.Reconcile835
                 return false;
             }
             SqlCommand cmd = new SqlCommand("select top 1 a.recordid from rx_acceptedclaimtransmission a inner join rx_process p on p.recordid = a.rxid " +
-                "where p.RxPrintID = @RxNo and isnull(a.isreversed, 0) = 0 order by a.recordid desc");
+                "where (p.RxPrintID = @RxNo or p.rxgroupid = @RxNo) and isnull(a.isreversed, 0) = 0 order by a.recordid desc");
             cmd.Parameters.AddWithValue("@RxNo", claim["Rx#"].ToString());
             DataTable dt = DB.GetData(cmd);
             if (dt.Rows.Count == 0)
