@@ -145,5 +145,33 @@ namespace GARLADOR.Tests
                     typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) })));
             }
         }
+
+        /// <summary>
+        /// Home: the vendor's invoice lines updated into stock (as the vendor's download leaves
+        /// them, updated) count under Invoice Updated for today and yesterday, a line invoiced with
+        /// its time of day too; a line not updated is not counted (both showed 0 whatever there was).
+        /// </summary>
+        [Fact]
+        public void HomeCountsTheInvoiceLinesUpdatedTodayAndYesterday()
+        {
+            GlobalVariables.CurrentDate = DateTime.Now.Date;
+            Func<string> counts = () =>
+            {
+                using (ProcessRx window = new ProcessRx(0))
+                {
+                    window.ProcessRx_Load_Once();
+                    window.Show();
+                    Field<ToolStripMenuItem>(window, "homeToolStripMenuItem").PerformClick();
+                    BelmeRix.Administration.HomePage home = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.Administration.HomePage>().Single();
+                    return Field<Label>(home, "lblInvoiceRecords").Text + " " + Field<Label>(home, "lblInvRecordYest").Text;
+                }
+            };
+            int[] before = counts().Split(' ').Select(int.Parse).ToArray();
+            DB.GetData("insert into sup_vendorinvoicedetail (InvoiceNumber, DrugName, IsUpdated, invoiceddate) values ('HOME-1', 'HOMEOLOL 5MG', 1, '" + DateTime.Today.ToString("MM/dd/yyyy") + "')");
+            DB.GetData("insert into sup_vendorinvoicedetail (InvoiceNumber, DrugName, IsUpdated, invoiceddate) values ('HOME-1', 'HOMEOLOL 10MG', 1, getdate())");
+            DB.GetData("insert into sup_vendorinvoicedetail (InvoiceNumber, DrugName, IsUpdated, invoiceddate) values ('HOME-2', 'HOMEOLOL 5MG', 0, getdate())");
+            DB.GetData("insert into sup_vendorinvoicedetail (InvoiceNumber, DrugName, IsUpdated, invoiceddate) values ('HOME-3', 'HOMEOLOL 5MG', 1, dateadd(day, -1, getdate()))");
+            Assert.Equal((before[0] + 2) + " " + (before[1] + 1), counts());
+        }
     }
 }
