@@ -393,6 +393,7 @@ namespace GARLADOR
                     // update, the global refresh values, the warning labels and FromRx below all
                     // rely on it.
                     objDrug.AddDrugDetail(objDrug, objDrugGeneric, compCode, compMonographFilePath, compUnitCost, compSubTotal, compPercentage, compPotUnitCode, compBaseType, compQty, compButtonPress, compEmergency, objLongTermDrugCompanyDetail, ref iDrugId).ToString();
+                    objDrug.DrugPriceHistory(iDrugId.Trim(), objDrug.NDCProductID.ToString().Trim(), objDrug.AcquisitionCost.ToString().Trim(), objDrug.DrugAWP.ToString().Trim(), GlobalData.GlobalVariables.UserRID, "Manually From Drug Master");
 
                     if (obj == null)
                         obj = new GARLADORDrugDBService();

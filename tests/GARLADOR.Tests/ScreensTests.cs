@@ -173,5 +173,53 @@ namespace GARLADOR.Tests
             DB.GetData("insert into sup_vendorinvoicedetail (InvoiceNumber, DrugName, IsUpdated, invoiceddate) values ('HOME-3', 'HOMEOLOL 5MG', 1, dateadd(day, -1, getdate()))");
             Assert.Equal((before[0] + 2) + " " + (before[1] + 1), counts());
         }
+
+        /// <summary>
+        /// File > Drug > Drug File: a drug added with its acquisition cost and AWP, then opened and
+        /// given new ones, shows in its Drug Price History the change from the prices it was added
+        /// with (the old cost and AWP of the change were blank: Add kept no price).
+        /// </summary>
+        [Fact]
+        public void DrugPriceHistoryShowsTheChangeFromThePriceTheDrugWasAddedWith()
+        {
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            ClsGeneral.LoadDrug();
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Panel container = Field<Panel>(window, "panel___Container");
+                Field<ToolStripMenuItem>(window, "drugFileToolStripMenuItem1").PerformClick();
+                GARLADOR.Drug drug = container.Controls.OfType<GARLADOR.Drug>().Single();
+                foreach (string[] price in new[] { new[] { "9.75", "12.50" }, new[] { "10.10", "13.00" } })
+                {
+                    if (price[0] == "9.75")
+                    {
+                        Field<Button>(drug, "btnAdd").PerformClick();
+                        Set(drug, "txtDIDrugDesc", "PRICEOLOL 25MG TAB");
+                        Set(drug, "txtDIProductID", "55555-7272-01");
+                        Field<ComboBox>(drug, "cmbDIUnitOfMes").SelectedIndex = 1;
+                        Field<GARLADOR.Controls.NumGARLADORCtrl>(drug, "txtPackageSize").textBox1.Text = "100";
+                        Field<ComboBox>(drug, "cmbDIDrugType").SelectedIndex = 1;
+                        Field<ComboBox>(drug, "cmbDIControlClass").SelectedIndex = 1;
+                        Field<ComboBox>(drug, "cmbRifillExp").SelectedIndex = 1;
+                    }
+                    else
+                    {
+                        Field<Button>(drug, "btnDisplay").PerformClick();
+                        Field<GARLADOR.Controls.SearchCombo>(drug, "txtSearch").TextBox1.Text = "PRICEOLOL";
+                        Field<Button>(drug, "btnSearch").PerformClick();
+                        drug.GetType().GetMethod("dgvList_CellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(drug, new object[] { Field<DataGridView>(drug, "dgvList"), new DataGridViewCellEventArgs(1, 0) });
+                    }
+                    Field<GARLADOR.Controls.NumGARLADORCtrl>(drug, "txtAcquisitionCost").textBox1.Text = price[0];
+                    Field<GARLADOR.Controls.NumGARLADORCtrl>(drug, "txtDIDrugAWP").textBox1.Text = price[1];
+                    Field<Button>(drug, "btnDISave").PerformClick();
+                }
+                drug.GetType().GetMethod("dgvList_CellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(drug, new object[] { Field<DataGridView>(drug, "dgvList"), new DataGridViewCellEventArgs(1, 0) });
+                Field<Button>(drug, "btnDrugPriceHistory").PerformClick();
+                DataGridViewRow change = Field<DataGridView>(container.Controls.OfType<BelmeRix.Drug.DrugPriceChangeHistory>().Single(), "dgvHistory").Rows[0];
+                Assert.Equal("9.75 10.10 12.50 13.00", change.Cells["OldCost"].Value + " " + change.Cells["NewCost"].Value + " " + change.Cells["OldAWP"].Value + " " + change.Cells["NewAWP"].Value);
+            }
+        }
     }
 }
