@@ -537,6 +537,7 @@ namespace GARLADOR
                 {
                     txtDIDrugDesc.Text = GlobalVariables.Drug_Name;
                     iDrugId = GlobalVariables.DrugRID_2;
+                    GlobalVariables.DrugRID_2 = "";
                     DataTable dtDrug = DB.GetData("select * from rx_drug where recordid = '" + ("" + iDrugId).Replace("'", "''") + "' and isnull(IsFormula,'0') = 0 ");
                     if (dtDrug.Rows.Count > 0)
                     {

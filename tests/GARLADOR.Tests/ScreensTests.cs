@@ -221,5 +221,34 @@ namespace GARLADOR.Tests
                 Assert.Equal("9.75 10.10 12.50 13.00", change.Cells["OldCost"].Value + " " + change.Cells["NewCost"].Value + " " + change.Cells["OldAWP"].Value + " " + change.Cells["NewAWP"].Value);
             }
         }
+
+        /// <summary>
+        /// Reports > Miscellaneous Reports > Missing Drug Imprint Report: a drug without imprints,
+        /// picked and opened with Edit, opens on the Drug screen; File > Drug > Drug File opened
+        /// afterwards is blank for a new drug (it opened that drug again, each time).
+        /// </summary>
+        [Fact]
+        public void DrugFileOpensBlankAfterAMissingImprintDrugWasEdited()
+        {
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            ClsGeneral.LoadDrug();
+            DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Pkg_Size, Drug_Type, Control_Class, Acquisition_Cost, Status, Active_Drug) values ('IMPRINTOLOL 5MG', '55555737301', 100, 1, 1, 3, 1, 1)");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Panel container = Field<Panel>(window, "panel___Container");
+                Field<ToolStripMenuItem>(window, "missingDrugImprintReportToolStripMenuItem").PerformClick();
+                MissingDrugImprints report = container.Controls.OfType<MissingDrugImprints>().Single();
+                Field<Button>(report, "btnGenerateReport").PerformClick();
+                DataGridView list = Field<DataGridView>(report, "dgvNonPaid");
+                ClickCell(list, "DrugName", list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["DrugName"].Value.ToString() == "IMPRINTOLOL 5MG").Index);
+                Field<Button>(report, "btnEdit").PerformClick();
+                Assert.Equal("IMPRINTOLOL 5MG", Field<TextBox>(container.Controls.OfType<GARLADOR.Drug>().Single(), "txtDIDrugDesc").Text);
+
+                Field<ToolStripMenuItem>(window, "drugFileToolStripMenuItem1").PerformClick();
+                Assert.Equal("", Field<TextBox>(container.Controls.OfType<GARLADOR.Drug>().First(), "txtDIDrugDesc").Text);
+            }
+        }
     }
 }
