@@ -247,9 +247,9 @@ namespace GARLADOR
                     // Column 1 of the bound row is the ID, so the clause compares against 1, 2 or
                     // 3, not against the padded display text.
                     class_text = ((System.Data.DataRowView)(Item)).Row.ItemArray[1].ToString();
-                    // Each checked class adds an " or " clause. For example, ticking Regular and
-                    // Narcotic gives " Control_Class = '1' or  Control_Class = '2' or ".
-                    strwherepart += chkClass.Tag + " Control_Class = '" + class_text + "' or ";                                
+                    // Each checked class adds an " or " clause: Regular is Control_Class 1, Narcotic
+                    // any of C1-C6 (2 to 7 as the drug screen saves them), Compound a compound drug.
+                    strwherepart += chkClass.Tag + (class_text == "2" ? " Control_Class in ('2','3','4','5','6','7') or " : class_text == "3" ? " isnull(Compound_Drug,'0') = '1' or " : " Control_Class = '" + class_text + "' or ");
                 }
 
                 // The last " or " (4 characters) is removed and the group is put in brackets. This

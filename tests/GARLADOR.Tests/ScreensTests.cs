@@ -250,5 +250,34 @@ namespace GARLADOR.Tests
                 Assert.Equal("", Field<TextBox>(container.Controls.OfType<GARLADOR.Drug>().First(), "txtDIDrugDesc").Text);
             }
         }
+
+        /// <summary>
+        /// Reports > Listing > Drug Listing with the class Narcotic ticked lists the drug saved with
+        /// control class C2 (it listed only C1 drugs), and with Compound ticked the compound drug
+        /// (it listed the C2 drug), not the regular one.
+        /// </summary>
+        [Fact]
+        public void DrugListingListsTheNarcoticAndCompoundDrugsOfTheirClass()
+        {
+            DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Control_Class, Compound_Drug, Status, Active_Drug) values ('LISTOLOL REGULAR', '55555757501', 1, '0', 1, 1)");
+            DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Control_Class, Compound_Drug, Status, Active_Drug) values ('LISTOLOL C2', '55555757502', 3, '0', 1, 1)");
+            DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Control_Class, Compound_Drug, Status, Active_Drug) values ('LISTOLOL CREAM', '55555757503', 1, '1', 1, 1)");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Field<ToolStripMenuItem>(window, "drugListinToolStripMenuItem").PerformClick();
+                DrugListReport listing = Field<Panel>(window, "panel___Container").Controls.OfType<DrugListReport>().Single();
+                Set(listing, "txtDrugName", "LISTOLOL");
+                CheckedListBox classes = Field<CheckedListBox>(listing, "chkClass");
+                foreach (int ticked in new[] { 1, 2 })
+                {
+                    classes.SetItemChecked(3 - ticked, false);
+                    classes.SetItemChecked(ticked, true);
+                    Field<Button>(listing, "btnGetData").PerformClick();
+                    Assert.Equal(ticked == 1 ? "LISTOLOL C2" : "LISTOLOL CREAM", Field<DataGridView>(listing, "dgvReport").Rows.Cast<DataGridViewRow>().Single().Cells["Drug Name"].Value);
+                }
+            }
+        }
     }
 }
