@@ -279,5 +279,52 @@ namespace GARLADOR.Tests
                 }
             }
         }
+
+        /// <summary>
+        /// Reports > Miscellaneous Reports > Drug History Report: a drug's acquisition cost changed
+        /// on the Drug screen, its two versions ticked and compared (Compare) mark the cost as changed
+        /// and not the manufacturer, brand/generic, control class and status left as they were
+        /// (the older version had none of them kept, so they showed blank and marked).
+        /// </summary>
+        [Fact]
+        public void DrugHistoryComparesOnlyWhatTheDrugScreenChanged()
+        {
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            ClsGeneral.LoadDrug();
+            string id = DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Pkg_Size, Manufacturer, Generic_Drug, Control_Class, Acquisition_Cost, Status, Active_Drug) values ('VERSIOLOL 5MG TAB', '55555767601', 100, 'ACME', '1', 1, 3, 1, 1); select convert(int, scope_identity())").Rows[0][0].ToString();
+            string[] marked = null;
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Panel container = Field<Panel>(window, "panel___Container");
+                Field<ToolStripMenuItem>(window, "drugFileToolStripMenuItem1").PerformClick();
+                GARLADOR.Drug drug = container.Controls.OfType<GARLADOR.Drug>().Single();
+                Field<Button>(drug, "btnDisplay").PerformClick();
+                Field<GARLADOR.Controls.SearchCombo>(drug, "txtSearch").TextBox1.Text = "VERSIOLOL";
+                Field<Button>(drug, "btnSearch").PerformClick();
+                drug.GetType().GetMethod("dgvList_CellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(drug, new object[] { Field<DataGridView>(drug, "dgvList"), new DataGridViewCellEventArgs(1, 0) });
+                Field<ComboBox>(drug, "cmbDIUnitOfMes").SelectedIndex = 1;
+                Field<ComboBox>(drug, "cmbDIDrugType").SelectedIndex = 1;
+                Field<ComboBox>(drug, "cmbRifillExp").SelectedIndex = 1;
+                Field<GARLADOR.Controls.NumGARLADORCtrl>(drug, "txtAcquisitionCost").textBox1.Text = "4.00";
+                Field<Button>(drug, "btnDISave").PerformClick();
+
+                Field<ToolStripMenuItem>(window, "drugHistoryReportToolStripMenuItem").PerformClick();
+                DrugHistoryView history = container.Controls.OfType<DrugHistoryView>().Single();
+                Field<GARLADOR.Controls.SearchCombo>(history, "txtDrug").TextBox1.Text = "VERSIOLOL 5MG TAB";
+                Field<GARLADOR.Controls.SearchCombo>(history, "txtDrug").Tag = id;
+                Field<Button>(history, "btnGenReport").PerformClick();
+                DataGridView versions = Field<DataGridView>(history, "dgvSearch");
+                ClickCell(versions, "Drug_Name", 0);
+                ClickCell(versions, "Drug_Name", 1);
+                AdminTests.WithDialog<DrugChangedHisPopUp>(popup =>
+                {
+                    marked = Field<DataGridView>(popup, "dgvHistory").Rows.Cast<DataGridViewRow>().Where(r => r.Cells["Value1"].Style.BackColor == System.Drawing.Color.Gold).Select(r => r.Cells[0].Value.ToString()).ToArray();
+                    popup.Close();
+                }, () => Field<Button>(history, "btnCompare").PerformClick());
+            }
+            Assert.Equal(new[] { "Acq. Cost", "Modified Date" }, marked);
+        }
     }
 }

@@ -263,9 +263,9 @@ namespace GARLADOR.BLL
         void Update(Drug d)
         {
             SqlCommand history = new SqlCommand("insert into RX_Drug_History (recordid, Drug_Name, NDC_ProductID, DrugDosageForm, DrugStrength, DrugRoute, DrugShape, DrugColour, DrugImprint, "
-                + "Pkg_Size, Acquisition_Cost, Drug_AWP, createdBy, Created_Date, Modified_Date, ModifiedBy) "
+                + "Pkg_Size, Acquisition_Cost, Drug_AWP, RetailPrice, Manufacturer, Generic_Drug, Control_Class, Status, createdBy, Created_Date, Modified_Date, ModifiedBy) "
                 + "select RecordID, Drug_Name, NDC_ProductID, DrugDosageForm, DrugStrength, DrugRoute, DrugShape, DrugColour, DrugImprint, "
-                + "Pkg_Size, Acquisition_Cost, Drug_AWP, CreatedBy, Created_Date, Modified_Date, ModifiedBy from rx_drug where RecordID = @RecordID");
+                + "Pkg_Size, Acquisition_Cost, Drug_AWP, RetailPrice, Manufacturer, Generic_Drug, Control_Class, Status, CreatedBy, Created_Date, Modified_Date, ModifiedBy from rx_drug where RecordID = @RecordID");
             history.Parameters.AddWithValue("@RecordID", d.RecordId);
             DB.SetData(history);
 
