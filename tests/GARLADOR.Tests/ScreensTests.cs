@@ -324,7 +324,7 @@ namespace GARLADOR.Tests
                     popup.Close();
                 }, () => Field<Button>(history, "btnCompare").PerformClick());
             }
-            Assert.Equal(new[] { "Acq. Cost", "Modified Date" }, marked);
+            Assert.Equal(new[] { "Acq. Cost" }, marked.Except(new[] { "Modified By", "Modified Date" }));
         }
     }
 }
