@@ -106,7 +106,7 @@ namespace WholesalerServiceStandIn
             Execute(connection, transaction, "insert into sup_vendorinvoicedetail (VendorAccountNumber, CustomerAccountNumber, InvoiceNumber, invoiceddate, PurchaseOrderNumber, VendorItemNumber, NDC, UPC, DrugName, itemtype, Pack, Size, PkgSize, UnitOfMeasurment, qtyinvoiced, TotalQty, unitprice, InvoiceAmount1, IsUpdated, CreatedDate) " +
                 "values (@VendorAccountNumber, @CustomerAccountNumber, @InvoiceNumber, @InvoicedDate, @PurchaseOrderNumber, @VendorItemNumber, @NDC, @UPC, @DrugName, @ItemType, @Pack, @Size, @PkgSize, @UnitOfMeasurment, @QtyInvoiced, @TotalQty, @UnitPrice, @InvoiceAmount1, 0, @CreatedDate)",
                 "@VendorAccountNumber", vendor, "@CustomerAccountNumber", Text(line, "CustomerAccountNumber"), "@InvoiceNumber", Text(line, "InvoiceNumber"),
-                "@InvoicedDate", date == null ? (object)null : DateTime.Parse(date, CultureInfo.InvariantCulture), "@PurchaseOrderNumber", Text(line, "PurchaseOrderNumber"),
+                "@InvoicedDate", date == null ? null : DateTime.Parse(date, CultureInfo.InvariantCulture).ToString("yyyyMMdd"), "@PurchaseOrderNumber", Text(line, "PurchaseOrderNumber"),
                 "@VendorItemNumber", Text(line, "VendorItemNumber"), "@NDC", Text(line, "NDC") == null ? null : Text(line, "NDC").Replace("-", ""), "@UPC", Text(line, "UPC"),
                 "@DrugName", Text(line, "DrugName"), "@ItemType", Text(line, "ItemType"), "@Pack", Text(line, "Pack"), "@Size", Text(line, "Size"), "@PkgSize", packSize,
                 "@UnitOfMeasurment", Text(line, "UnitOfMeasurment"), "@QtyInvoiced", Text(line, "QtyInvoiced"), "@TotalQty", (Number(line, "QtyInvoiced") ?? 0m) * packSize,

@@ -147,9 +147,9 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
-        /// Home: the vendor's invoice lines updated into stock (as the vendor's download leaves
-        /// them, updated) count under Invoice Updated for today and yesterday, a line invoiced with
-        /// its time of day too; a line not updated is not counted (both showed 0 whatever there was).
+        /// Home: the vendor's invoice lines updated into stock count under Invoice Updated for the
+        /// day they were invoiced, today or yesterday (the wholesaler's yyyyMMdd); a line not
+        /// updated is not counted (both showed 0 whatever there was).
         /// </summary>
         [Fact]
         public void HomeCountsTheInvoiceLinesUpdatedTodayAndYesterday()
@@ -167,10 +167,11 @@ namespace GARLADOR.Tests
                 }
             };
             int[] before = counts().Split(' ').Select(int.Parse).ToArray();
-            DB.GetData("insert into sup_vendorinvoicedetail (InvoiceNumber, DrugName, IsUpdated, invoiceddate) values ('HOME-1', 'HOMEOLOL 5MG', 1, '" + DateTime.Today.ToString("MM/dd/yyyy") + "')");
-            DB.GetData("insert into sup_vendorinvoicedetail (InvoiceNumber, DrugName, IsUpdated, invoiceddate) values ('HOME-1', 'HOMEOLOL 10MG', 1, getdate())");
-            DB.GetData("insert into sup_vendorinvoicedetail (InvoiceNumber, DrugName, IsUpdated, invoiceddate) values ('HOME-2', 'HOMEOLOL 5MG', 0, getdate())");
-            DB.GetData("insert into sup_vendorinvoicedetail (InvoiceNumber, DrugName, IsUpdated, invoiceddate) values ('HOME-3', 'HOMEOLOL 5MG', 1, dateadd(day, -1, getdate()))");
+            string today = DateTime.Today.ToString("yyyyMMdd"), yesterday = DateTime.Today.AddDays(-1).ToString("yyyyMMdd");
+            DB.GetData("insert into sup_vendorinvoicedetail (InvoiceNumber, DrugName, IsUpdated, invoiceddate) values ('HOME-1', 'HOMEOLOL 5MG', 1, '" + today + "')");
+            DB.GetData("insert into sup_vendorinvoicedetail (InvoiceNumber, DrugName, IsUpdated, invoiceddate) values ('HOME-1', 'HOMEOLOL 10MG', 1, '" + today + "')");
+            DB.GetData("insert into sup_vendorinvoicedetail (InvoiceNumber, DrugName, IsUpdated, invoiceddate) values ('HOME-2', 'HOMEOLOL 5MG', 0, '" + today + "')");
+            DB.GetData("insert into sup_vendorinvoicedetail (InvoiceNumber, DrugName, IsUpdated, invoiceddate) values ('HOME-3', 'HOMEOLOL 5MG', 1, '" + yesterday + "')");
             Assert.Equal((before[0] + 2) + " " + (before[1] + 1), counts());
         }
 

@@ -258,14 +258,13 @@ namespace BelmeRix.Administration
                 lblInvRecordYest.Text = "0";
                 try
                 {
-                    string today = "#" + GlobalVariables.CurrentDate.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "#";
-                    string yest = "#" + (GlobalVariables.CurrentDate.AddDays(-1)).ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "#";
-                    string tomorrow = "#" + (GlobalVariables.CurrentDate.AddDays(1)).ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "#";
-                    // InvoicedDate is a datetime (with its time of day): each day is counted over
-                    // its range. Any exception from Select is swallowed below, and the labels then
-                    // stay at zero.
-                    DataRow[] todaycountFilter = dt.Select("InvoicedDate >= " + today + " and InvoicedDate < " + tomorrow);
-                    DataRow[] yestcountFilter = dt.Select("InvoicedDate >= " + yest + " and InvoicedDate < " + today);
+                    string today = GlobalVariables.CurrentDate.ToString("yyyyMMdd");
+                    string yest = (GlobalVariables.CurrentDate.AddDays(-1)).ToString("yyyyMMdd");
+                    // InvoicedDate is compared against the yyyyMMdd string as an unquoted number.
+                    // The column type decides whether this matches. Any exception from Select is
+                    // swallowed below, and the labels then stay at zero.
+                    DataRow[] todaycountFilter = dt.Select("InvoicedDate = " + today);
+                    DataRow[] yestcountFilter = dt.Select("InvoicedDate = " + yest);
                     if (todaycountFilter != null && todaycountFilter.Length > 0)
                     {
                         lblInvoiceRecords.Text = todaycountFilter.Length.ToString();

@@ -5,7 +5,7 @@ CREATE TABLE dbo.sup_vendorinvoicedetail
     CustomerAccountNumber varchar(255) NULL,
     DrugName varchar(255) NULL,
     InvoiceAmount1 varchar(255) NULL,
-    invoiceddate datetime NULL,
+    invoiceddate varchar(20) NULL,
     InvoiceNumber varchar(255) NULL,
     IsUpdated bit NULL,
     itemtype varchar(255) NULL,
