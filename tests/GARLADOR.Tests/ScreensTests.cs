@@ -145,5 +145,187 @@ namespace GARLADOR.Tests
                     typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) })));
             }
         }
+
+        /// <summary>
+        /// Home: the vendor's invoice lines updated into stock count under Invoice Updated for the
+        /// day they were invoiced, today or yesterday (the wholesaler's yyyyMMdd); a line not
+        /// updated is not counted (both showed 0 whatever there was).
+        /// </summary>
+        [Fact]
+        public void HomeCountsTheInvoiceLinesUpdatedTodayAndYesterday()
+        {
+            GlobalVariables.CurrentDate = DateTime.Now.Date;
+            Func<string> counts = () =>
+            {
+                using (ProcessRx window = new ProcessRx(0))
+                {
+                    window.ProcessRx_Load_Once();
+                    window.Show();
+                    Field<ToolStripMenuItem>(window, "homeToolStripMenuItem").PerformClick();
+                    BelmeRix.Administration.HomePage home = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.Administration.HomePage>().Single();
+                    return Field<Label>(home, "lblInvoiceRecords").Text + " " + Field<Label>(home, "lblInvRecordYest").Text;
+                }
+            };
+            int[] before = counts().Split(' ').Select(int.Parse).ToArray();
+            string today = DateTime.Today.ToString("yyyyMMdd"), yesterday = DateTime.Today.AddDays(-1).ToString("yyyyMMdd");
+            DB.GetData("insert into sup_vendorinvoicedetail (InvoiceNumber, DrugName, IsUpdated, invoiceddate) values ('HOME-1', 'HOMEOLOL 5MG', 1, '" + today + "')");
+            DB.GetData("insert into sup_vendorinvoicedetail (InvoiceNumber, DrugName, IsUpdated, invoiceddate) values ('HOME-1', 'HOMEOLOL 10MG', 1, '" + today + "')");
+            DB.GetData("insert into sup_vendorinvoicedetail (InvoiceNumber, DrugName, IsUpdated, invoiceddate) values ('HOME-2', 'HOMEOLOL 5MG', 0, '" + today + "')");
+            DB.GetData("insert into sup_vendorinvoicedetail (InvoiceNumber, DrugName, IsUpdated, invoiceddate) values ('HOME-3', 'HOMEOLOL 5MG', 1, '" + yesterday + "')");
+            Assert.Equal((before[0] + 2) + " " + (before[1] + 1), counts());
+        }
+
+        /// <summary>
+        /// File > Drug > Drug File: a drug added with its acquisition cost and AWP, then opened and
+        /// given new ones, shows in its Drug Price History the change from the prices it was added
+        /// with (the old cost and AWP of the change were blank: Add kept no price).
+        /// </summary>
+        [Fact]
+        public void DrugPriceHistoryShowsTheChangeFromThePriceTheDrugWasAddedWith()
+        {
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            ClsGeneral.LoadDrug();
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Panel container = Field<Panel>(window, "panel___Container");
+                Field<ToolStripMenuItem>(window, "drugFileToolStripMenuItem1").PerformClick();
+                GARLADOR.Drug drug = container.Controls.OfType<GARLADOR.Drug>().Single();
+                foreach (string[] price in new[] { new[] { "9.75", "12.50" }, new[] { "10.10", "13.00" } })
+                {
+                    if (price[0] == "9.75")
+                    {
+                        Field<Button>(drug, "btnAdd").PerformClick();
+                        Set(drug, "txtDIDrugDesc", "PRICEOLOL 25MG TAB");
+                        Set(drug, "txtDIProductID", "55555-7272-01");
+                        Field<ComboBox>(drug, "cmbDIUnitOfMes").SelectedIndex = 1;
+                        Field<GARLADOR.Controls.NumGARLADORCtrl>(drug, "txtPackageSize").textBox1.Text = "100";
+                        Field<ComboBox>(drug, "cmbDIDrugType").SelectedIndex = 1;
+                        Field<ComboBox>(drug, "cmbDIControlClass").SelectedIndex = 1;
+                        Field<ComboBox>(drug, "cmbRifillExp").SelectedIndex = 1;
+                    }
+                    else
+                    {
+                        Field<Button>(drug, "btnDisplay").PerformClick();
+                        Field<GARLADOR.Controls.SearchCombo>(drug, "txtSearch").TextBox1.Text = "PRICEOLOL";
+                        Field<Button>(drug, "btnSearch").PerformClick();
+                        drug.GetType().GetMethod("dgvList_CellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(drug, new object[] { Field<DataGridView>(drug, "dgvList"), new DataGridViewCellEventArgs(1, 0) });
+                    }
+                    Field<GARLADOR.Controls.NumGARLADORCtrl>(drug, "txtAcquisitionCost").textBox1.Text = price[0];
+                    Field<GARLADOR.Controls.NumGARLADORCtrl>(drug, "txtDIDrugAWP").textBox1.Text = price[1];
+                    Field<Button>(drug, "btnDISave").PerformClick();
+                }
+                drug.GetType().GetMethod("dgvList_CellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(drug, new object[] { Field<DataGridView>(drug, "dgvList"), new DataGridViewCellEventArgs(1, 0) });
+                Field<Button>(drug, "btnDrugPriceHistory").PerformClick();
+                DataGridViewRow change = Field<DataGridView>(container.Controls.OfType<BelmeRix.Drug.DrugPriceChangeHistory>().Single(), "dgvHistory").Rows[0];
+                Assert.Equal("9.75 10.10 12.50 13.00", change.Cells["OldCost"].Value + " " + change.Cells["NewCost"].Value + " " + change.Cells["OldAWP"].Value + " " + change.Cells["NewAWP"].Value);
+            }
+        }
+
+        /// <summary>
+        /// Reports > Miscellaneous Reports > Missing Drug Imprint Report: a drug without imprints,
+        /// picked and opened with Edit, opens on the Drug screen; File > Drug > Drug File opened
+        /// afterwards is blank for a new drug (it opened that drug again, each time).
+        /// </summary>
+        [Fact]
+        public void DrugFileOpensBlankAfterAMissingImprintDrugWasEdited()
+        {
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            ClsGeneral.LoadDrug();
+            DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Pkg_Size, Drug_Type, Control_Class, Acquisition_Cost, Status, Active_Drug) values ('IMPRINTOLOL 5MG', '55555737301', 100, 1, 1, 3, 1, 1)");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Panel container = Field<Panel>(window, "panel___Container");
+                Field<ToolStripMenuItem>(window, "missingDrugImprintReportToolStripMenuItem").PerformClick();
+                MissingDrugImprints report = container.Controls.OfType<MissingDrugImprints>().Single();
+                Field<Button>(report, "btnGenerateReport").PerformClick();
+                DataGridView list = Field<DataGridView>(report, "dgvNonPaid");
+                ClickCell(list, "DrugName", list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["DrugName"].Value.ToString() == "IMPRINTOLOL 5MG").Index);
+                Field<Button>(report, "btnEdit").PerformClick();
+                Assert.Equal("IMPRINTOLOL 5MG", Field<TextBox>(container.Controls.OfType<GARLADOR.Drug>().Single(), "txtDIDrugDesc").Text);
+
+                Field<ToolStripMenuItem>(window, "drugFileToolStripMenuItem1").PerformClick();
+                Assert.Equal("", Field<TextBox>(container.Controls.OfType<GARLADOR.Drug>().First(), "txtDIDrugDesc").Text);
+            }
+        }
+
+        /// <summary>
+        /// Reports > Listing > Drug Listing with the class Narcotic ticked lists the drug saved with
+        /// control class C2 (it listed only C1 drugs), and with Compound ticked the compound drug
+        /// (it listed the C2 drug), not the regular one.
+        /// </summary>
+        [Fact]
+        public void DrugListingListsTheNarcoticAndCompoundDrugsOfTheirClass()
+        {
+            DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Control_Class, Compound_Drug, Status, Active_Drug) values ('LISTOLOL REGULAR', '55555757501', 1, '0', 1, 1)");
+            DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Control_Class, Compound_Drug, Status, Active_Drug) values ('LISTOLOL C2', '55555757502', 3, '0', 1, 1)");
+            DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Control_Class, Compound_Drug, Status, Active_Drug) values ('LISTOLOL CREAM', '55555757503', 1, '1', 1, 1)");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Field<ToolStripMenuItem>(window, "drugListinToolStripMenuItem").PerformClick();
+                DrugListReport listing = Field<Panel>(window, "panel___Container").Controls.OfType<DrugListReport>().Single();
+                Set(listing, "txtDrugName", "LISTOLOL");
+                CheckedListBox classes = Field<CheckedListBox>(listing, "chkClass");
+                foreach (int ticked in new[] { 1, 2 })
+                {
+                    classes.SetItemChecked(3 - ticked, false);
+                    classes.SetItemChecked(ticked, true);
+                    Field<Button>(listing, "btnGetData").PerformClick();
+                    Assert.Equal(ticked == 1 ? "LISTOLOL C2" : "LISTOLOL CREAM", Field<DataGridView>(listing, "dgvReport").Rows.Cast<DataGridViewRow>().Single().Cells["Drug Name"].Value);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Reports > Miscellaneous Reports > Drug History Report: a drug's acquisition cost changed
+        /// on the Drug screen, its two versions ticked and compared (Compare) mark the cost as changed
+        /// and not the manufacturer, brand/generic, control class and status left as they were
+        /// (the older version had none of them kept, so they showed blank and marked).
+        /// </summary>
+        [Fact]
+        public void DrugHistoryComparesOnlyWhatTheDrugScreenChanged()
+        {
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            ClsGeneral.LoadDrug();
+            string id = DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Pkg_Size, Manufacturer, Generic_Drug, Control_Class, Acquisition_Cost, Status, Active_Drug) values ('VERSIOLOL 5MG TAB', '55555767601', 100, 'ACME', '1', 1, 3, 1, 1); select convert(int, scope_identity())").Rows[0][0].ToString();
+            string[] marked = null;
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Panel container = Field<Panel>(window, "panel___Container");
+                Field<ToolStripMenuItem>(window, "drugFileToolStripMenuItem1").PerformClick();
+                GARLADOR.Drug drug = container.Controls.OfType<GARLADOR.Drug>().Single();
+                Field<Button>(drug, "btnDisplay").PerformClick();
+                Field<GARLADOR.Controls.SearchCombo>(drug, "txtSearch").TextBox1.Text = "VERSIOLOL";
+                Field<Button>(drug, "btnSearch").PerformClick();
+                drug.GetType().GetMethod("dgvList_CellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(drug, new object[] { Field<DataGridView>(drug, "dgvList"), new DataGridViewCellEventArgs(1, 0) });
+                Field<ComboBox>(drug, "cmbDIUnitOfMes").SelectedIndex = 1;
+                Field<ComboBox>(drug, "cmbDIDrugType").SelectedIndex = 1;
+                Field<ComboBox>(drug, "cmbRifillExp").SelectedIndex = 1;
+                Field<GARLADOR.Controls.NumGARLADORCtrl>(drug, "txtAcquisitionCost").textBox1.Text = "4.00";
+                Field<Button>(drug, "btnDISave").PerformClick();
+
+                Field<ToolStripMenuItem>(window, "drugHistoryReportToolStripMenuItem").PerformClick();
+                DrugHistoryView history = container.Controls.OfType<DrugHistoryView>().Single();
+                Field<GARLADOR.Controls.SearchCombo>(history, "txtDrug").TextBox1.Text = "VERSIOLOL 5MG TAB";
+                Field<GARLADOR.Controls.SearchCombo>(history, "txtDrug").Tag = id;
+                Field<Button>(history, "btnGenReport").PerformClick();
+                DataGridView versions = Field<DataGridView>(history, "dgvSearch");
+                ClickCell(versions, "Drug_Name", 0);
+                ClickCell(versions, "Drug_Name", 1);
+                AdminTests.WithDialog<DrugChangedHisPopUp>(popup =>
+                {
+                    marked = Field<DataGridView>(popup, "dgvHistory").Rows.Cast<DataGridViewRow>().Where(r => r.Cells["Value1"].Style.BackColor == System.Drawing.Color.Gold).Select(r => r.Cells[0].Value.ToString()).ToArray();
+                    popup.Close();
+                }, () => Field<Button>(history, "btnCompare").PerformClick());
+            }
+            Assert.Equal(new[] { "Acq. Cost" }, marked.Except(new[] { "Modified By", "Modified Date" }));
+        }
     }
 }
