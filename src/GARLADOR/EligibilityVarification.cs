@@ -849,9 +849,11 @@ namespace GARLADOR
                     lblZip.Visible = true;
                     lblCity.Visible = true;
                     lblCardHolder.Visible = true;
-                    // The id passed in is matched against rx_insuranceplan.recordid, not
-                    // rx_patient.recordid.
-                    dt = GARLADOR.BLL.DB.GetData("Select * from rx_patient left join rx_insuranceplan on rx_patient.recordid = RX_InsurancePlan.PatientID where rx_insuranceplan.recordid = " + SqlText(PatientID));
+                    // The patient's row with the card of the plan picked (none for "-- Select --").
+                    System.Data.SqlClient.SqlCommand cmdPatient = new System.Data.SqlClient.SqlCommand("Select * from rx_patient left join rx_insuranceplan on rx_patient.recordid = RX_InsurancePlan.PatientID and rx_insuranceplan.recordid = @PlanID where rx_patient.recordid = @PatientID");
+                    cmdPatient.Parameters.AddWithValue("@PlanID", GARLADOR.BLL.DbValue.ID(Convert.ToString(cmbEVPlan.SelectedValue)));
+                    cmdPatient.Parameters.AddWithValue("@PatientID", GARLADOR.BLL.DbValue.ID(PatientID));
+                    dt = GARLADOR.BLL.DB.GetData(cmdPatient);
                     // A two-column result is treated as a non-result. The labels are filled only
                     // when exactly one row comes back.
                     if (!(dt.Columns.Count == 2))

@@ -28,7 +28,7 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>Starts the claim switch stand-in and points the ClaimSwitchAddress setting at it.</summary>
-        static Process StartClaimSwitch()
+        internal static Process StartClaimSwitch()
         {
             string folder = Path.Combine(Path.GetTempPath(), "garlador-claims-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
@@ -60,7 +60,7 @@ namespace GARLADOR.Tests
         /// The pharmacy, and a plan's Rx of 30 tablets waiting in the transmit queue with the claim
         /// exchange settings as the sign-in takes them from the first-start row; its record id.
         /// </summary>
-        static string QueuedRx(string lastName)
+        internal static string QueuedRx(string lastName)
         {
             DB.GetData("delete from rx_pharmacy; insert into rx_pharmacy (Name, NPI, NCPDP, status) values ('Main Street Pharmacy', '1234567893', '0512345', 1)");
             string plan = Insert("insert into rx_insurance (PlanCode, PlanName, Plan_Bin, Processor_Control, GroupNo, Status, Active) values ('QPL', 'Queue Plan', '610099', 'PCNQ', 'GRP1', 1, 1)");

@@ -338,5 +338,49 @@ namespace GARLADOR.Tests
                 Assert.Equal("1", grid.Rows[0].Cells["Ref"].Value.ToString());
             }
         }
+
+        /// <summary>
+        /// File > Patient > Eligibility Verification from the main window's menu, a patient with a card
+        /// of a plan picked: the screen shows the patient's birth date and zip, and Transmit sends
+        /// the card picked to the claim switch, which answers PATIENT ELIGIBLE in the response
+        /// screen (it read "invalid insurance plan selected." when the card's record id was not
+        /// its plan's).
+        /// </summary>
+        [Fact]
+        public void EligibilityVerificationOfAPickedPatientIsAnsweredEligible()
+        {
+            System.Diagnostics.Process claimSwitch = ClaimScreensTests.StartClaimSwitch();
+            try
+            {
+                Scalar("insert into rx_insuranceplan (PatientID, Plan_ID, CardID, Status) values (0, 0, 'OTHER', 1); select convert(int, scope_identity())");
+                string rx = ClaimScreensTests.QueuedRx("ELIGIBLE");
+                string patient = DB.GetData("select patientid from rx_process where recordid = " + rx).Rows[0][0].ToString();
+                GlobalVariables.PharmacyRID = DB.GetData("select top 1 recordid from rx_pharmacy").Rows[0][0].ToString();
+                using (ProcessRx window = new ProcessRx(0))
+                {
+                    window.ProcessRx_Load_Once();
+                    window.Show();
+                    Click(window, "elogibilityVerificationToolStripMenuItem_Click");
+                    Form form = Field<Panel>(window, "panel___Container").Controls.OfType<EligibilityVarification>().Single();
+                    GARLADOR.Controls.SearchCombo box = Field<GARLADOR.Controls.SearchCombo>(form, "txtRXPPName");
+                    box.locktextchange = true;
+                    box.TextBox1.Text = "ELIGIBLE, QUINN";
+                    box.Tag = patient;
+                    box.locktextchange = false;
+                    typeof(EligibilityVarification).GetMethod("txtRXPPName_Leave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { box.TextBox1, EventArgs.Empty });
+                    Assert.Equal("03/04/1961 10001", Field<Label>(form, "lblDOB").Text + " " + Field<Label>(form, "lblzip2").Text);
+                    Assert.Equal("Queue Plan", Field<ComboBox>(form, "cmbEVPlan").Text);
+
+                    Click(form, "btnEVTransmitt_Click_1");
+                    Assert.Single(Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.RxProcess.ShowEligibilityResponse>());
+                }
+                Assert.Contains("PATIENT ELIGIBLE", GlobalVariables.EligibilityResponse);
+                Assert.Empty(Messages);
+            }
+            finally
+            {
+                claimSwitch.Kill();
+            }
+        }
     }
 }

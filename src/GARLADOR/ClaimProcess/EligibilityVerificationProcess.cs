@@ -7,8 +7,8 @@ namespace GARLADOR.ClaimProcess
 {
     /// <summary>
     /// Asks a plan whether a patient is covered (NCPDP eligibility verification, E1). The request
-    /// is built from the patient (patientid) and the plan (insuranceid, an rx_insurance record)
-    /// and the patient's card for that plan; fields set on Patient, Insurance, Pharmacy and
+    /// is built from the patient (patientid) and the plan of the patient's card picked (insuranceid,
+    /// an rx_insuranceplan record) and the patient's card for that plan; fields set on Patient, Insurance, Pharmacy and
     /// TransactionHeader before GenerateRequest are kept.
     /// </summary>
     public class EligibilityVerificationProcess
@@ -52,7 +52,7 @@ namespace GARLADOR.ClaimProcess
         {
             try
             {
-                DataRow plan = data.Row("select * from rx_insurance where recordid = @ID", "@ID", ClaimData.ToId(insuranceid));
+                DataRow plan = data.Row("select i.* from rx_insurance i inner join rx_insuranceplan p on p.Plan_ID = i.recordid where p.recordid = @ID", "@ID", ClaimData.ToId(insuranceid));
                 if (plan == null)
                 {
                     return ErrorMarker + "Invalid insurance plan selected.";
@@ -68,7 +68,7 @@ namespace GARLADOR.ClaimProcess
                     return ErrorMarker + "Pharmacy data not found.";
                 }
                 DataRow patientPlan = data.Row("select top 1 * from rx_insuranceplan where patientid = @PatientID order by case when Plan_ID = @PlanID then 0 else 1 end, recordid",
-                    "@PatientID", ClaimData.ToId(patientid), "@PlanID", ClaimData.ToId(insuranceid));
+                    "@PatientID", ClaimData.ToId(patientid), "@PlanID", ClaimData.ToId(ClaimData.Text(plan, "recordid")));
                 if (patientPlan != null && ClaimData.Text(patientPlan, "Plan_ID") != ClaimData.Text(plan, "recordid"))
                 {
                     patientPlan = null;
