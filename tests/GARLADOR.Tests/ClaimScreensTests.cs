@@ -91,7 +91,7 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>Display Profile opened from the menu, the patient picked in its name box and Search pressed.</summary>
-        static profile SearchedProfile(ProcessRx window, string lastName)
+        internal static profile SearchedProfile(ProcessRx window, string lastName)
         {
             Click(window, "tlstripMenuDisplayProfile_Click");
             profile form = Field<Panel>(window, "panel___Container").Controls.OfType<profile>().Single();

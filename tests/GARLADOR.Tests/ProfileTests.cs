@@ -382,5 +382,43 @@ namespace GARLADOR.Tests
                 claimSwitch.Kill();
             }
         }
+            /// <summary>
+        /// Gen New Rx of an Rx ticked on Display Profile (opened from the main window's menu),
+        /// answered Yes to its warning that the Rx is made inactive: the Rx screen shows it as NEW
+        /// and, saved there, the profile lists the new Rx# and the old one as INA.
+        /// </summary>
+        [Fact]
+        public void GenNewRxMakesTheOldRxInactive()
+        {
+            int patientId = Scalar("insert into rx_patient (PName, FName, LName, DOB, Gender, Status) values ('GENNEW, GIL', 'GIL', 'GENNEW', '04/05/1964', 0, 1); select convert(int, scope_identity())");
+            int old = NewRx(patientId, "ROSUVASTATIN 10 MG TABLET", DateTime.Today.AddDays(-3));
+            GlobalVariables.CurrentDate = DateTime.Today;
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            using (Login login = new Login(DateTime.Now))
+            {
+                typeof(Login).GetMethod("LoadPatient", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(login, null);
+            }
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                profile form = ClaimScreensTests.SearchedProfile(window, "GENNEW");
+                DataGridView grid = Field<DataGridView>(form, "dgvPatient");
+                ClickCell(grid, "DrugName", 0);
+                Click(form, "btnNewRx_Click");
+                Assert.Equal("NEW", Field<TextBox>(window, "txtRxNo").Text);
+                Set(window, "txtSig", "1 TAB PO QD");
+                Field<Button>(window, "btnSaveRx").Focus();
+                Click(window, "btnSaveRx_Click");
+
+                Click(form, "btnSearch_Click");
+                Assert.Equal(2, grid.Rows.Count);
+                DataGridViewRow oldRow = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordId"].Value.ToString() == old.ToString());
+                DataGridViewRow newRow = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordId"].Value.ToString() != old.ToString());
+                Assert.Equal("INA", oldRow.Cells["RxS"].Value.ToString());
+                Assert.NotEqual("INA", newRow.Cells["RxS"].Value.ToString());
+                Assert.Equal("ROSUVASTATIN 10 MG TABLET", newRow.Cells["DrugName"].Value.ToString());
+            }
+        }
     }
 }
