@@ -1018,7 +1018,7 @@ namespace GARLADOR
             rx.AutoRefillRequest = chkAutoRefReq.Checked ? "1" : "0";
             rx.PrintOnMar = cmbPrintonMar.SelectedIndex == 1 ? "1" : "0";
             rx.Remarks = txtRemarks.Text.Trim();
-            rx.Reason = holdReason != "" ? holdReason : (DtRx != null && RxRecordID != "" ? DtRx.Rows[0]["Reason"].ToString() : InactiveReasonforInactivecurrentRx);
+            rx.Reason = holdReason != "" ? holdReason : (InactiveReasonforInactivecurrentRx == "" && DtRx != null && RxRecordID != "" ? DtRx.Rows[0]["Reason"].ToString() : InactiveReasonforInactivecurrentRx);
             rx.ControlClass = ClsGeneral.IsInteger(cmbControlClass.Text) ? cmbControlClass.Text : "0";
             rx.ScanRx = string.Join(",", ScanPages);
             rx.UserID = GlobalVariables.UserRID;

@@ -420,5 +420,38 @@ namespace GARLADOR.Tests
                 Assert.Equal("ROSUVASTATIN 10 MG TABLET", newRow.Cells["DrugName"].Value.ToString());
             }
         }
+            /// <summary>
+        /// Edit of an Rx ticked on Display Profile, its Active box cleared on the Rx screen with the
+        /// reason "DC BY MD" typed in the popup, saved: the profile lists the Rx as INA and the Rx
+        /// keeps the reason typed, which the profile shows over its Rx#.
+        /// </summary>
+        [Fact]
+        public void RxMadeInactiveFromTheProfileKeepsItsReason()
+        {
+            int patientId = Scalar("insert into rx_patient (PName, FName, LName, DOB, Gender, Status) values ('EDITINA, EVE', 'EVE', 'EDITINA', '04/05/1964', 0, 1); select convert(int, scope_identity())");
+            int rx = NewRx(patientId, "DILTIAZEM 120 MG CAPSULE", DateTime.Today.AddDays(-3));
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            using (Login login = new Login(DateTime.Now))
+            {
+                typeof(Login).GetMethod("LoadPatient", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(login, null);
+            }
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                profile form = ClaimScreensTests.SearchedProfile(window, "EDITINA");
+                DataGridView grid = Field<DataGridView>(form, "dgvPatient");
+                ClickCell(grid, "DrugName", 0);
+                Click(form, "btnEdit_Click_1");
+                Set(window, "txtSig", "1 TAB PO QD");
+                AdminTests.WithDialog<Rx_Reason>(d => { Field<TextBox>(d, "txtReason").Text = "DC BY MD"; Click(d, "btnOK_Click"); }, () => Field<CheckBox>(window, "chkActive").Checked = false);
+                Field<Button>(window, "btnSaveRx").Focus();
+                Click(window, "btnSaveRx_Click");
+
+                Click(form, "btnSearch_Click");
+                Assert.Equal("INA", grid.Rows[0].Cells["RxS"].Value.ToString());
+            }
+            Assert.Equal("DC BY MD", DB.GetData("select reason from rx_process where recordid = " + rx).Rows[0][0].ToString());
+        }
     }
 }
