@@ -453,5 +453,45 @@ namespace GARLADOR.Tests
             }
             Assert.Equal("DC BY MD", DB.GetData("select reason from rx_process where recordid = " + rx).Rows[0][0].ToString());
         }
+            /// <summary>
+        /// File > Patient > Merge Patient from the main window's menu, a patient with one Rx merged
+        /// into another with one: Display Profile of the patient kept lists both Rxs.
+        /// </summary>
+        [Fact]
+        public void ProfileOfTheKeptPatientListsTheMergedPatientsRxs()
+        {
+            int from = Scalar("insert into rx_patient (PName, FName, LName, DOB, Gender, Status) values ('MERGA, MO', 'MO', 'MERGA', '04/05/1964', 0, 1); select convert(int, scope_identity())");
+            int to = Scalar("insert into rx_patient (PName, FName, LName, DOB, Gender, Status) values ('MERGB, MO', 'MO', 'MERGB', '04/05/1964', 0, 1); select convert(int, scope_identity())");
+            int merged = NewRx(from, "DOXYCYCLINE 100 MG CAPSULE", DateTime.Today.AddDays(-3));
+            NewRx(to, "IBUPROFEN 800 MG TABLET", DateTime.Today.AddDays(-2));
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            using (Login login = new Login(DateTime.Now))
+            {
+                typeof(Login).GetMethod("LoadPatient", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(login, null);
+            }
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "mergePatientToolStripMenuItem_Click");
+                GARLADOR.MergePatient.MergePatient merge = Field<Panel>(window, "panel___Container").Controls.OfType<GARLADOR.MergePatient.MergePatient>().Single();
+                foreach (var pick in new[] { Tuple.Create("txtFromPatientName", "MERGA, MO", from, "txtPatientName_Leave"), Tuple.Create("txtToPName", "MERGB, MO", to, "txtPName_Leave") })
+                {
+                    GARLADOR.Controls.SearchCombo box = Field<GARLADOR.Controls.SearchCombo>(merge, pick.Item1);
+                    box.locktextchange = true;
+                    box.TextBox1.Text = pick.Item2;
+                    box.locktextchange = false;
+                    box.Tag = pick.Item3.ToString();
+                    typeof(GARLADOR.MergePatient.MergePatient).GetMethod(pick.Item4, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(merge, new object[] { box.TextBox1, EventArgs.Empty });
+                }
+                Click(merge, "BtnMergePatient_Click");
+                Assert.Equal("Patient merged Successfully", Messages.Last());
+
+                profile form = ClaimScreensTests.SearchedProfile(window, "MERGB");
+                DataGridView grid = Field<DataGridView>(form, "dgvPatient");
+                Assert.Equal(2, grid.Rows.Count);
+                Assert.Equal(merged.ToString(), grid.Rows[1].Cells["RecordId"].Value.ToString());
+            }
+        }
     }
 }

@@ -4,9 +4,10 @@ using System.Data.SqlClient;
 namespace GARLADOR.BLL
 {
     /// <summary>
-    /// Merges one patient into another: the first one's prescriptions, plans, billing and
-    /// charge account entries, remarks, allergies and conditions go to the second, the first
-    /// is made inactive and the merge is kept in Rx_MergePatient.
+    /// Merges one patient into another: the first one's prescriptions (with their profile rows,
+    /// which Display Profile lists), plans, billing and charge account entries, remarks,
+    /// allergies and conditions go to the second, the first is made inactive and the merge is
+    /// kept in Rx_MergePatient.
     /// </summary>
     public class MergePatient
     {
@@ -29,6 +30,7 @@ namespace GARLADOR.BLL
                 }
                 SqlCommand command = new SqlCommand(
                     "update rx_process set PatientID = @To, ModifiedBy = @ModifiedBy, ModifiedDate = getdate() where PatientID = @From;"
+                    + "update rx_patientprofile set patientid = @To where patientid = @From;"
                     + "update RX_InsurancePlan set PatientID = @To, PName = @PatientName, Modifieddate = getdate() where PatientID = @From;"
                     + "update rx_billing set PatientID = @To where PatientID = @From;"
                     + "update RX_ChargeAccTransaction set PatientID = @To where PatientID = @From;"
