@@ -132,6 +132,7 @@ namespace GARLADOR
             {
                 RxRecordID = "";
                 ParentRxID = "";
+                OldRxID = "";
                 IsRefillEntry = false;
                 DtRx = null;
                 DrugRow = null;
@@ -426,6 +427,7 @@ namespace GARLADOR
                 SetRxMode("");
                 return;
             }
+            OldRxID = recordId;
             RxRecordID = "";
             ParentRxID = "";
             txtRxNo.Text = "NEW";
@@ -1016,7 +1018,7 @@ namespace GARLADOR
             rx.AutoRefillRequest = chkAutoRefReq.Checked ? "1" : "0";
             rx.PrintOnMar = cmbPrintonMar.SelectedIndex == 1 ? "1" : "0";
             rx.Remarks = txtRemarks.Text.Trim();
-            rx.Reason = holdReason != "" ? holdReason : (DtRx != null && RxRecordID != "" ? DtRx.Rows[0]["Reason"].ToString() : InactiveReasonforInactivecurrentRx);
+            rx.Reason = holdReason != "" ? holdReason : (InactiveReasonforInactivecurrentRx == "" && DtRx != null && RxRecordID != "" ? DtRx.Rows[0]["Reason"].ToString() : InactiveReasonforInactivecurrentRx);
             rx.ControlClass = ClsGeneral.IsInteger(cmbControlClass.Text) ? cmbControlClass.Text : "0";
             rx.ScanRx = string.Join(",", ScanPages);
             rx.UserID = GlobalVariables.UserRID;
@@ -1030,6 +1032,14 @@ namespace GARLADOR
                 return "";
             }
             string id = dt.Rows[0]["RecordID"].ToString();
+            // a new Rx# made from another (Gen New Rx of the profile or the Refill screen) makes that Rx inactive
+            if (isNew && OldRxID != "")
+            {
+                System.Data.SqlClient.SqlCommand cmdOld = new System.Data.SqlClient.SqlCommand("update rx_process set modifieddate = getdate(), Reason = @Reason, status = '0' where parentrxid = (select parentrxid from rx_process where recordid = @RxID)");
+                cmdOld.Parameters.AddWithValue("@Reason", "Rx InActive on - " + GlobalVariables.CurrentDate.ToString("MM/dd/yyyy"));
+                cmdOld.Parameters.AddWithValue("@RxID", DbValue.ID(OldRxID));
+                DB.SetData(cmdOld);
+            }
             if (isNew && rx.RxOrigin == TransferInOrigin)
                 RecordTransferIn(id);
             if ((isNew || DtRx.Rows[0]["rxstatus"].ToString() == "6") && rx.RxStatus == "7")

@@ -338,5 +338,160 @@ namespace GARLADOR.Tests
                 Assert.Equal("1", grid.Rows[0].Cells["Ref"].Value.ToString());
             }
         }
+
+        /// <summary>
+        /// File > Patient > Eligibility Verification from the main window's menu, a patient with a card
+        /// of a plan picked: the screen shows the patient's birth date and zip, and Transmit sends
+        /// the card picked to the claim switch, which answers PATIENT ELIGIBLE in the response
+        /// screen (it read "invalid insurance plan selected." when the card's record id was not
+        /// its plan's).
+        /// </summary>
+        [Fact]
+        public void EligibilityVerificationOfAPickedPatientIsAnsweredEligible()
+        {
+            System.Diagnostics.Process claimSwitch = ClaimScreensTests.StartClaimSwitch();
+            try
+            {
+                Scalar("insert into rx_insuranceplan (PatientID, Plan_ID, CardID, Status) values (0, 0, 'OTHER', 1); select convert(int, scope_identity())");
+                string rx = ClaimScreensTests.QueuedRx("ELIGIBLE");
+                string patient = DB.GetData("select patientid from rx_process where recordid = " + rx).Rows[0][0].ToString();
+                GlobalVariables.PharmacyRID = DB.GetData("select top 1 recordid from rx_pharmacy").Rows[0][0].ToString();
+                using (ProcessRx window = new ProcessRx(0))
+                {
+                    window.ProcessRx_Load_Once();
+                    window.Show();
+                    Click(window, "elogibilityVerificationToolStripMenuItem_Click");
+                    Form form = Field<Panel>(window, "panel___Container").Controls.OfType<EligibilityVarification>().Single();
+                    GARLADOR.Controls.SearchCombo box = Field<GARLADOR.Controls.SearchCombo>(form, "txtRXPPName");
+                    box.locktextchange = true;
+                    box.TextBox1.Text = "ELIGIBLE, QUINN";
+                    box.Tag = patient;
+                    box.locktextchange = false;
+                    typeof(EligibilityVarification).GetMethod("txtRXPPName_Leave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { box.TextBox1, EventArgs.Empty });
+                    Assert.Equal("03/04/1961 10001", Field<Label>(form, "lblDOB").Text + " " + Field<Label>(form, "lblzip2").Text);
+                    Assert.Equal("Queue Plan", Field<ComboBox>(form, "cmbEVPlan").Text);
+
+                    Click(form, "btnEVTransmitt_Click_1");
+                    Assert.Single(Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.RxProcess.ShowEligibilityResponse>());
+                }
+                Assert.Contains("PATIENT ELIGIBLE", GlobalVariables.EligibilityResponse);
+                Assert.Empty(Messages);
+            }
+            finally
+            {
+                claimSwitch.Kill();
+            }
+        }
+            /// <summary>
+        /// Gen New Rx of an Rx ticked on Display Profile (opened from the main window's menu),
+        /// answered Yes to its warning that the Rx is made inactive: the Rx screen shows it as NEW
+        /// and, saved there, the profile lists the new Rx# and the old one as INA.
+        /// </summary>
+        [Fact]
+        public void GenNewRxMakesTheOldRxInactive()
+        {
+            int patientId = Scalar("insert into rx_patient (PName, FName, LName, DOB, Gender, Status) values ('GENNEW, GIL', 'GIL', 'GENNEW', '04/05/1964', 0, 1); select convert(int, scope_identity())");
+            int old = NewRx(patientId, "ROSUVASTATIN 10 MG TABLET", DateTime.Today.AddDays(-3));
+            GlobalVariables.CurrentDate = DateTime.Today;
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            using (Login login = new Login(DateTime.Now))
+            {
+                typeof(Login).GetMethod("LoadPatient", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(login, null);
+            }
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                profile form = ClaimScreensTests.SearchedProfile(window, "GENNEW");
+                DataGridView grid = Field<DataGridView>(form, "dgvPatient");
+                ClickCell(grid, "DrugName", 0);
+                Click(form, "btnNewRx_Click");
+                Assert.Equal("NEW", Field<TextBox>(window, "txtRxNo").Text);
+                Set(window, "txtSig", "1 TAB PO QD");
+                Field<Button>(window, "btnSaveRx").Focus();
+                Click(window, "btnSaveRx_Click");
+
+                Click(form, "btnSearch_Click");
+                Assert.Equal(2, grid.Rows.Count);
+                DataGridViewRow oldRow = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordId"].Value.ToString() == old.ToString());
+                DataGridViewRow newRow = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordId"].Value.ToString() != old.ToString());
+                Assert.Equal("INA", oldRow.Cells["RxS"].Value.ToString());
+                Assert.NotEqual("INA", newRow.Cells["RxS"].Value.ToString());
+                Assert.Equal("ROSUVASTATIN 10 MG TABLET", newRow.Cells["DrugName"].Value.ToString());
+            }
+        }
+            /// <summary>
+        /// Edit of an Rx ticked on Display Profile, its Active box cleared on the Rx screen with the
+        /// reason "DC BY MD" typed in the popup, saved: the profile lists the Rx as INA and the Rx
+        /// keeps the reason typed, which the profile shows over its Rx#.
+        /// </summary>
+        [Fact]
+        public void RxMadeInactiveFromTheProfileKeepsItsReason()
+        {
+            int patientId = Scalar("insert into rx_patient (PName, FName, LName, DOB, Gender, Status) values ('EDITINA, EVE', 'EVE', 'EDITINA', '04/05/1964', 0, 1); select convert(int, scope_identity())");
+            int rx = NewRx(patientId, "DILTIAZEM 120 MG CAPSULE", DateTime.Today.AddDays(-3));
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            using (Login login = new Login(DateTime.Now))
+            {
+                typeof(Login).GetMethod("LoadPatient", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(login, null);
+            }
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                profile form = ClaimScreensTests.SearchedProfile(window, "EDITINA");
+                DataGridView grid = Field<DataGridView>(form, "dgvPatient");
+                ClickCell(grid, "DrugName", 0);
+                Click(form, "btnEdit_Click_1");
+                Set(window, "txtSig", "1 TAB PO QD");
+                AdminTests.WithDialog<Rx_Reason>(d => { Field<TextBox>(d, "txtReason").Text = "DC BY MD"; Click(d, "btnOK_Click"); }, () => Field<CheckBox>(window, "chkActive").Checked = false);
+                Field<Button>(window, "btnSaveRx").Focus();
+                Click(window, "btnSaveRx_Click");
+
+                Click(form, "btnSearch_Click");
+                Assert.Equal("INA", grid.Rows[0].Cells["RxS"].Value.ToString());
+            }
+            Assert.Equal("DC BY MD", DB.GetData("select reason from rx_process where recordid = " + rx).Rows[0][0].ToString());
+        }
+            /// <summary>
+        /// File > Patient > Merge Patient from the main window's menu, a patient with one Rx merged
+        /// into another with one: Display Profile of the patient kept lists both Rxs.
+        /// </summary>
+        [Fact]
+        public void ProfileOfTheKeptPatientListsTheMergedPatientsRxs()
+        {
+            int from = Scalar("insert into rx_patient (PName, FName, LName, DOB, Gender, Status) values ('MERGA, MO', 'MO', 'MERGA', '04/05/1964', 0, 1); select convert(int, scope_identity())");
+            int to = Scalar("insert into rx_patient (PName, FName, LName, DOB, Gender, Status) values ('MERGB, MO', 'MO', 'MERGB', '04/05/1964', 0, 1); select convert(int, scope_identity())");
+            int merged = NewRx(from, "DOXYCYCLINE 100 MG CAPSULE", DateTime.Today.AddDays(-3));
+            NewRx(to, "IBUPROFEN 800 MG TABLET", DateTime.Today.AddDays(-2));
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            using (Login login = new Login(DateTime.Now))
+            {
+                typeof(Login).GetMethod("LoadPatient", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(login, null);
+            }
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "mergePatientToolStripMenuItem_Click");
+                GARLADOR.MergePatient.MergePatient merge = Field<Panel>(window, "panel___Container").Controls.OfType<GARLADOR.MergePatient.MergePatient>().Single();
+                foreach (var pick in new[] { Tuple.Create("txtFromPatientName", "MERGA, MO", from, "txtPatientName_Leave"), Tuple.Create("txtToPName", "MERGB, MO", to, "txtPName_Leave") })
+                {
+                    GARLADOR.Controls.SearchCombo box = Field<GARLADOR.Controls.SearchCombo>(merge, pick.Item1);
+                    box.locktextchange = true;
+                    box.TextBox1.Text = pick.Item2;
+                    box.locktextchange = false;
+                    box.Tag = pick.Item3.ToString();
+                    typeof(GARLADOR.MergePatient.MergePatient).GetMethod(pick.Item4, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(merge, new object[] { box.TextBox1, EventArgs.Empty });
+                }
+                Click(merge, "BtnMergePatient_Click");
+                Assert.Equal("Patient merged Successfully", Messages.Last());
+
+                profile form = ClaimScreensTests.SearchedProfile(window, "MERGB");
+                DataGridView grid = Field<DataGridView>(form, "dgvPatient");
+                Assert.Equal(2, grid.Rows.Count);
+                Assert.Equal(merged.ToString(), grid.Rows[1].Cells["RecordId"].Value.ToString());
+            }
+        }
     }
 }
