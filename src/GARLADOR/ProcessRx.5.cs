@@ -1034,12 +1034,7 @@ namespace GARLADOR
             string id = dt.Rows[0]["RecordID"].ToString();
             // a new Rx# made from another (Gen New Rx of the profile or the Refill screen) makes that Rx inactive
             if (isNew && OldRxID != "")
-            {
-                System.Data.SqlClient.SqlCommand cmdOld = new System.Data.SqlClient.SqlCommand("update rx_process set modifieddate = getdate(), Reason = @Reason, status = '0' where parentrxid = (select parentrxid from rx_process where recordid = @RxID)");
-                cmdOld.Parameters.AddWithValue("@Reason", "Rx InActive on - " + GlobalVariables.CurrentDate.ToString("MM/dd/yyyy"));
-                cmdOld.Parameters.AddWithValue("@RxID", DbValue.ID(OldRxID));
-                DB.SetData(cmdOld);
-            }
+                objRx.MakeRxInactive(OldRxID, "Rx InActive on - " + GlobalVariables.CurrentDate.ToString("MM/dd/yyyy"));
             if (isNew && rx.RxOrigin == TransferInOrigin)
                 RecordTransferIn(id);
             if ((isNew || DtRx.Rows[0]["rxstatus"].ToString() == "6") && rx.RxStatus == "7")

@@ -46,6 +46,16 @@ namespace GARLADOR.Tests
             return Convert.ToInt32(rx.SaveRx().Rows[0]["RecordID"]);
         }
 
+        /// <summary>The Rx master rows and the patients the search boxes list, as sign-in loads them.</summary>
+        static void LoadPatients()
+        {
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            using (Login login = new Login(DateTime.Now))
+            {
+                typeof(Login).GetMethod("LoadPatient", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(login, null);
+            }
+        }
+
         /// <summary>
         /// The profile as Display Profile opens it, with the name typed into its search box and
         /// the patient chosen from the rows its drop-down lists (the first unless told).
@@ -53,11 +63,7 @@ namespace GARLADOR.Tests
         static profile OpenProfile(string lastName, int listed = 1, int chosen = 0)
         {
             GlobalVariables.PatientRID_2 = "";
-            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
-            using (Login login = new Login(DateTime.Now))
-            {
-                typeof(Login).GetMethod("LoadPatient", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(login, null);
-            }
+            LoadPatients();
             profile form = new profile();
             form.LoadDataOnFormLoad();
             form.Show();
@@ -262,11 +268,7 @@ namespace GARLADOR.Tests
             int patientId = Scalar("insert into rx_patient (PName, FName, LName, DOB, Gender, Status) values ('CENTSON, CY', 'CY', 'CENTSON', '09/10/1966', 0, 1); select convert(int, scope_identity())");
             NewRx(patientId, "NAPROXEN 500 MG TABLET", DateTime.Today);
             string history = null;
-            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
-            using (Login login = new Login(DateTime.Now))
-            {
-                typeof(Login).GetMethod("LoadPatient", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(login, null);
-            }
+            LoadPatients();
 
             using (ProcessRx window = new ProcessRx(0))
             {
@@ -382,7 +384,8 @@ namespace GARLADOR.Tests
                 claimSwitch.Kill();
             }
         }
-            /// <summary>
+
+        /// <summary>
         /// Gen New Rx of an Rx ticked on Display Profile (opened from the main window's menu),
         /// answered Yes to its warning that the Rx is made inactive: the Rx screen shows it as NEW
         /// and, saved there, the profile lists the new Rx# and the old one as INA.
@@ -393,11 +396,7 @@ namespace GARLADOR.Tests
             int patientId = Scalar("insert into rx_patient (PName, FName, LName, DOB, Gender, Status) values ('GENNEW, GIL', 'GIL', 'GENNEW', '04/05/1964', 0, 1); select convert(int, scope_identity())");
             int old = NewRx(patientId, "ROSUVASTATIN 10 MG TABLET", DateTime.Today.AddDays(-3));
             GlobalVariables.CurrentDate = DateTime.Today;
-            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
-            using (Login login = new Login(DateTime.Now))
-            {
-                typeof(Login).GetMethod("LoadPatient", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(login, null);
-            }
+            LoadPatients();
             using (ProcessRx window = new ProcessRx(0))
             {
                 window.ProcessRx_Load_Once();
@@ -420,7 +419,8 @@ namespace GARLADOR.Tests
                 Assert.Equal("ROSUVASTATIN 10 MG TABLET", newRow.Cells["DrugName"].Value.ToString());
             }
         }
-            /// <summary>
+
+        /// <summary>
         /// Edit of an Rx ticked on Display Profile, its Active box cleared on the Rx screen with the
         /// reason "DC BY MD" typed in the popup, saved: the profile lists the Rx as INA and the Rx
         /// keeps the reason typed, which the profile shows over its Rx#.
@@ -430,11 +430,7 @@ namespace GARLADOR.Tests
         {
             int patientId = Scalar("insert into rx_patient (PName, FName, LName, DOB, Gender, Status) values ('EDITINA, EVE', 'EVE', 'EDITINA', '04/05/1964', 0, 1); select convert(int, scope_identity())");
             int rx = NewRx(patientId, "DILTIAZEM 120 MG CAPSULE", DateTime.Today.AddDays(-3));
-            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
-            using (Login login = new Login(DateTime.Now))
-            {
-                typeof(Login).GetMethod("LoadPatient", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(login, null);
-            }
+            LoadPatients();
             using (ProcessRx window = new ProcessRx(0))
             {
                 window.ProcessRx_Load_Once();
@@ -453,7 +449,8 @@ namespace GARLADOR.Tests
             }
             Assert.Equal("DC BY MD", DB.GetData("select reason from rx_process where recordid = " + rx).Rows[0][0].ToString());
         }
-            /// <summary>
+
+        /// <summary>
         /// File > Patient > Merge Patient from the main window's menu, a patient with one Rx merged
         /// into another with one: Display Profile of the patient kept lists both Rxs.
         /// </summary>
@@ -464,11 +461,7 @@ namespace GARLADOR.Tests
             int to = Scalar("insert into rx_patient (PName, FName, LName, DOB, Gender, Status) values ('MERGB, MO', 'MO', 'MERGB', '04/05/1964', 0, 1); select convert(int, scope_identity())");
             int merged = NewRx(from, "DOXYCYCLINE 100 MG CAPSULE", DateTime.Today.AddDays(-3));
             NewRx(to, "IBUPROFEN 800 MG TABLET", DateTime.Today.AddDays(-2));
-            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
-            using (Login login = new Login(DateTime.Now))
-            {
-                typeof(Login).GetMethod("LoadPatient", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(login, null);
-            }
+            LoadPatients();
             using (ProcessRx window = new ProcessRx(0))
             {
                 window.ProcessRx_Load_Once();

@@ -366,6 +366,15 @@ namespace GARLADOR.BLL
             return DB.SetData(cmd);
         }
 
+        /// <summary>Makes every fill of the Rx# of a fill inactive, with the reason given.</summary>
+        public bool MakeRxInactive(string recordId, string reason)
+        {
+            SqlCommand cmd = new SqlCommand("update rx_process set modifieddate = getdate(), Reason = @Reason, status = '0' where parentrxid = (select parentrxid from rx_process where recordid = @ID)");
+            cmd.Parameters.AddWithValue("@Reason", reason);
+            cmd.Parameters.AddWithValue("@ID", Id(recordId));
+            return DB.SetData(cmd);
+        }
+
         /// <summary>Deletes a fill with its reason (RXP_DeleteRx); it stays in the deleted Rx history.</summary>
         public bool DeleteRx(string recordId, string reason, string userId, string rphId)
         {
