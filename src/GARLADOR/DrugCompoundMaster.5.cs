@@ -264,6 +264,7 @@ namespace GARLADOR
                     }
 
                     BlankField();
+                    iDrugId = "0";
                     txtFormulaName.Focus();
                     txtFormulaName.Select();
                 }

@@ -10,12 +10,17 @@ namespace GARLADOR
     /// when that column is hidden the current cell stays on the column gone: the next binding
     /// of the grid throws "Index was out of range", and so does every one after (Charge Account
     /// payment removes its Edit column, whose button was clicked, with a hidden column beside it).
-    /// Here the current cell is cleared when Mono's move left it there. Does nothing where the
-    /// grid has no such method (the Framework). Install once at start.
+    /// Here the current cell is cleared when Mono's move left it there. Mono's grid also paints
+    /// from the first column it was scrolled to sideways and keeps that index when the columns
+    /// go: a grid scrolled sideways and then cleared (Send PO's list after Send Order) throws on
+    /// its next paint, which closes the main window. Here that index is brought back within the
+    /// columns left. Does nothing where the grid has no such members (the Framework). Install
+    /// once at start.
     /// </summary>
     public static class GridColumnRemove
     {
         static bool installed;
+        static readonly FieldInfo firstColumn = typeof(DataGridView).GetField("first_col_index", BindingFlags.NonPublic | BindingFlags.Instance);
 
         public static void Install()
         {
@@ -28,6 +33,20 @@ namespace GARLADOR
             if (removing != null)
             {
                 new Harmony("GARLADOR.GridColumnRemove").Patch(removing, postfix: new HarmonyMethod(typeof(GridColumnRemove), "AfterMove"));
+            }
+            MethodInfo changed = typeof(DataGridView).GetMethod("OnColumnCollectionChanged", BindingFlags.NonPublic | BindingFlags.Instance);
+            if (changed != null && firstColumn != null)
+            {
+                new Harmony("GARLADOR.GridColumnRemove").Patch(changed, postfix: new HarmonyMethod(typeof(GridColumnRemove), "AfterColumnsChanged"));
+            }
+        }
+
+        static void AfterColumnsChanged(DataGridView __instance)
+        {
+            int last = System.Math.Max(__instance.Columns.Count - 1, 0);
+            if ((int)firstColumn.GetValue(__instance) > last)
+            {
+                firstColumn.SetValue(__instance, last);
             }
         }
 

@@ -546,6 +546,66 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// Send PO To Vendor, opened from the main window: two drugs added, the second's OrdQty
+        /// edited and Return pressed (the list scrolls sideways), Select All, Send Order sends the
+        /// order and leaves the list empty and painted, the main window open.
+        /// </summary>
+        [Fact]
+        public void SendOrderFromAListScrolledSidewaysLeavesItEmpty()
+        {
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "garlador-po-" + Guid.NewGuid().ToString("N"));
+            int[] ports;
+            using (System.Diagnostics.Process ftp = SqlServerFixture.StartStandIn("FtpServer", 1, p => p[0] + " \"" + folder + "\" VENDOR SECRET", "listening", out ports))
+            {
+                try
+                {
+                    Vendor vendor = new Vendor { VendorName = "SIDEWAYS WHOLESALE", VendorAccNo = "SW-1", Status = "1" };
+                    vendor.AddVendor(vendor);
+                    DB.GetData("insert into sup_setting (CustomerAccountNumber, IsActive, issftp, VendorAccountNumber, VendorSFTPUrl, VendorSFTPLogin, VendorSFTPPassword, VendorSFTPSendingDir) values ('CUST-8', 1, 0, 'SW-1', '127.0.0.1:" + ports[0] + "', 'VENDOR', 'SECRET', 'inbox')");
+                    GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+                    using (ProcessRx window = new ProcessRx(0))
+                    {
+                        window.ProcessRx_Load_Once();
+                        window.Show();
+                        Click(window, "sendPOToolStripMenuItem_Click");
+                        BelmeRix.Supplier form = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.Supplier>().Single();
+                        Field<ComboBox>(form, "cmbVendor").SelectedValue = vendor.RecordId.ToString();
+                        foreach (string name in new[] { "SIDEWAYS 10MG", "SIDEWAYS 20MG" })
+                        {
+                            SearchCombo box = Field<SearchCombo>(form, "txtDrugName");
+                            box.TextBox1.Text = name;
+                            box.Tag = NewDrug(name, 1);
+                            Set(form, "txtNDC", name == "SIDEWAYS 10MG" ? "00406055301" : "00406055302");
+                            Set(form, "txtItemNO", "7654322");
+                            Set(form, "txtPkg_Size", "100");
+                            Set(form, "txtPackToOrder", "2");
+                            Click(form, "btnAdd_Click");
+                        }
+                        DataGridView list = Field<DataGridView>(form, "dgvFinalOrder");
+                        list.Focus();
+                        list.CurrentCell = list.Rows[1].Cells["OrdQty"];
+                        list.BeginEdit(true);
+                        list.EditingControl.Text = "3";
+                        typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { Keys.Enter });
+                        Application.DoEvents();
+                        Click(form, "btnSelectAll_Click");
+                        Click(form, "btnSendReq_Click");
+                        Assert.Contains(Messages, m => m.EndsWith("uploaded successfully to SIDEWAYS WHOLESALE."));
+                        Assert.Equal(0, list.Rows.Count);
+                        using (System.Drawing.Bitmap shot = new System.Drawing.Bitmap(list.Width, list.Height))
+                            list.DrawToBitmap(shot, new System.Drawing.Rectangle(System.Drawing.Point.Empty, list.Size));
+                        Assert.True(window.Visible);
+                    }
+                }
+                finally
+                {
+                    ftp.Kill();
+                    DB.GetData("delete from sup_setting where VendorAccountNumber = 'SW-1'");
+                }
+            }
+        }
+
+        /// <summary>
         /// The transfer screen moves a narcotic's count only after the signed-in user's password: a
         /// wrong one is refused and, the dialog cancelled, nothing moves; the right one moves it.
         /// </summary>

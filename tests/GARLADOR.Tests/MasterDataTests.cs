@@ -1105,13 +1105,13 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
-        /// Saves a formula from Drug Compound Master, opened from the main window's menu, with what
-        /// fill enters, then finds and opens it again for check.
+        /// Drug Compound Master, from the main window: formula A saved, then formula B typed into
+        /// the cleared form and saved, are two formulas, A as saved; B opened from the list and
+        /// saved again is updated in place.
         /// </summary>
-        void SaveAndOpenFormula(string name, Action<DrugCompoundMaster> fill, Action<DrugCompoundMaster> check)
+        [Fact]
+        public void CompoundFormulaScreenSavesTwoFormulasInARow()
         {
-            long parent = Convert.ToInt64(DB.GetData("insert into rx_drug (Drug_Name, Status, Active_Drug) values ('" + name + "BASE CREAM', 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0]);
-            long part = Convert.ToInt64(DB.GetData("insert into rx_drug (Drug_Name, Status, Active_Drug) values ('" + name + "HYDRO POWDER', 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0]);
             GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
             using (ProcessRx window = new ProcessRx(0))
             {
@@ -1119,18 +1119,42 @@ namespace GARLADOR.Tests
                 window.Show();
                 Click(window, "drugCompoundMasterToolStripMenuItem_Click");
                 DrugCompoundMaster form = Field<Panel>(window, "panel___Container").Controls.OfType<DrugCompoundMaster>().Single();
-                Pick(Field<GARLADOR.Controls.SearchCombo>(form, "txtSearchParentDrug"), parent, name + "BASE CREAM");
-                Click(form, "txtSearchParentDrug_Leave");
-                Set(form, "txtFormulaName", name + " CREAM");
-                Field<ComboBox>(form, "cmbDIUnitOfMes").SelectedIndex = 1;
-                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtPackageSize").textBox1.Text = "30";
-                Field<ComboBox>(form, "cmbDIDrugType").SelectedIndex = 1;
-                Field<ComboBox>(form, "cmbDIControlClass").SelectedIndex = 3;
-                Field<ComboBox>(form, "cmbCompoundDrug").SelectedIndex = 1;
-                Pick(Field<GARLADOR.Controls.SearchCombo>(form, "txtCDDNamePId1"), part, name + "HYDRO POWDER");
-                Set(form, "txtQuantity1", "2");
-                Field<ComboBox>(form, "cmbCDBCost1").SelectedIndex = 1;
-                Click(form, "btnCmdAdd_Click");
+                foreach (string name in new[] { "ROWA", "ROWB" })
+                {
+                    FillFormula(form, name);
+                    Set(form, "txtDIProductID", name == "ROWA" ? "99999-0002-01" : "99999-0002-02");
+                    Set(form, "txtItemNo1", name == "ROWA" ? "1111111" : "2222222");
+                    Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtCost1").textBox1.Text = "1.50";
+                    Click(form, "btnCmdAdd_Click");
+                    Field<Button>(form, "btnDISave").Focus();
+                    Call(form, "btnDISave_Click", Field<Button>(form, "btnDISave"), EventArgs.Empty);
+                }
+                Click(form, "btnDisplay_Click");
+                Field<GARLADOR.Controls.SearchCombo>(form, "txtSearch").TextBox1.Text = "ROWB CREAM";
+                Click(form, "btnSearch_Click");
+                Call(form, "dgvList_CellDoubleClick", Field<DataGridView>(form, "dgvList"), new DataGridViewCellEventArgs(1, 0));
+                Set(form, "txtItemNo1", "3333333");
+                Field<Button>(form, "btnDISave").Focus();
+                Call(form, "btnDISave_Click", Field<Button>(form, "btnDISave"), EventArgs.Empty);
+            }
+            DataTable saved = DB.GetData("select Drug_Name, mckessonitemno from rx_drug where Drug_Name in ('ROWA CREAM', 'ROWB CREAM') order by Drug_Name");
+            Assert.Equal("ROWA CREAM 1111111|ROWB CREAM 3333333", string.Join("|", saved.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1])));
+        }
+
+        /// <summary>
+        /// Saves a formula from Drug Compound Master, opened from the main window's menu, with what
+        /// fill enters, then finds and opens it again for check.
+        /// </summary>
+        void SaveAndOpenFormula(string name, Action<DrugCompoundMaster> fill, Action<DrugCompoundMaster> check)
+        {
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "drugCompoundMasterToolStripMenuItem_Click");
+                DrugCompoundMaster form = Field<Panel>(window, "panel___Container").Controls.OfType<DrugCompoundMaster>().Single();
+                FillFormula(form, name);
                 fill(form);
                 Messages.Clear();
                 Field<Button>(form, "btnDISave").Focus();
@@ -1143,6 +1167,28 @@ namespace GARLADOR.Tests
                 Call(form, "dgvList_CellDoubleClick", Field<DataGridView>(form, "dgvList"), new DataGridViewCellEventArgs(1, 0));
                 check(form);
             }
+        }
+
+        /// <summary>
+        /// Types formula "name CREAM" into Drug Compound Master: a new parent drug and ingredient of
+        /// that name, unit, pack size, type, class and Compound Yes.
+        /// </summary>
+        void FillFormula(DrugCompoundMaster form, string name)
+        {
+            long parent = Convert.ToInt64(DB.GetData("insert into rx_drug (Drug_Name, Status, Active_Drug) values ('" + name + "BASE CREAM', 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0]);
+            long part = Convert.ToInt64(DB.GetData("insert into rx_drug (Drug_Name, Status, Active_Drug) values ('" + name + "HYDRO POWDER', 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0]);
+            Pick(Field<GARLADOR.Controls.SearchCombo>(form, "txtSearchParentDrug"), parent, name + "BASE CREAM");
+            Click(form, "txtSearchParentDrug_Leave");
+            Set(form, "txtFormulaName", name + " CREAM");
+            Field<ComboBox>(form, "cmbDIUnitOfMes").SelectedIndex = 1;
+            Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtPackageSize").textBox1.Text = "30";
+            Field<ComboBox>(form, "cmbDIDrugType").SelectedIndex = 1;
+            Field<ComboBox>(form, "cmbDIControlClass").SelectedIndex = 3;
+            Field<ComboBox>(form, "cmbCompoundDrug").SelectedIndex = 1;
+            Pick(Field<GARLADOR.Controls.SearchCombo>(form, "txtCDDNamePId1"), part, name + "HYDRO POWDER");
+            Set(form, "txtQuantity1", "2");
+            Field<ComboBox>(form, "cmbCDBCost1").SelectedIndex = 1;
+            Click(form, "btnCmdAdd_Click");
         }
 
         static long NewPrescriber(string name)
