@@ -322,9 +322,10 @@ namespace GARLADOR
                 }
                 else if (openMode == "1")
                 {
-                    // Edit mode uses the same on-hand limit. The quantity being edited is checked
-                    // against the from-side on-hand figure as it is now shown.
-                    if (Convert.ToDecimal(txtQty.textBox1.Text.Trim()) > Convert.ToDecimal(lblFromQty.Text.Trim().ToLower().Replace("Qty In hand : ".ToLower(), "").Trim()))
+                    // In edit mode the from side gets back the quantity this transfer took from it
+                    // (QtyTransfered, as loaded), so the limit is the on-hand figure now shown plus
+                    // that quantity.
+                    if (Convert.ToDecimal(txtQty.textBox1.Text.Trim()) > Convert.ToDecimal(lblFromQty.Text.Trim().ToLower().Replace("Qty In hand : ".ToLower(), "").Trim()) + Convert.ToDecimal(QtyTransfered))
                     {
                         Validation.v.MsgBox("Transfer Qty Should be less then QOH..!!");
                         txtQty.textBox1.Focus(); txtQty.textBox1.Select();

@@ -771,5 +771,51 @@ namespace GARLADOR.Tests
             }
             Assert.Equal(0, DB.GetData("select count(*) from rx_orderque where vendorid = " + vendor.RecordId).Rows[0][0]);
         }
+
+        /// <summary>
+        /// Transfer Drug Quantity: 15 of 20 moved from one inventory type to another, then found
+        /// with Edit and Search, opened and changed to 10, is saved (the password given): 10 are
+        /// left in each type, where the edit was refused as more than the 5 still on hand.
+        /// </summary>
+        [Fact]
+        public void TransferIsChangedToLessOnTheTransferScreen()
+        {
+            string shelf = NewInventoryType("EDITSHELF");
+            string vault = NewInventoryType("EDITVAULT");
+            string drug = NewDrug("OXYCODONE 10MG TRANSFER EDIT", 3);
+            Receive(drug, shelf, "20");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "transferDrugQuantityToolStripMenuItem_Click");
+                InventoryTransferRx form = Field<Panel>(window, "panel___Container").Controls.OfType<InventoryTransferRx>().Single();
+                Field<ComboBox>(form, "cmbFromInventoryType").SelectedValue = shelf;
+                Field<ComboBox>(form, "cmbToInventoryType").SelectedValue = vault;
+                foreach (string side in new[] { "From", "To" })
+                {
+                    SearchCombo box = Field<SearchCombo>(form, "txtTransfer" + side);
+                    box.TextBox1.Text = "OXYCODONE 10MG TRANSFER EDIT";
+                    box.Tag = drug;
+                    Call(form, "txtTransfer" + side + "_Leave", box, EventArgs.Empty);
+                }
+                Field<NumGARLADORCtrl>(form, "txtQty").textBox1.Text = "15";
+                AnswerPassword(form, "admin", true);
+
+                Click(form, "btnEdit_Click");
+                SearchCombo search = Field<SearchCombo>(form, "txtSearchDrug");
+                search.TextBox1.Text = "OXYCODONE 10MG TRANSFER EDIT";
+                search.Tag = drug;
+                Click(form, "btnSearch_Click");
+                DataGridView list = Field<DataGridView>(form, "dgvDisplayPrint");
+                int row = list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["TransferType"].Value.ToString() == "To").Index;
+                Call(form, "dgvDisplayPrint_CellContentClick", list, new DataGridViewCellEventArgs(1, row));
+                Field<NumGARLADORCtrl>(form, "txtQty").textBox1.Text = "10";
+                AnswerPassword(form, "admin", true);
+                Assert.Equal("Drug quantity transfered Updated successfully", Messages.Last());
+            }
+            Assert.Equal(10m, OfType(drug, shelf));
+            Assert.Equal(10m, OfType(drug, vault));
+        }
     }
 }
