@@ -1070,9 +1070,9 @@ namespace GARLADOR
                         if (drugSelectedRowIndex > -1)
                         {
                             objAudit.txtDrug.TextBox1.Text = DrugName;
-                            objAudit.DrugId = dgvAllList.Rows[drugSelectedRowIndex].Cells["RecordId"].Value.ToString();
-                            objAudit.txtDrug.TextBox1.Text = dgvAllList.Rows[drugSelectedRowIndex].Cells["Drug Name"].Value.ToString();
-                            objAudit.txtQtyInHand.Text = dgvAllList.Rows[drugSelectedRowIndex].Cells["QOH"].Value.ToString();
+                            objAudit.DrugId = txtDrugName.Tag.ToString();
+                            objAudit.txtDrug.TextBox1.Text = txtDrugName.TextBox1.Text;
+                            objAudit.txtQtyInHand.Text = lblqty.Text.Replace("Qty in Hand : ", "");
                             // A non-numeric inventory type on the chosen row, including blank,
                             // becomes "0", which is treated as no specific type.
                             if (ClsGeneral.IsNumeric(dgvList.Rows[editRowIndex].Cells["InventoryType"].Value.ToString().Trim()))
@@ -1184,10 +1184,10 @@ namespace GARLADOR
             if (drugSelectedRowIndex > -1)
             {
                 objAudit.editRecordID = dgvList.Rows[rowindex].Cells["RecordId"].Value.ToString();
-                objAudit.DrugId = dgvAllList.Rows[drugSelectedRowIndex].Cells["RecordId"].Value.ToString();
+                objAudit.DrugId = txtDrugName.Tag.ToString();
                 objAudit.AuditQty = dgvList.Rows[rowindex].Cells["AuditQty"].Value.ToString();
-                objAudit.txtDrug.TextBox1.Text = dgvAllList.Rows[drugSelectedRowIndex].Cells["Drug Name"].Value.ToString();
-                objAudit.txtQtyInHand.Text = dgvAllList.Rows[drugSelectedRowIndex].Cells["QOH"].Value.ToString();
+                objAudit.txtDrug.TextBox1.Text = txtDrugName.TextBox1.Text;
+                objAudit.txtQtyInHand.Text = lblqty.Text.Replace("Qty in Hand : ", "");
                 objAudit.txtNewQtyinHand.Text = objAudit.AuditQty;
                 // A blank inventory type falls back to the first entry of the audit form's combo
                 // and type "0".

@@ -1057,9 +1057,9 @@ namespace GARLADOR
                     objAudit = new Audit();
                     objAudit.openMode = "Audit";
 
-                    objAudit.DrugId = dgvAllList.Rows[drugSelectedRowIndex].Cells["RecordId"].Value.ToString();
-                    objAudit.txtDrug.TextBox1.Text = dgvAllList.Rows[drugSelectedRowIndex].Cells["Drug Name"].Value.ToString();
-                    objAudit.txtQtyInHand.Text = dgvAllList.Rows[drugSelectedRowIndex].Cells["QOH"].Value.ToString();
+                    objAudit.DrugId = txtDrugName.Tag.ToString();
+                    objAudit.txtDrug.TextBox1.Text = txtDrugName.TextBox1.Text;
+                    objAudit.txtQtyInHand.Text = lblqty.Text.Replace("Qty in Hand : ", "");
                     // A non-numeric inventory type in the ticked row is sent as "0".
                     if (ClsGeneral.IsNumeric(dgvList.Rows[editRowIndex].Cells["InventoryType"].Value.ToString().Trim()))
                     {
@@ -1118,10 +1118,10 @@ namespace GARLADOR
             if (drugSelectedRowIndex > -1)
             {
                 objAudit.editRecordID = dgvList.Rows[rowindex].Cells["RecordId"].Value.ToString();
-                objAudit.DrugId = dgvAllList.Rows[drugSelectedRowIndex].Cells["RecordId"].Value.ToString();
+                objAudit.DrugId = txtDrugName.Tag.ToString();
                 objAudit.AuditQty = dgvList.Rows[rowindex].Cells["AuditQty"].Value.ToString();
-                objAudit.txtDrug.TextBox1.Text = dgvAllList.Rows[drugSelectedRowIndex].Cells["Drug Name"].Value.ToString();
-                objAudit.txtQtyInHand.Text = dgvAllList.Rows[drugSelectedRowIndex].Cells["QOH"].Value.ToString();
+                objAudit.txtDrug.TextBox1.Text = txtDrugName.TextBox1.Text;
+                objAudit.txtQtyInHand.Text = lblqty.Text.Replace("Qty in Hand : ", "");
                 objAudit.txtNewQtyinHand.Text = objAudit.AuditQty;
                 // A blank inventory type becomes "0". Unlike OpenAudit, this path does not check
                 // that the value is numeric.

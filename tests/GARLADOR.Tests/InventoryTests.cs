@@ -817,5 +817,50 @@ namespace GARLADOR.Tests
             Assert.Equal(10m, OfType(drug, shelf));
             Assert.Equal(10m, OfType(drug, vault));
         }
+
+        /// <summary>
+        /// Regular and Narcotic Inventory Management: a drug opened from the list, then another
+        /// drug typed in the ledger's drug box and Generate pressed, a row of that ledger ticked
+        /// and Audit counted as 37: the count goes to the drug of the ledger shown (40 to 37), the
+        /// drug opened before keeps its 40.
+        /// </summary>
+        [Fact]
+        public void InventoryManagementAuditsTheDrugOfTheLedgerShown()
+        {
+            foreach (string[] screen in new[] { new[] { "tlstripMenuRecorderReport_Click", "btnShowAll_Click", "1", "REGULAR" }, new[] { "tlstripMenuMarcoticInventoryManagement_Click", "btnShowAll_Click_1", "3", "NARCOTIC" } })
+            {
+                string shelf = NewInventoryType("LEDGER" + screen[3]);
+                string first = NewDrug("FIRST " + screen[3] + " LEDGER", int.Parse(screen[2]));
+                string shown = NewDrug("SHOWN " + screen[3] + " LEDGER", int.Parse(screen[2]));
+                Receive(first, shelf, "40");
+                Receive(shown, shelf, "40");
+                using (ProcessRx window = new ProcessRx(0))
+                {
+                    window.ProcessRx_Load_Once();
+                    window.Show();
+                    Click(window, screen[0]);
+                    Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f is RegularInvMgmt || f is NarcoticInvMgmt);
+                    Click(form, screen[1]);
+                    DataGridView drugs = Field<DataGridView>(form, "dgvAllList");
+                    Call(form, "dgvAllList_CellClick", drugs, new DataGridViewCellEventArgs(1, drugs.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordId"].Value.ToString() == first).Index));
+                    SearchCombo box = Field<SearchCombo>(form, "txtDrugName");
+                    box.TextBox1.Text = "SHOWN " + screen[3] + " LEDGER";
+                    box.Tag = shown;
+                    Click(form, "btnGenReport_Click_1");
+                    DataGridView ledger = Field<DataGridView>(form, "dgvList");
+                    Call(form, "dgvList_CellClick", ledger, new DataGridViewCellEventArgs(ledger.Columns["SNo"].Index, 0));
+                    AdminTests.WithDialog<Audit>(audit =>
+                    {
+                        audit.txtNewQtyinHand.textBox1.Focus();
+                        audit.txtNewQtyinHand.textBox1.Text = "37";
+                        Field<TextBox>(audit, "txtRemarks").Focus();
+                        Application.DoEvents();
+                        Click(audit, "btnSaveExit_Click");
+                    }, () => Click(form, "btnAudit_Click"));
+                }
+                Assert.Equal(37m, OnHand(shown));
+                Assert.Equal(40m, OnHand(first));
+            }
+        }
     }
 }
