@@ -881,13 +881,15 @@ namespace GARLADOR
 
         private void printDocument1_EndPrint(object sender, PrintEventArgs e)
         {
-            foreach (DataGridViewColumn dc in dgvList.Columns)
+            // The grid printed is the one of the tab shown, as Print chose it.
+            DataGridView dgvPrinted = tabSaleData.SelectedTab.Name.ToLower() == "tabROL".ToLower() ? dgvROL : dgvList;
+            foreach (DataGridViewColumn dc in dgvPrinted.Columns)
             {
-                if (dgvList.Columns[dc.Name].Visible == false)
+                if (dgvPrinted.Columns[dc.Name].Visible == false)
                 {
                     if (AllVisibleColumns.Contains(dc.Name))
                     {
-                        dgvList.Columns[dc.Name].Visible = true;
+                        dgvPrinted.Columns[dc.Name].Visible = true;
                     }
                 }
             }

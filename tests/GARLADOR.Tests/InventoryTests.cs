@@ -862,5 +862,26 @@ namespace GARLADOR.Tests
                 Assert.Equal(40m, OnHand(first));
             }
         }
+
+        /// <summary>
+        /// Reorder Inventory Management, ROL Data tab: Print with one column picked previews the
+        /// list of drugs below their minimum, and afterwards the list shows all its columns again
+        /// (Print and its preview as in ReportsTests.GridPrintoutsDrawTheirPage); they stayed
+        /// hidden but the one picked.
+        /// </summary>
+        [Fact]
+        public void ReorderListHasItsColumnsAgainAfterItsPrint()
+        {
+            DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Pkg_Size, Qty_In_Hand, Min_Qty_On_Hand, MaxQtyOnHand, Control_Class, Status, Active_Drug) values ('PAROXETINE 20MG REORDER PRINT', '00029-3210-13', 30, '5', 60, 90, 1, 1, 1)");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "returnInventoryToolStripMenuItem_Click");
+                RecorderInventoryReport form = Field<Panel>(window, "panel___Container").Controls.OfType<RecorderInventoryReport>().Single();
+                Field<TabControl>(form, "tabSaleData").SelectedIndex = 1;
+                typeof(ReportsTests).GetMethod("PrintsItsGrid", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { form, "btnPrintReport_Click", "dgvROL" });
+            }
+        }
     }
 }
