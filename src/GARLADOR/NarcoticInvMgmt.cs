@@ -731,6 +731,7 @@ namespace GARLADOR
                     if (dtSearch.Rows.Count > 0)
                     {
                         this.dgvAllList.DataSource = dtSearch;
+                        dtNorotic = dtSearch;
                         SetNarcoticColumnWidth();
                         this.dgvAllList.Visible = true;
                         this.txtSNo.Focus();
@@ -761,9 +762,8 @@ namespace GARLADOR
                 // The QOH filter is passed as the combo index: 0 All, 1 More than Zero, 2 Less
                 // than Zero, 3 Equal to Zero, in the designer's item order.
                 String qty = cmbQty.SelectedIndex.ToString();
-                // dtNorotic keeps this result for btnPrint. A single-drug search through btnSearch
-                // fills the grid but not dtNorotic, so printing then uses the last Display All
-                // result.
+                // dtNorotic keeps this result for btnPrint, as btnSearch keeps its own: Print
+                // sends the list shown.
                 dtNorotic = objDrug.NarcoticDrugList(qty);
                 if (dtNorotic.Rows.Count > 0)
                 {

@@ -794,6 +794,7 @@ namespace GARLADOR
                         txtSNo.Text = "";
                         label2.Visible = true;
                         dgvAllList.DataSource = regdt;
+                        dtRegular = regdt;
                         SetNarcoticColumnWidth();
                         dgvAllList.Visible = true;
                         txtSNo.Focus();
@@ -826,8 +827,8 @@ namespace GARLADOR
                 // Equal to Zero, matching the designer item order.
                 string selectedqty = cmbQty.SelectedIndex.ToString();
 
-                // dtRegular is what btnPrint sends to the report. Only this path fills it, so a
-                // list loaded through Display does not change what Print outputs.
+                // dtRegular is what btnPrint sends to the report: the list shown, from here or
+                // from Display.
                 dtRegular = objDrug.RegularDrugList(selectedqty);
                 if (dtRegular.Rows.Count > 0)
                 {

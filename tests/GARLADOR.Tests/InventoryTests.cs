@@ -883,5 +883,36 @@ namespace GARLADOR.Tests
                 typeof(ReportsTests).GetMethod("PrintsItsGrid", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { form, "btnPrintReport_Click", "dgvROL" });
             }
         }
+
+        /// <summary>
+        /// Regular and Narcotic Inventory Management: a drug found with Display and the list
+        /// printed (its printer chosen before) prints that drug; the report had no rows, or the
+        /// list of the last Display All.
+        /// </summary>
+        [Fact]
+        public void InventoryManagementPrintsTheDrugDisplayed()
+        {
+            foreach (string[] screen in new[] { new[] { "tlstripMenuRecorderReport_Click", "btnSearch_Click", "1", "REGULAR" }, new[] { "tlstripMenuMarcoticInventoryManagement_Click", "btnSearch_Click_1", "3", "NARCOTIC" } })
+            {
+                string drug = NewDrug(screen[3] + " DISPLAYED PRINT", int.Parse(screen[2]));
+                using (ProcessRx window = new ProcessRx(0))
+                {
+                    window.ProcessRx_Load_Once();
+                    window.Show();
+                    Click(window, screen[0]);
+                    Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f is RegularInvMgmt || f is NarcoticInvMgmt);
+                    SearchCombo box = Field<SearchCombo>(form, "txtDrug");
+                    box.TextBox1.Text = screen[3] + " DISPLAYED PRINT";
+                    box.Tag = drug;
+                    Click(form, screen[1]);
+                    // the printer already chosen, as after the first print
+                    form.GetType().GetField("PrinterName", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, "OFFICE");
+                    Click(form, "btnPrint_Click");
+                    object report = Field<object>(form, "crReportDocument");
+                    DataSet printed = (DataSet)report.GetType().GetProperty("Data", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(report);
+                    Assert.Equal(new[] { screen[3] + " DISPLAYED PRINT" }, printed.Tables[0].Rows.Cast<DataRow>().Select(r => r["Drug Name"].ToString()));
+                }
+            }
+        }
     }
 }
