@@ -799,9 +799,8 @@ namespace GARLADOR
             {
                 if (e.RowIndex > -1)
                 {
-                    // The clicked list row index is kept so the audit popups can read the drug's
-                    // id, name and QOH from dgvAllList later. Re-sorting or re-filling that grid
-                    // changes which drug the index points to.
+                    // The clicked list row index is kept: the audit popups open once a drug has
+                    // been picked, for the drug of the ledger shown.
                     drugSelectedRowIndex = e.RowIndex;
                     DrugId = "";
                     DrugName = "";
@@ -1155,11 +1154,10 @@ namespace GARLADOR
                     if (dgvList.Rows[e.RowIndex].Cells["Type"].Value.ToString() == "Audited")
                     {
 
-                        // On an audited row, the drug search filters switch to classes other than
-                        // 2 and 3. btnAudit_Click sets them back to classes 2 and 3 after the
-                        // audit popup.
-                        txtDrugName.Filter = "Control_Class not in('2','3')";
-                        txtDrug.Filter = "Control_Class not in('2','3')";
+                        // On an audited row, the drug searches are set to classes 2 and 3 again,
+                        // as Load and btnAudit_Click set them.
+                        txtDrugName.Filter = "Control_Class in('2','3')";
+                        txtDrug.Filter = "Control_Class in('2','3')";
                         txtDrugName.CtrlType = "drug";
                         txtDrug.CtrlType = "drug"; 
                         // The editor opens only from the Action column of an audited row. A click

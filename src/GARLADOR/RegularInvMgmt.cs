@@ -871,8 +871,8 @@ namespace GARLADOR
             {
                 if (e.RowIndex > -1)
                 {
-                    // This index is later used against dgvAllList by OpenAudit and EditAudit, so
-                    // re-sorting or reloading that grid changes which drug they read.
+                    // OpenAudit and EditAudit open once a drug has been picked here, for the drug
+                    // of the ledger shown.
                     drugSelectedRowIndex = e.RowIndex;
                     getAllData(dgvAllList.Rows[e.RowIndex].Cells["RecordID"].Value.ToString());
                     DrugId = dgvAllList.Rows[e.RowIndex].Cells["RecordId"].Value.ToString();

@@ -914,5 +914,35 @@ namespace GARLADOR.Tests
                 }
             }
         }
+
+        /// <summary>
+        /// Narcotic Inventory Management: after an audited row of a drug's ledger is clicked, a
+        /// narcotic typed in the ledger's drug box is still offered in its drug list; only the
+        /// other drugs were offered.
+        /// </summary>
+        [Fact]
+        public void NarcoticDrugBoxOffersNarcoticsAfterAnAuditedRowIsClicked()
+        {
+            string shelf = NewInventoryType("AUDITROW");
+            string drug = NewDrug("METHADONE 10MG AUDITED ROW", 3);
+            Receive(drug, shelf, "40");
+            InventoryAudit audit = new InventoryAudit { DrudName = drug, UserName = "ADMIN", NewQtyInHand = 38, InventoryType = shelf };
+            Assert.Equal("Success", audit.InsertAudit(audit));
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuMarcoticInventoryManagement_Click");
+                NarcoticInvMgmt form = Field<Panel>(window, "panel___Container").Controls.OfType<NarcoticInvMgmt>().Single();
+                Click(form, "btnShowAll_Click_1");
+                DataGridView drugs = Field<DataGridView>(form, "dgvAllList");
+                Call(form, "dgvAllList_CellClick", drugs, new DataGridViewCellEventArgs(1, drugs.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordId"].Value.ToString() == drug).Index));
+                DataGridView ledger = Field<DataGridView>(form, "dgvList");
+                int audited = ledger.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Type"].Value.ToString() == "Audited").Index;
+                Call(form, "dgvList_CellClick", ledger, new DataGridViewCellEventArgs(ledger.Columns["SNo"].Index, audited));
+                Field<SearchCombo>(form, "txtDrugName").TextBox1.Text = "METHADONE 10MG AUDITED";
+                Assert.Contains(Field<DataGridView>(form, "DGVsearchDrug").Rows.Cast<DataGridViewRow>(), r => r.Cells.Cast<DataGridViewCell>().Any(c => Convert.ToString(c.Value) == "METHADONE 10MG AUDITED ROW"));
+            }
+        }
     }
 }
