@@ -731,6 +731,7 @@ namespace GARLADOR
                     if (dtSearch.Rows.Count > 0)
                     {
                         this.dgvAllList.DataSource = dtSearch;
+                        dtNorotic = dtSearch;
                         SetNarcoticColumnWidth();
                         this.dgvAllList.Visible = true;
                         this.txtSNo.Focus();
@@ -761,9 +762,8 @@ namespace GARLADOR
                 // The QOH filter is passed as the combo index: 0 All, 1 More than Zero, 2 Less
                 // than Zero, 3 Equal to Zero, in the designer's item order.
                 String qty = cmbQty.SelectedIndex.ToString();
-                // dtNorotic keeps this result for btnPrint. A single-drug search through btnSearch
-                // fills the grid but not dtNorotic, so printing then uses the last Display All
-                // result.
+                // dtNorotic keeps this result for btnPrint, as btnSearch keeps its own: Print
+                // sends the list shown.
                 dtNorotic = objDrug.NarcoticDrugList(qty);
                 if (dtNorotic.Rows.Count > 0)
                 {
@@ -799,9 +799,8 @@ namespace GARLADOR
             {
                 if (e.RowIndex > -1)
                 {
-                    // The clicked list row index is kept so the audit popups can read the drug's
-                    // id, name and QOH from dgvAllList later. Re-sorting or re-filling that grid
-                    // changes which drug the index points to.
+                    // The clicked list row index is kept: the audit popups open once a drug has
+                    // been picked, for the drug of the ledger shown.
                     drugSelectedRowIndex = e.RowIndex;
                     DrugId = "";
                     DrugName = "";
@@ -1070,9 +1069,9 @@ namespace GARLADOR
                         if (drugSelectedRowIndex > -1)
                         {
                             objAudit.txtDrug.TextBox1.Text = DrugName;
-                            objAudit.DrugId = dgvAllList.Rows[drugSelectedRowIndex].Cells["RecordId"].Value.ToString();
-                            objAudit.txtDrug.TextBox1.Text = dgvAllList.Rows[drugSelectedRowIndex].Cells["Drug Name"].Value.ToString();
-                            objAudit.txtQtyInHand.Text = dgvAllList.Rows[drugSelectedRowIndex].Cells["QOH"].Value.ToString();
+                            objAudit.DrugId = txtDrugName.Tag.ToString();
+                            objAudit.txtDrug.TextBox1.Text = txtDrugName.TextBox1.Text;
+                            objAudit.txtQtyInHand.Text = lblqty.Text.Replace("Qty in Hand : ", "");
                             // A non-numeric inventory type on the chosen row, including blank,
                             // becomes "0", which is treated as no specific type.
                             if (ClsGeneral.IsNumeric(dgvList.Rows[editRowIndex].Cells["InventoryType"].Value.ToString().Trim()))
@@ -1155,11 +1154,10 @@ namespace GARLADOR
                     if (dgvList.Rows[e.RowIndex].Cells["Type"].Value.ToString() == "Audited")
                     {
 
-                        // On an audited row, the drug search filters switch to classes other than
-                        // 2 and 3. btnAudit_Click sets them back to classes 2 and 3 after the
-                        // audit popup.
-                        txtDrugName.Filter = "Control_Class not in('2','3')";
-                        txtDrug.Filter = "Control_Class not in('2','3')";
+                        // On an audited row, the drug searches are set to classes 2 and 3 again,
+                        // as Load and btnAudit_Click set them.
+                        txtDrugName.Filter = "Control_Class in('2','3')";
+                        txtDrug.Filter = "Control_Class in('2','3')";
                         txtDrugName.CtrlType = "drug";
                         txtDrug.CtrlType = "drug"; 
                         // The editor opens only from the Action column of an audited row. A click
@@ -1184,10 +1182,10 @@ namespace GARLADOR
             if (drugSelectedRowIndex > -1)
             {
                 objAudit.editRecordID = dgvList.Rows[rowindex].Cells["RecordId"].Value.ToString();
-                objAudit.DrugId = dgvAllList.Rows[drugSelectedRowIndex].Cells["RecordId"].Value.ToString();
+                objAudit.DrugId = txtDrugName.Tag.ToString();
                 objAudit.AuditQty = dgvList.Rows[rowindex].Cells["AuditQty"].Value.ToString();
-                objAudit.txtDrug.TextBox1.Text = dgvAllList.Rows[drugSelectedRowIndex].Cells["Drug Name"].Value.ToString();
-                objAudit.txtQtyInHand.Text = dgvAllList.Rows[drugSelectedRowIndex].Cells["QOH"].Value.ToString();
+                objAudit.txtDrug.TextBox1.Text = txtDrugName.TextBox1.Text;
+                objAudit.txtQtyInHand.Text = lblqty.Text.Replace("Qty in Hand : ", "");
                 objAudit.txtNewQtyinHand.Text = objAudit.AuditQty;
                 // A blank inventory type falls back to the first entry of the audit form's combo
                 // and type "0".

@@ -794,6 +794,7 @@ namespace GARLADOR
                         txtSNo.Text = "";
                         label2.Visible = true;
                         dgvAllList.DataSource = regdt;
+                        dtRegular = regdt;
                         SetNarcoticColumnWidth();
                         dgvAllList.Visible = true;
                         txtSNo.Focus();
@@ -826,8 +827,8 @@ namespace GARLADOR
                 // Equal to Zero, matching the designer item order.
                 string selectedqty = cmbQty.SelectedIndex.ToString();
 
-                // dtRegular is what btnPrint sends to the report. Only this path fills it, so a
-                // list loaded through Display does not change what Print outputs.
+                // dtRegular is what btnPrint sends to the report: the list shown, from here or
+                // from Display.
                 dtRegular = objDrug.RegularDrugList(selectedqty);
                 if (dtRegular.Rows.Count > 0)
                 {
@@ -870,8 +871,8 @@ namespace GARLADOR
             {
                 if (e.RowIndex > -1)
                 {
-                    // This index is later used against dgvAllList by OpenAudit and EditAudit, so
-                    // re-sorting or reloading that grid changes which drug they read.
+                    // OpenAudit and EditAudit open once a drug has been picked here, for the drug
+                    // of the ledger shown.
                     drugSelectedRowIndex = e.RowIndex;
                     getAllData(dgvAllList.Rows[e.RowIndex].Cells["RecordID"].Value.ToString());
                     DrugId = dgvAllList.Rows[e.RowIndex].Cells["RecordId"].Value.ToString();
@@ -1057,9 +1058,9 @@ namespace GARLADOR
                     objAudit = new Audit();
                     objAudit.openMode = "Audit";
 
-                    objAudit.DrugId = dgvAllList.Rows[drugSelectedRowIndex].Cells["RecordId"].Value.ToString();
-                    objAudit.txtDrug.TextBox1.Text = dgvAllList.Rows[drugSelectedRowIndex].Cells["Drug Name"].Value.ToString();
-                    objAudit.txtQtyInHand.Text = dgvAllList.Rows[drugSelectedRowIndex].Cells["QOH"].Value.ToString();
+                    objAudit.DrugId = txtDrugName.Tag.ToString();
+                    objAudit.txtDrug.TextBox1.Text = txtDrugName.TextBox1.Text;
+                    objAudit.txtQtyInHand.Text = lblqty.Text.Replace("Qty in Hand : ", "");
                     // A non-numeric inventory type in the ticked row is sent as "0".
                     if (ClsGeneral.IsNumeric(dgvList.Rows[editRowIndex].Cells["InventoryType"].Value.ToString().Trim()))
                     {
@@ -1118,10 +1119,10 @@ namespace GARLADOR
             if (drugSelectedRowIndex > -1)
             {
                 objAudit.editRecordID = dgvList.Rows[rowindex].Cells["RecordId"].Value.ToString();
-                objAudit.DrugId = dgvAllList.Rows[drugSelectedRowIndex].Cells["RecordId"].Value.ToString();
+                objAudit.DrugId = txtDrugName.Tag.ToString();
                 objAudit.AuditQty = dgvList.Rows[rowindex].Cells["AuditQty"].Value.ToString();
-                objAudit.txtDrug.TextBox1.Text = dgvAllList.Rows[drugSelectedRowIndex].Cells["Drug Name"].Value.ToString();
-                objAudit.txtQtyInHand.Text = dgvAllList.Rows[drugSelectedRowIndex].Cells["QOH"].Value.ToString();
+                objAudit.txtDrug.TextBox1.Text = txtDrugName.TextBox1.Text;
+                objAudit.txtQtyInHand.Text = lblqty.Text.Replace("Qty in Hand : ", "");
                 objAudit.txtNewQtyinHand.Text = objAudit.AuditQty;
                 // A blank inventory type becomes "0". Unlike OpenAudit, this path does not check
                 // that the value is numeric.

@@ -771,5 +771,178 @@ namespace GARLADOR.Tests
             }
             Assert.Equal(0, DB.GetData("select count(*) from rx_orderque where vendorid = " + vendor.RecordId).Rows[0][0]);
         }
+
+        /// <summary>
+        /// Transfer Drug Quantity: 15 of 20 moved from one inventory type to another, then found
+        /// with Edit and Search, opened and changed to 10, is saved (the password given): 10 are
+        /// left in each type, where the edit was refused as more than the 5 still on hand.
+        /// </summary>
+        [Fact]
+        public void TransferIsChangedToLessOnTheTransferScreen()
+        {
+            string shelf = NewInventoryType("EDITSHELF");
+            string vault = NewInventoryType("EDITVAULT");
+            string drug = NewDrug("OXYCODONE 10MG TRANSFER EDIT", 3);
+            Receive(drug, shelf, "20");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "transferDrugQuantityToolStripMenuItem_Click");
+                InventoryTransferRx form = Field<Panel>(window, "panel___Container").Controls.OfType<InventoryTransferRx>().Single();
+                Field<ComboBox>(form, "cmbFromInventoryType").SelectedValue = shelf;
+                Field<ComboBox>(form, "cmbToInventoryType").SelectedValue = vault;
+                foreach (string side in new[] { "From", "To" })
+                {
+                    SearchCombo box = Field<SearchCombo>(form, "txtTransfer" + side);
+                    box.TextBox1.Text = "OXYCODONE 10MG TRANSFER EDIT";
+                    box.Tag = drug;
+                    Call(form, "txtTransfer" + side + "_Leave", box, EventArgs.Empty);
+                }
+                Field<NumGARLADORCtrl>(form, "txtQty").textBox1.Text = "15";
+                AnswerPassword(form, "admin", true);
+
+                Click(form, "btnEdit_Click");
+                SearchCombo search = Field<SearchCombo>(form, "txtSearchDrug");
+                search.TextBox1.Text = "OXYCODONE 10MG TRANSFER EDIT";
+                search.Tag = drug;
+                Click(form, "btnSearch_Click");
+                DataGridView list = Field<DataGridView>(form, "dgvDisplayPrint");
+                int row = list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["TransferType"].Value.ToString() == "To").Index;
+                Call(form, "dgvDisplayPrint_CellContentClick", list, new DataGridViewCellEventArgs(1, row));
+                Field<NumGARLADORCtrl>(form, "txtQty").textBox1.Text = "10";
+                AnswerPassword(form, "admin", true);
+                Assert.Equal("Drug quantity transfered Updated successfully", Messages.Last());
+            }
+            Assert.Equal(10m, OfType(drug, shelf));
+            Assert.Equal(10m, OfType(drug, vault));
+        }
+
+        /// <summary>
+        /// Regular and Narcotic Inventory Management: a drug opened from the list, then another
+        /// drug typed in the ledger's drug box and Generate pressed, a row of that ledger ticked
+        /// and Audit counted as 37: the count goes to the drug of the ledger shown (40 to 37), the
+        /// drug opened before keeps its 40.
+        /// </summary>
+        [Fact]
+        public void InventoryManagementAuditsTheDrugOfTheLedgerShown()
+        {
+            foreach (string[] screen in new[] { new[] { "tlstripMenuRecorderReport_Click", "btnShowAll_Click", "1", "REGULAR" }, new[] { "tlstripMenuMarcoticInventoryManagement_Click", "btnShowAll_Click_1", "3", "NARCOTIC" } })
+            {
+                string shelf = NewInventoryType("LEDGER" + screen[3]);
+                string first = NewDrug("FIRST " + screen[3] + " LEDGER", int.Parse(screen[2]));
+                string shown = NewDrug("SHOWN " + screen[3] + " LEDGER", int.Parse(screen[2]));
+                Receive(first, shelf, "40");
+                Receive(shown, shelf, "40");
+                using (ProcessRx window = new ProcessRx(0))
+                {
+                    window.ProcessRx_Load_Once();
+                    window.Show();
+                    Click(window, screen[0]);
+                    Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f is RegularInvMgmt || f is NarcoticInvMgmt);
+                    Click(form, screen[1]);
+                    DataGridView drugs = Field<DataGridView>(form, "dgvAllList");
+                    Call(form, "dgvAllList_CellClick", drugs, new DataGridViewCellEventArgs(1, drugs.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordId"].Value.ToString() == first).Index));
+                    SearchCombo box = Field<SearchCombo>(form, "txtDrugName");
+                    box.TextBox1.Text = "SHOWN " + screen[3] + " LEDGER";
+                    box.Tag = shown;
+                    Click(form, "btnGenReport_Click_1");
+                    DataGridView ledger = Field<DataGridView>(form, "dgvList");
+                    Call(form, "dgvList_CellClick", ledger, new DataGridViewCellEventArgs(ledger.Columns["SNo"].Index, 0));
+                    AdminTests.WithDialog<Audit>(audit =>
+                    {
+                        audit.txtNewQtyinHand.textBox1.Focus();
+                        audit.txtNewQtyinHand.textBox1.Text = "37";
+                        Field<TextBox>(audit, "txtRemarks").Focus();
+                        Application.DoEvents();
+                        Click(audit, "btnSaveExit_Click");
+                    }, () => Click(form, "btnAudit_Click"));
+                }
+                Assert.Equal(37m, OnHand(shown));
+                Assert.Equal(40m, OnHand(first));
+            }
+        }
+
+        /// <summary>
+        /// Reorder Inventory Management, ROL Data tab: Print with one column picked previews the
+        /// list of drugs below their minimum, and afterwards the list shows all its columns again
+        /// (Print and its preview as in ReportsTests.GridPrintoutsDrawTheirPage); they stayed
+        /// hidden but the one picked.
+        /// </summary>
+        [Fact]
+        public void ReorderListHasItsColumnsAgainAfterItsPrint()
+        {
+            DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Pkg_Size, Qty_In_Hand, Min_Qty_On_Hand, MaxQtyOnHand, Control_Class, Status, Active_Drug) values ('PAROXETINE 20MG REORDER PRINT', '00029-3210-13', 30, '5', 60, 90, 1, 1, 1)");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "returnInventoryToolStripMenuItem_Click");
+                RecorderInventoryReport form = Field<Panel>(window, "panel___Container").Controls.OfType<RecorderInventoryReport>().Single();
+                Field<TabControl>(form, "tabSaleData").SelectedIndex = 1;
+                typeof(ReportsTests).GetMethod("PrintsItsGrid", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { form, "btnPrintReport_Click", "dgvROL" });
+            }
+        }
+
+        /// <summary>
+        /// Regular and Narcotic Inventory Management: a drug found with Display and the list
+        /// printed (its printer chosen before) prints that drug; the report had no rows, or the
+        /// list of the last Display All.
+        /// </summary>
+        [Fact]
+        public void InventoryManagementPrintsTheDrugDisplayed()
+        {
+            foreach (string[] screen in new[] { new[] { "tlstripMenuRecorderReport_Click", "btnSearch_Click", "1", "REGULAR" }, new[] { "tlstripMenuMarcoticInventoryManagement_Click", "btnSearch_Click_1", "3", "NARCOTIC" } })
+            {
+                string drug = NewDrug(screen[3] + " DISPLAYED PRINT", int.Parse(screen[2]));
+                using (ProcessRx window = new ProcessRx(0))
+                {
+                    window.ProcessRx_Load_Once();
+                    window.Show();
+                    Click(window, screen[0]);
+                    Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f is RegularInvMgmt || f is NarcoticInvMgmt);
+                    SearchCombo box = Field<SearchCombo>(form, "txtDrug");
+                    box.TextBox1.Text = screen[3] + " DISPLAYED PRINT";
+                    box.Tag = drug;
+                    Click(form, screen[1]);
+                    // the printer already chosen, as after the first print
+                    form.GetType().GetField("PrinterName", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, "OFFICE");
+                    Click(form, "btnPrint_Click");
+                    object report = Field<object>(form, "crReportDocument");
+                    DataSet printed = (DataSet)report.GetType().GetProperty("Data", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(report);
+                    Assert.Equal(new[] { screen[3] + " DISPLAYED PRINT" }, printed.Tables[0].Rows.Cast<DataRow>().Select(r => r["Drug Name"].ToString()));
+                }
+            }
+        }
+
+        /// <summary>
+        /// Narcotic Inventory Management: after an audited row of a drug's ledger is clicked, a
+        /// narcotic typed in the ledger's drug box is still offered in its drug list; only the
+        /// other drugs were offered.
+        /// </summary>
+        [Fact]
+        public void NarcoticDrugBoxOffersNarcoticsAfterAnAuditedRowIsClicked()
+        {
+            string shelf = NewInventoryType("AUDITROW");
+            string drug = NewDrug("METHADONE 10MG AUDITED ROW", 3);
+            Receive(drug, shelf, "40");
+            InventoryAudit audit = new InventoryAudit { DrudName = drug, UserName = "ADMIN", NewQtyInHand = 38, InventoryType = shelf };
+            Assert.Equal("Success", audit.InsertAudit(audit));
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuMarcoticInventoryManagement_Click");
+                NarcoticInvMgmt form = Field<Panel>(window, "panel___Container").Controls.OfType<NarcoticInvMgmt>().Single();
+                Click(form, "btnShowAll_Click_1");
+                DataGridView drugs = Field<DataGridView>(form, "dgvAllList");
+                Call(form, "dgvAllList_CellClick", drugs, new DataGridViewCellEventArgs(1, drugs.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordId"].Value.ToString() == drug).Index));
+                DataGridView ledger = Field<DataGridView>(form, "dgvList");
+                int audited = ledger.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Type"].Value.ToString() == "Audited").Index;
+                Call(form, "dgvList_CellClick", ledger, new DataGridViewCellEventArgs(ledger.Columns["SNo"].Index, audited));
+                Field<SearchCombo>(form, "txtDrugName").TextBox1.Text = "METHADONE 10MG AUDITED";
+                Assert.Contains(Field<DataGridView>(form, "DGVsearchDrug").Rows.Cast<DataGridViewRow>(), r => r.Cells.Cast<DataGridViewCell>().Any(c => Convert.ToString(c.Value) == "METHADONE 10MG AUDITED ROW"));
+            }
+        }
     }
 }
