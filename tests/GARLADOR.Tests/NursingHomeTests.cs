@@ -416,5 +416,52 @@ namespace GARLADOR.Tests
                 Assert.Equal("100", Field<GARLADOR.Controls.NumGARLADORCtrl>(setting, "txtTotalSigCharPerBlock").textBox1.Text);
             }
         }
+
+        /// <summary>
+        /// MAR Setting > Physician Order Sheet, Print, with the physician order sheet's printer and
+        /// tray chosen in the printer settings: the sheet goes to that printer, not to a printer named
+        /// after the tray.
+        /// </summary>
+        [Fact]
+        public void PhysicianOrderSheetPrintsOnTheOrderSheetPrinter()
+        {
+            GlobalData.GlobalVariables.PhOrderSeatPrinter = "ORDER SHEETS";
+            GlobalData.GlobalVariables.PhOrderSeatTray = "Tray 2";
+            HarmonyLib.Harmony harmony = new HarmonyLib.Harmony("GARLADOR.Tests.OrderSheetPrinter");
+            harmony.Patch(typeof(PrintDocument).GetMethod("Print"), new HarmonyLib.HarmonyMethod(typeof(NursingHomeTests), "Printed"));
+            // Mono reads a printer's settings through CUPS when a document is given a printer's name
+            harmony.Patch(HarmonyLib.AccessTools.Method("System.Drawing.Printing.PrintingServicesUnix:LoadPrinterSettings"), new HarmonyLib.HarmonyMethod(typeof(NursingHomeTests), "NoPrintSystem"));
+            try
+            {
+                printedOn = null;
+                using (ProcessRx window = new ProcessRx(0))
+                {
+                    window.ProcessRx_Load_Once();
+                    window.Show();
+                    Click(window, "phicianOrderSheetToolStripMenuItem_Click");
+                    Click(Field<System.Windows.Forms.Panel>(window, "panel___Container").Controls.OfType<BelmeRix.Administration.PhysicianOrderSheet>().Single(), "btnPrint_Click");
+                }
+                Assert.Equal("ORDER SHEETS", printedOn);
+            }
+            finally
+            {
+                harmony.UnpatchAll(harmony.Id);
+                GlobalData.GlobalVariables.PhOrderSeatPrinter = GlobalData.GlobalVariables.PhOrderSeatTray = "";
+            }
+        }
+
+        static string printedOn;
+
+        /// <summary>Stands in for the printer: keeps the name of the printer a document is sent to.</summary>
+        static bool Printed(PrintDocument __instance)
+        {
+            printedOn = __instance.PrinterSettings.PrinterName;
+            return false;
+        }
+
+        static bool NoPrintSystem()
+        {
+            return false;
+        }
     }
 }

@@ -761,7 +761,7 @@ namespace BelmeRix.Administration
             {
                 if (GlobalVariables.PhOrderSeatPrinter != "")
                 {
-                    doc.PrinterSettings.PrinterName = GlobalVariables.PhOrderSeatTray;
+                    doc.PrinterSettings.PrinterName = GlobalVariables.PhOrderSeatPrinter;
                     try
                     {
                         doc.Print();
