@@ -589,5 +589,51 @@ namespace GARLADOR.Tests
                 Assert.Equal(1, Convert.ToInt32(row["Total Rx"]));
             }
         }
+
+        /// <summary>
+        /// Reports > Miscellaneous Reports > Missing Rx Report: after a list of the LTC patients'
+        /// Rxs on the MAR, Retail picked (the MAR box goes back to All) and Generate again lists
+        /// the retail patient's regular Rx filled last month and not since.
+        /// </summary>
+        [Fact]
+        public void MissingRxOfRetailAfterLtcMarOnlyListsTheRetailRx()
+        {
+            GlobalVariables.CurrentDate = DateTime.Now.Date;
+            DateTime filled = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-1).AddDays(9);
+            string patient = Insert("insert into rx_patient (PName, status, PatientType) values ('MISSING, MIA', 1, 233)");
+            string drug = Insert("insert into rx_drug (Drug_Name, NDC_ProductID, Pkg_Size, Control_Class, Status) values ('MISSING 25 MG TABLET', '00093-5555-01', 100, 1, 1)");
+            Rxprocessing saved = new Rxprocessing
+            {
+                RecordID = "0", ParentRxID = "0", PatientID = patient, PrescriberID = "0", DrugID = drug, InsurancePlanID = "0",
+                WrittenDate = filled, FillDate = filled, ExpiryDate = filled.AddYears(1), Days = 30, QtyOrdered = 30, QtyFilled = 30, Refills = 2,
+                DAW = "0", SigCode = "1 TAB PO QD", SigInfo = "1 TAB PO QD", RxOrigin = "1", Labels = "1", Total = 15, Copay = 15,
+                Status = "1", ProfileOnly = "0", AutoRefill = "0", AutoRefillRequest = "0", PrintOnMar = "0", ControlClass = "1", RxStatus = "5", UserID = "1"
+            };
+            string rx = saved.SaveRx().Rows[0]["RecordID"].ToString();
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "aaaToolStripMenuItem_Click");
+                BelmeRix.Reports.MissingRx form = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.Reports.MissingRx>().Single();
+                Field<DateTimePicker>(form, "dtpFrom").Value = filled;
+                Field<DateTimePicker>(form, "dtpTo").Value = DateTime.Today;
+                foreach (string type in new[] { "Ltc", "Retail" })
+                {
+                    ComboBox types = Field<ComboBox>(form, "cmbPatientType");
+                    types.SelectedIndex = types.FindStringExact(type);
+                    if (type == "Ltc")
+                        Field<ComboBox>(form, "cmbMAr").SelectedIndex = 1;
+                    Click(form, "btnGenReport_Click");
+                    DateTime until = DateTime.Now.AddSeconds(60);
+                    while (!Field<Button>(form, "btnGenReport").Enabled && DateTime.Now < until)
+                        Application.DoEvents();
+                }
+                Assert.Empty(Messages);
+                DataTable rows = (DataTable)Field<DataGridView>(form, "dgvDetails").DataSource;
+                Assert.NotNull(rows);
+                Assert.Single(rows.Select("Recordid = " + rx));
+            }
+        }
     }
 }

@@ -857,6 +857,7 @@ namespace BelmeRix.Reports
                 if (objReport == null) objReport = new GARLADOR.BLL.Reports();
                 
                 PatientType = "";
+                MarType = "";
                 string themark ="";
                 if (this.cmbPatientType.SelectedIndex == 0)
                 {
