@@ -635,5 +635,43 @@ namespace GARLADOR.Tests
                 Assert.Single(rows.Select("Recordid = " + rx));
             }
         }
+
+        /// <summary>
+        /// Reports > Refill Reminder: an Rx with no refills left is listed under its prescriber on
+        /// Refill Request Summary; a double click on the prescriber lists the Rx with its
+        /// patient's phone.
+        /// </summary>
+        [Fact]
+        public void RefillRequestSummaryListsThePrescribersRxOnDoubleClick()
+        {
+            GlobalVariables.CurrentDate = DateTime.Now.Date;
+            string prescriber = Insert("insert into rx_prescriber (PrescriberName, LName, FName, Active_Presciber) values ('REQUEST, RITA', 'REQUEST', 'RITA', 1)");
+            string patient = Insert("insert into rx_patient (PName, status, PatientType, Phone) values ('NOREFILL, NORA', 1, 233, '5125550199')");
+            Rxprocessing saved = new Rxprocessing
+            {
+                RecordID = "0", ParentRxID = "0", PatientID = patient, PrescriberID = prescriber, DrugID = "0", InsurancePlanID = "0",
+                WrittenDate = DateTime.Today.AddDays(-25), FillDate = DateTime.Today.AddDays(-25), ExpiryDate = DateTime.Today.AddYears(1), Days = 30, QtyOrdered = 30, QtyFilled = 30, Refills = 0,
+                DAW = "0", SigCode = "1 TAB PO QD", SigInfo = "1 TAB PO QD", RxOrigin = "1", Labels = "1", Total = 15, Copay = 15,
+                Status = "1", ProfileOnly = "0", AutoRefill = "0", AutoRefillRequest = "0", PrintOnMar = "0", ControlClass = "1", RxStatus = "5", UserID = "1"
+            };
+            string rx = saved.SaveRx().Rows[0]["RecordID"].ToString();
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuRefillReminder_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single();
+                Field<DateTimePicker>(form, "dtpTo").Value = DateTime.Today.AddDays(10);
+                Click(form, "btnGenReport_Click");
+                DataGridView summary = Field<DataGridView>(form, "dgvRequiredSummary");
+                int row = summary.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["PrescriberID"].Value.ToString() == prescriber).Index;
+                form.GetType().GetMethod("dgvRequiredSummary_CellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { summary, new DataGridViewCellEventArgs(summary.Columns["Prescriber"].Index, row) });
+                Assert.Empty(Messages);
+                DataRow listed = ((DataTable)Field<DataGridView>(form, "dgvRequiredDetail").DataSource).Select("RecordId = " + rx).Single();
+                Assert.Equal("NOREFILL, NORA", listed["PatientName"]);
+                Assert.Equal("5125550199", listed["Phone"]);
+            }
+        }
     }
 }
