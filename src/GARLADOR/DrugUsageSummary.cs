@@ -196,8 +196,8 @@ namespace GARLADOR
         {
             try
             {
-                // The IDs 1 to 3 are the values written into the RxControlClass IN list. The order
-                // by ID keeps the check boxes in that order.
+                // The IDs 1 to 3 (Regular, Narcotic, Compound) choose the drugs of the class filter.
+                // The order by ID keeps the check boxes in that order.
                 DataTable dt = BLL.DB.GetData("select  ' Regular ' as 'Class' ,1 as 'ID'  union select  ' Narcotic ',2 as 'ID' union select  ' Compound ',3 as 'ID' order by id");
 
                 chkClass.DataSource = dt;
@@ -297,19 +297,22 @@ namespace GARLADOR
             }
             if (chkClass.CheckedItems.Count > 0)
             {
-                str1 = " P.RxControlClass in (";
+                bool compound = false;
+                str1 = " (P.RxControlClass in (";
                 foreach (System.Data.DataRowView row in chkClass.CheckedItems)
                 {
                     String value = row[1].ToString();
-                    // chkClass.Tag is placed in front of each ID. The designer never sets it, so
-                    // it contributes an empty string and each entry is just the numeric ID from
-                    // the second column.
-                    str1 = str1 + chkClass.Tag + value + ", ";
+                    // chkClass.Tag is placed in front of each entry. The designer never sets it, so
+                    // it contributes an empty string. Regular is Control_Class 1, Narcotic any of
+                    // C1-C6 (2 to 7 as the drug screens save them); Compound is a compound drug
+                    // (Compound_Drug 1), added below, and puts no class (-1) into the list.
+                    compound = compound || value == "3";
+                    str1 = str1 + chkClass.Tag + (value == "2" ? "2, 3, 4, 5, 6, 7" : value == "3" ? "-1" : value) + ", ";
                 }
                 // This removes the trailing ", " left by the loop. For example, checking Regular
-                // and Compound gives " P.RxControlClass in (1, 3 ) and ".
+                // and Compound gives " (P.RxControlClass in (1, -1 ) or isnull(D.Compound_Drug,'0') = '1') and ".
                 str1 = str1.Remove(str1.Length - 2);
-                str1 = str1 + " ) and ";
+                str1 = str1 + " )" + (compound ? " or isnull(D.Compound_Drug,'0') = '1'" : "") + ") and ";
                 str = str + str1;
             }
 

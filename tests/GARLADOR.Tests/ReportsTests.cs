@@ -673,5 +673,38 @@ namespace GARLADOR.Tests
                 Assert.Equal("5125550199", listed["Phone"]);
             }
         }
+
+        /// <summary>
+        /// Reports > Summary > Drug Usage Summary with the class Narcotic ticked lists the day's Rx
+        /// of the drug saved with control class C2, and with Compound ticked the Rx of the compound
+        /// drug, not the regular one.
+        /// </summary>
+        [Fact]
+        public void DrugUsageSummaryListsTheNarcoticAndCompoundDrugsOfTheirClass()
+        {
+            foreach (string[] drug in new[] { new[] { "USAGOL REGULAR", "1", "0" }, new[] { "USAGOL C2", "3", "0" }, new[] { "USAGOL CREAM", "1", "1" } })
+            {
+                string id = Insert("insert into rx_drug (Drug_Name, NDC_ProductID, Control_Class, Compound_Drug, Status, Active_Drug) values ('" + drug[0] + "', '5555696960" + drug[1] + drug[2] + "', " + drug[1] + ", '" + drug[2] + "', 1, 1)");
+                string rx = SaveRx("USAGE, " + drug[0].Substring(7), null, "5", "0", DateTime.Today);
+                Rows("update rx_process set drugid = @D where recordid = @R", "@D", int.Parse(id), "@R", int.Parse(rx));
+            }
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuDrSummary_Click");
+                DrugUsageSummary form = Field<Panel>(window, "panel___Container").Controls.OfType<DrugUsageSummary>().Single();
+                CheckedListBox classes = Field<CheckedListBox>(form, "chkClass");
+                foreach (int ticked in new[] { 1, 2 })
+                {
+                    classes.SetItemChecked(3 - ticked, false);
+                    classes.SetItemChecked(ticked, true);
+                    Click(form, "btnGetData_Click_1");
+                    Assert.Empty(Messages);
+                    Assert.Equal(ticked == 1 ? "USAGOL C2" : "USAGOL CREAM", ((DataTable)Field<DataGridView>(form, "dgvReport").DataSource).Rows.Cast<DataRow>()
+                        .Select(r => r["Drug Name"].ToString()).Single(n => n.StartsWith("USAGOL")));
+                }
+            }
+        }
     }
 }
