@@ -706,5 +706,25 @@ namespace GARLADOR.Tests
                 }
             }
         }
+
+        /// <summary>
+        /// Reports > RTS/Will Call Report, Print Summary of the Will Call list: the columns picked,
+        /// the preview's document draws the list on its page.
+        /// </summary>
+        [Fact]
+        public void RtsWillCallPrintSummaryDrawsTheList()
+        {
+            SaveRx("WILLPRINT, WANDA", null, "5", "0", DateTime.Today);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "stockReturnWillCallReportToolStripMenuItem_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Click(form, "btnGenerate_Click");
+                PrintsItsGrid(form, "btnPrintSummary_Click", "dgvWillCall");
+            }
+            Assert.Empty(Messages);
+        }
     }
 }

@@ -202,6 +202,14 @@ namespace BelmeRix.Reports
             this.dgvStockReturn.TabStop = false;
             this.dgvStockReturn.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgvStockReturn_ColumnHeaderMouseClick);
             // 
+            // printDocument2
+            // 
+            this.printDocument2.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.printDocument_PrintPage);
+            // 
+            // printDocument1
+            // 
+            this.printDocument1.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.printDocument_PrintPage);
+            // 
             // StockReturn
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);

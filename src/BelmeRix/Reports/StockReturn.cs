@@ -310,6 +310,24 @@ namespace BelmeRix.Reports
             }
         }
 
+        /// <summary>
+        /// Draws a page of the grid that PrintStockReturn or PrintWillCall set up for printing, for
+        /// the preview and the printer, and asks for the next page while rows remain.
+        /// </summary>
+        private void printDocument_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
+        {
+            try
+            {
+                if (GARLADOR.ClsGeneral.MyDataGridViewPrinter.DrawDataGridView(e.Graphics))
+                    e.HasMorePages = true;
+            }
+            catch (Exception ex)
+            {
+                v.MsgBox(ex.Message);
+                GARLADOR.BLL.Errorlog.WriteError("StockReturn", "printDocument_PrintPage", ex.Message, ex);
+            }
+        }
+
         string AllVisibleColumns = "";
         private void PrintWillCall(string visiblecolumns)
         {
