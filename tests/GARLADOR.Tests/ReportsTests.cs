@@ -589,5 +589,142 @@ namespace GARLADOR.Tests
                 Assert.Equal(1, Convert.ToInt32(row["Total Rx"]));
             }
         }
+
+        /// <summary>
+        /// Reports > Miscellaneous Reports > Missing Rx Report: after a list of the LTC patients'
+        /// Rxs on the MAR, Retail picked (the MAR box goes back to All) and Generate again lists
+        /// the retail patient's regular Rx filled last month and not since.
+        /// </summary>
+        [Fact]
+        public void MissingRxOfRetailAfterLtcMarOnlyListsTheRetailRx()
+        {
+            GlobalVariables.CurrentDate = DateTime.Now.Date;
+            DateTime filled = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-1).AddDays(9);
+            string patient = Insert("insert into rx_patient (PName, status, PatientType) values ('MISSING, MIA', 1, 233)");
+            string drug = Insert("insert into rx_drug (Drug_Name, NDC_ProductID, Pkg_Size, Control_Class, Status) values ('MISSING 25 MG TABLET', '00093-5555-01', 100, 1, 1)");
+            Rxprocessing saved = new Rxprocessing
+            {
+                RecordID = "0", ParentRxID = "0", PatientID = patient, PrescriberID = "0", DrugID = drug, InsurancePlanID = "0",
+                WrittenDate = filled, FillDate = filled, ExpiryDate = filled.AddYears(1), Days = 30, QtyOrdered = 30, QtyFilled = 30, Refills = 2,
+                DAW = "0", SigCode = "1 TAB PO QD", SigInfo = "1 TAB PO QD", RxOrigin = "1", Labels = "1", Total = 15, Copay = 15,
+                Status = "1", ProfileOnly = "0", AutoRefill = "0", AutoRefillRequest = "0", PrintOnMar = "0", ControlClass = "1", RxStatus = "5", UserID = "1"
+            };
+            string rx = saved.SaveRx().Rows[0]["RecordID"].ToString();
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "aaaToolStripMenuItem_Click");
+                BelmeRix.Reports.MissingRx form = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.Reports.MissingRx>().Single();
+                Field<DateTimePicker>(form, "dtpFrom").Value = filled;
+                Field<DateTimePicker>(form, "dtpTo").Value = DateTime.Today;
+                foreach (string type in new[] { "Ltc", "Retail" })
+                {
+                    ComboBox types = Field<ComboBox>(form, "cmbPatientType");
+                    types.SelectedIndex = types.FindStringExact(type);
+                    if (type == "Ltc")
+                        Field<ComboBox>(form, "cmbMAr").SelectedIndex = 1;
+                    Click(form, "btnGenReport_Click");
+                    DateTime until = DateTime.Now.AddSeconds(60);
+                    while (!Field<Button>(form, "btnGenReport").Enabled && DateTime.Now < until)
+                        Application.DoEvents();
+                }
+                Assert.Empty(Messages);
+                DataTable rows = (DataTable)Field<DataGridView>(form, "dgvDetails").DataSource;
+                Assert.NotNull(rows);
+                Assert.Single(rows.Select("Recordid = " + rx));
+            }
+        }
+
+        /// <summary>
+        /// Reports > Refill Reminder: an Rx with no refills left is listed under its prescriber on
+        /// Refill Request Summary; a double click on the prescriber lists the Rx with its
+        /// patient's phone.
+        /// </summary>
+        [Fact]
+        public void RefillRequestSummaryListsThePrescribersRxOnDoubleClick()
+        {
+            GlobalVariables.CurrentDate = DateTime.Now.Date;
+            string prescriber = Insert("insert into rx_prescriber (PrescriberName, LName, FName, Active_Presciber) values ('REQUEST, RITA', 'REQUEST', 'RITA', 1)");
+            string patient = Insert("insert into rx_patient (PName, status, PatientType, Phone) values ('NOREFILL, NORA', 1, 233, '5125550199')");
+            Rxprocessing saved = new Rxprocessing
+            {
+                RecordID = "0", ParentRxID = "0", PatientID = patient, PrescriberID = prescriber, DrugID = "0", InsurancePlanID = "0",
+                WrittenDate = DateTime.Today.AddDays(-25), FillDate = DateTime.Today.AddDays(-25), ExpiryDate = DateTime.Today.AddYears(1), Days = 30, QtyOrdered = 30, QtyFilled = 30, Refills = 0,
+                DAW = "0", SigCode = "1 TAB PO QD", SigInfo = "1 TAB PO QD", RxOrigin = "1", Labels = "1", Total = 15, Copay = 15,
+                Status = "1", ProfileOnly = "0", AutoRefill = "0", AutoRefillRequest = "0", PrintOnMar = "0", ControlClass = "1", RxStatus = "5", UserID = "1"
+            };
+            string rx = saved.SaveRx().Rows[0]["RecordID"].ToString();
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuRefillReminder_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single();
+                Field<DateTimePicker>(form, "dtpTo").Value = DateTime.Today.AddDays(10);
+                Click(form, "btnGenReport_Click");
+                DataGridView summary = Field<DataGridView>(form, "dgvRequiredSummary");
+                int row = summary.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["PrescriberID"].Value.ToString() == prescriber).Index;
+                form.GetType().GetMethod("dgvRequiredSummary_CellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { summary, new DataGridViewCellEventArgs(summary.Columns["Prescriber"].Index, row) });
+                Assert.Empty(Messages);
+                DataRow listed = ((DataTable)Field<DataGridView>(form, "dgvRequiredDetail").DataSource).Select("RecordId = " + rx).Single();
+                Assert.Equal("NOREFILL, NORA", listed["PatientName"]);
+                Assert.Equal("5125550199", listed["Phone"]);
+            }
+        }
+
+        /// <summary>
+        /// Reports > Summary > Drug Usage Summary with the class Narcotic ticked lists the day's Rx
+        /// of the drug saved with control class C2, and with Compound ticked the Rx of the compound
+        /// drug, not the regular one.
+        /// </summary>
+        [Fact]
+        public void DrugUsageSummaryListsTheNarcoticAndCompoundDrugsOfTheirClass()
+        {
+            foreach (string[] drug in new[] { new[] { "USAGOL REGULAR", "1", "0" }, new[] { "USAGOL C2", "3", "0" }, new[] { "USAGOL CREAM", "1", "1" } })
+            {
+                string id = Insert("insert into rx_drug (Drug_Name, NDC_ProductID, Control_Class, Compound_Drug, Status, Active_Drug) values ('" + drug[0] + "', '5555696960" + drug[1] + drug[2] + "', " + drug[1] + ", '" + drug[2] + "', 1, 1)");
+                string rx = SaveRx("USAGE, " + drug[0].Substring(7), null, "5", "0", DateTime.Today);
+                Rows("update rx_process set drugid = @D where recordid = @R", "@D", int.Parse(id), "@R", int.Parse(rx));
+            }
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuDrSummary_Click");
+                DrugUsageSummary form = Field<Panel>(window, "panel___Container").Controls.OfType<DrugUsageSummary>().Single();
+                CheckedListBox classes = Field<CheckedListBox>(form, "chkClass");
+                foreach (int ticked in new[] { 1, 2 })
+                {
+                    classes.SetItemChecked(3 - ticked, false);
+                    classes.SetItemChecked(ticked, true);
+                    Click(form, "btnGetData_Click_1");
+                    Assert.Empty(Messages);
+                    Assert.Equal(ticked == 1 ? "USAGOL C2" : "USAGOL CREAM", ((DataTable)Field<DataGridView>(form, "dgvReport").DataSource).Rows.Cast<DataRow>()
+                        .Select(r => r["Drug Name"].ToString()).Single(n => n.StartsWith("USAGOL")));
+                }
+            }
+        }
+
+        /// <summary>
+        /// Reports > RTS/Will Call Report, Print Summary of the Will Call list: the columns picked,
+        /// the preview's document draws the list on its page.
+        /// </summary>
+        [Fact]
+        public void RtsWillCallPrintSummaryDrawsTheList()
+        {
+            SaveRx("WILLPRINT, WANDA", null, "5", "0", DateTime.Today);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "stockReturnWillCallReportToolStripMenuItem_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Click(form, "btnGenerate_Click");
+                PrintsItsGrid(form, "btnPrintSummary_Click", "dgvWillCall");
+            }
+            Assert.Empty(Messages);
+        }
     }
 }
