@@ -633,6 +633,49 @@ namespace GARLADOR.Tests
                 Assert.Equal(new object[] { "25.00", "0.00", "20.00", "0.00" }, amounts);
             }
         }
+
+        /// <summary>
+        /// Acct Mgmt > Charge Account Adjustment: a charge of one account opened from Display, then
+        /// Add and an adjustment of 7 typed for another account: it is saved for that account, and
+        /// the opened charge's Rx stays on its own account.
+        /// </summary>
+        [Fact]
+        public void AdjustmentAddedAfterOpeningAChargeIsSaved()
+        {
+            long opened = OpenAccount("OPENED, OLGA", 0);
+            ChargeCopay(opened, 16m, GlobalVariables.CurrentDate);
+            long billing = OpenAccount("ADDED, ADAM", 0);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "setChargeAccountOpeningBalToolStripMenuItem_Click");
+                Form screen = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single();
+                Click(screen, "btnDisplay_Click");
+                Controls.SearchCombo shown = Field<Controls.SearchCombo>(screen, "txtPatientNameDisplay");
+                shown.TextBox1.Text = "OPENED, OLGA";
+                shown.Tag = opened.ToString();
+                Click(screen, "btnSearchPatient_Click");
+                DataGridView list = Field<DataGridView>(screen, "dgvSearch");
+                screen.GetType().GetMethod("dgvSearch_CellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { list, new DataGridViewCellEventArgs(list.Columns["Particular"].Index, 0) });
+
+                Click(screen, "btnAdd_Click");
+                Controls.NumGARLADORCtrl amount = Field<Controls.NumGARLADORCtrl>(screen, "txtAmount");
+                Controls.SearchCombo patient = Field<Controls.SearchCombo>(screen, "txtPName");
+                patient.TextBox1.Focus();
+                patient.TextBox1.Text = "ADDED, ADAM";
+                patient.Tag = billing.ToString();
+                amount.textBox1.Focus();
+                Field<ComboBox>(screen, "cmbGroups").SelectedIndex = 1;
+                amount.textBox1.Text = "7";
+                Set(screen, "txtParticular", "OPENING BALANCE");
+                Click(screen, "btnInsPlanSave_Click");
+            }
+            Assert.Equal(new[] { "Saved Successfully." }, Messages);
+            Assert.Equal(7m, Balance(billing));
+            Assert.Equal(16m, Balance(opened));
+            Assert.Equal(opened.ToString(), DB.GetData("select billingid from rx_process where patientid = (select patientid from rx_billing where recordid = " + opened + ")").Rows[0][0].ToString());
+        }
     }
 
     /// <summary>A charge account opened as the program opens one: with a patient brought from another store.</summary>

@@ -363,6 +363,8 @@ namespace BelmeRix.AccountReceivables
 
 
                 ChargeAccID = "";
+                rxid = "";
+                isUpdateData = false;
             }
             catch (Exception Ex)
             {
