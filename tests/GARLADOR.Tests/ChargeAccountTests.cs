@@ -676,6 +676,39 @@ namespace GARLADOR.Tests
             Assert.Equal(16m, Balance(opened));
             Assert.Equal(opened.ToString(), DB.GetData("select billingid from rx_process where patientid = (select patientid from rx_billing where recordid = " + opened + ")").Rows[0][0].ToString());
         }
+
+        /// <summary>
+        /// Acct Mgmt > Charge Account Group Payment: Generate for a group paid 10, then for a group
+        /// not paid yet: the second shows its own balance and no payment received or amount due
+        /// of the first.
+        /// </summary>
+        [Fact]
+        public void GroupPaymentShowsNoPaymentOfTheGroupShownBefore()
+        {
+            long paid = Insert("insert into rx_chargeaccountgroup (GroupName, status, BillingMode) values ('PINE VIEW', 1, 884)");
+            long unpaid = Insert("insert into rx_chargeaccountgroup (GroupName, status, BillingMode) values ('CEDAR VIEW', 1, 884)");
+            ChargeCopay(OpenAccount("PINE, PAT", paid), 30m, GlobalVariables.CurrentDate);
+            ChargeCopay(OpenAccount("CEDAR, CAL", unpaid), 12m, GlobalVariables.CurrentDate);
+            using (PatientPayment form = new PatientPayment { BillingID = paid.ToString(), PName = "PINE VIEW", type = "groupPayment", IsFromGroupPayment = true, PBalance = "30" })
+            {
+                Pay(form, "10", "CASH");
+            }
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuGroupAccountBalance_Click");
+                ChargeAccGroupPayment screen = Field<Panel>(window, "panel___Container").Controls.OfType<ChargeAccGroupPayment>().Single();
+                Field<ComboBox>(screen, "cmbGroup").SelectedValue = paid.ToString();
+                Click(screen, "btnGenStatement_Click_1");
+                Assert.Equal("Total Amount Due : 20.00", Field<Label>(screen, "lblTotalDue").Text);
+                Field<ComboBox>(screen, "cmbGroup").SelectedValue = unpaid.ToString();
+                Click(screen, "btnGenStatement_Click_1");
+                Assert.Equal("Total Balance : 12.00", Field<Label>(screen, "lblTotalBalance").Text);
+                Assert.Equal("", Field<Label>(screen, "lblTotalPayment").Text);
+                Assert.Equal("", Field<Label>(screen, "lblTotalDue").Text);
+            }
+        }
     }
 
     /// <summary>A charge account opened as the program opens one: with a patient brought from another store.</summary>

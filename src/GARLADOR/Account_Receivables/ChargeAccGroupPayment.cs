@@ -652,6 +652,8 @@ namespace GARLADOR.Account_Receivables
                     }
 
                     lblTotalBalance.Text = "Total Balance : " + string.Format("{0:0.00}", Convert.ToDouble(totalbalance));
+                    lblTotalPayment.Text = "";
+                    lblTotalDue.Text = "";
                     DataTable dtpayment = BLL.DB.GetData("select sum(convert(money,isnull(amtcredited,0))) as 'AmountPaid' from rx_chargeaccgrouptransaction where  BillingID='"+ cmbGroup.SelectedValue.ToString().Replace("'", "''") +"' and status = '1' ");
                     if (dtpayment.Rows.Count > 0)
                     {
