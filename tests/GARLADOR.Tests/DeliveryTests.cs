@@ -233,5 +233,38 @@ namespace GARLADOR.Tests
                 Assert.Matches(@"PatPaid\s*: 8\.50\r?\n", Field<Reportview>(form, "objReportview").Rpt.Controls.OfType<System.Windows.Forms.TextBox>().Single().Text);
             }
         }
+
+        /// <summary>
+        /// Delivery Log: Show, one Rx ticked and printed for a driver; Print again with the Rx left
+        /// on the list not ticked says No Record Selected, as the first Print would.
+        /// </summary>
+        [Fact]
+        public void SecondPrintWithNoRxTickedSaysNoRecordSelected()
+        {
+            GlobalVariables.CurrentDate = DateTime.Now.Date;
+            GlobalVariables.PharmacyName = "";
+            string patient = Rows("insert into rx_patient (PName, status) values ('TWICE, TOM', 1); select convert(int, scope_identity()) as 'ID'").Rows[0]["ID"].ToString();
+            foreach (string rxNo in new[] { "770101-0", "770102-0" })
+            {
+                Rows("insert into rx_process (patientid, drugid, RxPrintID, Copay, fill_date, rxstatus, Dispense_Status, status) values (@P, 0, @No, 5, getdate(), 5, 2, 1)", "@P", int.Parse(patient), "@No", rxNo);
+            }
+            Rows("insert into RX_DeliveryDriver (DriverName, Status) values ('DRIVER, TED', 1)");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "deliveryLogToolStripMenuItem_Click");
+                System.Windows.Forms.Form form = Field<System.Windows.Forms.Panel>(window, "panel___Container").Controls.OfType<System.Windows.Forms.Form>().First();
+                Click(form, "btnShow_Click");
+                System.Windows.Forms.DataGridView grid = Field<System.Windows.Forms.DataGridView>(form, "dgvList");
+                ClickCell(grid, "Rx#", grid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Single(r => r.Cells["Rx#"].Value.ToString() == "770101-0").Index);
+                System.Windows.Forms.ComboBox drivers = Field<System.Windows.Forms.ComboBox>(form, "cmbDeliveryDeriver");
+                drivers.SelectedIndex = drivers.Items.Cast<object>().Select(drivers.GetItemText).ToList().IndexOf("DRIVER, TED");
+                AdminTests.WithDialog<System.Windows.Forms.Form>(d => d.Close(), () => Click(form, "btnPrint_Click"));
+                Assert.Contains("770102-0", grid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Select(r => r.Cells["Rx#"].Value.ToString()));
+                Click(form, "btnPrint_Click");
+            }
+            Assert.Equal(new[] { "No Record Selected" }, Messages);
+        }
     }
 }

@@ -1966,6 +1966,7 @@ namespace GARLADOR.DispenceDelivery
                 try
                 {
                     isPreview = false;
+                    Res = 0;
                     Cursor.Current = Cursors.WaitCursor;
                     if (dgvList.Rows.Count > 0)
                     {
