@@ -709,6 +709,39 @@ namespace GARLADOR.Tests
                 Assert.Equal("", Field<Label>(screen, "lblTotalDue").Text);
             }
         }
+
+        /// <summary>
+        /// Acct Mgmt > Charge Account Reports > Charge Account Payment History Report: Generate for a
+        /// patient, then Search By Group ticked and no group picked: Generate and View Deleted say
+        /// Invalid billing address, as they do before any patient was picked.
+        /// </summary>
+        [Fact]
+        public void PaymentHistoryByGroupWithNoGroupPickedAsksForOne()
+        {
+            long billing = OpenAccount("BEFORE, BEA", 0);
+            ChargeCopay(billing, 30m, GlobalVariables.CurrentDate);
+            using (PatientPayment form = new PatientPayment { BillingID = billing.ToString(), PName = "BEFORE, BEA" })
+            {
+                Pay(form, "20", "CASH");
+            }
+            Messages.Clear();
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                Form screen = WithAccountPicked<BelmeRix.AccountReceivables.ChargeAccPaymentHistoryReport>(window, "chargeAccHistoryReportToolStripMenuItem_Click", "BEFORE, BEA", billing);
+                foreach (string button in new[] { "btnViewDeleted_Click", "btnGenReport_Click" })
+                {
+                    Field<CheckBox>(screen, "chkSearchFrom").Checked = false;
+                    Controls.SearchCombo patient = Field<Controls.SearchCombo>(screen, "txtPatienName");
+                    patient.TextBox1.Text = "BEFORE, BEA";
+                    patient.Tag = billing.ToString();
+                    Click(screen, "btnGenReport_Click");
+                    Assert.Contains(Field<DataGridView>(screen, "dgvSearch").Rows.Cast<DataGridViewRow>(), r => r.Cells["Perticular"].Value.ToString() == "PAYMENT BY CASH");
+                    Field<CheckBox>(screen, "chkSearchFrom").Checked = true;
+                    Click(screen, button);
+                }
+            }
+            Assert.Equal(new[] { "Invalid billing address..!!", "Invalid billing address..!!" }, Messages);
+        }
     }
 
     /// <summary>A charge account opened as the program opens one: with a patient brought from another store.</summary>

@@ -256,6 +256,7 @@ namespace BelmeRix.AccountReceivables
         /// <param name="e"></param>
         private void btnGenReport_Click(object sender, EventArgs e)
         {
+            PatientID = "";
             // validation -- to check the value exist in the text box
             if (txtPatienName.TextBox1.Text != "" && txtPatienName.Tag.ToString()!="")
             {
@@ -269,8 +270,7 @@ namespace BelmeRix.AccountReceivables
             {
                 PatientID = cmbGroup.SelectedValue.ToString();// Biller ID
             }
-            // PatientID is a form field, so it still holds any id set by an earlier click when
-            // neither control supplies a new one.
+            // Neither control supplies an id: no patient or group is picked.
             if (PatientID == "")
             {
                 v.MsgBox("Invalid billing address..!!");
@@ -554,6 +554,7 @@ namespace BelmeRix.AccountReceivables
 
         private void btnViewDeleted_Click(object sender, EventArgs e)
         {
+            PatientID = "";
             // validation -- to check the value exist in the text box
             if (txtPatienName.TextBox1.Text != "" && txtPatienName.Tag.ToString() != "")
             {
