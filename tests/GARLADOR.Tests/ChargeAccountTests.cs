@@ -633,6 +633,115 @@ namespace GARLADOR.Tests
                 Assert.Equal(new object[] { "25.00", "0.00", "20.00", "0.00" }, amounts);
             }
         }
+
+        /// <summary>
+        /// Acct Mgmt > Charge Account Adjustment: a charge of one account opened from Display, then
+        /// Add and an adjustment of 7 typed for another account: it is saved for that account, and
+        /// the opened charge's Rx stays on its own account.
+        /// </summary>
+        [Fact]
+        public void AdjustmentAddedAfterOpeningAChargeIsSaved()
+        {
+            long opened = OpenAccount("OPENED, OLGA", 0);
+            ChargeCopay(opened, 16m, GlobalVariables.CurrentDate);
+            long billing = OpenAccount("ADDED, ADAM", 0);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "setChargeAccountOpeningBalToolStripMenuItem_Click");
+                Form screen = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single();
+                Click(screen, "btnDisplay_Click");
+                Controls.SearchCombo shown = Field<Controls.SearchCombo>(screen, "txtPatientNameDisplay");
+                shown.TextBox1.Text = "OPENED, OLGA";
+                shown.Tag = opened.ToString();
+                Click(screen, "btnSearchPatient_Click");
+                DataGridView list = Field<DataGridView>(screen, "dgvSearch");
+                screen.GetType().GetMethod("dgvSearch_CellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { list, new DataGridViewCellEventArgs(list.Columns["Particular"].Index, 0) });
+
+                Click(screen, "btnAdd_Click");
+                Controls.NumGARLADORCtrl amount = Field<Controls.NumGARLADORCtrl>(screen, "txtAmount");
+                Controls.SearchCombo patient = Field<Controls.SearchCombo>(screen, "txtPName");
+                patient.TextBox1.Focus();
+                patient.TextBox1.Text = "ADDED, ADAM";
+                patient.Tag = billing.ToString();
+                amount.textBox1.Focus();
+                Field<ComboBox>(screen, "cmbGroups").SelectedIndex = 1;
+                amount.textBox1.Text = "7";
+                Set(screen, "txtParticular", "OPENING BALANCE");
+                Click(screen, "btnInsPlanSave_Click");
+            }
+            Assert.Equal(new[] { "Saved Successfully." }, Messages);
+            Assert.Equal(7m, Balance(billing));
+            Assert.Equal(16m, Balance(opened));
+            Assert.Equal(opened.ToString(), DB.GetData("select billingid from rx_process where patientid = (select patientid from rx_billing where recordid = " + opened + ")").Rows[0][0].ToString());
+        }
+
+        /// <summary>
+        /// Acct Mgmt > Charge Account Group Payment: Generate for a group paid 10, then for a group
+        /// not paid yet: the second shows its own balance and no payment received or amount due
+        /// of the first.
+        /// </summary>
+        [Fact]
+        public void GroupPaymentShowsNoPaymentOfTheGroupShownBefore()
+        {
+            long paid = Insert("insert into rx_chargeaccountgroup (GroupName, status, BillingMode) values ('PINE VIEW', 1, 884)");
+            long unpaid = Insert("insert into rx_chargeaccountgroup (GroupName, status, BillingMode) values ('CEDAR VIEW', 1, 884)");
+            ChargeCopay(OpenAccount("PINE, PAT", paid), 30m, GlobalVariables.CurrentDate);
+            ChargeCopay(OpenAccount("CEDAR, CAL", unpaid), 12m, GlobalVariables.CurrentDate);
+            using (PatientPayment form = new PatientPayment { BillingID = paid.ToString(), PName = "PINE VIEW", type = "groupPayment", IsFromGroupPayment = true, PBalance = "30" })
+            {
+                Pay(form, "10", "CASH");
+            }
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuGroupAccountBalance_Click");
+                ChargeAccGroupPayment screen = Field<Panel>(window, "panel___Container").Controls.OfType<ChargeAccGroupPayment>().Single();
+                Field<ComboBox>(screen, "cmbGroup").SelectedValue = paid.ToString();
+                Click(screen, "btnGenStatement_Click_1");
+                Assert.Equal("Total Amount Due : 20.00", Field<Label>(screen, "lblTotalDue").Text);
+                Field<ComboBox>(screen, "cmbGroup").SelectedValue = unpaid.ToString();
+                Click(screen, "btnGenStatement_Click_1");
+                Assert.Equal("Total Balance : 12.00", Field<Label>(screen, "lblTotalBalance").Text);
+                Assert.Equal("", Field<Label>(screen, "lblTotalPayment").Text);
+                Assert.Equal("", Field<Label>(screen, "lblTotalDue").Text);
+            }
+        }
+
+        /// <summary>
+        /// Acct Mgmt > Charge Account Reports > Charge Account Payment History Report: Generate for a
+        /// patient, then Search By Group ticked and no group picked: Generate and View Deleted say
+        /// Invalid billing address, as they do before any patient was picked.
+        /// </summary>
+        [Fact]
+        public void PaymentHistoryByGroupWithNoGroupPickedAsksForOne()
+        {
+            long billing = OpenAccount("BEFORE, BEA", 0);
+            ChargeCopay(billing, 30m, GlobalVariables.CurrentDate);
+            using (PatientPayment form = new PatientPayment { BillingID = billing.ToString(), PName = "BEFORE, BEA" })
+            {
+                Pay(form, "20", "CASH");
+            }
+            Messages.Clear();
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                Form screen = WithAccountPicked<BelmeRix.AccountReceivables.ChargeAccPaymentHistoryReport>(window, "chargeAccHistoryReportToolStripMenuItem_Click", "BEFORE, BEA", billing);
+                foreach (string button in new[] { "btnViewDeleted_Click", "btnGenReport_Click" })
+                {
+                    Field<CheckBox>(screen, "chkSearchFrom").Checked = false;
+                    Controls.SearchCombo patient = Field<Controls.SearchCombo>(screen, "txtPatienName");
+                    patient.TextBox1.Text = "BEFORE, BEA";
+                    patient.Tag = billing.ToString();
+                    Click(screen, "btnGenReport_Click");
+                    Assert.Contains(Field<DataGridView>(screen, "dgvSearch").Rows.Cast<DataGridViewRow>(), r => r.Cells["Perticular"].Value.ToString() == "PAYMENT BY CASH");
+                    Field<CheckBox>(screen, "chkSearchFrom").Checked = true;
+                    Click(screen, button);
+                }
+            }
+            Assert.Equal(new[] { "Invalid billing address..!!", "Invalid billing address..!!" }, Messages);
+        }
     }
 
     /// <summary>A charge account opened as the program opens one: with a patient brought from another store.</summary>
