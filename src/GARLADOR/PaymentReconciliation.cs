@@ -479,13 +479,11 @@ namespace GARLADOR
             {
                 if (dgvSearch.Rows.Count > 0)
                 {
+                    res = 0;
                     for (int i = 0; i < dgvSearch.Rows.Count; i++)
                     {
                         if (Convert.ToBoolean(dgvSearch.Rows[i].Cells["Select"].Value))
                         {
-                            // res is a form field and is never set back to 0. After the first run
-                            // with a selection, a later click with nothing checked skips the
-                            // "Please Select" message and still shows the success message.
                             res = 1;
                             objReport.RecordId = Convert.ToInt64(dgvSearch.Rows[i].Cells["RecordID"].Value.ToString());
                             // Status "2" matches the "Over Paid" entry at index 2 of cmbStatus,
@@ -523,6 +521,7 @@ namespace GARLADOR
             {
                 if (dgvSearch.Rows.Count > 0)
                 {
+                    res = 0;
                     for (int i = 0; i < dgvSearch.Rows.Count; i++)
                     {
                         if (Convert.ToBoolean(dgvSearch.Rows[i].Cells["Select"].Value))

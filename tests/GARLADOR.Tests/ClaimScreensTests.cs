@@ -552,5 +552,31 @@ namespace GARLADOR.Tests
             Assert.Contains("SPL - Secondry Plan", listed);
             Assert.Empty(Messages);
         }
+
+        /// <summary>
+        /// Recon > Payment Reconciliation: one of two paid Rxs ticked and marked Over Paid; Under
+        /// Paid pressed next with no Rx ticked asks for one, and marks nothing under paid.
+        /// </summary>
+        [Fact]
+        public void UnderPaidWithNoRxTickedAfterAnOverPaidAsksForOne()
+        {
+            string[] rxs = { QueuedRx("RECONOVER"), QueuedRx("RECONUNDER") };
+            foreach (string rx in rxs)
+            {
+                Assert.True(new Rxprocessing().ChangeRxStatus("1", rx, "3", "10.00", "37.75", "2.25", "35.50", "1"));
+            }
+            using (ProcessRx window = OpenWindow())
+            {
+                Click(window, "tlstripMenuPaymentReconcillation_Click");
+                PaymentReconciliation form = Field<Panel>(window, "panel___Container").Controls.OfType<PaymentReconciliation>().Single();
+                Click(form, "btnGenReport_Click");
+                Field<DataGridView>(form, "dgvSearch").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RxID"].Value.ToString() == rxs[0]).Cells["Select"].Value = true;
+                Click(form, "btnOverPaid_Click");
+                Assert.Equal("Selected Rxs over paid successfully..!!", Messages.Last());
+                Assert.Contains(Field<DataGridView>(form, "dgvSearch").Rows.Cast<DataGridViewRow>(), r => r.Cells["RxID"].Value.ToString() == rxs[1]);
+                Click(form, "btnUnderPaid_Click");
+                Assert.Equal("Please Select Record..!!", Messages.Last());
+            }
+        }
     }
 }
