@@ -742,6 +742,63 @@ namespace GARLADOR.Tests
             }
             Assert.Equal(new[] { "Invalid billing address..!!", "Invalid billing address..!!" }, Messages);
         }
+
+        /// <summary>
+        /// Acct Mgmt > Charge Account Payment Report: Gen Statement for a patient who paid, then for
+        /// a patient with no payment (Record Not Found), then Export: it says Record Not Found and
+        /// writes no file of the first patient's payments.
+        /// </summary>
+        [Fact]
+        public void PaymentReportExportsNothingAfterASearchWithNoRecord()
+        {
+            long paid = OpenAccount("PAYREP, PAULA", 0);
+            long unpaid = OpenAccount("PAYREP, URSULA", 0);
+            using (PatientPayment form = new PatientPayment { BillingID = paid.ToString(), PName = "PAYREP, PAULA" })
+            {
+                Pay(form, "20", "CASH");
+            }
+            Messages.Clear();
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                Form screen = WithAccountPicked<BelmeRix.AccountReceivables.ChargeAccountPaymentReport>(window, "chargeAccountPaymentReportToolStripMenuItem_Click", "PAYREP, PAULA", paid);
+                Field<DateTimePicker>(screen, "dtpFrom").Value = GlobalVariables.CurrentDate.AddDays(-1);
+                Field<DateTimePicker>(screen, "dtpTo").Value = GlobalVariables.CurrentDate;
+                Click(screen, "btnGenStatement_Click");
+                Assert.Empty(Messages);
+                Controls.SearchCombo patient = Field<Controls.SearchCombo>(screen, "txtPatienName");
+                patient.TextBox1.Text = "PAYREP, URSULA";
+                patient.Tag = unpaid.ToString();
+                Click(screen, "btnGenStatement_Click");
+                Click(screen, "btnExport_Click");
+            }
+            Assert.Equal(new[] { "Record Not Found..!!", "Record Not Found..!!" }, Messages);
+        }
+
+        /// <summary>
+        /// Acct Mgmt > Charge Account Payment Receive Report, Search All: Generate for this month's
+        /// charges, then for a month long past with none: the totals of the first are not shown
+        /// for the second.
+        /// </summary>
+        [Fact]
+        public void PaymentReceiveReportShowsNoTotalsOfTheRunBefore()
+        {
+            ChargeCopay(OpenAccount("RECEIVE, RITA", 0), 25m, GlobalVariables.CurrentDate);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "chargeAccountPaymentReceiveReportToolStripMenuItem_Click");
+                Form screen = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.AccountReceivables.ChgAccPaymentReceiveReport>().Single();
+                Click(screen, "btnGenReport_Click");
+                Assert.StartsWith("Total Amount Billed : ", Field<TextBox>(screen, "lblBalance").Text);
+                Field<DateTimePicker>(screen, "DtpFromDate").Value = new DateTime(2001, 1, 1);
+                Field<DateTimePicker>(screen, "DtpToDate").Value = new DateTime(2001, 1, 31);
+                Click(screen, "btnGenReport_Click");
+                Assert.Equal("", Field<TextBox>(screen, "lblBalance").Text);
+                Assert.Equal("", Field<TextBox>(screen, "lblReceive").Text);
+                Assert.Equal("", Field<TextBox>(screen, "lblDifference").Text);
+            }
+        }
     }
 
     /// <summary>A charge account opened as the program opens one: with a patient brought from another store.</summary>

@@ -214,9 +214,10 @@ namespace BelmeRix.AccountReceivables
                 else {
                     labelVisiblesettings(false);
                     v.MsgBox("Record Not Found..!!");
-                    // Clearing the empty table does not touch the grid's DataSource, so a previous
-                    // result stays bound while the grid is hidden.
+                    // The grid is emptied too, so a previous result does not stay bound while
+                    // the grid is hidden (Export would write it).
                     dtCompare.Clear();
+                    this.dgvDisplayPrint.DataSource = null;
                     this.dgvDisplayPrint.Visible = false;
                     this.txtPatienName.TextBox1.Focus();
                     this.txtPatienName.TextBox1.SelectAll();
@@ -325,7 +326,7 @@ namespace BelmeRix.AccountReceivables
             try {
                 Cursor.Current = Cursors.WaitCursor;
                 // Export runs only when the grid holds rows. After a search with no results the
-                // grid is hidden but may still contain earlier rows.
+                // grid is hidden and empty.
                 if (this.dgvDisplayPrint.Rows.Count > 0) {
                     GARLADOR.ClsGeneral.ExportReport(this.dgvDisplayPrint, "ChargeAccountPaymentReport", this.progressBar1);
                 }

@@ -188,8 +188,11 @@ namespace BelmeRix.AccountReceivables
                     dgvSearch.Visible = false;
 
                     // The SUM columns come back NULL when no transaction matches, so IsNumeric
-                    // fails and the three labels keep the text of the previous run rather than
-                    // showing zeros.
+                    // fails; the three labels are cleared first so they do not keep the text of
+                    // the previous run.
+                    lblReceive.Text = "";
+                    lblBalance.Text = "";
+                    lblDifference.Text = "";
                     if (GARLADOR.ClsGeneral.IsNumeric(dt.Rows[0]["AmtReceived"].ToString().Trim()) && GARLADOR.ClsGeneral.IsNumeric(dt.Rows[0]["AmtBilled"].ToString().Trim()))
                     {
                         lblReceive.Text = "Total Amount Received : " + string.Format("{0:0.00}", Convert.ToDecimal(dt.Rows[0]["AmtReceived"].ToString().Trim()));
