@@ -944,5 +944,37 @@ namespace GARLADOR.Tests
                 Assert.Contains(Field<DataGridView>(form, "DGVsearchDrug").Rows.Cast<DataGridViewRow>(), r => r.Cells.Cast<DataGridViewCell>().Any(c => Convert.ToString(c.Value) == "METHADONE 10MG AUDITED ROW"));
             }
         }
+
+        /// <summary>
+        /// Wholesaler Invoice Import for McKesson, opened from the main window: of an invoice of two
+        /// known drugs, one line ticked and Verify &amp; Update (the other left, the list of remaining
+        /// lines shown), then Invoice History, Cancel, the other line ticked and Verify &amp; Update
+        /// again: that drug's stock rises by its line too.
+        /// </summary>
+        [Fact]
+        public void WholesalerImportTakesTheLineTickedAfterTheRemainingListIsLeft()
+        {
+            Vendor vendor = new Vendor { VendorName = "MCKESSON SEQ", VendorAccNo = "MCK-SEQ", Status = "1" };
+            vendor.AddVendor(vendor);
+            string first = DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Qty_In_Hand, Status) values ('SEQFIRST 10MG MCK', '00378990101', '10', 1); select convert(int, scope_identity())").Rows[0][0].ToString();
+            string second = DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Qty_In_Hand, Status) values ('SEQSECOND 20MG MCK', '00378990202', '10', 1); select convert(int, scope_identity())").Rows[0][0].ToString();
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                BelmeRix.Inventory.WholsellerInvoiceImport form = PickMcKessonInvoice(window, vendor,
+                    McKessonLine("123456", "9101", "00378990101", "3334445", "SEQFIRST 10MG MCK", "1", "EA", "50", "2.00"),
+                    McKessonLine("123456", "9101", "00378990202", "5556667", "SEQSECOND 20MG MCK", "1", "EA", "40", "3.00"));
+                DataGridView grid = Field<DataGridView>(form, "dgvInvoice");
+                grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["itemdescriptionbrand"].Value.ToString() == "SEQFIRST 10MG MCK").Cells["Select"].Value = true;
+                Click(form, "btnUpdate_Click");
+                Assert.Equal(60m, OnHand(first));
+                Click(form, "btnHistory_Click");
+                Click(form, "button6_Click");
+                grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["itemdescriptionbrand"].Value.ToString() == "SEQSECOND 20MG MCK").Cells["Select"].Value = true;
+                Click(form, "btnUpdate_Click");
+            }
+            Assert.Equal(50m, OnHand(second));
+        }
     }
 }

@@ -489,6 +489,9 @@ namespace BelmeRix.Inventory
 
         private void GetInvoiceData(bool showMsg, int IsImport, bool Onload)
         {
+            // The plain invoice list replaces the list of remaining lines, so Verify & Update
+            // takes its ticked lines again.
+            IsRemainData = false;
 
             if (cmbVendor.Text.ToString().ToLower().Trim().Contains("cardinal") == true)
             {
