@@ -799,6 +799,56 @@ namespace GARLADOR.Tests
                 Assert.Equal("", Field<TextBox>(screen, "lblDifference").Text);
             }
         }
+
+        /// <summary>
+        /// Acct Mgmt > Charge Account Adjustment, Display: a patient's charges listed, then a patient
+        /// with none (Record not found), then Print; and the first patient's only charge opened and
+        /// deleted (Record not found), then Print: each time it says Invalid Record and previews no
+        /// list of charges.
+        /// </summary>
+        [Fact]
+        public void AdjustmentPrintAfterRecordNotFoundPreviewsNoCharges()
+        {
+            long listed = OpenAccount("ADJPRINT, LISA", 0);
+            ChargeCopay(listed, 9m, GlobalVariables.CurrentDate);
+            long none = OpenAccount("ADJPRINT, NORA", 0);
+            bool previewed = false;
+            using (ProcessRx window = new ProcessRx(0))
+            using (Timer timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (PrintPreviewDialog preview in Application.OpenForms.OfType<PrintPreviewDialog>().Where(f => f.Visible).ToList())
+                    {
+                        previewed = true;
+                        preview.Close();
+                    }
+                };
+                timer.Start();
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "setChargeAccountOpeningBalToolStripMenuItem_Click");
+                Form screen = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single();
+                Click(screen, "btnDisplay_Click");
+                Controls.SearchCombo shown = Field<Controls.SearchCombo>(screen, "txtPatientNameDisplay");
+                foreach (long billing in new[] { listed, none })
+                {
+                    shown.TextBox1.Text = billing == listed ? "ADJPRINT, LISA" : "ADJPRINT, NORA";
+                    shown.Tag = billing.ToString();
+                    Click(screen, "btnSearchPatient_Click");
+                }
+                Click(screen, "btnPrint_Click");
+                shown.TextBox1.Text = "ADJPRINT, LISA";
+                shown.Tag = listed.ToString();
+                Click(screen, "btnSearchPatient_Click");
+                DataGridView list = Field<DataGridView>(screen, "dgvSearch");
+                screen.GetType().GetMethod("dgvSearch_CellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { list, new DataGridViewCellEventArgs(list.Columns["Particular"].Index, 0) });
+                Click(screen, "btnInsPlanDelete_Click");
+                Click(screen, "btnPrint_Click");
+            }
+            Assert.False(previewed);
+            Assert.Equal(new[] { "Record not found..!!", "Invalid Record..!!", "Record not found..!!", "Invalid Record..!!" }, Messages);
+        }
     }
 
     /// <summary>A charge account opened as the program opens one: with a patient brought from another store.</summary>

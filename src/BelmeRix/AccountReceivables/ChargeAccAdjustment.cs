@@ -249,6 +249,7 @@ namespace BelmeRix.AccountReceivables
                     else
                     {
                         Validation.v.MsgBox("Record not found..!!");
+                        dgvSearch.DataSource = null;
                         dgvSearch.Visible = false;
                         pnlList.Visible = true;
                         grpControlList.Visible = false;
@@ -987,6 +988,7 @@ namespace BelmeRix.AccountReceivables
                             else
                             {
                                 Validation.v.MsgBox("Record not found..!!");
+                                dgvSearch.DataSource = null;
                                 dgvSearch.Visible = false;
                                 pnlList.Visible = true;
                                 grpControlList.Visible = false;
