@@ -578,5 +578,34 @@ namespace GARLADOR.Tests
                 Assert.Equal("Please Select Record..!!", Messages.Last());
             }
         }
+
+        /// <summary>
+        /// Patient > Merge Patient: a From patient with an Rx picked lists that Rx; another From
+        /// patient, with no Rx, picked next lists no Rx, not the first patient's.
+        /// </summary>
+        [Fact]
+        public void MergePatientListsNoRxOfTheFromPatientPickedBefore()
+        {
+            string rx = QueuedRx("MERGEWITHRX");
+            string withRx = DB.GetData("select PatientID from rx_process where RecordID = " + rx).Rows[0][0].ToString();
+            string noRx = Insert("insert into rx_patient (PName, FName, LName, DOB, gender, Zip, status) values ('MERGENORX, QUINN', 'QUINN', 'MERGENORX', '03/04/1961', 879, '10001', 1)");
+            using (ProcessRx window = OpenWindow())
+            {
+                Click(window, "mergePatientToolStripMenuItem_Click");
+                GARLADOR.MergePatient.MergePatient merge = Field<Panel>(window, "panel___Container").Controls.OfType<GARLADOR.MergePatient.MergePatient>().Single();
+                GARLADOR.Controls.SearchCombo box = Field<GARLADOR.Controls.SearchCombo>(merge, "txtFromPatientName");
+                DataGridView grid = Field<DataGridView>(merge, "DgvSearch");
+                foreach (var pick in new[] { Tuple.Create("MERGEWITHRX, QUINN", withRx, 1), Tuple.Create("MERGENORX, QUINN", noRx, 0) })
+                {
+                    box.locktextchange = true;
+                    box.TextBox1.Text = pick.Item1;
+                    box.locktextchange = false;
+                    box.Tag = pick.Item2;
+                    typeof(GARLADOR.MergePatient.MergePatient).GetMethod("txtPatientName_Leave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(merge, new object[] { box.TextBox1, EventArgs.Empty });
+                    Assert.Equal(pick.Item1, Field<Label>(merge, "lblFromName").Text);
+                    Assert.Equal(pick.Item3, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                }
+            }
+        }
     }
 }

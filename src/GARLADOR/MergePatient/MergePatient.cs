@@ -172,6 +172,10 @@ namespace GARLADOR.MergePatient
                             DgvSearch.DataSource = DtRxPatient;
                             DGvSetting();
                         }
+                        else
+                        {
+                            DgvSearch.DataSource = null;
+                        }
                     }
                 }
             }
