@@ -277,5 +277,45 @@ namespace GARLADOR.Tests
             Assert.Equal("9 ELM ST|SPRINGFIELD|62701", string.Join("|", Rows("select Address, City, Zip from rx_prescriber where RecordID = @P", "@P", prescriber).Rows[0].ItemArray));
             Assert.Equal("", reasonAfter);
         }
+
+        /// <summary>
+        /// PDMP History, a sent report opened (double click): the fill ticked and Void pressed
+        /// sends the void; the tick taken off and Void pressed again asks for a record.
+        /// </summary>
+        [Fact]
+        public void SecondVoidWithNothingTickedAsksForARecord()
+        {
+            int rxId = NewControlledRx("VOIDAGAIN");
+            string fileName = "20240307";
+            string tcn = Process().GenerateRequest("4.2", rxId.ToString(), new DateTime(2024, 3, 4), new DateTime(2024, 3, 4), true, NewFolder(), ref fileName);
+            DataRow settings = Rows("select PMPFTPURL, FTPUserName, FTPPassword from RX_PhrmRxProsessing").Rows[0];
+            string folder = NewFolder(), directory = Environment.CurrentDirectory;
+            int[] ports;
+            using (System.Diagnostics.Process ftp = SqlServerFixture.StartStandIn("FtpServer", 1, p => p[0] + " \"" + folder + "pmp\" PMPUSER PMPPASS", "listening", out ports))
+            {
+                try
+                {
+                    Rows("update RX_PhrmRxProsessing set PMPFTPURL = @U, FTPUserName = 'PMPUSER', FTPPassword = 'PMPPASS'", "@U", "ftp://127.0.0.1:" + ports[0]);
+                    Environment.CurrentDirectory = folder;
+                    using (GARLADOR.Reports.PMPAllRxIdRecord form = new GARLADOR.Reports.PMPAllRxIdRecord { TransControlNo = tcn, RxId = rxId.ToString() })
+                    {
+                        form.Show();
+                        DataGridViewRow row = Field<DataGridView>(form, "dgvDisplay").Rows[0];
+                        row.Cells["Select"].Value = true;
+                        Click(form, "btnReverse_Click");
+                        Assert.Equal(1, Scalar("select count(*) from rx_pmpprocess where RefTCN = @T and Type = '04'", "@T", tcn));
+                        row.Cells["Select"].Value = false;
+                        Click(form, "btnReverse_Click");
+                        Assert.Equal("Please Select Record..!!", Messages.Last());
+                    }
+                }
+                finally
+                {
+                    Environment.CurrentDirectory = directory;
+                    Rows("update RX_PhrmRxProsessing set PMPFTPURL = @U, FTPUserName = @N, FTPPassword = @P", "@U", settings["PMPFTPURL"], "@N", settings["FTPUserName"], "@P", settings["FTPPassword"]);
+                    ftp.Kill();
+                }
+            }
+        }
     }
 }

@@ -209,14 +209,12 @@ namespace GARLADOR.Reports
                 TransDetail = "";
                 CompleteRequest = "";
                 AllRxId1 = "";
+                res = 0;
                 dtReverse = new DataTable();
                 for (int iLoop = 0; iLoop < dgvDisplay.Rows.Count; iLoop++)
                 {
                     if (Convert.ToBoolean(dgvDisplay.Rows[iLoop].Cells["Select"].Value))
                     {
-                        // Set once and never reset on this form, so after a first pass with a
-                        // selection, a later click with nothing ticked no longer shows the warning
-                        // below.
                         res = 1;
                         // Each selected row is looked up by the original TransControlNo plus its
                         // RecordID, with quotes doubled. A row that finds no stored record is
