@@ -266,5 +266,70 @@ namespace GARLADOR.Tests
             }
             Assert.Equal(new[] { "No Record Selected" }, Messages);
         }
+
+        /// <summary>
+        /// Delivery Log: Show, then Print Summary with one column picked; the preview's document,
+        /// printed, draws the list, and the list has all its columns again for what comes next.
+        /// </summary>
+        [Fact]
+        public void PrintSummaryLeavesTheListWithItsColumns()
+        {
+            GlobalVariables.CurrentDate = DateTime.Now.Date;
+            string patient = Rows("insert into rx_patient (PName, status) values ('SUMMARY, SUE', 1); select convert(int, scope_identity()) as 'ID'").Rows[0]["ID"].ToString();
+            Rows("insert into rx_process (patientid, drugid, RxPrintID, Copay, fill_date, rxstatus, Dispense_Status, status) values (@P, 0, '770201-0', 5, getdate(), 5, 2, 1)", "@P", int.Parse(patient));
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "deliveryLogToolStripMenuItem_Click");
+                System.Windows.Forms.Form form = Field<System.Windows.Forms.Panel>(window, "panel___Container").Controls.OfType<System.Windows.Forms.Form>().First();
+                Click(form, "btnShow_Click");
+                System.Windows.Forms.DataGridView grid = Field<System.Windows.Forms.DataGridView>(form, "dgvList");
+                Func<string> shown = () => string.Join(",", grid.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Name));
+                string columns = shown();
+                System.Drawing.Printing.PrintDocument document = null;
+                using (System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 200 })
+                {
+                    user.Tick += (s, e) =>
+                    {
+                        System.Windows.Forms.Form top = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().LastOrDefault(f => f.Modal && f.Visible);
+                        if (top is PrintSelectPopup)
+                        {
+                            Field<System.Windows.Forms.DataGridView>(top, "dgvColumns").Rows[0].Cells["Select"].Value = true;
+                            Click(top, "btnOK_Click");
+                        }
+                        else if (top != null)
+                        {
+                            document = document ?? (top as System.Windows.Forms.PrintPreviewDialog)?.Document;
+                            top.Close();
+                        }
+                    };
+                    user.Start();
+                    Click(form, "btnPrintSummary_Click_1");
+                }
+                System.Drawing.Printing.PreviewPrintController printer = new System.Drawing.Printing.PreviewPrintController();
+                document.PrintController = printer;
+                HarmonyLib.Harmony harmony = new HarmonyLib.Harmony("GARLADOR.Tests.DeliverySummary");
+                harmony.Patch(HarmonyLib.AccessTools.Method("System.Drawing.Printing.PrintingServicesUnix:IsPrinterValid"), new HarmonyLib.HarmonyMethod(typeof(DeliveryTests), "AnyPrinter"));
+                try
+                {
+                    document.Print();
+                }
+                finally
+                {
+                    harmony.UnpatchAll(harmony.Id);
+                }
+                System.Drawing.Bitmap page = (System.Drawing.Bitmap)printer.GetPreviewPageInfo()[0].Image;
+                Assert.Contains(Enumerable.Range(0, page.Width * page.Height / 7), i => page.GetPixel(i * 7 % page.Width, i * 7 / page.Width).ToArgb() != System.Drawing.Color.White.ToArgb() && page.GetPixel(i * 7 % page.Width, i * 7 / page.Width).A != 0);
+                Assert.Equal(columns, shown());
+            }
+            Assert.Empty(Messages);
+        }
+
+        static bool AnyPrinter(ref bool __result)
+        {
+            __result = true;
+            return false;
+        }
     }
 }

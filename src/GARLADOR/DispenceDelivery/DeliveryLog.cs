@@ -1785,6 +1785,8 @@ namespace GARLADOR.DispenceDelivery
                     }
                 }
                 PrintDocument pd1 = new PrintDocument(); // object for PrintDocument
+                pd1.PrintPage += printDocument1_PrintPage;
+                pd1.EndPrint += printDocument1_EndPrint;
 
                 ClsGeneral.DgvPrinting(dgvList, pd1, " Delivery Report", dtpFrom.Value.ToString("MM/dd/yyyy"), dtpTo.Value.ToString("MM/dd/yyyy"));
 
