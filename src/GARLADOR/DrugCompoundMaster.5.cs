@@ -434,6 +434,7 @@ namespace GARLADOR
                 if (dtDrug.Rows.Count > 0)
                 {
                     btnCmdAdd.Text = "Add";
+                    IsCmpoundUpdate = false;
                     btnCmdDelete.Enabled = false;
                     ClsGeneral.EnabledButton(new Button[] { btnCmdDelete }, false);
                     dgvCompound.DataSource = dtDrug;                                        

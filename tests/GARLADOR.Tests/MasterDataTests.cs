@@ -1312,5 +1312,79 @@ namespace GARLADOR.Tests
             Assert.Equal("SCHENECTADY", DB.GetData("select City from RX_prescriber where LName = 'COPIED'").Rows[0][0].ToString());
             Assert.Equal("ORIGINAL", DB.GetData("select LName from RX_prescriber where RecordID = " + id).Rows[0][0].ToString());
         }
+
+        /// <summary>
+        /// File > Drug > Drug Compound Master: an ingredient row of formula A clicked (the Add
+        /// button reads Update), then formula B opened from the list (it reads Add again) and a new
+        /// ingredient added to B: B lists its own ingredient and the new one (B's first ingredient
+        /// was taken out and the new one put in its place).
+        /// </summary>
+        [Fact]
+        public void CompoundFormulaAddsAnIngredientToTheFormulaOpenedAfterAnIngredientWasClicked()
+        {
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "drugCompoundMasterToolStripMenuItem_Click");
+                DrugCompoundMaster form = Field<Panel>(window, "panel___Container").Controls.OfType<DrugCompoundMaster>().Single();
+                foreach (string name in new[] { "SEQA", "SEQB" })
+                {
+                    FillFormula(form, name);
+                    Set(form, "txtDIProductID", name == "SEQA" ? "99999-0003-01" : "99999-0003-02");
+                    Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtCost1").textBox1.Text = "1.50";
+                    Click(form, "btnCmdAdd_Click");
+                    Field<Button>(form, "btnDISave").Focus();
+                    Call(form, "btnDISave_Click", Field<Button>(form, "btnDISave"), EventArgs.Empty);
+                }
+                DataGridView ingredients = Field<DataGridView>(form, "dgvCompound");
+                foreach (string name in new[] { "SEQA", "SEQB" })
+                {
+                    Click(form, "btnDisplay_Click");
+                    Field<GARLADOR.Controls.SearchCombo>(form, "txtSearch").TextBox1.Text = name + " CREAM";
+                    Click(form, "btnSearch_Click");
+                    Call(form, "dgvList_CellDoubleClick", Field<DataGridView>(form, "dgvList"), new DataGridViewCellEventArgs(1, 0));
+                    if (name == "SEQA")
+                        Call(form, "dgvCompound_CellClick", ingredients, new DataGridViewCellEventArgs(1, 0));
+                }
+                Assert.Equal("Add", Field<Button>(form, "btnCmdAdd").Text);
+                long part = Convert.ToInt64(DB.GetData("insert into rx_drug (Drug_Name, Status, Active_Drug) values ('SEQB EXTRA OIL', 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0]);
+                Pick(Field<GARLADOR.Controls.SearchCombo>(form, "txtCDDNamePId1"), part, "SEQB EXTRA OIL");
+                Set(form, "txtQuantity1", "1");
+                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtCost1").textBox1.Text = "1.50";
+                Field<ComboBox>(form, "cmbCDBCost1").SelectedIndex = 1;
+                Click(form, "btnCmdAdd_Click");
+                Assert.Equal("SEQBHYDRO POWDER|SEQB EXTRA OIL", string.Join("|", ingredients.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["DrugName"].Value.ToString())));
+            }
+        }
+
+        /// <summary>
+        /// File > Drug > Drug Compound Master: a formula opened from the list, given a second
+        /// ingredient with Add and saved, keeps both (the Add said "&lt;target&gt;.DrugID and
+        /// &lt;source&gt;.DrugID have conflicting properties" and the formula kept its one).
+        /// </summary>
+        [Fact]
+        public void CompoundFormulaOpenedFromTheListTakesAnotherIngredient()
+        {
+            SaveAndOpenFormula("MOREPART", form =>
+            {
+                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtCost1").textBox1.Text = "1.50";
+                Click(form, "btnCmdAdd_Click");
+            }, form =>
+            {
+                long part = Convert.ToInt64(DB.GetData("insert into rx_drug (Drug_Name, Status, Active_Drug) values ('MOREPART OIL', 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0]);
+                Pick(Field<GARLADOR.Controls.SearchCombo>(form, "txtCDDNamePId1"), part, "MOREPART OIL");
+                Set(form, "txtQuantity1", "1");
+                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtCost1").textBox1.Text = "2.25";
+                Field<ComboBox>(form, "cmbCDBCost1").SelectedIndex = 1;
+                Click(form, "btnCmdAdd_Click");
+                Assert.Empty(Messages);
+                Field<Button>(form, "btnDISave").Focus();
+                Call(form, "btnDISave_Click", Field<Button>(form, "btnDISave"), EventArgs.Empty);
+            });
+            DataTable saved = DB.GetData("select d.Drug_Name from Rx_DrugCmdDtlCost c join rx_drug d on d.RecordID = c.DrugID join rx_drug f on f.RecordID = c.refrecordid where f.Drug_Name = 'MOREPART CREAM' order by c.RecordID");
+            Assert.Equal("MOREPARTHYDRO POWDER|MOREPART OIL", string.Join("|", saved.Rows.Cast<DataRow>().Select(r => r[0].ToString())));
+        }
     }
 }

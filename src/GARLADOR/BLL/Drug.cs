@@ -579,7 +579,10 @@ namespace GARLADOR.BLL
             return DB.GetData(command);
         }
 
-        /// <summary>The compound's ingredients with their drug, quantity and costs, numbered in SNo.</summary>
+        /// <summary>
+        /// The compound's ingredients with their drug, quantity and costs, numbered in SNo. Each
+        /// value comes as text, as the drug screens build the ingredient they add to this table.
+        /// </summary>
         public DataTable SearchDrugCompDetailCost(long RecordID)
         {
             SqlCommand command = new SqlCommand("select c.RecordID, c.DrugID, isnull(d.Drug_Name,'') as 'DrugName', isnull(d.NDC_ProductID,'') as 'NDC', "
@@ -591,7 +594,25 @@ namespace GARLADOR.BLL
                 + "from Rx_DrugCmdDtlCost c left join rx_drug d on d.RecordID = c.DrugID left join rx_master b on b.RecordID = c.BasisOfCost "
                 + "left join rx_master q on convert(varchar(20), q.RecordID) = c.ProductIDQualif where c.refrecordid = @DrugID order by c.RecordID");
             command.Parameters.AddWithValue("@DrugID", RecordID);
-            return DbValue.Numbered(DB.GetData(command));
+            DataTable dt = DB.GetData(command);
+            DataTable text = new DataTable();
+            foreach (DataColumn column in dt.Columns)
+            {
+                text.Columns.Add(column.ColumnName, typeof(string));
+            }
+            foreach (DataRow row in dt.Rows)
+            {
+                DataRow copy = text.NewRow();
+                foreach (DataColumn column in dt.Columns)
+                {
+                    if (row[column] != DBNull.Value)
+                    {
+                        copy[column.ColumnName] = row[column].ToString();
+                    }
+                }
+                text.Rows.Add(copy);
+            }
+            return DbValue.Numbered(text);
         }
 
         #endregion
