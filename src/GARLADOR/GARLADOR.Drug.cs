@@ -707,6 +707,7 @@ namespace GARLADOR
                 if (Dt.Rows.Count > 0)
                 {
                     btnCmdAdd.Text = "Add";
+                    IsCmpoundUpdate = false;
 
                     btnCmdDelete.Enabled = false;
 

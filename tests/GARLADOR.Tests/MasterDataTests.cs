@@ -1386,5 +1386,43 @@ namespace GARLADOR.Tests
             DataTable saved = DB.GetData("select d.Drug_Name from Rx_DrugCmdDtlCost c join rx_drug d on d.RecordID = c.DrugID join rx_drug f on f.RecordID = c.refrecordid where f.Drug_Name = 'MOREPART CREAM' order by c.RecordID");
             Assert.Equal("MOREPARTHYDRO POWDER|MOREPART OIL", string.Join("|", saved.Rows.Cast<DataRow>().Select(r => r[0].ToString())));
         }
+
+        /// <summary>
+        /// File > Drug > Drug File, Compound tab: an ingredient row of drug A clicked (the Add
+        /// button reads Update), then drug B opened from the list (it reads Add again) and a new
+        /// ingredient added to B: B lists its own ingredient and the new one (B's first ingredient
+        /// was taken out and the new one put in its place).
+        /// </summary>
+        [Fact]
+        public void DrugScreenAddsAnIngredientToTheDrugOpenedAfterAnIngredientWasClicked()
+        {
+            ClsGeneral.LoadDrug();
+            foreach (string name in new[] { "DRGSEQA", "DRGSEQB" })
+            {
+                DB.GetData("insert into rx_drug (Drug_Name, Status, Active_Drug) values ('" + name + " PART', 1, 1)");
+                DB.GetData("insert into rx_drug (Drug_Name, Compound_Drug, Status, Active_Drug) values ('" + name + " MIX', 1, 1, 1)");
+                DB.GetData("insert into Rx_DrugCmdDtlCost (refrecordid, DrugID, Quantity, Status) select m.RecordID, p.RecordID, 2, 1 from rx_drug m, rx_drug p where m.Drug_Name = '" + name + " MIX' and p.Drug_Name = '" + name + " PART'");
+            }
+            long extra = Convert.ToInt64(DB.GetData("insert into rx_drug (Drug_Name, Status, Active_Drug) values ('DRGSEQB EXTRA', 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0]);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                GARLADOR.Drug form = FromMenu<GARLADOR.Drug>(window, "drugFileToolStripMenuItem1_Click");
+                DataGridView ingredients = Field<DataGridView>(form, "dgvCompound");
+                foreach (string name in new[] { "DRGSEQA", "DRGSEQB" })
+                {
+                    Click(form, "btnDisplay_Click");
+                    Field<GARLADOR.Controls.SearchCombo>(form, "txtSearch").TextBox1.Text = name + " MIX";
+                    Click(form, "btnSearch_Click");
+                    Call(form, "dgvList_CellDoubleClick", Field<DataGridView>(form, "dgvList"), new DataGridViewCellEventArgs(1, 0));
+                    if (name == "DRGSEQA")
+                        Call(form, "dgvCompound_CellClick", ingredients, new DataGridViewCellEventArgs(1, 0));
+                }
+                Assert.Equal("Add", Field<Button>(form, "btnCmdAdd").Text);
+                Pick(Field<GARLADOR.Controls.SearchCombo>(form, "txtCDDNamePId1"), extra, "DRGSEQB EXTRA");
+                Set(form, "txtQuantity1", "1");
+                Click(form, "btnCmdAdd_Click");
+                Assert.Equal("DRGSEQB PART|DRGSEQB EXTRA", string.Join("|", ingredients.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["DrugName"].Value.ToString())));
+            }
+        }
     }
 }
