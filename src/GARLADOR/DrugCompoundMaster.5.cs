@@ -270,9 +270,9 @@ namespace GARLADOR
                 }
                 else
                 {
+                    objDrug.RecordId = Convert.ToInt64(iDrugId);
                     objDrug.DrugPriceHistory(objDrug.RecordId.ToString().Trim(), objDrug.NDCProductID.ToString().Trim(), objDrug.AcquisitionCost.ToString().Trim(), objDrug.DrugAWP.ToString().Trim(), GlobalData.GlobalVariables.UserRID, "Manually From Drug Master");
 
-                    objDrug.RecordId = Convert.ToInt64(iDrugId);
                     if (txtRetailCashPrice.textBox1.Text != OldRetailPrice)
                     {
                         objVerifyCredential.resp = false;

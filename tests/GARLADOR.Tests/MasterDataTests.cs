@@ -1424,5 +1424,46 @@ namespace GARLADOR.Tests
                 Assert.Equal("DRGSEQB PART|DRGSEQB EXTRA", string.Join("|", ingredients.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["DrugName"].Value.ToString())));
             }
         }
+
+        /// <summary>
+        /// File > Drug > Drug Compound Master: formula A opened and its ingredient's acquisition
+        /// cost changed and saved, then formula B the same way: each formula's price history has
+        /// its own new cost (B's was kept under A, the formula saved before).
+        /// </summary>
+        [Fact]
+        public void CompoundFormulaPriceHistoryKeepsEachFormulasOwnCost()
+        {
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "drugCompoundMasterToolStripMenuItem_Click");
+                DrugCompoundMaster form = Field<Panel>(window, "panel___Container").Controls.OfType<DrugCompoundMaster>().Single();
+                foreach (string name in new[] { "PHISTA", "PHISTB" })
+                {
+                    FillFormula(form, name);
+                    Set(form, "txtDIProductID", name == "PHISTA" ? "99999-0004-01" : "99999-0004-02");
+                    Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtCost1").textBox1.Text = "1.50";
+                    Click(form, "btnCmdAdd_Click");
+                    Field<Button>(form, "btnDISave").Focus();
+                    Call(form, "btnDISave_Click", Field<Button>(form, "btnDISave"), EventArgs.Empty);
+                }
+                foreach (string name in new[] { "PHISTA", "PHISTB" })
+                {
+                    Click(form, "btnDisplay_Click");
+                    Field<GARLADOR.Controls.SearchCombo>(form, "txtSearch").TextBox1.Text = name + " CREAM";
+                    Click(form, "btnSearch_Click");
+                    Call(form, "dgvList_CellDoubleClick", Field<DataGridView>(form, "dgvList"), new DataGridViewCellEventArgs(1, 0));
+                    Call(form, "dgvCompound_CellClick", Field<DataGridView>(form, "dgvCompound"), new DataGridViewCellEventArgs(1, 0));
+                    Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtAcqCost1").textBox1.Text = name == "PHISTA" ? "4.00" : "6.00";
+                    Click(form, "btnCmdAdd_Click");
+                    Field<Button>(form, "btnDISave").Focus();
+                    Call(form, "btnDISave_Click", Field<Button>(form, "btnDISave"), EventArgs.Empty);
+                }
+            }
+            DataTable history = DB.GetData("select d.Drug_Name, h.AcqCost from Rx_DrugPriceHistory h join rx_drug d on d.RecordID = h.DrugID where d.Drug_Name in ('PHISTA CREAM', 'PHISTB CREAM') order by h.RecordID");
+            Assert.Equal("PHISTA CREAM 4.00|PHISTB CREAM 6.00", string.Join("|", history.Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDecimal(r[1]).ToString("0.00"))));
+        }
     }
 }
