@@ -270,9 +270,9 @@ namespace GARLADOR
                 }
                 else
                 {
+                    objDrug.RecordId = Convert.ToInt64(iDrugId);
                     objDrug.DrugPriceHistory(objDrug.RecordId.ToString().Trim(), objDrug.NDCProductID.ToString().Trim(), objDrug.AcquisitionCost.ToString().Trim(), objDrug.DrugAWP.ToString().Trim(), GlobalData.GlobalVariables.UserRID, "Manually From Drug Master");
 
-                    objDrug.RecordId = Convert.ToInt64(iDrugId);
                     if (txtRetailCashPrice.textBox1.Text != OldRetailPrice)
                     {
                         objVerifyCredential.resp = false;
@@ -434,6 +434,7 @@ namespace GARLADOR
                 if (dtDrug.Rows.Count > 0)
                 {
                     btnCmdAdd.Text = "Add";
+                    IsCmpoundUpdate = false;
                     btnCmdDelete.Enabled = false;
                     ClsGeneral.EnabledButton(new Button[] { btnCmdDelete }, false);
                     dgvCompound.DataSource = dtDrug;                                        

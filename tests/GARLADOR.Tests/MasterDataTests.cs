@@ -1312,5 +1312,158 @@ namespace GARLADOR.Tests
             Assert.Equal("SCHENECTADY", DB.GetData("select City from RX_prescriber where LName = 'COPIED'").Rows[0][0].ToString());
             Assert.Equal("ORIGINAL", DB.GetData("select LName from RX_prescriber where RecordID = " + id).Rows[0][0].ToString());
         }
+
+        /// <summary>
+        /// File > Drug > Drug Compound Master: an ingredient row of formula A clicked (the Add
+        /// button reads Update), then formula B opened from the list (it reads Add again) and a new
+        /// ingredient added to B: B lists its own ingredient and the new one (B's first ingredient
+        /// was taken out and the new one put in its place).
+        /// </summary>
+        [Fact]
+        public void CompoundFormulaAddsAnIngredientToTheFormulaOpenedAfterAnIngredientWasClicked()
+        {
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "drugCompoundMasterToolStripMenuItem_Click");
+                DrugCompoundMaster form = Field<Panel>(window, "panel___Container").Controls.OfType<DrugCompoundMaster>().Single();
+                foreach (string name in new[] { "SEQA", "SEQB" })
+                {
+                    FillFormula(form, name);
+                    Set(form, "txtDIProductID", name == "SEQA" ? "99999-0003-01" : "99999-0003-02");
+                    Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtCost1").textBox1.Text = "1.50";
+                    Click(form, "btnCmdAdd_Click");
+                    Field<Button>(form, "btnDISave").Focus();
+                    Call(form, "btnDISave_Click", Field<Button>(form, "btnDISave"), EventArgs.Empty);
+                }
+                DataGridView ingredients = Field<DataGridView>(form, "dgvCompound");
+                foreach (string name in new[] { "SEQA", "SEQB" })
+                {
+                    Click(form, "btnDisplay_Click");
+                    Field<GARLADOR.Controls.SearchCombo>(form, "txtSearch").TextBox1.Text = name + " CREAM";
+                    Click(form, "btnSearch_Click");
+                    Call(form, "dgvList_CellDoubleClick", Field<DataGridView>(form, "dgvList"), new DataGridViewCellEventArgs(1, 0));
+                    if (name == "SEQA")
+                        Call(form, "dgvCompound_CellClick", ingredients, new DataGridViewCellEventArgs(1, 0));
+                }
+                Assert.Equal("Add", Field<Button>(form, "btnCmdAdd").Text);
+                long part = Convert.ToInt64(DB.GetData("insert into rx_drug (Drug_Name, Status, Active_Drug) values ('SEQB EXTRA OIL', 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0]);
+                Pick(Field<GARLADOR.Controls.SearchCombo>(form, "txtCDDNamePId1"), part, "SEQB EXTRA OIL");
+                Set(form, "txtQuantity1", "1");
+                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtCost1").textBox1.Text = "1.50";
+                Field<ComboBox>(form, "cmbCDBCost1").SelectedIndex = 1;
+                Click(form, "btnCmdAdd_Click");
+                Assert.Equal("SEQBHYDRO POWDER|SEQB EXTRA OIL", string.Join("|", ingredients.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["DrugName"].Value.ToString())));
+            }
+        }
+
+        /// <summary>
+        /// File > Drug > Drug Compound Master: a formula opened from the list, given a second
+        /// ingredient with Add and saved, keeps both (the Add said "&lt;target&gt;.DrugID and
+        /// &lt;source&gt;.DrugID have conflicting properties" and the formula kept its one).
+        /// </summary>
+        [Fact]
+        public void CompoundFormulaOpenedFromTheListTakesAnotherIngredient()
+        {
+            SaveAndOpenFormula("MOREPART", form =>
+            {
+                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtCost1").textBox1.Text = "1.50";
+                Click(form, "btnCmdAdd_Click");
+            }, form =>
+            {
+                long part = Convert.ToInt64(DB.GetData("insert into rx_drug (Drug_Name, Status, Active_Drug) values ('MOREPART OIL', 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0]);
+                Pick(Field<GARLADOR.Controls.SearchCombo>(form, "txtCDDNamePId1"), part, "MOREPART OIL");
+                Set(form, "txtQuantity1", "1");
+                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtCost1").textBox1.Text = "2.25";
+                Field<ComboBox>(form, "cmbCDBCost1").SelectedIndex = 1;
+                Click(form, "btnCmdAdd_Click");
+                Assert.Empty(Messages);
+                Field<Button>(form, "btnDISave").Focus();
+                Call(form, "btnDISave_Click", Field<Button>(form, "btnDISave"), EventArgs.Empty);
+            });
+            DataTable saved = DB.GetData("select d.Drug_Name from Rx_DrugCmdDtlCost c join rx_drug d on d.RecordID = c.DrugID join rx_drug f on f.RecordID = c.refrecordid where f.Drug_Name = 'MOREPART CREAM' order by c.RecordID");
+            Assert.Equal("MOREPARTHYDRO POWDER|MOREPART OIL", string.Join("|", saved.Rows.Cast<DataRow>().Select(r => r[0].ToString())));
+        }
+
+        /// <summary>
+        /// File > Drug > Drug File, Compound tab: an ingredient row of drug A clicked (the Add
+        /// button reads Update), then drug B opened from the list (it reads Add again) and a new
+        /// ingredient added to B: B lists its own ingredient and the new one (B's first ingredient
+        /// was taken out and the new one put in its place).
+        /// </summary>
+        [Fact]
+        public void DrugScreenAddsAnIngredientToTheDrugOpenedAfterAnIngredientWasClicked()
+        {
+            ClsGeneral.LoadDrug();
+            foreach (string name in new[] { "DRGSEQA", "DRGSEQB" })
+            {
+                DB.GetData("insert into rx_drug (Drug_Name, Status, Active_Drug) values ('" + name + " PART', 1, 1)");
+                DB.GetData("insert into rx_drug (Drug_Name, Compound_Drug, Status, Active_Drug) values ('" + name + " MIX', 1, 1, 1)");
+                DB.GetData("insert into Rx_DrugCmdDtlCost (refrecordid, DrugID, Quantity, Status) select m.RecordID, p.RecordID, 2, 1 from rx_drug m, rx_drug p where m.Drug_Name = '" + name + " MIX' and p.Drug_Name = '" + name + " PART'");
+            }
+            long extra = Convert.ToInt64(DB.GetData("insert into rx_drug (Drug_Name, Status, Active_Drug) values ('DRGSEQB EXTRA', 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0]);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                GARLADOR.Drug form = FromMenu<GARLADOR.Drug>(window, "drugFileToolStripMenuItem1_Click");
+                DataGridView ingredients = Field<DataGridView>(form, "dgvCompound");
+                foreach (string name in new[] { "DRGSEQA", "DRGSEQB" })
+                {
+                    Click(form, "btnDisplay_Click");
+                    Field<GARLADOR.Controls.SearchCombo>(form, "txtSearch").TextBox1.Text = name + " MIX";
+                    Click(form, "btnSearch_Click");
+                    Call(form, "dgvList_CellDoubleClick", Field<DataGridView>(form, "dgvList"), new DataGridViewCellEventArgs(1, 0));
+                    if (name == "DRGSEQA")
+                        Call(form, "dgvCompound_CellClick", ingredients, new DataGridViewCellEventArgs(1, 0));
+                }
+                Assert.Equal("Add", Field<Button>(form, "btnCmdAdd").Text);
+                Pick(Field<GARLADOR.Controls.SearchCombo>(form, "txtCDDNamePId1"), extra, "DRGSEQB EXTRA");
+                Set(form, "txtQuantity1", "1");
+                Click(form, "btnCmdAdd_Click");
+                Assert.Equal("DRGSEQB PART|DRGSEQB EXTRA", string.Join("|", ingredients.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["DrugName"].Value.ToString())));
+            }
+        }
+
+        /// <summary>
+        /// File > Drug > Drug Compound Master: formula A opened and its ingredient's acquisition
+        /// cost changed and saved, then formula B the same way: each formula's price history has
+        /// its own new cost (B's was kept under A, the formula saved before).
+        /// </summary>
+        [Fact]
+        public void CompoundFormulaPriceHistoryKeepsEachFormulasOwnCost()
+        {
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "drugCompoundMasterToolStripMenuItem_Click");
+                DrugCompoundMaster form = Field<Panel>(window, "panel___Container").Controls.OfType<DrugCompoundMaster>().Single();
+                foreach (string name in new[] { "PHISTA", "PHISTB" })
+                {
+                    FillFormula(form, name);
+                    Set(form, "txtDIProductID", name == "PHISTA" ? "99999-0004-01" : "99999-0004-02");
+                    Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtCost1").textBox1.Text = "1.50";
+                    Click(form, "btnCmdAdd_Click");
+                    Field<Button>(form, "btnDISave").Focus();
+                    Call(form, "btnDISave_Click", Field<Button>(form, "btnDISave"), EventArgs.Empty);
+                }
+                foreach (string name in new[] { "PHISTA", "PHISTB" })
+                {
+                    Click(form, "btnDisplay_Click");
+                    Field<GARLADOR.Controls.SearchCombo>(form, "txtSearch").TextBox1.Text = name + " CREAM";
+                    Click(form, "btnSearch_Click");
+                    Call(form, "dgvList_CellDoubleClick", Field<DataGridView>(form, "dgvList"), new DataGridViewCellEventArgs(1, 0));
+                    Call(form, "dgvCompound_CellClick", Field<DataGridView>(form, "dgvCompound"), new DataGridViewCellEventArgs(1, 0));
+                    Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtAcqCost1").textBox1.Text = name == "PHISTA" ? "4.00" : "6.00";
+                    Click(form, "btnCmdAdd_Click");
+                    Field<Button>(form, "btnDISave").Focus();
+                    Call(form, "btnDISave_Click", Field<Button>(form, "btnDISave"), EventArgs.Empty);
+                }
+            }
+            DataTable history = DB.GetData("select d.Drug_Name, h.AcqCost from Rx_DrugPriceHistory h join rx_drug d on d.RecordID = h.DrugID where d.Drug_Name in ('PHISTA CREAM', 'PHISTB CREAM') order by h.RecordID");
+            Assert.Equal("PHISTA CREAM 4.00|PHISTB CREAM 6.00", string.Join("|", history.Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDecimal(r[1]).ToString("0.00"))));
+        }
     }
 }
