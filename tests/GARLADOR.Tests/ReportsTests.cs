@@ -726,5 +726,32 @@ namespace GARLADOR.Tests
             }
             Assert.Empty(Messages);
         }
+
+        /// <summary>
+        /// Reports > RTS/Will Call Report: an Rx past its discard date is listed under Return to
+        /// Stock; once it is deleted, Generate again (Will Call still listing its Rxs) no longer
+        /// shows it there, and the tab counts what it lists.
+        /// </summary>
+        [Fact]
+        public void RtsWillCallGenerateAgainDropsTheRxNoLongerToReturn()
+        {
+            SaveRx("WILLAGAIN, WALT", null, "5", "0", DateTime.Today);
+            string rx = SaveRx("RTSAGAIN, RITA", null, "5", "0", DateTime.Today.AddDays(-20));
+            Rows("update rx_process set DiscardAfterDate = @Date where recordid = @Rx", "@Date", DateTime.Today.AddDays(-2), "@Rx", rx);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "stockReturnWillCallReportToolStripMenuItem_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Click(form, "btnGenerate_Click");
+                DataGridView stockReturn = Field<DataGridView>(form, "dgvStockReturn");
+                Assert.Contains(stockReturn.Rows.Cast<DataGridViewRow>(), r => r.Cells["RxID"].Value.ToString() == rx);
+                Assert.True(new Rxprocessing().DeleteRx(rx, "ENTERED TWICE", "1", "1"));
+                Click(form, "btnGenerate_Click");
+                Assert.DoesNotContain(stockReturn.Rows.Cast<DataGridViewRow>(), r => r.Cells["RxID"].Value.ToString() == rx);
+                Assert.Equal("Return to Stock (" + stockReturn.Rows.Count + ")", Field<TabControl>(form, "tabDailyRxAnlysis").TabPages[1].Text);
+            }
+        }
     }
 }

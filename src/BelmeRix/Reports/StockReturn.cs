@@ -41,13 +41,21 @@ namespace BelmeRix.Reports
                     dgvWillCall.DataSource = ds.Tables[0];
                     SetWillCallColumnWidth();
                 }
-                // If only one table is empty, its tab keeps its earlier caption and data. Both
-                // tabs are reset only when both tables are empty.
+                else
+                {
+                    tabDailyRxAnlysis.TabPages[0].Text = "Will Call (0)";
+                    dgvWillCall.DataSource = null;
+                }
                 if (ds.Tables[1].Rows.Count > 0)
                 {
                     tabDailyRxAnlysis.TabPages[1].Text = "Return to Stock (" + ds.Tables[1].Rows.Count + ")";
                     dgvStockReturn.DataSource = ds.Tables[1];
                     SetStockReturnColumnWidth();
+                }
+                else
+                {
+                    tabDailyRxAnlysis.TabPages[1].Text = "Return to Stock (0)";
+                    dgvStockReturn.DataSource = null;
                 }
                 if (ds.Tables[0].Rows.Count <= 0 && ds.Tables[1].Rows.Count <= 0)
                 {
