@@ -753,5 +753,38 @@ namespace GARLADOR.Tests
                 Assert.Equal("Return to Stock (" + stockReturn.Rows.Count + ")", Field<TabControl>(form, "tabDailyRxAnlysis").TabPages[1].Text);
             }
         }
+
+        /// <summary>
+        /// Reports > Patient Referral Report: after Get Data for a picked patient, Patient unticked
+        /// and ticked again (which empties the Patient box), Get Data asks for the patient instead
+        /// of running the report without one.
+        /// </summary>
+        [Fact]
+        public void PatientReferralReportAfterPatientTickedAgainAsksForThePatient()
+        {
+            string rx = SaveRx("REFAGAIN, RUTH", null, "5", "0", DateTime.Today);
+            string reference = Insert("insert into Rx_PatientReferialMaster (Name, Description, Active) values ('REFAGAIN CLINIC', 'REFAGAIN', 1)");
+            string patient = Rows("select PatientID from rx_process where recordid = @Rx", "@Rx", rx).Rows[0]["PatientID"].ToString();
+            Rows("update rx_patient set Reference = @Ref where recordid = @Patient", "@Ref", reference, "@Patient", patient);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "patientReferenceReportToolStripMenuItem_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                CheckBox byPatient = Field<CheckBox>(form, "chkPatient");
+                byPatient.Checked = true;
+                Controls.SearchCombo box = Field<Controls.SearchCombo>(form, "txtPatienName");
+                box.TextBox1.Text = "REFAGAIN, RUTH";
+                box.Tag = patient;
+                Click(form, "btnGenReport_Click");
+                Assert.Equal("REFAGAIN, RUTH", Field<DataGridView>(form, "dgvList").Rows[0].Cells["PatientName"].Value.ToString());
+                byPatient.Checked = false;
+                byPatient.Checked = true;
+                Messages.Clear();
+                Click(form, "btnGenReport_Click");
+                Assert.Equal(new[] { "Invalid Patient Name" }, Messages);
+            }
+        }
     }
 }

@@ -552,9 +552,10 @@ namespace BelmeRix.Reports
                 cmbReferenceType.Visible = false;
                 txtPatienName.TextBox1.Focus();
                 txtPatienName.TextBox1.Select();
-                // Clearing the text makes a Get Data click with no new search fail the empty-Tag
-                // or empty-text checks.
+                // Clearing the text and the picked patient makes a Get Data click with no new
+                // search fail the empty-Tag check.
                 txtPatienName.TextBox1.Text = String.Empty;
+                txtPatienName.Tag = "";
             }
             else
             {
