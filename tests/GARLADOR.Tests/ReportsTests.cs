@@ -786,5 +786,35 @@ namespace GARLADOR.Tests
                 Assert.Equal(new[] { "Invalid Patient Name" }, Messages);
             }
         }
+
+        /// <summary>
+        /// Reports > Drug Dispense Report: after an Rx not yet picked up (whose status offers no
+        /// change, so the button goes away) is searched, a picked-up Rx searched next offers its
+        /// change to Non-Pickedup again.
+        /// </summary>
+        [Fact]
+        public void DrugDispenseReportOffersTheChangeOfTheNextRxSearched()
+        {
+            string waiting = SaveRx("DISPAGAIN, DORA", null, "5", "0", DateTime.Today);
+            string picked = SaveRx("DISPAGAIN, DEAN", null, "5", "0", DateTime.Today);
+            Rows("update rx_process set Dispense_Status = null where recordid = @Rx", "@Rx", waiting);
+            Rows("update rx_process set Dispense_Status = 1 where recordid = @Rx", "@Rx", picked);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "drugDispenseReportToolStripMenuItem1_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                TextBox rxNo = Field<TextBox>(form, "txtSearchRx");
+                foreach (string rx in new[] { waiting, picked })
+                {
+                    rxNo.Text = Rows("select RxSearchID from rx_process where recordid = @Rx", "@Rx", rx).Rows[0]["RxSearchID"].ToString();
+                    Click(form, "btnSearch_Click");
+                }
+                Button change = Field<Button>(form, "btnChangeStatus");
+                Assert.Equal("Change status to Non-Pickedup", change.Text);
+                Assert.True(change.Visible && change.Enabled);
+            }
+        }
     }
 }

@@ -599,6 +599,9 @@ namespace BelmeRix.RxProcess
         /// </summary>
         private void fillCmbChangeStatus()
         {
+            btnChangeStatus.Text = "Change Delivery &Status";
+            btnChangeStatus.Visible = true;
+            btnChangeStatus.Enabled = true;
             if (txtSearchRx.Text.ToString() != "")
             {
                 if (dgvGetRx.Rows.Count == 1)
