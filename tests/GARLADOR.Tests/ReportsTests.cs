@@ -816,5 +816,38 @@ namespace GARLADOR.Tests
                 Assert.True(change.Visible && change.Enabled);
             }
         }
+
+        /// <summary>
+        /// Automatic Transmit Queue: after the transmission date of a ticked Rx is updated, a
+        /// Generate that finds nothing and Update Date again ask for a record instead of doing
+        /// nothing.
+        /// </summary>
+        [Fact]
+        public void AutoTransmitQueueUpdateDateAgainWithNothingListedAsksForARecord()
+        {
+            string rx = SaveRx("TRANSAGAIN, TOM", null, "5", "0", DateTime.Today);
+            Rows("insert into Rx_AutoTransmitQueue (rxid, status, ToBeProcessedDate) values (@Rx, 1, @Date)", "@Rx", rx, "@Date", DateTime.Today);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "automaticTransmitQueueToolStripMenuItem_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                DataGridView queue = Field<DataGridView>(form, "dgvRefillStatus");
+                int row = queue.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RxID"].Value.ToString() == rx).Index;
+                form.GetType().GetMethod("dgvRefillStatus_CellClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { queue, new DataGridViewCellEventArgs(queue.Columns["Select"].Index, row) });
+                Field<GARLADOR.Date>(form, "dtpUpdateDate").Value = DateTime.Today.AddDays(3);
+                Click(form, "btnUpdateDate_Click");
+                Assert.Equal("Transmission Date Updated Successfully..!!", Messages[Messages.Count - 1]);
+                Field<GARLADOR.Date>(form, "DtpFromDate").Value = new DateTime(2001, 1, 1);
+                Field<GARLADOR.Date>(form, "DtpToDate").Value = new DateTime(2001, 1, 2);
+                Click(form, "btnGenerate_Click");
+                Messages.Clear();
+                Click(form, "btnUpdateDate_Click");
+                Assert.Equal(new[] { "Please Select a Record to Update..!!" }, Messages);
+            }
+            Rows("delete from Rx_AutoTransmitQueue where rxid = @Rx", "@Rx", rx);
+        }
     }
 }

@@ -497,6 +497,7 @@ namespace BelmeRix.RxProcess
         private void btnUpdateDate_Click(object sender, EventArgs e)
         {
             bool ch = false;
+            selectedRecord = "";
             if (dgvRefillStatus.Rows.Count > 0)
             {
                 selectedRecord = GARLADOR.ClsGeneral.GetCheckedDetail(dgvRefillStatus, "select", "RxID");
