@@ -463,5 +463,61 @@ namespace GARLADOR.Tests
         {
             return false;
         }
+
+        /// <summary>
+        /// LTC > MTS Multi Dose Packaging: an OPUS cassette label printed from block 3, then the
+        /// MTS label of the same Rx with the start-from box empty: the MTS sheet begins with the
+        /// Rx's label, not with the cassette's blank blocks.
+        /// </summary>
+        [Fact]
+        public void MtsLabelAfterACassetteFromBlockThreeStartsWithTheRx()
+        {
+            int home = Home("MTSAGAIN HOME");
+            int pat = Patient("MTSAGAIN, MAY", home);
+            int rx = Fill(pat, "MTSAGAIN ASPIRIN", "08:00 AM,,,,,", DateTime.Today);
+            DB.ExecuteQuery("update rx_process set daw1 = (select min(recordid) from rx_master) where recordid = " + rx +
+                            "; insert into rx_patientprofile (rxid, patientid, rxgroupid) values (" + rx + ", " + pat + ", '" + rx + "')");
+            string blocks = DB.GetData("select isnull(CASETNoOfBlock, '') as 'Blocks' from RX_Miscellaneous").Rows[0]["Blocks"].ToString();
+            DB.ExecuteQuery("update RX_Miscellaneous set CASETNoOfBlock = '8'");
+            labels.Clear();
+            HarmonyLib.Harmony harmony = new HarmonyLib.Harmony("GARLADOR.Tests.MtsLabels");
+            harmony.Patch(HarmonyLib.AccessTools.Method(typeof(profile), "printMTSLabel"), new HarmonyLib.HarmonyMethod(typeof(NursingHomeTests), "PrintLabel"));
+            harmony.Patch(HarmonyLib.AccessTools.Method(typeof(BelmeRix.Administration.CASLabelSetting), "printCASETLabel"), new HarmonyLib.HarmonyMethod(typeof(NursingHomeTests), "PrintLabel"));
+            try
+            {
+                using (BelmeRix.NursingHome.MTSDispillMultiDose screen = new BelmeRix.NursingHome.MTSDispillMultiDose())
+                {
+                    screen.Show();
+                    Field<System.Windows.Forms.CheckBox>(screen, "chkOption").Checked = true;
+                    Field<GARLADOR.Controls.SearchCombo>(screen, "txtPName").Tag = pat.ToString();
+                    Click(screen, "btnGenReport_Click");
+                    System.Windows.Forms.DataGridView grid = Field<System.Windows.Forms.DataGridView>(screen, "dgvSearch");
+                    foreach (int label in new[] { 2, 1 })
+                    {
+                        Field<System.Windows.Forms.ComboBox>(screen, "cmbLabel").SelectedIndex = label;
+                        Set(screen, "txtlblStrtsfrm", label == 2 ? "3" : "");
+                        grid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Single(r => r.Cells["RecordID"].Value.ToString() == rx.ToString()).Cells["Select"].Value = true;
+                        Click(screen, "btnPrint_Click");
+                    }
+                }
+            }
+            finally
+            {
+                harmony.UnpatchAll(harmony.Id);
+                DB.ExecuteQuery("update RX_Miscellaneous set CASETNoOfBlock = " + (blocks == "" ? "null" : "'" + blocks + "'"));
+            }
+            Assert.Equal(2, labels.Count);
+            Assert.Equal("", labels[0].Rows[0]["RecordID"].ToString());
+            Assert.Equal(rx.ToString(), labels[1].Rows[0]["RecordID"].ToString());
+        }
+
+        static readonly System.Collections.Generic.List<DataTable> labels = new System.Collections.Generic.List<DataTable>();
+
+        /// <summary>Keeps the label sheet handed to the printer instead of printing it.</summary>
+        static bool PrintLabel(DataTable dtLabel)
+        {
+            labels.Add(dtLabel);
+            return false;
+        }
     }
 }

@@ -715,9 +715,10 @@ namespace BelmeRix.NursingHome
                 if (validate())
                 {
                     int LabelAccross = 0;
-                    // Cleared on each click so a block count read for another label type is not
-                    // reused.
+                    // Cleared on each click so a block count or start-from read for another label
+                    // type is not reused.
                     NoOfMTSBlock = "";
+                    OpusBlockStartsFrom = "";
                     profile objProfile = new profile();
                     BelmeRix.Administration.CASLabelSetting ObjCASETLabel = new BelmeRix.Administration.CASLabelSetting();
                     BelmeRix.Administration.RetailCassetLabelDesign ObjRetailLabel = new BelmeRix.Administration.RetailCassetLabelDesign();
