@@ -849,5 +849,35 @@ namespace GARLADOR.Tests
             }
             Rows("delete from Rx_AutoTransmitQueue where rxid = @Rx", "@Rx", rx);
         }
+
+        /// <summary>
+        /// SureScript Messages (Migrated): after the messages of one Rx# are listed, Search for an
+        /// Rx# with no messages says so and no longer lists the first Rx's messages.
+        /// </summary>
+        [Fact]
+        public void SureScriptMessagesSearchOfAnRxWithoutMessagesListsNone()
+        {
+            string rx = SaveRx("SCRIPTAGAIN, SAM", null, "5", "0", DateTime.Today);
+            string other = SaveRx("SCRIPTAGAIN, SUE", null, "5", "0", DateTime.Today);
+            Rows("insert into Rx_MigrateSureScript (RxRecordID, MessageType, SentDate, MessageData) values (@Rx, 'RxRenewalRequest', getdate(), '<Message/>')", "@Rx", rx);
+            GlobalVariables.RxID = "";
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "rxKeySureScriptMessageToolStripMenuItem_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                TextBox rxNo = Field<TextBox>(form, "txtSearchRx");
+                DataGridView messages = Field<DataGridView>(form, "dgvMessageList");
+                rxNo.Text = Rows("select rxgroupid from rx_process where recordid = @Rx", "@Rx", rx).Rows[0]["rxgroupid"].ToString();
+                Click(form, "btnSearchRx_Click");
+                Assert.Equal(1, messages.Rows.Count);
+                rxNo.Text = Rows("select rxgroupid from rx_process where recordid = @Rx", "@Rx", other).Rows[0]["rxgroupid"].ToString();
+                Messages.Clear();
+                Click(form, "btnSearchRx_Click");
+                Assert.Equal(new[] { "No Records Found" }, Messages);
+                Assert.Equal(0, messages.Rows.Count);
+            }
+        }
     }
 }

@@ -121,6 +121,7 @@ namespace BelmeRix.RxProcess
                 }
                 else
                 {
+                    dgvMessageList.DataSource = null;
                     v.MsgBox("No Records Found");
                 }
             }
