@@ -879,5 +879,31 @@ namespace GARLADOR.Tests
                 Assert.Equal(0, messages.Rows.Count);
             }
         }
+
+        /// <summary>
+        /// Patient Referral Master: after a Search lists a referral, a Search for a name no
+        /// referral has says so and no longer lists the earlier one.
+        /// </summary>
+        [Fact]
+        public void PatientReferralMasterSearchForAnUnknownNameListsNone()
+        {
+            Insert("insert into Rx_PatientReferialMaster (Name, Description, Active) values ('SRCHAGAIN CLINIC', 'SRCHAGAIN', 1)");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "patientReferialMasterToolStripMenuItem_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                DataGridView list = Field<DataGridView>(form, "dgv");
+                Set(form, "txtSearchpatient", "SRCHAGAIN");
+                Click(form, "btnSearch_Click");
+                Assert.Equal("SRCHAGAIN CLINIC", list.Rows.Cast<DataGridViewRow>().Single().Cells["Name"].Value.ToString());
+                Set(form, "txtSearchpatient", "SRCHAGAIN NOSUCH");
+                Messages.Clear();
+                Click(form, "btnSearch_Click");
+                Assert.Equal(new[] { "Record Not Found..!!" }, Messages);
+                Assert.Equal(0, list.Rows.Count);
+            }
+        }
     }
 }

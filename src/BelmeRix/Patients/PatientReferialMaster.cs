@@ -488,6 +488,7 @@ namespace BelmeRix.Patients
                 }
                 else
                 {
+                    dgv.DataSource = null;
                     Validation.v.MsgBox("Record Not Found..!!");
                     txtSearchpatient.Focus();
                     txtSearchpatient.SelectAll();
