@@ -726,5 +726,184 @@ namespace GARLADOR.Tests
             }
             Assert.Empty(Messages);
         }
+
+        /// <summary>
+        /// Reports > RTS/Will Call Report: an Rx past its discard date is listed under Return to
+        /// Stock; once it is deleted, Generate again (Will Call still listing its Rxs) no longer
+        /// shows it there, and the tab counts what it lists.
+        /// </summary>
+        [Fact]
+        public void RtsWillCallGenerateAgainDropsTheRxNoLongerToReturn()
+        {
+            SaveRx("WILLAGAIN, WALT", null, "5", "0", DateTime.Today);
+            string rx = SaveRx("RTSAGAIN, RITA", null, "5", "0", DateTime.Today.AddDays(-20));
+            Rows("update rx_process set DiscardAfterDate = @Date where recordid = @Rx", "@Date", DateTime.Today.AddDays(-2), "@Rx", rx);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "stockReturnWillCallReportToolStripMenuItem_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Click(form, "btnGenerate_Click");
+                DataGridView stockReturn = Field<DataGridView>(form, "dgvStockReturn");
+                Assert.Contains(stockReturn.Rows.Cast<DataGridViewRow>(), r => r.Cells["RxID"].Value.ToString() == rx);
+                Assert.True(new Rxprocessing().DeleteRx(rx, "ENTERED TWICE", "1", "1"));
+                Click(form, "btnGenerate_Click");
+                Assert.DoesNotContain(stockReturn.Rows.Cast<DataGridViewRow>(), r => r.Cells["RxID"].Value.ToString() == rx);
+                Assert.Equal("Return to Stock (" + stockReturn.Rows.Count + ")", Field<TabControl>(form, "tabDailyRxAnlysis").TabPages[1].Text);
+            }
+        }
+
+        /// <summary>
+        /// Reports > Patient Referral Report: after Get Data for a picked patient, Patient unticked
+        /// and ticked again (which empties the Patient box), Get Data asks for the patient instead
+        /// of running the report without one.
+        /// </summary>
+        [Fact]
+        public void PatientReferralReportAfterPatientTickedAgainAsksForThePatient()
+        {
+            string rx = SaveRx("REFAGAIN, RUTH", null, "5", "0", DateTime.Today);
+            string reference = Insert("insert into Rx_PatientReferialMaster (Name, Description, Active) values ('REFAGAIN CLINIC', 'REFAGAIN', 1)");
+            string patient = Rows("select PatientID from rx_process where recordid = @Rx", "@Rx", rx).Rows[0]["PatientID"].ToString();
+            Rows("update rx_patient set Reference = @Ref where recordid = @Patient", "@Ref", reference, "@Patient", patient);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "patientReferenceReportToolStripMenuItem_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                CheckBox byPatient = Field<CheckBox>(form, "chkPatient");
+                byPatient.Checked = true;
+                Controls.SearchCombo box = Field<Controls.SearchCombo>(form, "txtPatienName");
+                box.TextBox1.Text = "REFAGAIN, RUTH";
+                box.Tag = patient;
+                Click(form, "btnGenReport_Click");
+                Assert.Equal("REFAGAIN, RUTH", Field<DataGridView>(form, "dgvList").Rows[0].Cells["PatientName"].Value.ToString());
+                byPatient.Checked = false;
+                byPatient.Checked = true;
+                Messages.Clear();
+                Click(form, "btnGenReport_Click");
+                Assert.Equal(new[] { "Invalid Patient Name" }, Messages);
+            }
+        }
+
+        /// <summary>
+        /// Reports > Drug Dispense Report: after an Rx not yet picked up (whose status offers no
+        /// change, so the button goes away) is searched, a picked-up Rx searched next offers its
+        /// change to Non-Pickedup again.
+        /// </summary>
+        [Fact]
+        public void DrugDispenseReportOffersTheChangeOfTheNextRxSearched()
+        {
+            string waiting = SaveRx("DISPAGAIN, DORA", null, "5", "0", DateTime.Today);
+            string picked = SaveRx("DISPAGAIN, DEAN", null, "5", "0", DateTime.Today);
+            Rows("update rx_process set Dispense_Status = null where recordid = @Rx", "@Rx", waiting);
+            Rows("update rx_process set Dispense_Status = 1 where recordid = @Rx", "@Rx", picked);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "drugDispenseReportToolStripMenuItem1_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                TextBox rxNo = Field<TextBox>(form, "txtSearchRx");
+                foreach (string rx in new[] { waiting, picked })
+                {
+                    rxNo.Text = Rows("select RxSearchID from rx_process where recordid = @Rx", "@Rx", rx).Rows[0]["RxSearchID"].ToString();
+                    Click(form, "btnSearch_Click");
+                }
+                Button change = Field<Button>(form, "btnChangeStatus");
+                Assert.Equal("Change status to Non-Pickedup", change.Text);
+                Assert.True(change.Visible && change.Enabled);
+            }
+        }
+
+        /// <summary>
+        /// Automatic Transmit Queue: after the transmission date of a ticked Rx is updated, a
+        /// Generate that finds nothing and Update Date again ask for a record instead of doing
+        /// nothing.
+        /// </summary>
+        [Fact]
+        public void AutoTransmitQueueUpdateDateAgainWithNothingListedAsksForARecord()
+        {
+            string rx = SaveRx("TRANSAGAIN, TOM", null, "5", "0", DateTime.Today);
+            Rows("insert into Rx_AutoTransmitQueue (rxid, status, ToBeProcessedDate) values (@Rx, 1, @Date)", "@Rx", rx, "@Date", DateTime.Today);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "automaticTransmitQueueToolStripMenuItem_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                DataGridView queue = Field<DataGridView>(form, "dgvRefillStatus");
+                int row = queue.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RxID"].Value.ToString() == rx).Index;
+                form.GetType().GetMethod("dgvRefillStatus_CellClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { queue, new DataGridViewCellEventArgs(queue.Columns["Select"].Index, row) });
+                Field<GARLADOR.Date>(form, "dtpUpdateDate").Value = DateTime.Today.AddDays(3);
+                Click(form, "btnUpdateDate_Click");
+                Assert.Equal("Transmission Date Updated Successfully..!!", Messages[Messages.Count - 1]);
+                Field<GARLADOR.Date>(form, "DtpFromDate").Value = new DateTime(2001, 1, 1);
+                Field<GARLADOR.Date>(form, "DtpToDate").Value = new DateTime(2001, 1, 2);
+                Click(form, "btnGenerate_Click");
+                Messages.Clear();
+                Click(form, "btnUpdateDate_Click");
+                Assert.Equal(new[] { "Please Select a Record to Update..!!" }, Messages);
+            }
+            Rows("delete from Rx_AutoTransmitQueue where rxid = @Rx", "@Rx", rx);
+        }
+
+        /// <summary>
+        /// SureScript Messages (Migrated): after the messages of one Rx# are listed, Search for an
+        /// Rx# with no messages says so and no longer lists the first Rx's messages.
+        /// </summary>
+        [Fact]
+        public void SureScriptMessagesSearchOfAnRxWithoutMessagesListsNone()
+        {
+            string rx = SaveRx("SCRIPTAGAIN, SAM", null, "5", "0", DateTime.Today);
+            string other = SaveRx("SCRIPTAGAIN, SUE", null, "5", "0", DateTime.Today);
+            Rows("insert into Rx_MigrateSureScript (RxRecordID, MessageType, SentDate, MessageData) values (@Rx, 'RxRenewalRequest', getdate(), '<Message/>')", "@Rx", rx);
+            GlobalVariables.RxID = "";
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "rxKeySureScriptMessageToolStripMenuItem_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                TextBox rxNo = Field<TextBox>(form, "txtSearchRx");
+                DataGridView messages = Field<DataGridView>(form, "dgvMessageList");
+                rxNo.Text = Rows("select rxgroupid from rx_process where recordid = @Rx", "@Rx", rx).Rows[0]["rxgroupid"].ToString();
+                Click(form, "btnSearchRx_Click");
+                Assert.Equal(1, messages.Rows.Count);
+                rxNo.Text = Rows("select rxgroupid from rx_process where recordid = @Rx", "@Rx", other).Rows[0]["rxgroupid"].ToString();
+                Messages.Clear();
+                Click(form, "btnSearchRx_Click");
+                Assert.Equal(new[] { "No Records Found" }, Messages);
+                Assert.Equal(0, messages.Rows.Count);
+            }
+        }
+
+        /// <summary>
+        /// Patient Referral Master: after a Search lists a referral, a Search for a name no
+        /// referral has says so and no longer lists the earlier one.
+        /// </summary>
+        [Fact]
+        public void PatientReferralMasterSearchForAnUnknownNameListsNone()
+        {
+            Insert("insert into Rx_PatientReferialMaster (Name, Description, Active) values ('SRCHAGAIN CLINIC', 'SRCHAGAIN', 1)");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "patientReferialMasterToolStripMenuItem_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                DataGridView list = Field<DataGridView>(form, "dgv");
+                Set(form, "txtSearchpatient", "SRCHAGAIN");
+                Click(form, "btnSearch_Click");
+                Assert.Equal("SRCHAGAIN CLINIC", list.Rows.Cast<DataGridViewRow>().Single().Cells["Name"].Value.ToString());
+                Set(form, "txtSearchpatient", "SRCHAGAIN NOSUCH");
+                Messages.Clear();
+                Click(form, "btnSearch_Click");
+                Assert.Equal(new[] { "Record Not Found..!!" }, Messages);
+                Assert.Equal(0, list.Rows.Count);
+            }
+        }
     }
 }
