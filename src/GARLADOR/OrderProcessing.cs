@@ -931,6 +931,8 @@ namespace GARLADOR
                 else
                 {
                     dgvSearch.DataSource=null;
+                    lblTotal.Text = "-";
+                    lblTotalamount.Text = "-";
                     Validation.v.MsgBox("No Record Found");
                     return;
                 }

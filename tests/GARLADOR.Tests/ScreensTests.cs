@@ -327,5 +327,40 @@ namespace GARLADOR.Tests
             }
             Assert.Equal(new[] { "Acq. Cost" }, marked.Except(new[] { "Modified By", "Modified Date" }));
         }
+
+        /// <summary>
+        /// Inv Mgmt > Order Inventory: a drug queued for a vendor (Total Items 1 and its amount
+        /// shown), then ticked and deleted: the list is empty and says No Record Found, and the
+        /// totals no longer show the deleted order (they kept Total Items 1 and its amount).
+        /// </summary>
+        [Fact]
+        public void OrderInventoryShowsNoTotalsAfterTheLastItemIsDeleted()
+        {
+            Vendor vendor = new Vendor { VendorName = "ORDERTOTAL WHOLESALE", VendorAccNo = "OT-1", CustomerAccNo = "OT-CUST", Status = "1" };
+            vendor.AddVendor(vendor);
+            string drug = DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Pkg_Size, Control_Class, Qty_In_Hand, Acquisition_Cost, Status) values ('ORDERTOTAL 10MG', '55555787801', 100, 1, '0', 50, 1); select convert(int, scope_identity())").Rows[0][0].ToString();
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "orderInventoryToolStripMenuItem_Click");
+                OrderProcessing form = Field<Panel>(window, "panel___Container").Controls.OfType<OrderProcessing>().Single();
+                Field<CheckBox>(form, "chkismanual").Checked = true;
+                Field<ComboBox>(form, "cmbVendor").SelectedValue = vendor.RecordId.ToString();
+                GARLADOR.Controls.SearchCombo box = Field<GARLADOR.Controls.SearchCombo>(form, "txtDrug");
+                box.TextBox1.Text = "ORDERTOTAL 10MG";
+                box.Tag = drug;
+                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtCredited").textBox1.Text = "2";
+                Click(form, "btnGenReport_Click");
+                Assert.Equal("Total $ Amount:  1.00", Field<Label>(form, "lblTotalamount").Text);
+
+                Messages.Clear();
+                Click(form, "btnSelectall_Click");
+                Click(form, "btnDelete_Click");
+                Assert.Equal(new[] { "No Record Found" }, Messages);
+                Assert.Equal("-", Field<Label>(form, "lblTotal").Text);
+                Assert.Equal("-", Field<Label>(form, "lblTotalamount").Text);
+            }
+        }
     }
 }
