@@ -302,14 +302,14 @@ namespace GARLADOR
                             long remarkPatientId;
                             long.TryParse(txtPName.Tag.ToString(), out remarkPatientId);
                             // Remarks are ordered newest first by recordid. Each non-empty remark
-                            // is appended with a trailing comma and line break. When no rows come
-                            // back, the box keeps its previous text.
+                            // is appended with a trailing comma and line break. The box is emptied
+                            // first, so a patient without remarks shows none.
                             System.Data.DataTable dtRmk = GARLADOR.BLL.DB.GetData("select * from Rx_PatientRemarks where patientid = " + remarkPatientId.ToString() + "  order by recordid desc ");
+                            txtRemark.Text = "";
                             if (dtRmk != null)
                             {
                                 if (dtRmk.Rows.Count > 0)
                                 {
-                                    txtRemark.Text = "";
                                     foreach (DataRow dr in dtRmk.Rows)
                                     {
                                         if (dr["Remarks"].ToString() != "")

@@ -362,5 +362,35 @@ namespace GARLADOR.Tests
                 Assert.Equal("-", Field<Label>(form, "lblTotalamount").Text);
             }
         }
+
+        /// <summary>
+        /// Display Profile: a patient with a remark searched, then a patient without remarks
+        /// searched on the same screen: the remark box is empty for the second patient (it kept
+        /// the first patient's remark).
+        /// </summary>
+        [Fact]
+        public void ProfileShowsNoRemarkOfThePatientShownBefore()
+        {
+            string first = DB.GetData("insert into rx_patient (PName, FName, LName, DOB, Gender, Status) values ('REMARKSON, RAY', 'RAY', 'REMARKSON', '03/04/1950', 0, 1); select convert(int, scope_identity())").Rows[0][0].ToString();
+            string second = DB.GetData("insert into rx_patient (PName, FName, LName, DOB, Gender, Status) values ('REMARKLESS, ROY', 'ROY', 'REMARKLESS', '05/06/1960', 0, 1); select convert(int, scope_identity())").Rows[0][0].ToString();
+            DB.GetData("insert into Rx_PatientRemarks (PatientID, Remarks) values (" + first + ", 'CALLS BEFORE PICKUP')");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuDisplayProfile_Click");
+                profile form = Field<Panel>(window, "panel___Container").Controls.OfType<profile>().Single();
+                GARLADOR.Controls.SearchCombo box = Field<GARLADOR.Controls.SearchCombo>(form, "txtPName");
+                box.TextBox1.Text = "REMARKSON, RAY";
+                box.Tag = first;
+                Click(form, "btnSearch_Click");
+                Assert.Contains("CALLS BEFORE PICKUP", Field<TextBox>(form, "txtRemark").Text);
+
+                box.TextBox1.Text = "REMARKLESS, ROY";
+                box.Tag = second;
+                Click(form, "btnSearch_Click");
+                Assert.Equal("", Field<TextBox>(form, "txtRemark").Text);
+            }
+        }
     }
 }
