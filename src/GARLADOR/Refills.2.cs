@@ -192,8 +192,8 @@ namespace GARLADOR
                             txtCellPhone.Text = dt.Rows[0]["cell_Phone"].ToString();
                             txtHomePhone.Text = dt.Rows[0]["Phone"].ToString();
                             txtWorkPhone.Text = dt.Rows[0]["Work_Phone"].ToString();
-                            // An empty remark does not clear txtRemark, so the previous patient's
-                            // remark can remain.
+                            // The box is emptied first, so a patient without a remark shows none.
+                            txtRemark.Text = "";
                             if (!string.IsNullOrEmpty(dt.Rows[0]["LongRemark"].ToString()))
                             {
                                 txtRemark.Text = dt.Rows[0]["LongRemark"].ToString();

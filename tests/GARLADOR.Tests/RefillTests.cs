@@ -463,5 +463,35 @@ namespace GARLADOR.Tests
                 Assert.Equal(day, Field<DataGridView>(queue, "grdRxList").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RxID"].Value.ToString() == rx).Cells["ToBeProcessedDate"].Value);
             }
         }
+
+        /// <summary>
+        /// Refill (Rx Process > Refill): a patient with a remark searched, then a patient without
+        /// one searched on the same screen: the remark box is empty for the second patient (it
+        /// kept the first patient's remark).
+        /// </summary>
+        [Fact]
+        public void RefillShowsNoRemarkOfThePatientShownBefore()
+        {
+            string first = DB.GetData("insert into rx_patient (PName, FName, LName, DOB, Gender, Status, LongRemark) values ('REFREMARK, RITA', 'RITA', 'REFREMARK', '03/04/1950', 0, 1, 'DEAF IN LEFT EAR'); select convert(int, scope_identity())").Rows[0][0].ToString();
+            string second = DB.GetData("insert into rx_patient (PName, FName, LName, DOB, Gender, Status) values ('REFPLAIN, ROSA', 'ROSA', 'REFPLAIN', '05/06/1960', 0, 1); select convert(int, scope_identity())").Rows[0][0].ToString();
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "refillToolStripMenuItem_Click");
+                Refills form = Field<Panel>(window, "panel___Container").Controls.OfType<Refills>().Single();
+                Field<CheckBox>(form, "chkSearchByRxID").Checked = false;
+                SearchCombo box = Field<SearchCombo>(form, "txtPName");
+                box.TextBox1.Text = "REFREMARK, RITA";
+                box.Tag = first;
+                Click(form, "btnSearch_Click");
+                Assert.Equal("DEAF IN LEFT EAR", Field<TextBox>(form, "txtRemark").Text);
+
+                box.TextBox1.Text = "REFPLAIN, ROSA";
+                box.Tag = second;
+                Click(form, "btnSearch_Click");
+                Assert.Equal("", Field<TextBox>(form, "txtRemark").Text);
+            }
+        }
     }
 }
