@@ -192,6 +192,9 @@ namespace GARLADOR
                         dgvChargeAccReport.Visible = true;
                         dgvChargeAccReport.DataSource = dtBalancePrevious;
                         dgvsettingForSinglePatient();
+                        lblAmountPaidThisMonth.Text = "---";
+                        lblTotalOverdue.Text = "---";
+                        lblTotalDue.Text = "---";
                         this.txtPatientName.Focus();
                         this.txtPatientName.Select();
                     }
@@ -404,7 +407,7 @@ namespace GARLADOR
         }
         /// <summary>
         /// The single-patient result has its own column names (pname, ThisMonthPayment,
-        /// LastMonthBalance, Due) and gets no totals, so the labels keep the previous run's values.
+        /// LastMonthBalance, Due) and gets no totals; genReport sets the labels back to --- for it.
         /// </summary>
         private void dgvsettingForSinglePatient()
         {

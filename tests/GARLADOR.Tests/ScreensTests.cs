@@ -364,7 +364,7 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
-        /// Display Profile: a patient with a remark searched, then a patient without remarks
+        /// Rx Profile > Display Profile: a patient with a remark searched, then a patient without remarks
         /// searched on the same screen: the remark box is empty for the second patient (it kept
         /// the first patient's remark).
         /// </summary>
@@ -390,6 +390,37 @@ namespace GARLADOR.Tests
                 box.Tag = second;
                 Click(form, "btnSearch_Click");
                 Assert.Equal("", Field<TextBox>(form, "txtRemark").Text);
+            }
+        }
+
+        /// <summary>
+        /// Acct Mgmt > Charge Account Reports > Charge Acc Overdue Balance: Generate for all patients (the totals of the list
+        /// shown under it), then Search by patient ticked, a patient picked and Generate: the grid
+        /// shows that patient and the totals read --- (they kept the whole list's totals).
+        /// </summary>
+        [Fact]
+        public void OverdueBalanceOfOnePatientShowsNoTotalsOfTheListBefore()
+        {
+            string patient = DB.GetData("insert into rx_patient (PName, FName, LName, DOB, Gender, Status, chargeaccount) values ('OVERDUESON, OLA', 'OLA', 'OVERDUESON', '03/04/1950', 0, 1, 1); select convert(int, scope_identity())").Rows[0][0].ToString();
+            DB.GetData("insert into RX_ChargeAccTransaction (patientid, AmtDebited, amtcredited, TransactionDate) values (" + patient + ", '25.00', 0, '" + DateTime.Today.AddMonths(-6).ToString("MM/dd/yyyy") + "')");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "patientOverdueBalanceToolStripMenuItem_Click");
+                PatientOverdueBalance form = Field<Panel>(window, "panel___Container").Controls.OfType<PatientOverdueBalance>().Single();
+                Click(form, "btnGenReport_Click");
+                Assert.StartsWith("Total OverDue : ", Field<Label>(form, "lblTotalOverdue").Text);
+
+                Field<CheckBox>(form, "chkOption").Checked = true;
+                GARLADOR.Controls.SearchCombo box = Field<GARLADOR.Controls.SearchCombo>(form, "txtPatientName");
+                box.TextBox1.Text = "OVERDUESON, OLA";
+                box.Tag = patient;
+                Click(form, "btnGenReport_Click");
+                Assert.Equal("OVERDUESON, OLA", Field<DataGridView>(form, "dgvChargeAccReport").Rows.Cast<DataGridViewRow>().Single().Cells["pname"].Value);
+                Assert.Equal("---", Field<Label>(form, "lblTotalOverdue").Text);
+                Assert.Equal("---", Field<Label>(form, "lblTotalDue").Text);
+                Assert.Equal("---", Field<Label>(form, "lblAmountPaidThisMonth").Text);
             }
         }
     }
