@@ -364,9 +364,9 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
-        /// Rx Profile > Display Profile: a patient with a remark searched, then a patient without remarks
-        /// searched on the same screen: the remark box is empty for the second patient (it kept
-        /// the first patient's remark).
+        /// Rx Profile > Display Profile: a patient with a remark searched, then a patient without
+        /// remarks searched on the same screen: the remark box is empty for the second patient (it
+        /// kept the first patient's remark).
         /// </summary>
         [Fact]
         public void ProfileShowsNoRemarkOfThePatientShownBefore()
@@ -394,9 +394,10 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
-        /// Acct Mgmt > Charge Account Reports > Charge Acc Overdue Balance: Generate for all patients (the totals of the list
-        /// shown under it), then Search by patient ticked, a patient picked and Generate: the grid
-        /// shows that patient and the totals read --- (they kept the whole list's totals).
+        /// Acct Mgmt > Charge Account Reports > Charge Acc Overdue Balance: Generate for all
+        /// patients (the totals of the list shown under it), then Search by patient ticked, a
+        /// patient picked and Generate: the grid shows that patient and the totals read --- (they
+        /// kept the whole list's totals).
         /// </summary>
         [Fact]
         public void OverdueBalanceOfOnePatientShowsNoTotalsOfTheListBefore()
