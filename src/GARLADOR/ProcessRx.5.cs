@@ -134,6 +134,7 @@ namespace GARLADOR
                 ParentRxID = "";
                 OldRxID = "";
                 IsRefillEntry = false;
+                InactiveReasonforInactivecurrentRx = "";
                 DtRx = null;
                 DrugRow = null;
                 txtRxNo.Text = "";

@@ -810,5 +810,35 @@ namespace GARLADOR.Tests
             }
             Rows(firstStart);
         }
+
+        /// <summary>
+        /// An Rx edited, made inactive (the reason MOVED AWAY given) and cancelled; then another
+        /// Rx, inactive since before with its own reason, shown, edited and saved: it keeps its
+        /// reason (it was saved with MOVED AWAY, the reason typed for the Rx cancelled).
+        /// </summary>
+        [Fact]
+        public void CancelledInactiveReasonIsNotSavedOnTheNextRx()
+        {
+            string[] m = Masters("INACTREASON, IVY");
+            string first, second;
+            using (ProcessRx form = OpenWindow())
+            {
+                first = EnterRx(form, m[0], m[1], m[2]);
+                second = EnterRx(form, m[0], m[1], m[2]);
+                Rows("update rx_process set status = 0, reason = 'DC BY MD' where recordid = @ID", "@ID", int.Parse(second));
+                Type(form, "txtRxNo", Rows("select rxgroupid from rx_process where recordid = @ID", "@ID", int.Parse(first)).Rows[0][0].ToString());
+                Call(form, "btnDisplay_Click", form, EventArgs.Empty);
+                Call(form, "btnEdit_Click", form, EventArgs.Empty);
+                AdminTests.WithDialog<Rx_Reason>(d => { Field<TextBox>(d, "txtReason").Text = "MOVED AWAY"; Click(d, "btnOK_Click"); }, () => ((CheckBox)Field(form, "chkActive")).Checked = false);
+                Call(form, "btnCancel_Click", form, EventArgs.Empty);
+
+                Type(form, "txtRxNo", Rows("select rxgroupid from rx_process where recordid = @ID", "@ID", int.Parse(second)).Rows[0][0].ToString());
+                Call(form, "btnDisplay_Click", form, EventArgs.Empty);
+                Call(form, "btnEdit_Click", form, EventArgs.Empty);
+                Call(form, "btnSaveRx_Click", form, EventArgs.Empty);
+            }
+            Assert.Equal("DC BY MD", Rows("select reason from rx_process where recordid = @ID", "@ID", int.Parse(second)).Rows[0][0].ToString());
+            Assert.Equal("1", Rows("select status from rx_process where recordid = @ID", "@ID", int.Parse(first)).Rows[0][0].ToString());
+        }
     }
 }
