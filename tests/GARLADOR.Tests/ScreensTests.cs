@@ -327,5 +327,102 @@ namespace GARLADOR.Tests
             }
             Assert.Equal(new[] { "Acq. Cost" }, marked.Except(new[] { "Modified By", "Modified Date" }));
         }
+
+        /// <summary>
+        /// Inv Mgmt > Order Inventory: a drug queued for a vendor (Total Items 1 and its amount
+        /// shown), then ticked and deleted: the list is empty and says No Record Found, and the
+        /// totals no longer show the deleted order (they kept Total Items 1 and its amount).
+        /// </summary>
+        [Fact]
+        public void OrderInventoryShowsNoTotalsAfterTheLastItemIsDeleted()
+        {
+            Vendor vendor = new Vendor { VendorName = "ORDERTOTAL WHOLESALE", VendorAccNo = "OT-1", CustomerAccNo = "OT-CUST", Status = "1" };
+            vendor.AddVendor(vendor);
+            string drug = DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Pkg_Size, Control_Class, Qty_In_Hand, Acquisition_Cost, Status) values ('ORDERTOTAL 10MG', '55555787801', 100, 1, '0', 50, 1); select convert(int, scope_identity())").Rows[0][0].ToString();
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "orderInventoryToolStripMenuItem_Click");
+                OrderProcessing form = Field<Panel>(window, "panel___Container").Controls.OfType<OrderProcessing>().Single();
+                Field<CheckBox>(form, "chkismanual").Checked = true;
+                Field<ComboBox>(form, "cmbVendor").SelectedValue = vendor.RecordId.ToString();
+                GARLADOR.Controls.SearchCombo box = Field<GARLADOR.Controls.SearchCombo>(form, "txtDrug");
+                box.TextBox1.Text = "ORDERTOTAL 10MG";
+                box.Tag = drug;
+                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtCredited").textBox1.Text = "2";
+                Click(form, "btnGenReport_Click");
+                Assert.Equal("Total $ Amount:  1.00", Field<Label>(form, "lblTotalamount").Text);
+
+                Messages.Clear();
+                Click(form, "btnSelectall_Click");
+                Click(form, "btnDelete_Click");
+                Assert.Equal(new[] { "No Record Found" }, Messages);
+                Assert.Equal("-", Field<Label>(form, "lblTotal").Text);
+                Assert.Equal("-", Field<Label>(form, "lblTotalamount").Text);
+            }
+        }
+
+        /// <summary>
+        /// Rx Profile > Display Profile: a patient with a remark searched, then a patient without
+        /// remarks searched on the same screen: the remark box is empty for the second patient (it
+        /// kept the first patient's remark).
+        /// </summary>
+        [Fact]
+        public void ProfileShowsNoRemarkOfThePatientShownBefore()
+        {
+            string first = DB.GetData("insert into rx_patient (PName, FName, LName, DOB, Gender, Status) values ('REMARKSON, RAY', 'RAY', 'REMARKSON', '03/04/1950', 0, 1); select convert(int, scope_identity())").Rows[0][0].ToString();
+            string second = DB.GetData("insert into rx_patient (PName, FName, LName, DOB, Gender, Status) values ('REMARKLESS, ROY', 'ROY', 'REMARKLESS', '05/06/1960', 0, 1); select convert(int, scope_identity())").Rows[0][0].ToString();
+            DB.GetData("insert into Rx_PatientRemarks (PatientID, Remarks) values (" + first + ", 'CALLS BEFORE PICKUP')");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuDisplayProfile_Click");
+                profile form = Field<Panel>(window, "panel___Container").Controls.OfType<profile>().Single();
+                GARLADOR.Controls.SearchCombo box = Field<GARLADOR.Controls.SearchCombo>(form, "txtPName");
+                box.TextBox1.Text = "REMARKSON, RAY";
+                box.Tag = first;
+                Click(form, "btnSearch_Click");
+                Assert.Contains("CALLS BEFORE PICKUP", Field<TextBox>(form, "txtRemark").Text);
+
+                box.TextBox1.Text = "REMARKLESS, ROY";
+                box.Tag = second;
+                Click(form, "btnSearch_Click");
+                Assert.Equal("", Field<TextBox>(form, "txtRemark").Text);
+            }
+        }
+
+        /// <summary>
+        /// Acct Mgmt > Charge Account Reports > Charge Acc Overdue Balance: Generate for all
+        /// patients (the totals of the list shown under it), then Search by patient ticked, a
+        /// patient picked and Generate: the grid shows that patient and the totals read --- (they
+        /// kept the whole list's totals).
+        /// </summary>
+        [Fact]
+        public void OverdueBalanceOfOnePatientShowsNoTotalsOfTheListBefore()
+        {
+            string patient = DB.GetData("insert into rx_patient (PName, FName, LName, DOB, Gender, Status, chargeaccount) values ('OVERDUESON, OLA', 'OLA', 'OVERDUESON', '03/04/1950', 0, 1, 1); select convert(int, scope_identity())").Rows[0][0].ToString();
+            DB.GetData("insert into RX_ChargeAccTransaction (patientid, AmtDebited, amtcredited, TransactionDate) values (" + patient + ", '25.00', 0, '" + DateTime.Today.AddMonths(-6).ToString("MM/dd/yyyy") + "')");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "patientOverdueBalanceToolStripMenuItem_Click");
+                PatientOverdueBalance form = Field<Panel>(window, "panel___Container").Controls.OfType<PatientOverdueBalance>().Single();
+                Click(form, "btnGenReport_Click");
+                Assert.StartsWith("Total OverDue : ", Field<Label>(form, "lblTotalOverdue").Text);
+
+                Field<CheckBox>(form, "chkOption").Checked = true;
+                GARLADOR.Controls.SearchCombo box = Field<GARLADOR.Controls.SearchCombo>(form, "txtPatientName");
+                box.TextBox1.Text = "OVERDUESON, OLA";
+                box.Tag = patient;
+                Click(form, "btnGenReport_Click");
+                Assert.Equal("OVERDUESON, OLA", Field<DataGridView>(form, "dgvChargeAccReport").Rows.Cast<DataGridViewRow>().Single().Cells["pname"].Value);
+                Assert.Equal("---", Field<Label>(form, "lblTotalOverdue").Text);
+                Assert.Equal("---", Field<Label>(form, "lblTotalDue").Text);
+                Assert.Equal("---", Field<Label>(form, "lblAmountPaidThisMonth").Text);
+            }
+        }
     }
 }
