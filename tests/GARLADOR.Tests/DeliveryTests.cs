@@ -331,5 +331,40 @@ namespace GARLADOR.Tests
             __result = true;
             return false;
         }
+
+        /// <summary>
+        /// Change Delivery Status: Display lists an Rx out for delivery; a Display for an Rx# no
+        /// Rx has says Record Not Found, and Print then finds no record instead of printing the
+        /// earlier, no longer shown list.
+        /// </summary>
+        [Fact]
+        public void PrintAfterADisplayThatFindsNothingPrintsNoEarlierList()
+        {
+            GlobalVariables.CurrentDate = DateTime.Now.Date;
+            string patient = Rows("insert into rx_patient (PName, DOB, chargeaccount, status) values ('PRINTLESS, PAM', '07/07/1970', 1, 1); select convert(int, scope_identity()) as 'ID'").Rows[0]["ID"].ToString();
+            Rows("insert into rx_process (patientid, drugid, RxPrintID, rxsearchid, fill_date, rxstatus, Dispense_Status, PaymentStatus, status) values (@P, 0, '770301-0', '7703010', getdate(), 5, 2, 1, 1)", "@P", int.Parse(patient));
+            using (GARLADOR.DispenceDelivery.DeliveryLog form = new GARLADOR.DispenceDelivery.DeliveryLog())
+            {
+                form.Show();
+                form.txtRx.Text = "770301-0";
+                Click(form, "btnSearch_Click");
+            }
+            using (GARLADOR.DispenceDelivery.ChangeDeliveryStatus form = new GARLADOR.DispenceDelivery.ChangeDeliveryStatus())
+            {
+                form.Show();
+                Set(form, "txtRxNo", "770301-0");
+                Click(form, "btnSearch_Click");
+                Assert.Equal(1, Field<System.Windows.Forms.DataGridView>(form, "dgvList").Rows.Count);
+                Set(form, "txtRxNo", "779301-0");
+                Click(form, "btnSearch_Click");
+                using (System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 200 })
+                {
+                    user.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().LastOrDefault(f => f.Modal && f.Visible)?.Close();
+                    user.Start();
+                    Click(form, "btnPrintLog_Click");
+                }
+            }
+            Assert.Equal(new[] { "Record Not Found..!!", "No Record Found" }, Messages);
+        }
     }
 }

@@ -214,6 +214,7 @@ namespace GARLADOR.DispenceDelivery
                 {
                     Validation.v.MsgBox("Record Not Found..!!");
                     dt.Clear();
+                    dgvList.DataSource = null;
                     txtSNo.Visible = false;
                     label2.Visible = false;
                     dgvList.Visible = false;
