@@ -607,5 +607,38 @@ namespace GARLADOR.Tests
                 }
             }
         }
+
+        /// <summary>
+        /// Charge Account Payment, searching by invoice: Generate lists the account of an invoice;
+        /// a Generate for an invoice no account has says Record Not Found, and Print Summary then
+        /// finds no record instead of printing the earlier, no longer shown list.
+        /// </summary>
+        [Fact]
+        public void ChargeAccountPaymentPrintAfterAnUnknownInvoicePrintsNoEarlierList()
+        {
+            string patient = Insert("insert into rx_patient (PName, FName, LName, DOB, gender, Zip, status) values ('INVOICEPRINT, IDA', 'IDA', 'INVOICEPRINT', '03/04/1961', 879, '10001', 1)");
+            Insert("insert into rx_chargeaccountreportdetail (BillingID, PatientID, ReportFromDate, ReportToDate, ReportType, CreatedDate, InvoiceNo, BillingAmount) values ('0', @P, '01/01/2026', '01/31/2026', 'PRINT', getdate(), '880771', '12.00')", "@P", patient);
+            using (GARLADOR.Account_Receivables.ChargeAccPayment screen = new GARLADOR.Account_Receivables.ChargeAccPayment())
+            {
+                screen.Show();
+                Field<CheckBox>(screen, "chkSearch").Checked = true;
+                foreach (string invoice in new[] { "880771", "880779" })
+                {
+                    Field<TextBox>(screen, "txtInvoice").Text = invoice;
+                    Click(screen, "btnGenStatement_Click_1");
+                    if (invoice == "880771")
+                    {
+                        Assert.Equal("INVOICEPRINT, IDA", Field<DataGridView>(screen, "dgvDisplayPrint").Rows[0].Cells["Patient Name"].Value.ToString());
+                    }
+                }
+                using (Timer user = new Timer { Interval = 200 })
+                {
+                    user.Tick += (s, e) => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible)?.Close();
+                    user.Start();
+                    Click(screen, "btnPrintSummary_Click");
+                }
+            }
+            Assert.Equal(new[] { "Record Not Found..!!", "Record Not Found..!!" }, Messages);
+        }
     }
 }

@@ -481,6 +481,7 @@ namespace GARLADOR.Account_Receivables
                 {
                     Validation.CV.MsgBox("Record Not Found..!!");
                     dtBalance.Clear();
+                    dgvDisplayPrint.DataSource = null;
                     dgvDisplayPrint.Visible = false;
                     lblRecord.Text = "";
                     txtPatienName.TextBox1.Focus();
