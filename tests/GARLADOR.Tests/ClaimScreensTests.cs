@@ -640,5 +640,39 @@ namespace GARLADOR.Tests
             }
             Assert.Equal(new[] { "Record Not Found..!!", "Record Not Found..!!" }, Messages);
         }
+
+        /// <summary>
+        /// Charge Account Group Payment: Generate lists the account of a group; a Generate for a
+        /// group with no account says Record Not Found, and Print Summary then finds no record
+        /// instead of printing the earlier group's, no longer shown list.
+        /// </summary>
+        [Fact]
+        public void ChargeAccountGroupPaymentPrintAfterAnEmptyGroupPrintsNoEarlierList()
+        {
+            string listed = Insert("insert into rx_chargeaccountgroup (GroupName, status, BillingMode) values ('GROUPPRINT OAKS', 1, 884)");
+            string empty = Insert("insert into rx_chargeaccountgroup (GroupName, status, BillingMode) values ('GROUPPRINT PINES', 1, 884)");
+            string patient = Insert("insert into rx_patient (PName, chargeaccount, status, PatientType) values ('GROUPPRINT, GIL', 1, 1, 233)");
+            Insert("insert into rx_billing (patientid, Pname, Address, City, Zip, billingmode, isprimary, status, ChargeAccGroup) values (@P, 'GROUPPRINT, GIL', '1 Main St', 'Austin', '78701', 884, 1, 1, @G)", "@P", patient, "@G", listed);
+            using (GARLADOR.Account_Receivables.ChargeAccGroupPayment screen = new GARLADOR.Account_Receivables.ChargeAccGroupPayment())
+            {
+                screen.Show();
+                foreach (string group in new[] { listed, empty })
+                {
+                    Field<ComboBox>(screen, "cmbGroup").SelectedValue = group;
+                    Click(screen, "btnGenStatement_Click_1");
+                    if (group == listed)
+                    {
+                        Assert.Equal("GROUPPRINT, GIL", Field<DataGridView>(screen, "dgvDisplayPrint").Rows[0].Cells["Patient Name"].Value.ToString());
+                    }
+                }
+                using (Timer user = new Timer { Interval = 200 })
+                {
+                    user.Tick += (s, e) => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible)?.Close();
+                    user.Start();
+                    Click(screen, "btnPrintSummary_Click");
+                }
+            }
+            Assert.Equal(new[] { "Record Not Found..!!", "Record Not Found..!!" }, Messages);
+        }
     }
 }

@@ -691,6 +691,7 @@ namespace GARLADOR.Account_Receivables
                     ClsGeneral.EnabledButton(new Button[] { btnPayment }, false);
                     Validation.v.MsgBox("Record Not Found..!!");
                     dt.Clear();
+                    dgvDisplayPrint.DataSource = null;
                     dgvDisplayPrint.Visible = false;
                     lblRecord.Text = "";
                     cmbGroup.Focus();
