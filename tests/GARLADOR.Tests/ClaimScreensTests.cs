@@ -674,5 +674,41 @@ namespace GARLADOR.Tests
             }
             Assert.Equal(new[] { "Record Not Found..!!", "Record Not Found..!!" }, Messages);
         }
+
+        /// <summary>
+        /// Inventory > Return Inventory: Search lists a drug's purchase; a Search for a drug with
+        /// none says Record Not Found, and Print then finds no record instead of printing the
+        /// earlier drug's, no longer shown purchases.
+        /// </summary>
+        [Fact]
+        public void ReturnInventoryPrintAfterADrugWithNoPurchasePrintsNoEarlierList()
+        {
+            string bought = Insert("insert into rx_drug (Drug_Name, NDC_ProductID, Qty_In_Hand, Status) values ('RETURNPRINT BOUGHT 10MG', '77030100001', '10', 1)");
+            string none = Insert("insert into rx_drug (Drug_Name, NDC_ProductID, Qty_In_Hand, Status) values ('RETURNPRINT NONE 10MG', '77030100002', '0', 1)");
+            Insert("insert into rx_inventoryupdate (drugid, DrugName, PurchaseDate, InvoiceNo, Type, QtyCredited, QtyDebited, AcqCost) values (@D, 'RETURNPRINT BOUGHT 10MG', getdate(), 'RP-1', 'Purchased', 10, 0, 1)", "@D", bought);
+            using (ProcessRx window = OpenWindow())
+            {
+                Click(window, "regularInventoryManagmentToolStripMenuItem_Click");
+                GARLADOR.Inventory.ReturnInventory returns = Field<Panel>(window, "panel___Container").Controls.OfType<GARLADOR.Inventory.ReturnInventory>().Single();
+                GARLADOR.Controls.SearchCombo search = Field<GARLADOR.Controls.SearchCombo>(returns, "txtDrugSearch");
+                foreach (var drug in new[] { Tuple.Create("RETURNPRINT BOUGHT 10MG", bought), Tuple.Create("RETURNPRINT NONE 10MG", none) })
+                {
+                    search.TextBox1.Text = drug.Item1;
+                    search.Tag = drug.Item2;
+                    Click(returns, "btnSearch_Click");
+                    if (drug.Item2 == bought)
+                    {
+                        Assert.Equal("RP-1", Field<DataGridView>(returns, "dgvDisplayPrint").Rows[0].Cells["Invoice No."].Value.ToString());
+                    }
+                }
+                using (Timer user = new Timer { Interval = 200 })
+                {
+                    user.Tick += (s, e) => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible)?.Close();
+                    user.Start();
+                    Click(returns, "btnPrint_Click");
+                }
+            }
+            Assert.Equal(new[] { "Record Not Found..!!", "Record Not Display..!!" }, Messages);
+        }
     }
 }

@@ -290,6 +290,7 @@ namespace GARLADOR.Inventory
                     {
                         Validation.v.MsgBox("Record Not Found..!!");
                         dtDrug.Clear();
+                        dgvDisplayPrint.DataSource = null;
                         txtSNo.Visible = false;
                         label2.Visible = false;
                         dgvDisplayPrint.Visible = false;
