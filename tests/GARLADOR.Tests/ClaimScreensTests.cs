@@ -607,5 +607,108 @@ namespace GARLADOR.Tests
                 }
             }
         }
+
+        /// <summary>
+        /// Charge Account Payment, searching by invoice: Generate lists the account of an invoice;
+        /// a Generate for an invoice no account has says Record Not Found, and Print Summary then
+        /// finds no record instead of printing the earlier, no longer shown list.
+        /// </summary>
+        [Fact]
+        public void ChargeAccountPaymentPrintAfterAnUnknownInvoicePrintsNoEarlierList()
+        {
+            string patient = Insert("insert into rx_patient (PName, FName, LName, DOB, gender, Zip, status) values ('INVOICEPRINT, IDA', 'IDA', 'INVOICEPRINT', '03/04/1961', 879, '10001', 1)");
+            Insert("insert into rx_chargeaccountreportdetail (BillingID, PatientID, ReportFromDate, ReportToDate, ReportType, CreatedDate, InvoiceNo, BillingAmount) values ('0', @P, '01/01/2026', '01/31/2026', 'PRINT', getdate(), '880771', '12.00')", "@P", patient);
+            using (GARLADOR.Account_Receivables.ChargeAccPayment screen = new GARLADOR.Account_Receivables.ChargeAccPayment())
+            {
+                screen.Show();
+                Field<CheckBox>(screen, "chkSearch").Checked = true;
+                foreach (string invoice in new[] { "880771", "880779" })
+                {
+                    Field<TextBox>(screen, "txtInvoice").Text = invoice;
+                    Click(screen, "btnGenStatement_Click_1");
+                    if (invoice == "880771")
+                    {
+                        Assert.Equal("INVOICEPRINT, IDA", Field<DataGridView>(screen, "dgvDisplayPrint").Rows[0].Cells["Patient Name"].Value.ToString());
+                    }
+                }
+                using (Timer user = new Timer { Interval = 200 })
+                {
+                    user.Tick += (s, e) => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible)?.Close();
+                    user.Start();
+                    Click(screen, "btnPrintSummary_Click");
+                }
+            }
+            Assert.Equal(new[] { "Record Not Found..!!", "Record Not Found..!!" }, Messages);
+        }
+
+        /// <summary>
+        /// Charge Account Group Payment: Generate lists the account of a group; a Generate for a
+        /// group with no account says Record Not Found, and Print Summary then finds no record
+        /// instead of printing the earlier group's, no longer shown list.
+        /// </summary>
+        [Fact]
+        public void ChargeAccountGroupPaymentPrintAfterAnEmptyGroupPrintsNoEarlierList()
+        {
+            string listed = Insert("insert into rx_chargeaccountgroup (GroupName, status, BillingMode) values ('GROUPPRINT OAKS', 1, 884)");
+            string empty = Insert("insert into rx_chargeaccountgroup (GroupName, status, BillingMode) values ('GROUPPRINT PINES', 1, 884)");
+            string patient = Insert("insert into rx_patient (PName, chargeaccount, status, PatientType) values ('GROUPPRINT, GIL', 1, 1, 233)");
+            Insert("insert into rx_billing (patientid, Pname, Address, City, Zip, billingmode, isprimary, status, ChargeAccGroup) values (@P, 'GROUPPRINT, GIL', '1 Main St', 'Austin', '78701', 884, 1, 1, @G)", "@P", patient, "@G", listed);
+            using (GARLADOR.Account_Receivables.ChargeAccGroupPayment screen = new GARLADOR.Account_Receivables.ChargeAccGroupPayment())
+            {
+                screen.Show();
+                foreach (string group in new[] { listed, empty })
+                {
+                    Field<ComboBox>(screen, "cmbGroup").SelectedValue = group;
+                    Click(screen, "btnGenStatement_Click_1");
+                    if (group == listed)
+                    {
+                        Assert.Equal("GROUPPRINT, GIL", Field<DataGridView>(screen, "dgvDisplayPrint").Rows[0].Cells["Patient Name"].Value.ToString());
+                    }
+                }
+                using (Timer user = new Timer { Interval = 200 })
+                {
+                    user.Tick += (s, e) => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible)?.Close();
+                    user.Start();
+                    Click(screen, "btnPrintSummary_Click");
+                }
+            }
+            Assert.Equal(new[] { "Record Not Found..!!", "Record Not Found..!!" }, Messages);
+        }
+
+        /// <summary>
+        /// Inventory > Return Inventory: Search lists a drug's purchase; a Search for a drug with
+        /// none says Record Not Found, and Print then finds no record instead of printing the
+        /// earlier drug's, no longer shown purchases.
+        /// </summary>
+        [Fact]
+        public void ReturnInventoryPrintAfterADrugWithNoPurchasePrintsNoEarlierList()
+        {
+            string bought = Insert("insert into rx_drug (Drug_Name, NDC_ProductID, Qty_In_Hand, Status) values ('RETURNPRINT BOUGHT 10MG', '77030100001', '10', 1)");
+            string none = Insert("insert into rx_drug (Drug_Name, NDC_ProductID, Qty_In_Hand, Status) values ('RETURNPRINT NONE 10MG', '77030100002', '0', 1)");
+            Insert("insert into rx_inventoryupdate (drugid, DrugName, PurchaseDate, InvoiceNo, Type, QtyCredited, QtyDebited, AcqCost) values (@D, 'RETURNPRINT BOUGHT 10MG', getdate(), 'RP-1', 'Purchased', 10, 0, 1)", "@D", bought);
+            using (ProcessRx window = OpenWindow())
+            {
+                Click(window, "regularInventoryManagmentToolStripMenuItem_Click");
+                GARLADOR.Inventory.ReturnInventory returns = Field<Panel>(window, "panel___Container").Controls.OfType<GARLADOR.Inventory.ReturnInventory>().Single();
+                GARLADOR.Controls.SearchCombo search = Field<GARLADOR.Controls.SearchCombo>(returns, "txtDrugSearch");
+                foreach (var drug in new[] { Tuple.Create("RETURNPRINT BOUGHT 10MG", bought), Tuple.Create("RETURNPRINT NONE 10MG", none) })
+                {
+                    search.TextBox1.Text = drug.Item1;
+                    search.Tag = drug.Item2;
+                    Click(returns, "btnSearch_Click");
+                    if (drug.Item2 == bought)
+                    {
+                        Assert.Equal("RP-1", Field<DataGridView>(returns, "dgvDisplayPrint").Rows[0].Cells["Invoice No."].Value.ToString());
+                    }
+                }
+                using (Timer user = new Timer { Interval = 200 })
+                {
+                    user.Tick += (s, e) => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible)?.Close();
+                    user.Start();
+                    Click(returns, "btnPrint_Click");
+                }
+            }
+            Assert.Equal(new[] { "Record Not Found..!!", "Record Not Display..!!" }, Messages);
+        }
     }
 }
