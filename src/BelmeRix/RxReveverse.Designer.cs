@@ -255,6 +255,10 @@ namespace BelmeRix
             // 
             this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
             // 
+            // printDocument1
+            // 
+            this.printDocument1.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.printDocument1_PrintPage);
+            // 
             // btnRemoveFromQ
             // 
             this.btnRemoveFromQ.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

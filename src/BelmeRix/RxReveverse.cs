@@ -1044,6 +1044,16 @@ namespace BelmeRix
             { Validation.v.MsgBox(ex.Message); Errorlog.WriteError("RxTransmit", "button3_Click", ex.Message, ex); }
         }
 
+        private void printDocument1_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
+        {
+            try
+            {
+                e.HasMorePages = ClsGeneral.MyDataGridViewPrinter.DrawDataGridView(e.Graphics);
+            }
+            catch (Exception ex)
+            { Validation.v.MsgBox(ex.Message); Errorlog.WriteError("RxTransmit", "printDocument1_PrintPage", ex.Message, ex); }
+        }
+
         private void btnExport_Click(object sender, EventArgs e)
         {
             try

@@ -905,5 +905,38 @@ namespace GARLADOR.Tests
                 Assert.Equal(0, list.Rows.Count);
             }
         }
+
+        /// <summary>
+        /// Reversal Rx: an Rx# whose claim was accepted, searched, is listed; Print shows a
+        /// preview whose document draws the list on its page.
+        /// </summary>
+        [Fact]
+        public void ReversalRxPrintDrawsTheList()
+        {
+            string rx = SaveRx("REVPRINT, RAY", null, "5", "0", DateTime.Today);
+            Rows("insert into Rx_ClaimTransmission (rxid, IsClaimAccepted, isreversed, CreatedDate) values (@Rx, 1, 0, getdate())", "@Rx", rx);
+            string transmission = GlobalVariables.ActiveTransmission;
+            GlobalVariables.ActiveTransmission = "relayhealth";
+            GlobalVariables.RxID = "";
+            try
+            {
+                using (ProcessRx window = new ProcessRx(0))
+                {
+                    window.ProcessRx_Load_Once();
+                    window.Show();
+                    Click(window, "reversalRxToolStripMenuItem1_Click");
+                    Form form = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.RxReveverse>().Single();
+                    Field<TextBox>(form, "txtRxNo").Text = Rows("select RxPrintID from rx_process where recordid = @Rx", "@Rx", rx).Rows[0]["RxPrintID"].ToString();
+                    Click(form, "btnGetSearchRx_Click");
+                    PrintsItsGrid(form, "btnPrint_Click", "grdRxList");
+                }
+            }
+            finally
+            {
+                GlobalVariables.ActiveTransmission = transmission;
+                Rows("delete from Rx_ClaimTransmission where rxid = @Rx", "@Rx", rx);
+            }
+            Assert.Empty(Messages);
+        }
     }
 }
