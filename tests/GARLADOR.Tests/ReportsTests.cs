@@ -938,5 +938,38 @@ namespace GARLADOR.Tests
             }
             Assert.Empty(Messages);
         }
+
+        /// <summary>
+        /// Reports > Patient Referral Report: after Get Data lists a patient's referrals, Get Data
+        /// for dates with none says so, and Export then finds nothing to export instead of
+        /// exporting the earlier list.
+        /// </summary>
+        [Fact]
+        public void PatientReferralReportExportAfterAnEmptyGetDataExportsNothing()
+        {
+            string rx = SaveRx("REFEXPORT, RENE", null, "5", "0", DateTime.Today);
+            string reference = Insert("insert into Rx_PatientReferialMaster (Name, Description, Active) values ('REFEXPORT CLINIC', 'REFEXPORT', 1)");
+            string patient = Rows("select PatientID from rx_process where recordid = @Rx", "@Rx", rx).Rows[0]["PatientID"].ToString();
+            Rows("update rx_patient set Reference = @Ref where recordid = @Patient", "@Ref", reference, "@Patient", patient);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "patientReferenceReportToolStripMenuItem_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Field<CheckBox>(form, "chkPatient").Checked = true;
+                Controls.SearchCombo box = Field<Controls.SearchCombo>(form, "txtPatienName");
+                box.TextBox1.Text = "REFEXPORT, RENE";
+                box.Tag = patient;
+                Click(form, "btnGenReport_Click");
+                Assert.Equal("REFEXPORT, RENE", Field<DataGridView>(form, "dgvList").Rows[0].Cells["PatientName"].Value.ToString());
+                Field<GARLADOR.Date>(form, "dtpFrom").Value = new DateTime(2001, 1, 1);
+                Field<GARLADOR.Date>(form, "dtpTo").Value = new DateTime(2001, 1, 2);
+                Messages.Clear();
+                Click(form, "btnGenReport_Click");
+                Click(form, "btnExport_Click");
+                Assert.Equal(new[] { "Record Not Found", "Patient Reference not found." }, Messages);
+            }
+        }
     }
 }

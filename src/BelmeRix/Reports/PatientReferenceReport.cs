@@ -472,6 +472,7 @@ namespace BelmeRix.Reports
                 else
                 {
                     dgvList.Visible = false;
+                    dgvList.DataSource = null;
                     v.MsgBox("Record Not Found");
                 }
             }
@@ -645,8 +646,7 @@ namespace BelmeRix.Reports
             try
             {
                 Cursor.Current = Cursors.WaitCursor;
-                // Export is refused when the grid has no rows; a grid hidden after "Record Not
-                // Found" may still hold the earlier rows.
+                // Export is refused when the grid has no rows.
                 if (dgvList.Rows.Count > 0)
                 {
                     if (ClsGeneral.ExportReport(dgvList, "PatientReferenceReport", progressBar1))
