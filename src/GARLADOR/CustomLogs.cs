@@ -1112,7 +1112,7 @@ namespace GARLADOR
                     DialogResult result1 = pDialog.ShowDialog();
                     if (result1 == System.Windows.Forms.DialogResult.OK)
                     {
-                        PrinterName = printDocument1.PrinterSettings.PrinterName;
+                        PrinterName = PD.PrinterSettings.PrinterName;
                     }
                 }
                 // Errors from the print engine are swallowed, and the cursor is still reset

@@ -424,5 +424,70 @@ namespace GARLADOR.Tests
                 Assert.Equal("---", Field<Label>(form, "lblAmountPaidThisMonth").Text);
             }
         }
+
+        /// <summary>
+        /// Reports > Custom Log, Generate, then Print with a printer picked in the print dialog:
+        /// the log goes to that printer (it went to the printer of a document the dialog never
+        /// had, here none, so nothing was printed).
+        /// </summary>
+        [Fact]
+        public void CustomLogPrintsOnThePrinterPickedInTheDialog()
+        {
+            string patient = DB.GetData("insert into rx_patient (PName, chargeaccount, status, PatientType) values ('CUSTOMLOG, CARL', 1, 1, 233); select convert(int, scope_identity())").Rows[0][0].ToString();
+            DB.GetData("insert into rx_process (patientid, RxPrintID, Copay, InsurancePlanID, RxTotal, fill_date, rxstatus, status) values (" + patient + ", '7311', 5, 1, 20, getdate(), 1, 1)");
+            // as the sign-in sets them
+            GlobalVariables.PharmacyName = "TEST PHARMACY";
+            GlobalVariables.PharmacyAddress = "9 Oak St";
+            GlobalVariables.PharmacyPhone = "512-555-0100";
+            HarmonyLib.Harmony harmony = new HarmonyLib.Harmony("GARLADOR.Tests.CustomLogPrinter");
+            harmony.Patch(typeof(CommonDialog).GetMethod("ShowDialog", Type.EmptyTypes), new HarmonyLib.HarmonyMethod(typeof(ScreensTests), "PicksTheLogPrinter"));
+            harmony.Patch(HarmonyLib.AccessTools.Method("System.Drawing.Printing.PrintingServicesUnix:LoadPrinterSettings"), new HarmonyLib.HarmonyMethod(typeof(ScreensTests), "NoPrintSystem"));
+            harmony.Patch(typeof(CrystalDecisions.CrystalReports.Engine.ReportDocument).GetMethod("PrintToPrinter"), new HarmonyLib.HarmonyMethod(typeof(ScreensTests), "ReportPrinted"));
+            try
+            {
+                reportPrintedOn = null;
+                using (ProcessRx window = new ProcessRx(0))
+                {
+                    window.ProcessRx_Load_Once();
+                    window.Show();
+                    Click(window, "tlstripMenuCustomLog_Click");
+                    Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f.GetType().Name == "CustomLogs");
+                    Click(form, "btnGenReport_Click");
+                    Assert.NotEqual(0, Field<DataGridView>(form, "dgvList").Rows.Count);
+                    Click(form, "btnPrintSummary_Click");
+                }
+                Assert.Equal("LOG PRINTER", reportPrintedOn);
+            }
+            finally
+            {
+                harmony.UnpatchAll(harmony.Id);
+            }
+        }
+
+        static string reportPrintedOn;
+
+        /// <summary>Stands in for the user picking the printer LOG PRINTER in a print dialog.</summary>
+        static bool PicksTheLogPrinter(CommonDialog __instance, ref DialogResult __result)
+        {
+            if (!(__instance is PrintDialog))
+            {
+                return true;
+            }
+            ((PrintDialog)__instance).Document.PrinterSettings.PrinterName = "LOG PRINTER";
+            __result = DialogResult.OK;
+            return false;
+        }
+
+        static bool NoPrintSystem()
+        {
+            return false;
+        }
+
+        /// <summary>Stands in for the printer: keeps the name of the printer a report is sent to.</summary>
+        static bool ReportPrinted(CrystalDecisions.CrystalReports.Engine.ReportDocument __instance)
+        {
+            reportPrintedOn = __instance.PrintOptions.PrinterName;
+            return false;
+        }
     }
 }
