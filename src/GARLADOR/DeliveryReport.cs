@@ -191,6 +191,7 @@ namespace GARLADOR
             else
             {
                 Validation.v.MsgBox("Data not found");
+                dgvDelivery.DataSource = null;
                 dgvDelivery.Visible = false;
             }
 

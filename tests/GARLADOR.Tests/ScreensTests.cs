@@ -489,5 +489,32 @@ namespace GARLADOR.Tests
             reportPrintedOn = __instance.PrintOptions.PrinterName;
             return false;
         }
+
+        /// <summary>
+        /// Reports > Delivery Report, Generate for today (the Rx filled today listed), then
+        /// Generate for a day three years ago (Data not found) and Export: Export says Record Not
+        /// Found (it wrote the list of today, no longer shown, to the export file).
+        /// </summary>
+        [Fact]
+        public void DeliveryReportExportsNoListAfterAnEmptyGenerate()
+        {
+            string patient = DB.GetData("insert into rx_patient (PName, chargeaccount, status, PatientType) values ('DELIVERYREP, DORA', 0, 1, 233); select convert(int, scope_identity())").Rows[0][0].ToString();
+            DB.GetData("insert into rx_process (patientid, RxPrintID, Copay, InsurancePlanID, RxTotal, fill_date, rxstatus, status) values (" + patient + ", '7321', 5, 1, 20, getdate(), 1, 1)");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "deliveryReportToolStripMenuItem1_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f.GetType().Name == "DeliveryReport");
+                Click(form, "btnGenReport_Click");
+                Assert.NotEqual(0, Field<DataGridView>(form, "dgvDelivery").Rows.Count);
+
+                Field<DateTimePicker>(form, "dtpFrom").Value = Field<DateTimePicker>(form, "dtpTo").Value = DateTime.Today.AddYears(-3);
+                Click(form, "btnGenReport_Click");
+                Assert.Equal("Data not found", Messages.Last());
+                Click(form, "btnExport_Click");
+                Assert.Equal("Record Not Found..!!", Messages.Last());
+            }
+        }
     }
 }
