@@ -127,8 +127,8 @@ namespace GARLADOR
                                 " left join rx_patient pat on rxv.patientid=pat.recordid" +
                                 " where rxv.RxStatus in (1,3) and isnull(pat.status,'0')='1' " +
                                 " and convert(datetime,convert(varchar(15),Fill_Date,101)) >=convert(datetime,convert(varchar(15),'" + dtpFrom.Value.ToString("MM/dd/yyyy") + "',101)) and convert(datetime,convert(varchar(15),Fill_Date,101)) <= convert(datetime,convert(varchar(15),'" + dtpTo.Value.ToString("MM/dd/yyyy") + "',101)) order by FillDate ");
-                // An empty result clears the total and hides the grid instead of binding zero
-                // rows.
+                // An empty result clears the total and unbinds and hides the grid instead of
+                // binding zero rows.
                 if (dt.Rows.Count > 0)
                 {
                      Total = 0.00m;
@@ -149,6 +149,7 @@ namespace GARLADOR
                     Total = 0.00m;
                     lblTotal.Text = "";
                     Validation.v.MsgBox("Data not found.");
+                    dgvNonPaid.DataSource = null;
                     dgvNonPaid.Visible = false;
                   
                 }
