@@ -243,6 +243,7 @@ namespace GARLADOR
                     Total = 0;
                     v.MsgBox("Data not found.");
                     VisibleSetting(false);
+                    dgvNonPaid.DataSource = null;
                     dgvNonPaid.Visible = false;
                 }
             }
@@ -320,7 +321,7 @@ namespace GARLADOR
                 Cursor.Current = Cursors.WaitCursor;
                 
                 // Export only runs when the grid has rows. After an empty result the grid is
-                // hidden, but it may still hold the previous data source.
+                // hidden and unbound.
                 if(dgvNonPaid.Rows.Count > 0)
                 {
                     ClsGeneral.ExportReport(dgvNonPaid, "NewBusinessAdded", progressBar1);

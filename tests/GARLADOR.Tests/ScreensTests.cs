@@ -543,5 +543,32 @@ namespace GARLADOR.Tests
                 Assert.Equal("Record Not Found..!!", Messages.Last());
             }
         }
+
+        /// <summary>
+        /// Reports > New Business Added, Generate for today (the patient added today listed), then
+        /// Generate for a day three years ago (Data not found.) and Export: Export says Record Not
+        /// Found (it wrote the list of today, no longer shown, to the export file).
+        /// </summary>
+        [Fact]
+        public void NewBusinessAddedExportsNoListAfterAnEmptyGenerate()
+        {
+            string patient = DB.GetData("insert into rx_patient (PName, chargeaccount, status, PatientType, CreatedDate) values ('NEWBUSINESS, NINA', 0, 1, 233, convert(date, getdate())); select convert(int, scope_identity())").Rows[0][0].ToString();
+            DB.GetData("insert into rx_process (patientid, RxPrintID, Copay, InsurancePlanID, RxTotal, fill_date, rxstatus, status, isrefill) values (" + patient + ", '7341', 5, 1, 20, getdate(), 1, 1, 0)");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "newBusinessAddedToolStripMenuItem_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f.GetType().Name == "NewBusinessAdded");
+                Click(form, "btnGenerateReport_Click");
+                Assert.NotEqual(0, Field<DataGridView>(form, "dgvNonPaid").Rows.Count);
+
+                Field<DateTimePicker>(form, "dtpFrom").Value = Field<DateTimePicker>(form, "dtpTo").Value = DateTime.Today.AddYears(-3);
+                Click(form, "btnGenerateReport_Click");
+                Assert.Equal("Data not found.", Messages.Last());
+                Click(form, "btnExport_Click");
+                Assert.Equal("Record Not Found..!!", Messages.Last());
+            }
+        }
     }
 }
