@@ -541,6 +541,7 @@ namespace GARLADOR
                     TotalRx = "";
                     lblTotalRx.Visible = false;
                     Validation.v.MsgBox("Data not found.");
+                    dgvNonPaid.DataSource = null;
                     dgvNonPaid.Visible = false;
                 }
 

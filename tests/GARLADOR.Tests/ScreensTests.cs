@@ -570,5 +570,31 @@ namespace GARLADOR.Tests
                 Assert.Equal("Record Not Found..!!", Messages.Last());
             }
         }
+
+        /// <summary>
+        /// Reports > Discontinued Rx Report, Generate for today (the Rx made inactive today
+        /// listed), then Generate for a day three years ago (Data not found.) and Export: Export
+        /// says Record Not Found (it wrote the list of today, no longer shown, to the export file).
+        /// </summary>
+        [Fact]
+        public void DiscontinuedRxReportExportsNoListAfterAnEmptyGenerate()
+        {
+            DB.GetData("insert into rx_process (RxPrintID, Copay, RxTotal, fill_date, ModifiedDate, rxstatus, Dispense_Status, status) values ('7361', 5, 20, getdate(), getdate(), 1, 1, 0)");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "discontinuedRxReportToolStripMenuItem_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f.GetType().Name == "ManageInactiveRx");
+                Click(form, "btnGenerateReport_Click");
+                Assert.NotEqual(0, Field<DataGridView>(form, "dgvNonPaid").Rows.Count);
+
+                Field<DateTimePicker>(form, "dtpFrom").Value = Field<DateTimePicker>(form, "dtpTo").Value = DateTime.Today.AddYears(-3);
+                Click(form, "btnGenerateReport_Click");
+                Assert.Equal("Data not found.", Messages.Last());
+                Click(form, "btnExport_Click");
+                Assert.Equal("Record Not Found..!!", Messages.Last());
+            }
+        }
     }
 }
