@@ -187,12 +187,13 @@ namespace GARLADOR
                 }
                 else
                 {
-                    // On an empty result the grid and total are hidden, so no stale rows stay on
-                    // screen.
+                    // On an empty result the grid and total are hidden and the grid unbound, so
+                    // no stale rows stay on screen or for Export.
                     this.Total = 0M;
                     this.TotalRx = "";
                     this.lblTotalRx.Visible = false;
                     v.MsgBox("Data not found.");
+                    this.dgvNonPaid.DataSource = null;
                     this.dgvNonPaid.Visible = false;
                 }
             }

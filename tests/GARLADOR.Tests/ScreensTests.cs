@@ -596,5 +596,31 @@ namespace GARLADOR.Tests
                 Assert.Equal("Record Not Found..!!", Messages.Last());
             }
         }
+
+        /// <summary>
+        /// Reports > Check Scan Rx, Generate for today (the new Rx without a scan listed), then
+        /// Generate for a day three years ago (Data not found.) and Export: Export says Record Not
+        /// Found (it wrote the list of today, no longer shown, to the export file).
+        /// </summary>
+        [Fact]
+        public void CheckScanRxExportsNoListAfterAnEmptyGenerate()
+        {
+            DB.GetData("insert into rx_process (RxPrintID, Copay, RxTotal, fill_date, CreatedDate, scanrx, isrefill, rxstatus, Dispense_Status, status) values ('7371', 5, 20, getdate(), convert(date, getdate()), '', 0, 1, 1, 1)");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "checkScanRxToolStripMenuItem_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f.GetType().Name == "CheckScanRx");
+                Click(form, "btnGenerateReport_Click");
+                Assert.NotEqual(0, Field<DataGridView>(form, "dgvNonPaid").Rows.Count);
+
+                Field<DateTimePicker>(form, "dtpFrom").Value = Field<DateTimePicker>(form, "dtpTo").Value = DateTime.Today.AddYears(-3);
+                Click(form, "btnGenerateReport_Click");
+                Assert.Equal("Data not found.", Messages.Last());
+                Click(form, "btnExport_Click");
+                Assert.Equal("Record Not Found..!!", Messages.Last());
+            }
+        }
     }
 }
