@@ -178,6 +178,7 @@ namespace GARLADOR
                     Total = 0;
                     lblTotalRx.Visible = false;
                     Validation.v.MsgBox("Data not found.");
+                    dgvNonPaid.DataSource = null;
                     dgvNonPaid.Visible = false;
                 }
             }

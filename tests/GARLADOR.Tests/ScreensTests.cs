@@ -622,5 +622,32 @@ namespace GARLADOR.Tests
                 Assert.Equal("Record Not Found..!!", Messages.Last());
             }
         }
+
+        /// <summary>
+        /// Reports > Re Packaging Report, Generate for today (the repackaged Rx filled today
+        /// listed), then Generate for a day three years ago (Data not found.) and Export: Export
+        /// says Record Not Found (it wrote the list of today, no longer shown, to the export file).
+        /// </summary>
+        [Fact]
+        public void RePackagingReportExportsNoListAfterAnEmptyGenerate()
+        {
+            string rx = DB.GetData("insert into rx_process (RxPrintID, Copay, RxTotal, fill_date, rxstatus, Dispense_Status, status) values ('7381', 5, 20, getdate(), 1, 1, 1); select convert(int, scope_identity())").Rows[0][0].ToString();
+            DB.GetData("insert into rx_Rxother (rxid, IsRePack, RePackCharges) values (" + rx + ", 1, 2.50)");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "vFIHistoryToolStripMenuItem_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f.GetType().Name == "RePackingCharges");
+                Click(form, "btnGenerateReport_Click");
+                Assert.NotEqual(0, Field<DataGridView>(form, "dgvNonPaid").Rows.Count);
+
+                Field<DateTimePicker>(form, "dtpFrom").Value = Field<DateTimePicker>(form, "dtpTo").Value = DateTime.Today.AddYears(-3);
+                Click(form, "btnGenerateReport_Click");
+                Assert.Equal("Data not found.", Messages.Last());
+                Click(form, "btnExport_Click");
+                Assert.Equal("Record Not Found..!!", Messages.Last());
+            }
+        }
     }
 }
