@@ -170,6 +170,7 @@ namespace GARLADOR
                     TotalPat = "";
                     lblTotalPat.Visible = false;
                     Validation.v.MsgBox("Record not found..!!");
+                    dgvNonPaid.DataSource = null;
                     dgvNonPaid.Visible = false;
                 }                
             }

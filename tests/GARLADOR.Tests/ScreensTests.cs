@@ -649,5 +649,42 @@ namespace GARLADOR.Tests
                 Assert.Equal("Record Not Found..!!", Messages.Last());
             }
         }
+
+        /// <summary>
+        /// Acct Mgmt > Charge Acc Payment History, Generate for today (the payment taken today
+        /// listed), then Generate for a day three years ago (Record not found..!!) and Export:
+        /// Export says Record Not Found (it wrote the list of today, no longer shown, to the
+        /// export file).
+        /// </summary>
+        [Fact]
+        public void ChargeAccPaymentListExportsNoListAfterAnEmptyGenerate()
+        {
+            string patient = DB.GetData("insert into rx_patient (PName, chargeaccount, status, PatientType) values ('PAYLIST, PIA', 1, 1, 233); select convert(int, scope_identity())").Rows[0][0].ToString();
+            string billing = DB.GetData("insert into rx_billing (patientid, Pname, Address, City, Zip, billingmode, isprimary, status, ChargeAccGroup) values (" + patient + ", 'PAYLIST, PIA', '1 Main St', 'Austin', '78701', 884, 1, 1, 0); select convert(int, scope_identity())").Rows[0][0].ToString();
+            string payment = DB.GetData("insert into RX_ChargeAccTransaction (patientid, billingid, amtcredited, AmtDebited, TransactionDate) values (" + patient + ", " + billing + ", 10, 0, getdate()); select convert(int, scope_identity())").Rows[0][0].ToString();
+            DB.GetData("insert into pos_cashledger (Amount, PaymentModedesc, refid, TransDate) values (10, 'CASH', " + payment + ", getdate())");
+            try
+            {
+                using (ProcessRx window = new ProcessRx(0))
+                {
+                    window.ProcessRx_Load_Once();
+                    window.Show();
+                    Click(window, "listChargeAccPaymentToolStripMenuItem_Click");
+                    Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f.GetType().Name == "ListChargeAccBadDept");
+                    Click(form, "btnGenerateReport_Click");
+                    Assert.NotEqual(0, Field<DataGridView>(form, "dgvNonPaid").Rows.Count);
+
+                    Field<DateTimePicker>(form, "dtpFrom").Value = Field<DateTimePicker>(form, "dtpTo").Value = DateTime.Today.AddYears(-3);
+                    Click(form, "btnGenerateReport_Click");
+                    Assert.Equal("Record not found..!!", Messages.Last());
+                    Click(form, "btnExport_Click");
+                    Assert.Equal("Record Not Found..!!", Messages.Last());
+                }
+            }
+            finally
+            {
+                DB.GetData("delete from pos_cashledger where refid = " + payment + "; delete from RX_ChargeAccTransaction where recordid = " + payment + "; delete from rx_billing where recordid = " + billing);
+            }
+        }
     }
 }
