@@ -145,6 +145,7 @@ namespace GARLADOR
                         else
                         {
                             Validation.v.MsgBox("Data not found.");
+                            dgvGetRx.DataSource = null;
                             dgvGetRx.Visible = false;
                             txtGetRx.Focus();
                             txtGetRx.Select();

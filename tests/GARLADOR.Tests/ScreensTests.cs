@@ -686,5 +686,33 @@ namespace GARLADOR.Tests
                 DB.GetData("delete from pos_cashledger where refid = " + payment + "; delete from RX_ChargeAccTransaction where recordid = " + payment + "; delete from rx_billing where recordid = " + billing);
             }
         }
+
+        /// <summary>
+        /// Reports > Rx Status Report, Get Status of an Rx (its fills listed), then of an Rx# no Rx
+        /// has (Data not found.) and Export: Export says Record Not Found (it wrote the first Rx's
+        /// list, no longer shown, to the export file).
+        /// </summary>
+        [Fact]
+        public void RxStatusReportExportsNoListAfterAnUnknownRx()
+        {
+            string patient = DB.GetData("insert into rx_patient (PName, chargeaccount, status, PatientType) values ('RXSTATUS, RITA', 0, 1, 233); select convert(int, scope_identity())").Rows[0][0].ToString();
+            DB.GetData("insert into rx_process (patientid, RxPrintID, RxsearchID, Copay, RxTotal, fill_date, rxstatus, Dispense_Status, status) values (" + patient + ", '7391', 7391001, 5, 20, getdate(), 1, 1, 1)");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "getRxStatusReportToolStripMenuItem_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f.GetType().Name == "GetStatus");
+                Set(form, "txtGetRx", "7391001");
+                Click(form, "btnGetStatus_Click");
+                Assert.NotEqual(0, Field<DataGridView>(form, "dgvGetRx").Rows.Count);
+
+                Set(form, "txtGetRx", "7391999");
+                Click(form, "btnGetStatus_Click");
+                Assert.Equal("Data not found.", Messages.Last());
+                Click(form, "btnExport_Click");
+                Assert.Equal("Record Not Found..!!", Messages.Last());
+            }
+        }
     }
 }
