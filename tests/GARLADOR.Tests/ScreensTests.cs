@@ -424,5 +424,295 @@ namespace GARLADOR.Tests
                 Assert.Equal("---", Field<Label>(form, "lblAmountPaidThisMonth").Text);
             }
         }
+
+        /// <summary>
+        /// Reports > Custom Log, Generate, then Print with a printer picked in the print dialog:
+        /// the log goes to that printer (it went to the printer of a document the dialog never
+        /// had, here none, so nothing was printed).
+        /// </summary>
+        [Fact]
+        public void CustomLogPrintsOnThePrinterPickedInTheDialog()
+        {
+            string patient = DB.GetData("insert into rx_patient (PName, chargeaccount, status, PatientType) values ('CUSTOMLOG, CARL', 1, 1, 233); select convert(int, scope_identity())").Rows[0][0].ToString();
+            DB.GetData("insert into rx_process (patientid, RxPrintID, Copay, InsurancePlanID, RxTotal, fill_date, rxstatus, status) values (" + patient + ", '7311', 5, 1, 20, getdate(), 1, 1)");
+            // as the sign-in sets them
+            GlobalVariables.PharmacyName = "TEST PHARMACY";
+            GlobalVariables.PharmacyAddress = "9 Oak St";
+            GlobalVariables.PharmacyPhone = "512-555-0100";
+            HarmonyLib.Harmony harmony = new HarmonyLib.Harmony("GARLADOR.Tests.CustomLogPrinter");
+            harmony.Patch(typeof(CommonDialog).GetMethod("ShowDialog", Type.EmptyTypes), new HarmonyLib.HarmonyMethod(typeof(ScreensTests), "PicksTheLogPrinter"));
+            harmony.Patch(HarmonyLib.AccessTools.Method("System.Drawing.Printing.PrintingServicesUnix:LoadPrinterSettings"), new HarmonyLib.HarmonyMethod(typeof(ScreensTests), "NoPrintSystem"));
+            harmony.Patch(typeof(CrystalDecisions.CrystalReports.Engine.ReportDocument).GetMethod("PrintToPrinter"), new HarmonyLib.HarmonyMethod(typeof(ScreensTests), "ReportPrinted"));
+            try
+            {
+                reportPrintedOn = null;
+                using (ProcessRx window = new ProcessRx(0))
+                {
+                    window.ProcessRx_Load_Once();
+                    window.Show();
+                    Click(window, "tlstripMenuCustomLog_Click");
+                    Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f.GetType().Name == "CustomLogs");
+                    Click(form, "btnGenReport_Click");
+                    Assert.NotEqual(0, Field<DataGridView>(form, "dgvList").Rows.Count);
+                    Click(form, "btnPrintSummary_Click");
+                }
+                Assert.Equal("LOG PRINTER", reportPrintedOn);
+            }
+            finally
+            {
+                harmony.UnpatchAll(harmony.Id);
+            }
+        }
+
+        static string reportPrintedOn;
+
+        /// <summary>Stands in for the user picking the printer LOG PRINTER in a print dialog.</summary>
+        static bool PicksTheLogPrinter(CommonDialog __instance, ref DialogResult __result)
+        {
+            if (!(__instance is PrintDialog))
+            {
+                return true;
+            }
+            ((PrintDialog)__instance).Document.PrinterSettings.PrinterName = "LOG PRINTER";
+            __result = DialogResult.OK;
+            return false;
+        }
+
+        static bool NoPrintSystem()
+        {
+            return false;
+        }
+
+        /// <summary>Stands in for the printer: keeps the name of the printer a report is sent to.</summary>
+        static bool ReportPrinted(CrystalDecisions.CrystalReports.Engine.ReportDocument __instance)
+        {
+            reportPrintedOn = __instance.PrintOptions.PrinterName;
+            return false;
+        }
+
+        /// <summary>
+        /// Reports > Delivery Report, Generate for today (the Rx filled today listed), then
+        /// Generate for a day three years ago (Data not found) and Export: Export says Record Not
+        /// Found (it wrote the list of today, no longer shown, to the export file).
+        /// </summary>
+        [Fact]
+        public void DeliveryReportExportsNoListAfterAnEmptyGenerate()
+        {
+            string patient = DB.GetData("insert into rx_patient (PName, chargeaccount, status, PatientType) values ('DELIVERYREP, DORA', 0, 1, 233); select convert(int, scope_identity())").Rows[0][0].ToString();
+            DB.GetData("insert into rx_process (patientid, RxPrintID, Copay, InsurancePlanID, RxTotal, fill_date, rxstatus, status) values (" + patient + ", '7321', 5, 1, 20, getdate(), 1, 1)");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "deliveryReportToolStripMenuItem1_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f.GetType().Name == "DeliveryReport");
+                Click(form, "btnGenReport_Click");
+                Assert.NotEqual(0, Field<DataGridView>(form, "dgvDelivery").Rows.Count);
+
+                Field<DateTimePicker>(form, "dtpFrom").Value = Field<DateTimePicker>(form, "dtpTo").Value = DateTime.Today.AddYears(-3);
+                Click(form, "btnGenReport_Click");
+                Assert.Equal("Data not found", Messages.Last());
+                Click(form, "btnExport_Click");
+                Assert.Equal("Record Not Found..!!", Messages.Last());
+            }
+        }
+
+        /// <summary>
+        /// Reports > Non Paid Report, Generate for today (the unpaid Rx filled today listed), then
+        /// Generate for a day three years ago (Data not found.) and Export: Export says Record Not
+        /// Found (it wrote the list of today, no longer shown, to the export file).
+        /// </summary>
+        [Fact]
+        public void NonPaidReportExportsNoListAfterAnEmptyGenerate()
+        {
+            string patient = DB.GetData("insert into rx_patient (PName, chargeaccount, status, PatientType) values ('NONPAIDREP, NED', 0, 1, 233); select convert(int, scope_identity())").Rows[0][0].ToString();
+            DB.GetData("insert into rx_process (patientid, RxPrintID, Copay, InsurancePlanID, RxTotal, fill_date, rxstatus, status) values (" + patient + ", '7331', 5, 1, 20, getdate(), 1, 1)");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "nonPaidReportToolStripMenuItem_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f.GetType().Name == "NonPaidReport");
+                Click(form, "btnGenerateReport_Click");
+                Assert.NotEqual(0, Field<DataGridView>(form, "dgvNonPaid").Rows.Count);
+
+                Field<DateTimePicker>(form, "dtpFrom").Value = Field<DateTimePicker>(form, "dtpTo").Value = DateTime.Today.AddYears(-3);
+                Click(form, "btnGenerateReport_Click");
+                Assert.Equal("Data not found.", Messages.Last());
+                Click(form, "btnExport_Click");
+                Assert.Equal("Record Not Found..!!", Messages.Last());
+            }
+        }
+
+        /// <summary>
+        /// Reports > New Business Added, Generate for today (the patient added today listed), then
+        /// Generate for a day three years ago (Data not found.) and Export: Export says Record Not
+        /// Found (it wrote the list of today, no longer shown, to the export file).
+        /// </summary>
+        [Fact]
+        public void NewBusinessAddedExportsNoListAfterAnEmptyGenerate()
+        {
+            string patient = DB.GetData("insert into rx_patient (PName, chargeaccount, status, PatientType, CreatedDate) values ('NEWBUSINESS, NINA', 0, 1, 233, convert(date, getdate())); select convert(int, scope_identity())").Rows[0][0].ToString();
+            DB.GetData("insert into rx_process (patientid, RxPrintID, Copay, InsurancePlanID, RxTotal, fill_date, rxstatus, status, isrefill) values (" + patient + ", '7341', 5, 1, 20, getdate(), 1, 1, 0)");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "newBusinessAddedToolStripMenuItem_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f.GetType().Name == "NewBusinessAdded");
+                Click(form, "btnGenerateReport_Click");
+                Assert.NotEqual(0, Field<DataGridView>(form, "dgvNonPaid").Rows.Count);
+
+                Field<DateTimePicker>(form, "dtpFrom").Value = Field<DateTimePicker>(form, "dtpTo").Value = DateTime.Today.AddYears(-3);
+                Click(form, "btnGenerateReport_Click");
+                Assert.Equal("Data not found.", Messages.Last());
+                Click(form, "btnExport_Click");
+                Assert.Equal("Record Not Found..!!", Messages.Last());
+            }
+        }
+
+        /// <summary>
+        /// Reports > Discontinued Rx Report, Generate for today (the Rx made inactive today
+        /// listed), then Generate for a day three years ago (Data not found.) and Export: Export
+        /// says Record Not Found (it wrote the list of today, no longer shown, to the export file).
+        /// </summary>
+        [Fact]
+        public void DiscontinuedRxReportExportsNoListAfterAnEmptyGenerate()
+        {
+            DB.GetData("insert into rx_process (RxPrintID, Copay, RxTotal, fill_date, ModifiedDate, rxstatus, Dispense_Status, status) values ('7361', 5, 20, getdate(), getdate(), 1, 1, 0)");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "discontinuedRxReportToolStripMenuItem_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f.GetType().Name == "ManageInactiveRx");
+                Click(form, "btnGenerateReport_Click");
+                Assert.NotEqual(0, Field<DataGridView>(form, "dgvNonPaid").Rows.Count);
+
+                Field<DateTimePicker>(form, "dtpFrom").Value = Field<DateTimePicker>(form, "dtpTo").Value = DateTime.Today.AddYears(-3);
+                Click(form, "btnGenerateReport_Click");
+                Assert.Equal("Data not found.", Messages.Last());
+                Click(form, "btnExport_Click");
+                Assert.Equal("Record Not Found..!!", Messages.Last());
+            }
+        }
+
+        /// <summary>
+        /// Reports > Check Scan Rx, Generate for today (the new Rx without a scan listed), then
+        /// Generate for a day three years ago (Data not found.) and Export: Export says Record Not
+        /// Found (it wrote the list of today, no longer shown, to the export file).
+        /// </summary>
+        [Fact]
+        public void CheckScanRxExportsNoListAfterAnEmptyGenerate()
+        {
+            DB.GetData("insert into rx_process (RxPrintID, Copay, RxTotal, fill_date, CreatedDate, scanrx, isrefill, rxstatus, Dispense_Status, status) values ('7371', 5, 20, getdate(), convert(date, getdate()), '', 0, 1, 1, 1)");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "checkScanRxToolStripMenuItem_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f.GetType().Name == "CheckScanRx");
+                Click(form, "btnGenerateReport_Click");
+                Assert.NotEqual(0, Field<DataGridView>(form, "dgvNonPaid").Rows.Count);
+
+                Field<DateTimePicker>(form, "dtpFrom").Value = Field<DateTimePicker>(form, "dtpTo").Value = DateTime.Today.AddYears(-3);
+                Click(form, "btnGenerateReport_Click");
+                Assert.Equal("Data not found.", Messages.Last());
+                Click(form, "btnExport_Click");
+                Assert.Equal("Record Not Found..!!", Messages.Last());
+            }
+        }
+
+        /// <summary>
+        /// Reports > Re Packaging Report, Generate for today (the repackaged Rx filled today
+        /// listed), then Generate for a day three years ago (Data not found.) and Export: Export
+        /// says Record Not Found (it wrote the list of today, no longer shown, to the export file).
+        /// </summary>
+        [Fact]
+        public void RePackagingReportExportsNoListAfterAnEmptyGenerate()
+        {
+            string rx = DB.GetData("insert into rx_process (RxPrintID, Copay, RxTotal, fill_date, rxstatus, Dispense_Status, status) values ('7381', 5, 20, getdate(), 1, 1, 1); select convert(int, scope_identity())").Rows[0][0].ToString();
+            DB.GetData("insert into rx_Rxother (rxid, IsRePack, RePackCharges) values (" + rx + ", 1, 2.50)");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "vFIHistoryToolStripMenuItem_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f.GetType().Name == "RePackingCharges");
+                Click(form, "btnGenerateReport_Click");
+                Assert.NotEqual(0, Field<DataGridView>(form, "dgvNonPaid").Rows.Count);
+
+                Field<DateTimePicker>(form, "dtpFrom").Value = Field<DateTimePicker>(form, "dtpTo").Value = DateTime.Today.AddYears(-3);
+                Click(form, "btnGenerateReport_Click");
+                Assert.Equal("Data not found.", Messages.Last());
+                Click(form, "btnExport_Click");
+                Assert.Equal("Record Not Found..!!", Messages.Last());
+            }
+        }
+
+        /// <summary>
+        /// Acct Mgmt > Charge Acc Payment History, Generate for today (the payment taken today
+        /// listed), then Generate for a day three years ago (Record not found..!!) and Export:
+        /// Export says Record Not Found (it wrote the list of today, no longer shown, to the
+        /// export file).
+        /// </summary>
+        [Fact]
+        public void ChargeAccPaymentListExportsNoListAfterAnEmptyGenerate()
+        {
+            string patient = DB.GetData("insert into rx_patient (PName, chargeaccount, status, PatientType) values ('PAYLIST, PIA', 1, 1, 233); select convert(int, scope_identity())").Rows[0][0].ToString();
+            string billing = DB.GetData("insert into rx_billing (patientid, Pname, Address, City, Zip, billingmode, isprimary, status, ChargeAccGroup) values (" + patient + ", 'PAYLIST, PIA', '1 Main St', 'Austin', '78701', 884, 1, 1, 0); select convert(int, scope_identity())").Rows[0][0].ToString();
+            string payment = DB.GetData("insert into RX_ChargeAccTransaction (patientid, billingid, amtcredited, AmtDebited, TransactionDate) values (" + patient + ", " + billing + ", 10, 0, getdate()); select convert(int, scope_identity())").Rows[0][0].ToString();
+            DB.GetData("insert into pos_cashledger (Amount, PaymentModedesc, refid, TransDate) values (10, 'CASH', " + payment + ", getdate())");
+            try
+            {
+                using (ProcessRx window = new ProcessRx(0))
+                {
+                    window.ProcessRx_Load_Once();
+                    window.Show();
+                    Click(window, "listChargeAccPaymentToolStripMenuItem_Click");
+                    Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f.GetType().Name == "ListChargeAccBadDept");
+                    Click(form, "btnGenerateReport_Click");
+                    Assert.NotEqual(0, Field<DataGridView>(form, "dgvNonPaid").Rows.Count);
+
+                    Field<DateTimePicker>(form, "dtpFrom").Value = Field<DateTimePicker>(form, "dtpTo").Value = DateTime.Today.AddYears(-3);
+                    Click(form, "btnGenerateReport_Click");
+                    Assert.Equal("Record not found..!!", Messages.Last());
+                    Click(form, "btnExport_Click");
+                    Assert.Equal("Record Not Found..!!", Messages.Last());
+                }
+            }
+            finally
+            {
+                DB.GetData("delete from pos_cashledger where refid = " + payment + "; delete from RX_ChargeAccTransaction where recordid = " + payment + "; delete from rx_billing where recordid = " + billing);
+            }
+        }
+
+        /// <summary>
+        /// Reports > Rx Status Report, Get Status of an Rx (its fills listed), then of an Rx# no Rx
+        /// has (Data not found.) and Export: Export says Record Not Found (it wrote the first Rx's
+        /// list, no longer shown, to the export file).
+        /// </summary>
+        [Fact]
+        public void RxStatusReportExportsNoListAfterAnUnknownRx()
+        {
+            string patient = DB.GetData("insert into rx_patient (PName, chargeaccount, status, PatientType) values ('RXSTATUS, RITA', 0, 1, 233); select convert(int, scope_identity())").Rows[0][0].ToString();
+            DB.GetData("insert into rx_process (patientid, RxPrintID, RxsearchID, Copay, RxTotal, fill_date, rxstatus, Dispense_Status, status) values (" + patient + ", '7391', 7391001, 5, 20, getdate(), 1, 1, 1)");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "getRxStatusReportToolStripMenuItem_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f.GetType().Name == "GetStatus");
+                Set(form, "txtGetRx", "7391001");
+                Click(form, "btnGetStatus_Click");
+                Assert.NotEqual(0, Field<DataGridView>(form, "dgvGetRx").Rows.Count);
+
+                Set(form, "txtGetRx", "7391999");
+                Click(form, "btnGetStatus_Click");
+                Assert.Equal("Data not found.", Messages.Last());
+                Click(form, "btnExport_Click");
+                Assert.Equal("Record Not Found..!!", Messages.Last());
+            }
+        }
     }
 }
