@@ -605,6 +605,48 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// Product barcode match: an image scanned for the ticked Rx and saved is set on the Rx,
+        /// and the log window lists it with its Rx#.
+        /// </summary>
+        [Fact]
+        public void ProductBarcodeMatchSetsTheScannedImageAndListsItsRx()
+        {
+            string[] m = Masters("IMAGED, IDA", "NAPROXEN 500 MG TABLET", "00591544301");
+            string rx = NewRx(m, 20, 0, GlobalVariables.CurrentDate);
+            string barcode = Rows("select Barcode from rx_process where recordid = @R", "@R", int.Parse(rx)).Rows[0][0].ToString();
+            string scans = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "BarcodeScans" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(scans);
+            bool isScanner = GlobalVariables.IsScanner;
+            GlobalVariables.SaveScanRxPath = scans;
+            GlobalVariables.IsScanner = true;
+            GlobalVariables.Scanner = "Flatbed Scanner";
+            GlobalVariables.ScannerHR = "100";
+            try
+            {
+                using (BelmeRix.RxProcess.Rx_ProductBarcodeMatch form = Open(new BelmeRix.RxProcess.Rx_ProductBarcodeMatch()))
+                {
+                    Set(form, "txtbarcode", barcode);
+                    Click(form, "btnSearch_Click");
+                    Field<DataGridView>(form, "dgvRx").Rows[0].Cells["select"].Value = true;
+                    Click(form, "btnScanImg_Click");
+                    string shown = null;
+                    WithDialog<BelmeRix.TransferIn.ShowTransfereLog>(log =>
+                    {
+                        DataGridViewRow row = log.dgvShowLogDetails.Rows[0];
+                        shown = row.Cells[1].Value + " " + row.Cells[2].Value;
+                        log.Close();
+                    }, () => Click(form, "btnSave_Click"));
+                    Assert.EndsWith(" Set Image Successfully", shown);
+                }
+                Assert.Contains(".jpg,thumb_", Rows("select ScanRx from rx_process where recordid = @R", "@R", int.Parse(rx)).Rows[0][0].ToString());
+            }
+            finally
+            {
+                GlobalVariables.IsScanner = isScanner;
+            }
+        }
+
+        /// <summary>
         /// iMedicare lists the active patients added in the dates (their type shown as Retail or
         /// LTC); dates without new patients list none.
         /// </summary>

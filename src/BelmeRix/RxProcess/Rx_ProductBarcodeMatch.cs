@@ -585,7 +585,7 @@ namespace BelmeRix.RxProcess
             #region Create Log Table
             dtLog = new DataTable("LogDetails");
             dtLog.Columns.Add("SNo", typeof(string));
-            dtLog.Columns.Add("RxNo", typeof(string));
+            dtLog.Columns.Add("Rx#", typeof(string));
             dtLog.Columns.Add("Message", typeof(string));
             #endregion
 
@@ -602,7 +602,7 @@ namespace BelmeRix.RxProcess
                         #region Write to Lbl
                         dr = dtLog.NewRow();
                         dr["SNo"] = counter++;
-                        dr["RxNo"] = item.Cells["Rx#"].Value.ToString();
+                        dr["Rx#"] = item.Cells["Rx#"].Value.ToString();
                         dr["Message"] = "Set Image Successfully";
                         dtLog.Rows.Add(dr);
                         #endregion
@@ -613,7 +613,7 @@ namespace BelmeRix.RxProcess
                         Errorlog.WriteError("Rx_productBarcodeMatch", "setImageToRx", ex.Message, ex);
                         dr = dtLog.NewRow();
                         dr["SNo"] = counter++;
-                        dr["RxNo"] = item.Cells["Rx#"].Value.ToString();
+                        dr["Rx#"] = item.Cells["Rx#"].Value.ToString();
                         dr["Message"] = ex.Message;
                         dtLog.Rows.Add(dr);
                     }
