@@ -155,8 +155,7 @@ namespace GARLADOR
 + "left join mrxdeliverystatus d on d.ID = Dispense_Status left join rx_drug drg on drg.recordid = rx_process.drugid left join rx_prescriber prs on prs.recordid = rx_process.prescriberid "
 + "left join rx_insurancePlan IP on IP.recordid = rx_process.insurancePlanid left Join rx_User u on u.recordid = rx_process.ModifiedBy"
 + " where rx_process.RxSearchId = " + rxSearchId);
-                        // The grid is hidden rather than unbound when there is no match. Focus
-                        // returns to the Rx box so the user can type again.
+                        // Focus returns to the Rx box so the user can type again.
                         if (dt.Rows.Count > 0)
                         {
                             dgvGetRx.DataSource = dt;
@@ -167,6 +166,7 @@ namespace GARLADOR
                         else
                         {
                             Validation.v.MsgBox("Data not found.");
+                            dgvGetRx.DataSource = null;
                             dgvGetRx.Visible = false;
                             txtGetRx.Focus();
                             txtGetRx.Select();
@@ -239,8 +239,7 @@ namespace GARLADOR
             try
             {
                 Cursor.Current = Cursors.WaitCursor;
-                // Export needs at least one row. Rows that were loaded but later hidden still
-                // count.
+                // Export needs at least one row.
                 if (dgvGetRx.Rows.Count > 0)
                 {
                     // The progress bar is handed to the export helper to report progress while the

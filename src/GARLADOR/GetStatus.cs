@@ -126,6 +126,7 @@ namespace GARLADOR
                         if (!long.TryParse(txtGetRx.Text.Replace("-", ""), out rxSearchId))
                         {
                             Validation.v.MsgBox("Invalid Rx");
+                            dgvGetRx.DataSource = null;
                             dgvGetRx.Visible = false;
                             return;
                         }
