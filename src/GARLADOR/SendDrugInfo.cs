@@ -180,6 +180,7 @@ namespace GARLADOR
                     Total = new decimal(0);
                     lblTotalRx.Visible = false;
                     "No record found.".MsgBox();
+                    dgvNonPaid.DataSource = null;
                     dgvNonPaid.Visible = false;
                 }
             }

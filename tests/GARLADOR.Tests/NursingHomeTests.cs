@@ -574,5 +574,37 @@ namespace GARLADOR.Tests
                 Assert.Equal("Record Not Found..!!", Messages.Last());
             }
         }
+            /// <summary>
+        /// Reports > Send Drug/Rx Info, Generate (the home's Rx listed), tick it, then Generate for
+        /// a day three years ago (No record found.) and Export with the drug monograph: Export says
+        /// No Record Selected (it went on to export the ticked Rx of the list no longer shown).
+        /// </summary>
+        [Fact]
+        public void SendDrugInfoExportsNoRxAfterAnEmptyGenerate()
+        {
+            int home = Home("NURSINGINFO MANOR");
+            int patient = Insert("insert into rx_patient (PName, status, PatientType, nursingid) values ('NURSINGINFO, NED', 1, 234, @Home)", "@Home", home);
+            int drug = Insert("insert into rx_drug (Drug_Name, NDC_ProductID, status) values ('NURSINGINFO 10 MG TAB', '00093739401', 1)");
+            int rx = Insert("insert into rx_process (patientid, drugid, RxPrintID, QtyFilled, fill_date, rxstatus, Dispense_Status, status, RxTotal) values (@P, @D, '7394', 30, @Today, 1, 1, 1, 20)", "@P", patient, "@D", drug, "@Today", DateTime.Today);
+            DB.GetData("update rx_process set rxgroupid = recordid, RxSearchID = recordid, parentrxid = recordid where recordid = " + rx);
+            Insert("insert into rx_rxother (rxid) values (@Rx)", "@Rx", rx);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "sendDrugInfoToolStripMenuItem_Click");
+                System.Windows.Forms.Form form = Field<System.Windows.Forms.Panel>(window, "panel___Container").Controls.OfType<System.Windows.Forms.Form>().Single(f => f.GetType().Name == "SendDrugInfo");
+                Click(form, "btnGenerateReport_Click");
+                System.Windows.Forms.DataGridView grid = Field<System.Windows.Forms.DataGridView>(form, "dgvNonPaid");
+                grid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Single(r => r.Cells["Rx#"].Value.ToString() == "7394").Cells["Select"].Value = true;
+
+                Field<System.Windows.Forms.DateTimePicker>(form, "dtpFrom").Value = Field<System.Windows.Forms.DateTimePicker>(form, "dtpTo").Value = DateTime.Today.AddYears(-3);
+                Click(form, "btnGenerateReport_Click");
+                Assert.Equal("No record found.", Messages.Last());
+                Field<System.Windows.Forms.CheckBox>(form, "chkDrugMono").Checked = true;
+                Click(form, "btnExport_Click");
+                Assert.Equal("No Record Selected..!!", Messages.Last());
+            }
+        }
     }
 }
