@@ -176,6 +176,7 @@ namespace GARLADOR
                 else
                 {
                     Validation.v.MsgBox("Invalid Rx");
+                    dgvGetRx.DataSource = null;
                     dgvGetRx.Visible = false;
                     txtGetRx.Focus();
                     txtGetRx.Select();

@@ -606,5 +606,32 @@ namespace GARLADOR.Tests
                 Assert.Equal("No Record Selected..!!", Messages.Last());
             }
         }
+            /// <summary>
+        /// Reports > Compound Drug Ingredient Print, Get Status of an Rx (listed), then of
+        /// "7395001.5" (Invalid Rx) and Export: Export says Record Not Found (it wrote the first
+        /// Rx's list, no longer shown, to the export file).
+        /// </summary>
+        [Fact]
+        public void CompoundIngredientPrintExportsNoListAfterAnInvalidRx()
+        {
+            int patient = Insert("insert into rx_patient (PName, chargeaccount, status, PatientType) values ('NURSINGCOMPOUND, NOEL', 0, 1, 233)");
+            DB.GetData("insert into rx_process (patientid, RxPrintID, RxsearchID, Copay, RxTotal, fill_date, rxstatus, Dispense_Status, status) values (" + patient + ", '7395', 7395001, 5, 20, getdate(), 1, 1, 1)");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "compoundDrugIngredientPrintToolStripMenuItem_Click");
+                System.Windows.Forms.Form form = Field<System.Windows.Forms.Panel>(window, "panel___Container").Controls.OfType<System.Windows.Forms.Form>().Single(f => f.GetType().Name == "CompoundDrugIngredientPrint");
+                Set(form, "txtGetRx", "7395001");
+                Click(form, "btnGetStatus_Click");
+                Assert.NotEqual(0, Field<System.Windows.Forms.DataGridView>(form, "dgvGetRx").Rows.Count);
+
+                Set(form, "txtGetRx", "7395001.5");
+                Click(form, "btnGetStatus_Click");
+                Assert.Equal("Invalid Rx", Messages.Last());
+                Click(form, "btnExport_Click");
+                Assert.Equal("Record Not Found..!!", Messages.Last());
+            }
+        }
     }
 }
