@@ -519,5 +519,119 @@ namespace GARLADOR.Tests
             labels.Add(dtLabel);
             return false;
         }
+            /// <summary>
+        /// Reports > Rx Status Report, Get Status of an Rx (its fills listed), then of "7392001.5"
+        /// (Invalid Rx) and Export: Export says Record Not Found (it wrote the first Rx's list, no
+        /// longer shown, to the export file).
+        /// </summary>
+        [Fact]
+        public void RxStatusReportExportsNoListAfterAnInvalidRx()
+        {
+            int patient = Insert("insert into rx_patient (PName, chargeaccount, status, PatientType) values ('NURSINGSTATUS, NORA', 0, 1, 233)");
+            DB.GetData("insert into rx_process (patientid, RxPrintID, RxsearchID, Copay, RxTotal, fill_date, rxstatus, Dispense_Status, status) values (" + patient + ", '7392', 7392001, 5, 20, getdate(), 1, 1, 1)");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "getRxStatusReportToolStripMenuItem_Click");
+                System.Windows.Forms.Form form = Field<System.Windows.Forms.Panel>(window, "panel___Container").Controls.OfType<System.Windows.Forms.Form>().Single(f => f.GetType().Name == "GetStatus");
+                Set(form, "txtGetRx", "7392001");
+                Click(form, "btnGetStatus_Click");
+                Assert.NotEqual(0, Field<System.Windows.Forms.DataGridView>(form, "dgvGetRx").Rows.Count);
+
+                Set(form, "txtGetRx", "7392001.5");
+                Click(form, "btnGetStatus_Click");
+                Assert.Equal("Invalid Rx", Messages.Last());
+                Click(form, "btnExport_Click");
+                Assert.Equal("Record Not Found..!!", Messages.Last());
+            }
+        }
+
+        /// <summary>
+        /// Reports > Compound Drug Ingredient Print, Get Status of an Rx (listed), then of an Rx#
+        /// no Rx has (Data not found.) and Export: Export says Record Not Found (it wrote the first
+        /// Rx's list, no longer shown, to the export file).
+        /// </summary>
+        [Fact]
+        public void CompoundIngredientPrintExportsNoListAfterAnUnknownRx()
+        {
+            int patient = Insert("insert into rx_patient (PName, chargeaccount, status, PatientType) values ('NURSINGCOMPOUND, NELL', 0, 1, 233)");
+            DB.GetData("insert into rx_process (patientid, RxPrintID, RxsearchID, Copay, RxTotal, fill_date, rxstatus, Dispense_Status, status) values (" + patient + ", '7393', 7393001, 5, 20, getdate(), 1, 1, 1)");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "compoundDrugIngredientPrintToolStripMenuItem_Click");
+                System.Windows.Forms.Form form = Field<System.Windows.Forms.Panel>(window, "panel___Container").Controls.OfType<System.Windows.Forms.Form>().Single(f => f.GetType().Name == "CompoundDrugIngredientPrint");
+                Set(form, "txtGetRx", "7393001");
+                Click(form, "btnGetStatus_Click");
+                Assert.NotEqual(0, Field<System.Windows.Forms.DataGridView>(form, "dgvGetRx").Rows.Count);
+
+                Set(form, "txtGetRx", "7393999");
+                Click(form, "btnGetStatus_Click");
+                Assert.Equal("Data not found.", Messages.Last());
+                Click(form, "btnExport_Click");
+                Assert.Equal("Record Not Found..!!", Messages.Last());
+            }
+        }
+            /// <summary>
+        /// Reports > Send Drug/Rx Info, Generate (the home's Rx listed), tick it, then Generate for
+        /// a day three years ago (No record found.) and Export with the drug monograph: Export says
+        /// No Record Selected (it went on to export the ticked Rx of the list no longer shown).
+        /// </summary>
+        [Fact]
+        public void SendDrugInfoExportsNoRxAfterAnEmptyGenerate()
+        {
+            int home = Home("NURSINGINFO MANOR");
+            int patient = Insert("insert into rx_patient (PName, status, PatientType, nursingid) values ('NURSINGINFO, NED', 1, 234, @Home)", "@Home", home);
+            int drug = Insert("insert into rx_drug (Drug_Name, NDC_ProductID, status) values ('NURSINGINFO 10 MG TAB', '00093739401', 1)");
+            int rx = Insert("insert into rx_process (patientid, drugid, RxPrintID, QtyFilled, fill_date, rxstatus, Dispense_Status, status, RxTotal) values (@P, @D, '7394', 30, @Today, 1, 1, 1, 20)", "@P", patient, "@D", drug, "@Today", DateTime.Today);
+            DB.GetData("update rx_process set rxgroupid = recordid, RxSearchID = recordid, parentrxid = recordid where recordid = " + rx);
+            Insert("insert into rx_rxother (rxid) values (@Rx)", "@Rx", rx);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "sendDrugInfoToolStripMenuItem_Click");
+                System.Windows.Forms.Form form = Field<System.Windows.Forms.Panel>(window, "panel___Container").Controls.OfType<System.Windows.Forms.Form>().Single(f => f.GetType().Name == "SendDrugInfo");
+                Click(form, "btnGenerateReport_Click");
+                System.Windows.Forms.DataGridView grid = Field<System.Windows.Forms.DataGridView>(form, "dgvNonPaid");
+                grid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Single(r => r.Cells["Rx#"].Value.ToString() == "7394").Cells["Select"].Value = true;
+
+                Field<System.Windows.Forms.DateTimePicker>(form, "dtpFrom").Value = Field<System.Windows.Forms.DateTimePicker>(form, "dtpTo").Value = DateTime.Today.AddYears(-3);
+                Click(form, "btnGenerateReport_Click");
+                Assert.Equal("No record found.", Messages.Last());
+                Field<System.Windows.Forms.CheckBox>(form, "chkDrugMono").Checked = true;
+                Click(form, "btnExport_Click");
+                Assert.Equal("No Record Selected..!!", Messages.Last());
+            }
+        }
+            /// <summary>
+        /// Reports > Compound Drug Ingredient Print, Get Status of an Rx (listed), then of
+        /// "7395001.5" (Invalid Rx) and Export: Export says Record Not Found (it wrote the first
+        /// Rx's list, no longer shown, to the export file).
+        /// </summary>
+        [Fact]
+        public void CompoundIngredientPrintExportsNoListAfterAnInvalidRx()
+        {
+            int patient = Insert("insert into rx_patient (PName, chargeaccount, status, PatientType) values ('NURSINGCOMPOUND, NOEL', 0, 1, 233)");
+            DB.GetData("insert into rx_process (patientid, RxPrintID, RxsearchID, Copay, RxTotal, fill_date, rxstatus, Dispense_Status, status) values (" + patient + ", '7395', 7395001, 5, 20, getdate(), 1, 1, 1)");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "compoundDrugIngredientPrintToolStripMenuItem_Click");
+                System.Windows.Forms.Form form = Field<System.Windows.Forms.Panel>(window, "panel___Container").Controls.OfType<System.Windows.Forms.Form>().Single(f => f.GetType().Name == "CompoundDrugIngredientPrint");
+                Set(form, "txtGetRx", "7395001");
+                Click(form, "btnGetStatus_Click");
+                Assert.NotEqual(0, Field<System.Windows.Forms.DataGridView>(form, "dgvGetRx").Rows.Count);
+
+                Set(form, "txtGetRx", "7395001.5");
+                Click(form, "btnGetStatus_Click");
+                Assert.Equal("Invalid Rx", Messages.Last());
+                Click(form, "btnExport_Click");
+                Assert.Equal("Record Not Found..!!", Messages.Last());
+            }
+        }
     }
 }
