@@ -199,8 +199,6 @@ namespace GARLADOR
                     }
                 }
 
-                // With no rows, the grid is hidden and its earlier data source is left in place.
-                // Export tests the grid's row count, so it can still export the previous result.
                 if (dt.Rows.Count > 0)
                 {                    
                     dgvNonPaid.DataSource = dt;
@@ -212,6 +210,7 @@ namespace GARLADOR
                     lblTotalRx.Visible = false;
                     Validation.v.MsgBox("Data not found.");
                     dgvNonPaid.Visible = false;
+                    dgvNonPaid.DataSource = null;
                     return;
                 }
 

@@ -714,5 +714,42 @@ namespace GARLADOR.Tests
                 Assert.Equal("Record Not Found..!!", Messages.Last());
             }
         }
+    
+
+        /// <summary>
+        /// Acct Mgmt > Charge Account Listing, Generate with the defaults (the active LTC charge
+        /// account listed), then Generate for in-active patients and billing (Data not found.) and
+        /// Export: Export says Record Not Found (it wrote the first list, no longer shown, to the
+        /// export file).
+        /// </summary>
+        [Fact]
+        public void ChargeAccountListingExportsNoListAfterAnEmptyGenerate()
+        {
+            string patient = DB.GetData("insert into rx_patient (PName, chargeaccount, status, PatientType) values ('ACCLIST, ANA', 1, 1, 234); select convert(int, scope_identity())").Rows[0][0].ToString();
+            string billing = DB.GetData("insert into rx_billing (patientid, Pname, Address, City, Zip, billingmode, isprimary, status, ChargeAccGroup) values (" + patient + ", 'ACCLIST, ANA', '1 Main St', 'Austin', '78701', 884, 1, 1, 0); select convert(int, scope_identity())").Rows[0][0].ToString();
+            try
+            {
+                using (ProcessRx window = new ProcessRx(0))
+                {
+                    window.ProcessRx_Load_Once();
+                    window.Show();
+                    Click(window, "chargeAccountListingToolStripMenuItem_Click");
+                    Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f.GetType().Name == "ListChargeAcc");
+                    Click(form, "btnGenerateReport_Click");
+                    Assert.NotEqual(0, Field<DataGridView>(form, "dgvNonPaid").Rows.Count);
+
+                    Field<ComboBox>(form, "cmbStatus").SelectedIndex = 2;
+                    Field<ComboBox>(form, "cmbBilling").SelectedIndex = 2;
+                    Click(form, "btnGenerateReport_Click");
+                    Assert.Equal("Data not found.", Messages.Last());
+                    Click(form, "btnExport_Click");
+                    Assert.Equal("Record Not Found..!!", Messages.Last());
+                }
+            }
+            finally
+            {
+                DB.GetData("delete from rx_billing where recordid = " + billing);
+            }
+        }
     }
 }
