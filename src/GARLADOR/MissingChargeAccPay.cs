@@ -361,6 +361,7 @@ namespace GARLADOR
                      lblTotalPat.Visible = false;
                      Validation.v.MsgBox("Data not found.");
                      dgvNonPaid.Visible = false;
+                     dgvNonPaid.DataSource = null;
                  }
              }
              catch (Exception ex)
@@ -434,8 +435,6 @@ namespace GARLADOR
             {
                 Cursor.Current = Cursors.WaitCursor; ;
 
-                // When a search returns no rows the grid is hidden but keeps its earlier data, so
-                // Rows.Count here can still be above zero from that earlier search.
                 if (dgvNonPaid.Rows.Count > 0)
                 {
                     ClsGeneral.ExportReport(dgvNonPaid, this.Name, progressBar1);

@@ -751,5 +751,41 @@ namespace GARLADOR.Tests
                 DB.GetData("delete from rx_billing where recordid = " + billing);
             }
         }
+    
+
+        /// <summary>
+        /// Acct Mgmt > Missing ChargeAcc Payment Report, Generate for today (the charge account
+        /// that paid nothing listed), then Generate for a day on which every charge account paid
+        /// (Data not found.) and Export: Export says Record Not Found (it wrote the list of today,
+        /// no longer shown, to the export file).
+        /// </summary>
+        [Fact]
+        public void MissingChargeAccPaymentExportsNoListAfterAnEmptyGenerate()
+        {
+            DB.GetData("insert into rx_patient (PName, chargeaccount, status, PatientType) values ('MISSPAY, MIA', 1, 1, 233)");
+            try
+            {
+                using (ProcessRx window = new ProcessRx(0))
+                {
+                    window.ProcessRx_Load_Once();
+                    window.Show();
+                    Click(window, "missingChargeAccPaymentReportToolStripMenuItem_Click");
+                    Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f.GetType().Name == "MissingChargeAccPay");
+                    Click(form, "btnGenerateReport_Click");
+                    Assert.NotEqual(0, Field<DataGridView>(form, "dgvNonPaid").Rows.Count);
+
+                    DB.GetData("insert into RX_ChargeAccTransaction (patientid, amtcredited, AmtDebited, TransactionDate) select recordid, 10, 0, '1999-06-15' from rx_patient where isnull(status,'0') = 1 and isnull(chargeaccount,'0') = 1");
+                    Field<DateTimePicker>(form, "dtpFrom").Value = Field<DateTimePicker>(form, "dtpTo").Value = new DateTime(1999, 6, 15);
+                    Click(form, "btnGenerateReport_Click");
+                    Assert.Equal("Data not found.", Messages.Last());
+                    Click(form, "btnExport_Click");
+                    Assert.Equal("Record Not Found..!!", Messages.Last());
+                }
+            }
+            finally
+            {
+                DB.GetData("delete from RX_ChargeAccTransaction where TransactionDate = '1999-06-15'");
+            }
+        }
     }
 }
