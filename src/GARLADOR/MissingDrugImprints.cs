@@ -139,6 +139,7 @@ namespace GARLADOR
                     lblTotalRx.Visible = false;
                     Validation.v.MsgBox("Data not found.");
                     dgvNonPaid.Visible = false;
+                    dgvNonPaid.DataSource = null;
                 }
             }
             catch (Exception ex)

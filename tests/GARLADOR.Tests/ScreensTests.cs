@@ -787,5 +787,40 @@ namespace GARLADOR.Tests
                 DB.GetData("delete from RX_ChargeAccTransaction where TransactionDate = '1999-06-15'");
             }
         }
+    
+
+        /// <summary>
+        /// Reports > Missing Drug Imprint Report, Generate (the active drug with no imprint
+        /// listed), then, once every such drug has its imprint, Generate again (Data not found.)
+        /// and Export: Export says Record Not Found (it wrote the first list, no longer shown, to
+        /// the export file).
+        /// </summary>
+        [Fact]
+        public void MissingDrugImprintExportsNoListAfterAnEmptyGenerate()
+        {
+            DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, active_drug) values ('IMPRINTLESS 5MG', '77410000001', 1)");
+            try
+            {
+                using (ProcessRx window = new ProcessRx(0))
+                {
+                    window.ProcessRx_Load_Once();
+                    window.Show();
+                    Click(window, "missingDrugImprintReportToolStripMenuItem_Click");
+                    Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f.GetType().Name == "MissingDrugImprints");
+                    Click(form, "btnGenerateReport_Click");
+                    Assert.NotEqual(0, Field<DataGridView>(form, "dgvNonPaid").Rows.Count);
+
+                    DB.GetData("update rx_drug set drugimprint = case when drugimprint is null then 'IMPTEST-N' else 'IMPTEST-E' end where isnull(drugimprint,'') = '' and isnull(backid,'') = '' and isnull(active_drug,'0') = 1");
+                    Click(form, "btnGenerateReport_Click");
+                    Assert.Equal("Data not found.", Messages.Last());
+                    Click(form, "btnExport_Click");
+                    Assert.Equal("Record Not Found..!!", Messages.Last());
+                }
+            }
+            finally
+            {
+                DB.GetData("update rx_drug set drugimprint = null where drugimprint = 'IMPTEST-N'; update rx_drug set drugimprint = '' where drugimprint = 'IMPTEST-E'");
+            }
+        }
     }
 }
