@@ -714,5 +714,113 @@ namespace GARLADOR.Tests
                 Assert.Equal("Record Not Found..!!", Messages.Last());
             }
         }
+    
+
+        /// <summary>
+        /// Acct Mgmt > Charge Account Listing, Generate with the defaults (the active LTC charge
+        /// account listed), then Generate for in-active patients and billing (Data not found.) and
+        /// Export: Export says Record Not Found (it wrote the first list, no longer shown, to the
+        /// export file).
+        /// </summary>
+        [Fact]
+        public void ChargeAccountListingExportsNoListAfterAnEmptyGenerate()
+        {
+            string patient = DB.GetData("insert into rx_patient (PName, chargeaccount, status, PatientType) values ('ACCLIST, ANA', 1, 1, 234); select convert(int, scope_identity())").Rows[0][0].ToString();
+            string billing = DB.GetData("insert into rx_billing (patientid, Pname, Address, City, Zip, billingmode, isprimary, status, ChargeAccGroup) values (" + patient + ", 'ACCLIST, ANA', '1 Main St', 'Austin', '78701', 884, 1, 1, 0); select convert(int, scope_identity())").Rows[0][0].ToString();
+            try
+            {
+                using (ProcessRx window = new ProcessRx(0))
+                {
+                    window.ProcessRx_Load_Once();
+                    window.Show();
+                    Click(window, "chargeAccountListingToolStripMenuItem_Click");
+                    Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f.GetType().Name == "ListChargeAcc");
+                    Click(form, "btnGenerateReport_Click");
+                    Assert.NotEqual(0, Field<DataGridView>(form, "dgvNonPaid").Rows.Count);
+
+                    Field<ComboBox>(form, "cmbStatus").SelectedIndex = 2;
+                    Field<ComboBox>(form, "cmbBilling").SelectedIndex = 2;
+                    Click(form, "btnGenerateReport_Click");
+                    Assert.Equal("Data not found.", Messages.Last());
+                    Click(form, "btnExport_Click");
+                    Assert.Equal("Record Not Found..!!", Messages.Last());
+                }
+            }
+            finally
+            {
+                DB.GetData("delete from rx_billing where recordid = " + billing);
+            }
+        }
+    
+
+        /// <summary>
+        /// Acct Mgmt > Missing ChargeAcc Payment Report, Generate for today (the charge account
+        /// that paid nothing listed), then Generate for a day on which every charge account paid
+        /// (Data not found.) and Export: Export says Record Not Found (it wrote the list of today,
+        /// no longer shown, to the export file).
+        /// </summary>
+        [Fact]
+        public void MissingChargeAccPaymentExportsNoListAfterAnEmptyGenerate()
+        {
+            DB.GetData("insert into rx_patient (PName, chargeaccount, status, PatientType) values ('MISSPAY, MIA', 1, 1, 233)");
+            try
+            {
+                using (ProcessRx window = new ProcessRx(0))
+                {
+                    window.ProcessRx_Load_Once();
+                    window.Show();
+                    Click(window, "missingChargeAccPaymentReportToolStripMenuItem_Click");
+                    Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f.GetType().Name == "MissingChargeAccPay");
+                    Click(form, "btnGenerateReport_Click");
+                    Assert.NotEqual(0, Field<DataGridView>(form, "dgvNonPaid").Rows.Count);
+
+                    DB.GetData("insert into RX_ChargeAccTransaction (patientid, amtcredited, AmtDebited, TransactionDate) select recordid, 10, 0, '1999-06-15' from rx_patient where isnull(status,'0') = 1 and isnull(chargeaccount,'0') = 1");
+                    Field<DateTimePicker>(form, "dtpFrom").Value = Field<DateTimePicker>(form, "dtpTo").Value = new DateTime(1999, 6, 15);
+                    Click(form, "btnGenerateReport_Click");
+                    Assert.Equal("Data not found.", Messages.Last());
+                    Click(form, "btnExport_Click");
+                    Assert.Equal("Record Not Found..!!", Messages.Last());
+                }
+            }
+            finally
+            {
+                DB.GetData("delete from RX_ChargeAccTransaction where TransactionDate = '1999-06-15'");
+            }
+        }
+    
+
+        /// <summary>
+        /// Reports > Missing Drug Imprint Report, Generate (the active drug with no imprint
+        /// listed), then, once every such drug has its imprint, Generate again (Data not found.)
+        /// and Export: Export says Record Not Found (it wrote the first list, no longer shown, to
+        /// the export file).
+        /// </summary>
+        [Fact]
+        public void MissingDrugImprintExportsNoListAfterAnEmptyGenerate()
+        {
+            DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, active_drug) values ('IMPRINTLESS 5MG', '77410000001', 1)");
+            try
+            {
+                using (ProcessRx window = new ProcessRx(0))
+                {
+                    window.ProcessRx_Load_Once();
+                    window.Show();
+                    Click(window, "missingDrugImprintReportToolStripMenuItem_Click");
+                    Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f.GetType().Name == "MissingDrugImprints");
+                    Click(form, "btnGenerateReport_Click");
+                    Assert.NotEqual(0, Field<DataGridView>(form, "dgvNonPaid").Rows.Count);
+
+                    DB.GetData("update rx_drug set drugimprint = case when drugimprint is null then 'IMPTEST-N' else 'IMPTEST-E' end where isnull(drugimprint,'') = '' and isnull(backid,'') = '' and isnull(active_drug,'0') = 1");
+                    Click(form, "btnGenerateReport_Click");
+                    Assert.Equal("Data not found.", Messages.Last());
+                    Click(form, "btnExport_Click");
+                    Assert.Equal("Record Not Found..!!", Messages.Last());
+                }
+            }
+            finally
+            {
+                DB.GetData("update rx_drug set drugimprint = null where drugimprint = 'IMPTEST-N'; update rx_drug set drugimprint = '' where drugimprint = 'IMPTEST-E'");
+            }
+        }
     }
 }
