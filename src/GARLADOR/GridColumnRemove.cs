@@ -29,15 +29,16 @@ namespace GARLADOR
                 return;
             }
             installed = true;
+            Harmony harmony = new Harmony("GARLADOR.GridColumnRemove");
             MethodInfo removing = typeof(DataGridView).GetMethod("OnColumnPreRemovedInternal", BindingFlags.NonPublic | BindingFlags.Instance);
             if (removing != null)
             {
-                new Harmony("GARLADOR.GridColumnRemove").Patch(removing, postfix: new HarmonyMethod(typeof(GridColumnRemove), "AfterMove"));
+                harmony.Patch(removing, postfix: new HarmonyMethod(typeof(GridColumnRemove), "AfterMove"));
             }
             MethodInfo changed = typeof(DataGridView).GetMethod("OnColumnCollectionChanged", BindingFlags.NonPublic | BindingFlags.Instance);
             if (changed != null && firstColumn != null)
             {
-                new Harmony("GARLADOR.GridColumnRemove").Patch(changed, postfix: new HarmonyMethod(typeof(GridColumnRemove), "AfterColumnsChanged"));
+                harmony.Patch(changed, postfix: new HarmonyMethod(typeof(GridColumnRemove), "AfterColumnsChanged"));
             }
         }
 

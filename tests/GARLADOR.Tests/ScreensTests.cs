@@ -491,6 +491,30 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// Opens the report of the menu handler from the main window, Generates for today (rows in
+        /// the grid), then for a day three years ago (notFound said) and Exports: Export says
+        /// Record Not Found, as the list of today is no longer shown.
+        /// </summary>
+        void ExportsNoListAfterAnEmptyGenerate(string handler, string screen, string generate, string grid, string notFound)
+        {
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, handler);
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f.GetType().Name == screen);
+                Click(form, generate);
+                Assert.NotEqual(0, Field<DataGridView>(form, grid).Rows.Count);
+
+                Field<DateTimePicker>(form, "dtpFrom").Value = Field<DateTimePicker>(form, "dtpTo").Value = DateTime.Today.AddYears(-3);
+                Click(form, generate);
+                Assert.Equal(notFound, Messages.Last());
+                Click(form, "btnExport_Click");
+                Assert.Equal("Record Not Found..!!", Messages.Last());
+            }
+        }
+
+        /// <summary>
         /// Reports > Delivery Report, Generate for today (the Rx filled today listed), then
         /// Generate for a day three years ago (Data not found) and Export: Export says Record Not
         /// Found (it wrote the list of today, no longer shown, to the export file).
@@ -500,21 +524,7 @@ namespace GARLADOR.Tests
         {
             string patient = DB.GetData("insert into rx_patient (PName, chargeaccount, status, PatientType) values ('DELIVERYREP, DORA', 0, 1, 233); select convert(int, scope_identity())").Rows[0][0].ToString();
             DB.GetData("insert into rx_process (patientid, RxPrintID, Copay, InsurancePlanID, RxTotal, fill_date, rxstatus, status) values (" + patient + ", '7321', 5, 1, 20, getdate(), 1, 1)");
-            using (ProcessRx window = new ProcessRx(0))
-            {
-                window.ProcessRx_Load_Once();
-                window.Show();
-                Click(window, "deliveryReportToolStripMenuItem1_Click");
-                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f.GetType().Name == "DeliveryReport");
-                Click(form, "btnGenReport_Click");
-                Assert.NotEqual(0, Field<DataGridView>(form, "dgvDelivery").Rows.Count);
-
-                Field<DateTimePicker>(form, "dtpFrom").Value = Field<DateTimePicker>(form, "dtpTo").Value = DateTime.Today.AddYears(-3);
-                Click(form, "btnGenReport_Click");
-                Assert.Equal("Data not found", Messages.Last());
-                Click(form, "btnExport_Click");
-                Assert.Equal("Record Not Found..!!", Messages.Last());
-            }
+            ExportsNoListAfterAnEmptyGenerate("deliveryReportToolStripMenuItem1_Click", "DeliveryReport", "btnGenReport_Click", "dgvDelivery", "Data not found");
         }
 
         /// <summary>
@@ -527,21 +537,7 @@ namespace GARLADOR.Tests
         {
             string patient = DB.GetData("insert into rx_patient (PName, chargeaccount, status, PatientType) values ('NONPAIDREP, NED', 0, 1, 233); select convert(int, scope_identity())").Rows[0][0].ToString();
             DB.GetData("insert into rx_process (patientid, RxPrintID, Copay, InsurancePlanID, RxTotal, fill_date, rxstatus, status) values (" + patient + ", '7331', 5, 1, 20, getdate(), 1, 1)");
-            using (ProcessRx window = new ProcessRx(0))
-            {
-                window.ProcessRx_Load_Once();
-                window.Show();
-                Click(window, "nonPaidReportToolStripMenuItem_Click");
-                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f.GetType().Name == "NonPaidReport");
-                Click(form, "btnGenerateReport_Click");
-                Assert.NotEqual(0, Field<DataGridView>(form, "dgvNonPaid").Rows.Count);
-
-                Field<DateTimePicker>(form, "dtpFrom").Value = Field<DateTimePicker>(form, "dtpTo").Value = DateTime.Today.AddYears(-3);
-                Click(form, "btnGenerateReport_Click");
-                Assert.Equal("Data not found.", Messages.Last());
-                Click(form, "btnExport_Click");
-                Assert.Equal("Record Not Found..!!", Messages.Last());
-            }
+            ExportsNoListAfterAnEmptyGenerate("nonPaidReportToolStripMenuItem_Click", "NonPaidReport", "btnGenerateReport_Click", "dgvNonPaid", "Data not found.");
         }
 
         /// <summary>
@@ -554,21 +550,7 @@ namespace GARLADOR.Tests
         {
             string patient = DB.GetData("insert into rx_patient (PName, chargeaccount, status, PatientType, CreatedDate) values ('NEWBUSINESS, NINA', 0, 1, 233, convert(date, getdate())); select convert(int, scope_identity())").Rows[0][0].ToString();
             DB.GetData("insert into rx_process (patientid, RxPrintID, Copay, InsurancePlanID, RxTotal, fill_date, rxstatus, status, isrefill) values (" + patient + ", '7341', 5, 1, 20, getdate(), 1, 1, 0)");
-            using (ProcessRx window = new ProcessRx(0))
-            {
-                window.ProcessRx_Load_Once();
-                window.Show();
-                Click(window, "newBusinessAddedToolStripMenuItem_Click");
-                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f.GetType().Name == "NewBusinessAdded");
-                Click(form, "btnGenerateReport_Click");
-                Assert.NotEqual(0, Field<DataGridView>(form, "dgvNonPaid").Rows.Count);
-
-                Field<DateTimePicker>(form, "dtpFrom").Value = Field<DateTimePicker>(form, "dtpTo").Value = DateTime.Today.AddYears(-3);
-                Click(form, "btnGenerateReport_Click");
-                Assert.Equal("Data not found.", Messages.Last());
-                Click(form, "btnExport_Click");
-                Assert.Equal("Record Not Found..!!", Messages.Last());
-            }
+            ExportsNoListAfterAnEmptyGenerate("newBusinessAddedToolStripMenuItem_Click", "NewBusinessAdded", "btnGenerateReport_Click", "dgvNonPaid", "Data not found.");
         }
 
         /// <summary>
@@ -580,21 +562,7 @@ namespace GARLADOR.Tests
         public void DiscontinuedRxReportExportsNoListAfterAnEmptyGenerate()
         {
             DB.GetData("insert into rx_process (RxPrintID, Copay, RxTotal, fill_date, ModifiedDate, rxstatus, Dispense_Status, status) values ('7361', 5, 20, getdate(), getdate(), 1, 1, 0)");
-            using (ProcessRx window = new ProcessRx(0))
-            {
-                window.ProcessRx_Load_Once();
-                window.Show();
-                Click(window, "discontinuedRxReportToolStripMenuItem_Click");
-                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f.GetType().Name == "ManageInactiveRx");
-                Click(form, "btnGenerateReport_Click");
-                Assert.NotEqual(0, Field<DataGridView>(form, "dgvNonPaid").Rows.Count);
-
-                Field<DateTimePicker>(form, "dtpFrom").Value = Field<DateTimePicker>(form, "dtpTo").Value = DateTime.Today.AddYears(-3);
-                Click(form, "btnGenerateReport_Click");
-                Assert.Equal("Data not found.", Messages.Last());
-                Click(form, "btnExport_Click");
-                Assert.Equal("Record Not Found..!!", Messages.Last());
-            }
+            ExportsNoListAfterAnEmptyGenerate("discontinuedRxReportToolStripMenuItem_Click", "ManageInactiveRx", "btnGenerateReport_Click", "dgvNonPaid", "Data not found.");
         }
 
         /// <summary>
@@ -606,21 +574,7 @@ namespace GARLADOR.Tests
         public void CheckScanRxExportsNoListAfterAnEmptyGenerate()
         {
             DB.GetData("insert into rx_process (RxPrintID, Copay, RxTotal, fill_date, CreatedDate, scanrx, isrefill, rxstatus, Dispense_Status, status) values ('7371', 5, 20, getdate(), convert(date, getdate()), '', 0, 1, 1, 1)");
-            using (ProcessRx window = new ProcessRx(0))
-            {
-                window.ProcessRx_Load_Once();
-                window.Show();
-                Click(window, "checkScanRxToolStripMenuItem_Click");
-                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f.GetType().Name == "CheckScanRx");
-                Click(form, "btnGenerateReport_Click");
-                Assert.NotEqual(0, Field<DataGridView>(form, "dgvNonPaid").Rows.Count);
-
-                Field<DateTimePicker>(form, "dtpFrom").Value = Field<DateTimePicker>(form, "dtpTo").Value = DateTime.Today.AddYears(-3);
-                Click(form, "btnGenerateReport_Click");
-                Assert.Equal("Data not found.", Messages.Last());
-                Click(form, "btnExport_Click");
-                Assert.Equal("Record Not Found..!!", Messages.Last());
-            }
+            ExportsNoListAfterAnEmptyGenerate("checkScanRxToolStripMenuItem_Click", "CheckScanRx", "btnGenerateReport_Click", "dgvNonPaid", "Data not found.");
         }
 
         /// <summary>
@@ -633,21 +587,7 @@ namespace GARLADOR.Tests
         {
             string rx = DB.GetData("insert into rx_process (RxPrintID, Copay, RxTotal, fill_date, rxstatus, Dispense_Status, status) values ('7381', 5, 20, getdate(), 1, 1, 1); select convert(int, scope_identity())").Rows[0][0].ToString();
             DB.GetData("insert into rx_Rxother (rxid, IsRePack, RePackCharges) values (" + rx + ", 1, 2.50)");
-            using (ProcessRx window = new ProcessRx(0))
-            {
-                window.ProcessRx_Load_Once();
-                window.Show();
-                Click(window, "vFIHistoryToolStripMenuItem_Click");
-                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f.GetType().Name == "RePackingCharges");
-                Click(form, "btnGenerateReport_Click");
-                Assert.NotEqual(0, Field<DataGridView>(form, "dgvNonPaid").Rows.Count);
-
-                Field<DateTimePicker>(form, "dtpFrom").Value = Field<DateTimePicker>(form, "dtpTo").Value = DateTime.Today.AddYears(-3);
-                Click(form, "btnGenerateReport_Click");
-                Assert.Equal("Data not found.", Messages.Last());
-                Click(form, "btnExport_Click");
-                Assert.Equal("Record Not Found..!!", Messages.Last());
-            }
+            ExportsNoListAfterAnEmptyGenerate("vFIHistoryToolStripMenuItem_Click", "RePackingCharges", "btnGenerateReport_Click", "dgvNonPaid", "Data not found.");
         }
 
         /// <summary>
@@ -665,21 +605,7 @@ namespace GARLADOR.Tests
             DB.GetData("insert into pos_cashledger (Amount, PaymentModedesc, refid, TransDate) values (10, 'CASH', " + payment + ", getdate())");
             try
             {
-                using (ProcessRx window = new ProcessRx(0))
-                {
-                    window.ProcessRx_Load_Once();
-                    window.Show();
-                    Click(window, "listChargeAccPaymentToolStripMenuItem_Click");
-                    Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f.GetType().Name == "ListChargeAccBadDept");
-                    Click(form, "btnGenerateReport_Click");
-                    Assert.NotEqual(0, Field<DataGridView>(form, "dgvNonPaid").Rows.Count);
-
-                    Field<DateTimePicker>(form, "dtpFrom").Value = Field<DateTimePicker>(form, "dtpTo").Value = DateTime.Today.AddYears(-3);
-                    Click(form, "btnGenerateReport_Click");
-                    Assert.Equal("Record not found..!!", Messages.Last());
-                    Click(form, "btnExport_Click");
-                    Assert.Equal("Record Not Found..!!", Messages.Last());
-                }
+                ExportsNoListAfterAnEmptyGenerate("listChargeAccPaymentToolStripMenuItem_Click", "ListChargeAccBadDept", "btnGenerateReport_Click", "dgvNonPaid", "Record not found..!!");
             }
             finally
             {

@@ -595,22 +595,14 @@ namespace GARLADOR.BLL
                 + "left join rx_master q on convert(varchar(20), q.RecordID) = c.ProductIDQualif where c.refrecordid = @DrugID order by c.RecordID");
             command.Parameters.AddWithValue("@DrugID", RecordID);
             DataTable dt = DB.GetData(command);
-            DataTable text = new DataTable();
-            foreach (DataColumn column in dt.Columns)
+            DataTable text = dt.Clone();
+            foreach (DataColumn column in text.Columns)
             {
-                text.Columns.Add(column.ColumnName, typeof(string));
+                column.DataType = typeof(string);
             }
             foreach (DataRow row in dt.Rows)
             {
-                DataRow copy = text.NewRow();
-                foreach (DataColumn column in dt.Columns)
-                {
-                    if (row[column] != DBNull.Value)
-                    {
-                        copy[column.ColumnName] = row[column].ToString();
-                    }
-                }
-                text.Rows.Add(copy);
+                text.Rows.Add(row.ItemArray);
             }
             return DbValue.Numbered(text);
         }
