@@ -453,6 +453,11 @@ namespace GARLADOR
                         }
                     }
                     GlobalData.GlobalVariables.DetailRecordsResponse = DetailRecordsResponse;
+                    if (DetailRecordsResponse.ToLower().Contains("$hlserror$"))
+                    {
+                        Validation.v.MsgBox(DetailRecordsResponse.ToLower().Replace("$hlserror$", "").Trim());
+                        return;
+                    }
 
                     if (GlobalData.GlobalVariables.DetailRecordsResponse != "")
                     {                      

@@ -479,7 +479,7 @@ namespace GARLADOR.ClaimProcess
         /// <summary>
         /// A request for a day's claim totals (transaction code 30) or claim records (31 to 33) of
         /// the plan RecID (an rx_insurance record): the header to the plan's processor with the
-        /// transaction code and the adjudication date as the date of service.
+        /// transaction code and the adjudication date (yyMMdd) as the date of service.
         /// </summary>
         public string GenerateRequestForDetailRecords(string RecID, string TransactionCode, string AdjudicationDate, string TraceNo)
         {
@@ -496,7 +496,7 @@ namespace GARLADOR.ClaimProcess
                     return ErrorMarker + "Pharmacy data not found.";
                 }
                 DateTime date;
-                if (!DateTime.TryParse(AdjudicationDate, out date))
+                if (!DateTime.TryParseExact(AdjudicationDate, "yyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out date))
                 {
                     date = DateTime.Today;
                 }
@@ -545,21 +545,30 @@ namespace GARLADOR.ClaimProcess
             return NcpdpMessage.ReadResponseList(Response);
         }
 
-        /// <summary>The response to a day's claim totals request, with the totals answer (ResponseOfDetailRecords).</summary>
+        /// <summary>
+        /// The response to a day's claim totals request, with the totals answer
+        /// (ResponseOfDetailRecords): its totals segment, the status letter of its status segment
+        /// (Y the day's totals, R rejected) and the header's codes and numbers.
+        /// </summary>
         public ArrayList ExtactResponseDetail(string Response)
         {
             ArrayList list = DetailResponse(Response);
             ResponseClaimElements summary = (ResponseClaimElements)Find(NcpdpMessage.ReadResponseList(Response), typeof(ResponseClaimElements));
             if (summary != null)
             {
-                ResponseOfDetailRecords answer = new ResponseOfDetailRecords();
+                ResponseOfDetailRecords answer = (ResponseOfDetailRecords)Find(list, typeof(ResponseOfDetailRecords));
+                ResponseStatus status = (ResponseStatus)Find(list, typeof(ResponseStatus));
+                if (answer == null)
+                {
+                    answer = new ResponseOfDetailRecords();
+                    list.Add(answer);
+                }
                 answer.TransactionCode = summary.TRANSACTIONCODE;
-                answer.ResponseStatus = summary.RESPONSESTATUS;
+                answer.ResponseStatus = status == null ? summary.RESPONSESTATUS : status.TRANSACTIONRESPONSESTATUS;
                 answer.ResponseCodes = summary.RESPONSECODES;
                 answer.TraceNumber = summary.TRACENUMBER;
                 answer.ReferenceNumber = summary.REFERENCENUMBER;
                 answer.AdjudicationDate = summary.ADJUDICATIONDATE;
-                list.Add(answer);
             }
             return list;
         }

@@ -3,10 +3,12 @@ namespace GARLADOR.ClaimProcess
     /// <summary>
     /// The answer to a request for a day's claim totals (transaction code 30): the counts and
     /// amounts of the claims and reversals a plan adjudicated for the pharmacy that day, with the
-    /// response status and codes. Read from the response's header and status segments; totals
-    /// the switch does not report stay empty.
+    /// response status and codes. The switch sends the totals in its own segment (AM30): T1 the
+    /// claims paid that day, T2 what was paid on them, T3 how many of them were reversed, T4 what
+    /// those had paid; the status and codes come from the response's header and status segments.
+    /// Totals the switch does not report stay empty.
     /// </summary>
-    public class ResponseOfDetailRecords
+    public class ResponseOfDetailRecords : Segment
     {
         #region Fields
 
@@ -32,6 +34,13 @@ namespace GARLADOR.ClaimProcess
         public string AmountofDeposit { get; set; } = "";
         public string TransactionFees { get; set; } = "";
         public string GSTChargedforTransactionFees { get; set; } = "";
+
+        internal override string SegmentID { get { return "30"; } }
+
+        internal override string[] FieldMap
+        {
+            get { return new string[] { "T1:TotalClaimsApproved", "T2$:TotalPayablebyCarrier", "T3:TotalReversals", "T4$:TotalValueofReversals" }; }
+        }
 
         #endregion
     }
