@@ -5,7 +5,8 @@
 // claim (coordination of benefits) it pays what the other payers left to the patient, or else
 // the rest of the billed amount after what they paid. A reversal (B2)
 // of a paid claim is approved. An eligibility check (E1) finds the patient covered when the BIN
-// and cardholder ID are present.
+// and cardholder ID are present. A daily totals request (30) gets, for the pharmacy and BIN, the
+// count and amount of the claims paid on the date of service and of those since reversed.
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -48,6 +49,10 @@ namespace ClaimSwitchStandIn
                     break;
                 case "E1":
                     transmission = Eligibility(request, groups);
+                    count = 1;
+                    break;
+                case "30":
+                    groups.Append(Ncpdp.GS).Append(request.Bin == "" ? Rejected(new List<string> { "01" }) : Totals(request));
                     count = 1;
                     break;
                 default:
@@ -104,7 +109,7 @@ namespace ClaimSwitchStandIn
                     patientResponsibility += Ncpdp.Amount(amount);
                 }
             }
-            PaidClaim result = new PaidClaim { Key = key, Authorization = paid.NextAuthorization(), IngredientCost = ingredient, DispensingFee = fee, Incentive = incentive };
+            PaidClaim result = new PaidClaim { Key = key, Authorization = paid.NextAuthorization(), IngredientCost = ingredient, DispensingFee = fee, Incentive = incentive, Day = DateTime.Today.ToString("yyyyMMdd") };
             if (patientResponsibility > 0)
             {
                 result.Copay = 0m;
@@ -161,6 +166,24 @@ namespace ClaimSwitchStandIn
             return new NcpdpSegment("20").Add("F4", "PATIENT ELIGIBLE").ToString()
                 + new NcpdpSegment("25").Add("C1", insurance.Get("C1")).Add("C2", insurance.Get("C2")).ToString()
                 + new NcpdpSegment("29").Add("CA", patient.Get("CA")).Add("CB", patient.Get("CB")).Add("C4", patient.Get("C4")).ToString();
+        }
+
+        private string Totals(NcpdpRequest request)
+        {
+            int claims = 0, reversals = 0;
+            decimal total = 0m, reversed = 0m;
+            foreach (PaidClaim claim in paid.PaidOn(request.ProviderId + "/" + request.Bin + "/", request.DateOfService))
+            {
+                claims++;
+                total += claim.TotalPaid;
+                if (claim.Reversed)
+                {
+                    reversals++;
+                    reversed += claim.TotalPaid;
+                }
+            }
+            return new NcpdpSegment("21").Add("AN", "Y").ToString() + new NcpdpSegment("30").Add("T1", claims.ToString()).Add("T2", Ncpdp.Amount(total))
+                .Add("T3", reversals.ToString()).Add("T4", Ncpdp.Amount(reversed)).ToString();
         }
 
         /// <summary>
