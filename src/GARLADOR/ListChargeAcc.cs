@@ -348,12 +348,12 @@ namespace GARLADOR
 
         /// <summary>
         /// A row click clears every other checked "select" cell, then toggles the clicked one, so
-        /// at most one row stays selected. The "select" and "Recordid" columns have to exist in the
-        /// grid for this to run.
+        /// at most one row stays selected. The listing's grid has no "select" or "Recordid" column,
+        /// so a click returns at once and leaves the list as it is.
         /// </summary>
         private void dgvNonPaid_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex < 0) return;
+            if (e.RowIndex < 0 || !dgvNonPaid.Columns.Contains("select")) return;
 
             foreach (DataGridViewRow row in dgvNonPaid.Rows)
             {

@@ -748,5 +748,39 @@ namespace GARLADOR.Tests
                 DB.GetData("update rx_drug set drugimprint = null where drugimprint = 'IMPTEST-N'; update rx_drug set drugimprint = '' where drugimprint = 'IMPTEST-E'");
             }
         }
+
+        /// <summary>
+        /// Acct Mgmt > Charge Account Listing, Generate for charge account Yes and Retail (the
+        /// retail charge account listed), a click on its row, then Export: no error, and the export
+        /// file holds the list.
+        /// </summary>
+        [Fact]
+        public void ChargeAccountListingRowClickKeepsTheListForExport()
+        {
+            string patient = DB.GetData("insert into rx_patient (PName, chargeaccount, status, PatientType) values ('ACCROW, ROSA', 1, 1, 233); select convert(int, scope_identity())").Rows[0][0].ToString();
+            string billing = DB.GetData("insert into rx_billing (patientid, Pname, Address, City, Zip, billingmode, isprimary, status, ChargeAccGroup) values (" + patient + ", 'ACCROW, ROSA', '2 Main St', 'Austin', '78701', 884, 1, 1, 0); select convert(int, scope_identity())").Rows[0][0].ToString();
+            try
+            {
+                using (ProcessRx window = new ProcessRx(0))
+                {
+                    window.ProcessRx_Load_Once();
+                    window.Show();
+                    Click(window, "chargeAccountListingToolStripMenuItem_Click");
+                    Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f.GetType().Name == "ListChargeAcc");
+                    Field<ComboBox>(form, "cmbChargeAcc").SelectedIndex = 0;
+                    Field<ComboBox>(form, "cmbPatType").SelectedIndex = 0;
+                    Click(form, "btnGenerateReport_Click");
+                    DataGridView list = Field<DataGridView>(form, "dgvNonPaid");
+                    ClickCell(list, "PatientName", list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["PatientName"].Value.ToString() == "ACCROW, ROSA").Index);
+                    Click(form, "btnExport_Click");
+                    Assert.Empty(Messages);
+                    Assert.Contains("ACCROW, ROSA", File.ReadAllText(Directory.GetFiles(ClsGeneral.ExportFolder, "ListChargeAcc_*.csv").Max()));
+                }
+            }
+            finally
+            {
+                DB.GetData("delete from rx_billing where recordid = " + billing + "; delete from rx_patient where recordid = " + patient);
+            }
+        }
     }
 }
