@@ -24,8 +24,8 @@ namespace GARLADOR
             // once.
             GlobalData.GlobalVariables.DetailRecordsResponse = "";
             timer1.Enabled = false;
-            // Cross-thread checks are turned off because the background worker closes and hides
-            // this form directly.
+            // Cross-thread checks stay off as before; the page is closed on the UI thread when
+            // the worker completes.
             CheckForIllegalCrossThreadCalls = false;
             // The flag prevents a second start of the worker while one is still running; it is
             // reset on completion.
@@ -209,8 +209,6 @@ namespace GARLADOR
             catch (Exception ex)
             {
                 response = "";
-                this.Hide();
-                this.Close();
                 throw ex;
             }
             finally
@@ -309,18 +307,14 @@ namespace GARLADOR
                     if (GlobalData.GlobalVariables.DetailRecordsResponse != "")
                     {
                         IsCloseAllowed = true;
-                        this.Close();
                         break;
                     }
                 }
                 IsCloseAllowed = true;
-                this.Close();
             }
             catch (Exception e)
             {
                 GlobalData.GlobalVariables.DetailRecordsResponse = "$hlserror$  " + e.Message;
-                this.Hide();
-                this.Close();
             }
         }
 
@@ -335,8 +329,6 @@ namespace GARLADOR
                 // Exceptions become a $hlserror$ message in the shared response, the same form
                 // callers already test for.
                 GlobalData.GlobalVariables.DetailRecordsResponse = "$hlserror$  " + Ex.Message;
-                this.Hide();
-                this.Close();
             }
         }
 
@@ -345,6 +337,8 @@ namespace GARLADOR
         private void backgroundWorker2_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             FlagIsBGWCompleted2 = true;
+            IsCloseAllowed = true;
+            this.Close();
         }
 
         private void btnClose_Click(object sender, EventArgs e)
