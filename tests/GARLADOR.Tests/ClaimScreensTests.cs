@@ -710,5 +710,93 @@ namespace GARLADOR.Tests
             }
             Assert.Equal(new[] { "Record Not Found..!!", "Record Not Display..!!" }, Messages);
         }
+
+        /// <summary>
+        /// Recon > Daily Tramited Record after two Rxs of a plan were paid today from the Transmit
+        /// Q and the one entered on the Rx screen reversed from Reversal Rx: Generate lists the
+        /// plan; ticked, Transmit sends the day's totals request through the relay (stand-ins for
+        /// cmd and tlsclient.exe on PATH) to the switch, and the daily totals screen shows the
+        /// plan, status Y, 2 claims paid for 52.75 and 1 reversal of 15.00. With the switch
+        /// stopped, Transmit says the request could not be sent.
+        /// </summary>
+        [Fact]
+        public void DailyTotalsOfTheDayShowTheClaimsPaidAndReversed()
+        {
+            Process claimSwitch = StartClaimSwitch();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            string properties = Path.Combine(Environment.CurrentDirectory, "tlsrelay.properties");
+            try
+            {
+                Environment.SetEnvironmentVariable("PATH", Path.Combine(SqlServerFixture.FindRepo(), "stubs", "TlsRelay", "bin", "Debug", "net10.0") + Path.PathSeparator + path);
+                File.WriteAllText(properties, "ClaimSwitchAddress=" + System.Configuration.ConfigurationManager.AppSettings["ClaimSwitchAddress"] + "\n");
+                GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+                using (Login login = new Login(DateTime.Now))
+                {
+                    login.Show();
+                    Application.DoEvents();
+                    typeof(Login).GetMethod("LoadPatient", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(login, null);
+                }
+                using (ProcessRx window = OpenWindow())
+                {
+                    string entered = EnteredRx(window, "DAILYONE", "25.00");
+                    DataRow first = DB.GetData("select min(p.recordid), i.Plan_ID from rx_process p inner join rx_insuranceplan i on i.recordid = p.InsurancePlanID where p.patientid = (select patientid from rx_process where recordid = " + entered + ") group by i.Plan_ID").Rows[0];
+                    string[] rxs = { first[0].ToString(), entered };
+                    // The queued Rx's number (its record id) may be the one the Rx screen gave the other.
+                    DB.GetData("update rx_process set RxPrintID = '900' + RxPrintID where recordid = " + rxs[0]);
+                    string plan = first[1].ToString();
+                    Click(window, "transmitQToolStripMenuItem_Click");
+                    RxTransmit queue = Field<Panel>(window, "panel___Container").Controls.OfType<RxTransmit>().Single();
+                    foreach (DataGridViewRow r in Field<DataGridView>(queue, "grdRxList").Rows)
+                        r.Cells["Select"].Value = rxs.Contains(r.Cells["RxID"].Value.ToString());
+                    Click(queue, "button1_Click");
+                    DateTime end = DateTime.Now.AddSeconds(60);
+                    while (Field<System.Collections.ArrayList>(queue, "ArrRxid") != null && DateTime.Now < end)
+                        Application.DoEvents();
+                    AssertPaid(rxs[0]);
+
+                    profile form = SearchedProfile(window, "DAILYONE");
+                    DataGridView grid = Field<DataGridView>(form, "dgvPatient");
+                    ClickCell(grid, "DrugName", grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordId"].Value.ToString() == entered).Index);
+                    Click(form, "btnReverseRx_Click");
+                    Click(window, "reversalRxToolStripMenuItem1_Click");
+                    BelmeRix.RxReveverse reversal = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.RxReveverse>().Single();
+                    Click(reversal, "btnGetSearchRx_Click");
+                    Field<DataGridView>(reversal, "grdRxList").Rows[0].Cells["Select"].Value = true;
+                    Click(reversal, "btnTransmit_Click");
+                    Messages.Clear();
+
+                    Click(window, "dailyTramitedRecordToolStripMenuItem_Click");
+                    DetailRecordsCheck daily = Field<Panel>(window, "panel___Container").Controls.OfType<DetailRecordsCheck>().Single();
+                    Click(daily, "btnGetData_Click_1");
+                    Field<DataGridView>(daily, "dgvReport").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordID"].Value.ToString() == plan).Cells["Select"].Value = true;
+                    Click(daily, "btnSendClaim_Click");
+                    Form shown = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.RxProcess.ShowDetailResponse>().Single();
+                    string report = Field<GARLADOR.Controls.HtmlView>(shown, "webBrowser1").DocumentText;
+                    string shownText = GARLADOR.Controls.HtmlView.ToText(report);
+                    Assert.Contains("INS PLAN  Queue Plan", shownText);
+                    Assert.Contains("Y: ACCUMULATED DAILY TOTALS", shownText);
+                    foreach (string line in new[] { "Claims Approved   2", "Total Payable by Carrier   52.75", "Reversals   1", "Value of Reversals   15.00" })
+                        Assert.Contains(line, shownText);
+                    Assert.Empty(Messages);
+
+                    claimSwitch.Kill();
+                    claimSwitch.WaitForExit();
+                    Click(window, "dailyTramitedRecordToolStripMenuItem_Click");
+                    daily = Field<Panel>(window, "panel___Container").Controls.OfType<DetailRecordsCheck>().First();
+                    Click(daily, "btnGetData_Click_1");
+                    Field<DataGridView>(daily, "dgvReport").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordID"].Value.ToString() == plan).Cells["Select"].Value = true;
+                    Click(daily, "btnSendClaim_Click");
+                    Assert.StartsWith("claim switch not reachable", Messages.Single());
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+                foreach (string file in new[] { properties, "Request.txt", "out.txt" })
+                    File.Delete(Path.Combine(Environment.CurrentDirectory, file));
+                if (!claimSwitch.HasExited)
+                    claimSwitch.Kill();
+            }
+        }
     }
 }
