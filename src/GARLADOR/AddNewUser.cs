@@ -200,8 +200,7 @@ namespace GARLADOR
             try
             {
                 // An empty search box lists every user, while any text runs Search. The grid is
-                // shown and resized only when rows come back; with no rows the previous display
-                // stays.
+                // shown and resized only when rows come back; with no rows it is emptied.
                 dt = objAdmins.List();
                 if (!string.IsNullOrEmpty(txtPSearch.Text.ToString()))
                 {
@@ -212,11 +211,11 @@ namespace GARLADOR
                     dt = objAdmins.List();
                 }
 
+                dgvSearch.DataSource = dt;
                 if (dt.Rows.Count > 0)
                 {
                     grpList.BringToFront();
                     dgvSearch.BringToFront();
-                    dgvSearch.DataSource = dt;
                     dgvSearch.Visible = true;
                     SetGridColumnWidth();
                     txtPSearch.Focus();
@@ -953,6 +952,8 @@ namespace GARLADOR
                 txtUserId.Text = "";
                 txtUSoSecurityNo.Text = "";
                 txtZip.Text = "";
+                txtAccessCode.Text = "";
+                cmbUserType.SelectedIndex = 0;
                 // Index 0 is the "Select" placeholder, which means no card-processing user.
                 cmbPCChargeUser.SelectedIndex =0;
                 chkActiveUser.Checked = true;
@@ -1228,6 +1229,7 @@ namespace GARLADOR
                 lblConfirmPwd.Enabled = true;
                 txtConfirmPwd.Enabled = true;
                 txtPwd.Enabled = true;
+                txtAccessCode.Enabled = true;
 
                 txtUserId.ReadOnly = false;
                 // The fields are cleared after switching to Add mode, so a record loaded earlier

@@ -1083,6 +1083,62 @@ namespace GARLADOR.Tests
             box.locktextchange = false;
             Call(form, leaveHandler, box.TextBox1, EventArgs.Empty);
         }
+
+        /// <summary>
+        /// Administration > Manage User, as a pharmacist signed in: after a user is saved and
+        /// another user's record looked at, Add shows an empty access code he may type and no user
+        /// type, and a second user is saved on the same screen; a search that finds no user empties
+        /// the list, so Print has nothing to print.
+        /// </summary>
+        [Fact]
+        public void ManageUserAddsASecondUserOnTheSameScreen()
+        {
+            Admins rph = new Admins { UserID = "MSR", Rph_Initials = "MSR", FirstName = "SAM", LastName = "SECONDR", UserType = (int)NewUserType.RPH, Status = "1", Pass = "pass77", AccesCode = "7300" };
+            Assert.Equal(Result.SUCCESS.ToString(), rph.Add(rph));
+            GlobalVariables.LoggedInUserID = GlobalVariables.UserRID = Rows("select RecordID from rx_user where UserID = 'MSR'").Rows[0][0].ToString();
+            GlobalVariables.UserId = "MSR";
+            try
+            {
+                using (ProcessRx window = new ProcessRx(0))
+                {
+                    window.ProcessRx_Load_Once();
+                    window.Show();
+                    Click(window, "addUpdateUserToolStripMenuItem_Click");
+                    AddNewUser form = Field<Panel>(window, "panel___Container").Controls.OfType<AddNewUser>().Single();
+                    foreach (string[] u in new[] { new[] { "SECONDA", "MSA", "7301" }, new[] { "SECONDB", "MSB", "7302" } })
+                    {
+                        DataGridView list = Field<DataGridView>(form, "dgvSearch");
+                        if (list.Rows.Count > 0)
+                            Call(form, "dgvSearch_CellDoubleClick", null, new DataGridViewCellEventArgs(0, list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RPH Initial"].Value.ToString() == "MSA").Index));
+                        Click(form, "btnAdd_Click");
+                        Assert.Equal("", Field<TextBox>(form, "txtAccessCode").Text);
+                        Assert.True(Field<TextBox>(form, "txtAccessCode").Enabled);
+                        Assert.Equal(0, Field<ComboBox>(form, "cmbUserType").SelectedIndex);
+                        Set(form, "txtLName", u[0]);
+                        Set(form, "txtFName", "SAM");
+                        Set(form, "txtUserId", u[1]);
+                        Field<ComboBox>(form, "cmbUserType").SelectedIndex = (int)NewUserType.TECH;
+                        Set(form, "txtPwd", "pass77");
+                        Set(form, "txtConfirmPwd", "pass77");
+                        Set(form, "txtAccessCode", u[2]);
+                        Click(form, "btnUSave_Click_1");
+                        Assert.Equal("User Added Successfully.", Messages.Last());
+                    }
+                    Set(form, "txtPSearch", "NOSUCHUSERXQ");
+                    Click(form, "btnsearchiconPFSearch_Click_1");
+                    Assert.Equal(0, Field<DataGridView>(form, "dgvSearch").Rows.Count);
+                    Click(form, "btnPrint_Click");
+                    Assert.Equal("Record Not Display..!!", Messages.Last());
+                }
+                Assert.Equal("7302", Rows("select AccessCode from rx_user where UserID = 'MSB'").Rows[0][0].ToString());
+            }
+            finally
+            {
+                GlobalVariables.LoggedInUserID = "admin";
+                GlobalVariables.UserId = "";
+                GlobalVariables.UserRID = Rows("select RecordID from rx_user where UserID = 'admin'").Rows[0][0].ToString();
+            }
+        }
     }
 
     /// <summary>Screens that reach the maker's central services: the online drug catalogue and support tickets.</summary>
