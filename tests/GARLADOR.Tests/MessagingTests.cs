@@ -579,6 +579,47 @@ namespace GARLADOR.Tests
             DataTable recon = new GARLADOR.BLL.Reports { DynamicQuery = " where RxID = " + rx }.PaymentRecon().Tables[0];
             Assert.Equal(16.00m, Convert.ToDecimal(recon.Rows[0]["PaidByIns"]));
         }
+
+        /// <summary>
+        /// Acct Mgmt > Charge Account Transaction Transfer: Get Data lists a patient's charge, then
+        /// another patient with two addresses is picked and Select All and Transfer pressed: the
+        /// list is no longer the first patient's and the charge stays on its own account.
+        /// </summary>
+        [Fact]
+        public void TransactionTransferListsNoChargeOfThePatientPickedBefore()
+        {
+            long first = Insert("insert into rx_patient (PName, chargeaccount, status, PatientType) values ('XFERFIRST, ANN', 1, 1, 233)");
+            long other = Insert("insert into rx_patient (PName, chargeaccount, status, PatientType) values ('XFEROTHER, BOB', 1, 1, 233)");
+            Func<long, long> address = p => Insert("insert into rx_billing (patientid, Pname, Address, City, Zip, billingmode, isprimary, status) values (@P, '', '1 Main St', 'Austin', '78701', 884, 1, 1)", "@P", p);
+            long charged = address(first), from = address(other), to = address(other);
+            long rx = Insert("insert into rx_process (patientid, RxPrintID, Copay, InsurancePlanID, RxTotal, fill_date, rxstatus, status) values (@P, '7701', 14, 1, 99, @Filled, 1, 1)", "@P", first, "@Filled", GlobalVariables.CurrentDate.AddDays(-3));
+            DB.GetData("SetCopaytoChargeAccount", "@Rxid", rx, "@Currentdate", GlobalVariables.CurrentDate.AddDays(-3).ToString("MM/dd/yyyy"));
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "chargeAccountTransactionTransferToolStripMenuItem_Click");
+                Form screen = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.AccountReceivables.ChgAccTransactionTransfer>().Single();
+                Controls.SearchCombo patient = Field<Controls.SearchCombo>(screen, "txtPatienName");
+                patient.TextBox1.Text = "XFERFIRST, ANN";
+                patient.Tag = charged.ToString();
+                Field<Control>(screen, "dtpFrom").Focus();
+                Field<ComboBox>(screen, "cmbFrom").SelectedValue = charged.ToString();
+                Click(screen, "btnGetData_Click");
+                Assert.Equal(1, Field<DataGridView>(screen, "dgvSearch").Rows.Count);
+                patient.TextBox1.Focus();
+                patient.TextBox1.Text = "XFEROTHER, BOB";
+                patient.Tag = from.ToString();
+                Field<Control>(screen, "dtpFrom").Focus();
+                Assert.Equal(0, Field<DataGridView>(screen, "dgvSearch").Rows.Count);
+                Field<ComboBox>(screen, "cmbFrom").SelectedValue = from.ToString();
+                Field<ComboBox>(screen, "cmbBillingTo").SelectedValue = to.ToString();
+                Click(screen, "btnSelectAll_Click");
+                Click(screen, "btnTransfer_Click");
+            }
+            Assert.Equal(new[] { "No Record Selected" }, Messages);
+            Assert.Equal(charged.ToString(), DB.GetData("select billingid from RX_ChargeAccTransaction where rxid = " + rx).Rows[0][0].ToString());
+        }
     }
     /// <summary>The ezMAR registration of a new pharmacy on the central services, with its mail.</summary>
     [Collection("Database")]

@@ -1043,13 +1043,15 @@ namespace BelmeRix.AccountReceivables
         }
 
         /// <summary>
-        /// Leaving the patient box reloads both address combos for the chosen billing record; an
-        /// empty or "0" Tag leaves them unchanged.
+        /// Leaving the patient box reloads both address combos for the chosen billing record and
+        /// clears the list of the earlier patient; an empty or "0" Tag leaves them unchanged.
         /// </summary>
         private void txtPatienName_Leave(object sender, EventArgs e)
         {
             if ((((this.txtPatienName.Tag.ToString() != "") && (this.txtPatienName.Tag.ToString() != "0")) && (this.txtPatienName.Tag.ToString() != "")) && (this.txtPatienName.TextBox1.Text.ToString() != ""))
             {
+                this.dgvSearch.DataSource = null;
+                this.lblTotalRx.Text = "";
                 this.FillPatientBillgAddressFrom(this.txtPatienName.Tag.ToString());
                 this.FillPatientBillgAddressTo(this.txtPatienName.Tag.ToString());
             }
