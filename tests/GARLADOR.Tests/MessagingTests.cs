@@ -620,6 +620,41 @@ namespace GARLADOR.Tests
             Assert.Equal(new[] { "No Record Selected" }, Messages);
             Assert.Equal(charged.ToString(), DB.GetData("select billingid from RX_ChargeAccTransaction where rxid = " + rx).Rows[0][0].ToString());
         }
+
+        /// <summary>
+        /// Acct Mgmt > Charge Account Group Payment: Generate for a group owing 30, then another
+        /// group owing 12 picked and Payment pressed: the payment is taken with that group's 12.00.
+        /// </summary>
+        [Fact]
+        public void GroupPaymentOfANewlyPickedGroupShowsItsOwnBalance()
+        {
+            long[] groups = new long[2];
+            for (int i = 0; i < 2; i++)
+            {
+                groups[i] = Insert("insert into rx_chargeaccountgroup (GroupName, status, BillingMode) values (@G, 1, 884)", "@G", "PAYGROUP " + i);
+                long patient = Insert("insert into rx_patient (PName, chargeaccount, status, PatientType) values (@N, 1, 1, 233)", "@N", "PAYGROUP" + i + ", PAT");
+                Insert("insert into rx_billing (patientid, Pname, Address, City, Zip, billingmode, isprimary, status, ChargeAccGroup) values (@P, '', '1 Main St', 'Austin', '78701', 884, 1, 1, @G)", "@P", patient, "@G", groups[i]);
+                long rx = Insert("insert into rx_process (patientid, RxPrintID, Copay, InsurancePlanID, RxTotal, fill_date, rxstatus, status) values (@P, '7702', @Copay, 1, 99, @Filled, 1, 1)", "@P", patient, "@Copay", i == 0 ? 30 : 12, "@Filled", GlobalVariables.CurrentDate);
+                DB.GetData("SetCopaytoChargeAccount", "@Rxid", rx, "@Currentdate", GlobalVariables.CurrentDate.ToString("MM/dd/yyyy"));
+            }
+            string shown = null;
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuGroupAccountBalance_Click");
+                Form screen = Field<Panel>(window, "panel___Container").Controls.OfType<GARLADOR.Account_Receivables.ChargeAccGroupPayment>().Single();
+                Field<ComboBox>(screen, "cmbGroup").SelectedValue = groups[0].ToString();
+                Click(screen, "btnGenStatement_Click_1");
+                Field<ComboBox>(screen, "cmbGroup").SelectedValue = groups[1].ToString();
+                AdminTests.WithDialog<GARLADOR.Account_Receivables.PatientPayment>(d =>
+                {
+                    shown = Field<Label>(d, "lblName").Text + " " + Field<Label>(d, "lblBalance").Text;
+                    d.Close();
+                }, () => Click(screen, "btnPayment_Click"));
+            }
+            Assert.Equal("Group : PAYGROUP 1 Balance : 12.00", shown);
+        }
     }
     /// <summary>The ezMAR registration of a new pharmacy on the central services, with its mail.</summary>
     [Collection("Database")]

@@ -1254,6 +1254,7 @@ namespace GARLADOR.Account_Receivables
 
         private void btnPayment_Click(object sender, EventArgs e)
         {
+            getdata(); // the list and balance of the group picked, not of the one generated before
             if (dgvDisplayPrint.Rows.Count > 0)
             {
                 objPatientPayment = new PatientPayment();
