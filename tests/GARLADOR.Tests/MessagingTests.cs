@@ -655,6 +655,25 @@ namespace GARLADOR.Tests
             }
             Assert.Equal("Group : PAYGROUP 1 Balance : 12.00", shown);
         }
+
+        /// <summary>
+        /// MAR Setting > Physician Order Sheet: Save with a gap of 0 says only that the gap is
+        /// invalid, not Updated Successfully.
+        /// </summary>
+        [Fact]
+        public void PhysicianOrderSheetSaveOfAnInvalidGapSaysNotUpdated()
+        {
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "phicianOrderSheetToolStripMenuItem_Click");
+                Form sheet = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.Administration.PhysicianOrderSheet>().Single();
+                Field<Controls.NumGARLADORCtrl>(sheet, "txtGap").textBox1.Text = "0";
+                Click(sheet, "BtnSave_Click");
+            }
+            Assert.Equal(new[] { "Invalid Gap in Rx#" }, Messages);
+        }
     }
     /// <summary>The ezMAR registration of a new pharmacy on the central services, with its mail.</summary>
     [Collection("Database")]

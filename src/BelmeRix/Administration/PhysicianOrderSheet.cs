@@ -536,8 +536,8 @@ namespace BelmeRix.Administration
 
         private void BtnSave_Click(object sender, EventArgs e)
         {
-            SaveTestSetting();
-            v.MsgBox("Updated Successfully");
+            if (SaveTestSetting())
+                v.MsgBox("Updated Successfully");
         }
 
         private void button1_Click(object sender, EventArgs e)
@@ -564,7 +564,7 @@ namespace BelmeRix.Administration
             return value == null ? "" : value.Replace("'", "''");
         }
 
-        private void SaveTestSetting()
+        private bool SaveTestSetting()
         {
             DataTable dt1;
             try
@@ -575,28 +575,28 @@ namespace BelmeRix.Administration
                 {
                     v.MsgBox("Invalid Gap in Rx#");
                     txtGap.textBox1.Focus();
-                    return;
+                    return false;
                 }
 
                 if (txtSigLineBreak.textBox1.Text.Trim() == "" || Convert.ToInt32(txtSigLineBreak.textBox1.Text) <= 0)
                 {
                     v.MsgBox("Invalid Sig Line Break Value.");
                     txtSigLineBreak.textBox1.Focus();
-                    return;
+                    return false;
                 }
 
                 if (txtDrugCharLeng.textBox1.Text.Trim() == "" || Convert.ToInt32(txtDrugCharLeng.textBox1.Text) <= 0)
                 {
                     v.MsgBox("Invalid Drug Char Length Value.");
                     txtDrugCharLeng.textBox1.Focus();
-                    return;
+                    return false;
                 }
 
                 if (txtOrderLineBreak.textBox1.Text.Trim() == "" || Convert.ToInt32(txtOrderLineBreak.textBox1.Text) <= 0)
                 {
                     v.MsgBox("Invalid Order Line Break Value.");
                     txtOrderLineBreak.textBox1.Focus();
-                    return;
+                    return false;
                 }
 
                 // Margins must be numeric and not negative in every row. The first bad cell is put
@@ -609,7 +609,7 @@ namespace BelmeRix.Administration
                         dgvHeader.EditMode = DataGridViewEditMode.EditProgrammatically;
                         dgvHeader.CurrentCell = dr.Cells["LeftMargin"];
                         dgvHeader.BeginEdit(true);
-                        return;
+                        return false;
                     }
 
                     if (!ClsGeneral.IsNumeric(dr.Cells["TopMargin"].Value.ToString()))
@@ -618,7 +618,7 @@ namespace BelmeRix.Administration
                         dgvHeader.EditMode = DataGridViewEditMode.EditProgrammatically;
                         dgvHeader.CurrentCell = dr.Cells["TopMargin"];
                         dgvHeader.BeginEdit(true);
-                        return;
+                        return false;
                     }
 
                     // The numeric check runs first, so Convert.ToDecimal here only sees text
@@ -629,7 +629,7 @@ namespace BelmeRix.Administration
                         dgvHeader.EditMode = DataGridViewEditMode.EditProgrammatically;
                         dgvHeader.CurrentCell = dr.Cells["LeftMargin"];
                         dgvHeader.BeginEdit(true);
-                        return;
+                        return false;
                     }
 
                     if (Convert.ToDecimal(dr.Cells["TopMargin"].Value.ToString()) < 0)
@@ -638,7 +638,7 @@ namespace BelmeRix.Administration
                         dgvHeader.EditMode = DataGridViewEditMode.EditProgrammatically;
                         dgvHeader.CurrentCell = dr.Cells["TopMargin"];
                         dgvHeader.BeginEdit(true);
-                        return;
+                        return false;
                     }
 
                 }
@@ -683,10 +683,12 @@ namespace BelmeRix.Administration
                         v.MsgBox(tm.ToString()); Errorlog.WriteError("PhysicianOrderSheet", "SaveTestSetting", tm.Message, tm);
                     }
                 }
+                return true;
             }
             catch (Exception ex)
             {
                 v.MsgBox(ex.ToString()); Errorlog.WriteError("PhysicianOrderSheet", "SaveTestSetting", ex.Message, ex);
+                return false;
             }
 
         }
