@@ -782,5 +782,44 @@ namespace GARLADOR.Tests
                 DB.GetData("delete from rx_billing where recordid = " + billing + "; delete from rx_patient where recordid = " + patient);
             }
         }
+
+        /// <summary>
+        /// Reports > Miscellaneous Reports > AutoRefill Past Due Report, Generate (the auto refill
+        /// Rx due ten days ago listed), then, once no Rx is auto refill past due, Generate again:
+        /// the list is empty and Export says Record Not Found (the list kept the earlier rows,
+        /// which Export wrote to the export file).
+        /// </summary>
+        [Fact]
+        public void AutoRefillPastDueReportListsNoneOnceNothingIsDue()
+        {
+            string patient = DB.GetData("insert into rx_patient (PName, status) values ('PASTDUEWALK, PIP', 1); select convert(int, scope_identity())").Rows[0][0].ToString();
+            string rx = DB.GetData("insert into rx_process (patientid, RxPrintID, Copay, RxTotal, fill_date, due_date, Refills_Display, autorefill, rxstatus, status) values (" + patient + ", '7401', 5, 20, getdate() - 40, getdate() - 10, 2, 1, 1, 1); select convert(int, scope_identity())").Rows[0][0].ToString();
+            DB.GetData("insert into rx_patientprofile (rxid, patientid) values (" + rx + ", " + patient + ")");
+            string listed = "0";
+            try
+            {
+                using (ProcessRx window = new ProcessRx(0))
+                {
+                    window.ProcessRx_Load_Once();
+                    window.Show();
+                    Click(window, "pastDueReportToolStripMenuItem_Click");
+                    Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f.GetType().Name == "PastDueReport");
+                    Click(form, "btnGenerate_Click");
+                    DataGridView list = Field<DataGridView>(form, "dgvAutoRefillDue");
+                    listed = string.Join(",", list.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["RecordId"].Value));
+                    Assert.Contains(rx, listed.Split(','));
+
+                    DB.GetData("update rx_process set autorefill = 0 where recordid in (" + listed + ")");
+                    Click(form, "btnGenerate_Click");
+                    Assert.Equal(0, list.Rows.Count);
+                    Click(form, "btnExport_Click");
+                    Assert.Equal(new[] { "Record Not Found..!!" }, Messages);
+                }
+            }
+            finally
+            {
+                DB.GetData("update rx_process set autorefill = 1 where recordid in (" + listed + "); delete from rx_patientprofile where rxid = " + rx + "; delete from rx_process where recordid = " + rx);
+            }
+        }
     }
 }

@@ -84,9 +84,9 @@ namespace BelmeRix.Reports
                 dsRefillDue= objReport.RefillReminderNewReport(strficial);
                 
 
-                // When the query returns no rows at all, the grid and its old contents stay
-                // unchanged and no message is shown. The "Record Not Found" message appears only
-                // when rows come back but none pass the IsAutoRefill filter.
+                // When the query returns no rows at all, the grid is emptied and no message is
+                // shown. The "Record Not Found" message appears only when rows come back but none
+                // pass the IsAutoRefill filter.
                 if (dsRefillDue.Tables[0].Rows.Count > 0)
                 {
 
@@ -113,6 +113,10 @@ namespace BelmeRix.Reports
                     }
 
 
+                }
+                else
+                {
+                    dgvAutoRefillDue.DataSource = null;
                 }
             }
             catch (Exception Ex)
