@@ -176,7 +176,7 @@ namespace GARLADOR
         {
             try
             {
-                DateTime dtFrom = Convert.ToDateTime(dtpFrom.Value), dtTo = Convert.ToDateTime(dtpTo.Value);
+                DateTime dtFrom = Convert.ToDateTime(dtpFrom.Value), dtTo = Convert.ToDateTime(dtpTo.Value).Date.AddDays(1).AddSeconds(-1);
 
                 // A range with From after To is rejected before any query runs; equal dates are
                 // allowed.
@@ -198,8 +198,7 @@ namespace GARLADOR
                 if (Value == "")
                 {
                     // The dates are put into the SQL as text from the current culture's DateTime
-                    // format, so BETWEEN takes both ends inclusively at the exact times in the
-                    // pickers.
+                    // format; BETWEEN takes From's time in the picker and To up to its day's end.
                     strSQL += "  where isnull(pat.status,'0')='1' and ca.ModifiedDate between '" + dtFrom + "' and '" + dtTo + "';";
                 }
                 else

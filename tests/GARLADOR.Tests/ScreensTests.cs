@@ -821,5 +821,48 @@ namespace GARLADOR.Tests
                 DB.GetData("update rx_process set autorefill = 1 where recordid in (" + listed + "); delete from rx_patientprofile where rxid = " + rx + "; delete from rx_process where recordid = " + rx);
             }
         }
+
+        /// <summary>
+        /// A charge account payment of 10 edited to 12 on the payment popup today, then Reports >
+        /// Miscellaneous Reports > Charge Account Payment History with the patient picked and the
+        /// dates as the screen opens (a month back up to today), Generate: the edit is listed (the
+        /// range ended at the start of today, so No record found).
+        /// </summary>
+        [Fact]
+        public void ChargeAccountPayHistoryListsAPaymentEditedToday()
+        {
+            string patient = DB.GetData("insert into rx_patient (PName, chargeaccount, status, PatientType) values ('PAYEDIT, PETRA', 1, 1, 233); select convert(int, scope_identity())").Rows[0][0].ToString();
+            string billing = DB.GetData("insert into rx_billing (patientid, Pname, Address, City, Zip, billingmode, isprimary, status, ChargeAccGroup) values (" + patient + ", 'PAYEDIT, PETRA', '1 Main St', 'Austin', '78701', 884, 1, 1, 0); select convert(int, scope_identity())").Rows[0][0].ToString();
+            string payment = DB.GetData("insert into RX_ChargeAccTransaction (patientid, billingid, Perticular, amtcredited, AmtDebited, TransactionDate) values (" + patient + ", " + billing + ", 'PAYMENT BY CASH', 10, 0, getdate()); select convert(int, scope_identity())").Rows[0][0].ToString();
+            DB.GetData("insert into pos_cashledger (Amount, PaymentModedesc, refid, TransDate) values (10, 'CASH', " + payment + ", getdate())");
+            try
+            {
+                using (Account_Receivables.PatientPayment edit = new Account_Receivables.PatientPayment { type = "EditPayment", recordid = payment, BillingID = billing, PName = "PAYEDIT, PETRA", PBalance = "0", Paymode = "CASH" })
+                {
+                    Click(edit, "PatientPayment_Load");
+                    Field<GARLADOR.Controls.NumGARLADORCtrl>(edit, "txtAmount").textBox1.Text = "12";
+                    Set(edit, "cmbPayMode", "CASH");
+                    Click(edit, "btnSave_Click");
+                }
+                using (ProcessRx window = new ProcessRx(0))
+                {
+                    window.ProcessRx_Load_Once();
+                    window.Show();
+                    Click(window, "chargeAccountPaymentHistoryToolStripMenuItem_Click");
+                    Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f.GetType().Name == "ChargeAccountPayHistory");
+                    GARLADOR.Controls.SearchCombo box = Field<GARLADOR.Controls.SearchCombo>(form, "txtPatienName");
+                    box.TextBox1.Text = "PAYEDIT, PETRA";
+                    box.Tag = patient;
+                    Messages.Clear();
+                    Click(form, "btnGenReport_Click");
+                    Assert.Empty(Messages);
+                    Assert.Equal("Edited", Field<DataGridView>(form, "dgvList").Rows.Cast<DataGridViewRow>().Single().Cells["Action"].Value);
+                }
+            }
+            finally
+            {
+                DB.GetData("delete from pos_cashledger where refid = " + payment + "; delete from RX_ChargeAccTransaction where recordid = " + payment + "; delete from rx_billing where recordid = " + billing + "; delete from Rx_ChargeAccountPaymentHistory where patientid = " + patient);
+            }
+        }
     }
 }
