@@ -234,9 +234,8 @@ namespace GARLADOR
 
         private void btnGenReport_Click(object sender, System.EventArgs e)
         {
-            // Only a Tag and text that are both empty are rejected. Typed text with no pick lets
-            // an empty Tag reach GetDrugData, which finds it does not parse and does nothing.
-            if ((txtDrug.Tag.ToString() == "") && (txtDrug.TextBox1.Text == ""))
+            // An empty Tag or text is rejected, so typed text with no drug picked is too.
+            if ((txtDrug.Tag.ToString() == "") || (txtDrug.TextBox1.Text == ""))
             {
                 Validation.v.MsgBox("Invalid Drug..!!");
                 txtDrug.TextBox1.Focus();

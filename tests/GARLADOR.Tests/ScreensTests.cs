@@ -864,5 +864,25 @@ namespace GARLADOR.Tests
                 DB.GetData("delete from pos_cashledger where refid = " + payment + "; delete from RX_ChargeAccTransaction where recordid = " + payment + "; delete from rx_billing where recordid = " + billing + "; delete from Rx_ChargeAccountPaymentHistory where patientid = " + patient);
             }
         }
+
+        /// <summary>
+        /// Reports > Miscellaneous Reports > Drug History Report with a drug name typed but no drug
+        /// picked from the list, Generate: it says Invalid Drug..!! (the screen met an unhandled
+        /// NullReferenceException setting up the columns of a list never filled).
+        /// </summary>
+        [Fact]
+        public void DrugHistoryWithANameTypedButNoDrugPickedSaysInvalidDrug()
+        {
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "drugHistoryReportToolStripMenuItem_Click");
+                DrugHistoryView history = Field<Panel>(window, "panel___Container").Controls.OfType<DrugHistoryView>().Single();
+                Field<GARLADOR.Controls.SearchCombo>(history, "txtDrug").TextBox1.Text = "UNPICKOLOL 5MG";
+                Click(history, "btnGenReport_Click");
+                Assert.Equal(new[] { "Invalid Drug..!!" }, Messages);
+            }
+        }
     }
 }
