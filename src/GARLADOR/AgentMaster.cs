@@ -407,9 +407,8 @@ namespace GARLADOR
                 else
                 {
                     Validation.v.MsgBox("Record Not Found");
-                    // Clearing the returned table has no effect on the grid, because the grid's
-                    // DataSource is not reassigned in this branch.
                     dtable.Clear();
+                    dgvDriverList.DataSource = null;
                     txtSNo.Visible = false;
                     label2.Visible = false;
                     dgvDriverList.Visible = false;

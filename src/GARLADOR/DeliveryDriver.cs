@@ -447,9 +447,10 @@ namespace GARLADOR
                 {
                     Validation.v.MsgBox("Record Not Found");
                     #region ClearList
-                    // Clearing the table and hiding the grid stops a stale list from being shown,
+                    // Unbinding and hiding the grid stops a stale list from being shown,
                     // printed or exported.
                     dtDriverList.Clear();
+                    this.dgvDriverList.DataSource = null;
                     txtSNo.Visible = false;
                     label2.Visible = false;
                     this.dgvDriverList.Visible = false;

@@ -976,5 +976,43 @@ namespace GARLADOR.Tests
             }
             Assert.Equal(50m, OnHand(second));
         }
+
+        /// <summary>
+        /// Delivery Log > Delivery Agent Master and Delivery Driver Master, opened from the main
+        /// window: an entry saved, Display of its name lists it, Display of a name none has says
+        /// Record Not Found, and Export then finds no record; it wrote the earlier, no longer
+        /// shown list.
+        /// </summary>
+        [Fact]
+        public void AgentAndDriverMasterExportNoListAfterASearchThatFindsNothing()
+        {
+            foreach (string[] screen in new[] { new[] { "deliveryAgentMasterToolStripMenuItem_Click", "RX_Agent" }, new[] { "tlstripMenuDeliveryPrescription_Click", "RX_DeliveryDriver" } })
+            {
+                try
+                {
+                    using (ProcessRx window = new ProcessRx(0))
+                    {
+                        window.ProcessRx_Load_Once();
+                        window.Show();
+                        Click(window, screen[0]);
+                        Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f is AgentMaster || f is DeliveryDriver);
+                        Set(form, "txtDriverName", "STALEXPORT " + screen[1]);
+                        Click(form, "btnSave_Click");
+                        Click(form, "btnDesplay_Click");
+                        Set(form, "txtSearch", "STALEXPORT");
+                        Click(form, "btnDisplay_Click_1");
+                        Assert.Equal(1, Field<DataGridView>(form, "dgvDriverList").Rows.Count);
+                        Set(form, "txtSearch", "STALEXPORT NONE");
+                        Click(form, "btnDisplay_Click_1");
+                        Click(form, "btnExport_Click");
+                        Assert.Equal(new[] { "Record Not Found", "No Record Found..!!" }, Messages.Skip(Messages.Count - 2));
+                    }
+                }
+                finally
+                {
+                    DB.GetData("delete from " + screen[1] + " where DriverName like 'STALEXPORT%'");
+                }
+            }
+        }
     }
 }
