@@ -741,6 +741,7 @@ namespace GARLADOR
                     {
                         Validation.v.MsgBox("Record not found.");
                         dtSearch.Clear();
+                        this.dgvAllList.DataSource = null;
                         this.dgvAllList.Visible = false;
                     }
                 }

@@ -804,6 +804,7 @@ namespace GARLADOR
                     {
                         Validation.v.MsgBox("Record Not Found..!!");
                         regdt.Clear();
+                        dgvAllList.DataSource = null;
                         txtSNo.Visible = false;
                         label2.Visible = false;
                         dgvAllList.Visible = false;

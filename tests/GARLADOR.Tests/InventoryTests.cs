@@ -1014,5 +1014,37 @@ namespace GARLADOR.Tests
                 }
             }
         }
+
+        /// <summary>
+        /// Regular and Narcotic Inventory Management, opened from the main window: Display of a
+        /// drug of the screen's class lists it, Display of a drug of the other class says not
+        /// found, and Print then says no record is shown; it printed the earlier drug's list.
+        /// </summary>
+        [Fact]
+        public void InventoryManagementPrintsNoDrugAfterADisplayThatFindsNone()
+        {
+            foreach (string[] screen in new[] { new[] { "tlstripMenuRecorderReport_Click", "btnSearch_Click", "1", "3", "Record Not Display..!!" }, new[] { "tlstripMenuMarcoticInventoryManagement_Click", "btnSearch_Click_1", "3", "1", "Record not display." } })
+            {
+                string shown = NewDrug("EMPTYDISPLAY SHOWN " + screen[2], int.Parse(screen[2]));
+                string other = NewDrug("EMPTYDISPLAY OTHER " + screen[3], int.Parse(screen[3]));
+                using (ProcessRx window = new ProcessRx(0))
+                {
+                    window.ProcessRx_Load_Once();
+                    window.Show();
+                    Click(window, screen[0]);
+                    Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f is RegularInvMgmt || f is NarcoticInvMgmt);
+                    SearchCombo box = Field<SearchCombo>(form, "txtDrug");
+                    box.TextBox1.Text = "EMPTYDISPLAY SHOWN " + screen[2];
+                    box.Tag = shown;
+                    Click(form, screen[1]);
+                    box.TextBox1.Text = "EMPTYDISPLAY OTHER " + screen[3];
+                    box.Tag = other;
+                    Click(form, screen[1]);
+                    form.GetType().GetField("PrinterName", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, "OFFICE");
+                    Click(form, "btnPrint_Click");
+                    Assert.Equal(screen[4], Messages.Last());
+                }
+            }
+        }
     }
 }
