@@ -1046,5 +1046,33 @@ namespace GARLADOR.Tests
                 }
             }
         }
+
+        /// <summary>
+        /// Inventory Type Master, opened from the main window: an inactive type picked from
+        /// Display All (Active unticked), then Add and a new type saved: the new type is active;
+        /// it was saved inactive, the Active box of the type looked at before kept.
+        /// </summary>
+        [Fact]
+        public void InventoryTypeAddedAfterAnInactiveOneIsActive()
+        {
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "inventoryTypeMasterToolStripMenuItem_Click");
+                BelmeRix.Inventory.InventoryType form = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.Inventory.InventoryType>().Single();
+                Set(form, "txtInventoryType", "SHELVED");
+                Field<CheckBox>(form, "chkStatus").Checked = false;
+                Click(form, "btnSave_Click");
+                Click(form, "btnDisplayAll_Click");
+                DataGridView list = Field<DataGridView>(form, "grdListAll");
+                Call(form, "grdListAll_CellClick", list, new DataGridViewCellEventArgs(1, list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["InvType"].Value.ToString() == "SHELVED").Index));
+                Assert.False(Field<CheckBox>(form, "chkStatus").Checked);
+                Click(form, "btnAdd_Click");
+                Set(form, "txtInventoryType", "UNSHELVED");
+                Click(form, "btnSave_Click");
+            }
+            Assert.Equal("1", DB.GetData("select status from rx_inventorytype where InvType = 'UNSHELVED'").Rows[0][0].ToString());
+        }
     }
 }

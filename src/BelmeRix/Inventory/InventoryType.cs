@@ -231,6 +231,7 @@ namespace BelmeRix.Inventory
             {
                 txtInventoryType.Text = "";
                 txtDescription.Text = "";
+                chkStatus.Checked = true;
             }
             catch (Exception ex)
             {
