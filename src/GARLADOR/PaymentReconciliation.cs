@@ -323,9 +323,10 @@ namespace GARLADOR
                             " <= convert(datetime,convert(varchar(15),'" + dtpToDate.Value.ToString("MM/dd/yyyy") + "',101))";
 
             long planId;
-            // A plan filter is added only when the SearchCombo Tag holds a whole number. With an
-            // empty or non-numeric Tag, all plans in the date range are returned.
-            if (txtPlan.Tag.ToString() != "" && txtPlan.Tag.ToString() != null && long.TryParse(txtPlan.Tag.ToString(), out planId))
+            // A plan filter is added only when the plan box shows a plan and its SearchCombo Tag
+            // holds a whole number (an emptied box keeps the Tag of the plan picked before). Else
+            // all plans in the date range are returned.
+            if (txtPlan.TextBox1.Text.Trim() != "" && txtPlan.Tag.ToString() != "" && txtPlan.Tag.ToString() != null && long.TryParse(txtPlan.Tag.ToString(), out planId))
             {
                 dynamicquery += " and Plan_ID=" + planId.ToString();
             }

@@ -1074,5 +1074,37 @@ namespace GARLADOR.Tests
             }
             Assert.Equal("1", DB.GetData("select status from rx_inventorytype where InvType = 'UNSHELVED'").Rows[0][0].ToString());
         }
+
+        /// <summary>
+        /// Recon > Payment Reconciliation, opened from the main window: with a plan picked,
+        /// Generate lists the paid Rx of that plan only; the plan box emptied and Generate again
+        /// lists the paid Rx of both plans; it still listed the plan picked before.
+        /// </summary>
+        [Fact]
+        public void PaymentReconciliationListsEveryPlanAfterThePlanBoxIsEmptied()
+        {
+            string[] rxs = { ClaimScreensTests.QueuedRx("RECONPLANA"), ClaimScreensTests.QueuedRx("RECONPLANB") };
+            foreach (string rx in rxs)
+            {
+                Assert.True(new Rxprocessing().ChangeRxStatus("1", rx, "3", "10.00", "37.75", "2.25", "35.50", "1"));
+            }
+            string plan = DB.GetData("select ip.Plan_ID from rx_process p inner join rx_insuranceplan ip on ip.recordid = p.InsurancePlanID where p.recordid = " + rxs[0]).Rows[0][0].ToString();
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuPaymentReconcillation_Click");
+                PaymentReconciliation form = Field<Panel>(window, "panel___Container").Controls.OfType<PaymentReconciliation>().Single();
+                SearchCombo box = Field<SearchCombo>(form, "txtPlan");
+                box.TextBox1.Text = "QPL";
+                box.Tag = plan;
+                Click(form, "btnGenReport_Click");
+                DataGridView list = Field<DataGridView>(form, "dgvSearch");
+                Assert.Equal(new[] { rxs[0] }, list.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["RxID"].Value.ToString()).Where(rxs.Contains));
+                box.TextBox1.Text = "";
+                Click(form, "btnGenReport_Click");
+                Assert.Equal(rxs, list.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["RxID"].Value.ToString()).Where(rxs.Contains));
+            }
+        }
     }
 }
