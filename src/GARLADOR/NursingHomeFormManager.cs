@@ -380,6 +380,7 @@ namespace GARLADOR
                         txtSearchFormName.Focus();
                         txtSearchFormName.SelectAll();
                         BlankForm();
+                        ListAllForm(txtSearchFormName.Text.Trim());
                     }
                     else
                         objValidation.MsgBox(strResult);

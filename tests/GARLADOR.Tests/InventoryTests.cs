@@ -1106,5 +1106,40 @@ namespace GARLADOR.Tests
                 Assert.Equal(rxs, list.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["RxID"].Value.ToString()).Where(rxs.Contains));
             }
         }
+
+        /// <summary>
+        /// LTC > Form Master, opened from the main window: a form saved, found with its name,
+        /// picked, renamed and saved: the list shown after the update (and printed from it) has
+        /// the new name; it still showed the name before.
+        /// </summary>
+        [Fact]
+        public void FormMasterListShowsTheNameAFormWasRenamedTo()
+        {
+            try
+            {
+                using (ProcessRx window = new ProcessRx(0))
+                {
+                    window.ProcessRx_Load_Once();
+                    window.Show();
+                    Click(window, "tlstripMenuNursingHomeFromManager_Click");
+                    NursingHomeFormManager form = Field<Panel>(window, "panel___Container").Controls.OfType<NursingHomeFormManager>().Single();
+                    Set(form, "txtFormName", "RENAMING MAR");
+                    Click(form, "btnSave_Click_1");
+                    Click(form, "btnDesplay_Click");
+                    Set(form, "txtSearchFormName", "RENAMING");
+                    Click(form, "btnsearchiconSearch_Click");
+                    DataGridView list = Field<DataGridView>(form, "grdListAll");
+                    ClickCell(list, "Form Name", 0);
+                    Set(form, "txtFormName", "RENAMING MAR TWO");
+                    Click(form, "btnSave_Click_1");
+                    Assert.Equal("Form updated successfully.", Messages.Last());
+                    Assert.Equal(new[] { "RENAMING MAR TWO" }, list.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Form Name"].Value.ToString()));
+                }
+            }
+            finally
+            {
+                DB.GetData("delete from RX_FormType where Name like 'RENAMING MAR%'");
+            }
+        }
     }
 }
