@@ -976,5 +976,170 @@ namespace GARLADOR.Tests
             }
             Assert.Equal(50m, OnHand(second));
         }
+
+        /// <summary>
+        /// Delivery Log > Delivery Agent Master and Delivery Driver Master, opened from the main
+        /// window: an entry saved, Display of its name lists it, Display of a name none has says
+        /// Record Not Found, and Export then finds no record; it wrote the earlier, no longer
+        /// shown list.
+        /// </summary>
+        [Fact]
+        public void AgentAndDriverMasterExportNoListAfterASearchThatFindsNothing()
+        {
+            foreach (string[] screen in new[] { new[] { "deliveryAgentMasterToolStripMenuItem_Click", "RX_Agent" }, new[] { "tlstripMenuDeliveryPrescription_Click", "RX_DeliveryDriver" } })
+            {
+                try
+                {
+                    using (ProcessRx window = new ProcessRx(0))
+                    {
+                        window.ProcessRx_Load_Once();
+                        window.Show();
+                        Click(window, screen[0]);
+                        Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f is AgentMaster || f is DeliveryDriver);
+                        Set(form, "txtDriverName", "STALEXPORT " + screen[1]);
+                        Click(form, "btnSave_Click");
+                        Click(form, "btnDesplay_Click");
+                        Set(form, "txtSearch", "STALEXPORT");
+                        Click(form, "btnDisplay_Click_1");
+                        Assert.Equal(1, Field<DataGridView>(form, "dgvDriverList").Rows.Count);
+                        Set(form, "txtSearch", "STALEXPORT NONE");
+                        Click(form, "btnDisplay_Click_1");
+                        Click(form, "btnExport_Click");
+                        Assert.Equal(new[] { "Record Not Found", "No Record Found..!!" }, Messages.Skip(Messages.Count - 2));
+                    }
+                }
+                finally
+                {
+                    DB.GetData("delete from " + screen[1] + " where DriverName like 'STALEXPORT%'");
+                }
+            }
+        }
+
+        /// <summary>
+        /// Regular and Narcotic Inventory Management, opened from the main window: Display of a
+        /// drug of the screen's class lists it, Display of a drug of the other class says not
+        /// found, and Print then says no record is shown; it printed the earlier drug's list.
+        /// </summary>
+        [Fact]
+        public void InventoryManagementPrintsNoDrugAfterADisplayThatFindsNone()
+        {
+            foreach (string[] screen in new[] { new[] { "tlstripMenuRecorderReport_Click", "btnSearch_Click", "1", "3", "Record Not Display..!!" }, new[] { "tlstripMenuMarcoticInventoryManagement_Click", "btnSearch_Click_1", "3", "1", "Record not display." } })
+            {
+                string shown = NewDrug("EMPTYDISPLAY SHOWN " + screen[2], int.Parse(screen[2]));
+                string other = NewDrug("EMPTYDISPLAY OTHER " + screen[3], int.Parse(screen[3]));
+                using (ProcessRx window = new ProcessRx(0))
+                {
+                    window.ProcessRx_Load_Once();
+                    window.Show();
+                    Click(window, screen[0]);
+                    Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f is RegularInvMgmt || f is NarcoticInvMgmt);
+                    SearchCombo box = Field<SearchCombo>(form, "txtDrug");
+                    box.TextBox1.Text = "EMPTYDISPLAY SHOWN " + screen[2];
+                    box.Tag = shown;
+                    Click(form, screen[1]);
+                    box.TextBox1.Text = "EMPTYDISPLAY OTHER " + screen[3];
+                    box.Tag = other;
+                    Click(form, screen[1]);
+                    form.GetType().GetField("PrinterName", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, "OFFICE");
+                    Click(form, "btnPrint_Click");
+                    Assert.Equal(screen[4], Messages.Last());
+                }
+            }
+        }
+
+        /// <summary>
+        /// Inventory Type Master, opened from the main window: an inactive type picked from
+        /// Display All (Active unticked), then Add and a new type saved: the new type is active;
+        /// it was saved inactive, the Active box of the type looked at before kept.
+        /// </summary>
+        [Fact]
+        public void InventoryTypeAddedAfterAnInactiveOneIsActive()
+        {
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "inventoryTypeMasterToolStripMenuItem_Click");
+                BelmeRix.Inventory.InventoryType form = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.Inventory.InventoryType>().Single();
+                Set(form, "txtInventoryType", "SHELVED");
+                Field<CheckBox>(form, "chkStatus").Checked = false;
+                Click(form, "btnSave_Click");
+                Click(form, "btnDisplayAll_Click");
+                DataGridView list = Field<DataGridView>(form, "grdListAll");
+                Call(form, "grdListAll_CellClick", list, new DataGridViewCellEventArgs(1, list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["InvType"].Value.ToString() == "SHELVED").Index));
+                Assert.False(Field<CheckBox>(form, "chkStatus").Checked);
+                Click(form, "btnAdd_Click");
+                Set(form, "txtInventoryType", "UNSHELVED");
+                Click(form, "btnSave_Click");
+            }
+            Assert.Equal("1", DB.GetData("select status from rx_inventorytype where InvType = 'UNSHELVED'").Rows[0][0].ToString());
+        }
+
+        /// <summary>
+        /// Recon > Payment Reconciliation, opened from the main window: with a plan picked,
+        /// Generate lists the paid Rx of that plan only; the plan box emptied and Generate again
+        /// lists the paid Rx of both plans; it still listed the plan picked before.
+        /// </summary>
+        [Fact]
+        public void PaymentReconciliationListsEveryPlanAfterThePlanBoxIsEmptied()
+        {
+            string[] rxs = { ClaimScreensTests.QueuedRx("RECONPLANA"), ClaimScreensTests.QueuedRx("RECONPLANB") };
+            foreach (string rx in rxs)
+            {
+                Assert.True(new Rxprocessing().ChangeRxStatus("1", rx, "3", "10.00", "37.75", "2.25", "35.50", "1"));
+            }
+            string plan = DB.GetData("select ip.Plan_ID from rx_process p inner join rx_insuranceplan ip on ip.recordid = p.InsurancePlanID where p.recordid = " + rxs[0]).Rows[0][0].ToString();
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuPaymentReconcillation_Click");
+                PaymentReconciliation form = Field<Panel>(window, "panel___Container").Controls.OfType<PaymentReconciliation>().Single();
+                SearchCombo box = Field<SearchCombo>(form, "txtPlan");
+                box.TextBox1.Text = "QPL";
+                box.Tag = plan;
+                Click(form, "btnGenReport_Click");
+                DataGridView list = Field<DataGridView>(form, "dgvSearch");
+                Assert.Equal(new[] { rxs[0] }, list.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["RxID"].Value.ToString()).Where(rxs.Contains));
+                box.TextBox1.Text = "";
+                Click(form, "btnGenReport_Click");
+                Assert.Equal(rxs, list.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["RxID"].Value.ToString()).Where(rxs.Contains));
+            }
+        }
+
+        /// <summary>
+        /// LTC > Form Master, opened from the main window: a form saved, found with its name,
+        /// picked, renamed and saved: the list shown after the update (and printed from it) has
+        /// the new name; it still showed the name before.
+        /// </summary>
+        [Fact]
+        public void FormMasterListShowsTheNameAFormWasRenamedTo()
+        {
+            try
+            {
+                using (ProcessRx window = new ProcessRx(0))
+                {
+                    window.ProcessRx_Load_Once();
+                    window.Show();
+                    Click(window, "tlstripMenuNursingHomeFromManager_Click");
+                    NursingHomeFormManager form = Field<Panel>(window, "panel___Container").Controls.OfType<NursingHomeFormManager>().Single();
+                    Set(form, "txtFormName", "RENAMING MAR");
+                    Click(form, "btnSave_Click_1");
+                    Click(form, "btnDesplay_Click");
+                    Set(form, "txtSearchFormName", "RENAMING");
+                    Click(form, "btnsearchiconSearch_Click");
+                    DataGridView list = Field<DataGridView>(form, "grdListAll");
+                    ClickCell(list, "Form Name", 0);
+                    Set(form, "txtFormName", "RENAMING MAR TWO");
+                    Click(form, "btnSave_Click_1");
+                    Assert.Equal("Form updated successfully.", Messages.Last());
+                    Assert.Equal(new[] { "RENAMING MAR TWO" }, list.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Form Name"].Value.ToString()));
+                }
+            }
+            finally
+            {
+                DB.GetData("delete from RX_FormType where Name like 'RENAMING MAR%'");
+            }
+        }
     }
 }
