@@ -117,10 +117,10 @@ namespace GARLADOR
             // out.
             StrWhere = " where convert(datetime,convert(varchar(15),ReportFromDate,101))>=convert(datetime,convert(varchar(15),'" + dtpFrom.Value.ToString("MM/dd/yyyy") + "',101)) and convert(datetime,convert(varchar(15),ReportToDate,101)) <= convert(datetime,convert(varchar(15),'" + dtpTo.Value.ToString("MM/dd/yyyy") + "',101))";
 
-            // Tag holds the patient RecordID set by the search combo, and is "" when no patient is
-            // chosen. If the Tag is not numeric, the patient filter is silently dropped and all
-            // patients are returned.
-            if (txtPatientName.Tag != null && txtPatientName.Tag.ToString() != "")
+            // Tag holds the patient RecordID set by the search combo; an erased name (Tag kept) or
+            // an empty Tag means all patients. If the Tag is not numeric, the patient filter is
+            // silently dropped and all patients are returned.
+            if (txtPatientName.Tag != null && txtPatientName.Tag.ToString() != "" && txtPatientName.TextBox1.Text.Trim() != "")
             {
                 long patientId;
                 if (long.TryParse(txtPatientName.Tag.ToString(), out patientId))

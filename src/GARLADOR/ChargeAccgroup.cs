@@ -450,9 +450,8 @@ namespace GARLADOR
                 else
                 {
                     Validation.v.MsgBox("Record Not Found..!!");
-                    // Only the local table is cleared; the grid keeps its previous DataSource and
-                    // is just hidden.
                     dt.Clear();
+                    dgvList.DataSource = null; // Print and Export find no earlier list
                     txtSNo.Visible = false;
                     label2.Visible = false;
                     dgvList.Visible = false;

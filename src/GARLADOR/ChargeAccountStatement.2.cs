@@ -681,6 +681,7 @@ namespace GARLADOR
             try
             {
                 lblTotalPayment.Visible = false;
+                GetTotalBalance(null); // no totals of the run before
                 if (dgvDisplayPrint.DataSource != null)
                     dgvDisplayPrint.DataSource = null;
                 DataTable dt = new DataTable();

@@ -849,6 +849,211 @@ namespace GARLADOR.Tests
             Assert.False(previewed);
             Assert.Equal(new[] { "Record not found..!!", "Invalid Record..!!", "Record not found..!!", "Invalid Record..!!" }, Messages);
         }
+
+        /// <summary>
+        /// Acct Mgmt > Charge Account Group Payment: Generate for a group paid 10, then another group
+        /// picked (paid 4) and Edit Payment: it lists the picked group's payment, not the first's; a
+        /// payment ticked, then a group with none: Edit Payment (No Record Found) and Delete delete nothing.
+        /// </summary>
+        [Fact]
+        public void GroupEditPaymentListsThePaymentsOfThePickedGroup()
+        {
+            long first = Insert("insert into rx_chargeaccountgroup (GroupName, status, BillingMode) values ('ELM EDITED', 1, 884)");
+            long picked = Insert("insert into rx_chargeaccountgroup (GroupName, status, BillingMode) values ('ASH EDITED', 1, 884)");
+            long unpaid = Insert("insert into rx_chargeaccountgroup (GroupName, status, BillingMode) values ('FIR EDITED', 1, 884)");
+            ChargeCopay(OpenAccount("ELMEDIT, EVE", first), 30m, GlobalVariables.CurrentDate);
+            ChargeCopay(OpenAccount("ASHEDIT, AL", picked), 12m, GlobalVariables.CurrentDate);
+            foreach (long group in new[] { first, picked })
+            {
+                using (PatientPayment form = new PatientPayment { BillingID = group.ToString(), PName = "GROUP", type = "groupPayment", IsFromGroupPayment = true, PBalance = "30" })
+                {
+                    Pay(form, group == first ? "10" : "4", "CASH");
+                }
+            }
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuGroupAccountBalance_Click");
+                ChargeAccGroupPayment screen = Field<Panel>(window, "panel___Container").Controls.OfType<ChargeAccGroupPayment>().Single();
+                Field<ComboBox>(screen, "cmbGroup").SelectedValue = first.ToString();
+                Click(screen, "btnGenStatement_Click_1");
+                Field<ComboBox>(screen, "cmbGroup").SelectedValue = picked.ToString();
+                Click(screen, "button1_Click");
+                DataGridView grid = Field<DataGridView>(screen, "dgvDisplayPrint");
+                Assert.Equal(new[] { "ASH EDITED 4" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["GroupName"].Value + " " + Convert.ToDecimal(r.Cells["Amount Paid"].Value).ToString("0.##")));
+                grid.Rows[0].Cells["Select"].Value = true;
+                Field<ComboBox>(screen, "cmbGroup").SelectedValue = unpaid.ToString();
+                Click(screen, "button1_Click");
+                Click(screen, "btnDeletepayment_Click");
+            }
+            Assert.Equal(new[] { "No Record Found", "Invalid record selected..!!" }, Messages.Skip(Messages.Count - 2));
+            Assert.Equal(1, DB.GetData("select count(*) from rx_chargeaccgrouptransaction where billingid = " + picked + " and AmtCredited <> 0").Rows[0][0]);
+        }
+
+        /// <summary>
+        /// Acct Mgmt > Charge Account Group: a group added, found by Display, then a name with no
+        /// group (Record Not Found) and Export: it says No Record Found, writing no earlier list.
+        /// </summary>
+        [Fact]
+        public void GroupDisplayWithNoMatchExportsNoEarlierList()
+        {
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "chargeAccountGroupToolStripMenuItem_Click");
+                Form screen = Field<Panel>(window, "panel___Container").Controls.OfType<ChargeAccGroup>().Single();
+                Set(screen, "txtGroupName", "LARCH LISTED");
+                Field<ComboBox>(screen, "cmbBillingMode").SelectedValue = 884;
+                Click(screen, "btnSave_Click");
+                Click(screen, "btnDesplay_Click");
+                foreach (string name in new[] { "LARCH LISTED", "LARCH UNLISTED" })
+                {
+                    Set(screen, "txtSearch", name);
+                    Click(screen, "btnDisplay_Click_1");
+                }
+                Click(screen, "btnExport_Click");
+            }
+            Assert.Equal(new[] { "Saved Successfully", "Record Not Found..!!", "No Record Found..!!" }, Messages);
+        }
+
+        /// <summary>
+        /// Acct Mgmt > Charge Account Adjustment: a charge of an account opened from Display, then
+        /// Add and an adjustment of 5 typed for the same account: its billing address is offered
+        /// and the adjustment is saved.
+        /// </summary>
+        [Fact]
+        public void AdjustmentAddedForTheAccountOfTheOpenedChargeIsSaved()
+        {
+            long billing = OpenAccount("SAMEADJ, SAM", 0);
+            ChargeCopay(billing, 16m, GlobalVariables.CurrentDate);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "setChargeAccountOpeningBalToolStripMenuItem_Click");
+                Form screen = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single();
+                Click(screen, "btnDisplay_Click");
+                Controls.SearchCombo shown = Field<Controls.SearchCombo>(screen, "txtPatientNameDisplay");
+                shown.TextBox1.Text = "SAMEADJ, SAM";
+                shown.Tag = billing.ToString();
+                Click(screen, "btnSearchPatient_Click");
+                DataGridView list = Field<DataGridView>(screen, "dgvSearch");
+                screen.GetType().GetMethod("dgvSearch_CellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { list, new DataGridViewCellEventArgs(list.Columns["Particular"].Index, 0) });
+
+                Click(screen, "btnAdd_Click");
+                Controls.NumGARLADORCtrl amount = Field<Controls.NumGARLADORCtrl>(screen, "txtAmount");
+                Controls.SearchCombo patient = Field<Controls.SearchCombo>(screen, "txtPName");
+                patient.TextBox1.Focus();
+                patient.TextBox1.Text = "SAMEADJ, SAM";
+                patient.Tag = billing.ToString();
+                amount.textBox1.Focus();
+                Assert.Equal(2, Field<ComboBox>(screen, "cmbGroups").Items.Count);
+                Field<ComboBox>(screen, "cmbGroups").SelectedIndex = 1;
+                amount.textBox1.Text = "5";
+                Set(screen, "txtParticular", "OPENING BALANCE");
+                Click(screen, "btnInsPlanSave_Click");
+            }
+            Assert.Equal(new[] { "Saved Successfully." }, Messages);
+            Assert.Equal(21m, Balance(billing));
+        }
+
+        /// <summary>
+        /// Acct Mgmt > Charge Account Statement History: Generate with a patient picked lists his
+        /// statement; the patient's name then erased and Generate lists every patient's again.
+        /// </summary>
+        [Fact]
+        public void StatementHistoryWithThePatientErasedListsEveryPatient()
+        {
+            long[] patients = new long[2];
+            DateTime month = GlobalVariables.CurrentDate.AddMonths(-1);
+            for (int i = 0; i < 2; i++)
+            {
+                long billing = OpenAccount(i == 0 ? "STHIST, ALMA" : "STHIST, BORIS", 0);
+                patients[i] = Convert.ToInt64(DB.GetData("select patientid from rx_billing where recordid = " + billing).Rows[0][0]);
+                Insert("insert into Rx_ChargeAccountReportDetail (BillingID, PatientID, ReportFromDate, ReportToDate, ReportType, CreatedDate, InvoiceNo, BillingAmount, RPH) values (@B, @P, @From, @To, 'PRINT', getdate(), '1', '9.00', 1)",
+                    "@B", billing, "@P", patients[i], "@From", new DateTime(month.Year, month.Month, 1), "@To", new DateTime(month.Year, month.Month, 1).AddMonths(1).AddDays(-1));
+            }
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "chargeAccountStatementHistoryToolStripMenuItem_Click");
+                Form screen = Field<Panel>(window, "panel___Container").Controls.OfType<ChargeAccReportDetail>().Single();
+                Controls.SearchCombo patient = Field<Controls.SearchCombo>(screen, "txtPatientName");
+                patient.TextBox1.Text = "STHIST, ALMA";
+                patient.Tag = patients[0].ToString();
+                Click(screen, "btnGenReport_Click");
+                Func<string[]> listed = () => Field<DataGridView>(screen, "dgvChargeAccReport").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Patient Name"].Value.ToString()).Where(n => n.StartsWith("STHIST")).OrderBy(n => n).ToArray();
+                Assert.Equal(new[] { "STHIST, ALMA" }, listed());
+                patient.TextBox1.Text = "";
+                Click(screen, "btnGenReport_Click");
+                Assert.Equal(new[] { "STHIST, ALMA", "STHIST, BORIS" }, listed());
+            }
+        }
+
+        /// <summary>
+        /// Acct Mgmt > Charge Account Payment Summary, search by patient: Generate lists the picked
+        /// patient's charges; the name then erased and Generate says Invalid Patient.
+        /// </summary>
+        [Fact]
+        public void PaymentSummaryWithThePatientErasedAsksForOne()
+        {
+            long billing = OpenAccount("SUMMARY, SUE", 0);
+            ChargeCopay(billing, 14m, GlobalVariables.CurrentDate);
+            string patientId = DB.GetData("select patientid from rx_billing where recordid = " + billing).Rows[0][0].ToString();
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "chargeAccountPaymentReceiveReportToolStripMenuItem_Click");
+                Form screen = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.AccountReceivables.ChgAccPaymentReceiveReport>().Single();
+                Field<ComboBox>(screen, "cmbSearch").SelectedIndex = 1;
+                Controls.SearchCombo patient = Field<Controls.SearchCombo>(screen, "txtPName");
+                patient.TextBox1.Text = "SUMMARY, SUE";
+                patient.Tag = patientId;
+                Click(screen, "btnGenReport_Click");
+                Assert.Equal(1, Field<DataGridView>(screen, "dgvSearch").Rows.Count);
+                patient.TextBox1.Text = "";
+                Click(screen, "btnGenReport_Click");
+            }
+            Assert.Equal(new[] { "Invalid Patient." }, Messages);
+        }
+
+        /// <summary>
+        /// Acct Mgmt > Charge Account Statement: Gen Statement for a patient shows his total
+        /// balance; then LTC and a home with no charge account (Record Not Found): that total is
+        /// no longer shown.
+        /// </summary>
+        [Fact]
+        public void StatementWithNoRecordShowsNoTotalOfTheRunBefore()
+        {
+            long billing = OpenAccount("NOREC, NINA", 0);
+            ChargeCopay(billing, 5m, new DateTime(GlobalVariables.CurrentDate.Year, GlobalVariables.CurrentDate.Month, 1).AddDays(-10));
+            long home = Insert("insert into rx_nursinghome (Nursing_HomeName, Status) values ('NOREC ACRES', 1)");
+            long resident = Insert("insert into rx_patient (PName, chargeaccount, status, PatientType, nursingid) values ('NOREC, RAY', 0, 1, 234, @H)", "@H", home);
+            try
+            {
+                using (ProcessRx window = new ProcessRx(0))
+                {
+                    ChargeAccountStatement screen = WithAccountPicked<ChargeAccountStatement>(window, "tlstripMenuChargeAccountStatement_Click", "NOREC, NINA", billing);
+                    Click(screen, "btnGenStatement_Click");
+                    Label total = Field<Label>(screen, "lblTotalBal");
+                    Assert.Equal("Total Balance : 5.00", total.Text);
+                    Field<Controls.SearchCombo>(screen, "txtPatienName").TextBox1.Text = "";
+                    Field<ComboBox>(screen, "cmbPatientType").SelectedValue = 234;
+                    Field<ComboBox>(screen, "cmbLTCName").SelectedValue = home;
+                    Click(screen, "btnGenStatement_Click");
+                    Assert.Equal(new[] { "Record Not Found..!!" }, Messages);
+                    Assert.False(total.Visible);
+                }
+            }
+            finally
+            {
+                DB.GetData("delete from rx_patient where recordid = " + resident + "; delete from rx_nursinghome where recordid = " + home);
+            }
+        }
     }
 
     /// <summary>A charge account opened as the program opens one: with a patient brought from another store.</summary>

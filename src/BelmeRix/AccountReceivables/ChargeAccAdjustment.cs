@@ -365,6 +365,7 @@ namespace BelmeRix.AccountReceivables
 
                 ChargeAccID = "";
                 rxid = "";
+                PatBillingID = ""; // the next patient's accounts are listed even if it is the opened charge's
                 isUpdateData = false;
             }
             catch (Exception Ex)

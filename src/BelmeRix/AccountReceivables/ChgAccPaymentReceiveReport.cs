@@ -211,7 +211,7 @@ namespace BelmeRix.AccountReceivables
                 {
                     // Tag holds the selected patient id and is reset to 0 whenever the search mode
                     // changes, so "" or "0" means no patient has been picked since then.
-                    if (txtPName.Tag.ToString().Trim() == "" || txtPName.Tag.ToString().Trim() == "0" || txtPName.TextBox1.ToString().Trim() == "")
+                    if (txtPName.Tag.ToString().Trim() == "" || txtPName.Tag.ToString().Trim() == "0" || txtPName.TextBox1.Text.Trim() == "")
                     {
                         GARLADOR.Validation.v.MsgBox("Invalid Patient.");
                         return;

@@ -1141,7 +1141,11 @@ namespace GARLADOR.Account_Receivables
             btnDeletepayment.Enabled = true;
             ClsGeneral.EnabledButton(new Button[] { btnPayment }, false); 
            string GetchargeAcc = "0";
-            if (dgvDisplayPrint.Rows.Count > 0)
+            if (cmbGroup.SelectedIndex > 0)
+            {
+                GetchargeAcc = cmbGroup.SelectedValue.ToString(); // the group picked, not the one listed before
+            }
+            else if (dgvDisplayPrint.Rows.Count > 0)
             {
                 GetchargeAcc = dgvDisplayPrint.Rows[0].Cells["GroupId"].Value.ToString();
             }
@@ -1194,6 +1198,7 @@ namespace GARLADOR.Account_Receivables
                 else
                 {
                     if (showmsg) Validation.v.MsgBox("No Record Found");
+                    dgvDisplayPrint.DataSource = null;
                     dgvDisplayPrint.Visible = false;
 
                 }
