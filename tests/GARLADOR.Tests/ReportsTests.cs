@@ -971,5 +971,29 @@ namespace GARLADOR.Tests
                 Assert.Equal(new[] { "Record Not Found", "Patient Reference not found." }, Messages);
             }
         }
+
+        /// <summary>
+        /// Reports > Rx History Report: after Search lists an Rx's history, Search for an Rx# no
+        /// Rx has says so and lists no history, not the first Rx's.
+        /// </summary>
+        [Fact]
+        public void RxHistoryReportSearchOfAnUnknownRxListsNoHistory()
+        {
+            string rx = SaveRx("HISTORY, HAL", null, "5", "0", DateTime.Today);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "rxHistoryReportToolStripMenuItem_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Set(form, "txtSearchRx", Rows("select RxPrintID from rx_process where recordid = @R", "@R", int.Parse(rx)).Rows[0][0].ToString());
+                Click(form, "btnSearchRx_Click");
+                Assert.NotEqual(0, Field<DataGridView>(form, "dgvHistory").Rows.Count);
+                Set(form, "txtSearchRx", "7393001");
+                Click(form, "btnSearchRx_Click");
+                Assert.Equal(new[] { "No record found..!!" }, Messages);
+                Assert.Equal(0, Field<DataGridView>(form, "dgvHistory").Rows.Count);
+            }
+        }
     }
 }

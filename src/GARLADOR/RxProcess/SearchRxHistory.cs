@@ -98,6 +98,7 @@ namespace GARLADOR.RxProcess
                 }
                 else
                 {
+                    dgvHistory.DataSource = null;
                     v.MsgBox("No record found..!!");
                     txtSearchRx.Focus();
                     txtSearchRx.SelectAll();
