@@ -197,6 +197,7 @@ namespace GARLADOR
                         dtpFrom.Focus();
                         dtpFrom.Select();
                         dgvDetails.DataSource = null;
+                        grpTotal.Visible = false;
                     }
                     if (dtSummary.Rows.Count > 0)
                     {
@@ -553,8 +554,7 @@ namespace GARLADOR
         {
             try
             {
-                // An empty totals table leaves the labels and grpTotal as they were before. The
-                // panel stays hidden only on the first run.
+                // An empty totals table leaves the labels and grpTotal as they were before.
                 if (dtTotal.Rows.Count > 0)
                 {
                     lblRx.ForeColor = Color.Blue;

@@ -995,5 +995,29 @@ namespace GARLADOR.Tests
                 Assert.Equal(0, Field<DataGridView>(form, "dgvHistory").Rows.Count);
             }
         }
+
+        /// <summary>
+        /// Reports > Rx Reports > Daily RX Analysis: after Generate shows the day's Rxs and their
+        /// totals, Generate for days without any Rx says so and no longer shows those totals.
+        /// </summary>
+        [Fact]
+        public void DailyRxAnalysisOfDaysWithoutRxShowsNoTotals()
+        {
+            SaveRx("ANALYSIS, ANA", null, "5", "0", DateTime.Today);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuDailyRxAnlysis_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Click(form, "btnGenReport_Click");
+                Assert.True(Field<Panel>(form, "grpTotal").Visible);
+                Field<GARLADOR.Date>(form, "dtpFrom").Value = new DateTime(2001, 1, 1);
+                Field<GARLADOR.Date>(form, "dtpTo").Value = new DateTime(2001, 1, 2);
+                Click(form, "btnGenReport_Click");
+                Assert.Equal(new[] { "Record not Found..!!" }, Messages);
+                Assert.False(Field<Panel>(form, "grpTotal").Visible);
+            }
+        }
     }
 }
