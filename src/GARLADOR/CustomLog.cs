@@ -1790,8 +1790,9 @@ namespace GARLADOR
                         if (dt.Rows.Count != 0)
                         {
                             dgvList.DataSource = dt;
-                            // Totals are only recalculated when rows come back. On an empty result
-                            // the footer labels keep the previous run's figures.
+                            // Totals are only recalculated when rows come back; an empty result
+                            // hides them.
+                            panel1.Visible = true;
                             getTotal(dt);
                             // Column sizing and hiding must come after the DataSource is set,
                             // because binding recreates the columns and clears earlier changes.
@@ -1801,6 +1802,7 @@ namespace GARLADOR
                         {
                             Validation.v.MsgBox("Record not Found..!!");
                             dgvList.DataSource = null;
+                            panel1.Visible = false;
                         }
 
                     }

@@ -1019,5 +1019,29 @@ namespace GARLADOR.Tests
                 Assert.False(Field<Panel>(form, "grpTotal").Visible);
             }
         }
+
+        /// <summary>
+        /// Reports > Rx Reports > Daily Log: after Generate lists the day's Rxs with their totals,
+        /// Generate for days without any Rx says so and no longer shows those totals.
+        /// </summary>
+        [Fact]
+        public void DailyLogOfDaysWithoutRxShowsNoTotals()
+        {
+            SaveRx("DAILYTOTAL, DEB", null, "5", "0", DateTime.Today);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuDailyLog_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Click(form, "btnGenReport_Click");
+                Assert.True(Field<Panel>(form, "panel1").Visible);
+                Field<GARLADOR.Date>(form, "dtpFrom").Value = new DateTime(2001, 1, 1);
+                Field<GARLADOR.Date>(form, "dtpTo").Value = new DateTime(2001, 1, 2);
+                Click(form, "btnGenReport_Click");
+                Assert.Equal(new[] { "Record not Found..!!" }, Messages);
+                Assert.False(Field<Panel>(form, "panel1").Visible);
+            }
+        }
     }
 }
