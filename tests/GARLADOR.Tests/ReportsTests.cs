@@ -1043,5 +1043,30 @@ namespace GARLADOR.Tests
                 Assert.False(Field<Panel>(form, "panel1").Visible);
             }
         }
+
+        /// <summary>
+        /// Reports > Drug Dispense Report: after an Rx's dispense status is listed, Search for an
+        /// Rx# no Rx has says so and lists no Rx, so Print and Change Status have none to act on.
+        /// </summary>
+        [Fact]
+        public void DrugDispenseReportSearchOfAnUnknownRxListsNoRx()
+        {
+            string rx = SaveRx("DISPNONE, DINA", null, "5", "0", DateTime.Today);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "drugDispenseReportToolStripMenuItem1_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                TextBox rxNo = Field<TextBox>(form, "txtSearchRx");
+                rxNo.Text = Rows("select RxSearchID from rx_process where recordid = @Rx", "@Rx", rx).Rows[0]["RxSearchID"].ToString();
+                Click(form, "btnSearch_Click");
+                Assert.NotEqual(0, Field<DataGridView>(form, "dgvGetRx").Rows.Count);
+                rxNo.Text = "7394001";
+                Click(form, "btnSearch_Click");
+                Assert.Equal(new[] { "Record Not Found..!!" }, Messages);
+                Assert.Equal(0, Field<DataGridView>(form, "dgvGetRx").Rows.Count);
+            }
+        }
     }
 }

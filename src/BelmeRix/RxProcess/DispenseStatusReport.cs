@@ -908,6 +908,7 @@ namespace BelmeRix.RxProcess
                     }
                     else
                     {
+                        dgvGetRx.DataSource = null;
                         GARLADOR.Validation.v.MsgBox("Record Not Found..!!");
                         txtSearchRx.Text = "";
                         txtSearchRx.Focus();
