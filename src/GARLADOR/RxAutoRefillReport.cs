@@ -163,6 +163,10 @@ namespace GARLADOR
                         {
                             strQry += " and  rxv.patientid = " + txtPatientName.Tag.ToString().Trim() + PatType;
                         }
+                        else
+                        {
+                            strQry += PatType;
+                        }
                     }
 
                     if (ClsGeneral.IsNumeric(txtDays.Text.Trim()))

@@ -1068,5 +1068,26 @@ namespace GARLADOR.Tests
                 Assert.Equal(0, Field<DataGridView>(form, "dgvGetRx").Rows.Count);
             }
         }
+
+        /// <summary>
+        /// Reports > Auto Refill Report with Non AutoRefill Rx ticked and the patient option
+        /// chosen but no patient picked lists no auto refill Rx.
+        /// </summary>
+        [Fact]
+        public void AutoRefillReportOfNoPatientKeepsTheNonAutoRefillFilter()
+        {
+            SaveRx("AUTOFILTER, AL", null, "5", "1", DateTime.Today);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "autoRefillTransmittedReportToolStripMenuItem_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Field<CheckBox>(form, "ChkNonAutoRefillRx").Checked = true;
+                Field<CheckBox>(form, "chkOption").Checked = true;
+                Click(form, "btnSearchRx_Click");
+                Assert.DoesNotContain(Field<DataGridView>(form, "dgvDisplayPrint").Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells["AutoRef"].Value) == "Y");
+            }
+        }
     }
 }
