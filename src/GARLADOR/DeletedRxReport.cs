@@ -788,9 +788,7 @@ namespace GARLADOR
             {
                 foreach (DataGridViewRow r in dgvList.Rows)
                 {
-                    // Column 0 is taken to be the "select" check column. If the columns are
-                    // reordered, the wrong cell is set.
-                    r.Cells[0].Value = true;
+                    r.Cells["select"].Value = true;
                 }
                 DgvSNoChangeColor("");
             }
@@ -845,7 +843,7 @@ namespace GARLADOR
             {
                 foreach (DataGridViewRow r in dgvList.Rows)
                 {
-                    r.Cells[0].Value = false;
+                    r.Cells["select"].Value = false;
                 }
                 DgvSNoChangeColor("");
             }

@@ -1089,5 +1089,30 @@ namespace GARLADOR.Tests
                 Assert.DoesNotContain(Field<DataGridView>(form, "dgvDisplayPrint").Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells["AutoRef"].Value) == "Y");
             }
         }
+
+        /// <summary>
+        /// Reports > Deleted Rx Report: after Generate lists the deleted Rxs (the History button
+        /// column now first), Select All ticks every Rx for Restore and Unselect All unticks them.
+        /// </summary>
+        [Fact]
+        public void DeletedRxReportSelectAllTicksTheGeneratedRxs()
+        {
+            Assert.True(new Rxprocessing().DeleteRx(SaveRx("SELECTALL, SAL", null, "5", "0", DateTime.Today), "ENTERED TWICE", "1", "1"));
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuDeletedRxReport_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Click(form, "btnGenReport_Click");
+                DataGridView grid = Field<DataGridView>(form, "dgvList");
+                Click(form, "btnSelectAll_Click");
+                Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.True(Convert.ToBoolean(r.Cells["select"].Value)));
+                Click(form, "btnUnSelectAll_Click");
+                Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.False(Convert.ToBoolean(r.Cells["select"].Value)));
+                Assert.NotEqual(0, grid.Rows.Count);
+                Assert.Empty(Messages);
+            }
+        }
     }
 }
