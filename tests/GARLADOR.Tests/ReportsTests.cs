@@ -1114,5 +1114,63 @@ namespace GARLADOR.Tests
                 Assert.Empty(Messages);
             }
         }
+
+        /// <summary>
+        /// Reports > Drug Dispense Report: an Rx searched and ticked, Signature Print with a
+        /// printer picked in the print dialog prints its dispense slip on that printer.
+        /// </summary>
+        [Fact]
+        public void DrugDispenseSignaturePrintUsesThePrinterPickedInTheDialog()
+        {
+            string rx = SaveRx("SIGNPRINT, SID", null, "5", "0", DateTime.Today);
+            Harmony harmony = new Harmony("GARLADOR.Tests.SignaturePrinter");
+            harmony.Patch(typeof(CommonDialog).GetMethod("ShowDialog", Type.EmptyTypes), new HarmonyMethod(typeof(ReportsTests), "PicksTheSlipPrinter"));
+            harmony.Patch(AccessTools.Method("System.Drawing.Printing.PrintingServicesUnix:LoadPrinterSettings"), new HarmonyMethod(typeof(ReportsTests), "NoPrintSystem"));
+            harmony.Patch(typeof(PrintDocument).GetMethod("Print"), new HarmonyMethod(typeof(ReportsTests), "SlipPrinted"));
+            try
+            {
+                slipPrintedOn = null;
+                using (ProcessRx window = new ProcessRx(0))
+                {
+                    window.ProcessRx_Load_Once();
+                    window.Show();
+                    Click(window, "drugDispenseReportToolStripMenuItem1_Click");
+                    Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                    Field<TextBox>(form, "txtSearchRx").Text = Rows("select RxSearchID from rx_process where recordid = @Rx", "@Rx", rx).Rows[0]["RxSearchID"].ToString();
+                    Click(form, "btnSearch_Click");
+                    ClickCell(Field<DataGridView>(form, "dgvGetRx"), "Rx#", 0);
+                    Click(form, "btnSignaturePrint_Click");
+                }
+                Assert.Equal("SLIP PRINTER", slipPrintedOn);
+            }
+            finally
+            {
+                harmony.UnpatchAll(harmony.Id);
+            }
+        }
+
+        static string slipPrintedOn;
+
+        /// <summary>Stands in for the user picking the printer SLIP PRINTER in a print dialog.</summary>
+        static bool PicksTheSlipPrinter(CommonDialog __instance, ref DialogResult __result)
+        {
+            if (!(__instance is PrintDialog))
+                return true;
+            ((PrintDialog)__instance).PrinterSettings.PrinterName = "SLIP PRINTER";
+            __result = DialogResult.OK;
+            return false;
+        }
+
+        static bool NoPrintSystem()
+        {
+            return false;
+        }
+
+        /// <summary>Stands in for the printer: keeps the name of the printer a document is sent to.</summary>
+        static bool SlipPrinted(PrintDocument __instance)
+        {
+            slipPrintedOn = __instance.PrinterSettings.PrinterName;
+            return false;
+        }
     }
 }

@@ -153,7 +153,7 @@ namespace BelmeRix.RxProcess
                     DialogResult result = printDialog1.ShowDialog();
                     if (result == DialogResult.OK)
                     {
-                        PrinterName = printDocument1.PrinterSettings.PrinterName;
+                        PrinterName = printDialog1.PrinterSettings.PrinterName;
                         try
                         {
                             pd.PrinterSettings.PrinterName = PrinterName;
