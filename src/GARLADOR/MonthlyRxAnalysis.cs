@@ -456,6 +456,7 @@ using System.Windows.Forms;
                         Validation.v.MsgBox("Record not found..!!");
                         tabDailyRxAnlysis.TabPages[0].Text = "Details";
                         panel1.Visible = false;
+                        ChartViewer.ReportSource = null;
                     }
 
                     if (dtSummary.Rows.Count > 0)

@@ -1172,5 +1172,30 @@ namespace GARLADOR.Tests
             slipPrintedOn = __instance.PrinterSettings.PrinterName;
             return false;
         }
+
+        /// <summary>
+        /// Reports > Rx Reports > Monthly Rx Analysis: after Generate charts the month's Rxs,
+        /// Generate for months without any Rx says so and no longer shows that chart.
+        /// </summary>
+        [Fact]
+        public void MonthlyRxAnalysisOfMonthsWithoutRxShowsNoChart()
+        {
+            SaveRx("MONTHCHART, MO", null, "5", "0", DateTime.Today);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuMonthlyRxAnlyasis_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Click(form, "btnGenReport_Click");
+                CrystalDecisions.Windows.Forms.CrystalReportViewer chart = Field<CrystalDecisions.Windows.Forms.CrystalReportViewer>(form, "ChartViewer");
+                Assert.NotNull(chart.ReportSource);
+                Field<GARLADOR.Date>(form, "dtpFrom").Value = new DateTime(2001, 1, 1);
+                Field<GARLADOR.Date>(form, "dtpTo").Value = new DateTime(2001, 1, 2);
+                Click(form, "btnGenReport_Click");
+                Assert.Equal(new[] { "Record not found..!!" }, Messages);
+                Assert.Null(chart.ReportSource);
+            }
+        }
     }
 }
