@@ -164,6 +164,7 @@ namespace GARLADOR
                     else
                     {
                         pnlTotal.Visible = false;
+                        ChartViewer.ReportSource = null;
                     }
                     dgvSummary.DataSource = dtSummary;
                     SetSummaryGridWidth();

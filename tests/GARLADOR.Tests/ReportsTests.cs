@@ -1197,5 +1197,30 @@ namespace GARLADOR.Tests
                 Assert.Null(chart.ReportSource);
             }
         }
+
+        /// <summary>
+        /// Reports > Rx Reports > Profit Report: after Generate charts the day's Rxs, Generate
+        /// for days without any Rx no longer shows that chart.
+        /// </summary>
+        [Fact]
+        public void ProfitReportOfDaysWithoutRxShowsNoChart()
+        {
+            SaveRx("PROFITCHART, PAM", null, "5", "0", DateTime.Today);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuProfitReport_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Click(form, "btnGenReport_Click");
+                CrystalDecisions.Windows.Forms.CrystalReportViewer chart = Field<CrystalDecisions.Windows.Forms.CrystalReportViewer>(form, "ChartViewer");
+                Assert.NotNull(chart.ReportSource);
+                Field<GARLADOR.Date>(form, "dtpFrom").Value = new DateTime(2001, 1, 1);
+                Field<GARLADOR.Date>(form, "dtpTo").Value = new DateTime(2001, 1, 2);
+                Click(form, "btnGenReport_Click");
+                Assert.Empty(Messages);
+                Assert.Null(chart.ReportSource);
+            }
+        }
     }
 }
