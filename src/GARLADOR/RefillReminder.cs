@@ -304,6 +304,8 @@ namespace GARLADOR
                     dtpFrom.Focus();
                 }
 
+                // A prescriber's Rx list opened from the previous summary is closed.
+                btnRequireCancel_Click(btnRequireCancel, EventArgs.Empty);
                 if (dsRefillInfo.Tables[2].Rows.Count > 0)
                 {
                     dgvRequiredSummary.Visible = true;

@@ -1222,5 +1222,45 @@ namespace GARLADOR.Tests
                 Assert.Null(chart.ReportSource);
             }
         }
+
+        /// <summary>
+        /// Reports > Refill Reminder: after a prescriber's Rx list is opened from Refill Request
+        /// Summary, Generate for days without any Rx no longer lists (nor offers to fax) that Rx.
+        /// </summary>
+        [Fact]
+        public void RefillRequestSummaryGenerateAgainClosesThePrescribersRxList()
+        {
+            GlobalVariables.CurrentDate = DateTime.Now.Date;
+            string prescriber = Insert("insert into rx_prescriber (PrescriberName, Active_Presciber) values ('REQAGAIN, RUTH', 1)");
+            string patient = Insert("insert into rx_patient (PName, status, PatientType) values ('REQAGAIN, RAY', 1, 233)");
+            new Rxprocessing
+            {
+                RecordID = "0", ParentRxID = "0", PatientID = patient, PrescriberID = prescriber, DrugID = "0", InsurancePlanID = "0",
+                WrittenDate = DateTime.Today.AddDays(-25), FillDate = DateTime.Today.AddDays(-25), ExpiryDate = DateTime.Today.AddYears(1), Days = 30, QtyOrdered = 30, QtyFilled = 30, Refills = 0,
+                DAW = "0", SigCode = "1 TAB PO QD", SigInfo = "1 TAB PO QD", RxOrigin = "1", Labels = "1", Total = 15, Copay = 15,
+                Status = "1", ProfileOnly = "0", AutoRefill = "0", AutoRefillRequest = "0", PrintOnMar = "0", ControlClass = "1", RxStatus = "5", UserID = "1"
+            }.SaveRx();
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuRefillReminder_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single();
+                Field<DateTimePicker>(form, "dtpTo").Value = DateTime.Today.AddDays(10);
+                Click(form, "btnGenReport_Click");
+                Field<TabControl>(form, "tabDailyRxAnlysis").SelectedIndex = 2;
+                DataGridView summary = Field<DataGridView>(form, "dgvRequiredSummary");
+                int row = summary.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["PrescriberID"].Value.ToString() == prescriber).Index;
+                form.GetType().GetMethod("dgvRequiredSummary_CellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { summary, new DataGridViewCellEventArgs(summary.Columns["Prescriber"].Index, row) });
+                DataGridView detail = Field<DataGridView>(form, "dgvRequiredDetail");
+                Assert.True(detail.Visible && detail.Rows.Count > 0);
+                Field<DateTimePicker>(form, "dtpFrom").Value = new DateTime(2001, 1, 1);
+                Field<DateTimePicker>(form, "dtpTo").Value = new DateTime(2001, 1, 2);
+                Click(form, "btnGenReport_Click");
+                Assert.False(detail.Visible || Field<Button>(form, "btnRequiredFax").Visible);
+                Assert.Equal(0, detail.Rows.Count);
+            }
+        }
     }
 }
