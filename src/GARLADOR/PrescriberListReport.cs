@@ -208,10 +208,11 @@ namespace GARLADOR
         {
             string str = "";
             string TimeSlot = "";
+            DtpFromDate = dtpToDate = "";
             if (dtpFDate.Checked == true)
             {
-                // Kept in a field so PrintReport can pass the range to the print header. It is set
-                // only when the picker is checked.
+                // Kept in a field so PrintReport can pass the range to the print header. It is
+                // emptied above and set only when the picker is checked.
                 DtpFromDate = dtpFDate.Value.ToString("MM/dd/yyyy");
                 // Style 111 renders Created_Date as yyyy/mm/dd, which drops the time part. The
                 // comparison is then by calendar day, so the whole of the From and To days is

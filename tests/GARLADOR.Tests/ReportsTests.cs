@@ -1262,5 +1262,30 @@ namespace GARLADOR.Tests
                 Assert.Equal(0, detail.Rows.Count);
             }
         }
+
+        /// <summary>
+        /// Reports > Listing > Prescriber Listing: after Get Data of the prescribers added from a
+        /// day, Get Data with that day unticked prints the list without that day's range.
+        /// </summary>
+        [Fact]
+        public void PrescriberListingPrintsNoRangeAfterTheDaysAreUnticked()
+        {
+            Insert("insert into rx_prescriber (PrescriberName, Active_Presciber, Created_Date) values ('LISTING, LEE', 1, getdate())");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuDisplayPrescriberListing_Click_1");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                DateTimePicker from = Field<DateTimePicker>(form, "dtpFDate");
+                from.Value = DateTime.Today;
+                from.Checked = true;
+                Click(form, "btnGetData_Click_1");
+                from.Checked = false;
+                Click(form, "btnGetData_Click_1");
+                PrintsItsGrid(form, "btnPrint_Click", "dgvReport");
+                Assert.Equal("From  To ", typeof(DataGridViewPrinter).GetField("subTitle", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ClsGeneral.MyDataGridViewPrinter));
+            }
+        }
     }
 }
