@@ -185,7 +185,7 @@ namespace GARLADOR
                 dynamicquery = "";
                 dynamicquery = " Where convert(datetime,convert(varchar(15),Fill_Date,101)) >=convert(datetime,convert(varchar(15),'" + dtpFrom.Value.ToShortDateString() + "',101)) and convert(datetime,convert(varchar(15),Fill_Date,101)) <= convert(datetime,convert(varchar(15),'" + dtpTo.Value.ToShortDateString() + "',101)) ";
 
-                if (txtPatient.Tag.ToString() != "" && txtPatient.Tag.ToString() != null)
+                if (txtPatient.Tag.ToString() != "" && txtPatient.Tag.ToString() != null && txtPatient.TextBox1.Text.Trim() != "")
                 {
                     dynamicquery = dynamicquery + " and Patientid =" + txtPatient.Tag.ToString();
                 }

@@ -1287,5 +1287,32 @@ namespace GARLADOR.Tests
                 Assert.Equal("From  To ", typeof(DataGridViewPrinter).GetField("subTitle", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ClsGeneral.MyDataGridViewPrinter));
             }
         }
+
+        /// <summary>
+        /// Reports > Summary > Patient Usage Summary: after Generate of a patient picked in the
+        /// patient box, Generate with the box cleared lists the other patients again.
+        /// </summary>
+        [Fact]
+        public void PatientUsageSummaryWithThePatientClearedListsEveryPatient()
+        {
+            string rx = SaveRx("USAGEONE, UNA", null, "5", "0", DateTime.Today);
+            SaveRx("USAGETWO, UMA", null, "5", "0", DateTime.Today);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuPatientUsageSummary_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Controls.SearchCombo patient = Field<Controls.SearchCombo>(form, "txtPatient");
+                patient.TextBox1.Text = "USAGEONE, UNA";
+                patient.Tag = Rows("select PatientID from rx_process where recordid = @Rx", "@Rx", rx).Rows[0][0].ToString();
+                Click(form, "btnGenReport_Click");
+                Func<string[]> listed = () => Field<DataGridView>(form, "dgvList").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Patient Name"].Value.ToString()).ToArray();
+                Assert.Equal(new[] { "USAGEONE, UNA" }, listed());
+                patient.TextBox1.Text = "";
+                Click(form, "btnGenReport_Click");
+                Assert.Contains("USAGETWO, UMA", listed());
+            }
+        }
     }
 }
