@@ -595,7 +595,7 @@ namespace GARLADOR
 
                 dynamicquery = " Where convert(datetime,convert(varchar(15),Fill_Date,101)) >=convert(datetime,convert(varchar(15),'" + dtpFrom.Value.ToShortDateString() + "',101)) and convert(datetime,convert(varchar(15),Fill_Date,101)) <= convert(datetime,convert(varchar(15),'" + dtpTo.Value.ToShortDateString() + "',101)) ";
 
-                if (txtPrescriber.Tag.ToString() != "" && txtPrescriber.Tag.ToString() != null)
+                if (txtPrescriber.Tag.ToString() != "" && txtPrescriber.Tag.ToString() != null && txtPrescriber.TextBox1.Text.Trim() != "")
                 {
                     dynamicquery = dynamicquery + " and PrescriberId =" + txtPrescriber.Tag.ToString();
                 }

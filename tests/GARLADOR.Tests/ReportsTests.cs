@@ -1314,5 +1314,34 @@ namespace GARLADOR.Tests
                 Assert.Contains("USAGETWO, UMA", listed());
             }
         }
+
+        /// <summary>
+        /// Reports > Summary > Prescriber Usage Summary: after Generate of a prescriber picked in
+        /// the prescriber box, Generate with the box cleared lists the other prescribers again.
+        /// </summary>
+        [Fact]
+        public void PrescriberUsageSummaryWithThePrescriberClearedListsEveryPrescriber()
+        {
+            string one = Insert("insert into rx_prescriber (PrescriberName, Active_Presciber) values ('USAGEONE, DOC', 1)");
+            string two = Insert("insert into rx_prescriber (PrescriberName, Active_Presciber) values ('USAGETWO, DOC', 1)");
+            Rows("update rx_process set PrescriberID = @P where recordid = @Rx", "@P", one, "@Rx", SaveRx("USAGEDOC, ONE", null, "5", "0", DateTime.Today));
+            Rows("update rx_process set PrescriberID = @P where recordid = @Rx", "@P", two, "@Rx", SaveRx("USAGEDOC, TWO", null, "5", "0", DateTime.Today));
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripprescriberUsageSummary_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Controls.SearchCombo prescriber = Field<Controls.SearchCombo>(form, "txtPrescriber");
+                prescriber.TextBox1.Text = "USAGEONE, DOC";
+                prescriber.Tag = one;
+                Click(form, "btnGenReport_Click");
+                Func<string[]> listed = () => Field<DataGridView>(form, "dgvList").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["PrescriberName"].Value.ToString()).ToArray();
+                Assert.Equal(new[] { "USAGEONE, DOC" }, listed());
+                prescriber.TextBox1.Text = "";
+                Click(form, "btnGenReport_Click");
+                Assert.Contains("USAGETWO, DOC", listed());
+            }
+        }
     }
 }
