@@ -309,10 +309,10 @@ namespace GARLADOR
                     ctrlsearch = this.Controls.Find("txtSearch" + Convert.ToString(i + 1), true);
                     search1 = (GARLADOR.Controls.SearchCombo)ctrlsearch[0];
 
-                    // The selected record id is read from Tag, and an empty Tag means no filter. A
-                    // null Tag throws before the null test is reached, because ToString is called
-                    // first.
-                    if (search1.Tag.ToString() != "" && search1.Tag.ToString() != null)
+                    // The selected record id is read from Tag; an empty Tag or box means no filter.
+                    // A null Tag throws before the null test is reached, because ToString is
+                    // called first.
+                    if (search1.Tag.ToString() != "" && search1.Tag.ToString() != null && search1.TextBox1.Text.Trim() != "")
                     {
                         if (i == 0)
                         {

@@ -1343,5 +1343,34 @@ namespace GARLADOR.Tests
                 Assert.Contains("USAGETWO, DOC", listed());
             }
         }
+
+        /// <summary>
+        /// Reports > Deleted Rx Report: after Generate of a patient picked in the patient box,
+        /// Generate with the box cleared lists the other patients' deleted Rxs again.
+        /// </summary>
+        [Fact]
+        public void DeletedRxReportWithThePatientClearedListsEveryPatient()
+        {
+            string rx = SaveRx("DELONE, DORIS", null, "5", "0", DateTime.Today);
+            string patient = Rows("select PatientID from rx_process where recordid = @Rx", "@Rx", rx).Rows[0][0].ToString();
+            Assert.True(new Rxprocessing().DeleteRx(rx, "ENTERED TWICE", "1", "1"));
+            Assert.True(new Rxprocessing().DeleteRx(SaveRx("DELTWO, DINO", null, "5", "0", DateTime.Today), "ENTERED TWICE", "1", "1"));
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuDeletedRxReport_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Controls.SearchCombo box = Field<Controls.SearchCombo>(form, "txtSearch1");
+                box.TextBox1.Text = "DELONE, DORIS";
+                box.Tag = patient;
+                Click(form, "btnGenReport_Click");
+                Func<string[]> listed = () => Field<DataGridView>(form, "dgvList").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Patient Name"].Value.ToString()).ToArray();
+                Assert.Equal(new[] { "DELONE, DORIS" }, listed());
+                box.TextBox1.Text = "";
+                Click(form, "btnGenReport_Click");
+                Assert.Contains("DELTWO, DINO", listed());
+            }
+        }
     }
 }
