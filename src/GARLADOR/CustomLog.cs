@@ -1765,11 +1765,11 @@ namespace GARLADOR
                         objReports.FromDate = Convert.ToDateTime(dtpFrom.Text);
                         objReports.ToDate = Convert.ToDateTime(dtpTo.Text);
                         // Each search box's Tag must be non-null; ToString on a null Tag throws
-                        // and the catch below reports it. An empty Tag means no filter on that
-                        // field.
-                        objReports.NameOrNDC = txtDrug.Tag.ToString().Trim();
-                        objReports.PatientID = txtPatient.Tag.ToString().Trim();
-                        objReports.PrescriberID = txtPrescriber.Tag.ToString().Trim();
+                        // and the catch below reports it. An empty Tag or box means no filter on
+                        // that field.
+                        objReports.NameOrNDC = txtDrug.TextBox1.Text.Trim() == "" ? "" : txtDrug.Tag.ToString().Trim();
+                        objReports.PatientID = txtPatient.TextBox1.Text.Trim() == "" ? "" : txtPatient.Tag.ToString().Trim();
+                        objReports.PrescriberID = txtPrescriber.TextBox1.Text.Trim() == "" ? "" : txtPrescriber.Tag.ToString().Trim();
                         // Index 0 is the inserted "All Plan" row, sent as an empty string meaning
                         // every plan.
                         if (cmbIns.SelectedIndex == 0)

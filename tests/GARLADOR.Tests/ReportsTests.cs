@@ -1372,5 +1372,32 @@ namespace GARLADOR.Tests
                 Assert.Contains("DELTWO, DINO", listed());
             }
         }
+
+        /// <summary>
+        /// Reports > Rx Reports > Daily Log: after Generate of a patient picked in the patient box,
+        /// Generate with the box cleared lists the other patients' Rxs again.
+        /// </summary>
+        [Fact]
+        public void DailyLogWithThePatientClearedListsEveryPatient()
+        {
+            string rx = SaveRx("LOGONE, LIA", null, "5", "0", DateTime.Today);
+            SaveRx("LOGTWO, LEO", null, "5", "0", DateTime.Today);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuDailyLog_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Controls.SearchCombo patient = Field<Controls.SearchCombo>(form, "txtPatient");
+                patient.TextBox1.Text = "LOGONE, LIA";
+                patient.Tag = Rows("select PatientID from rx_process where recordid = @Rx", "@Rx", rx).Rows[0][0].ToString();
+                Click(form, "btnGenReport_Click");
+                Func<string[]> listed = () => Field<DataGridView>(form, "dgvList").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Patient Name"].Value.ToString()).ToArray();
+                Assert.Equal(new[] { "LOGONE, LIA" }, listed());
+                patient.TextBox1.Text = "";
+                Click(form, "btnGenReport_Click");
+                Assert.Contains("LOGTWO, LEO", listed());
+            }
+        }
     }
 }
