@@ -1734,14 +1734,14 @@ namespace GARLADOR
                 }
                 if (cmbPRN.SelectedIndex == 1)
                 {
-                    Whr2 = Whr2 + " and isnull(rx.isPRN,0) = 0 ";
+                    Whr2 = Whr2 + " and isnull(isPRN,0) = 0 ";
                 }
                 else if (cmbPRN.SelectedIndex == 2)
                 {
-                    Whr2 = Whr2 + " and isnull(rx.isPRN,0) = 1 ";
+                    Whr2 = Whr2 + " and isnull(isPRN,0) = 1 ";
                 }
                 if (cmbPlan.SelectedIndex > 0)
-                    Whr2 = Whr2 + " and rx.PlanId=" + cmbPlan.SelectedValue.ToString() + "   ";
+                    Whr2 = Whr2 + " and PlanId=" + cmbPlan.SelectedValue.ToString() + "   ";
                 if (chkActive.Checked)
                 {
                     Whr2 = Whr2 + " and Status= 1   ";

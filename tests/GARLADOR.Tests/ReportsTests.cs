@@ -1399,5 +1399,42 @@ namespace GARLADOR.Tests
                 Assert.Contains("LOGTWO, LEO", listed());
             }
         }
+
+        /// <summary>
+        /// Reports > Refill Reminder with a plan picked: a double click on the prescriber of an Rx
+        /// of that plan with no refills left lists the Rx instead of an error.
+        /// </summary>
+        [Fact]
+        public void RefillRequestSummaryOfAPlanListsThePrescribersRxOnDoubleClick()
+        {
+            GlobalVariables.CurrentDate = DateTime.Now.Date;
+            string prescriber = Insert("insert into rx_prescriber (PrescriberName, Active_Presciber) values ('PLANREQ, PAT', 1)");
+            string patient = Insert("insert into rx_patient (PName, status, PatientType) values ('PLANREQ, POLLY', 1, 233)");
+            string insurance = Insert("insert into rx_insurance (PlanCode, PlanName, Status) values ('0PLANREQ', '0PLANREQ', 1)");
+            string rx = new Rxprocessing
+            {
+                RecordID = "0", ParentRxID = "0", PatientID = patient, PrescriberID = prescriber, DrugID = "0",
+                InsurancePlanID = Insert("insert into RX_InsurancePlan (PatientID, Plan_ID, CardID, Status) values (" + patient + ", " + insurance + ", 'C1', 1)"),
+                WrittenDate = DateTime.Today.AddDays(-25), FillDate = DateTime.Today.AddDays(-25), ExpiryDate = DateTime.Today.AddYears(1), Days = 30, QtyOrdered = 30, QtyFilled = 30, Refills = 0,
+                DAW = "0", SigCode = "1 TAB PO QD", SigInfo = "1 TAB PO QD", RxOrigin = "1", Labels = "1", Total = 15, Copay = 15,
+                Status = "1", ProfileOnly = "0", AutoRefill = "0", AutoRefillRequest = "0", PrintOnMar = "0", ControlClass = "1", RxStatus = "5", UserID = "1"
+            }.SaveRx().Rows[0]["RecordID"].ToString();
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuRefillReminder_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single();
+                Field<DateTimePicker>(form, "dtpTo").Value = DateTime.Today.AddDays(10);
+                Field<ComboBox>(form, "cmbPlan").SelectedValue = int.Parse(insurance);
+                Click(form, "btnGenReport_Click");
+                DataGridView summary = Field<DataGridView>(form, "dgvRequiredSummary");
+                int row = summary.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["PrescriberID"].Value.ToString() == prescriber).Index;
+                form.GetType().GetMethod("dgvRequiredSummary_CellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { summary, new DataGridViewCellEventArgs(summary.Columns["Prescriber"].Index, row) });
+                Assert.Empty(Messages);
+                Assert.Single(((DataTable)Field<DataGridView>(form, "dgvRequiredDetail").DataSource).Select("RecordId = " + rx));
+            }
+        }
     }
 }
