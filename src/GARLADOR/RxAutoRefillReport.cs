@@ -129,11 +129,11 @@ namespace GARLADOR
 
                     if (cmbPRN.SelectedIndex == 1) //Non PRN
                     {
-                        PatType += " and isnull(rxv.isPRN,0) = 0 ";
+                        PatType += " and isnull(isPRN,0) = 0 ";
                     }
                     else if (cmbPRN.SelectedIndex == 2) //Only PRN
                     {
-                        PatType += " and isnull(rxv.isPRN,0) = 1 ";
+                        PatType += " and isnull(isPRN,0) = 1 ";
                     }
 
                     string NHold = "";

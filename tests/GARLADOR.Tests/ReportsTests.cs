@@ -1436,5 +1436,28 @@ namespace GARLADOR.Tests
                 Assert.Single(((DataTable)Field<DataGridView>(form, "dgvRequiredDetail").DataSource).Select("RecordId = " + rx));
             }
         }
+
+        /// <summary>
+        /// Reports > Auto Refill Report with Only PRN picked lists the auto refill Rx kept as PRN
+        /// in the patient's profile instead of an error.
+        /// </summary>
+        [Fact]
+        public void AutoRefillReportOfOnlyPrnListsThePrnRx()
+        {
+            string rx = SaveRx("AUTOPRN, PRU", null, "5", "1", DateTime.Today);
+            Rows("update rx_patientprofile set isPRN = 1 where rxid = @Rx", "@Rx", rx);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "autoRefillTransmittedReportToolStripMenuItem_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Field<ComboBox>(form, "cmbPRN").SelectedIndex = 2;
+                Click(form, "btnSearchRx_Click");
+                Assert.Empty(Messages);
+                string number = Rows("select RxPrintID from rx_process where recordid = @Rx", "@Rx", rx).Rows[0][0].ToString();
+                Assert.Equal("PRN", Field<DataGridView>(form, "dgvDisplayPrint").Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["Rx#"].Value) == number).Cells["PRN"].Value);
+            }
+        }
     }
 }
