@@ -989,7 +989,7 @@ namespace GARLADOR.Tests
                 Set(form, "txtSearchRx", Rows("select RxPrintID from rx_process where recordid = @R", "@R", int.Parse(rx)).Rows[0][0].ToString());
                 Click(form, "btnSearchRx_Click");
                 Assert.NotEqual(0, Field<DataGridView>(form, "dgvHistory").Rows.Count);
-                Set(form, "txtSearchRx", "7393001");
+                Set(form, "txtSearchRx", "9817001");
                 Click(form, "btnSearchRx_Click");
                 Assert.Equal(new[] { "No record found..!!" }, Messages);
                 Assert.Equal(0, Field<DataGridView>(form, "dgvHistory").Rows.Count);
@@ -1062,7 +1062,7 @@ namespace GARLADOR.Tests
                 rxNo.Text = Rows("select RxSearchID from rx_process where recordid = @Rx", "@Rx", rx).Rows[0]["RxSearchID"].ToString();
                 Click(form, "btnSearch_Click");
                 Assert.NotEqual(0, Field<DataGridView>(form, "dgvGetRx").Rows.Count);
-                rxNo.Text = "7394001";
+                rxNo.Text = "9818001";
                 Click(form, "btnSearch_Click");
                 Assert.Equal(new[] { "Record Not Found..!!" }, Messages);
                 Assert.Equal(0, Field<DataGridView>(form, "dgvGetRx").Rows.Count);
