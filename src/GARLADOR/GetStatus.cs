@@ -192,6 +192,7 @@ namespace GARLADOR
                 if (!ClsGeneral.IsNumeric(txtGetRx.Text.Replace("-","")))
                 {
                     Validation.v.MsgBox("Invalid Rx#..!!");
+                    dgvGetRx.DataSource = null;
                     txtGetRx.Focus();
                     txtGetRx.Select();
                     txtGetRx.Text = string.Empty;

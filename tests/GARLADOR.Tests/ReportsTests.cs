@@ -1459,5 +1459,29 @@ namespace GARLADOR.Tests
                 Assert.Equal("PRN", Field<DataGridView>(form, "dgvDisplayPrint").Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["Rx#"].Value) == number).Cells["PRN"].Value);
             }
         }
+
+        /// <summary>
+        /// Reports > Rx Status Report: after Get Status lists an Rx's fills, Get Status with the
+        /// Rx# box emptied says Invalid Rx#..!! and lists nothing for Export.
+        /// </summary>
+        [Fact]
+        public void RxStatusReportOfAnEmptyRxNumberListsNothing()
+        {
+            string rx = SaveRx("STATUSNONE, SAM", null, "5", "0", DateTime.Today);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "getRxStatusReportToolStripMenuItem_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Set(form, "txtGetRx", Rows("select RxSearchID from rx_process where recordid = @Rx", "@Rx", rx).Rows[0][0].ToString());
+                Click(form, "btnGetStatus_Click");
+                Assert.NotEqual(0, Field<DataGridView>(form, "dgvGetRx").Rows.Count);
+                Set(form, "txtGetRx", "");
+                Click(form, "btnGetStatus_Click");
+                Click(form, "btnExport_Click");
+                Assert.Equal(new[] { "Invalid Rx#..!!", "Record Not Found..!!" }, Messages);
+            }
+        }
     }
 }
