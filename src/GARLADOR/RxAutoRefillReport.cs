@@ -129,11 +129,11 @@ namespace GARLADOR
 
                     if (cmbPRN.SelectedIndex == 1) //Non PRN
                     {
-                        PatType += " and isnull(rxv.isPRN,0) = 0 ";
+                        PatType += " and isnull(isPRN,0) = 0 ";
                     }
                     else if (cmbPRN.SelectedIndex == 2) //Only PRN
                     {
-                        PatType += " and isnull(rxv.isPRN,0) = 1 ";
+                        PatType += " and isnull(isPRN,0) = 1 ";
                     }
 
                     string NHold = "";
@@ -162,6 +162,10 @@ namespace GARLADOR
                         if (ClsGeneral.IsNumeric(txtPatientName.Tag.ToString()))
                         {
                             strQry += " and  rxv.patientid = " + txtPatientName.Tag.ToString().Trim() + PatType;
+                        }
+                        else
+                        {
+                            strQry += PatType;
                         }
                     }
 

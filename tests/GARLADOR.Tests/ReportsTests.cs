@@ -971,5 +971,517 @@ namespace GARLADOR.Tests
                 Assert.Equal(new[] { "Record Not Found", "Patient Reference not found." }, Messages);
             }
         }
+
+        /// <summary>
+        /// Reports > Rx History Report: after Search lists an Rx's history, Search for an Rx# no
+        /// Rx has says so and lists no history, not the first Rx's.
+        /// </summary>
+        [Fact]
+        public void RxHistoryReportSearchOfAnUnknownRxListsNoHistory()
+        {
+            string rx = SaveRx("HISTORY, HAL", null, "5", "0", DateTime.Today);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "rxHistoryReportToolStripMenuItem_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Set(form, "txtSearchRx", Rows("select RxPrintID from rx_process where recordid = @R", "@R", int.Parse(rx)).Rows[0][0].ToString());
+                Click(form, "btnSearchRx_Click");
+                Assert.NotEqual(0, Field<DataGridView>(form, "dgvHistory").Rows.Count);
+                Set(form, "txtSearchRx", "9817001");
+                Click(form, "btnSearchRx_Click");
+                Assert.Equal(new[] { "No record found..!!" }, Messages);
+                Assert.Equal(0, Field<DataGridView>(form, "dgvHistory").Rows.Count);
+            }
+        }
+
+        /// <summary>
+        /// Reports > Rx Reports > Daily RX Analysis: after Generate shows the day's Rxs and their
+        /// totals, Generate for days without any Rx says so and no longer shows those totals.
+        /// </summary>
+        [Fact]
+        public void DailyRxAnalysisOfDaysWithoutRxShowsNoTotals()
+        {
+            SaveRx("ANALYSIS, ANA", null, "5", "0", DateTime.Today);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuDailyRxAnlysis_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Click(form, "btnGenReport_Click");
+                Assert.True(Field<Panel>(form, "grpTotal").Visible);
+                Field<GARLADOR.Date>(form, "dtpFrom").Value = new DateTime(2001, 1, 1);
+                Field<GARLADOR.Date>(form, "dtpTo").Value = new DateTime(2001, 1, 2);
+                Click(form, "btnGenReport_Click");
+                Assert.Equal(new[] { "Record not Found..!!" }, Messages);
+                Assert.False(Field<Panel>(form, "grpTotal").Visible);
+            }
+        }
+
+        /// <summary>
+        /// Reports > Rx Reports > Daily Log: after Generate lists the day's Rxs with their totals,
+        /// Generate for days without any Rx says so and no longer shows those totals.
+        /// </summary>
+        [Fact]
+        public void DailyLogOfDaysWithoutRxShowsNoTotals()
+        {
+            SaveRx("DAILYTOTAL, DEB", null, "5", "0", DateTime.Today);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuDailyLog_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Click(form, "btnGenReport_Click");
+                Assert.True(Field<Panel>(form, "panel1").Visible);
+                Field<GARLADOR.Date>(form, "dtpFrom").Value = new DateTime(2001, 1, 1);
+                Field<GARLADOR.Date>(form, "dtpTo").Value = new DateTime(2001, 1, 2);
+                Click(form, "btnGenReport_Click");
+                Assert.Equal(new[] { "Record not Found..!!" }, Messages);
+                Assert.False(Field<Panel>(form, "panel1").Visible);
+            }
+        }
+
+        /// <summary>
+        /// Reports > Drug Dispense Report: after an Rx's dispense status is listed, Search for an
+        /// Rx# no Rx has says so and lists no Rx, so Print and Change Status have none to act on.
+        /// </summary>
+        [Fact]
+        public void DrugDispenseReportSearchOfAnUnknownRxListsNoRx()
+        {
+            string rx = SaveRx("DISPNONE, DINA", null, "5", "0", DateTime.Today);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "drugDispenseReportToolStripMenuItem1_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                TextBox rxNo = Field<TextBox>(form, "txtSearchRx");
+                rxNo.Text = Rows("select RxSearchID from rx_process where recordid = @Rx", "@Rx", rx).Rows[0]["RxSearchID"].ToString();
+                Click(form, "btnSearch_Click");
+                Assert.NotEqual(0, Field<DataGridView>(form, "dgvGetRx").Rows.Count);
+                rxNo.Text = "9818001";
+                Click(form, "btnSearch_Click");
+                Assert.Equal(new[] { "Record Not Found..!!" }, Messages);
+                Assert.Equal(0, Field<DataGridView>(form, "dgvGetRx").Rows.Count);
+            }
+        }
+
+        /// <summary>
+        /// Reports > Auto Refill Report with Non AutoRefill Rx ticked and the patient option
+        /// chosen but no patient picked lists no auto refill Rx.
+        /// </summary>
+        [Fact]
+        public void AutoRefillReportOfNoPatientKeepsTheNonAutoRefillFilter()
+        {
+            SaveRx("AUTOFILTER, AL", null, "5", "1", DateTime.Today);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "autoRefillTransmittedReportToolStripMenuItem_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Field<CheckBox>(form, "ChkNonAutoRefillRx").Checked = true;
+                Field<CheckBox>(form, "chkOption").Checked = true;
+                Click(form, "btnSearchRx_Click");
+                Assert.DoesNotContain(Field<DataGridView>(form, "dgvDisplayPrint").Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells["AutoRef"].Value) == "Y");
+            }
+        }
+
+        /// <summary>
+        /// Reports > Deleted Rx Report: after Generate lists the deleted Rxs (the History button
+        /// column now first), Select All ticks every Rx for Restore and Unselect All unticks them.
+        /// </summary>
+        [Fact]
+        public void DeletedRxReportSelectAllTicksTheGeneratedRxs()
+        {
+            Assert.True(new Rxprocessing().DeleteRx(SaveRx("SELECTALL, SAL", null, "5", "0", DateTime.Today), "ENTERED TWICE", "1", "1"));
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuDeletedRxReport_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Click(form, "btnGenReport_Click");
+                DataGridView grid = Field<DataGridView>(form, "dgvList");
+                Click(form, "btnSelectAll_Click");
+                Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.True(Convert.ToBoolean(r.Cells["select"].Value)));
+                Click(form, "btnUnSelectAll_Click");
+                Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.False(Convert.ToBoolean(r.Cells["select"].Value)));
+                Assert.NotEqual(0, grid.Rows.Count);
+                Assert.Empty(Messages);
+            }
+        }
+
+        /// <summary>
+        /// Reports > Drug Dispense Report: an Rx searched and ticked, Signature Print with a
+        /// printer picked in the print dialog prints its dispense slip on that printer.
+        /// </summary>
+        [Fact]
+        public void DrugDispenseSignaturePrintUsesThePrinterPickedInTheDialog()
+        {
+            string rx = SaveRx("SIGNPRINT, SID", null, "5", "0", DateTime.Today);
+            Harmony harmony = new Harmony("GARLADOR.Tests.SignaturePrinter");
+            harmony.Patch(typeof(CommonDialog).GetMethod("ShowDialog", Type.EmptyTypes), new HarmonyMethod(typeof(ReportsTests), "PicksTheSlipPrinter"));
+            harmony.Patch(AccessTools.Method("System.Drawing.Printing.PrintingServicesUnix:LoadPrinterSettings"), new HarmonyMethod(typeof(ReportsTests), "NoPrintSystem"));
+            harmony.Patch(typeof(PrintDocument).GetMethod("Print"), new HarmonyMethod(typeof(ReportsTests), "SlipPrinted"));
+            try
+            {
+                slipPrintedOn = null;
+                using (ProcessRx window = new ProcessRx(0))
+                {
+                    window.ProcessRx_Load_Once();
+                    window.Show();
+                    Click(window, "drugDispenseReportToolStripMenuItem1_Click");
+                    Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                    Field<TextBox>(form, "txtSearchRx").Text = Rows("select RxSearchID from rx_process where recordid = @Rx", "@Rx", rx).Rows[0]["RxSearchID"].ToString();
+                    Click(form, "btnSearch_Click");
+                    ClickCell(Field<DataGridView>(form, "dgvGetRx"), "Rx#", 0);
+                    Click(form, "btnSignaturePrint_Click");
+                }
+                Assert.Equal("SLIP PRINTER", slipPrintedOn);
+            }
+            finally
+            {
+                harmony.UnpatchAll(harmony.Id);
+            }
+        }
+
+        static string slipPrintedOn;
+
+        /// <summary>Stands in for the user picking the printer SLIP PRINTER in a print dialog.</summary>
+        static bool PicksTheSlipPrinter(CommonDialog __instance, ref DialogResult __result)
+        {
+            if (!(__instance is PrintDialog))
+                return true;
+            ((PrintDialog)__instance).PrinterSettings.PrinterName = "SLIP PRINTER";
+            __result = DialogResult.OK;
+            return false;
+        }
+
+        static bool NoPrintSystem()
+        {
+            return false;
+        }
+
+        /// <summary>Stands in for the printer: keeps the name of the printer a document is sent to.</summary>
+        static bool SlipPrinted(PrintDocument __instance)
+        {
+            slipPrintedOn = __instance.PrinterSettings.PrinterName;
+            return false;
+        }
+
+        /// <summary>
+        /// Reports > Rx Reports > Monthly Rx Analysis: after Generate charts the month's Rxs,
+        /// Generate for months without any Rx says so and no longer shows that chart.
+        /// </summary>
+        [Fact]
+        public void MonthlyRxAnalysisOfMonthsWithoutRxShowsNoChart()
+        {
+            SaveRx("MONTHCHART, MO", null, "5", "0", DateTime.Today);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuMonthlyRxAnlyasis_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Click(form, "btnGenReport_Click");
+                CrystalDecisions.Windows.Forms.CrystalReportViewer chart = Field<CrystalDecisions.Windows.Forms.CrystalReportViewer>(form, "ChartViewer");
+                Assert.NotNull(chart.ReportSource);
+                Field<GARLADOR.Date>(form, "dtpFrom").Value = new DateTime(2001, 1, 1);
+                Field<GARLADOR.Date>(form, "dtpTo").Value = new DateTime(2001, 1, 2);
+                Click(form, "btnGenReport_Click");
+                Assert.Equal(new[] { "Record not found..!!" }, Messages);
+                Assert.Null(chart.ReportSource);
+            }
+        }
+
+        /// <summary>
+        /// Reports > Rx Reports > Profit Report: after Generate charts the day's Rxs, Generate
+        /// for days without any Rx no longer shows that chart.
+        /// </summary>
+        [Fact]
+        public void ProfitReportOfDaysWithoutRxShowsNoChart()
+        {
+            SaveRx("PROFITCHART, PAM", null, "5", "0", DateTime.Today);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuProfitReport_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Click(form, "btnGenReport_Click");
+                CrystalDecisions.Windows.Forms.CrystalReportViewer chart = Field<CrystalDecisions.Windows.Forms.CrystalReportViewer>(form, "ChartViewer");
+                Assert.NotNull(chart.ReportSource);
+                Field<GARLADOR.Date>(form, "dtpFrom").Value = new DateTime(2001, 1, 1);
+                Field<GARLADOR.Date>(form, "dtpTo").Value = new DateTime(2001, 1, 2);
+                Click(form, "btnGenReport_Click");
+                Assert.Empty(Messages);
+                Assert.Null(chart.ReportSource);
+            }
+        }
+
+        /// <summary>
+        /// Reports > Refill Reminder: after a prescriber's Rx list is opened from Refill Request
+        /// Summary, Generate for days without any Rx no longer lists (nor offers to fax) that Rx.
+        /// </summary>
+        [Fact]
+        public void RefillRequestSummaryGenerateAgainClosesThePrescribersRxList()
+        {
+            GlobalVariables.CurrentDate = DateTime.Now.Date;
+            string prescriber = Insert("insert into rx_prescriber (PrescriberName, Active_Presciber) values ('REQAGAIN, RUTH', 1)");
+            string patient = Insert("insert into rx_patient (PName, status, PatientType) values ('REQAGAIN, RAY', 1, 233)");
+            new Rxprocessing
+            {
+                RecordID = "0", ParentRxID = "0", PatientID = patient, PrescriberID = prescriber, DrugID = "0", InsurancePlanID = "0",
+                WrittenDate = DateTime.Today.AddDays(-25), FillDate = DateTime.Today.AddDays(-25), ExpiryDate = DateTime.Today.AddYears(1), Days = 30, QtyOrdered = 30, QtyFilled = 30, Refills = 0,
+                DAW = "0", SigCode = "1 TAB PO QD", SigInfo = "1 TAB PO QD", RxOrigin = "1", Labels = "1", Total = 15, Copay = 15,
+                Status = "1", ProfileOnly = "0", AutoRefill = "0", AutoRefillRequest = "0", PrintOnMar = "0", ControlClass = "1", RxStatus = "5", UserID = "1"
+            }.SaveRx();
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuRefillReminder_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single();
+                Field<DateTimePicker>(form, "dtpTo").Value = DateTime.Today.AddDays(10);
+                Click(form, "btnGenReport_Click");
+                Field<TabControl>(form, "tabDailyRxAnlysis").SelectedIndex = 2;
+                DataGridView summary = Field<DataGridView>(form, "dgvRequiredSummary");
+                int row = summary.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["PrescriberID"].Value.ToString() == prescriber).Index;
+                form.GetType().GetMethod("dgvRequiredSummary_CellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { summary, new DataGridViewCellEventArgs(summary.Columns["Prescriber"].Index, row) });
+                DataGridView detail = Field<DataGridView>(form, "dgvRequiredDetail");
+                Assert.True(detail.Visible && detail.Rows.Count > 0);
+                Field<DateTimePicker>(form, "dtpFrom").Value = new DateTime(2001, 1, 1);
+                Field<DateTimePicker>(form, "dtpTo").Value = new DateTime(2001, 1, 2);
+                Click(form, "btnGenReport_Click");
+                Assert.False(detail.Visible || Field<Button>(form, "btnRequiredFax").Visible);
+                Assert.Equal(0, detail.Rows.Count);
+            }
+        }
+
+        /// <summary>
+        /// Reports > Listing > Prescriber Listing: after Get Data of the prescribers added from a
+        /// day, Get Data with that day unticked prints the list without that day's range.
+        /// </summary>
+        [Fact]
+        public void PrescriberListingPrintsNoRangeAfterTheDaysAreUnticked()
+        {
+            Insert("insert into rx_prescriber (PrescriberName, Active_Presciber, Created_Date) values ('LISTING, LEE', 1, getdate())");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuDisplayPrescriberListing_Click_1");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                DateTimePicker from = Field<DateTimePicker>(form, "dtpFDate");
+                from.Value = DateTime.Today;
+                from.Checked = true;
+                Click(form, "btnGetData_Click_1");
+                from.Checked = false;
+                Click(form, "btnGetData_Click_1");
+                PrintsItsGrid(form, "btnPrint_Click", "dgvReport");
+                Assert.Equal("From  To ", typeof(DataGridViewPrinter).GetField("subTitle", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ClsGeneral.MyDataGridViewPrinter));
+            }
+        }
+
+        /// <summary>
+        /// Reports > Summary > Patient Usage Summary: after Generate of a patient picked in the
+        /// patient box, Generate with the box cleared lists the other patients again.
+        /// </summary>
+        [Fact]
+        public void PatientUsageSummaryWithThePatientClearedListsEveryPatient()
+        {
+            string rx = SaveRx("USAGEONE, UNA", null, "5", "0", DateTime.Today);
+            SaveRx("USAGETWO, UMA", null, "5", "0", DateTime.Today);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuPatientUsageSummary_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Controls.SearchCombo patient = Field<Controls.SearchCombo>(form, "txtPatient");
+                patient.TextBox1.Text = "USAGEONE, UNA";
+                patient.Tag = Rows("select PatientID from rx_process where recordid = @Rx", "@Rx", rx).Rows[0][0].ToString();
+                Click(form, "btnGenReport_Click");
+                Func<string[]> listed = () => Field<DataGridView>(form, "dgvList").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Patient Name"].Value.ToString()).ToArray();
+                Assert.Equal(new[] { "USAGEONE, UNA" }, listed());
+                patient.TextBox1.Text = "";
+                Click(form, "btnGenReport_Click");
+                Assert.Contains("USAGETWO, UMA", listed());
+            }
+        }
+
+        /// <summary>
+        /// Reports > Summary > Prescriber Usage Summary: after Generate of a prescriber picked in
+        /// the prescriber box, Generate with the box cleared lists the other prescribers again.
+        /// </summary>
+        [Fact]
+        public void PrescriberUsageSummaryWithThePrescriberClearedListsEveryPrescriber()
+        {
+            string one = Insert("insert into rx_prescriber (PrescriberName, Active_Presciber) values ('USAGEONE, DOC', 1)");
+            string two = Insert("insert into rx_prescriber (PrescriberName, Active_Presciber) values ('USAGETWO, DOC', 1)");
+            Rows("update rx_process set PrescriberID = @P where recordid = @Rx", "@P", one, "@Rx", SaveRx("USAGEDOC, ONE", null, "5", "0", DateTime.Today));
+            Rows("update rx_process set PrescriberID = @P where recordid = @Rx", "@P", two, "@Rx", SaveRx("USAGEDOC, TWO", null, "5", "0", DateTime.Today));
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripprescriberUsageSummary_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Controls.SearchCombo prescriber = Field<Controls.SearchCombo>(form, "txtPrescriber");
+                prescriber.TextBox1.Text = "USAGEONE, DOC";
+                prescriber.Tag = one;
+                Click(form, "btnGenReport_Click");
+                Func<string[]> listed = () => Field<DataGridView>(form, "dgvList").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["PrescriberName"].Value.ToString()).ToArray();
+                Assert.Equal(new[] { "USAGEONE, DOC" }, listed());
+                prescriber.TextBox1.Text = "";
+                Click(form, "btnGenReport_Click");
+                Assert.Contains("USAGETWO, DOC", listed());
+            }
+        }
+
+        /// <summary>
+        /// Reports > Deleted Rx Report: after Generate of a patient picked in the patient box,
+        /// Generate with the box cleared lists the other patients' deleted Rxs again.
+        /// </summary>
+        [Fact]
+        public void DeletedRxReportWithThePatientClearedListsEveryPatient()
+        {
+            string rx = SaveRx("DELONE, DORIS", null, "5", "0", DateTime.Today);
+            string patient = Rows("select PatientID from rx_process where recordid = @Rx", "@Rx", rx).Rows[0][0].ToString();
+            Assert.True(new Rxprocessing().DeleteRx(rx, "ENTERED TWICE", "1", "1"));
+            Assert.True(new Rxprocessing().DeleteRx(SaveRx("DELTWO, DINO", null, "5", "0", DateTime.Today), "ENTERED TWICE", "1", "1"));
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuDeletedRxReport_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Controls.SearchCombo box = Field<Controls.SearchCombo>(form, "txtSearch1");
+                box.TextBox1.Text = "DELONE, DORIS";
+                box.Tag = patient;
+                Click(form, "btnGenReport_Click");
+                Func<string[]> listed = () => Field<DataGridView>(form, "dgvList").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Patient Name"].Value.ToString()).ToArray();
+                Assert.Equal(new[] { "DELONE, DORIS" }, listed());
+                box.TextBox1.Text = "";
+                Click(form, "btnGenReport_Click");
+                Assert.Contains("DELTWO, DINO", listed());
+            }
+        }
+
+        /// <summary>
+        /// Reports > Rx Reports > Daily Log: after Generate of a patient picked in the patient box,
+        /// Generate with the box cleared lists the other patients' Rxs again.
+        /// </summary>
+        [Fact]
+        public void DailyLogWithThePatientClearedListsEveryPatient()
+        {
+            string rx = SaveRx("LOGONE, LIA", null, "5", "0", DateTime.Today);
+            SaveRx("LOGTWO, LEO", null, "5", "0", DateTime.Today);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuDailyLog_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Controls.SearchCombo patient = Field<Controls.SearchCombo>(form, "txtPatient");
+                patient.TextBox1.Text = "LOGONE, LIA";
+                patient.Tag = Rows("select PatientID from rx_process where recordid = @Rx", "@Rx", rx).Rows[0][0].ToString();
+                Click(form, "btnGenReport_Click");
+                Func<string[]> listed = () => Field<DataGridView>(form, "dgvList").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Patient Name"].Value.ToString()).ToArray();
+                Assert.Equal(new[] { "LOGONE, LIA" }, listed());
+                patient.TextBox1.Text = "";
+                Click(form, "btnGenReport_Click");
+                Assert.Contains("LOGTWO, LEO", listed());
+            }
+        }
+
+        /// <summary>
+        /// Reports > Refill Reminder with a plan picked: a double click on the prescriber of an Rx
+        /// of that plan with no refills left lists the Rx instead of an error.
+        /// </summary>
+        [Fact]
+        public void RefillRequestSummaryOfAPlanListsThePrescribersRxOnDoubleClick()
+        {
+            GlobalVariables.CurrentDate = DateTime.Now.Date;
+            string prescriber = Insert("insert into rx_prescriber (PrescriberName, Active_Presciber) values ('PLANREQ, PAT', 1)");
+            string patient = Insert("insert into rx_patient (PName, status, PatientType) values ('PLANREQ, POLLY', 1, 233)");
+            string insurance = Insert("insert into rx_insurance (PlanCode, PlanName, Status) values ('0PLANREQ', '0PLANREQ', 1)");
+            string rx = new Rxprocessing
+            {
+                RecordID = "0", ParentRxID = "0", PatientID = patient, PrescriberID = prescriber, DrugID = "0",
+                InsurancePlanID = Insert("insert into RX_InsurancePlan (PatientID, Plan_ID, CardID, Status) values (" + patient + ", " + insurance + ", 'C1', 1)"),
+                WrittenDate = DateTime.Today.AddDays(-25), FillDate = DateTime.Today.AddDays(-25), ExpiryDate = DateTime.Today.AddYears(1), Days = 30, QtyOrdered = 30, QtyFilled = 30, Refills = 0,
+                DAW = "0", SigCode = "1 TAB PO QD", SigInfo = "1 TAB PO QD", RxOrigin = "1", Labels = "1", Total = 15, Copay = 15,
+                Status = "1", ProfileOnly = "0", AutoRefill = "0", AutoRefillRequest = "0", PrintOnMar = "0", ControlClass = "1", RxStatus = "5", UserID = "1"
+            }.SaveRx().Rows[0]["RecordID"].ToString();
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuRefillReminder_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single();
+                Field<DateTimePicker>(form, "dtpTo").Value = DateTime.Today.AddDays(10);
+                Field<ComboBox>(form, "cmbPlan").SelectedValue = int.Parse(insurance);
+                Click(form, "btnGenReport_Click");
+                DataGridView summary = Field<DataGridView>(form, "dgvRequiredSummary");
+                int row = summary.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["PrescriberID"].Value.ToString() == prescriber).Index;
+                form.GetType().GetMethod("dgvRequiredSummary_CellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { summary, new DataGridViewCellEventArgs(summary.Columns["Prescriber"].Index, row) });
+                Assert.Empty(Messages);
+                Assert.Single(((DataTable)Field<DataGridView>(form, "dgvRequiredDetail").DataSource).Select("RecordId = " + rx));
+            }
+        }
+
+        /// <summary>
+        /// Reports > Auto Refill Report with Only PRN picked lists the auto refill Rx kept as PRN
+        /// in the patient's profile instead of an error.
+        /// </summary>
+        [Fact]
+        public void AutoRefillReportOfOnlyPrnListsThePrnRx()
+        {
+            string rx = SaveRx("AUTOPRN, PRU", null, "5", "1", DateTime.Today);
+            Rows("update rx_patientprofile set isPRN = 1 where rxid = @Rx", "@Rx", rx);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "autoRefillTransmittedReportToolStripMenuItem_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Field<ComboBox>(form, "cmbPRN").SelectedIndex = 2;
+                Click(form, "btnSearchRx_Click");
+                Assert.Empty(Messages);
+                string number = Rows("select RxPrintID from rx_process where recordid = @Rx", "@Rx", rx).Rows[0][0].ToString();
+                Assert.Equal("PRN", Field<DataGridView>(form, "dgvDisplayPrint").Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["Rx#"].Value) == number).Cells["PRN"].Value);
+            }
+        }
+
+        /// <summary>
+        /// Reports > Rx Status Report: after Get Status lists an Rx's fills, Get Status with the
+        /// Rx# box emptied says Invalid Rx#..!! and lists nothing for Export.
+        /// </summary>
+        [Fact]
+        public void RxStatusReportOfAnEmptyRxNumberListsNothing()
+        {
+            string rx = SaveRx("STATUSNONE, SAM", null, "5", "0", DateTime.Today);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "getRxStatusReportToolStripMenuItem_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Set(form, "txtGetRx", Rows("select RxSearchID from rx_process where recordid = @Rx", "@Rx", rx).Rows[0][0].ToString());
+                Click(form, "btnGetStatus_Click");
+                Assert.NotEqual(0, Field<DataGridView>(form, "dgvGetRx").Rows.Count);
+                Set(form, "txtGetRx", "");
+                Click(form, "btnGetStatus_Click");
+                Click(form, "btnExport_Click");
+                Assert.Equal(new[] { "Invalid Rx#..!!", "Record Not Found..!!" }, Messages);
+            }
+        }
     }
 }
