@@ -300,14 +300,14 @@ namespace BelmeRix
                     ColumnWidth(80, "IsPartialFill");
                 }
                 // SelectAllRecords is a comma list of RecordIDs that is applied once and then
-                // cleared; a value of one character or fewer is ignored. The check uses a
-                // substring match, so id "1" also matches inside "11".
+                // cleared; a value of one character or fewer is ignored. Each id is matched as a
+                // whole item of the list.
                 if (GlobalVariables.SelectAllRecords.Length > 1)
                 {
                     grdRxList.EndEdit();
                     foreach (DataGridViewRow Dr in grdRxList.Rows)
                     {
-                        if (GlobalData.GlobalVariables.SelectAllRecords.Contains(Dr.Cells["RecordID"].Value.ToString()))
+                        if (("," + GlobalData.GlobalVariables.SelectAllRecords + ",").Contains("," + Dr.Cells["RecordID"].Value.ToString() + ","))
                         {
                             Dr.Cells["Select"].Value = true;
 

@@ -759,8 +759,7 @@ namespace GARLADOR
 
         /// <summary>
         /// Loads the queue for the application's current date. The date is sent as a
-        /// culture-dependent short date string. An empty result leaves the grid's existing rows and
-        /// columns untouched.
+        /// culture-dependent short date string. An empty result empties the grid.
         /// </summary>
         private void BindRefillRx()
         {
@@ -774,6 +773,10 @@ namespace GARLADOR
                 {
                     dgvList.DataSource = dt;
                     SetAutomaticColumnWidth();
+                }
+                else
+                {
+                    dgvList.DataSource = null;
                 }
             }
             catch (Exception ex)

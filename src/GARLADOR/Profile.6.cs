@@ -193,9 +193,8 @@ namespace GARLADOR
                         dgvPatient.Rows[rowindex].Cells["Select"].Value = false;
                         dgvPatient.Rows[rowindex].Cells["select"].Style.BackColor = ClsGeneral.GridSNoEmptyColor;
                         dgvPatient.Rows[rowindex].Cells["SNo"].Style.BackColor = ClsGeneral.GridSNoEmptyColor;
-                        // The ID text is removed but its comma stays behind, for example "5,12,"
-                        // becomes ",12,". CorrectIDS drops the empty pieces.
-                        AllPagesSelectedRx = AllPagesSelectedRx.Replace(dgvPatient.Rows[rowindex].Cells["RecordID"].Value.ToString(), "");
+                        // The ID is removed as a whole item, for example "5,12," becomes "12,".
+                        AllPagesSelectedRx = string.Join(",", Array.FindAll(AllPagesSelectedRx.Split(','), id => id != dgvPatient.Rows[rowindex].Cells["RecordID"].Value.ToString()));
                     }
                 }
             }
@@ -419,8 +418,12 @@ namespace GARLADOR
                 string tempSNo = "," + txtSNo.Text.Trim() + ",";
                 foreach (DataGridViewRow gr in dgvPatient.Rows)
                 {
+                    // The list of ticked Rxs (which the buttons read) follows these ticks too.
+                    string rid = gr.Cells["RecordID"].Value.ToString();
+                    AllPagesSelectedRx = string.Join(",", Array.FindAll(AllPagesSelectedRx.Split(','), id => id != rid));
                     if (tempSNo.Contains("," + gr.Cells["SNo"].Value.ToString() + ","))
                     {
+                        AllPagesSelectedRx += rid + ",";
                         gr.Selected = true;
                         gr.Cells["Select"].Value = true;
                         gr.Cells["select"].Style.BackColor = ClsGeneral.GridSNoColor;

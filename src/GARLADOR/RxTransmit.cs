@@ -525,8 +525,8 @@ namespace GARLADOR
                     }
                     // SelectAllRecords holds the RecordIDs from the last transmit click. After a
                     // rebind, rows whose RecordID appears in that string are re-checked and the
-                    // string is cleared, so the restore happens once. Contains is a substring
-                    // test, so RecordID 1 also matches a stored "12".
+                    // string is cleared, so the restore happens once. Each RecordID is matched as a
+                    // whole item of the list.
                     if (GlobalData.GlobalVariables.SelectAllRecords.Length > 1)
                     {
 
@@ -534,7 +534,7 @@ namespace GARLADOR
 
                         foreach (DataGridViewRow dgr in grdRxList.Rows)
                         {
-                            if (GlobalData.GlobalVariables.SelectAllRecords.Contains(dgr.Cells["RecordID"].Value.ToString()))
+                            if (("," + GlobalData.GlobalVariables.SelectAllRecords + ",").Contains("," + dgr.Cells["RecordID"].Value.ToString() + ","))
                             {
                                 dgr.Cells["Select"].Value = true;
                             }

@@ -789,9 +789,7 @@ namespace GARLADOR
             }
             else
             {
-                // The full comma-separated selection is published globally before any single Rx is
-                // transmitted.
-                GlobalData.GlobalVariables.SelectAllRecords = selectedRecord;
+                // (SelectAllRecords is for the Transmit Q's own queue ids, not these Rx ids.)
                 foreach (string rxID in selectedRecord.Split(','))
                 {
                     // Each selected id is checked on its own. A status of 0 (or null, through

@@ -187,10 +187,8 @@ namespace GARLADOR
                         dgvPatient.Rows[e.RowIndex].Cells["SNo"].Style.BackColor = ClsGeneral.GridSNoEmptyColor;
                         dgvPatient.Rows[e.RowIndex].Cells["select"].Style.SelectionBackColor = ClsGeneral.GridSNoEmptyColor;
                         dgvPatient.Rows[e.RowIndex].Cells["SNo"].Style.SelectionBackColor = ClsGeneral.GridSNoEmptyColor;
-                        // Deselecting removes the ID by plain substring replace, leaving its
-                        // comma. Removing "1" from "1,12," also cuts the "1" inside "12", giving
-                        // ",2,". The list therefore goes through CorrectIDS before use.
-                        AllPagesSelectedRx = AllPagesSelectedRx.Replace(dgvPatient.Rows[e.RowIndex].Cells["RecordID"].Value.ToString(), "");
+                        // Deselecting removes the ID as a whole item (every time it was added).
+                        AllPagesSelectedRx = string.Join(",", Array.FindAll(AllPagesSelectedRx.Split(','), id => id != dgvPatient.Rows[e.RowIndex].Cells["RecordID"].Value.ToString()));
                     }
                     txtSNo.Focus();
                     txtSNo.Select();
@@ -275,9 +273,8 @@ namespace GARLADOR
                 foreach (DataGridViewRow dgv in dgvPatient.Rows)
                 {
                     dgv.Cells["Select"].Value = true;
-                    // Selecting all appends every row's ID without clearing AllPagesSelectedRx
-                    // first, so IDs already selected appear twice.
-                    AllPagesSelectedRx = AllPagesSelectedRx + dgv.Cells["RecordID"].Value.ToString() + ",";
+                    // Selecting all adds every row's ID once: one already listed is not added again.
+                    AllPagesSelectedRx = string.Join(",", Array.FindAll(AllPagesSelectedRx.Split(','), id => id != dgv.Cells["RecordID"].Value.ToString())) + dgv.Cells["RecordID"].Value.ToString() + ",";
                     dgv.Cells["select"].Style.BackColor = ClsGeneral.GridSNoColor;
                     dgv.Cells["SNo"].Style.BackColor = ClsGeneral.GridSNoColor;
                 }

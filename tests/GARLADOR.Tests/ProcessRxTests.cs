@@ -840,5 +840,281 @@ namespace GARLADOR.Tests
             Assert.Equal("DC BY MD", Rows("select reason from rx_process where recordid = @ID", "@ID", int.Parse(second)).Rows[0][0].ToString());
             Assert.Equal("1", Rows("select status from rx_process where recordid = @ID", "@ID", int.Parse(first)).Rows[0][0].ToString());
         }
+
+        /// <summary>
+        /// Display Profile: of two Rxs of a patient whose record ids hold one another (1 and 10),
+        /// the first ticked, the second ticked and the first unticked: Edit opens the second (it
+        /// said "Rx not found", the first's id cut out of the second's).
+        /// </summary>
+        [Fact]
+        public void ProfileEditsTheRxLeftTickedWhenAnotherIsUnticked()
+        {
+            string[] m = Masters("NESTID, NED");
+            Rows("update rx_patient set Gender = 0 where recordid = @P", "@P", int.Parse(m[0]));
+            using (ProcessRx window = OpenWindow())
+            {
+                string first = EnterRx(window, m[0], m[1], m[2]);
+                // record ids skipped until the next one holds the first's
+                int next = int.Parse(Insert("insert into rx_process (patientid) values (-1)")) + 1, id = next;
+                while (!id.ToString().Contains(first))
+                    id++;
+                Rows("declare @i int = 0 while @i < @N begin insert into rx_process (patientid) values (-1) set @i = @i + 1 end delete from rx_process where patientid = -1", "@N", id - next);
+                string second = EnterRx(window, m[0], m[1], m[2]);
+                Assert.Contains(first, second);
+                profile form = ClaimScreensTests.SearchedProfile(window, "NESTID");
+                DataGridView grid = Field<DataGridView>(form, "dgvPatient");
+                foreach (string rx in new[] { first, second, first })
+                    ClickCell(grid, "DrugName", grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordId"].Value.ToString() == rx).Index);
+                Click(form, "btnEdit_Click_1");
+                Assert.Empty(Messages);
+                Assert.Equal(second, Field(window, "RxRecordID"));
+                Assert.Equal("Edit", Field(window, "RxMode"));
+            }
+        }
+
+        /// <summary>
+        /// Refill Queue open with the one Rx due on auto refill; the Rx refilled on Refill (Quick
+        /// Refill) and Refill closed: the queue shown again lists no Rx (it kept the refilled one).
+        /// </summary>
+        [Fact]
+        public void RefillQueueShownAgainDropsTheRxRefilledMeanwhile()
+        {
+            string[] m = Masters("DUEONCE, DOT");
+            Rows("update rx_patient set Gender = 0 where recordid = @P", "@P", int.Parse(m[0]));
+            using (ProcessRx form = OpenWindow())
+            {
+                string rx = EnterRx(form, m[0], m[1], m[2], true);
+                Call(form, "btnEdit_Click", form, EventArgs.Empty);
+                ((CheckBox)Field(form, "chkAutoRefill")).Checked = true;
+                Call(form, "btnSaveRx_Click", form, EventArgs.Empty);
+                Rows("update rx_process set fill_date = fill_date - 31, due_date = due_date - 31 where recordid = @Rx", "@Rx", int.Parse(rx));
+                Call(form, "autoRefillQToolStripMenuItem_Click", form, EventArgs.Empty);
+                Panel screens = (Panel)Field(form, "panel___Container");
+                DataGridView queue = Field<DataGridView>(screens.Controls.OfType<AutomaticRefillQueue>().Single(), "dgvList");
+                Assert.Contains(queue.Rows.Cast<DataGridViewRow>(), r => r.Cells["RecordId"].Value.ToString() == rx);
+
+                Call(form, "refillToolStripMenuItem_Click", form, EventArgs.Empty);
+                Refills refill = screens.Controls.OfType<Refills>().Single();
+                Field<CheckBox>(refill, "chkSearchByRxID").Checked = false;
+                Field<SearchCombo>(refill, "txtPName").TextBox1.Text = "DUEONCE, DOT";
+                Field<SearchCombo>(refill, "txtPName").Tag = m[0];
+                Click(refill, "btnSearch_Click");
+                Field<DataGridView>(refill, "dgvPatient").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordID"].Value.ToString() == rx).Cells["Select"].Value = true;
+                Click(refill, "btnQuickRefill_Click");
+                Click(refill, "btnCancel_Click_1");
+                Assert.Equal(2, Rows("select * from rx_process where parentrxid = @Rx", "@Rx", int.Parse(rx)).Rows.Count);
+                Assert.DoesNotContain(queue.Rows.Cast<DataGridViewRow>(), r => r.Cells["RecordId"].Value.ToString() == rx);
+            }
+        }
+
+        /// <summary>
+        /// SureScriptMessages (Migrated): the migrated messages of Rx# N-0, searched as N-0, are
+        /// those of Rx N only (the messages of Rx# N0-0 were listed too, N-0 read as group N0).
+        /// </summary>
+        [Fact]
+        public void MigratedMessagesSearchedByRxNumberAreOnlyThatRxs()
+        {
+            string[] m = Masters("MIGRATED, MIA");
+            long group = Convert.ToInt64(Rows("select isnull(max(convert(bigint, rxgroupid)), 0) + 1 from rx_process").Rows[0][0]);
+            string[] rx = new string[2];
+            for (int i = 0; i < 2; i++)
+            {
+                long g = i == 0 ? group : group * 10;
+                rx[i] = Insert("insert into rx_process (patientid, drugid, prescriberid, rxgroupid, RxPrintID, RxSearchID, parentrxid, fill_date, status) values (@P, @D, @Pr, @G, @No, @S, 0, getdate(), 1)",
+                    "@P", int.Parse(m[0]), "@D", int.Parse(m[2]), "@Pr", int.Parse(m[1]), "@G", g.ToString(), "@No", g + "-0", "@S", g * 10);
+                Insert("insert into Rx_MigrateSureScript (MessageData, MessageType, RxRecordID, SentDate) values ('<Message/>', 'NewRx', @R, getdate())", "@R", int.Parse(rx[i]));
+            }
+            GlobalVariables.RxID = "";
+            try
+            {
+                using (ProcessRx form = OpenWindow())
+                {
+                    Call(form, "rxKeySureScriptMessageToolStripMenuItem_Click", form, EventArgs.Empty);
+                    Form list = ((Panel)Field(form, "panel___Container")).Controls.OfType<BelmeRix.RxProcess.RxKey_SureScriptMessage>().Single();
+                    Set(list, "txtSearchRx", group + "-0");
+                    Click(list, "btnSearchRx_Click");
+                    Assert.Equal(new[] { group + "-0" }, Field<DataGridView>(list, "dgvMessageList").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["RxPrintID"].Value.ToString()));
+                }
+            }
+            finally
+            {
+                Rows("delete from Rx_MigrateSureScript where RxRecordID in (@A, @B); delete from rx_process where recordid in (@A, @B)", "@A", int.Parse(rx[0]), "@B", int.Parse(rx[1]));
+            }
+        }
+
+        /// <summary>
+        /// Product Verfication/Batch Scan: the label of Rx# N-0 scanned lists Rx N-0 (it listed
+        /// Rx N0-0, the dash dropped and N0 taken as an Rx's group).
+        /// </summary>
+        [Fact]
+        public void ProductVerificationListsTheRxOfTheLabelScanned()
+        {
+            string[] m = Masters("LABELLED, LOU");
+            long group = Convert.ToInt64(Rows("select isnull(max(convert(bigint, rxgroupid)), 0) + 1 from rx_process").Rows[0][0]);
+            string[] rx = new string[2];
+            for (int i = 0; i < 2; i++)
+            {
+                long g = i == 0 ? group : group * 10;
+                rx[i] = Insert("insert into rx_process (patientid, drugid, prescriberid, rxgroupid, RxPrintID, RxSearchID, Barcode, parentrxid, fill_date, status) values (@P, @D, @Pr, @G, @No, @S, @No, 0, getdate(), 1)",
+                    "@P", int.Parse(m[0]), "@D", int.Parse(m[2]), "@Pr", int.Parse(m[1]), "@G", g.ToString(), "@No", g + "-0", "@S", g * 10);
+            }
+            try
+            {
+                using (ProcessRx form = OpenWindow())
+                {
+                    Call(form, "productVerficationToolStripMenuItem_Click", form, EventArgs.Empty);
+                    Form scan = ((Panel)Field(form, "panel___Container")).Controls.OfType<BelmeRix.RxProcess.Rx_ProductBarcodeMatch>().Single();
+                    Set(scan, "txtbarcode", group + "-0");
+                    Click(scan, "btnSearch_Click");
+                    Assert.Equal(new[] { group + "-0" }, Field<DataGridView>(scan, "dgvRx").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Rx#"].Value.ToString()));
+                }
+            }
+            finally
+            {
+                Rows("delete from rx_process where recordid in (@A, @B)", "@A", int.Parse(rx[0]), "@B", int.Parse(rx[1]));
+            }
+        }
+
+        /// <summary>
+        /// Display Profile: one Rx ticked with a click, then the other's serial number typed in the
+        /// S.No box with Enter (which ticks only that one): Edit opens the Rx typed (it opened the
+        /// one clicked before, now unticked).
+        /// </summary>
+        [Fact]
+        public void ProfileEditsTheRxTickedBySerialNumberNotTheOneClickedBefore()
+        {
+            string[] m = Masters("SERIAL, SID");
+            Rows("update rx_patient set Gender = 0 where recordid = @P", "@P", int.Parse(m[0]));
+            using (ProcessRx window = OpenWindow())
+            {
+                string clicked = EnterRx(window, m[0], m[1], m[2]);
+                string typed = EnterRx(window, m[0], m[1], m[2]);
+                profile form = ClaimScreensTests.SearchedProfile(window, "SERIAL");
+                DataGridView grid = Field<DataGridView>(form, "dgvPatient");
+                ClickCell(grid, "DrugName", grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordId"].Value.ToString() == clicked).Index);
+                TextBox serial = Field<TextBox>(form, "txtSNo");
+                serial.Text = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordId"].Value.ToString() == typed).Cells["SNo"].Value.ToString();
+                typeof(profile).GetMethod("txtSNo_KeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { serial, new KeyPressEventArgs('\r') });
+                Click(form, "btnEdit_Click_1");
+                Assert.Equal(typed, Field(window, "RxRecordID"));
+                Assert.Equal("Edit", Field(window, "RxMode"));
+            }
+        }
+
+        /// <summary>
+        /// Transmit Q: of two Rxs waiting, the one whose queue id holds the other's (N and N0)
+        /// ticked and transmitted, its response closed: the other Rx is left unticked in the list
+        /// reloaded (it was ticked, its id found inside the one sent; the next Transmit sent it).
+        /// </summary>
+        [Fact]
+        public void TransmitQTicksNoOtherRxAfterTheRxSent()
+        {
+            System.Diagnostics.Process claimSwitch = ClaimScreensTests.StartClaimSwitch();
+            try
+            {
+                string other = ClaimScreensTests.QueuedRx("TICKLESS");
+                string first = Rows("select recordid from TransmissionLog where RxID = @R", "@R", int.Parse(other)).Rows[0][0].ToString();
+                // queue ids skipped until the next one holds the first's
+                int next = int.Parse(Insert("insert into TransmissionLog (RxID, Status) values (0, 2)")) + 1, id = next;
+                while (!id.ToString().Contains(first))
+                    id++;
+                Rows("declare @i int = 0 while @i < @N begin insert into TransmissionLog (RxID, Status) values (0, 2) set @i = @i + 1 end delete from TransmissionLog where RxID = 0", "@N", id - next);
+                string sent = ClaimScreensTests.QueuedRx("TICKSENT");
+                Assert.Contains(first, Rows("select recordid from TransmissionLog where RxID = @R", "@R", int.Parse(sent)).Rows[0][0].ToString());
+                using (ProcessRx form = OpenWindow())
+                {
+                    Call(form, "transmitQToolStripMenuItem_Click", form, EventArgs.Empty);
+                    RxTransmit queue = ((Panel)Field(form, "panel___Container")).Controls.OfType<RxTransmit>().Single();
+                    DataGridView list = Field<DataGridView>(queue, "grdRxList");
+                    foreach (DataGridViewRow r in list.Rows)
+                        r.Cells["Select"].Value = r.Cells["RxID"].Value.ToString() == sent;
+                    queue.btnTransmit_Click(null, EventArgs.Empty);
+                    Assert.Equal(1, Rows("select * from Rx_ClaimTransmission where rxid = @R and IsClaimAccepted = 1", "@R", int.Parse(sent)).Rows.Count);
+                    // the claim's response closed: the queue shows again, reloaded
+                    Click(((Panel)Field(form, "panel___Container")).Controls.OfType<ShowResponse2>().Single(), "btnClose_Click");
+                    Assert.DoesNotContain(list.Rows.Cast<DataGridViewRow>(), r => r.Cells["RxID"].Value.ToString() == sent);
+                    Assert.False(Convert.ToBoolean(list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RxID"].Value.ToString() == other).Cells["Select"].Value));
+                }
+            }
+            finally
+            {
+                claimSwitch.Kill();
+            }
+        }
+
+        /// <summary>
+        /// Unbilled Rejected Q: two unbilled Rxs ticked and transmitted; then the Transmit Q opened
+        /// lists an Rx waiting whose queue id is one of their Rx record ids: it is not ticked (the
+        /// record ids sent were taken for queue ids to tick again, and Transmit would send it).
+        /// </summary>
+        [Fact]
+        public void TransmitQOpenedAfterUnbilledRxsSentHasNothingTicked()
+        {
+            System.Diagnostics.Process claimSwitch = ClaimScreensTests.StartClaimSwitch();
+            try
+            {
+                string[] unbilled = { ClaimScreensTests.QueuedRx("UNBILLONE"), ClaimScreensTests.QueuedRx("UNBILLTWO") };
+                int next = int.Parse(Insert("insert into TransmissionLog (RxID, Status) values (0, 2)")) + 1;
+                if (next > int.Parse(unbilled[1]))
+                {
+                    // record ids skipped past the queue's
+                    int rxNext = int.Parse(Insert("insert into rx_process (patientid) values (-1)")) + 1;
+                    Rows("declare @i int = 0 while @i < @N begin insert into rx_process (patientid) values (-1) set @i = @i + 1 end delete from rx_process where patientid = -1", "@N", next + 5 - rxNext);
+                    unbilled[1] = ClaimScreensTests.QueuedRx("UNBILLTWO");
+                    next = int.Parse(Insert("insert into TransmissionLog (RxID, Status) values (0, 2)")) + 1;
+                }
+                // queue ids skipped up to the second unbilled Rx's record id
+                Rows("declare @i int = 0 while @i < @N begin insert into TransmissionLog (RxID, Status) values (0, 2) set @i = @i + 1 end delete from TransmissionLog where RxID = 0", "@N", int.Parse(unbilled[1]) - next);
+                string waiting = ClaimScreensTests.QueuedRx("UNBILLWAIT");
+                Assert.Equal(unbilled[1], Rows("select recordid from TransmissionLog where RxID = @R", "@R", int.Parse(waiting)).Rows[0][0].ToString());
+                foreach (string rx in unbilled)
+                    Rows("update rx_process set rxstatus = 7, Rx_Origin = 1, siginfo = 'TAKE 1 DAILY' where recordid = @R; delete from TransmissionLog where RxID = @R", "@R", int.Parse(rx));
+                using (ProcessRx form = OpenWindow())
+                {
+                    Call(form, "unbilledRejectedQToolStripMenuItem1_Click", form, EventArgs.Empty);
+                    Panel screens = (Panel)Field(form, "panel___Container");
+                    UnbilledRejQ queue = screens.Controls.OfType<UnbilledRejQ>().Single();
+                    Click(queue, "btnGenReport_Click");
+                    foreach (DataGridViewRow r in Field<DataGridView>(queue, "dgvSearch").Rows)
+                        r.Cells["select"].Value = unbilled.Contains(r.Cells["recordid"].Value.ToString());
+                    Click(queue, "btnTransmit_Click");
+                    Assert.Equal(2, Rows("select * from Rx_ClaimTransmission where rxid in (@A, @B) and IsClaimAccepted = 1", "@A", int.Parse(unbilled[0]), "@B", int.Parse(unbilled[1])).Rows.Count);
+                    foreach (ShowResponse2 response in screens.Controls.OfType<ShowResponse2>().ToArray())
+                        Click(response, "btnClose_Click");
+
+                    Call(form, "transmitQToolStripMenuItem_Click", form, EventArgs.Empty);
+                    DataGridView list = Field<DataGridView>(screens.Controls.OfType<RxTransmit>().First(), "grdRxList");
+                    Assert.False(Convert.ToBoolean(list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RxID"].Value.ToString() == waiting).Cells["Select"].Value));
+                }
+            }
+            finally
+            {
+                claimSwitch.Kill();
+            }
+        }
+
+        /// <summary>
+        /// Display Profile: one Rx ticked with a click, then Select All, then Quick Refill: each Rx
+        /// is refilled once (the one clicked was refilled twice, listed twice as ticked).
+        /// </summary>
+        [Fact]
+        public void ProfileQuickRefillAfterSelectAllRefillsEachRxOnce()
+        {
+            string[] m = Masters("ONCEEACH, OWEN");
+            Rows("update rx_patient set Gender = 0 where recordid = @P", "@P", int.Parse(m[0]));
+            GlobalVariables.UserRID = Rows("select RecordID from rx_user where UserID = 'admin'").Rows[0][0].ToString();
+            using (ProcessRx window = OpenWindow())
+            {
+                string[] rx = { EnterRx(window, m[0], m[1], m[2]), EnterRx(window, m[0], m[1], m[2]) };
+                Rows("update rx_process set fill_date = fill_date - 40, due_date = due_date - 40 where patientid = @P", "@P", int.Parse(m[0]));
+                profile form = ClaimScreensTests.SearchedProfile(window, "ONCEEACH");
+                DataGridView grid = Field<DataGridView>(form, "dgvPatient");
+                ClickCell(grid, "DrugName", grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordId"].Value.ToString() == rx[0]).Index);
+                Click(form, "button2_Click");
+                Click(form, "btnQuickRefill_Click");
+                foreach (string id in rx)
+                    Assert.Equal(2, Rows("select * from rx_process where parentrxid = @Rx", "@Rx", int.Parse(id)).Rows.Count);
+            }
+        }
     }
 }

@@ -101,18 +101,20 @@ namespace BelmeRix.RxProcess
         {
             try
             {
-                long rxNumber;
-                // Dashes are dropped first, so "12-345" searches 12345. Any other non-numeric text
+                long rxNumber, rxGroup;
+                // Dashes are dropped first, so "12-345" searches 12345 as a search number; the
+                // group is the part before the dash (12), not 12345. Any other non-numeric text
                 // stops here.
                 if (!long.TryParse(txtSearchRx.Text.Replace("-", "").Trim(), out rxNumber))
                 {
                     v.MsgBox("No Records Found");
                     return;
                 }
+                long.TryParse(txtSearchRx.Text.Split('-')[0].Trim(), out rxGroup);
                 // Uses the same column list as the second result set in Load, with the typed
                 // number in place of @id. DgvHisWidth depends on these aliases, so change both
                 // queries together.
-                DataTable dt = DB.GetData("select row_number() over (order by SENTDATE DESC) as 'SNo',ss.recordID,ss.MessageType, RX.RxPrintID,rx.[Patient Name] Patient, rx.Drug_Name Drug ,rx.Fill_Date FillDate,rx2.RxPrintID Rx#Refill,ss.SentDate,ss.ReceivedDate,ss.MessageData ,'View' as'View'  ,rx.rxsearchid,rx.rxgroupid FROM dbo.Rx_MigrateSureScript AS ss INNER JOIN dbo.RXV_RxProcessing AS rx ON ss.RxRecordID= rx.RecordID  left join RX_Process rx2 on ss.RXRefillID = rx2.RecordID where ss.RxRecordID in(select recordID from RX_Process where RxGroupID=" + rxNumber + " )  or ss.RxRecordID in(select recordid from rx_process where RxGroupID in (select RxGroupID from RX_Process where RxSearchID=" + rxNumber + ")) order by ss.SentDate desc;");
+                DataTable dt = DB.GetData("select row_number() over (order by SENTDATE DESC) as 'SNo',ss.recordID,ss.MessageType, RX.RxPrintID,rx.[Patient Name] Patient, rx.Drug_Name Drug ,rx.Fill_Date FillDate,rx2.RxPrintID Rx#Refill,ss.SentDate,ss.ReceivedDate,ss.MessageData ,'View' as'View'  ,rx.rxsearchid,rx.rxgroupid FROM dbo.Rx_MigrateSureScript AS ss INNER JOIN dbo.RXV_RxProcessing AS rx ON ss.RxRecordID= rx.RecordID  left join RX_Process rx2 on ss.RXRefillID = rx2.RecordID where ss.RxRecordID in(select recordID from RX_Process where RxGroupID=" + rxGroup + " )  or ss.RxRecordID in(select recordid from rx_process where RxGroupID in (select RxGroupID from RX_Process where RxSearchID=" + rxNumber + ")) order by ss.SentDate desc;");
 
                 if (dt.Rows.Count > 0)
                 {

@@ -83,7 +83,9 @@ namespace BelmeRix.RxProcess
 
                 if (txtbarcode.Text.Trim() != "")
                 {
-                    string qry = " Select Top 1 1 SNo, RecordID, RxPrintID Rx#, convert(varchar(20),fill_date,101) FillDate, PatientName Patient,Drug_name Drug, dbo.FormatNDC(ndc_productid) NDC, PrescriberName Prescriber,[Plan],'Pending' Status, DrugID  from rxv_process where barcode='" + txtbarcode.Text.Replace("-", "").Replace("'", "''") + "' or rxsearchid='" + txtbarcode.Text.Replace("-", "").Replace("'", "''") + "'   or rxgroupid='" + txtbarcode.Text.Replace("-", "").Replace("'", "''") + "' order by recordid desc ;";
+                    // A label's Rx# (N-0) is that fill, found by its search number: read as a
+                    // group it would be Rx N0.
+                    string qry = " Select Top 1 1 SNo, RecordID, RxPrintID Rx#, convert(varchar(20),fill_date,101) FillDate, PatientName Patient,Drug_name Drug, dbo.FormatNDC(ndc_productid) NDC, PrescriberName Prescriber,[Plan],'Pending' Status, DrugID  from rxv_process where barcode='" + txtbarcode.Text.Replace("-", "").Replace("'", "''") + "' or rxsearchid='" + txtbarcode.Text.Replace("-", "").Replace("'", "''") + "'   or rxgroupid='" + (txtbarcode.Text.Contains("-") ? "" : txtbarcode.Text.Replace("'", "''")) + "' order by recordid desc ;";
                     
 
                     DataTable dtRx = DB.GetData(qry);
