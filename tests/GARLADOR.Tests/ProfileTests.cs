@@ -486,5 +486,38 @@ namespace GARLADOR.Tests
                 Assert.Equal(merged.ToString(), grid.Rows[1].Cells["RecordId"].Value.ToString());
             }
         }
+
+        /// <summary>
+        /// File > Patient > Patient File, a new patient's allergies listed sorted by the Allergy
+        /// column (as a click on its header sorts them): Remove Allergy of the row picked removes
+        /// that allergy, not the one that stood in its place before the sort.
+        /// </summary>
+        [Fact]
+        public void PatientScreenRemovesThePickedAllergyOfASortedList()
+        {
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "patientToolStripMenuItem_Click");
+                Form patient = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.Administration.Patient>().Single();
+                Set(patient, "txtLName", "Allersort");
+                Set(patient, "txtFName", "Al");
+                Field<DateTimePicker>(patient, "dtpDOB").Value = new DateTime(1957, 8, 9);
+                foreach (string allergy in new[] { "zinc", "aspirin" })
+                {
+                    Set(patient, "txtAllergy", allergy);
+                    Click(patient, "btnAddAllergy_Click");
+                }
+                DataGridView grid = Field<DataGridView>(patient, "dgvAllergy");
+                grid.Sort(grid.Columns["AlergyText"], System.ComponentModel.ListSortDirection.Ascending);
+                grid.CurrentCell = grid.Rows[0].Cells["AlergyText"];
+                Click(patient, "btnRemoveAllergy_Click");
+                Click(patient, "btnSave_Click");
+            }
+            int patientId = Scalar("select RecordID from rx_patient where LName = 'ALLERSORT'");
+            Assert.Equal("ZINC", new Patients().ListAllergy(patientId).Rows.Cast<DataRow>().Single()["AlergyText"].ToString());
+        }
     }
 }

@@ -449,7 +449,7 @@ namespace BelmeRix.Administration
                     Validation.v.MsgBox("Select an allergy to remove.");
                     return;
                 }
-                dtAllergy.Rows.RemoveAt(dgvAllergy.CurrentRow.Index);
+                dtAllergy.Rows.Remove(((DataRowView)dgvAllergy.CurrentRow.DataBoundItem).Row);
             }
             catch (Exception ex)
             {
