@@ -519,5 +519,56 @@ namespace GARLADOR.Tests
             int patientId = Scalar("select RecordID from rx_patient where LName = 'ALLERSORT'");
             Assert.Equal("ZINC", new Patients().ListAllergy(patientId).Rows.Cast<DataRow>().Single()["AlergyText"].ToString());
         }
+
+        /// <summary>
+        /// File > Patient > Patient File, a patient's plan opened with Edit Plan and another
+        /// insurance plan picked in its Plan box, saved: the patient's plans list that plan, and
+        /// the plan opened again shows it with its BIN, not the plan first saved.
+        /// </summary>
+        [Fact]
+        public void PatientPlanEditedToAnotherPlanKeepsThePlanPicked()
+        {
+            DB.GetData("insert into rx_insurance (PlanCode, PlanName, Plan_Bin, Processor_Control, Status) values ('SWAPONE', 'SWAP ONE', '610101', 'SW1', 1); " +
+                "insert into rx_insurance (PlanCode, PlanName, Plan_Bin, Processor_Control, Status) values ('SWAPTWO', 'SWAP TWO', '610202', 'SW2', 1)");
+            using (Login login = new Login(DateTime.Now))
+            {
+                typeof(Login).GetMethod("LoadInsurance", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(login, null);
+            }
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            string reopened = null;
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "patientToolStripMenuItem_Click");
+                Form patient = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.Administration.Patient>().Single();
+                Set(patient, "txtLName", "Planswap");
+                Set(patient, "txtFName", "Sam");
+                Field<DateTimePicker>(patient, "dtpDOB").Value = new DateTime(1959, 9, 10);
+                Click(patient, "btnSave_Click");
+                foreach (var step in new[] { Tuple.Create("btnAddPlan_Click", "SWAPO"), Tuple.Create("btnEditPlan_Click", "SWAPT"), Tuple.Create("btnEditPlan_Click", "") })
+                {
+                    AdminTests.WithDialog<BelmeRix.InsurancePlan.PatientPlan>(d =>
+                    {
+                        GARLADOR.Controls.SearchCombo box = Field<GARLADOR.Controls.SearchCombo>(d, "txtInsPlan");
+                        if (step.Item2 == "")
+                        {
+                            reopened = box.TextBox1.Text + " " + Field<TextBox>(d, "txtInsBIN").Text;
+                            d.Close();
+                            return;
+                        }
+                        box.TextBox1.Text = step.Item2;
+                        Application.DoEvents();
+                        typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box.TextBox1, new object[] { new KeyPressEventArgs('\r') });
+                        Set(d, "txtCardID", "SWAPCARD");
+                        Click(d, "btnPSave_Click");
+                    }, () => Click(patient, step.Item1));
+                }
+                DataGridViewRow plan = Field<DataGridView>(patient, "dgvPlans").Rows.Cast<DataGridViewRow>().Single();
+                Assert.Equal("SWAPTWO 610202", plan.Cells["Plan"].Value + " " + plan.Cells["BIN"].Value);
+            }
+            Assert.Equal("SWAPTWO 610202", reopened);
+            Assert.Equal("Patient Plan update successfully.", Messages.Last());
+        }
     }
 }

@@ -796,6 +796,11 @@ namespace BelmeRix.InsurancePlan
                                         + "ModifiedBy='" + GlobalVariables.LoggedInUserID + "',"
                                         + "PlanName='" + txtInsPlan.TextBox1.Text.Replace("'","''").ToUpper().Trim() + "' "
                                         + "where Recordid='" + PatientPlanRecordid.Replace("'","''") + "'");
+                        // the plan picked, which the update above leaves as it was
+                        System.Data.SqlClient.SqlCommand plan = new System.Data.SqlClient.SqlCommand("update RX_InsurancePlan set Plan_ID = @Plan_ID where Recordid = @Recordid");
+                        plan.Parameters.AddWithValue("@Plan_ID", Convert.ToInt32(txtInsPlan.Tag.ToString().Trim()));
+                        plan.Parameters.AddWithValue("@Recordid", Convert.ToInt32(PatientPlanRecordid.Trim()));
+                        GARLADOR.BLL.DB.GetData(plan);
                         GARLADOR.Validation.v.MsgBox("Patient Plan update successfully.");
                         
 
