@@ -963,8 +963,7 @@ namespace GARLADOR
             }
             else
             {
-                // The whole checked list is stored globally before each Rx is sent one at a time.
-                GlobalData.GlobalVariables.SelectAllRecords = selectedRecord;
+                // (SelectAllRecords is for the Transmit Q's own queue ids, not these Rx ids.)
                 foreach(string rxids in selectedRecord.Split(','))
                 {
                     long rxNumber;

@@ -1116,5 +1116,54 @@ namespace GARLADOR.Tests
                     Assert.Equal(2, Rows("select * from rx_process where parentrxid = @Rx", "@Rx", int.Parse(id)).Rows.Count);
             }
         }
+
+        /// <summary>
+        /// Reports > Rx Reports > Hold Prescription log: two held Rxs ticked and transmitted; then
+        /// the Transmit Q opened lists an Rx waiting whose queue id is one of their Rx record ids:
+        /// it is not ticked (the Rx ids sent were taken for queue ids to tick again).
+        /// </summary>
+        [Fact]
+        public void TransmitQOpenedAfterHeldRxsSentHasNothingTicked()
+        {
+            System.Diagnostics.Process claimSwitch = ClaimScreensTests.StartClaimSwitch();
+            try
+            {
+                string[] held = { ClaimScreensTests.QueuedRx("HOLDLOGONE"), ClaimScreensTests.QueuedRx("HOLDLOGTWO") };
+                int next = int.Parse(Insert("insert into TransmissionLog (RxID, Status) values (0, 2)")) + 1;
+                if (next > int.Parse(held[1]))
+                {
+                    int rxNext = int.Parse(Insert("insert into rx_process (patientid) values (-1)")) + 1;
+                    Rows("declare @i int = 0 while @i < @N begin insert into rx_process (patientid) values (-1) set @i = @i + 1 end delete from rx_process where patientid = -1", "@N", next + 5 - rxNext);
+                    held[1] = ClaimScreensTests.QueuedRx("HOLDLOGTWO");
+                    next = int.Parse(Insert("insert into TransmissionLog (RxID, Status) values (0, 2)")) + 1;
+                }
+                Rows("declare @i int = 0 while @i < @N begin insert into TransmissionLog (RxID, Status) values (0, 2) set @i = @i + 1 end delete from TransmissionLog where RxID = 0", "@N", int.Parse(held[1]) - next);
+                string waiting = ClaimScreensTests.QueuedRx("HOLDLOGWAIT");
+                Assert.Equal(held[1], Rows("select recordid from TransmissionLog where RxID = @R", "@R", int.Parse(waiting)).Rows[0][0].ToString());
+                foreach (string rx in held)
+                    Rows("update rx_process set rxstatus = 6, Rx_Origin = 1, siginfo = 'TAKE 1 DAILY' where recordid = @R; delete from TransmissionLog where RxID = @R", "@R", int.Parse(rx));
+                using (ProcessRx form = OpenWindow())
+                {
+                    Call(form, "tlstripMenuUnbilledPrescriptionLog_Click", form, EventArgs.Empty);
+                    Panel screens = (Panel)Field(form, "panel___Container");
+                    UnbilledPrescriptionLog log = screens.Controls.OfType<UnbilledPrescriptionLog>().Single();
+                    Click(log, "btnGenReport_Click");
+                    foreach (DataGridViewRow r in Field<DataGridView>(log, "dgvSearch").Rows)
+                        r.Cells["select"].Value = held.Contains(r.Cells["recordid"].Value.ToString());
+                    Click(log, "btnTransmit_Click");
+                    Assert.Equal(2, Rows("select * from Rx_ClaimTransmission where rxid in (@A, @B) and IsClaimAccepted = 1", "@A", int.Parse(held[0]), "@B", int.Parse(held[1])).Rows.Count);
+                    foreach (ShowResponse2 response in screens.Controls.OfType<ShowResponse2>().ToArray())
+                        Click(response, "btnClose_Click");
+
+                    Call(form, "transmitQToolStripMenuItem_Click", form, EventArgs.Empty);
+                    DataGridView list = Field<DataGridView>(screens.Controls.OfType<RxTransmit>().First(), "grdRxList");
+                    Assert.False(Convert.ToBoolean(list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RxID"].Value.ToString() == waiting).Cells["Select"].Value));
+                }
+            }
+            finally
+            {
+                claimSwitch.Kill();
+            }
+        }
     }
 }
