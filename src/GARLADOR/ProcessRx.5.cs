@@ -1040,7 +1040,7 @@ namespace GARLADOR
                 RecordTransferIn(id);
             if ((isNew || DtRx.Rows[0]["rxstatus"].ToString() == "6") && rx.RxStatus == "7")
                 AddToTransmitQueue(id);
-            else if (isNew && rx.RxStatus == "5")
+            else if ((isNew || DtRx.Rows[0]["rxstatus"].ToString() == "6") && rx.RxStatus == "5")
                 AddToPrintQueue(id, "1");
             // with the Verification Q on, a new Rx# waits for the pharmacist, and a refill too
             // unless only new Rx#s are verified; one he rejected waits again once edited

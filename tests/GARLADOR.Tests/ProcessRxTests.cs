@@ -1165,5 +1165,45 @@ namespace GARLADOR.Tests
                 claimSwitch.Kill();
             }
         }
+
+        /// <summary>
+        /// A cash Rx saved on hold (Hold ticked, the Hold popup confirmed), then edited, Hold
+        /// unticked and saved: the Label Print Q opened from the menu lists it, as it lists a new
+        /// cash Rx (it was never queued: only a released plan Rx went on, to the Transmit Q).
+        /// </summary>
+        [Fact]
+        public void CashRxTakenOffHoldWaitsInTheLabelPrintQ()
+        {
+            string[] m = Masters("HELDCASH, HAL");
+            string rx = "";
+            try
+            {
+                using (ProcessRx form = OpenWindow())
+                {
+                    Call(form, "btnAdd_Click", form, EventArgs.Empty);
+                    Pick(form, form.txtPatient, m[0], "HELDCASH, HAL", "txtPatient_Leave");
+                    Pick(form, form.txtPrescriber, m[1], "SMITH, JOHN", "txtPrescriber_Leave");
+                    Pick(form, form.txtDrug, m[2], "LISINOPRIL 10 MG TABLET", "txtDrug_Leave");
+                    Type(form, "txtQtyFilled", "30");
+                    Type(form, "txtDays", "30");
+                    Type(form, "txtSig", "1 TAB PO QD");
+                    ((CheckBox)Field(form, "chkHold")).Checked = true;
+                    AdminTests.WithDialog<HoldRx>(d => Click(d, "btnHold_Click"), () => Call(form, "btnSaveRx_Click", form, EventArgs.Empty));
+                    rx = Rows("select recordid from rx_process where patientid = @P", "@P", int.Parse(m[0])).Rows[0][0].ToString();
+                    Call(form, "btnEdit_Click", form, EventArgs.Empty);
+                    ((CheckBox)Field(form, "chkHold")).Checked = false;
+                    Call(form, "btnSaveRx_Click", form, EventArgs.Empty);
+                    Assert.Equal("5", Rows("select rxstatus from rx_process where recordid = @ID", "@ID", int.Parse(rx)).Rows[0][0].ToString());
+
+                    Call(form, "labelPrintQToolStripMenuItem1_Click", form, EventArgs.Empty);
+                    PrintQueue queue = ((Panel)Field(form, "panel___Container")).Controls.OfType<PrintQueue>().Single();
+                    Assert.Contains(Field<DataGridView>(queue, "dgvQueue").Rows.Cast<DataGridViewRow>(), r => r.Cells["RecordID"].Value.ToString() == rx);
+                }
+            }
+            finally
+            {
+                Rows("delete from PrintingLog where [No] = @No", "@No", rx);
+            }
+        }
     }
 }
