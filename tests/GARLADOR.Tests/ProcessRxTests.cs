@@ -1205,5 +1205,38 @@ namespace GARLADOR.Tests
                 Rows("delete from PrintingLog where [No] = @No", "@No", rx);
             }
         }
+
+        /// <summary>
+        /// An Rx refilled from Display Profile (N-1), its first fill (N-0) shown on the Rx screen
+        /// and deleted, then refilled again: the new fill is N-2 (it was saved with no Rx#, the
+        /// Rx's number read from the deleted fill).
+        /// </summary>
+        [Fact]
+        public void RefillAfterTheFirstFillIsDeletedKeepsTheRxNumber()
+        {
+            string[] m = Masters("FIRSTGONE, FAY");
+            Rows("update rx_patient set Gender = 0 where recordid = @P", "@P", int.Parse(m[0]));
+            using (ProcessRx window = OpenWindow())
+            {
+                string rx = EnterRx(window, m[0], m[1], m[2]);
+                string group = Rows("select rxgroupid from rx_process where recordid = @ID", "@ID", int.Parse(rx)).Rows[0][0].ToString();
+                profile form = ClaimScreensTests.SearchedProfile(window, "FIRSTGONE");
+                for (int refill = 1; refill <= 2; refill++)
+                {
+                    Rows("update rx_process set fill_date = fill_date - 40, due_date = due_date - 40 where patientid = @P", "@P", int.Parse(m[0]));
+                    Click(form, "btnSearch_Click");
+                    Field<DataGridView>(form, "dgvPatient").Rows[0].Cells["select"].Value = true;
+                    Click(form, "BtnRefill_Click_1");
+                    Call(window, "btnSaveRx_Click", window, EventArgs.Empty);
+                    if (refill == 1)
+                    {
+                        Type(window, "txtRxNo", group + "-0");
+                        Call(window, "btnDisplay_Click", window, EventArgs.Empty);
+                        AdminTests.WithDialog<Rx_Reason>(d => Click(d, "btnOK_Click"), () => Call(window, "btnDelete_Click", window, EventArgs.Empty));
+                    }
+                }
+                Assert.Equal(new[] { group + "-1", group + "-2" }, Rows("select RxPrintID from rx_process where patientid = @P order by recordid", "@P", int.Parse(m[0])).Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
+            }
+        }
     }
 }

@@ -94,8 +94,11 @@ BEGIN
         END
         ELSE
         BEGIN
-            SELECT @GroupID = CONVERT(bigint, rxgroupid) FROM rx_process WHERE recordid = @ParentRxID
+            -- the Rx# of its fills (its first fill may be deleted), and a fill number none of them has
+            SELECT TOP 1 @GroupID = CONVERT(bigint, rxgroupid) FROM rx_process WHERE parentrxid = @ParentRxID ORDER BY recordid DESC
             SELECT @FillNo = COUNT(*) FROM rx_process WHERE parentrxid = @ParentRxID
+            WHILE EXISTS (SELECT 1 FROM rx_process WHERE parentrxid = @ParentRxID AND RxPrintID = CONVERT(varchar(40), @GroupID) + '-' + CONVERT(varchar(5), @FillNo))
+                SET @FillNo = @FillNo + 1
             SELECT TOP 1 @RefillsLeft = ISNULL(Refills_Display, 0) - 1 FROM rx_process WHERE parentrxid = @ParentRxID ORDER BY recordid DESC
             SELECT @UsedQty = SUM(ISNULL(QtyFilled, 0)) FROM rx_process WHERE parentrxid = @ParentRxID
             SET @QtyRem = @Orderedqty * (@Refills + 1) - ISNULL(@UsedQty, 0) - @QtyFilled
