@@ -1116,5 +1116,127 @@ namespace GARLADOR.Tests
                     Assert.Equal(2, Rows("select * from rx_process where parentrxid = @Rx", "@Rx", int.Parse(id)).Rows.Count);
             }
         }
+
+        /// <summary>
+        /// Reports > Rx Reports > Hold Prescription log: two held Rxs ticked and transmitted; then
+        /// the Transmit Q opened lists an Rx waiting whose queue id is one of their Rx record ids:
+        /// it is not ticked (the Rx ids sent were taken for queue ids to tick again).
+        /// </summary>
+        [Fact]
+        public void TransmitQOpenedAfterHeldRxsSentHasNothingTicked()
+        {
+            System.Diagnostics.Process claimSwitch = ClaimScreensTests.StartClaimSwitch();
+            try
+            {
+                string[] held = { ClaimScreensTests.QueuedRx("HOLDLOGONE"), ClaimScreensTests.QueuedRx("HOLDLOGTWO") };
+                int next = int.Parse(Insert("insert into TransmissionLog (RxID, Status) values (0, 2)")) + 1;
+                if (next > int.Parse(held[1]))
+                {
+                    int rxNext = int.Parse(Insert("insert into rx_process (patientid) values (-1)")) + 1;
+                    Rows("declare @i int = 0 while @i < @N begin insert into rx_process (patientid) values (-1) set @i = @i + 1 end delete from rx_process where patientid = -1", "@N", next + 5 - rxNext);
+                    held[1] = ClaimScreensTests.QueuedRx("HOLDLOGTWO");
+                    next = int.Parse(Insert("insert into TransmissionLog (RxID, Status) values (0, 2)")) + 1;
+                }
+                Rows("declare @i int = 0 while @i < @N begin insert into TransmissionLog (RxID, Status) values (0, 2) set @i = @i + 1 end delete from TransmissionLog where RxID = 0", "@N", int.Parse(held[1]) - next);
+                string waiting = ClaimScreensTests.QueuedRx("HOLDLOGWAIT");
+                Assert.Equal(held[1], Rows("select recordid from TransmissionLog where RxID = @R", "@R", int.Parse(waiting)).Rows[0][0].ToString());
+                foreach (string rx in held)
+                    Rows("update rx_process set rxstatus = 6, Rx_Origin = 1, siginfo = 'TAKE 1 DAILY' where recordid = @R; delete from TransmissionLog where RxID = @R", "@R", int.Parse(rx));
+                using (ProcessRx form = OpenWindow())
+                {
+                    Call(form, "tlstripMenuUnbilledPrescriptionLog_Click", form, EventArgs.Empty);
+                    Panel screens = (Panel)Field(form, "panel___Container");
+                    UnbilledPrescriptionLog log = screens.Controls.OfType<UnbilledPrescriptionLog>().Single();
+                    Click(log, "btnGenReport_Click");
+                    foreach (DataGridViewRow r in Field<DataGridView>(log, "dgvSearch").Rows)
+                        r.Cells["select"].Value = held.Contains(r.Cells["recordid"].Value.ToString());
+                    Click(log, "btnTransmit_Click");
+                    Assert.Equal(2, Rows("select * from Rx_ClaimTransmission where rxid in (@A, @B) and IsClaimAccepted = 1", "@A", int.Parse(held[0]), "@B", int.Parse(held[1])).Rows.Count);
+                    foreach (ShowResponse2 response in screens.Controls.OfType<ShowResponse2>().ToArray())
+                        Click(response, "btnClose_Click");
+
+                    Call(form, "transmitQToolStripMenuItem_Click", form, EventArgs.Empty);
+                    DataGridView list = Field<DataGridView>(screens.Controls.OfType<RxTransmit>().First(), "grdRxList");
+                    Assert.False(Convert.ToBoolean(list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RxID"].Value.ToString() == waiting).Cells["Select"].Value));
+                }
+            }
+            finally
+            {
+                claimSwitch.Kill();
+            }
+        }
+
+        /// <summary>
+        /// A cash Rx saved on hold (Hold ticked, the Hold popup confirmed), then edited, Hold
+        /// unticked and saved: the Label Print Q opened from the menu lists it, as it lists a new
+        /// cash Rx (it was never queued: only a released plan Rx went on, to the Transmit Q).
+        /// </summary>
+        [Fact]
+        public void CashRxTakenOffHoldWaitsInTheLabelPrintQ()
+        {
+            string[] m = Masters("HELDCASH, HAL");
+            string rx = "";
+            try
+            {
+                using (ProcessRx form = OpenWindow())
+                {
+                    Call(form, "btnAdd_Click", form, EventArgs.Empty);
+                    Pick(form, form.txtPatient, m[0], "HELDCASH, HAL", "txtPatient_Leave");
+                    Pick(form, form.txtPrescriber, m[1], "SMITH, JOHN", "txtPrescriber_Leave");
+                    Pick(form, form.txtDrug, m[2], "LISINOPRIL 10 MG TABLET", "txtDrug_Leave");
+                    Type(form, "txtQtyFilled", "30");
+                    Type(form, "txtDays", "30");
+                    Type(form, "txtSig", "1 TAB PO QD");
+                    ((CheckBox)Field(form, "chkHold")).Checked = true;
+                    AdminTests.WithDialog<HoldRx>(d => Click(d, "btnHold_Click"), () => Call(form, "btnSaveRx_Click", form, EventArgs.Empty));
+                    rx = Rows("select recordid from rx_process where patientid = @P", "@P", int.Parse(m[0])).Rows[0][0].ToString();
+                    Call(form, "btnEdit_Click", form, EventArgs.Empty);
+                    ((CheckBox)Field(form, "chkHold")).Checked = false;
+                    Call(form, "btnSaveRx_Click", form, EventArgs.Empty);
+                    Assert.Equal("5", Rows("select rxstatus from rx_process where recordid = @ID", "@ID", int.Parse(rx)).Rows[0][0].ToString());
+
+                    Call(form, "labelPrintQToolStripMenuItem1_Click", form, EventArgs.Empty);
+                    PrintQueue queue = ((Panel)Field(form, "panel___Container")).Controls.OfType<PrintQueue>().Single();
+                    Assert.Contains(Field<DataGridView>(queue, "dgvQueue").Rows.Cast<DataGridViewRow>(), r => r.Cells["RecordID"].Value.ToString() == rx);
+                }
+            }
+            finally
+            {
+                Rows("delete from PrintingLog where [No] = @No", "@No", rx);
+            }
+        }
+
+        /// <summary>
+        /// An Rx refilled from Display Profile (N-1), its first fill (N-0) shown on the Rx screen
+        /// and deleted, then refilled again: the new fill is N-2 (it was saved with no Rx#, the
+        /// Rx's number read from the deleted fill).
+        /// </summary>
+        [Fact]
+        public void RefillAfterTheFirstFillIsDeletedKeepsTheRxNumber()
+        {
+            string[] m = Masters("FIRSTGONE, FAY");
+            Rows("update rx_patient set Gender = 0 where recordid = @P", "@P", int.Parse(m[0]));
+            using (ProcessRx window = OpenWindow())
+            {
+                string rx = EnterRx(window, m[0], m[1], m[2]);
+                string group = Rows("select rxgroupid from rx_process where recordid = @ID", "@ID", int.Parse(rx)).Rows[0][0].ToString();
+                profile form = ClaimScreensTests.SearchedProfile(window, "FIRSTGONE");
+                for (int refill = 1; refill <= 2; refill++)
+                {
+                    Rows("update rx_process set fill_date = fill_date - 40, due_date = due_date - 40 where patientid = @P", "@P", int.Parse(m[0]));
+                    Click(form, "btnSearch_Click");
+                    Field<DataGridView>(form, "dgvPatient").Rows[0].Cells["select"].Value = true;
+                    Click(form, "BtnRefill_Click_1");
+                    Call(window, "btnSaveRx_Click", window, EventArgs.Empty);
+                    if (refill == 1)
+                    {
+                        Type(window, "txtRxNo", group + "-0");
+                        Call(window, "btnDisplay_Click", window, EventArgs.Empty);
+                        AdminTests.WithDialog<Rx_Reason>(d => Click(d, "btnOK_Click"), () => Call(window, "btnDelete_Click", window, EventArgs.Empty));
+                    }
+                }
+                Assert.Equal(new[] { group + "-1", group + "-2" }, Rows("select RxPrintID from rx_process where patientid = @P order by recordid", "@P", int.Parse(m[0])).Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
+            }
+        }
     }
 }
