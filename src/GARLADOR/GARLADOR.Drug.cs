@@ -837,10 +837,11 @@ namespace GARLADOR
                 }
 
 
-                // An empty result hides the list and returns focus to the search box.
+                // An empty result empties and hides the list and returns focus to the search box.
                 if (dtSource.Rows.Count == 0)
                 {
                     Validation.v.MsgBox("Record not found..!!");
+                    dgvList.DataSource = dtSource;
                     dgvList.Visible = false;
                     txtSearch.TextBox1.Focus();
                     txtSearch.TextBox1.SelectAll();

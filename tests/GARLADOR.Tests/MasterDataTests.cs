@@ -1465,5 +1465,30 @@ namespace GARLADOR.Tests
             DataTable history = DB.GetData("select d.Drug_Name, h.AcqCost from Rx_DrugPriceHistory h join rx_drug d on d.RecordID = h.DrugID where d.Drug_Name in ('PHISTA CREAM', 'PHISTB CREAM') order by h.RecordID");
             Assert.Equal("PHISTA CREAM 4.00|PHISTB CREAM 6.00", string.Join("|", history.Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDecimal(r[1]).ToString("0.00"))));
         }
+
+        /// <summary>
+        /// File > Drug > Drug File: a search that finds a drug, then a search with no match: the
+        /// list is empty and Export refuses (the list kept the first search's drug, which Export
+        /// wrote to the export file and Print previewed).
+        /// </summary>
+        [Fact]
+        public void DrugScreenSearchWithNoMatchLeavesNothingToExport()
+        {
+            ClsGeneral.LoadDrug();
+            DB.GetData("insert into rx_drug (Drug_Name, Status, Active_Drug) values ('NOMATCHOLOL 5MG TAB', 1, 1)");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                GARLADOR.Drug form = FromMenu<GARLADOR.Drug>(window, "drugFileToolStripMenuItem1_Click");
+                Click(form, "btnDisplay_Click");
+                foreach (string text in new[] { "NOMATCHOLOL", "NOMATCHNEVER" })
+                {
+                    Field<GARLADOR.Controls.SearchCombo>(form, "txtSearch").TextBox1.Text = text;
+                    Click(form, "btnSearch_Click");
+                }
+                Assert.Equal(0, Field<DataGridView>(form, "dgvList").Rows.Count);
+                Click(form, "btnExport_Click");
+                Assert.Equal("Drug Master Details not found.", Messages[Messages.Count - 1]);
+            }
+        }
     }
 }
