@@ -306,6 +306,7 @@ namespace GARLADOR
                 if (txtSearchPres.GetID.ToString() == "" || txtSearchPres.GetID.ToString() == null)
                 {
                     Validation.v.MsgBox("Invalid prescriber name");
+                    dgvList.DataSource = null;
                     txtSearchPres.TextBox1.Focus();
                     txtSearchPres.TextBox1.SelectAll();
                 }

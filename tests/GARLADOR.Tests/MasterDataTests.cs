@@ -1490,5 +1490,35 @@ namespace GARLADOR.Tests
                 Assert.Equal("Drug Master Details not found.", Messages[Messages.Count - 1]);
             }
         }
+
+        /// <summary>
+        /// File > Prescriber > Prescriber File: a prescriber picked and searched, then a name typed
+        /// that the search box finds no prescriber for (it keeps no id) and searched: Invalid
+        /// prescriber name, the list is empty and Export refuses (the list kept the first
+        /// prescriber, which Export wrote to the export file).
+        /// </summary>
+        [Fact]
+        public void PrescriberScreenSearchOfAnUnknownNameLeavesNothingToExport()
+        {
+            long id = NewPrescriber("FOUNDONCE,FRED");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                AddNewPrescriber form = FromMenu<AddNewPrescriber>(window, "prescriberFileToolStripMenuItem_Click");
+                Click(form, "btnDisplay_Click");
+                GARLADOR.Controls.SearchCombo search = Field<GARLADOR.Controls.SearchCombo>(form, "txtSearchPres");
+                Pick(search, id, "FOUNDONCE,FRED");
+                Click(form, "btnsearchiconSearch_Click");
+                Assert.Equal(1, Field<DataGridView>(form, "dgvList").Rows.Count);
+                search.locktextchange = true;
+                search.TextBox1.Text = "NEVERFOUND";
+                search.locktextchange = false;
+                search.Tag = "";
+                Click(form, "btnsearchiconSearch_Click");
+                Assert.Equal("Invalid prescriber name", Messages[Messages.Count - 1]);
+                Assert.Equal(0, Field<DataGridView>(form, "dgvList").Rows.Count);
+                Click(form, "btnExport_Click");
+                Assert.Equal("No Record Found..!!", Messages[Messages.Count - 1]);
+            }
+        }
     }
 }
