@@ -404,8 +404,8 @@ namespace GARLADOR
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
                 // This turns the ",5,12," form kept by the ItemCheck handler into the plain list
                 // "5,12". It drops the leading comma and then cuts at the last comma. An empty
-                // selection passes through as an empty code.
-                string sreplace = this.NursingHomeID;
+                // selection (or the "," left when the last home is unticked) passes as an empty code.
+                string sreplace = this.NursingHomeID.Trim(',') == "" ? "" : this.NursingHomeID;
                 if (sreplace != "")
                 {
                     if (sreplace.StartsWith(","))

@@ -633,5 +633,34 @@ namespace GARLADOR.Tests
                 Assert.Equal("Record Not Found..!!", Messages.Last());
             }
         }
+
+        /// <summary>
+        /// LTC > Nursing Home Patient Listing: tick a home, Generate, untick it and Generate again
+        /// lists every home's patients (it said "Length cannot be less than zero" and kept the old list).
+        /// </summary>
+        [Fact]
+        public void PatientListingAfterTheHomeIsUntickedListsAllHomes()
+        {
+            int home = Home("NHLIST UNTICK A");
+            Patient("NHLIST, ANN", home);
+            Patient("NHLIST, BEN", Home("NHLIST UNTICK B"));
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuNursingHomeListing_Click");
+                System.Windows.Forms.Form form = Field<System.Windows.Forms.Panel>(window, "panel___Container").Controls.OfType<System.Windows.Forms.Form>().Single(f => f.GetType().Name == "ListNursing");
+                CheckedComboBox homes = Field<CheckedComboBox>(form, "ccbNursingHome");
+                int index = homes.Items.Cast<CCBoxItem>().ToList().FindIndex(item => item.Value == home);
+                homes.SetItemChecked(index, true);
+                Click(form, "btnGenerate_Click_1");
+                homes.SetItemChecked(index, false);
+                Click(form, "btnGenerate_Click_1");
+                Assert.Empty(Messages);
+                string[] names = Field<System.Windows.Forms.DataGridView>(form, "dgvSearch").Rows.Cast<System.Windows.Forms.DataGridViewRow>().Select(r => r.Cells["Patient Name"].Value.ToString()).ToArray();
+                Assert.Contains("NHLIST, ANN", names);
+                Assert.Contains("NHLIST, BEN", names);
+            }
+        }
     }
 }
