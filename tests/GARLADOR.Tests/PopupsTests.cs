@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using GARLADOR.BLL;
@@ -7,6 +8,7 @@ using Xunit;
 
 namespace GARLADOR.Tests
 {
+    [Collection("Database")]
     public class PopupsTests : MessageCapture
     {
         /// <summary>
@@ -36,6 +38,43 @@ namespace GARLADOR.Tests
                 Invoke(popup, "btnOK_Click", EventArgs.Empty);
                 Assert.Equal("Patient,Qty", popup.selectedcolumns);
             }
+        }
+
+        /// <summary>
+        /// Reports > Rx History Report > Change Rx Status of an accepted Rx with two claims: the
+        /// first reversed leaves only the second listed, so Save again reverses that one and makes
+        /// the Rx unbilled, not the first claim a second time.
+        /// </summary>
+        [Fact]
+        public void ChangeRxStatusAfterOneClaimReversedListsOnlyTheOtherClaim()
+        {
+            GlobalData.GlobalVariables.UserRID = DB.GetData("select RecordID from rx_user where UserID = 'admin'").Rows[0][0].ToString();
+            string patient = DB.GetData("insert into rx_patient (PName, status) values ('REVERSE, REVA', 1); select convert(int, scope_identity())").Rows[0][0].ToString();
+            DataRow rx = new Rxprocessing { RecordID = "0", ParentRxID = "0", PatientID = patient, PrescriberID = "0", DrugID = "0", InsurancePlanID = "0", WrittenDate = DateTime.Today,
+                FillDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), QtyOrdered = 30, QtyFilled = 30, SigInfo = "1 TAB PO QD", Status = "1", RxStatus = "7", UserID = "1" }.SaveRx().Rows[0];
+            string id = rx["RecordID"].ToString();
+            new Rxprocessing().ChangeRxStatus("1", id, "3", "5.00", "20.00", "0", "0", "1");
+            new Rxprocessing().ChangeRxStatus("1", id, "3", "6.00", "30.00", "0", "0", "1");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "rxHistoryReportToolStripMenuItem_Click");
+                Form history = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Set(history, "txtSearchRx", rx["RxPrintID"].ToString());
+                Click(history, "btnSearchRx_Click");
+                AdminTests.WithDialog<Inventory.VerifyCredential>(d => { d.txtPassword.Text = "admin"; Click(d, "btnVerify_Click"); }, () => Click(history, "btnChangeRxStatus_Click"));
+                BelmeRix.PopUp.ChangeRxStatusPopUp pop = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.PopUp.ChangeRxStatusPopUp>().Single();
+                for (int i = 0; i < 2; i++)
+                {
+                    Field<ComboBox>(pop, "cmbChangeStatus").SelectedValue = "7";
+                    Field<DataGridView>(pop, "dgvRefills").Rows[0].Cells["Select"].Value = true;
+                    Click(pop, "btnSave_Click");
+                }
+            }
+            Assert.Equal(2, DB.GetData("select * from ttransactions where TransID = 45 and RefID = " + id).Rows.Count);
+            Assert.Equal("7", DB.GetData("select convert(varchar(5), rxstatus) from rx_process where recordid = " + id).Rows[0][0].ToString());
+            Assert.Equal(new[] { "Rx# Status Changed successfully to 'Unbilled'" }, Messages.ToArray());
         }
 
         private static void Invoke(object form, string handler, EventArgs e)

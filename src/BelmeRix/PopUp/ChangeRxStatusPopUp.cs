@@ -239,6 +239,8 @@ namespace BelmeRix.PopUp
                                     GlobalVariables.RxStatusChanged = 1;
                                     this.Close();
                                 }
+                                else
+                                    getClaimData(RxRecordid);
                             }
                             else
                             {
