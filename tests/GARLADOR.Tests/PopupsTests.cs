@@ -77,6 +77,36 @@ namespace GARLADOR.Tests
             Assert.Equal(new[] { "Rx# Status Changed successfully to 'Unbilled'" }, Messages.ToArray());
         }
 
+        /// <summary>
+        /// Reports > Rx History Report > Change Rx Status: an unbilled Rx made transmission
+        /// accepted is listed in the history under it once the popup closes.
+        /// </summary>
+        [Fact]
+        public void ChangeRxStatusSavedShowsInTheRxHistory()
+        {
+            GlobalData.GlobalVariables.UserRID = DB.GetData("select RecordID from rx_user where UserID = 'admin'").Rows[0][0].ToString();
+            string patient = DB.GetData("insert into rx_patient (PName, status) values ('HISTORY, HETTY', 1); select convert(int, scope_identity())").Rows[0][0].ToString();
+            DataRow rx = new Rxprocessing { RecordID = "0", ParentRxID = "0", PatientID = patient, PrescriberID = "0", DrugID = "0", InsurancePlanID = "0", WrittenDate = DateTime.Today,
+                FillDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), QtyOrdered = 30, QtyFilled = 30, SigInfo = "1 TAB PO QD", Status = "1", RxStatus = "7", UserID = "1" }.SaveRx().Rows[0];
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "rxHistoryReportToolStripMenuItem_Click");
+                Form history = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Set(history, "txtSearchRx", rx["RxPrintID"].ToString());
+                Click(history, "btnSearchRx_Click");
+                AdminTests.WithDialog<Inventory.VerifyCredential>(d => { d.txtPassword.Text = "admin"; Click(d, "btnVerify_Click"); }, () => Click(history, "btnChangeRxStatus_Click"));
+                BelmeRix.PopUp.ChangeRxStatusPopUp pop = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.PopUp.ChangeRxStatusPopUp>().Single();
+                Field<ComboBox>(pop, "cmbChangeStatus").SelectedValue = "3";
+                Set(pop, "txtCopayAmt", "11.00");
+                Set(pop, "txtInsApprovedAmt", "40.00");
+                Click(pop, "btnSave_Click");
+                DataGridView list = Field<DataGridView>(history, "dgvHistory");
+                Assert.Equal("Unbilled To Transmission Accepted", list.Rows[list.Rows.Count - 1].Cells["Description"].Value.ToString());
+            }
+        }
+
         private static void Invoke(object form, string handler, EventArgs e)
         {
             form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, e });

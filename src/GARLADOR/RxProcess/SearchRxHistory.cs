@@ -666,19 +666,19 @@ namespace GARLADOR.RxProcess
                     ChangeRxStatusPopUp pop = new ChangeRxStatusPopUp();
                     pop.RxID = txtSearchRx.Text.ToString().Trim();
                     GlobalVariables.ControlRemoved = false;
-                    ((ProcessRx)this.ParentForm).LoadForm(pop);
-                    if (pop.isSaved)
+                    // the popup opens in the window, not as a dialog: the history reloads when it closes
+                    pop.FormClosed += delegate
                     {
-                        DtSearchRx = objRx.SearchRxHistory(txtSearchRx.Text.ToString());
-                        if (DtSearchRx.Rows.Count > 0)
+                        if (pop.isSaved)
                         {
-                            GetRxHistory(DtSearchRx.Rows[0]["Recordid"].ToString().Trim(), false);
+                            DtSearchRx = objRx.SearchRxHistory(txtSearchRx.Text.ToString());
+                            if (DtSearchRx.Rows.Count > 0)
+                            {
+                                GetRxHistory(DtSearchRx.Rows[0]["Recordid"].ToString().Trim(), false);
+                            }
                         }
-                        else
-                        {
-                            return;
-                        }
-                    }
+                    };
+                    ((ProcessRx)this.ParentForm).LoadForm(pop);
                     objVerifyCredential.resp = false;
                 }
             }
