@@ -1383,6 +1383,7 @@ namespace GARLADOR
             GlobalVariables.RxID = RxRecordID;
             GlobalVariables.RxNo = txtRxNo.Text;
             getRxStatusReportToolStripMenuItem_Click(sender, e);
+            GlobalVariables.RxID = ""; // handed over: not carried into later screens (DUR, Rx history)
         }
 
         /// <summary>The Rx's dispense (delivery) status: changed on the delivery status screen.</summary>
@@ -1393,6 +1394,7 @@ namespace GARLADOR
             GlobalVariables.RxID = RxRecordID;
             GlobalVariables.RxNo = txtRxNo.Text;
             changeDeliveryStatusToolStripMenuItem_Click(sender, e);
+            GlobalVariables.RxID = ""; // handed over: not carried into later screens (DUR, Rx history)
         }
 
         /// <summary>A pending Rx (P) is taken off pending.</summary>

@@ -107,6 +107,49 @@ namespace GARLADOR.Tests
             }
         }
 
+        /// <summary>
+        /// Rx screen: the Rx status of one Rx looked at, then Rx Process > Rx DUR opened from the
+        /// menu comes up empty, and DUR codes saved there for another Rx say so and leave the
+        /// screen open.
+        /// </summary>
+        [Fact]
+        public void RxDurAfterTheRxStatusOfAnotherRxWasLookedAtStartsEmpty()
+        {
+            GlobalData.GlobalVariables.RxID = "";
+            string patient = DB.GetData("insert into rx_patient (PName, status) values ('DURSTATUS, DINA', 1); select convert(int, scope_identity())").Rows[0][0].ToString();
+            string drug = DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Status) values ('DURSTATUS 5 MG TAB', '70707070701', 1); select convert(int, scope_identity())").Rows[0][0].ToString();
+            DataRow[] rx = new DataRow[2];
+            for (int i = 0; i < 2; i++)
+                rx[i] = new Rxprocessing { RecordID = "0", ParentRxID = "0", PatientID = patient, PrescriberID = "0", DrugID = drug, InsurancePlanID = "0", WrittenDate = DateTime.Today,
+                    FillDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), QtyOrdered = 30, QtyFilled = 30, SigInfo = "1 TAB PO QD", Status = "1", RxStatus = "5", UserID = "1" }.SaveRx().Rows[0];
+            try
+            {
+                using (ProcessRx window = new ProcessRx(0))
+                {
+                    window.ProcessRx_Load_Once();
+                    window.Show();
+                    Set(window, "txtRxNo", rx[0]["rxgroupid"].ToString());
+                    Click(window, "btnDisplay_Click");
+                    Click(window, "lbl__RxStatus_Click");
+                    Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single().Close();
+                    Click(window, "rxDURToolStripMenuItem_Click");
+                    DURCodes dur = Field<Panel>(window, "panel___Container").Controls.OfType<DURCodes>().Single();
+                    Assert.Equal("", Field<Controls.SearchCombo>(dur, "txtRx").TextBox1.Text);
+                    Field<Controls.SearchCombo>(dur, "txtRx").TextBox1.Text = rx[1]["RxPrintID"].ToString();
+                    Click(dur, "btnSearch_Click");
+                    Field<ComboBox>(dur, "cmbDURResForServiceCode1").SelectedIndex = 1;
+                    Click(dur, "btnDURSave_Click");
+                    Assert.Equal("Data saved successfully.", Messages[Messages.Count - 1]);
+                    Assert.False(dur.IsDisposed);
+                }
+            }
+            finally
+            {
+                GlobalData.GlobalVariables.RxID = "";
+                DB.GetData("delete from rx_drug where recordid = " + drug);
+            }
+        }
+
         private static void Invoke(object form, string handler, EventArgs e)
         {
             form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, e });
