@@ -645,6 +645,21 @@ namespace GARLADOR.Tests
             long opened = OpenAccount("OPENED, OLGA", 0);
             ChargeCopay(opened, 16m, GlobalVariables.CurrentDate);
             long billing = OpenAccount("ADDED, ADAM", 0);
+            AdjustAfterOpeningACharge("OPENED, OLGA", opened, "ADDED, ADAM", billing, "7", null);
+            Assert.Equal(new[] { "Saved Successfully." }, Messages);
+            Assert.Equal(7m, Balance(billing));
+            Assert.Equal(16m, Balance(opened));
+            Assert.Equal(opened.ToString(), DB.GetData("select billingid from rx_process where patientid = (select patientid from rx_billing where recordid = " + opened + ")").Rows[0][0].ToString());
+        }
+
+        /// <summary>
+        /// Charge Account Adjustment from the main window's menu: Display of one account, its first
+        /// charge opened, then Add and an adjustment of the amount typed (Opening Balance, the
+        /// account's address picked) for another or the same account, and Save; the address list
+        /// is looked at first when a check is given.
+        /// </summary>
+        static void AdjustAfterOpeningACharge(string openedName, long opened, string addName, long billing, string amountText, Action<Form> addresses)
+        {
             using (ProcessRx window = new ProcessRx(0))
             {
                 window.ProcessRx_Load_Once();
@@ -653,7 +668,7 @@ namespace GARLADOR.Tests
                 Form screen = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single();
                 Click(screen, "btnDisplay_Click");
                 Controls.SearchCombo shown = Field<Controls.SearchCombo>(screen, "txtPatientNameDisplay");
-                shown.TextBox1.Text = "OPENED, OLGA";
+                shown.TextBox1.Text = openedName;
                 shown.Tag = opened.ToString();
                 Click(screen, "btnSearchPatient_Click");
                 DataGridView list = Field<DataGridView>(screen, "dgvSearch");
@@ -663,18 +678,15 @@ namespace GARLADOR.Tests
                 Controls.NumGARLADORCtrl amount = Field<Controls.NumGARLADORCtrl>(screen, "txtAmount");
                 Controls.SearchCombo patient = Field<Controls.SearchCombo>(screen, "txtPName");
                 patient.TextBox1.Focus();
-                patient.TextBox1.Text = "ADDED, ADAM";
+                patient.TextBox1.Text = addName;
                 patient.Tag = billing.ToString();
                 amount.textBox1.Focus();
+                addresses?.Invoke(screen);
                 Field<ComboBox>(screen, "cmbGroups").SelectedIndex = 1;
-                amount.textBox1.Text = "7";
+                amount.textBox1.Text = amountText;
                 Set(screen, "txtParticular", "OPENING BALANCE");
                 Click(screen, "btnInsPlanSave_Click");
             }
-            Assert.Equal(new[] { "Saved Successfully." }, Messages);
-            Assert.Equal(7m, Balance(billing));
-            Assert.Equal(16m, Balance(opened));
-            Assert.Equal(opened.ToString(), DB.GetData("select billingid from rx_process where patientid = (select patientid from rx_billing where recordid = " + opened + ")").Rows[0][0].ToString());
         }
 
         /// <summary>
@@ -928,33 +940,7 @@ namespace GARLADOR.Tests
         {
             long billing = OpenAccount("SAMEADJ, SAM", 0);
             ChargeCopay(billing, 16m, GlobalVariables.CurrentDate);
-            using (ProcessRx window = new ProcessRx(0))
-            {
-                window.ProcessRx_Load_Once();
-                window.Show();
-                Click(window, "setChargeAccountOpeningBalToolStripMenuItem_Click");
-                Form screen = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single();
-                Click(screen, "btnDisplay_Click");
-                Controls.SearchCombo shown = Field<Controls.SearchCombo>(screen, "txtPatientNameDisplay");
-                shown.TextBox1.Text = "SAMEADJ, SAM";
-                shown.Tag = billing.ToString();
-                Click(screen, "btnSearchPatient_Click");
-                DataGridView list = Field<DataGridView>(screen, "dgvSearch");
-                screen.GetType().GetMethod("dgvSearch_CellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { list, new DataGridViewCellEventArgs(list.Columns["Particular"].Index, 0) });
-
-                Click(screen, "btnAdd_Click");
-                Controls.NumGARLADORCtrl amount = Field<Controls.NumGARLADORCtrl>(screen, "txtAmount");
-                Controls.SearchCombo patient = Field<Controls.SearchCombo>(screen, "txtPName");
-                patient.TextBox1.Focus();
-                patient.TextBox1.Text = "SAMEADJ, SAM";
-                patient.Tag = billing.ToString();
-                amount.textBox1.Focus();
-                Assert.Equal(2, Field<ComboBox>(screen, "cmbGroups").Items.Count);
-                Field<ComboBox>(screen, "cmbGroups").SelectedIndex = 1;
-                amount.textBox1.Text = "5";
-                Set(screen, "txtParticular", "OPENING BALANCE");
-                Click(screen, "btnInsPlanSave_Click");
-            }
+            AdjustAfterOpeningACharge("SAMEADJ, SAM", billing, "SAMEADJ, SAM", billing, "5", screen => Assert.Equal(2, Field<ComboBox>(screen, "cmbGroups").Items.Count));
             Assert.Equal(new[] { "Saved Successfully." }, Messages);
             Assert.Equal(21m, Balance(billing));
         }

@@ -1050,41 +1050,52 @@ namespace GARLADOR.Tests
         [Fact]
         public void TransmitQOpenedAfterUnbilledRxsSentHasNothingTicked()
         {
+            SentRxIdsTickNothingInTransmitQ("UNBILL", 7, "unbilledRejectedQToolStripMenuItem1_Click", typeof(UnbilledRejQ));
+        }
+
+        /// <summary>
+        /// Two Rxs queued (lastName + ONE/TWO) given the status, and a third Rx waiting in the
+        /// Transmit Q whose queue id is the second one's record id; the two are generated, ticked
+        /// and transmitted on the screen of the menu (paid by the claim switch stand-in), then the
+        /// Transmit Q opened from the menu does not have the waiting Rx ticked.
+        /// </summary>
+        static void SentRxIdsTickNothingInTransmitQ(string lastName, int rxStatus, string menu, Type screen)
+        {
             System.Diagnostics.Process claimSwitch = ClaimScreensTests.StartClaimSwitch();
             try
             {
-                string[] unbilled = { ClaimScreensTests.QueuedRx("UNBILLONE"), ClaimScreensTests.QueuedRx("UNBILLTWO") };
+                string[] sent = { ClaimScreensTests.QueuedRx(lastName + "ONE"), ClaimScreensTests.QueuedRx(lastName + "TWO") };
                 int next = int.Parse(Insert("insert into TransmissionLog (RxID, Status) values (0, 2)")) + 1;
-                if (next > int.Parse(unbilled[1]))
+                if (next > int.Parse(sent[1]))
                 {
                     // record ids skipped past the queue's
                     int rxNext = int.Parse(Insert("insert into rx_process (patientid) values (-1)")) + 1;
                     Rows("declare @i int = 0 while @i < @N begin insert into rx_process (patientid) values (-1) set @i = @i + 1 end delete from rx_process where patientid = -1", "@N", next + 5 - rxNext);
-                    unbilled[1] = ClaimScreensTests.QueuedRx("UNBILLTWO");
+                    sent[1] = ClaimScreensTests.QueuedRx(lastName + "TWO");
                     next = int.Parse(Insert("insert into TransmissionLog (RxID, Status) values (0, 2)")) + 1;
                 }
-                // queue ids skipped up to the second unbilled Rx's record id
-                Rows("declare @i int = 0 while @i < @N begin insert into TransmissionLog (RxID, Status) values (0, 2) set @i = @i + 1 end delete from TransmissionLog where RxID = 0", "@N", int.Parse(unbilled[1]) - next);
-                string waiting = ClaimScreensTests.QueuedRx("UNBILLWAIT");
-                Assert.Equal(unbilled[1], Rows("select recordid from TransmissionLog where RxID = @R", "@R", int.Parse(waiting)).Rows[0][0].ToString());
-                foreach (string rx in unbilled)
-                    Rows("update rx_process set rxstatus = 7, Rx_Origin = 1, siginfo = 'TAKE 1 DAILY' where recordid = @R; delete from TransmissionLog where RxID = @R", "@R", int.Parse(rx));
+                // queue ids skipped up to the second Rx's record id
+                Rows("declare @i int = 0 while @i < @N begin insert into TransmissionLog (RxID, Status) values (0, 2) set @i = @i + 1 end delete from TransmissionLog where RxID = 0", "@N", int.Parse(sent[1]) - next);
+                string waiting = ClaimScreensTests.QueuedRx(lastName + "WAIT");
+                Assert.Equal(sent[1], Rows("select recordid from TransmissionLog where RxID = @R", "@R", int.Parse(waiting)).Rows[0][0].ToString());
+                foreach (string rx in sent)
+                    Rows("update rx_process set rxstatus = @S, Rx_Origin = 1, siginfo = 'TAKE 1 DAILY' where recordid = @R; delete from TransmissionLog where RxID = @R", "@S", rxStatus, "@R", int.Parse(rx));
                 using (ProcessRx form = OpenWindow())
                 {
-                    Call(form, "unbilledRejectedQToolStripMenuItem1_Click", form, EventArgs.Empty);
+                    Call(form, menu, form, EventArgs.Empty);
                     Panel screens = (Panel)Field(form, "panel___Container");
-                    UnbilledRejQ queue = screens.Controls.OfType<UnbilledRejQ>().Single();
-                    Click(queue, "btnGenReport_Click");
-                    foreach (DataGridViewRow r in Field<DataGridView>(queue, "dgvSearch").Rows)
-                        r.Cells["select"].Value = unbilled.Contains(r.Cells["recordid"].Value.ToString());
-                    Click(queue, "btnTransmit_Click");
-                    Assert.Equal(2, Rows("select * from Rx_ClaimTransmission where rxid in (@A, @B) and IsClaimAccepted = 1", "@A", int.Parse(unbilled[0]), "@B", int.Parse(unbilled[1])).Rows.Count);
+                    Form list = screens.Controls.OfType<Form>().Single(f => f.GetType() == screen);
+                    Click(list, "btnGenReport_Click");
+                    foreach (DataGridViewRow r in Field<DataGridView>(list, "dgvSearch").Rows)
+                        r.Cells["select"].Value = sent.Contains(r.Cells["recordid"].Value.ToString());
+                    Click(list, "btnTransmit_Click");
+                    Assert.Equal(2, Rows("select * from Rx_ClaimTransmission where rxid in (@A, @B) and IsClaimAccepted = 1", "@A", int.Parse(sent[0]), "@B", int.Parse(sent[1])).Rows.Count);
                     foreach (ShowResponse2 response in screens.Controls.OfType<ShowResponse2>().ToArray())
                         Click(response, "btnClose_Click");
 
                     Call(form, "transmitQToolStripMenuItem_Click", form, EventArgs.Empty);
-                    DataGridView list = Field<DataGridView>(screens.Controls.OfType<RxTransmit>().First(), "grdRxList");
-                    Assert.False(Convert.ToBoolean(list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RxID"].Value.ToString() == waiting).Cells["Select"].Value));
+                    DataGridView queue = Field<DataGridView>(screens.Controls.OfType<RxTransmit>().First(), "grdRxList");
+                    Assert.False(Convert.ToBoolean(queue.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RxID"].Value.ToString() == waiting).Cells["Select"].Value));
                 }
             }
             finally
@@ -1125,45 +1136,7 @@ namespace GARLADOR.Tests
         [Fact]
         public void TransmitQOpenedAfterHeldRxsSentHasNothingTicked()
         {
-            System.Diagnostics.Process claimSwitch = ClaimScreensTests.StartClaimSwitch();
-            try
-            {
-                string[] held = { ClaimScreensTests.QueuedRx("HOLDLOGONE"), ClaimScreensTests.QueuedRx("HOLDLOGTWO") };
-                int next = int.Parse(Insert("insert into TransmissionLog (RxID, Status) values (0, 2)")) + 1;
-                if (next > int.Parse(held[1]))
-                {
-                    int rxNext = int.Parse(Insert("insert into rx_process (patientid) values (-1)")) + 1;
-                    Rows("declare @i int = 0 while @i < @N begin insert into rx_process (patientid) values (-1) set @i = @i + 1 end delete from rx_process where patientid = -1", "@N", next + 5 - rxNext);
-                    held[1] = ClaimScreensTests.QueuedRx("HOLDLOGTWO");
-                    next = int.Parse(Insert("insert into TransmissionLog (RxID, Status) values (0, 2)")) + 1;
-                }
-                Rows("declare @i int = 0 while @i < @N begin insert into TransmissionLog (RxID, Status) values (0, 2) set @i = @i + 1 end delete from TransmissionLog where RxID = 0", "@N", int.Parse(held[1]) - next);
-                string waiting = ClaimScreensTests.QueuedRx("HOLDLOGWAIT");
-                Assert.Equal(held[1], Rows("select recordid from TransmissionLog where RxID = @R", "@R", int.Parse(waiting)).Rows[0][0].ToString());
-                foreach (string rx in held)
-                    Rows("update rx_process set rxstatus = 6, Rx_Origin = 1, siginfo = 'TAKE 1 DAILY' where recordid = @R; delete from TransmissionLog where RxID = @R", "@R", int.Parse(rx));
-                using (ProcessRx form = OpenWindow())
-                {
-                    Call(form, "tlstripMenuUnbilledPrescriptionLog_Click", form, EventArgs.Empty);
-                    Panel screens = (Panel)Field(form, "panel___Container");
-                    UnbilledPrescriptionLog log = screens.Controls.OfType<UnbilledPrescriptionLog>().Single();
-                    Click(log, "btnGenReport_Click");
-                    foreach (DataGridViewRow r in Field<DataGridView>(log, "dgvSearch").Rows)
-                        r.Cells["select"].Value = held.Contains(r.Cells["recordid"].Value.ToString());
-                    Click(log, "btnTransmit_Click");
-                    Assert.Equal(2, Rows("select * from Rx_ClaimTransmission where rxid in (@A, @B) and IsClaimAccepted = 1", "@A", int.Parse(held[0]), "@B", int.Parse(held[1])).Rows.Count);
-                    foreach (ShowResponse2 response in screens.Controls.OfType<ShowResponse2>().ToArray())
-                        Click(response, "btnClose_Click");
-
-                    Call(form, "transmitQToolStripMenuItem_Click", form, EventArgs.Empty);
-                    DataGridView list = Field<DataGridView>(screens.Controls.OfType<RxTransmit>().First(), "grdRxList");
-                    Assert.False(Convert.ToBoolean(list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RxID"].Value.ToString() == waiting).Cells["Select"].Value));
-                }
-            }
-            finally
-            {
-                claimSwitch.Kill();
-            }
+            SentRxIdsTickNothingInTransmitQ("HOLDLOG", 6, "tlstripMenuUnbilledPrescriptionLog_Click", typeof(UnbilledPrescriptionLog));
         }
 
         /// <summary>

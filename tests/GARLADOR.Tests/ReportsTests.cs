@@ -1297,22 +1297,7 @@ namespace GARLADOR.Tests
         {
             string rx = SaveRx("USAGEONE, UNA", null, "5", "0", DateTime.Today);
             SaveRx("USAGETWO, UMA", null, "5", "0", DateTime.Today);
-            using (ProcessRx window = new ProcessRx(0))
-            {
-                window.ProcessRx_Load_Once();
-                window.Show();
-                Click(window, "tlstripMenuPatientUsageSummary_Click");
-                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
-                Controls.SearchCombo patient = Field<Controls.SearchCombo>(form, "txtPatient");
-                patient.TextBox1.Text = "USAGEONE, UNA";
-                patient.Tag = Rows("select PatientID from rx_process where recordid = @Rx", "@Rx", rx).Rows[0][0].ToString();
-                Click(form, "btnGenReport_Click");
-                Func<string[]> listed = () => Field<DataGridView>(form, "dgvList").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Patient Name"].Value.ToString()).ToArray();
-                Assert.Equal(new[] { "USAGEONE, UNA" }, listed());
-                patient.TextBox1.Text = "";
-                Click(form, "btnGenReport_Click");
-                Assert.Contains("USAGETWO, UMA", listed());
-            }
+            ClearedPickListsTheOthers("tlstripMenuPatientUsageSummary_Click", "txtPatient", "USAGEONE, UNA", Rows("select PatientID from rx_process where recordid = @Rx", "@Rx", rx).Rows[0][0].ToString(), "Patient Name", "USAGETWO, UMA");
         }
 
         /// <summary>
@@ -1326,22 +1311,7 @@ namespace GARLADOR.Tests
             string two = Insert("insert into rx_prescriber (PrescriberName, Active_Presciber) values ('USAGETWO, DOC', 1)");
             Rows("update rx_process set PrescriberID = @P where recordid = @Rx", "@P", one, "@Rx", SaveRx("USAGEDOC, ONE", null, "5", "0", DateTime.Today));
             Rows("update rx_process set PrescriberID = @P where recordid = @Rx", "@P", two, "@Rx", SaveRx("USAGEDOC, TWO", null, "5", "0", DateTime.Today));
-            using (ProcessRx window = new ProcessRx(0))
-            {
-                window.ProcessRx_Load_Once();
-                window.Show();
-                Click(window, "tlstripprescriberUsageSummary_Click");
-                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
-                Controls.SearchCombo prescriber = Field<Controls.SearchCombo>(form, "txtPrescriber");
-                prescriber.TextBox1.Text = "USAGEONE, DOC";
-                prescriber.Tag = one;
-                Click(form, "btnGenReport_Click");
-                Func<string[]> listed = () => Field<DataGridView>(form, "dgvList").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["PrescriberName"].Value.ToString()).ToArray();
-                Assert.Equal(new[] { "USAGEONE, DOC" }, listed());
-                prescriber.TextBox1.Text = "";
-                Click(form, "btnGenReport_Click");
-                Assert.Contains("USAGETWO, DOC", listed());
-            }
+            ClearedPickListsTheOthers("tlstripprescriberUsageSummary_Click", "txtPrescriber", "USAGEONE, DOC", one, "PrescriberName", "USAGETWO, DOC");
         }
 
         /// <summary>
@@ -1355,22 +1325,7 @@ namespace GARLADOR.Tests
             string patient = Rows("select PatientID from rx_process where recordid = @Rx", "@Rx", rx).Rows[0][0].ToString();
             Assert.True(new Rxprocessing().DeleteRx(rx, "ENTERED TWICE", "1", "1"));
             Assert.True(new Rxprocessing().DeleteRx(SaveRx("DELTWO, DINO", null, "5", "0", DateTime.Today), "ENTERED TWICE", "1", "1"));
-            using (ProcessRx window = new ProcessRx(0))
-            {
-                window.ProcessRx_Load_Once();
-                window.Show();
-                Click(window, "tlstripMenuDeletedRxReport_Click");
-                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
-                Controls.SearchCombo box = Field<Controls.SearchCombo>(form, "txtSearch1");
-                box.TextBox1.Text = "DELONE, DORIS";
-                box.Tag = patient;
-                Click(form, "btnGenReport_Click");
-                Func<string[]> listed = () => Field<DataGridView>(form, "dgvList").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Patient Name"].Value.ToString()).ToArray();
-                Assert.Equal(new[] { "DELONE, DORIS" }, listed());
-                box.TextBox1.Text = "";
-                Click(form, "btnGenReport_Click");
-                Assert.Contains("DELTWO, DINO", listed());
-            }
+            ClearedPickListsTheOthers("tlstripMenuDeletedRxReport_Click", "txtSearch1", "DELONE, DORIS", patient, "Patient Name", "DELTWO, DINO");
         }
 
         /// <summary>
@@ -1382,21 +1337,31 @@ namespace GARLADOR.Tests
         {
             string rx = SaveRx("LOGONE, LIA", null, "5", "0", DateTime.Today);
             SaveRx("LOGTWO, LEO", null, "5", "0", DateTime.Today);
+            ClearedPickListsTheOthers("tlstripMenuDailyLog_Click", "txtPatient", "LOGONE, LIA", Rows("select PatientID from rx_process where recordid = @Rx", "@Rx", rx).Rows[0][0].ToString(), "Patient Name", "LOGTWO, LEO");
+        }
+
+        /// <summary>
+        /// A report opened from the main window's menu, Generate with a name picked in its search
+        /// box (id the pick's id), then Generate with the box cleared: the first lists that name
+        /// alone, the second also the other name (a box keeps its pick when its text is cleared).
+        /// </summary>
+        static void ClearedPickListsTheOthers(string menu, string box, string name, string id, string column, string other)
+        {
             using (ProcessRx window = new ProcessRx(0))
             {
                 window.ProcessRx_Load_Once();
                 window.Show();
-                Click(window, "tlstripMenuDailyLog_Click");
+                Click(window, menu);
                 Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
-                Controls.SearchCombo patient = Field<Controls.SearchCombo>(form, "txtPatient");
-                patient.TextBox1.Text = "LOGONE, LIA";
-                patient.Tag = Rows("select PatientID from rx_process where recordid = @Rx", "@Rx", rx).Rows[0][0].ToString();
+                Controls.SearchCombo search = Field<Controls.SearchCombo>(form, box);
+                search.TextBox1.Text = name;
+                search.Tag = id;
                 Click(form, "btnGenReport_Click");
-                Func<string[]> listed = () => Field<DataGridView>(form, "dgvList").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Patient Name"].Value.ToString()).ToArray();
-                Assert.Equal(new[] { "LOGONE, LIA" }, listed());
-                patient.TextBox1.Text = "";
+                Func<string[]> listed = () => Field<DataGridView>(form, "dgvList").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column].Value.ToString()).ToArray();
+                Assert.Equal(new[] { name }, listed());
+                search.TextBox1.Text = "";
                 Click(form, "btnGenReport_Click");
-                Assert.Contains("LOGTWO, LEO", listed());
+                Assert.Contains(other, listed());
             }
         }
 
