@@ -82,6 +82,17 @@ namespace GARLADOR.Tests
             return rx;
         }
 
+        /// <summary>Clicks a button of the form as a user who closes each dialog it opens (a print preview).</summary>
+        static void ClickClosingDialogs(object form, string handler)
+        {
+            using (Timer user = new Timer { Interval = 200 })
+            {
+                user.Tick += (s, e) => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible)?.Close();
+                user.Start();
+                Click(form, handler);
+            }
+        }
+
         static ProcessRx OpenWindow()
         {
             ProcessRx window = new ProcessRx(0);
@@ -631,12 +642,7 @@ namespace GARLADOR.Tests
                         Assert.Equal("INVOICEPRINT, IDA", Field<DataGridView>(screen, "dgvDisplayPrint").Rows[0].Cells["Patient Name"].Value.ToString());
                     }
                 }
-                using (Timer user = new Timer { Interval = 200 })
-                {
-                    user.Tick += (s, e) => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible)?.Close();
-                    user.Start();
-                    Click(screen, "btnPrintSummary_Click");
-                }
+                ClickClosingDialogs(screen, "btnPrintSummary_Click");
             }
             Assert.Equal(new[] { "Record Not Found..!!", "Record Not Found..!!" }, Messages);
         }
@@ -665,12 +671,7 @@ namespace GARLADOR.Tests
                         Assert.Equal("GROUPPRINT, GIL", Field<DataGridView>(screen, "dgvDisplayPrint").Rows[0].Cells["Patient Name"].Value.ToString());
                     }
                 }
-                using (Timer user = new Timer { Interval = 200 })
-                {
-                    user.Tick += (s, e) => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible)?.Close();
-                    user.Start();
-                    Click(screen, "btnPrintSummary_Click");
-                }
+                ClickClosingDialogs(screen, "btnPrintSummary_Click");
             }
             Assert.Equal(new[] { "Record Not Found..!!", "Record Not Found..!!" }, Messages);
         }
@@ -701,12 +702,7 @@ namespace GARLADOR.Tests
                         Assert.Equal("RP-1", Field<DataGridView>(returns, "dgvDisplayPrint").Rows[0].Cells["Invoice No."].Value.ToString());
                     }
                 }
-                using (Timer user = new Timer { Interval = 200 })
-                {
-                    user.Tick += (s, e) => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible)?.Close();
-                    user.Start();
-                    Click(returns, "btnPrint_Click");
-                }
+                ClickClosingDialogs(returns, "btnPrint_Click");
             }
             Assert.Equal(new[] { "Record Not Found..!!", "Record Not Display..!!" }, Messages);
         }
