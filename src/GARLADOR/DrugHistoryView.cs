@@ -238,6 +238,7 @@ namespace GARLADOR
             if ((txtDrug.Tag.ToString() == "") || (txtDrug.TextBox1.Text == ""))
             {
                 Validation.v.MsgBox("Invalid Drug..!!");
+                dgvSearch.DataSource = null;
                 txtDrug.TextBox1.Focus();
                 txtDrug.TextBox1.Select();
                 return;

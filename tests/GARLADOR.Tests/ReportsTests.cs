@@ -1448,5 +1448,32 @@ namespace GARLADOR.Tests
                 Assert.Equal(new[] { "Invalid Rx#..!!", "Record Not Found..!!" }, Messages);
             }
         }
+
+        /// <summary>
+        /// Reports > Drug History Report: after Generate lists a picked drug's versions, Generate
+        /// with a name typed but not picked says Invalid Drug..!! and lists none of them.
+        /// </summary>
+        [Fact]
+        public void DrugHistoryOfAnUnpickedNameAfterAPickedDrugListsNothing()
+        {
+            string id = Insert("insert into rx_drug (Drug_Name, NDC_ProductID, Pkg_Size, Status, Active_Drug) values ('STALEOLOL 5MG TAB', '55555767602', 100, 1, 1)");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "drugHistoryReportToolStripMenuItem_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Controls.SearchCombo search = Field<Controls.SearchCombo>(form, "txtDrug");
+                search.TextBox1.Text = "STALEOLOL 5MG TAB";
+                search.Tag = id;
+                Click(form, "btnGenReport_Click");
+                DataGridView list = Field<DataGridView>(form, "dgvSearch");
+                Assert.NotEqual(0, list.Rows.Count);
+                search.TextBox1.Text = "UNPICKOLOL 10MG";
+                Click(form, "btnGenReport_Click");
+                Assert.Equal(new[] { "Invalid Drug..!!" }, Messages);
+                Assert.Equal(0, list.Rows.Count);
+            }
+        }
     }
 }
