@@ -493,5 +493,41 @@ namespace GARLADOR.Tests
                 Assert.Equal("", Field<TextBox>(form, "txtRemark").Text);
             }
         }
+
+        /// <summary>
+        /// Refill's Q Refill of a cash Rx (N-1), its first fill N-0 shown on the Rx screen and
+        /// deleted, then Q Refill again: the new fill is N-2 (it repeated N-1).
+        /// </summary>
+        [Fact]
+        public void QRefillAfterTheFirstFillIsDeletedTakesTheNextRxNumber()
+        {
+            int rxId = NewRx("QRENUM, NORA", 3, false, DateTime.Today.AddDays(-40));
+            string group = DB.GetData(new SqlCommand("select rxgroupid from rx_process where recordid = " + rxId)).Rows[0][0].ToString();
+            string patientId = Scalar("select patientid from rx_process where recordid = @Rx", "@Rx", rxId).ToString();
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                for (int refill = 1; refill <= 2; refill++)
+                {
+                    Click(window, "refillToolStripMenuItem_Click");
+                    Refills form = Field<Panel>(window, "panel___Container").Controls.OfType<Refills>().First();
+                    Field<CheckBox>(form, "chkSearchByRxID").Checked = false;
+                    SearchCombo box = Field<SearchCombo>(form, "txtPName");
+                    box.TextBox1.Text = "QRENUM, NORA";
+                    box.Tag = patientId;
+                    Click(form, "btnSearch_Click");
+                    Field<DataGridView>(form, "dgvPatient").Rows[0].Cells["Select"].Value = true;
+                    Click(form, "btnQuickRefill_Click");
+                    if (refill == 1)
+                    {
+                        Set(window, "txtRxNo", group + "-0");
+                        Click(window, "btnDisplay_Click");
+                        AdminTests.WithDialog<Rx_Reason>(d => Click(d, "btnOK_Click"), () => Click(window, "btnDelete_Click"));
+                    }
+                }
+            }
+            Assert.Equal(new[] { group + "-1", group + "-2" }, DB.GetData(new SqlCommand("select RxPrintID from rx_process where parentrxid = " + rxId + " order by recordid")).Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+        }
     }
 }

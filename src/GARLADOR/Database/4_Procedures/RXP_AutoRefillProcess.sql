@@ -84,6 +84,8 @@ BEGIN
 
     SET @RxStatus = CASE WHEN @PlanID > 0 THEN 7 ELSE 5 END
     SELECT @FillNo = COUNT(*) FROM rx_process WHERE parentrxid = @ParentRxID
+    WHILE EXISTS (SELECT 1 FROM rx_process WHERE parentrxid = @ParentRxID AND RxPrintID = @GroupID + '-' + CONVERT(varchar(5), @FillNo))
+        SET @FillNo = @FillNo + 1
     SET @PrintID = @GroupID + '-' + CONVERT(varchar(5), @FillNo)
 
     INSERT INTO rx_process (patientid, prescriberid, drugid, InsurancePlanID, Written_Date, fill_date, due_date, Refill_Exp_Date,
