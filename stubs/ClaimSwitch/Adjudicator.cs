@@ -6,7 +6,10 @@
 // the rest of the billed amount after what they paid. A reversal (B2)
 // of a paid claim is approved. An eligibility check (E1) finds the patient covered when the BIN
 // and cardholder ID are present. A daily totals request (30) gets, for the pharmacy and BIN, the
-// count and amount of the claims paid on the date of service and of those since reversed.
+// count and amount of the claims paid on the date of service and of those since reversed. A
+// request for the day's detailed records gets, for the pharmacy and BIN, the number of records
+// and each one's Rx number and amount paid: of the claims paid on the date of service (31), of
+// those reversed the same day (32), or of the claims paid before and reversed that day (33).
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -53,6 +56,12 @@ namespace ClaimSwitchStandIn
                     break;
                 case "30":
                     groups.Append(Ncpdp.GS).Append(request.Bin == "" ? Rejected(new List<string> { "01" }) : Totals(request));
+                    count = 1;
+                    break;
+                case "31":
+                case "32":
+                case "33":
+                    groups.Append(Ncpdp.GS).Append(request.Bin == "" ? Rejected(new List<string> { "01" }) : Records(request));
                     count = 1;
                     break;
                 default:
@@ -184,6 +193,24 @@ namespace ClaimSwitchStandIn
             }
             return new NcpdpSegment("21").Add("AN", "Y").ToString() + new NcpdpSegment("30").Add("T1", claims.ToString()).Add("T2", Ncpdp.Amount(total))
                 .Add("T3", reversals.ToString()).Add("T4", Ncpdp.Amount(reversed)).ToString();
+        }
+
+        /// <summary>
+        /// The day's detailed records (status Z) in segment AM31: T5 the number of records, then
+        /// each record's Rx number (D2) and amount paid (F9).
+        /// </summary>
+        private string Records(NcpdpRequest request)
+        {
+            string prefix = request.ProviderId + "/" + request.Bin + "/";
+            List<PaidClaim> claims = request.TransactionCode == "31" ? paid.PaidOn(prefix, request.DateOfService)
+                : paid.ReversedOn(prefix, request.DateOfService).FindAll(c => (c.Day == request.DateOfService) == (request.TransactionCode == "32"));
+            NcpdpSegment records = new NcpdpSegment("31").Add("T5", claims.Count.ToString());
+            foreach (PaidClaim claim in claims)
+            {
+                string[] key = claim.Key.Split('/');
+                records.Add("D2", key[key.Length - 2]).Add("F9", Ncpdp.Amount(claim.TotalPaid));
+            }
+            return new NcpdpSegment("21").Add("AN", "Z").ToString() + records;
         }
 
         /// <summary>

@@ -1,5 +1,5 @@
 // Stand-in for the claim switch network: the plans' record of the claims they paid, kept in a
-// text file so that reversals, duplicates and each day's totals are known across runs.
+// text file so that reversals, duplicates and each day's totals and records are known across runs.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -7,7 +7,7 @@ using System.IO;
 
 namespace ClaimSwitchStandIn
 {
-    /// <summary>One paid claim: what was paid, the day it was paid (yyyyMMdd) and whether it has been reversed.</summary>
+    /// <summary>One paid claim: what was paid, the day it was paid (yyyyMMdd), whether it has been reversed and the day it was.</summary>
     public class PaidClaim
     {
         public string Key;
@@ -15,12 +15,13 @@ namespace ClaimSwitchStandIn
         public decimal IngredientCost, DispensingFee, Incentive, Copay, TotalPaid, PatientPay;
         public bool Reversed;
         public string Day;
+        public string ReversedDay = "";
     }
 
     /// <summary>
     /// Paid claims by key (pharmacy, BIN, Rx number, fill number), one line each in the file:
-    /// key|authorization|ingredient|fee|incentive|copay|total|patient pay|reversed|day paid
-    /// (an older file's lines, without the day, count on no day).
+    /// key|authorization|ingredient|fee|incentive|copay|total|patient pay|reversed|day paid|day reversed
+    /// (an older file's lines, without the days, count on no day).
     /// </summary>
     public class PaidClaims
     {
@@ -48,7 +49,7 @@ namespace ClaimSwitchStandIn
                     Key = p[0], Authorization = p[1],
                     IngredientCost = Parse(p[2]), DispensingFee = Parse(p[3]), Incentive = Parse(p[4]),
                     Copay = Parse(p[5]), TotalPaid = Parse(p[6]), PatientPay = Parse(p[7]), Reversed = p[8] == "1",
-                    Day = p.Length > 9 ? p[9] : ""
+                    Day = p.Length > 9 ? p[9] : "", ReversedDay = p.Length > 10 ? p[10] : ""
                 };
                 claims[claim.Key] = claim;
                 long number;
@@ -88,6 +89,15 @@ namespace ClaimSwitchStandIn
             }
         }
 
+        /// <summary>The claims reversed on the day (yyyyMMdd) whose key starts with the prefix (pharmacy/BIN/).</summary>
+        public List<PaidClaim> ReversedOn(string prefix, string day)
+        {
+            lock (sync)
+            {
+                return new List<PaidClaim>(claims.Values).FindAll(c => day != "" && c.Reversed && c.ReversedDay == day && c.Key.StartsWith(prefix, StringComparison.Ordinal));
+            }
+        }
+
         public void Add(PaidClaim claim)
         {
             lock (sync)
@@ -102,6 +112,7 @@ namespace ClaimSwitchStandIn
             lock (sync)
             {
                 claim.Reversed = true;
+                claim.ReversedDay = DateTime.Today.ToString("yyyyMMdd");
                 Save();
             }
         }
@@ -112,7 +123,7 @@ namespace ClaimSwitchStandIn
             foreach (PaidClaim c in claims.Values)
             {
                 lines.Add(string.Join("|", c.Key, c.Authorization, Format(c.IngredientCost), Format(c.DispensingFee), Format(c.Incentive),
-                    Format(c.Copay), Format(c.TotalPaid), Format(c.PatientPay), c.Reversed ? "1" : "0", c.Day));
+                    Format(c.Copay), Format(c.TotalPaid), Format(c.PatientPay), c.Reversed ? "1" : "0", c.Day, c.ReversedDay));
             }
             File.WriteAllLines(file, lines);
         }

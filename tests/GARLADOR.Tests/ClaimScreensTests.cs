@@ -708,15 +708,11 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
-        /// Recon > Daily Tramited Record after two Rxs of a plan were paid today from the Transmit
-        /// Q and the one entered on the Rx screen reversed from Reversal Rx: Generate lists the
-        /// plan; ticked, Transmit sends the day's totals request through the relay (stand-ins for
-        /// cmd and tlsclient.exe on PATH) to the switch, and the daily totals screen shows the
-        /// plan, status Y, 2 claims paid for 52.75 and 1 reversal of 15.00. With the switch
-        /// stopped, Transmit says the request could not be sent.
+        /// With the claim switch and its relay (stand-ins for cmd and tlsclient.exe on PATH)
+        /// started, two Rxs of a plan paid today from the Transmit Q, the second entered on the Rx
+        /// screen with a fee of 25.00: the steps get the switch, the window, the Rxs and the plan.
         /// </summary>
-        [Fact]
-        public void DailyTotalsOfTheDayShowTheClaimsPaidAndReversed()
+        static void TwoClaimsPaidToday(string lastName, Action<Process, ProcessRx, string[], string> steps)
         {
             Process claimSwitch = StartClaimSwitch();
             string path = Environment.GetEnvironmentVariable("PATH");
@@ -734,12 +730,11 @@ namespace GARLADOR.Tests
                 }
                 using (ProcessRx window = OpenWindow())
                 {
-                    string entered = EnteredRx(window, "DAILYONE", "25.00");
+                    string entered = EnteredRx(window, lastName, "25.00");
                     DataRow first = DB.GetData("select min(p.recordid), i.Plan_ID from rx_process p inner join rx_insuranceplan i on i.recordid = p.InsurancePlanID where p.patientid = (select patientid from rx_process where recordid = " + entered + ") group by i.Plan_ID").Rows[0];
                     string[] rxs = { first[0].ToString(), entered };
                     // The queued Rx's number (its record id) may be the one the Rx screen gave the other.
                     DB.GetData("update rx_process set RxPrintID = '900' + RxPrintID where recordid = " + rxs[0]);
-                    string plan = first[1].ToString();
                     Click(window, "transmitQToolStripMenuItem_Click");
                     RxTransmit queue = Field<Panel>(window, "panel___Container").Controls.OfType<RxTransmit>().Single();
                     foreach (DataGridViewRow r in Field<DataGridView>(queue, "grdRxList").Rows)
@@ -749,40 +744,7 @@ namespace GARLADOR.Tests
                     while (Field<System.Collections.ArrayList>(queue, "ArrRxid") != null && DateTime.Now < end)
                         Application.DoEvents();
                     AssertPaid(rxs[0]);
-
-                    profile form = SearchedProfile(window, "DAILYONE");
-                    DataGridView grid = Field<DataGridView>(form, "dgvPatient");
-                    ClickCell(grid, "DrugName", grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordId"].Value.ToString() == entered).Index);
-                    Click(form, "btnReverseRx_Click");
-                    Click(window, "reversalRxToolStripMenuItem1_Click");
-                    BelmeRix.RxReveverse reversal = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.RxReveverse>().Single();
-                    Click(reversal, "btnGetSearchRx_Click");
-                    Field<DataGridView>(reversal, "grdRxList").Rows[0].Cells["Select"].Value = true;
-                    Click(reversal, "btnTransmit_Click");
-                    Messages.Clear();
-
-                    Click(window, "dailyTramitedRecordToolStripMenuItem_Click");
-                    DetailRecordsCheck daily = Field<Panel>(window, "panel___Container").Controls.OfType<DetailRecordsCheck>().Single();
-                    Click(daily, "btnGetData_Click_1");
-                    Field<DataGridView>(daily, "dgvReport").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordID"].Value.ToString() == plan).Cells["Select"].Value = true;
-                    Click(daily, "btnSendClaim_Click");
-                    Form shown = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.RxProcess.ShowDetailResponse>().Single();
-                    string report = Field<GARLADOR.Controls.HtmlView>(shown, "webBrowser1").DocumentText;
-                    string shownText = GARLADOR.Controls.HtmlView.ToText(report);
-                    Assert.Contains("INS PLAN  Queue Plan", shownText);
-                    Assert.Contains("Y: ACCUMULATED DAILY TOTALS", shownText);
-                    foreach (string line in new[] { "Claims Approved   2", "Total Payable by Carrier   52.75", "Reversals   1", "Value of Reversals   15.00" })
-                        Assert.Contains(line, shownText);
-                    Assert.Empty(Messages);
-
-                    claimSwitch.Kill();
-                    claimSwitch.WaitForExit();
-                    Click(window, "dailyTramitedRecordToolStripMenuItem_Click");
-                    daily = Field<Panel>(window, "panel___Container").Controls.OfType<DetailRecordsCheck>().First();
-                    Click(daily, "btnGetData_Click_1");
-                    Field<DataGridView>(daily, "dgvReport").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordID"].Value.ToString() == plan).Cells["Select"].Value = true;
-                    Click(daily, "btnSendClaim_Click");
-                    Assert.StartsWith("claim switch not reachable", Messages.Single());
+                    steps(claimSwitch, window, rxs, first[1].ToString());
                 }
             }
             finally
@@ -793,6 +755,87 @@ namespace GARLADOR.Tests
                 if (!claimSwitch.HasExited)
                     claimSwitch.Kill();
             }
+        }
+
+        /// <summary>Recon > Daily Tramited Record: Generate, the plan ticked, the transaction code picked (null: Select), Transmit.</summary>
+        static void TransmitDailyRecord(ProcessRx window, string plan, string code)
+        {
+            Click(window, "dailyTramitedRecordToolStripMenuItem_Click");
+            DetailRecordsCheck daily = Field<Panel>(window, "panel___Container").Controls.OfType<DetailRecordsCheck>().First();
+            Click(daily, "btnGetData_Click_1");
+            Field<DataGridView>(daily, "dgvReport").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordID"].Value.ToString() == plan).Cells["Select"].Value = true;
+            if (code != null)
+                Field<ComboBox>(daily, "cmbTransactionCode").SelectedValue = code;
+            Click(daily, "btnSendClaim_Click");
+        }
+
+        /// <summary>The text of the claim switch's answer shown last (daily totals or records).</summary>
+        static string ShownReport(ProcessRx window)
+        {
+            Form shown = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.RxProcess.ShowDetailResponse>().First();
+            return GARLADOR.Controls.HtmlView.ToText(Field<GARLADOR.Controls.HtmlView>(shown, "webBrowser1").DocumentText);
+        }
+
+        /// <summary>
+        /// Recon > Daily Tramited Record after two Rxs of a plan were paid today from the Transmit
+        /// Q and the one entered on the Rx screen reversed from Reversal Rx: Generate lists the
+        /// plan; ticked, Transmit sends the day's totals request through the relay (stand-ins for
+        /// cmd and tlsclient.exe on PATH) to the switch, and the daily totals screen shows the
+        /// plan, status Y, 2 claims paid for 52.75 and 1 reversal of 15.00. With the switch
+        /// stopped, Transmit says the request could not be sent.
+        /// </summary>
+        [Fact]
+        public void DailyTotalsOfTheDayShowTheClaimsPaidAndReversed()
+        {
+            TwoClaimsPaidToday("DAILYONE", (claimSwitch, window, rxs, plan) =>
+            {
+                profile form = SearchedProfile(window, "DAILYONE");
+                DataGridView grid = Field<DataGridView>(form, "dgvPatient");
+                ClickCell(grid, "DrugName", grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordId"].Value.ToString() == rxs[1]).Index);
+                Click(form, "btnReverseRx_Click");
+                Click(window, "reversalRxToolStripMenuItem1_Click");
+                BelmeRix.RxReveverse reversal = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.RxReveverse>().Single();
+                Click(reversal, "btnGetSearchRx_Click");
+                Field<DataGridView>(reversal, "grdRxList").Rows[0].Cells["Select"].Value = true;
+                Click(reversal, "btnTransmit_Click");
+                Messages.Clear();
+
+                TransmitDailyRecord(window, plan, null);
+                string shownText = ShownReport(window);
+                Assert.Contains("INS PLAN  Queue Plan", shownText);
+                Assert.Contains("Y: ACCUMULATED DAILY TOTALS", shownText);
+                foreach (string line in new[] { "Claims Approved   2", "Total Payable by Carrier   52.75", "Reversals   1", "Value of Reversals   15.00" })
+                    Assert.Contains(line, shownText);
+                Assert.Empty(Messages);
+
+                claimSwitch.Kill();
+                claimSwitch.WaitForExit();
+                TransmitDailyRecord(window, plan, null);
+                Assert.StartsWith("claim switch not reachable", Messages.Single());
+            });
+        }
+
+        /// <summary>
+        /// Recon > Daily Tramited Record after two Rxs of a plan were paid today: the plan ticked,
+        /// transaction code 31 (accepted claims) picked, Transmit shows the Daily Records report
+        /// with status Z, 2 detail records and each Rx with what the plan paid on it.
+        /// </summary>
+        [Fact]
+        public void DailyRecordsOfAcceptedClaimsListTheClaimsPaidToday()
+        {
+            TwoClaimsPaidToday("DAILYRECORDS", (claimSwitch, window, rxs, plan) =>
+            {
+                TransmitDailyRecord(window, plan, "31");
+                string shownText = ShownReport(window);
+                Assert.Contains("Z: DETAILED RECORD AS REQUESTED", shownText);
+                Assert.Contains("Number of Detail Records   2", shownText);
+                for (int i = 0; i < 2; i++)
+                {
+                    string number = DB.GetData("select RxPrintID from rx_process where recordid = " + rxs[i]).Rows[0][0].ToString().Split('-')[0];
+                    Assert.Contains(number.PadLeft(9, '0') + "   " + (i == 0 ? "37.75" : "15.00"), shownText);
+                }
+                Assert.Empty(Messages);
+            });
         }
     }
 }

@@ -573,21 +573,37 @@ namespace GARLADOR.ClaimProcess
             return list;
         }
 
-        /// <summary>The response to a day's claim records request, with its answer (ResponseOfDetailedRecordRecords).</summary>
+        /// <summary>
+        /// The response to a day's claim records request, with its answer
+        /// (ResponseOfDetailedRecordRecords): its records segment, each record's Rx number and
+        /// amount paid put in Repeat, the status letter of its status segment (Z the records, R
+        /// rejected) and the header's codes and numbers.
+        /// </summary>
         public ArrayList ExtactResponseForDetailedRecord(string Response)
         {
             ArrayList list = DetailResponse(Response);
             ResponseClaimElements summary = (ResponseClaimElements)Find(NcpdpMessage.ReadResponseList(Response), typeof(ResponseClaimElements));
             if (summary != null)
             {
-                ResponseOfDetailedRecordRecords answer = new ResponseOfDetailedRecordRecords();
+                ResponseOfDetailedRecordRecords answer = (ResponseOfDetailedRecordRecords)Find(list, typeof(ResponseOfDetailedRecordRecords));
+                ResponseStatus status = (ResponseStatus)Find(list, typeof(ResponseStatus));
+                if (answer == null)
+                {
+                    answer = new ResponseOfDetailedRecordRecords();
+                    list.Add(answer);
+                }
+                string[] rxNumbers = answer.RxNumbers.Split(new string[] { Segment.ValueSeparator }, StringSplitOptions.RemoveEmptyEntries);
+                string[] amounts = answer.AmountsPaid.Split(new string[] { Segment.ValueSeparator }, StringSplitOptions.None);
+                for (int i = 0; i < rxNumbers.Length && i < amounts.Length; i++)
+                {
+                    answer.Repeat += rxNumbers[i].PadLeft(9, '0') + amounts[i].PadLeft(6, '0');
+                }
                 answer.TransactionCode = summary.TRANSACTIONCODE;
-                answer.ResponseStatus = summary.RESPONSESTATUS;
+                answer.ResponseStatus = status == null ? summary.RESPONSESTATUS : status.TRANSACTIONRESPONSESTATUS;
                 answer.ResponseCodes = summary.RESPONSECODES;
                 answer.TraceNumber = summary.TRACENUMBER;
                 answer.ReferenceNumber = summary.REFERENCENUMBER;
                 answer.AdjudicationDate = summary.ADJUDICATIONDATE;
-                list.Add(answer);
             }
             return list;
         }

@@ -29,7 +29,8 @@ namespace GARLADOR.ClaimProcess
             { "20", typeof(ResponseMessage) }, { "21", typeof(ResponseStatus) }, { "22", typeof(ResponseClaim) },
             { "23", typeof(ResponsePricing) }, { "24", typeof(Response_DUR_PPS) }, { "25", typeof(ResponseInsurance) },
             { "27", typeof(ResponseInsuranceAdditionalInfo) }, { "28", typeof(ResponseCoordinationOfBenefits_OtherPayers) },
-            { "29", typeof(ResponsePatient) }, { "30", typeof(ResponseOfDetailRecords) }
+            { "29", typeof(ResponsePatient) }, { "30", typeof(ResponseOfDetailRecords) },
+            { "31", typeof(ResponseOfDetailedRecordRecords) }
         };
 
         /// <summary>Transmission-level segments: they come once, before the first group.</summary>

@@ -539,9 +539,9 @@ INSERT INTO dbo.rx_master (RecordID, [Type], Code, Description, TransmitCode, St
 INSERT INTO dbo.rx_master (RecordID, [Type], Code, Description, TransmitCode, Status) VALUES (2509, 'Rx_Price_Code', 'C', 'Price code C', 'C', 1)
 INSERT INTO dbo.rx_master (RecordID, [Type], Code, Description, TransmitCode, Status) VALUES (2510, 'MAR_Form', '1', 'Standard MAR', '1', 1)
 INSERT INTO dbo.rx_master (RecordID, [Type], Code, Description, TransmitCode, Status) VALUES (2511, 'MAR_Form', '2', 'Literal order MAR', '2', 1)
-INSERT INTO dbo.rx_master (RecordID, [Type], Code, Description, TransmitCode, Status) VALUES (2512, 'Identifies_Purpose_Of_Transaction', '00', 'Original', '00', 1)
-INSERT INTO dbo.rx_master (RecordID, [Type], Code, Description, TransmitCode, Status) VALUES (2513, 'Identifies_Purpose_Of_Transaction', '01', 'Cancellation', '01', 1)
-INSERT INTO dbo.rx_master (RecordID, [Type], Code, Description, TransmitCode, Status) VALUES (2514, 'Identifies_Purpose_Of_Transaction', '02', 'Update', '02', 1)
+INSERT INTO dbo.rx_master (RecordID, [Type], Code, Description, TransmitCode, Status) VALUES (2512, 'Identifies_Purpose_Of_Transaction', '31', 'Detailed record of accepted claims', '31', 1)
+INSERT INTO dbo.rx_master (RecordID, [Type], Code, Description, TransmitCode, Status) VALUES (2513, 'Identifies_Purpose_Of_Transaction', '32', 'Detailed record of reversals of same date claims', '32', 1)
+INSERT INTO dbo.rx_master (RecordID, [Type], Code, Description, TransmitCode, Status) VALUES (2514, 'Identifies_Purpose_Of_Transaction', '33', 'Detailed record of reversals of prior date claims', '33', 1)
 GO
 SET IDENTITY_INSERT dbo.rx_master OFF
 GO
