@@ -306,8 +306,8 @@ namespace GARLADOR
 
         /// <summary>
         /// A screen closed: the one under it comes to the front and reloads on its Enter; with none
-        /// left, or with an Rx handed over to the Rx screen (a queue closes itself after handing
-        /// it over), the Rx screen shows.
+        /// left, or with an Rx just handed over to the Rx screen in front (a queue closes itself
+        /// after handing it over), the Rx screen shows.
         /// </summary>
         private void panel___Container_ControlRemoved(object sender, ControlEventArgs e)
         {
@@ -317,7 +317,7 @@ namespace GARLADOR
                 if (IsDisposed || Disposing)
                     return;
                 Form top = TopScreen();
-                if (top != null && FromProfile != 1)
+                if (top != null && !(FromProfile == 1 && Controls.GetChildIndex(panel__1) < Controls.GetChildIndex(panel___Container)))
                 {
                     ShowScreenAgain(top);
                 }

@@ -1211,5 +1211,58 @@ namespace GARLADOR.Tests
                 Assert.Equal(new[] { group + "-1", group + "-2" }, Rows("select RxPrintID from rx_process where patientid = @P order by recordid", "@P", int.Parse(m[0])).Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
             }
         }
+
+        /// <summary>
+        /// Transmit Q: an Rx ticked and Edit shows it on the Rx screen; left open there, Reports >
+        /// Rx History Report > Change Rx Status saved brings back the Rx History with the new
+        /// status (the Rx screen came to the front), and the Rx is cancelled later as handed over.
+        /// </summary>
+        [Fact]
+        public void RxHistoryComesBackOverAnRxLeftOpenFromTransmitQ()
+        {
+            System.Diagnostics.Process claimSwitch = ClaimScreensTests.StartClaimSwitch();
+            try
+            {
+                string queued = ClaimScreensTests.QueuedRx("HANDEDOVER");
+                string patient = Insert("insert into rx_patient (PName, status) values ('HANDEDOVER, HAL', 1)");
+                DataRow rx = new Rxprocessing { RecordID = "0", ParentRxID = "0", PatientID = patient, PrescriberID = "0", DrugID = "0", InsurancePlanID = "0", WrittenDate = DateTime.Today,
+                    FillDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), QtyOrdered = 30, QtyFilled = 30, SigInfo = "1 TAB PO QD", Status = "1", RxStatus = "7", UserID = "1" }.SaveRx().Rows[0];
+                using (ProcessRx window = OpenWindow())
+                {
+                    Panel screens = (Panel)Field(window, "panel___Container");
+                    Call(window, "transmitQToolStripMenuItem_Click", window, EventArgs.Empty);
+                    RxTransmit queue = screens.Controls.OfType<RxTransmit>().Single();
+                    foreach (DataGridViewRow r in Field<DataGridView>(queue, "grdRxList").Rows)
+                        r.Cells["Select"].Value = r.Cells["RxID"].Value.ToString() == queued;
+                    Click(queue, "btnEditRx_Click_1");
+                    Assert.Equal(queued + "-0", ((TextBox)Field(window, "txtRxNo")).Text);
+
+                    Click(window, "rxHistoryReportToolStripMenuItem_Click");
+                    Form history = screens.Controls.OfType<Form>().First();
+                    Set(history, "txtSearchRx", rx["RxPrintID"].ToString());
+                    Click(history, "btnSearchRx_Click");
+                    AdminTests.WithDialog<Inventory.VerifyCredential>(d => { d.txtPassword.Text = "admin"; Click(d, "btnVerify_Click"); }, () => Click(history, "btnChangeRxStatus_Click"));
+                    BelmeRix.PopUp.ChangeRxStatusPopUp pop = screens.Controls.OfType<BelmeRix.PopUp.ChangeRxStatusPopUp>().Single();
+                    Field<ComboBox>(pop, "cmbChangeStatus").SelectedValue = "3";
+                    Set(pop, "txtCopayAmt", "11.00");
+                    Set(pop, "txtInsApprovedAmt", "40.00");
+                    Click(pop, "btnSave_Click");
+                    Assert.True(window.Controls.GetChildIndex(screens) < window.Controls.GetChildIndex((Panel)Field(window, "panel__1")));
+                    Assert.Same(history, screens.Controls.OfType<Form>().First());
+                    DataGridView list = Field<DataGridView>(history, "dgvHistory");
+                    Assert.Equal("Unbilled To Transmission Accepted", list.Rows[list.Rows.Count - 1].Cells["Description"].Value.ToString());
+
+                    Click(history, "btnClose_Click");
+                    Assert.Equal(queued + "-0", ((TextBox)Field(window, "txtRxNo")).Text);
+                    Call(window, "btnCancel_Click", window, EventArgs.Empty);
+                    Assert.Equal("", Field(window, "RxMode"));
+                    Assert.Equal(0, window.FromProfile);
+                }
+            }
+            finally
+            {
+                claimSwitch.Kill();
+            }
+        }
     }
 }
