@@ -417,50 +417,58 @@ namespace GARLADOR.Tests
         {
             DataRow m = DB.GetData("select patientid, prescriberid, drugid, InsurancePlanID from rx_process where recordid = " + NewRx("SCHEDULE, SID", 2, true, DateTime.Today.AddDays(-40))).Rows[0];
             string day = DateTime.Today.AddDays(1).ToString("MM/dd/yyyy");
-            using (ProcessRx window = new ProcessRx(0))
+            System.Diagnostics.Process claimSwitch = ClaimScreensTests.StartClaimSwitch();
+            try
             {
-                window.ProcessRx_Load_Once();
-                window.Show();
-                Click(window, "btnAdd_Click");
-                ProcessRxTests.Pick(window, window.txtPatient, m["patientid"].ToString(), "SCHEDULE, SID", "txtPatient_Leave");
-                ProcessRxTests.Pick(window, window.txtPrescriber, m["prescriberid"].ToString(), "SMITH, JOHN", "txtPrescriber_Leave");
-                ProcessRxTests.Pick(window, window.txtDrug, m["drugid"].ToString(), "AMOXICILLIN 500MG CAP", "txtDrug_Leave");
-                Field<ComboBox>(window, "cmbInsPlan").SelectedValue = m["InsurancePlanID"].ToString();
-                Set(window, "txtQtyOrdered", "30");
-                Set(window, "txtQtyFilled", "30");
-                Field<NumGARLADORCtrl>(window, "txtDays").textBox1.Text = "30";
-                Set(window, "txtSig", "1 TAB PO QD");
-                Click(window, "btnSaveRx_Click");
-                string rx = Scalar("select max(recordid) from rx_process where patientid = @P", "@P", m["patientid"]).ToString();
-                Click(window, "btnEdit_Click");
-                Field<CheckBox>(window, "chkHold").Checked = true;
-                AdminTests.WithDialog<HoldRx>(h => Click(h, "btnHold_Click"), () => Click(window, "btnSaveRx_Click"));
+                using (ProcessRx window = new ProcessRx(0))
+                {
+                    window.ProcessRx_Load_Once();
+                    window.Show();
+                    Click(window, "btnAdd_Click");
+                    ProcessRxTests.Pick(window, window.txtPatient, m["patientid"].ToString(), "SCHEDULE, SID", "txtPatient_Leave");
+                    ProcessRxTests.Pick(window, window.txtPrescriber, m["prescriberid"].ToString(), "SMITH, JOHN", "txtPrescriber_Leave");
+                    ProcessRxTests.Pick(window, window.txtDrug, m["drugid"].ToString(), "AMOXICILLIN 500MG CAP", "txtDrug_Leave");
+                    Field<ComboBox>(window, "cmbInsPlan").SelectedValue = m["InsurancePlanID"].ToString();
+                    Set(window, "txtQtyOrdered", "30");
+                    Set(window, "txtQtyFilled", "30");
+                    Field<NumGARLADORCtrl>(window, "txtDays").textBox1.Text = "30";
+                    Set(window, "txtSig", "1 TAB PO QD");
+                    Click(window, "btnSaveRx_Click");
+                    string rx = Scalar("select max(recordid) from rx_process where patientid = @P", "@P", m["patientid"]).ToString();
+                    Click(window, "btnEdit_Click");
+                    Field<CheckBox>(window, "chkHold").Checked = true;
+                    AdminTests.WithDialog<HoldRx>(h => Click(h, "btnHold_Click"), () => Click(window, "btnSaveRx_Click"));
 
-                Click(window, "tlstripMenuDisplayProfile_Click");
-                profile form = Field<Panel>(window, "panel___Container").Controls.OfType<profile>().Single();
-                SearchCombo box = Field<SearchCombo>(form, "txtPName");
-                box.TextBox1.Text = "SCHEDULE, SID";
-                box.Tag = m["patientid"].ToString();
-                Click(form, "btnSearch_Click");
-                DataGridView grid = Field<DataGridView>(form, "dgvPatient");
-                System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns["RxS"].Index, grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordId"].Value.ToString() == rx).Index, false);
-                AdminTests.WithDialog<AutoTransmitDatePopup>(d => Click(d, "btnSave_Click"), () => typeof(profile).GetMethod("dgvPatient_MouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(form, new object[] { grid, new MouseEventArgs(MouseButtons.Right, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0) }));
+                    Click(window, "tlstripMenuDisplayProfile_Click");
+                    profile form = Field<Panel>(window, "panel___Container").Controls.OfType<profile>().Single();
+                    SearchCombo box = Field<SearchCombo>(form, "txtPName");
+                    box.TextBox1.Text = "SCHEDULE, SID";
+                    box.Tag = m["patientid"].ToString();
+                    Click(form, "btnSearch_Click");
+                    DataGridView grid = Field<DataGridView>(form, "dgvPatient");
+                    System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns["RxS"].Index, grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordId"].Value.ToString() == rx).Index, false);
+                    AdminTests.WithDialog<AutoTransmitDatePopup>(d => Click(d, "btnSave_Click"), () => typeof(profile).GetMethod("dgvPatient_MouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(form, new object[] { grid, new MouseEventArgs(MouseButtons.Right, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0) }));
 
-                Click(window, "automaticTransmitQueueToolStripMenuItem_Click");
-                BelmeRix.RxProcess.AutoTransmitQueue auto = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.RxProcess.AutoTransmitQueue>().Single();
-                Field<DateTimePicker>(auto, "DtpToDate").Value = DateTime.Today.AddDays(1);
-                Click(auto, "btnGenerate_Click");
-                DataGridViewRow row = Field<DataGridView>(auto, "dgvRefillStatus").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RxID"].Value.ToString() == rx);
-                Assert.Equal(day, row.Cells["Transmission Date"].Value);
-                row.Cells["Select"].Value = true;
-                Click(auto, "btnEdit_Click");
-                Field<CheckBox>(window, "chkHold").Checked = false;
-                Click(window, "btnSaveRx_Click");
+                    Click(window, "automaticTransmitQueueToolStripMenuItem_Click");
+                    BelmeRix.RxProcess.AutoTransmitQueue auto = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.RxProcess.AutoTransmitQueue>().Single();
+                    Field<DateTimePicker>(auto, "DtpToDate").Value = DateTime.Today.AddDays(1);
+                    Click(auto, "btnGenerate_Click");
+                    DataGridViewRow row = Field<DataGridView>(auto, "dgvRefillStatus").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RxID"].Value.ToString() == rx);
+                    Assert.Equal(day, row.Cells["Transmission Date"].Value);
+                    row.Cells["Select"].Value = true;
+                    Click(auto, "btnEdit_Click");
+                    Field<CheckBox>(window, "chkHold").Checked = false;
+                    Click(window, "btnSaveRx_Click");
 
-                Click(window, "transmitQToolStripMenuItem_Click");
-                RxTransmit queue = Field<Panel>(window, "panel___Container").Controls.OfType<RxTransmit>().Single();
-                Assert.Equal(day, Field<DataGridView>(queue, "grdRxList").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RxID"].Value.ToString() == rx).Cells["ToBeProcessedDate"].Value);
+                    Click(window, "transmitQToolStripMenuItem_Click");
+                    RxTransmit queue = Field<Panel>(window, "panel___Container").Controls.OfType<RxTransmit>().Single();
+                    Assert.Equal(day, Field<DataGridView>(queue, "grdRxList").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RxID"].Value.ToString() == rx).Cells["ToBeProcessedDate"].Value);
+                }
+            }
+            finally
+            {
+                claimSwitch.Kill();
             }
         }
 
