@@ -1208,6 +1208,7 @@ namespace GARLADOR.Account_Receivables
 
         private void button1_Click(object sender, EventArgs e)
         {
+            if (cmbGroup.SelectedIndex > 0) getdata(); // the footer totals of the group picked, as Generate shows them
             getRetunData(true);
         }
 
