@@ -1075,6 +1075,28 @@ namespace GARLADOR.Tests
             }
         }
 
+        /// <summary>
+        /// Acct Mgmt > Charge Account Statement: Gen Statement for a patient counts "Total : 1"; then
+        /// a group with no accounts (Record Not Found): no count is shown.
+        /// </summary>
+        [Fact]
+        public void StatementWithNoRecordShowsNoCountOfTheRunBefore()
+        {
+            long billing = OpenAccount("NOCOUNT, NED", 0);
+            ChargeCopay(billing, 5m, new DateTime(GlobalVariables.CurrentDate.Year, GlobalVariables.CurrentDate.Month, 1).AddDays(-10));
+            long group = Insert("insert into rx_chargeaccountgroup (GroupName, status, BillingMode) values ('NOCOUNT GROUP', 1, 884)");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                ChargeAccountStatement screen = WithAccountPicked<ChargeAccountStatement>(window, "tlstripMenuChargeAccountStatement_Click", "NOCOUNT, NED", billing);
+                Click(screen, "btnGenStatement_Click");
+                Label count = Field<Label>(screen, "lblRecord");
+                Assert.Equal("Total : 1", count.Text);
+                Field<ComboBox>(screen, "cmbGroup").SelectedValue = group;
+                Click(screen, "btnGenStatement_Click");
+                Assert.Equal(new[] { "Record Not Found..!!" }, Messages);
+                Assert.Equal("", count.Text);
+            }
+        }
     }
 
     /// <summary>A charge account opened as the program opens one: with a patient brought from another store.</summary>
