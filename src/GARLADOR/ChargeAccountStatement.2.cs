@@ -682,6 +682,7 @@ namespace GARLADOR
             {
                 lblTotalPayment.Visible = false;
                 GetTotalBalance(null); // no totals of the run before
+                lblRecord.Text = ""; // nor its count
                 if (dgvDisplayPrint.DataSource != null)
                     dgvDisplayPrint.DataSource = null;
                 DataTable dt = new DataTable();

@@ -1077,7 +1077,7 @@ namespace GARLADOR.Tests
 
         /// <summary>
         /// Acct Mgmt > Charge Account Statement: Gen Statement for a patient counts "Total : 1"; then
-        /// a group with no accounts (Record Not Found): no count is shown.
+        /// a group with no accounts: no count is shown, neither while Record Not Found is said nor after.
         /// </summary>
         [Fact]
         public void StatementWithNoRecordShowsNoCountOfTheRunBefore()
@@ -1092,8 +1092,9 @@ namespace GARLADOR.Tests
                 Label count = Field<Label>(screen, "lblRecord");
                 Assert.Equal("Total : 1", count.Text);
                 Field<ComboBox>(screen, "cmbGroup").SelectedValue = group;
+                Validation.v.Hook = (text, buttons) => { Messages.Add(text + " / " + count.Text); return DialogResult.OK; };
                 Click(screen, "btnGenStatement_Click");
-                Assert.Equal(new[] { "Record Not Found..!!" }, Messages);
+                Assert.Equal(new[] { "Record Not Found..!! / " }, Messages);
                 Assert.Equal("", count.Text);
             }
         }
