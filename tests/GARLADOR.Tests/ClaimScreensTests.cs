@@ -58,7 +58,8 @@ namespace GARLADOR.Tests
 
         /// <summary>
         /// The pharmacy, and a plan's Rx of 30 tablets waiting in the transmit queue with the claim
-        /// exchange settings as the sign-in takes them from the first-start row; its record id.
+        /// exchange settings as the sign-in takes them from the first-start row; its record id, also
+        /// its Rx group (the Rx screen numbers later Rxs past it, so no two share an Rx#).
         /// </summary>
         internal static string QueuedRx(string lastName)
         {
@@ -71,7 +72,7 @@ namespace GARLADOR.Tests
             string rx = Insert("insert into rx_process (patientid, prescriberid, drugid, InsurancePlanID, QtyFilled, days, fill_date, Written_Date, TotalCost, Markup, Fee, SSfee, Total, daw, Refills, rxstatus, status) " +
                 "values (@Patient, @Prescriber, @Drug, @PatPlan, 30, 30, convert(varchar(10), getdate(), 101), convert(varchar(10), getdate(), 101), 40.00, 5.50, 2.25, 0, 47.75, '0', 0, 1, 1)",
                 "@Patient", patient, "@Prescriber", prescriber, "@Drug", drug, "@PatPlan", patientPlan);
-            DB.GetData(new SqlCommand("update rx_process set parentrxid = recordid, RxPrintID = convert(varchar(20), recordid) + '-0' where recordid = " + rx));
+            DB.GetData(new SqlCommand("update rx_process set parentrxid = recordid, rxgroupid = recordid, RxPrintID = convert(varchar(20), recordid) + '-0' where recordid = " + rx));
             GlobalVariables.UserRID = DB.GetData("select RecordID from rx_user where UserID = 'admin'").Rows[0][0].ToString();
             GlobalVariables.RPH_RecordID = GlobalVariables.UserRID;
             new RxTransmission().AddRxTransmission(new RxTransmission { RxID = rx, PatientName = lastName + ", QUINN", DrugName = "LISINOPRIL 10 MG TABLET", CreatedBy = GlobalVariables.UserRID, RPHID = GlobalVariables.RPH_RecordID });
@@ -119,7 +120,7 @@ namespace GARLADOR.Tests
         /// DAW 1 and origin Electronic (and the fee typed, when given) and saved there (Save clicked);
         /// its record id.
         /// </summary>
-        static string EnteredRx(ProcessRx window, string lastName, string fee = null)
+        internal static string EnteredRx(ProcessRx window, string lastName, string fee = null)
         {
             DataRow m = DB.GetData("select patientid, prescriberid, drugid, InsurancePlanID from rx_process where recordid = " + QueuedRx(lastName)).Rows[0];
             Click(window, "btnAdd_Click");

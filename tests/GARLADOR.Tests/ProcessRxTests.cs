@@ -1215,7 +1215,7 @@ namespace GARLADOR.Tests
         /// <summary>
         /// Transmit Q: an Rx ticked and Edit shows it on the Rx screen; left open there, Reports >
         /// Rx History Report > Change Rx Status saved brings back the Rx History with the new
-        /// status (the Rx screen came to the front), and the Rx is cancelled later as handed over.
+        /// status (the Rx screen came to the front), and the Rx is saved later as handed over.
         /// </summary>
         [Fact]
         public void RxHistoryComesBackOverAnRxLeftOpenFromTransmitQ()
@@ -1223,19 +1223,21 @@ namespace GARLADOR.Tests
             System.Diagnostics.Process claimSwitch = ClaimScreensTests.StartClaimSwitch();
             try
             {
-                string queued = ClaimScreensTests.QueuedRx("HANDEDOVER");
                 string patient = Insert("insert into rx_patient (PName, status) values ('HANDEDOVER, HAL', 1)");
                 DataRow rx = new Rxprocessing { RecordID = "0", ParentRxID = "0", PatientID = patient, PrescriberID = "0", DrugID = "0", InsurancePlanID = "0", WrittenDate = DateTime.Today,
                     FillDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), QtyOrdered = 30, QtyFilled = 30, SigInfo = "1 TAB PO QD", Status = "1", RxStatus = "7", UserID = "1" }.SaveRx().Rows[0];
                 using (ProcessRx window = OpenWindow())
                 {
+                    string queued = ClaimScreensTests.EnteredRx(window, "HANDEDOVER");
+                    string number = Rows("select RxPrintID from rx_process where recordid = @R", "@R", int.Parse(queued)).Rows[0][0].ToString();
+                    Messages.Clear();
                     Panel screens = (Panel)Field(window, "panel___Container");
                     Call(window, "transmitQToolStripMenuItem_Click", window, EventArgs.Empty);
                     RxTransmit queue = screens.Controls.OfType<RxTransmit>().Single();
                     foreach (DataGridViewRow r in Field<DataGridView>(queue, "grdRxList").Rows)
                         r.Cells["Select"].Value = r.Cells["RxID"].Value.ToString() == queued;
                     Click(queue, "btnEditRx_Click_1");
-                    Assert.Equal(queued + "-0", ((TextBox)Field(window, "txtRxNo")).Text);
+                    Assert.Equal(number, ((TextBox)Field(window, "txtRxNo")).Text);
 
                     Click(window, "rxHistoryReportToolStripMenuItem_Click");
                     Form history = screens.Controls.OfType<Form>().First();
@@ -1253,8 +1255,10 @@ namespace GARLADOR.Tests
                     Assert.Equal("Unbilled To Transmission Accepted", list.Rows[list.Rows.Count - 1].Cells["Description"].Value.ToString());
 
                     Click(history, "btnClose_Click");
-                    Assert.Equal(queued + "-0", ((TextBox)Field(window, "txtRxNo")).Text);
-                    Call(window, "btnCancel_Click", window, EventArgs.Empty);
+                    Assert.Equal(number, ((TextBox)Field(window, "txtRxNo")).Text);
+                    Messages.Clear();
+                    Click(window, "btnSaveRx_Click");
+                    Assert.Empty(Messages);
                     Assert.Equal("", Field(window, "RxMode"));
                     Assert.Equal(0, window.FromProfile);
                 }
