@@ -864,7 +864,8 @@ namespace GARLADOR.Tests
 
         /// <summary>
         /// Acct Mgmt > Charge Account Group Payment: Generate for a group paid 10, then another group
-        /// picked (paid 4) and Edit Payment: it lists the picked group's payment, not the first's; a
+        /// picked (paid 4) and Edit Payment: it lists the picked group's payment, not the first's, and
+        /// the footer shows the picked group's own totals; a
         /// payment ticked, then a group with none: Edit Payment (No Record Found) and Delete delete nothing.
         /// </summary>
         [Fact]
@@ -890,8 +891,11 @@ namespace GARLADOR.Tests
                 ChargeAccGroupPayment screen = Field<Panel>(window, "panel___Container").Controls.OfType<ChargeAccGroupPayment>().Single();
                 Field<ComboBox>(screen, "cmbGroup").SelectedValue = first.ToString();
                 Click(screen, "btnGenStatement_Click_1");
+                Assert.Equal("Total Amount Due : 20.00", Field<Label>(screen, "lblTotalDue").Text);
                 Field<ComboBox>(screen, "cmbGroup").SelectedValue = picked.ToString();
                 Click(screen, "button1_Click");
+                Assert.Equal(new[] { "Total Payment Received : 4.00", "Total Balance : 12.00", "Total Amount Due : 8.00" },
+                    new[] { "lblTotalPayment", "lblTotalBalance", "lblTotalDue" }.Select(l => Field<Label>(screen, l).Text));
                 DataGridView grid = Field<DataGridView>(screen, "dgvDisplayPrint");
                 Assert.Equal(new[] { "ASH EDITED 4" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["GroupName"].Value + " " + Convert.ToDecimal(r.Cells["Amount Paid"].Value).ToString("0.##")));
                 grid.Rows[0].Cells["Select"].Value = true;
@@ -1038,40 +1042,6 @@ namespace GARLADOR.Tests
             finally
             {
                 DB.GetData("delete from rx_patient where recordid = " + resident + "; delete from rx_nursinghome where recordid = " + home);
-            }
-        }
-
-        /// <summary>
-        /// Acct Mgmt > Charge Account Group Payment: Generate for a group paid 2.50, then another
-        /// group (paid 3) picked and Edit Payment: the footer shows the picked group's own totals.
-        /// </summary>
-        [Fact]
-        public void GroupEditPaymentShowsThePickedGroupsTotals()
-        {
-            long first = Insert("insert into rx_chargeaccountgroup (GroupName, status, BillingMode) values ('BIRCH TOTALS', 1, 884)");
-            long picked = Insert("insert into rx_chargeaccountgroup (GroupName, status, BillingMode) values ('MAPLE TOTALS', 1, 884)");
-            ChargeCopay(OpenAccount("BIRCHTOT, BO", first), 12.50m, GlobalVariables.CurrentDate);
-            ChargeCopay(OpenAccount("MAPLETOT, MO", picked), 8m, GlobalVariables.CurrentDate);
-            foreach (long group in new[] { first, picked })
-            {
-                using (PatientPayment form = new PatientPayment { BillingID = group.ToString(), PName = "GROUP", type = "groupPayment", IsFromGroupPayment = true, PBalance = "8" })
-                {
-                    Pay(form, group == first ? "2.50" : "3", "CASH");
-                }
-            }
-            using (ProcessRx window = new ProcessRx(0))
-            {
-                window.ProcessRx_Load_Once();
-                window.Show();
-                Click(window, "tlstripMenuGroupAccountBalance_Click");
-                ChargeAccGroupPayment screen = Field<Panel>(window, "panel___Container").Controls.OfType<ChargeAccGroupPayment>().Single();
-                Field<ComboBox>(screen, "cmbGroup").SelectedValue = first.ToString();
-                Click(screen, "btnGenStatement_Click_1");
-                Assert.Equal("Total Amount Due : 10.00", Field<Label>(screen, "lblTotalDue").Text);
-                Field<ComboBox>(screen, "cmbGroup").SelectedValue = picked.ToString();
-                Click(screen, "button1_Click");
-                Assert.Equal(new[] { "Total Payment Received : 3.00", "Total Balance : 8.00", "Total Amount Due : 5.00" },
-                    new[] { "lblTotalPayment", "lblTotalBalance", "lblTotalDue" }.Select(l => Field<Label>(screen, l).Text));
             }
         }
 
