@@ -94,7 +94,11 @@ namespace GARLADOR.Tests
             return form;
         }
 
-        /// <summary>An Rx of a new patient, drug and prescriber (with a SureScripts SPI when given); the Rx record id.</summary>
+        /// <summary>
+        /// An Rx of a new patient, drug and prescriber (with a SureScripts SPI when given); the Rx
+        /// record id. Its Rx group and search number are the record id made negative, which no Rx
+        /// of the Rx screen has (an Rx 4-0 searches as 40, and its messages were listed with Rx 40's).
+        /// </summary>
         static long NewRx(string rxNo, string patient, string phone, string spi, long nursingId = 0)
         {
             long pat = Insert("insert into rx_patient (PName, LName, FName, Phone, DOB, gender, Address, City, Zip, status, PatientType, nursingid) values (@N, @L, 'TEST', @Phone, '01/02/1950', 879, '1 Main St', 'Austin', '78701', 1, @Type, @NH)",
@@ -104,7 +108,7 @@ namespace GARLADOR.Tests
             long rx = Insert("insert into rx_process (patientid, drugid, prescriberid, RxPrintID, QtyFilled, days, siginfo, qtyrem, Written_Date, fill_date, rxstatus, Dispense_Status, status, RxTotal) " +
                 "values (@P, @D, @Pr, @No, 30, 10, 'TAKE 1 CAPSULE 3 TIMES A DAY', 2, @Today, @Today, 1, 1, 1, 20)",
                 "@P", pat, "@D", drug, "@Pr", pr, "@No", rxNo, "@Today", DateTime.Today);
-            DB.SetData(new SqlCommand("update rx_process set rxgroupid = recordid, RxSearchID = recordid, parentrxid = recordid where recordid = " + rx));
+            DB.SetData(new SqlCommand("update rx_process set rxgroupid = -recordid, RxSearchID = -recordid, parentrxid = recordid where recordid = " + rx));
             return rx;
         }
 
