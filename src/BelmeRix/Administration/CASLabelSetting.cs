@@ -807,10 +807,12 @@ namespace BelmeRix.Administration
         {
             Validation.v.MsgBox("Invalid Input...!!");
             // The grid switches to programmatic editing to reopen the rejected cell. EditMode is
-            // not switched back afterwards.
+            // switched back to its previous value afterwards.
+            DataGridViewEditMode previousEditMode = dgvLabel.EditMode;
             dgvLabel.EditMode = DataGridViewEditMode.EditProgrammatically;
             dgvLabel.CurrentCell = dgvLabel.Rows[e.RowIndex].Cells[e.ColumnIndex];
             dgvLabel.BeginEdit(true);
+            dgvLabel.EditMode = previousEditMode;
             return;
         }
 
@@ -892,6 +894,7 @@ namespace BelmeRix.Administration
                 // An empty configured printer name stops printing with a message.
                 if (GlobalData.GlobalVariables.CassetPrinter != "")
                 {
+                    pdoc.PrinterSettings.PrinterName = GlobalData.GlobalVariables.CassetPrinter;
                     foreach (PaperSource rawKind in pdoc.PrinterSettings.PaperSources)
                     {
                         // The tray is matched by source name, ignoring case and surrounding
@@ -902,7 +905,6 @@ namespace BelmeRix.Administration
                             break;
                         }
                     }
-                    pdoc.PrinterSettings.PrinterName = GlobalData.GlobalVariables.CassetPrinter;
                     try
                     {
                         pdoc.Print();
@@ -1152,11 +1154,11 @@ namespace BelmeRix.Administration
                                 }
                                 else if (dr["ItemName"].ToString().Contains("RPHName"))
                                 {
-                                    // RPH/Tech text comes from row 0, so every label on the page
-                                    // shows the first prescription's pharmacist and technician.
-                                    string Rph = dtLabel.Rows[0]["Rph"].ToString().Trim();
-                                    if (dtLabel.Rows[0]["Tech"].ToString().Trim() != "")
-                                        Rph += "/" + dtLabel.Rows[0]["Tech"].ToString().Trim();
+                                    // RPH/Tech text comes from the current label's row, so each
+                                    // label shows its own pharmacist and technician.
+                                    string Rph = dtLabel.Rows[_ti_]["Rph"].ToString().Trim();
+                                    if (dtLabel.Rows[_ti_]["Tech"].ToString().Trim() != "")
+                                        Rph += "/" + dtLabel.Rows[_ti_]["Tech"].ToString().Trim();
                                     drawStringDoc(e, Rph, LeftMargin, TopMargin, Convert.ToSingle(Convert.ToDecimal(dr["Font"].ToString())), dr["IsBold"].ToString(), dr["IsVisible"].ToString(), FontFamily);
                                 }
                                 else if (dr["ItemName"].ToString().ToLower().Trim() == "shape".ToLower().Trim())
@@ -1344,25 +1346,24 @@ namespace BelmeRix.Administration
                                     if (Override_Filldate)
                                     {
                                         // The discard fields read Compound_drug and
-                                        // DiscardAfterDate from row 0, not from the current
-                                        // label's row.
-                                        if (!string.IsNullOrEmpty(dtLabel.Rows[0]["Compound_drug"].ToString().Trim()) && dtLabel.Rows[0]["Compound_drug"].ToString().Trim() == "1")
+                                        // DiscardAfterDate from the current label's row.
+                                        if (!string.IsNullOrEmpty(dtLabel.Rows[_ti_]["Compound_drug"].ToString().Trim()) && dtLabel.Rows[_ti_]["Compound_drug"].ToString().Trim() == "1")
                                         {
-                                            if (ClsGeneral.IsValidateDate(dtLabel.Rows[0]["DiscardAfterDate"].ToString()))
+                                            if (ClsGeneral.IsValidateDate(dtLabel.Rows[_ti_]["DiscardAfterDate"].ToString()))
                                             {
-                                                drawStringDoc(e, Convert.ToDateTime(dtLabel.Rows[0]["DiscardAfterDate"].ToString().Trim()).ToString("MM/dd/yy"), LeftMargin, TopMargin, Convert.ToSingle(Convert.ToDecimal(dr["Font"].ToString())), dr["IsBold"].ToString(), dr["IsVisible"].ToString(), FontFamily);
+                                                drawStringDoc(e, Convert.ToDateTime(dtLabel.Rows[_ti_]["DiscardAfterDate"].ToString().Trim()).ToString("MM/dd/yy"), LeftMargin, TopMargin, Convert.ToSingle(Convert.ToDecimal(dr["Font"].ToString())), dr["IsBold"].ToString(), dr["IsVisible"].ToString(), FontFamily);
                                             }
                                         }
                                         else
                                         {
 
-                                            if (ClsGeneral.IsValidateDate(dtLabel.Rows[0]["DiscardAfterDate"].ToString()))
+                                            if (ClsGeneral.IsValidateDate(dtLabel.Rows[_ti_]["DiscardAfterDate"].ToString()))
                                             {
                                                 // Non-compound items take their printed date from
                                                 // the GetDiscardAfterPrintDate procedure, given the
                                                 // fill date and the computed discard date. Compound
                                                 // items print the computed date directly.
-                                                string expinfo = ClsGeneral.GetDataField(DB.GetData("GetDiscardAfterPrintDate 'OPUSCASSETTE', '" + dtLabel.Rows[0]["FILL_DATE"].ToString().Trim() + "',  '" + dtLabel.Rows[0]["DiscardAfterDate"].ToString().Trim() + "'"), "DiscardAfterDate", 0);
+                                                string expinfo = ClsGeneral.GetDataField(DB.GetData("GetDiscardAfterPrintDate 'OPUSCASSETTE', '" + dtLabel.Rows[_ti_]["FILL_DATE"].ToString().Trim() + "',  '" + dtLabel.Rows[_ti_]["DiscardAfterDate"].ToString().Trim() + "'"), "DiscardAfterDate", 0);
                                                 drawStringDoc(e, Convert.ToDateTime(expinfo).ToString("MM/dd/yy"), LeftMargin, TopMargin, Convert.ToSingle(Convert.ToDecimal(dr["Font"].ToString())), dr["IsBold"].ToString(), dr["IsVisible"].ToString(), FontFamily);
                                             }
                                         }
@@ -1372,16 +1373,16 @@ namespace BelmeRix.Administration
                                 {
                                     if (Override_Filldate)
                                     {
-                                        if (!string.IsNullOrEmpty(dtLabel.Rows[0]["Compound_drug"].ToString().Trim()) && dtLabel.Rows[0]["Compound_drug"].ToString().Trim() == "1")
+                                        if (!string.IsNullOrEmpty(dtLabel.Rows[_ti_]["Compound_drug"].ToString().Trim()) && dtLabel.Rows[_ti_]["Compound_drug"].ToString().Trim() == "1")
                                         {
-                                            if (ClsGeneral.IsValidateDate(dtLabel.Rows[0]["DiscardAfterDate"].ToString()))
+                                            if (ClsGeneral.IsValidateDate(dtLabel.Rows[_ti_]["DiscardAfterDate"].ToString()))
                                             {
                                                 drawStringDoc(e, "Discard After", LeftMargin, TopMargin, Convert.ToSingle(Convert.ToDecimal(dr["Font"].ToString())), dr["IsBold"].ToString(), dr["IsVisible"].ToString(), FontFamily);
                                             }
                                         }
                                         else
                                         {
-                                            if (ClsGeneral.IsValidateDate(dtLabel.Rows[0]["DiscardAfterDate"].ToString()))
+                                            if (ClsGeneral.IsValidateDate(dtLabel.Rows[_ti_]["DiscardAfterDate"].ToString()))
                                             {
                                                 drawStringDoc(e, "Discard After", LeftMargin, TopMargin, Convert.ToSingle(Convert.ToDecimal(dr["Font"].ToString())), dr["IsBold"].ToString(), dr["IsVisible"].ToString(), FontFamily);
                                             }
