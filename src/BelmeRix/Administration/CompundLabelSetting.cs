@@ -265,6 +265,9 @@ namespace BelmeRix.Administration
             {
                 foreach (DataGridViewRow row in dgvHeader.Rows)
                 {
+                    string topmargin = ToSqlNumber(row.Cells["topmargin"].Value);
+                    string leftmargin = ToSqlNumber(row.Cells["leftmargin"].Value);
+                    string fontsize = ToSqlNumber(row.Cells["font"].Value);
                     // Single quotes are doubled so an itemid containing ' stays inside the SQL
                     // string literal.
                     DB.GetData("Delete from Rx_CompoundLabelDesign where itemid = '" + row.Cells["itemid"].Value.ToString().Replace("'", "''") + "'");
@@ -303,7 +306,7 @@ namespace BelmeRix.Administration
                     }
                     // createddate is set by the server with getdate(). Numeric cells go through
                     // ToSqlNumber so their decimal separator is always a dot.
-                    DB.GetData("insert into Rx_CompoundLabelDesign (itemid,itemname,CrTop,CrLeft,font,IsVisible,IsBold,IsVertical,createddate) values('" + row.Cells["itemid"].Value.ToString().Replace("'", "''") + "','" + row.Cells["Field"].Value.ToString().Replace("'", "''") + "'," + ToSqlNumber(row.Cells["topmargin"].Value) + "," + ToSqlNumber(row.Cells["leftmargin"].Value) + "," + ToSqlNumber(row.Cells["font"].Value) + "," + Visible + "," + bold + "," + Vertical + ",getdate())");
+                    DB.GetData("insert into Rx_CompoundLabelDesign (itemid,itemname,CrTop,CrLeft,font,IsVisible,IsBold,IsVertical,createddate) values('" + row.Cells["itemid"].Value.ToString().Replace("'", "''") + "','" + row.Cells["Field"].Value.ToString().Replace("'", "''") + "'," + topmargin + "," + leftmargin + "," + fontsize + "," + Visible + "," + bold + "," + Vertical + ",getdate())");
                 }
             }
             catch (Exception ex)
