@@ -471,8 +471,8 @@ namespace BelmeRix.Administration
             // early only when a run is started while the flag is still set from an earlier one.
             if (IsCompleted)
                 return;
-            // This runs on the worker thread, yet Database_Backup sets timer1, progressBar1,
-            // lblPercent and the form cursor and shows message boxes from there.
+            // This runs on the worker thread, yet Database_Backup sets timer1 and the form cursor
+            // and shows message boxes from there.
             Database_Backup();
         }
 
@@ -575,9 +575,12 @@ namespace BelmeRix.Administration
                         // throws leaves it false.
                         isSucess = true;
                         IsCompleted = true;
-                        timer1.Enabled = false;
-                        progressBar1.Value = progressBar1.Maximum;
-                        lblPercent.Text = "100%";
+                        this.Invoke((MethodInvoker)delegate
+                        {
+                            timer1.Enabled = false;
+                            progressBar1.Value = progressBar1.Maximum;
+                            lblPercent.Text = "100%";
+                        });
                     }
                 }
                 catch (Exception exp)
