@@ -26,7 +26,7 @@ namespace BelmeRix.Administration
             if ((bool)Tag == false) { Close(); return; }
             InitializeComponent();
         }
-        string NoOfBlock = "";
+        string NoOfBlock = "12";
         string VerGap = "";
         string HorGap = "";
         public string Flag = "";
@@ -35,8 +35,8 @@ namespace BelmeRix.Administration
             try
             {
                 // Only "FullAccess" and "ReadOnly" may open the screen; any other value, including
-                // an empty one, is refused. Both are let through here, and nothing in this form
-                // disables editing for ReadOnly.
+                // an empty one, is refused. Both are let through here; for ReadOnly the grid stays
+                // editable but Save writes nothing.
                 Flag = ClsGeneral.GetUserRights("256");
                 if (Flag != "FullAccess" && Flag != "ReadOnly")
                 {
@@ -155,6 +155,12 @@ namespace BelmeRix.Administration
         {
             try
             {
+                if (Flag == "ReadOnly")
+                {
+                    if (showmsg)
+                        v.MsgBox("You are not Authorized. \n\r Please contact your Administrator");
+                    return;
+                }
                 saveGrid(dgvLabel); 
                 if (showmsg)
                     v.MsgBox("Saved Successfully..!!");
@@ -169,6 +175,12 @@ namespace BelmeRix.Administration
             // the insert fails, that item's row stays deleted.
             foreach (DataGridViewRow dg in dgvHeader.Rows)
             {
+                ToSqlNumber(dg.Cells["topmargin"].Value);
+                ToSqlNumber(dg.Cells["leftmargin"].Value);
+                ToSqlNumber(dg.Cells["font"].Value);
+            }
+            foreach (DataGridViewRow dg in dgvHeader.Rows)
+            {
                 DB.GetData("Delete from Rx_MTSLabelDesign where ItemName = '" + dg.Cells["ItemName"].Value.ToString().Replace("'", "''") + "'");
 
                 int Visible = 0;
@@ -179,8 +191,8 @@ namespace BelmeRix.Administration
                 if (dg.Cells["IsBold"].Value.ToString().ToLower() == "true") { Bold = 1; } else { Bold = 0; }
 
                 // Margins and font size go through ToSqlNumber so that the SQL literal always uses
-                // a dot as the decimal separator. An empty or non-numeric cell throws here, and
-                // the rows already rewritten stay saved.
+                // a dot as the decimal separator. An empty or non-numeric cell throws in the first
+                // pass above, before any row is deleted or written.
                 DB.GetData("insert into Rx_MTSLabelDesign (ItemName,ItemValue,CrTop,CrLeft,font,IsVisible,IsBold,createddate) values('" + dg.Cells["ItemName"].Value.ToString().Replace("'", "''") + "','" + dg.Cells["Field"].Value.ToString().Replace("'", "''") + "'," + ToSqlNumber(dg.Cells["topmargin"].Value) + ", " + ToSqlNumber(dg.Cells["leftmargin"].Value) + ", " + ToSqlNumber(dg.Cells["font"].Value) + "," + Visible + "," + Bold + ",getdate())");
                 // The block count and gaps fall back to 12, 85 and 470 whenever their box is not
                 // numeric. The same defaults are used by LoadData when the stored value is blank.
@@ -218,7 +230,8 @@ namespace BelmeRix.Administration
             try
             {
                 // The grid is saved silently first, so the preview prints from the stored
-                // settings. Save also sets NoOfBlock, which GetReport compares against next.
+                // settings. Save also sets NoOfBlock (else it keeps its default), which GetReport
+                // compares against next.
                 Save(false);
                 GetReport("PrintPriview");
 
@@ -283,11 +296,13 @@ namespace BelmeRix.Administration
         {
             v.MsgBox("Invalid Input...!!");
             // After a bad value, the grid switches to programmatic editing and reopens the faulty
-            // cell, so the user must correct it before moving on. The edit mode is never switched
-            // back in this form.
+            // cell, so the user must correct it before moving on. The edit mode is switched back
+            // once the cell is reopened.
+            DataGridViewEditMode editMode = dgvLabel.EditMode;
             dgvLabel.EditMode = DataGridViewEditMode.EditProgrammatically;
             dgvLabel.CurrentCell = dgvLabel.Rows[e.RowIndex].Cells[e.ColumnIndex];
             dgvLabel.BeginEdit(true);
+            dgvLabel.EditMode = editMode;
         }
 
         private void txtNoOfBlock_KeyPress(object sender, KeyPressEventArgs e)
