@@ -1560,11 +1560,11 @@ namespace BelmeRix.Administration
                     else if (dr["ItemName"].ToString() == "PhTiming")
                     {
 
-                        // The log text is cut at its last comma. Commas only come from free-text
-                        // timings, which the log keeps as they are.
+                        // Only a trailing comma is cut from the log text; commas inside the text
+                        // are kept.
                         if (tLog != "")
                         {
-                            if(tLog.Trim().LastIndexOf(',') > 0) tLog = tLog.Trim().Substring(0, tLog.Trim().LastIndexOf(','));
+                            if(tLog.Trim().LastIndexOf(',') > 0 && tLog.Trim().EndsWith(",")) tLog = tLog.Trim().Substring(0, tLog.Trim().LastIndexOf(','));
                             
                         }
                         drawStringDoc(e, tLog, (float)Convert.ToDecimal(dr["CrLeft"].ToString()), (float)Convert.ToDecimal(dr["CrTop"].ToString()), (float)Convert.ToDecimal(dr["Font"].ToString()), dr["IsBold"].ToString(), dr["IsVisible"].ToString());
@@ -1585,15 +1585,17 @@ namespace BelmeRix.Administration
         #region dgvLabel_DataError
         /// <summary>
         /// A grid cell rejected its input, for example text in a numeric column. The cell is made
-        /// current again and reopened for editing. EditMode is set to programmatic so editing only
-        /// starts from code after this.
+        /// current again and reopened for editing. EditMode is set to programmatic while the cell
+        /// is reopened, then put back to its previous value.
         /// </summary>
         private void dgvLabel_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
             v.MsgBox("Invalid Input...!!");
+            DataGridViewEditMode mode = dgvLabel.EditMode;
             dgvLabel.EditMode = DataGridViewEditMode.EditProgrammatically;
             dgvLabel.CurrentCell = dgvLabel.Rows[e.RowIndex].Cells[e.ColumnIndex];
             dgvLabel.BeginEdit(true);
+            dgvLabel.EditMode = mode;
         }
         #endregion dgvLabel_DataError
 
@@ -1601,9 +1603,11 @@ namespace BelmeRix.Administration
         private void dgvPharmacy_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
             v.MsgBox("Invalid Input...!!");
+            DataGridViewEditMode mode = dgvPharmacy.EditMode;
             dgvPharmacy.EditMode = DataGridViewEditMode.EditProgrammatically;
             dgvPharmacy.CurrentCell = dgvPharmacy.Rows[e.RowIndex].Cells[e.ColumnIndex];
             dgvPharmacy.BeginEdit(true);
+            dgvPharmacy.EditMode = mode;
         }
         #endregion dgvPharmacy_DataError
 
@@ -1611,9 +1615,11 @@ namespace BelmeRix.Administration
         private void dgvGeneral_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
             v.MsgBox("Invalid Input...!!");
+            DataGridViewEditMode mode = dgvGeneral.EditMode;
             dgvGeneral.EditMode = DataGridViewEditMode.EditProgrammatically;
             dgvGeneral.CurrentCell = dgvGeneral.Rows[e.RowIndex].Cells[e.ColumnIndex];
             dgvGeneral.BeginEdit(true);
+            dgvGeneral.EditMode = mode;
         }
         #endregion dgvGeneral_DataError
 
