@@ -316,11 +316,11 @@ namespace BelmeRix.Administration
                         listlines.Add("\"" + ClsGeneral.AddStringToRight(GetFieldResponse(MyArr, "Insurance", "GROUPID").Trim(), 18, " ") + "\"" + spliter);
                         listlines.Add("\"" + ClsGeneral.AddStringToRight(GetFieldResponse(MyArr, "Insurance", "PATIENTRELATIONSHIPCODE").Trim(), 1, " ") + "\"" + spliter);
 
-                        listlines.Add("\"" + ClsGeneral.AddStringToRight(GetFieldResponse(MyArr, "PRESCRIBERID", "LEVELOFSERVICE").Trim(), 10, " ") + "\"" + spliter); //	PRESCRIBER PRIMARY - ID
-                        listlines.Add("\"" + ClsGeneral.AddStringToRight(GetFieldResponse(MyArr, "PRESCRIBERIDQUALIFIER", "LEVELOFSERVICE"), 2, " ") + " \"" + spliter); //	PRESCRIBER PRIMARY ID QUALIFIER
-                        listlines.Add("\"" + ClsGeneral.AddStringToRight(GetFieldResponse(MyArr, "PRIMARYCAREPROVIDERID", "LEVELOFSERVICE").Trim(), 10, " ") + "\"" + spliter); // PRIMARY CARE PROVIDER ID		
-                        listlines.Add("\"" + ClsGeneral.AddStringToRight(GetFieldResponse(MyArr, "PRESCRIBERFIRSTNAME", "LEVELOFSERVICE").Trim(), 9, " ") + "\"" + spliter);
-                        listlines.Add("\"" + ClsGeneral.AddStringToRight(GetFieldResponse(MyArr, "PRESCRIBERLASTNAME", "LEVELOFSERVICE").Trim(), 15, " ") + "\"" + spliter);
+                        listlines.Add("\"" + ClsGeneral.AddStringToRight(GetFieldResponse(MyArr, "Prescriber", "PRESCRIBERID").Trim(), 10, " ") + "\"" + spliter); //	PRESCRIBER PRIMARY - ID
+                        listlines.Add("\"" + ClsGeneral.AddStringToRight(GetFieldResponse(MyArr, "Prescriber", "PRESCRIBERIDQUALIFIER"), 2, " ") + " \"" + spliter); //	PRESCRIBER PRIMARY ID QUALIFIER
+                        listlines.Add("\"" + ClsGeneral.AddStringToRight(GetFieldResponse(MyArr, "Prescriber", "PRIMARYCAREPROVIDERID").Trim(), 10, " ") + "\"" + spliter); // PRIMARY CARE PROVIDER ID		
+                        listlines.Add("\"" + ClsGeneral.AddStringToRight(GetFieldResponse(MyArr, "Prescriber", "PRESCRIBERFIRSTNAME").Trim(), 9, " ") + "\"" + spliter);
+                        listlines.Add("\"" + ClsGeneral.AddStringToRight(GetFieldResponse(MyArr, "Prescriber", "PRESCRIBERLASTNAME").Trim(), 15, " ") + "\"" + spliter);
                         listlines.Add("\"" + ClsGeneral.AddStringToRight(" ", 1, " ") + "\"" + spliter); //PRESCRIBER COMPOUND CODE
                         listlines.Add("\"" + ClsGeneral.AddStringToRight(" ", 9, " ") + "\"" + spliter); //PRESCRIBER COMPOUND DEA NUMBER
                         listlines.Add("\"" + ClsGeneral.AddStringToRight(" ", 15, " ") + "\"" + spliter); //PRESCRIBER SECOND NAME
@@ -723,11 +723,13 @@ namespace BelmeRix.Administration
                 p.StandardInput.WriteLine("cd " + dtsetting.Rows[0]["SFTPSendingDir"].ToString().Trim());
                 p.StandardInput.WriteLine("put " + FilePath.Trim());
 
-                // Closing input ends the script, so WinSCP exits. Output is read to the end before
-                // ExitCode is checked. That read only returns once WinSCP closes its output, so
-                // the exit code is available by then.
+                // Closing input ends the script, so WinSCP exits. Error output is drained in the
+                // background, output is read to the end, and the process is awaited before
+                // ExitCode is checked.
                 p.StandardInput.Close();
+                p.BeginErrorReadLine();
                 string output = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
                 if (p.ExitCode.ToString().Trim() == "0")
                 {
                     return true;
