@@ -487,6 +487,7 @@ namespace BelmeRix.Administration
 			int BoldFlg;
 			foreach (DataGridViewRow dr in dgvHeader.Rows)
 			{
+				string numbers = ToSqlNumber(dr.Cells["topmargin"].Value) + "," + ToSqlNumber(dr.Cells["leftmargin"].Value) + "," + ToSqlNumber(dr.Cells["font"].Value);
 				// Delete-then-insert keeps exactly one design row per item id.
 				GARLADOR.BLL.DB.GetData("Delete from Rx_OPUSLogLabelDesign where itemid = '" + dr.Cells["itemid"].Value.ToString().Replace("'", "''") + "'");
 				VisibleFlg = 0;
@@ -512,7 +513,7 @@ namespace BelmeRix.Administration
 
 				// If a margin or font cell is blank or not a number, ToSqlNumber throws. The
 				// exception reaches Save's catch, and rows already processed stay changed.
-				GARLADOR.BLL.DB.GetData("insert into Rx_OPUSLogLabelDesign (itemid,itemname,CrTop,CrLeft,font,IsVisible,IsBold,createddate) values('" + dr.Cells["itemid"].Value.ToString().Replace("'", "''") + "','" + dr.Cells["Field"].Value.ToString().Replace("'", "''") + "'," + ToSqlNumber(dr.Cells["topmargin"].Value) + "," + ToSqlNumber(dr.Cells["leftmargin"].Value) + "," + ToSqlNumber(dr.Cells["font"].Value) + "," + VisibleFlg + "," + BoldFlg + ",getdate())");
+				GARLADOR.BLL.DB.GetData("insert into Rx_OPUSLogLabelDesign (itemid,itemname,CrTop,CrLeft,font,IsVisible,IsBold,createddate) values('" + dr.Cells["itemid"].Value.ToString().Replace("'", "''") + "','" + dr.Cells["Field"].Value.ToString().Replace("'", "''") + "'," + numbers + "," + VisibleFlg + "," + BoldFlg + ",getdate())");
 			}
 
 			string PatboxWidth = "12";
@@ -774,9 +775,29 @@ namespace BelmeRix.Administration
 					return;
 
 
-				// The two range fields are read before the settings query further down refreshes
-				// them. So a page uses the values stored by the previous page drawn by this form
-				// instance, or 60 on the first page.
+				string PatBoxWidth = "250";
+				string PatBoxHeight = "15";
+				DataTable dtset = GARLADOR.BLL.DB.GetData("select  DiscardAfterDateRange,DiscardAfterDateRangeForControlled,isnull(OPUSLogPatBoxWidth,15) as 'OPUSLogPatBoxWidth',isnull(OPUSLogPatBoxHeight,250) as 'OPUSLogPatBoxHeight' from RX_Miscellaneous");
+				if (dtset.Rows.Count > 0)
+				{
+
+					if (dtset.Rows[0]["DiscardAfterDateRange"] != null && GARLADOR.ClsGeneral.IsNumeric(dtset.Rows[0]["DiscardAfterDateRange"].ToString()))
+					{
+						discardaftedaterange = Convert.ToInt32(dtset.Rows[0]["DiscardAfterDateRange"].ToString());
+					}
+
+					if (dtset.Rows[0]["DiscardAfterDateRangeForControlled"] != null && GARLADOR.ClsGeneral.IsNumeric(dtset.Rows[0]["DiscardAfterDateRangeForControlled"].ToString()))
+					{
+						discardaftedaterange_Control = Convert.ToInt32(dtset.Rows[0]["DiscardAfterDateRangeForControlled"].ToString());
+					}
+
+					PatBoxWidth = dtset.Rows[0]["OPUSLogPatBoxWidth"].ToString().Trim();
+					PatBoxHeight = dtset.Rows[0]["OPUSLogPatBoxHeight"].ToString().Trim();
+
+				}
+
+				// The two range fields are refreshed by the settings query above before they are
+				// used here. If no valid value is stored, they keep their previous value or 60.
 				int DiscdaterangeNhLabel = 60;
 
 				if (DtLabelDesign.Rows.Count > 0)
@@ -812,27 +833,6 @@ namespace BelmeRix.Administration
 
 				DataTable drdLabelDesign = GARLADOR.BLL.DB.GetData("select * from Rx_OPUSLogLabelDesign");
 				DataTable dtMaster = GARLADOR.BLL.DB.GetData("select * from rx_Master");
-
-				string PatBoxWidth = "250";
-				string PatBoxHeight = "15";
-				DataTable dtset = GARLADOR.BLL.DB.GetData("select  DiscardAfterDateRange,DiscardAfterDateRangeForControlled,isnull(OPUSLogPatBoxWidth,15) as 'OPUSLogPatBoxWidth',isnull(OPUSLogPatBoxHeight,250) as 'OPUSLogPatBoxHeight' from RX_Miscellaneous");
-				if (dtset.Rows.Count > 0)
-				{
-
-					if (dtset.Rows[0]["DiscardAfterDateRange"] != null && GARLADOR.ClsGeneral.IsNumeric(dtset.Rows[0]["DiscardAfterDateRange"].ToString()))
-					{
-						discardaftedaterange = Convert.ToInt32(dtset.Rows[0]["DiscardAfterDateRange"].ToString());
-					}
-
-					if (dtset.Rows[0]["DiscardAfterDateRangeForControlled"] != null && GARLADOR.ClsGeneral.IsNumeric(dtset.Rows[0]["DiscardAfterDateRangeForControlled"].ToString()))
-					{
-						discardaftedaterange_Control = Convert.ToInt32(dtset.Rows[0]["DiscardAfterDateRangeForControlled"].ToString());
-					}
-
-					PatBoxWidth = dtset.Rows[0]["OPUSLogPatBoxWidth"].ToString().Trim();
-					PatBoxHeight = dtset.Rows[0]["OPUSLogPatBoxHeight"].ToString().Trim();
-
-				}
 
 				// These defaults apply only when the settings row is missing or the value is
 				// blank.
