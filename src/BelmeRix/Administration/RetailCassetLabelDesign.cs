@@ -147,7 +147,7 @@ namespace BelmeRix.Administration
                 {
                     Validation.v.MsgBox("No Rx# found for testing..!!");
                 }
-                else if (Convert.ToInt64(dtRxCount.Rows[0][0].ToString()) > Convert.ToInt64(NoOfBlock))
+                else if (Convert.ToInt64(dtRxCount.Rows[0][0].ToString()) > Convert.ToInt64(ClsGeneral.IsNumeric(NoOfBlock) ? NoOfBlock : "8"))
                 {
                     // A non-numeric block count falls back to 8. The query takes the newest rows
                     // first, ordered by recordid.
@@ -210,6 +210,7 @@ namespace BelmeRix.Administration
                 // matches.
                 if (GlobalData.GlobalVariables.CassetPrinter != "")
                 {
+                    printDocument1.PrinterSettings.PrinterName = GlobalData.GlobalVariables.CassetPrinter;
                     foreach (PaperSource pkSrc in printDocument1.PrinterSettings.PaperSources)
                     {
                         if (pkSrc.SourceName.ToUpper().Trim() == GlobalData.GlobalVariables.CassetTray.ToUpper().Trim())
@@ -219,7 +220,6 @@ namespace BelmeRix.Administration
                         }
                     }
 
-                    printDocument1.PrinterSettings.PrinterName = GlobalData.GlobalVariables.CassetPrinter;
                     try
                     {
                         printDocument1.Print();
@@ -751,9 +751,8 @@ namespace BelmeRix.Administration
             foreach (DataGridViewRow row in dgvHeader.Rows)
             {
                 // Each item's row is deleted and then re-inserted, keeping one row per ItemName.
-                // If the insert throws, the delete has already run and Save reports the error for
-                // that item.
-                DB.GetData("Delete from Rx_RetailCASETLabelDesign where ItemName = '" + row.Cells["ItemName"].Value.ToString().Replace("'", "''") + "'");
+                // The insert is built before the delete runs, so if building it throws, the item
+                // is kept and Save reports the error for that item.
 
                 int IsVisible = 0;
                 int IsBold = 0;
@@ -776,7 +775,9 @@ namespace BelmeRix.Administration
                     IsBold = 0;
                 }
 
-                DB.GetData("insert into Rx_RetailCASETLabelDesign (ItemName,ItemValue,CrTop,CrLeft,font,IsVisible,IsBold,createddate) values('" + row.Cells["ItemName"].Value.ToString().Replace("'", "''") + "','" + row.Cells["Field"].Value.ToString().Replace("'", "''") + "'," + ToSqlNumber(row.Cells["topmargin"].Value) + "," + ToSqlNumber(row.Cells["leftmargin"].Value) + "," + ToSqlNumber(row.Cells["font"].Value) + "," + IsVisible + "," + IsBold + ",getdate())");
+                string insertSql = "insert into Rx_RetailCASETLabelDesign (ItemName,ItemValue,CrTop,CrLeft,font,IsVisible,IsBold,createddate) values('" + row.Cells["ItemName"].Value.ToString().Replace("'", "''") + "','" + row.Cells["Field"].Value.ToString().Replace("'", "''") + "'," + ToSqlNumber(row.Cells["topmargin"].Value) + "," + ToSqlNumber(row.Cells["leftmargin"].Value) + "," + ToSqlNumber(row.Cells["font"].Value) + "," + IsVisible + "," + IsBold + ",getdate())";
+                DB.GetData("Delete from Rx_RetailCASETLabelDesign where ItemName = '" + row.Cells["ItemName"].Value.ToString().Replace("'", "''") + "'");
+                DB.GetData(insertSql);
 
                 // This runs once per grid row, writing the same values each time. A non-numeric
                 // box saves 8, 85 or 470. These are not the 300 horizontal default that LoadData
@@ -841,9 +842,11 @@ namespace BelmeRix.Administration
         private void dgvLabel_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
             Validation.v.MsgBox("Invalid Input...!!");
+            DataGridViewEditMode editMode = dgvLabel.EditMode;
             dgvLabel.EditMode = DataGridViewEditMode.EditProgrammatically;
             dgvLabel.CurrentCell = dgvLabel.Rows[e.RowIndex].Cells[e.ColumnIndex];
             dgvLabel.BeginEdit(true);
+            dgvLabel.EditMode = editMode;
         }
     }
 }
