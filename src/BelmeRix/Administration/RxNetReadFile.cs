@@ -382,7 +382,7 @@ namespace BelmeRix.Administration
                                     }
                                     else
                                     {
-                                        DB.GetData("update Rx_RxNetPricingList set Active='" + PriceImported + "' where replace(replace(DrugNDC,'-',''),'''','')='" + NDC + "'");
+                                        DB.GetData("update Rx_RxNetPricingList set Active='" + PriceImported + "',PricePerUnit='" + splt[1].ToString().Replace("'", "").Replace("-","").Trim() + "' where replace(replace(DrugNDC,'-',''),'''','')='" + NDC + "'");
                                     }
                                 }
                                 else
