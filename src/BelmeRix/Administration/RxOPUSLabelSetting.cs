@@ -69,6 +69,7 @@ namespace BelmeRix.Administration
         private System.Windows.Forms.PrintDialog printDrugEduDialog1;
         private System.Drawing.Printing.PrintDocument printDrugEduDoc1;
         private int checkPrint;
+        private bool isLabelPreview;
         private DataTable DtDefault;
         private DataTable DtLabelDesign;
 
@@ -871,6 +872,11 @@ namespace BelmeRix.Administration
         {
             foreach (DataGridViewRow dr in dgvHeader.Rows)
             {
+                // InvariantCulture keeps '.' as the decimal separator in the SQL literal. Under a
+                // comma-decimal culture, 12,5 is still written as 12.5.
+                string topMargin = Convert.ToDecimal(dr.Cells["topmargin"].Value).ToString(CultureInfo.InvariantCulture);
+                string leftMargin = Convert.ToDecimal(dr.Cells["leftmargin"].Value).ToString(CultureInfo.InvariantCulture);
+                string fontSize = Convert.ToDecimal(dr.Cells["font"].Value).ToString(CultureInfo.InvariantCulture);
                 // Each row is deleted and then inserted again by itemid, which keeps one design
                 // row per item. The insert leaves out IsRotate, so Save must write the rotation
                 // only after all grids are saved.
@@ -906,11 +912,6 @@ namespace BelmeRix.Administration
                 {
                     iv = 0;
                 }
-                // InvariantCulture keeps '.' as the decimal separator in the SQL literal. Under a
-                // comma-decimal culture, 12,5 is still written as 12.5.
-                string topMargin = Convert.ToDecimal(dr.Cells["topmargin"].Value).ToString(CultureInfo.InvariantCulture);
-                string leftMargin = Convert.ToDecimal(dr.Cells["leftmargin"].Value).ToString(CultureInfo.InvariantCulture);
-                string fontSize = Convert.ToDecimal(dr.Cells["font"].Value).ToString(CultureInfo.InvariantCulture);
                 DB.GetData("insert into Rx_OPUSLabelDesign (itemid,itemname,CrTop,CrLeft,font,IsVisible,IsBold,IsVertical,createddate) values('" + dr.Cells["itemid"].Value.ToString().Replace("'", "''") + "','" + dr.Cells["Field"].Value.ToString().Replace("'", "''") + "'," + topMargin + "," + leftMargin + "," + fontSize + "," + visb + "," + isb + "," + iv + ",getdate())");
 
             }
@@ -997,11 +998,14 @@ namespace BelmeRix.Administration
                         Document = pd,
                         PrintPreviewControl = { Zoom = 1 }
                     };
+                    isLabelPreview = true;
                     pDialog.ShowDialog();
+                    isLabelPreview = false;
                     pd.Dispose();
                 }
                 catch (Exception ex)
                 {
+                    isLabelPreview = false;
                     v.MsgBox(ex.Message);
                 }
             }
@@ -1011,6 +1015,7 @@ namespace BelmeRix.Administration
                 {
                     if (GlobalVariables.RxLabelPrinter != "")
                     {
+                        pd.PrinterSettings.PrinterName = GlobalVariables.RxLabelPrinter;
                         foreach (PaperSource ps in pd.PrinterSettings.PaperSources)
                         {
                             if (ps.SourceName.ToUpper().Trim() == GlobalVariables.LabelPrinterTray.ToUpper().Trim())
@@ -1031,8 +1036,6 @@ namespace BelmeRix.Administration
                             pd.DefaultPageSettings.PaperSize = paperSize;
                         }
                         pd.DefaultPageSettings.Landscape = false;
-
-                        pd.PrinterSettings.PrinterName = GlobalVariables.RxLabelPrinter;
                         // The queue status is updated before printing is tried. A print failure is
                         // only logged, so the status change stays.
                         if (ChangeStaus)
@@ -1696,8 +1699,9 @@ namespace BelmeRix.Administration
                 if (MonoImage.Trim() != "")
                 {
                     // This print job is started from inside the label's page handler, so it runs
-                    // each time a label page is drawn.
-                    PrintDrugEducationReport(DtLabelDesign.Rows[0]["printedumsg"].ToString(), DtLabelDesign.Rows[0]["MonoGraphImage"].ToString().Trim(), IsRTFFormat, MonoImage);
+                    // each time a label page is printed. It is skipped while the label is previewed.
+                    if (!isLabelPreview)
+                        PrintDrugEducationReport(DtLabelDesign.Rows[0]["printedumsg"].ToString(), DtLabelDesign.Rows[0]["MonoGraphImage"].ToString().Trim(), IsRTFFormat, MonoImage);
 
                     if (dtMessage.Rows.Count > 0 && ClsGeneral.IsNumeric(dtMessage.Rows[0]["OPUSLabelEduCharLimit"].ToString().Trim()))
                     {
@@ -1722,9 +1726,9 @@ namespace BelmeRix.Administration
 
                         if (txtEMDEduMsg.Text.Length > intEducationMsgCharLimit)
                         {
-                            // When the text is longer than the limit, the split point moves to a
-                            // formatting marker or a space, so no run is cut mid-word.
-                            intEducationMsgRtfCharLimit = GetIndex(intEducationMsgCharLimit, txtEMDEduMsg.Rtf, @"\cf0\f0\fs24");
+                            // When the text is longer than the limit, the split point moves to the
+                            // next space in the plain text, so no word is cut.
+                            intEducationMsgRtfCharLimit = GetIndex(intEducationMsgCharLimit, txtEMDEduMsg.Text, @"\cf0\f0\fs24");
                         }
                         // The text is divided into a first part, for the DrugEducation box, and
                         // the rest, for the DrugEducationContinue box.
