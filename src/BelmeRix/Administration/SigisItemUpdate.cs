@@ -145,6 +145,7 @@ namespace BelmeRix.Administration {
                 var records = DB.GetData("select * from Sigis_FileFormat");
                 if (records.Rows.Count > 0) {
                     for (int lp = 0; lp < str.Length; lp++) {
+                        if (str[lp].Trim() == "") { continue; }
                         strSaveValue = "";
                         strSaveField = "";
                         ht = new Hashtable();
@@ -154,7 +155,7 @@ namespace BelmeRix.Administration {
                             start = Convert.ToInt32(records.Rows[rs]["Start"].ToString());
                             length = Convert.ToInt32(records.Rows[rs]["Width"].ToString());
 
-                            String strtext = str[lp].Substring(start - 1, length);
+                            String strtext = str[lp].PadRight(start - 1 + length).Substring(start - 1, length);
                             ht.Add(field, strtext);
                         }
 
