@@ -488,6 +488,9 @@ namespace BelmeRix.Administration
         {
             foreach (DataGridViewRow dr in dgvHeader.Rows)
             {
+                string TopMargin = ToSqlNumber(dr.Cells["topmargin"].Value);
+                string LeftMargin = ToSqlNumber(dr.Cells["leftmargin"].Value);
+                string FontSize = ToSqlNumber(dr.Cells["font"].Value);
                 DB.GetData("Delete from Rx_LabelDesign_temp where itemid = '" + dr.Cells["itemid"].Value.ToString().Replace("'", "''") + "'");
                 int IsVisible = 0, IsBold = 0, IsVertical = 0;
                 // Bound bit columns come through as "True" or "False". Lower-casing makes the
@@ -518,7 +521,7 @@ namespace BelmeRix.Administration
                 }
 
                 DB.GetData("insert into Rx_LabelDesign_temp (itemid,itemname,CrTop,CrLeft,font,IsVisible,IsBold,IsVertical,createddate) " +
-                    "values('" + dr.Cells["itemid"].Value.ToString().Replace("'", "''") + "','" + dr.Cells["Field"].Value.ToString().Replace("'", "''") + "'," + ToSqlNumber(dr.Cells["topmargin"].Value) + "," + ToSqlNumber(dr.Cells["leftmargin"].Value) + "," + ToSqlNumber(dr.Cells["font"].Value) + "," + IsVisible + "," + IsBold + "," + IsVertical + ",getdate())");
+                    "values('" + dr.Cells["itemid"].Value.ToString().Replace("'", "''") + "','" + dr.Cells["Field"].Value.ToString().Replace("'", "''") + "'," + TopMargin + "," + LeftMargin + "," + FontSize + "," + IsVisible + "," + IsBold + "," + IsVertical + ",getdate())");
             }
         }
 
