@@ -1324,7 +1324,11 @@ namespace BelmeRix.CentralManagement
                     if (strInterStoreMsg.Contains("Message"))
                     {
                         #region "Save RX message read from intertore database"
-                        ExtractAndSaveTransferInRxMsg(strInterStoreMsg, StoreNCPDP);
+                        if (!ExtractAndSaveTransferInRxMsg(strInterStoreMsg, StoreNCPDP))
+                        {
+                            Validation.v.MsgBox("Rx# transfer In failed..!!");
+                            continue;
+                        }
                         #endregion
 
                         GARLADOR.BLL.DB.GetData("update rx_countrx set IStoreTransferInCount =(SELECT count(recordid) from InterStore_TransferRx where isnull(isread,0)=0)");
