@@ -681,8 +681,8 @@ namespace BelmeRix.Drug
                     "',MaxQtyOnHand='" + txtDrugMaxQty.textBox1.Text.Replace("'", "''").ToUpper().Trim() +
                     "' where recordid='" + SqlLiteral(DrugID) + "'");
                 // Item numbers are written only after the drug row update has gone through without
-                // an error. Any error they raise is swallowed inside SaveItemNumber, so the
-                // success message still shows.
+                // an error. Any error they raise reaches the catch below, so the success message
+                // is not shown.
                 SaveItemNumber();
                 GARLADOR.Validation.v.MsgBox("Drug Package Details updated Successfully.");
                 // The form closes only on success. On failure focus moves to Exit and the entered
@@ -703,7 +703,7 @@ namespace BelmeRix.Drug
         }
         /// <summary>
         /// Writes every grid row back to Rx_DrugItemNumber, stamped with the logged-in user and the
-        /// server time. It runs after the drug update in btnSave_Click and never raises an error to
+        /// server time. It runs after the drug update in btnSave_Click and passes any error on to
         /// the caller.
         /// </summary>
         private void SaveItemNumber()
@@ -718,19 +718,19 @@ namespace BelmeRix.Drug
                         // Those rows are inserted, and all others update the existing record.
                         // Because of this, a save adds a row, possibly with an empty item number,
                         // for every active vendor that had none.
-                        if (GARLADOR.ClsGeneral.IsNumeric(dgvr.Cells["RecordID"].Value.ToString().Trim()) && dgvr.Cells["RecordID"].Value.ToString().Trim() != "" && dgvr.Cells["RecordID"].Value.ToString().Trim() != "0")
+                        if (GARLADOR.ClsGeneral.IsNumeric(Convert.ToString(dgvr.Cells["RecordID"].Value).Trim()) && Convert.ToString(dgvr.Cells["RecordID"].Value).Trim() != "" && Convert.ToString(dgvr.Cells["RecordID"].Value).Trim() != "0")
                         {
-                            GARLADOR.BLL.DB.GetData("update Rx_DrugItemNumber set DrugID='" + SqlLiteral(DrugID) + "', VendorID='" + SqlLiteral(dgvr.Cells["VendorID"].Value.ToString().Trim()) + "', ItemNumber='" + dgvr.Cells["ItemNumber"].Value.ToString().Trim().Replace("'", "''") + "', ModifiedDate=getdate(),ModifiedBy='" + SqlLiteral(GlobalData.GlobalVariables.LoggedInUserID) + "' where RecordID='" + SqlLiteral(dgvr.Cells["RecordID"].Value.ToString().Trim()) + "'");
+                            GARLADOR.BLL.DB.GetData("update Rx_DrugItemNumber set DrugID='" + SqlLiteral(DrugID) + "', VendorID='" + SqlLiteral(Convert.ToString(dgvr.Cells["VendorID"].Value).Trim()) + "', ItemNumber='" + SqlLiteral(dgvr.Cells["ItemNumber"].Value).Trim() + "', ModifiedDate=getdate(),ModifiedBy='" + SqlLiteral(GlobalData.GlobalVariables.LoggedInUserID) + "' where RecordID='" + SqlLiteral(Convert.ToString(dgvr.Cells["RecordID"].Value).Trim()) + "'");
                         }
                         else
                         {
-                            GARLADOR.BLL.DB.GetData("insert into Rx_DrugItemNumber(DrugID,VendorID,ItemNumber,ModifiedDate,ModifiedBy) values('" + SqlLiteral(DrugID) + "','" + SqlLiteral(dgvr.Cells["VendorID"].Value.ToString().Trim()) + "','" + dgvr.Cells["ItemNumber"].Value.ToString().Trim().Replace("'", "''") + "',getdate(),'" + SqlLiteral(GlobalData.GlobalVariables.LoggedInUserID) + "')");
+                            GARLADOR.BLL.DB.GetData("insert into Rx_DrugItemNumber(DrugID,VendorID,ItemNumber,ModifiedDate,ModifiedBy) values('" + SqlLiteral(DrugID) + "','" + SqlLiteral(Convert.ToString(dgvr.Cells["VendorID"].Value).Trim()) + "','" + SqlLiteral(dgvr.Cells["ItemNumber"].Value).Trim() + "',getdate(),'" + SqlLiteral(GlobalData.GlobalVariables.LoggedInUserID) + "')");
                         }
                     }
-                    catch { }
+                    catch { throw; }
                 }
             }
-            catch { }
+            catch { throw; }
         }
 
         /// <summary>
