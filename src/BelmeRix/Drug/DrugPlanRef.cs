@@ -355,7 +355,7 @@ namespace BelmeRix.Drug
         {
             try
             {
-                if (DrugPackRefID != "")
+                if (DrugPackRefID != "" && DrugPackRefID != "0")
                 {
                     if (EditRecID != "" && EditRecID != "0")
                     {
@@ -471,10 +471,10 @@ namespace BelmeRix.Drug
         {
             // An existing record id is passed on only when the pack is already stored; otherwise
             // the entry always goes to the in-memory table.
+            if (!Validate()) return;
             if (DrugPackRefID != "" && DrugPackRefID != "0")
             {
-                // Validate is not called here, so AddDrugPlanRef receives the fields as they
-                // stand.
+                // The fields have been checked by Validate before AddDrugPlanRef receives them.
                 AddDrugPlanRef(EditRecID);
             }
             else
@@ -538,6 +538,14 @@ namespace BelmeRix.Drug
                 if (EditRecID != "" && EditRecID != "0")
                 {
                     DB.GetData("Delete from Rx_DrugPlanRef where recordID = '" + SqlText(EditRecID) + "'");
+                    EditRecID = "";
+                    btnAddPlan.Text = "Add";
+                    InitiateData(DrugPackRefID);
+                    if (dtData != null && dtData.Rows.Count == 0)
+                    {
+                        dgvPlans.DataSource = dtData;
+                        DGvSetting();
+                    }
                     GARLADOR.Validation.v.MsgBox("Deleted Successfully..!!");
                 }
             }
