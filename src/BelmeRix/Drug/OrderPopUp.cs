@@ -145,7 +145,7 @@ namespace BelmeRix.Drug
             {
                 if (GARLADOR.ClsGeneral.IsNumeric(DrugID.Trim()))
                 {
-                    if (GARLADOR.ClsGeneral.IsNumeric(txtOrderqty.Text.Trim()) |txtOrderqty.Text != "" )
+                    if (GARLADOR.ClsGeneral.IsNumeric(txtOrderqty.Text.Trim()) & txtOrderqty.Text != "" )
                     {
                         string orderqty = txtOrderqty.Text.Replace("'", "''");
                         if (radaddexisting.Checked)
@@ -154,11 +154,11 @@ namespace BelmeRix.Drug
                             // New quantity is added to the one loaded at form open. For example,
                             // 40 queued + 60 entered = 100.
                             t = Convert.ToDouble(oldqty) + Convert.ToDouble(txtOrderqty.Text);
-                            DB.GetData("Update rx_orderque set Qty = '" + SqlText(t) + "',vendorid = '" + SqlText(cmbVendor.SelectedValue) + "' where Drugid = " + SqlId(DrugID));
+                            DB.GetData("Update rx_orderque set Qty = '" + SqlText(t) + "',vendorid = '" + SqlText(cmbVendor.SelectedValue) + "' where Drugid = " + SqlId(DrugID) + " and convert(datetime,convert(varchar(20),CreatedDate,101))>=convert(datetime,convert(varchar(20),getdate(),101)) and  convert(datetime,convert(varchar(20),CreatedDate,101))<=convert(datetime,convert(varchar(20),getdate(),101))");
                         }
                         else if (radoverwrite.Checked)
                         { 
-                            DB.GetData("Update rx_orderque set Qty = '" + orderqty + "',vendorid = '" + SqlText(cmbVendor.SelectedValue) + "' where Drugid = " + SqlId(DrugID));
+                            DB.GetData("Update rx_orderque set Qty = '" + orderqty + "',vendorid = '" + SqlText(cmbVendor.SelectedValue) + "' where Drugid = " + SqlId(DrugID) + " and convert(datetime,convert(varchar(20),CreatedDate,101))>=convert(datetime,convert(varchar(20),getdate(),101)) and  convert(datetime,convert(varchar(20),CreatedDate,101))<=convert(datetime,convert(varchar(20),getdate(),101))");
                         }
                         else
                         {
@@ -166,15 +166,19 @@ namespace BelmeRix.Drug
                         }
                         
                     }
+                    else
+                    {
+                        v.MsgBox("Please Enter Order Qty");
+                    }
                 }
                     else
                 {
                     v.MsgBox("Please Enter Order Qty");
                 }
             }
-            catch
+            catch (Exception Ex)
             {
-                
+                v.MsgBox(Ex.Message);
             }
             finally
             {
