@@ -46,7 +46,7 @@ namespace BelmeRix.Drug
             {
                 // Runs whether or not loading failed, so both buttons are always put through
                 // EnabledButton once the form has opened.
-                ClsGeneral.EnabledButton(new Button[] { btnUpdateQtyOnHand, btnCancel },false);
+                ClsGeneral.EnabledButton(new Button[] { btnUpdateQtyOnHand, btnCancel },true);
             }
         }
         private void SetControlColor()
