@@ -23,6 +23,10 @@ namespace BelmeRix.E_Fax
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                DynamicTwain.dynamicDotNetTwain.OnPostTransfer -= new Dynamsoft.DotNet.TWAIN.Delegate.OnPostTransferHandler(dynamicDotNetTwain_OnPostTransfer);
+            }
             base.Dispose(disposing);
         }
 
