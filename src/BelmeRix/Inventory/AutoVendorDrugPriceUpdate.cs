@@ -250,6 +250,7 @@ namespace BelmeRix.Inventory
                     return;
                 }
                 this.Cursor = Cursors.WaitCursor;
+                bool HasError = false;
                 foreach (DataGridViewRow dr in dgvInvoice.Rows)
                 {
                     try
@@ -334,10 +335,14 @@ namespace BelmeRix.Inventory
                     }
                     catch (Exception Ex)
                     {
+                        HasError = true;
                         Errorlog.WriteError("AutoVendorDrugPriceUpdate", "btnUpdate_Click", Ex.Message, Ex);
                     }
                 }
-                v.MsgBox("Drug Price Updated succefully.");
+                if (HasError)
+                    v.MsgBox("Some drug prices could not be updated. Please check the error log.");
+                else
+                    v.MsgBox("Drug Price Updated succefully.");
                 GetDrugPriceData(false);
             }
             catch (Exception ex)
