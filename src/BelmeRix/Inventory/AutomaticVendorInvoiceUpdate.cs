@@ -463,7 +463,7 @@ namespace BelmeRix.Inventory
                             {
                                 DrugRecordID = "0";
                             }
-                            else
+                            else if (DrugRecordID.IndexOf('|') >= 0)
                             {
                                 DrugRecordID = DrugRecordID.Substring(0, DrugRecordID.IndexOf('|'));
                             }
@@ -1253,7 +1253,7 @@ namespace BelmeRix.Inventory
         {
             try
             {
-                DB.GetData("update rx_drug set UPC='" + UPC + "', Barcode='" + UPC + "' where recordid=" + DrugID);
+                if (UPC.Trim() != "") DB.GetData("update rx_drug set UPC='" + UPC + "', Barcode='" + UPC + "' where recordid=" + DrugID);
                 if (VendorName.ToLower().Contains("mckesson"))
                 {
                     DB.GetData("update rx_drug set McKessonItemNo='" + itemNo.Replace("'", "''") + "' where recordid=" + DrugID);
