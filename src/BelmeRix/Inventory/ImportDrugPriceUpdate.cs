@@ -141,7 +141,7 @@ namespace BelmeRix.Inventory
             try
             {
                 string fileLoacte = @file;
-                string conStr1 = "provider=Microsoft.ACE.OLEDB.12.0;Data Source= " + fileLoacte + ";Extended Properties=Excel 8.0;";
+                string conStr1 = "provider=Microsoft.ACE.OLEDB.12.0;Data Source= " + fileLoacte + ";Extended Properties=" + (fileLoacte.EndsWith(".xls", StringComparison.OrdinalIgnoreCase) ? "Excel 8.0" : "Excel 12.0 Xml") + ";";
 
                 safeFileName = safeFileName.Replace(".xlsx", "").Replace(".xls", "").Replace(".csv", "");
                 string sheetName = safeFileName.Replace(".xlsx", "").Replace(".xls", "").Replace(".csv", "");
