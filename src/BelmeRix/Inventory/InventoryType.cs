@@ -407,7 +407,7 @@ namespace BelmeRix.Inventory
                     // and sets it to 0 on every row. For example, RecordID 7 gives column [inv_7].
                     // Every drug therefore starts with zero stock for the new type. The column
                     // name is tied to the RecordID, so that id must never be reused or renumbered.
-                    SqlCommand cmd = new SqlCommand("Declare @id bigint; insert into rx_inventorytype(InvType,InvDesc,status,CreatedDate,CreatedBy) values(@InvType,@InvDesc,@Status,@CreatedDate,@CreatedBy);  set @id=IDENT_CURRENT('rx_inventorytype'); EXEC ('Alter table rx_drugqty add [inv_' + @id +'] Float');EXEC ('update rx_drugqty set [inv_' + @id +'] =0');");
+                    SqlCommand cmd = new SqlCommand("Declare @id bigint; insert into rx_inventorytype(InvType,InvDesc,status,CreatedDate,CreatedBy) values(@InvType,@InvDesc,@Status,@CreatedDate,@CreatedBy);  set @id=SCOPE_IDENTITY(); EXEC ('Alter table rx_drugqty add [inv_' + @id +'] Float');EXEC ('update rx_drugqty set [inv_' + @id +'] =0');");
                     cmd.Parameters.Add("@InvType", SqlDbType.VarChar).Value = txtInventoryType.Text.ToUpper().Trim();
                     cmd.Parameters.Add("@InvDesc", SqlDbType.VarChar).Value = txtDescription.Text.ToUpper().Trim();
                     cmd.Parameters.Add("@Status", SqlDbType.VarChar).Value = check;
