@@ -304,14 +304,14 @@ namespace BelmeRix.Inventory
 
                             if (PkgSize_UOM.ToLower().Trim().Contains("x"))
                             {
-                                string[] s1 = split[i].ToString().Replace("'", "").Trim().Split('x');
+                                string[] s1 = split[i].ToString().Replace("'", "").Trim().Split('x', 'X');
 
                                 if (s1.Length == 2)
                                 {
                                     Pkg = s1[0];
                                     string[] s2 = s1[1].Split(' ');
                                     PkgSize = s2[0];
-                                    UOMNew = s2[1];
+                                    UOMNew = s2.Length > 1 ? s2[1] : "";
 
                                     if (Pkg == "") Pkg = "1";
                                     if (PkgSize == "") PkgSize = "1";
@@ -322,8 +322,14 @@ namespace BelmeRix.Inventory
                                     }
                                     else
                                     {
+                                        if (!ClsGeneral.IsNumeric(PkgSize)) PkgSize = "1";
+                                        if (!ClsGeneral.IsNumeric(Pkg)) Pkg = "1";
                                         values = values + "'" + string.Format("{0:0.00}", Convert.ToDouble(PkgSize)) + "','" + PkgSize_UOM + "','" + string.Format("{0:0.00}", Convert.ToDouble(Pkg)) + "','" + UOMNew + "',";
                                     }
+                                }
+                                else
+                                {
+                                    values = values + "'" + string.Format("{0:0.00}", Convert.ToDouble(PkgSize)) + "','" + PkgSize_UOM + "','" + string.Format("{0:0.00}", Convert.ToDouble(Pkg)) + "','" + UOMNew + "',";
                                 }
                             }
                             else
@@ -469,7 +475,7 @@ namespace BelmeRix.Inventory
                     IsImportQry = " and isnull(IsImport,0)=0 ";
                 }
 
-                dtInvoice = DB.GetData(InvoiceQuery + " from sup_cardinalinvoiceimport where convert(varchar(50),createddate,101)>='" + DtpFromDate.Value.ToString("MM/dd/yyyy") + "' and convert(varchar(50),createddate,101)<='" + DtpToDate.Value.ToString("MM/dd/yyyy") + "' " + IsImportQry + " order by Recordid desc");
+                dtInvoice = DB.GetData(InvoiceQuery + " from sup_cardinalinvoiceimport where convert(varchar(50),createddate,112)>='" + DtpFromDate.Value.ToString("yyyyMMdd") + "' and convert(varchar(50),createddate,112)<='" + DtpToDate.Value.ToString("yyyyMMdd") + "' " + IsImportQry + " order by Recordid desc");
             }
 
             if (dtInvoice.Rows.Count > 0)
@@ -533,7 +539,7 @@ namespace BelmeRix.Inventory
                     IsImportQry = " and isnull(IsImport,0)=0 ";
                 }
 
-                dtInvoice = DB.GetData(InvoiceQuery + " from Sup_WholesellerInvoiceDetail where convert(varchar(50),createddate,101)>='" + DtpFromDate.Value.ToString("MM/dd/yyyy") + "' and convert(varchar(50),createddate,101)<='" + DtpToDate.Value.ToString("MM/dd/yyyy") + "' " + IsImportQry + " order by itemdescriptionbrand asc");
+                dtInvoice = DB.GetData(InvoiceQuery + " from Sup_WholesellerInvoiceDetail where convert(varchar(50),createddate,112)>='" + DtpFromDate.Value.ToString("yyyyMMdd") + "' and convert(varchar(50),createddate,112)<='" + DtpToDate.Value.ToString("yyyyMMdd") + "' " + IsImportQry + " order by itemdescriptionbrand asc");
             }
             if (dtInvoice.Rows.Count > 0)
             {
