@@ -2589,7 +2589,7 @@ else '' end as 'Form',
                         }
                     }
                 }
-                if (dgvSearch.Columns[e.ColumnIndex].Name == "EditTiming")
+                if (e.ColumnIndex > -1 && dgvSearch.Columns[e.ColumnIndex].Name == "EditTiming")
                 {
                     // Opening the timing editor also selects the row, overriding the toggle above.
                     dgvSearch.Rows[e.RowIndex].Cells["select"].Value = true;
