@@ -1106,7 +1106,7 @@ namespace BelmeRix.NursingHome
                             // the extra table is not stored.
                             if (this.record < this.index + LabelAccross)
                             {
-                                this.RowRemain = IdLen - dt.Rows.Count;
+                                this.RowRemain = LabelAccross - dt.Rows.Count;
                                 for (int j = 0; j < this.RowRemain; j++)
                                 {
                                     dt.Rows.Add();
@@ -1144,7 +1144,6 @@ namespace BelmeRix.NursingHome
                                             objProfile.printMTSLabel(dttemp,"", checkBox1.Checked, dtfilldate.Value);
                                         }
 
-                                        this.txtCopy.Text = "1";
                                     }
                                     catch (Exception ex)
                                     {
@@ -1170,7 +1169,6 @@ namespace BelmeRix.NursingHome
                                             ObjCASETLabel.printCASETLabel(dttemp, "", checkBox1.Checked, dtfilldate.Value);
                                         }
 
-                                        this.txtCopy.Text = "1";
                                     }
                                     catch (Exception ex)
                                     {
@@ -1195,7 +1193,6 @@ namespace BelmeRix.NursingHome
                                             ObjRetailLabel.printRetailCASETLabel(dttemp, "", checkBox1.Checked, dtfilldate.Value);
                                         }
 
-                                        this.txtCopy.Text = "1";
                                     }
                                     catch (Exception ex)
                                     {
@@ -1216,6 +1213,7 @@ namespace BelmeRix.NursingHome
                         dr.Cells["select"].Style.BackColor = ClsGeneral.GridSNoEmptyColor;
                         dr.Cells["SNo"].Style.BackColor = ClsGeneral.GridSNoEmptyColor;
                     }
+                    this.txtCopy.Text = "1";
                     #endregion
                 }
                 #endregion
