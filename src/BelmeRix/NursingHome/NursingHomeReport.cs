@@ -211,7 +211,7 @@ namespace BelmeRix.NursingHome
         /// Builds the grouped grid table. Each facility gets a header row whose PatientName reads
         /// "LTC : name" and whose Drug_Name reads "Copay Limit : amount, Ph : phone". Its
         /// prescription rows follow, with SNO numbered from 1 again for each facility. All detail
-        /// values are copied into FinalTable as strings.
+        /// values are copied into FinalTable as they are.
         /// </summary>
         private void getFinalTable(DataTable dt)
         {
@@ -270,7 +270,7 @@ namespace BelmeRix.NursingHome
                                     }
                                     else
                                     {
-                                        nwrow[col.ColumnName] = stock[col.ColumnName].ToString();
+                                        nwrow[col.ColumnName] = stock[col.ColumnName];
                                     }
 
                                 }
@@ -410,7 +410,7 @@ order by NH.Nursing_HomeName,rxP.Fill_Date desc";
                 {
                     // With one facility selected, its limit is read once into @amt, and both the
                     // copay filter and the CopayAmt column use it.
-                    Query = @"Declare @amt decimal;
+                    Query = @"Declare @amt money;
 Select top 1 @amt=convert(varchar(20),convert(money,isnull(HighCopayTrackLimit,'0'))) from RX_NursingHome where Recordid = " + Convert.ToInt64(cmbNursingList.SelectedValue) + @"; 
 
 SELECT NULL as 'SNO', 
