@@ -129,7 +129,7 @@ namespace BelmeRix.Patients
             this.txtCreditcardnum.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.txtCreditcardnum.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtCreditcardnum.Location = new System.Drawing.Point(148, 62);
-            this.txtCreditcardnum.MaxLength = 15;
+            this.txtCreditcardnum.MaxLength = 16;
             this.txtCreditcardnum.Name = "txtCreditcardnum";
             this.txtCreditcardnum.PasswordChar = '*';
             this.txtCreditcardnum.Size = new System.Drawing.Size(267, 20);
