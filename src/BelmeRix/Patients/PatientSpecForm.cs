@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Data;
+using System.Globalization;
 using GARLADOR.BLL;
 using GARLADOR.Controls;
 using GARLADOR;
@@ -156,13 +157,13 @@ namespace BelmeRix.Patients
                                 if (dt.Rows.Count >= 0)
                                 {
                                     DB.GetData("Insert into rx_specformprescriber (Patientid,Prescriberid,expirydate,createddate,Notes,formid) " +
-                                    " values(" + PatientID.Trim() + ",'" + txtprescriber1.Tag.ToString() + "','" + dtpSpecExpiryDate.Value.ToString() + "',getdate(),'" + txtSpecnotes.Text.ToString().Replace("'", "''") + "'," + cmbspecform.SelectedIndex + ")  ");
+                                    " values(" + PatientID.Trim() + ",'" + txtprescriber1.Tag.ToString() + "','" + dtpSpecExpiryDate.Value.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture) + "',getdate(),'" + txtSpecnotes.Text.ToString().Replace("'", "''") + "'," + cmbspecform.SelectedIndex + ")  ");
                                 }
                             }
                             else
                             {
                                 DB.GetData("Update rx_specformprescriber set Patientid = " + PatientID.Trim() + ",Prescriberid = '" + txtprescriber1.Tag.ToString() + "'" +
-                                " ,expirydate = '" + dtpSpecExpiryDate.Value.ToString() + "',Notes = '" + txtSpecnotes.Text.ToString().Replace("'", "''") + "' , formid = " + cmbspecform.SelectedIndex + " where recordid = " + recid + " ");
+                                " ,expirydate = '" + dtpSpecExpiryDate.Value.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture) + "',Notes = '" + txtSpecnotes.Text.ToString().Replace("'", "''") + "' , formid = " + cmbspecform.SelectedIndex + " where recordid = " + recid + " ");
                             }
                             cmbspecform.Focus();
                             cmbspecform.SelectAll();
@@ -191,6 +192,7 @@ namespace BelmeRix.Patients
                 txtprescriber1.TextBox1.Text = "";
                 txtprescriber1.Tag = "";
                 txtSpecnotes.Text = "";
+                recid = "";
                 dtpSpecExpiryDate.Value = GlobalData.GlobalVariables.CurrentDate;
                 Cursor.Current = Cursors.Arrow;
             }
