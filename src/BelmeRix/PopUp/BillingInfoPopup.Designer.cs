@@ -116,7 +116,7 @@ namespace BelmeRix.PopUp
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.SystemColors.ActiveCaptionText;
-            this.CancelButton = this.btnOk;
+            this.CancelButton = this.btnCancel;
             this.ClientSize = new System.Drawing.Size(951, 403);
             this.Controls.Add(this.panel1);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
