@@ -361,8 +361,8 @@ namespace BelmeRix.PopUp
                 // and 5 with mediid "" gives mediid "3,5,0" and Values "3,5,3,5,0". SafeIdList
                 // keeps the 0, and the repeated ids are harmless inside an SQL IN list.
                 mediid = Values + ","+ mediid +"0";
-                // Values now holds the newly ticked ids plus every id ticked in earlier Add clicks
-                // during this dialog.
+                // Values now holds the newly ticked ids plus the ids from earlier Add clicks in
+                // this dialog that are still in the right grid.
                 Values = Values + ","+ mediid;
 
                 if (Values != "")
@@ -635,7 +635,14 @@ namespace BelmeRix.PopUp
                 //delete from DB
 
 
-                GARLADOR.BLL.DB.GetData("delete Rx_MediCondAdded where recordid in (" + SafeIdList(Values) + ")");
+                if (istrue)
+                {
+                    string rest = GetCheckedDetailok(dgvmedcondadd, "select", "Recordid");
+                    mediid = string.IsNullOrEmpty(rest) ? "" : rest + ",";
+                    GARLADOR.BLL.DB.GetData("delete Rx_MediCondAdded where patientid in (" + SafeIdList(PatientId) + ") and conditionid in (" + SafeIdList(Values) + ")");
+                }
+                else
+                    GARLADOR.BLL.DB.GetData("delete Rx_MediCondAdded where recordid in (" + SafeIdList(Values) + ")");
                 onloadMedcond();
             }
             catch (Exception ex)
