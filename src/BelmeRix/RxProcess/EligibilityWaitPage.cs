@@ -149,7 +149,7 @@ namespace BelmeRix.RxProcess
                         this.lblRelation.Text = "";
                     }
 
-                    if (!String.IsNullOrEmpty(DtPlan.Rows[0]["PlanCode"].ToString()))
+                    if (DtPlan.Rows.Count > 0 && !String.IsNullOrEmpty(DtPlan.Rows[0]["PlanCode"].ToString()))
                     {
                         this.lblPlan.Text = DtPlan.Rows[0]["PlanCode"].ToString();
 
@@ -158,7 +158,7 @@ namespace BelmeRix.RxProcess
                     {
                         this.lblPlan.Text = "";
                     }
-                    if (!String.IsNullOrEmpty(DtPlan.Rows[0]["Plan_Bin"].ToString()))
+                    if (DtPlan.Rows.Count > 0 && !String.IsNullOrEmpty(DtPlan.Rows[0]["Plan_Bin"].ToString()))
                     {
                         lblBin.Text = DtPlan.Rows[0]["Plan_Bin"].ToString();
                     }
@@ -166,7 +166,7 @@ namespace BelmeRix.RxProcess
                     {
                         lblBin.Text = "";
                     }
-                    if (!String.IsNullOrEmpty(DtPlan.Rows[0]["Processor_Control"].ToString()))
+                    if (DtPlan.Rows.Count > 0 && !String.IsNullOrEmpty(DtPlan.Rows[0]["Processor_Control"].ToString()))
                     {
                         lblPCN.Text = DtPlan.Rows[0]["Processor_Control"].ToString();
                     }
@@ -320,6 +320,8 @@ namespace BelmeRix.RxProcess
                 StartTime = DateTime.Now;
                 while (true)
                 {
+                    // The timeout has already closed the form.
+                    if (IsCloseAllowed) return;
                    if (TransType == "EVP")
                     {
                         // The published reply is uppercased and has every ASCII group separator
@@ -334,6 +336,7 @@ namespace BelmeRix.RxProcess
                         Close();
                         break;
                     }
+                    Thread.Sleep(100);
                 }
 
 
