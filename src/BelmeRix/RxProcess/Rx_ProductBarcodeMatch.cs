@@ -423,8 +423,7 @@ namespace BelmeRix.RxProcess
         {
             if (e.RowIndex > -1)
             {
-                System.Threading.Thread t1 = new System.Threading.Thread(setGridColor);
-                t1.Start();
+                this.BeginInvoke((MethodInvoker)setGridColor);
 
                 dgvRx.Rows[e.RowIndex].Cells["select"].Value = !Convert.ToBoolean(dgvRx.Rows[e.RowIndex].Cells["select"].Value);
 
@@ -580,6 +579,16 @@ namespace BelmeRix.RxProcess
                 Errorlog.WriteError("Rx_productBarcodeMatch", "dynamicDotNetTwain_OnPostTransfer", ex.Message, ex);
             }
             finally { Scanner.DynamicTwain.dynamicDotNetTwain.CloseSource(); Scanner.DynamicTwain.dynamicDotNetTwain.CloseSourceManager(); }
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            try
+            {
+                Scanner.DynamicTwain.dynamicDotNetTwain.OnPostTransfer -= new Dynamsoft.DotNet.TWAIN.Delegate.OnPostTransferHandler(dynamicDotNetTwain_OnPostTransfer);
+            }
+            catch { }
+            base.OnFormClosed(e);
         }
 
         private void setImageToRx(string ImageURL)
