@@ -1473,6 +1473,7 @@ namespace BelmeRix.RxProcess
             string RelationCode = "";
             string PersonCode = "";
             string PlanType = "";
+            bool HasOtherPayer = false;
 
             try
             {
@@ -1496,6 +1497,7 @@ namespace BelmeRix.RxProcess
                     // object is skipped, and no other field is read from it.
                     if (o.GetType().Name.Contains("ResponseCoordinationOfBenefits_OtherPayers"))
                     {
+                        HasOtherPayer = true;
                         propinfoidx = 0;
                         PropInfo = new string[propinfo.Length];
                         PropName = new string[propinfo.Length];
@@ -1565,7 +1567,7 @@ namespace BelmeRix.RxProcess
                 string[] GroupIDInfo = GroupID.Split(new string[] { "#_V_S_#" }, StringSplitOptions.None);
                 string[] PersonCodeInfo = PersonCode.Split(new string[] { "#_V_S_#" }, StringSplitOptions.None);
 
-                for (int i = 0; i < PlanTypeInfo.Length; i++)
+                for (int i = 0; HasOtherPayer && i < PlanTypeInfo.Length; i++)
                 {
 
                     // Each COB field can hold several other payers joined by "#_V_S_#", and the
@@ -1841,7 +1843,7 @@ namespace BelmeRix.RxProcess
                     ",Active,InsurancePlanID,BIN,PCH,FacilityID,Dept_Eig,Cardholder_Name,OP_ID_quali,Copay_Per_Brand,Copay_Per_Gen,Seconday_Plan" +
                     ",OP_ID,MedigapID,PatientPlanCode,Home_Plan,Remark,Createddate,Modifieddate,CouponType,CouponNumber,CouponvalueAmount" +
                     ",MedicadState,ProviderAssignment,MedicadId,Agency) values('" + SqlValue(PatientID) + "','" + SqlValue(drnew.Rows[0]["RecordID"].ToString()) + "','','','" + SqlValue(PlanType) + "','"
-                    + SqlValue(CardHolderID) + "','" + SqlValue(PersonCode) + "','" + SqlValue(RelationCode) + "','" + SqlValue(GroupID) + "','1','1','','','','','','','','','','','','','','','','','','','','','','','','')");
+                    + SqlValue(CardHolderID) + "','" + SqlValue(PersonCode) + "','" + SqlValue(RelationID) + "','" + SqlValue(GroupID) + "','1','1','','','','','','','','','','','','','','','','','','','','','','','','')");
 
                     System.Windows.Forms.Cursor.Current = Cursors.Arrow;
                 }
