@@ -544,7 +544,7 @@ namespace BelmeRix.RxProcess
         {
             string dampdata = "";
             int TotalNullValue = 1;
-            for (int i = 0; i <= TotalColinRow - 1; i++)
+            for (int i = 0; i <= (arrstr == null ? TotalColinRow : arrstr.Length) - 1; i++)
             {
                 if (arrstr == null || arrstr[i] == null || string.IsNullOrEmpty(arrstr[i]) || arrstr[i].ToLower().Trim() == ("<br>").ToLower())
                 {
@@ -776,7 +776,7 @@ namespace BelmeRix.RxProcess
                 DataTable DtPlan = DB.GetData("select top 1 * from rx_insuranceplan where patientID='" + SqlText(PatientID) + "'");
 
 
-                DtInsData = DB.GetData("select PlanCode,Phone,* from rx_insurance where recordid='" + SqlText(DtPlan.Rows[0]["Plan_ID"].ToString()) + "'");
+                DtInsData = DB.GetData("select PlanCode,Phone,* from rx_insurance where recordid='" + SqlText(DtPlan.Rows.Count > 0 ? DtPlan.Rows[0]["Plan_ID"].ToString() : "") + "'");
 
                 string serviceDate = FormatDate(this.GetFieldResponse(arr, "ResponseHeader", "DATEOFSERVICE", "", false), "Date # ");
 
@@ -853,7 +853,7 @@ namespace BelmeRix.RxProcess
                 }
 
                 ResponseCode = GetValueWithPrefix(ResponseCode, "ResponseCodes ");
-                string Processor_Control = DtInsData.Rows[0]["Processor_Control"].ToString();
+                string Processor_Control = DtInsData.Rows.Count > 0 ? DtInsData.Rows[0]["Processor_Control"].ToString() : "";
                 Processor_Control = GetValueWithPrefix(Processor_Control, " Provider #");
                 string ServiceDate = FormatDate(this.GetFieldResponse(arr, "ResponseHeader", "DATEOFSERVICE", "", false), "Service Date # ");
 
@@ -1482,13 +1482,13 @@ namespace BelmeRix.RxProcess
                 Int64 lsdigit = Convert.ToInt64(str.Substring(str.Length - 3));
                 Int64 msdigit = Convert.ToInt64(str.Substring(0, str.Length - 3));
 
-                if (lsdigit >= 0)
+                if (lsdigit == 0)
                 {
                     str = msdigit.ToString();
                 }
                 else
                 {
-                    str = msdigit + "." + lsdigit;
+                    str = msdigit + "." + lsdigit.ToString("000").TrimEnd('0');
                 }
 
                 return prefix + str;
