@@ -67,9 +67,9 @@ namespace BelmeRix.RxProcess
                 // Every double quote becomes a single quote so the test below matches a
                 // declaration in either quote style. Quotes inside text values change too.
                 XmlData = XmlData.Replace("\"", "'");
-                // A declaration spelled any other way fails this test. A second declaration is
-                // then prepended, which makes LoadXml throw into the catch below.
-                if (!XmlData.Contains("<?xml version='1.0' encoding='utf-8'?>"))
+                // A message without any declaration gets one prepended, whatever the existing
+                // declaration's encoding spelling.
+                if (!XmlData.Contains("<?xml version"))
                 {
                     XmlData = "<?xml version='1.0' encoding='utf-8'?> " + XmlData;
                 }
