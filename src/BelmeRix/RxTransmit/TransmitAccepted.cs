@@ -505,7 +505,7 @@ namespace BelmeRix.RxTransmit
                     Int64 a2 = Convert.ToInt64(str.Substring(0, str.Length - 3));
                     if (a1 > 0)
                     {
-                        str = a2 + "." + a1;
+                        str = a2 + "." + str.Substring(str.Length - 3);
                     }
                     else
                     {
@@ -693,7 +693,8 @@ namespace BelmeRix.RxTransmit
 
                     if (ColCount > MaxCol)
                     {
-                        strtmp = "<tr>" + strtmp + "</tr>";
+                        str = str + "<tr>" + strtmp + "</tr>";
+                        strtmp = "";
                         ColCount = 1;
                     }
                 }
