@@ -982,7 +982,7 @@ namespace BelmeRix
                         {
                             if (ClsGeneral.IsNumeric(dr.Cells["OrdQty"].Value.ToString().Trim()))
                             {
-                                OrderIDs = ClsGeneral.GetCheckedDetail(dgvFinalOrder, "Select", "Recordid");
+                                OrderIDs += (OrderIDs == "" ? "" : ",") + dr.Cells["Recordid"].Value.ToString().Trim();
                             }
                         }
                     }
@@ -1148,6 +1148,7 @@ namespace BelmeRix
                 p.StandardInput.WriteLine("put " + FilePath.Trim());
                 p.StandardInput.Close();
                 string str = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
                 string exitCode = p.ExitCode.ToString().Trim();
                 if (exitCode == "0")
                 {
