@@ -354,14 +354,14 @@ namespace BelmeRix
                     try
                     {
                         // The total is summed from line quantity times unit price, not from
-                        // InvoiceAmount. It filters only by the date range and not by the updated
-                        // flag, so on the pending list it can include invoices that are not shown.
+                        // InvoiceAmount. It filters by the same updated flag and, for the updated
+                        // list only, the same date range as the listed invoices.
                         // For example, lines of 2 × 5.50 and 3 × 1.00 give 14.00.
                         DataTable dt1 = DB.GetData("select  sum(convert(money,isnull(qtyinvoiced,0))*convert(money,isnull(unitprice,0))) as 'TotalPurchase'" +
                                 " from sup_vendorinvoicedetail inv " +
-                                " where " +
-                                " convert(datetime,convert(varchar(20),inv.CreatedDate,101)) between convert(datetime,'" + DtpFromDate.Value.ToString("MM/dd/yyyy") + "') " +
-                                 " and convert(datetime,'" + DtpToDate.Value.ToString("MM/dd/yyyy") + "') " +
+                                " where isnull(IsUpdated,0)='" + IsUpdated.Replace("'", "''") + "' " +
+                                (IsUpdated == "1" ? " and convert(datetime,convert(varchar(20),inv.CreatedDate,101)) between convert(datetime,'" + DtpFromDate.Value.ToString("MM/dd/yyyy") + "') " +
+                                 " and convert(datetime,'" + DtpToDate.Value.ToString("MM/dd/yyyy") + "') " : "") +
                                 " ");
                         if (dt1.Rows.Count > 0)
                         {
