@@ -62,11 +62,10 @@ namespace BelmeRix
                 // as check boxes.
                 string strquery = "select row_number() over( order by pr.recordid desc) as 'SNo',pr.Recordid,v.VendorName, pr.OrderNO,pr.MsgType, isnull(pr.POFileName,'') as 'File',Request,Response,convert(bit,isnull(issubmitted,0)) as 'Sent',convert(bit,isnull(isinvoiced,0)) as 'Invoiced',u.lastname + ', ' +u.firstname as 'RPH',convert(varchar(20),pr.CreatedDate,101) as 'SentDate',right(convert(varchar,pr.CreatedDate,100),8) as 'SentTime', 'Req' as 'Req' from Sup_PORequest pr " +
                     " left join rx_vendor v on v.recordid=pr.vendorid left join rx_user u on u.recordid=pr.createdby";
-                // The date filter compares mm/dd/yyyy strings (style 101), so the order is month
-                // first, then day, then year, not chronological; a range crossing a year end can
-                // skip or include the wrong rows. Picker values are concatenated as text and
-                // parsed back by SQL Server under the server's date settings.
-                DataTable dt = DB.GetData(strquery + " where convert(varchar(20),pr.CreatedDate,101)>=convert(varchar(20),convert(datetime,'" + dtpFrom.Value + "'),101) and convert(varchar(20),pr.CreatedDate,101)<=convert(varchar(20),convert(datetime,'"+dtpTo.Value+"'),101) order by recordid desc");
+                // The date filter compares datetime values, from the start of the From day up to the
+                // end of the To day. Picker values are passed as yyyymmdd text (style 112), which
+                // SQL Server reads the same under any date settings.
+                DataTable dt = DB.GetData(strquery + " where pr.CreatedDate>=convert(datetime,'" + dtpFrom.Value.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "',112) and pr.CreatedDate<dateadd(day,1,convert(datetime,'" + dtpTo.Value.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "',112)) order by recordid desc");
                 if (dt.Rows.Count > 0)
                 {
                     dgvDetail.DataSource = dt;
