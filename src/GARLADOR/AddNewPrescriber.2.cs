@@ -543,6 +543,10 @@ namespace GARLADOR
                     {
                         txtAssPrescriber.Tag = dt.Rows[0]["AssPresciberID"].ToString();
                     }
+                    else
+                    {
+                        txtAssPrescriber.Tag = "";
+                    }
 
                     flagAssPre = true;
                     if (dt.Rows[0]["Profession_Code"].ToString() == string.Empty)
