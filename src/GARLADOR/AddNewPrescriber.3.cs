@@ -217,6 +217,7 @@ namespace GARLADOR
             {
                 Validation.v.MsgBox(ex.Message);
                 Errorlog.WriteError("AddNewPrescriber", "UpdatePres", ex.Message, ex);
+                return false;
 
             }
               return true;
@@ -306,7 +307,7 @@ namespace GARLADOR
                 {
                     txtAssPrescriber.Tag = "";
                 }
-                else
+                else if (txtAssPrescriber.Tag == null || txtAssPrescriber.Tag.ToString() == "")
                 {
                     Validation.v.MsgBox("Invalid Assistent Prescriber..!!");
                     txtAssPrescriber.TextBox1.Focus();
