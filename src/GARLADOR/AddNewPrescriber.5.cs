@@ -399,7 +399,7 @@ namespace GARLADOR
             // declared datagridview Image column 
             DataGridViewImageColumn dgvImgCol = new DataGridViewImageColumn();
             // Image.FromFile keeps the file open for as long as the Image object is alive.
-            Image dimg = Image.FromFile("C:\\Users\\Public\\Pictures\\Sample Pictures\\Desert.jpg");
+            Image dimg = File.Exists("C:\\Users\\Public\\Pictures\\Sample Pictures\\Desert.jpg") ? Image.FromFile("C:\\Users\\Public\\Pictures\\Sample Pictures\\Desert.jpg") : null;
             dgvImgCol.Image = dimg;
             dataGridView1.Columns.Add(dgvImgCol);
             dgvImgCol.HeaderText = "Image";
