@@ -11,6 +11,7 @@ namespace GARLADOR
     public partial class AgentMaster : Form
     {
         long iRecord;
+        bool bSaved;
         Control[] Allctrls = null;
         BLL.DeliveryDriver objDriver = null;
         NumericTextBox objNumericTextBox = null;
@@ -143,7 +144,7 @@ namespace GARLADOR
         {
             try
             {
-                if (e.KeyCode == Keys.Return)
+                if (e.KeyCode == Keys.Return && btnAdd.BackColor != System.Drawing.Color.LightBlue)
                 {
                     // GlobalVariables.DriverID must convert to a long, or Convert throws and the
                     // exception is shown and logged. getData("") then loads from the grid's
@@ -277,10 +278,11 @@ namespace GARLADOR
                 }
                 else
                 {
-                    // blankfield runs after save whatever the result, so the entry fields are
-                    // cleared even when the add or update did not report success.
+                    // blankfield runs only when save reports success, so the entry fields are
+                    // kept when the add or update did not succeed.
                     save();
-                    blankfield();
+                    if (bSaved)
+                        blankfield();
                 }
             }
             catch (Exception ex)
@@ -303,8 +305,11 @@ namespace GARLADOR
                 else
                 {
                     save();
-                    blankfield();
-                    Close();
+                    if (bSaved)
+                    {
+                        blankfield();
+                        Close();
+                    }
                 }
             }
             catch (Exception ex)
@@ -513,6 +518,7 @@ namespace GARLADOR
         {
             try
             {
+                bSaved = false;
                 objDriver.DriverName = txtDriverName.Text;
                 objDriver.Address = txtAddress.Text;
                 objDriver.City = txtCity.Text;
@@ -543,6 +549,7 @@ namespace GARLADOR
                     if (Result == Utils.Result.Success.ToString())
                     {
                         Validation.v.MsgBox("Agent Detail Saved Successfully");
+                        bSaved = true;
                         txtDriverName.Focus();
                         blankfield();
                     }
@@ -557,6 +564,7 @@ namespace GARLADOR
                     if (Result == Utils.Result.Success.ToString())
                     {
                         Validation.v.MsgBox("Agent Detail Updated Successfully");
+                        bSaved = true;
                         btnAdd.BackColor = System.Drawing.Color.Empty;
                         btnEdit.BackColor = System.Drawing.Color.Empty;
                         btnDesplay.BackColor = System.Drawing.Color.LightBlue;
