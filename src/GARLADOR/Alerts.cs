@@ -90,7 +90,7 @@ namespace GARLADOR
 
                 command.CommandType = CommandType.StoredProcedure;
                 command.Parameters.Add("@RecordID", SqlDbType.BigInt).Value = _alert.RecordID;
-                command.Parameters.Add("@ReceiverID ", SqlDbType.VarChar).Value = _alert.ReceiverID;
+                command.Parameters.Add("@ReceiverID", SqlDbType.VarChar).Value = _alert.ReceiverID;
 
                 command.Parameters.Add("@SenderID", SqlDbType.VarChar).Value = _alert.SenderID;
                 command.Parameters.Add("@Subject", SqlDbType.VarChar).Value = _alert.Subject;
@@ -126,7 +126,7 @@ namespace GARLADOR
                     command.CommandText = _alert.Procedure;
 
                     command.Parameters.Add("@RecordID", SqlDbType.BigInt).Value = _alert.RecordID;
-                    command.Parameters.Add("@ReceiverID ", SqlDbType.VarChar).Value = _alert.ReceiverID;
+                    command.Parameters.Add("@ReceiverID", SqlDbType.VarChar).Value = _alert.ReceiverID;
                     command.Parameters.Add("@Subject", SqlDbType.VarChar).Value = _alert.Subject;
                     command.Parameters.Add("@SenderID", SqlDbType.VarChar).Value = _alert.SenderID;
                     command.Parameters.Add("@AlertContent", SqlDbType.VarChar).Value = _alert.Alertcontent;
