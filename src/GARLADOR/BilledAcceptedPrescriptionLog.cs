@@ -1001,30 +1001,26 @@ namespace GARLADOR
                     return;
                 }
                 String[] arrSelRecord = selectedRecord.Split(Convert.ToChar(","));
-                foreach (String editRecordID in arrSelRecord)
+                RefillAction[] arrRx = new RefillAction[arrSelRecord.Length];
+                for (int i = 0; i < arrSelRecord.Length; i++)
                 {
-                    // The parent form is reused as ProcessRx for every selected record. It opens
-                    // modally in edit mode (OpenMode 2) on that record id.
-                    frmRx = (ProcessRx)this.ParentForm;
-                    ClsGeneral.MDIFormSetting(frmRx);
-                    frmRx.OpenMode = 2;
-                    frmRx.FromProfile = 1;
-                    frmRx.RxRecordIDForEdit = editRecordID;
-
-                    //view in process rx page
-                    frmRx.ControlBox = false;
-                    frmRx.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
-                    frmRx.Text = "";
-                    frmRx.Location = new System.Drawing.Point(0, 115);
-                    frmRx.Width = 965;
-                    
-                    // ShowDialog blocks until that record is closed. Records therefore open one
-                    // after another, and the grid reloads after each one.
-                    frmRx.ShowDialog();
-                    // Reloading the grid clears all checks, but the loop continues over the ids
-                    // captured before the reload.
-                    this.GetData();                    
+                    arrRx[i] = new GARLADOR.RefillAction();
+                    arrRx[i].OpenMode = "2"; //Edit
+                    arrRx[i].RxRecordIDForEdit = arrSelRecord[i];
                 }
+                // The selected records are handed, in edit mode (OpenMode 2), to the ProcessRx that
+                // hosts this screen; it shows the first one and moves on to the next as each is done.
+                frmRx = (ProcessRx)this.ParentForm;
+                frmRx.OpenMode = 2;
+                frmRx.FromProfile = 1;
+                frmRx.RxRecordIDForEdit = arrRx[0].RxRecordIDForEdit;
+                frmRx.ArrRxIDs = arrRx;
+                frmRx.RxRecordIDForCompare = arrRx[0].RxRecordIDForEdit;
+                GlobalData.GlobalVariables.ControlRemoved = false;
+                frmRx.LoadRxForm();
+                // This screen closes, so the Rx screen stays in front with the first record.
+                this.Close();
+                frmRx.SetCursor(false);
             }
             catch
             {}
