@@ -175,6 +175,12 @@ namespace GARLADOR
                     txtConfirmPwd.Focus();
                     return false;
                 }
+                if (txtConfirmPwd.Text.Trim() != txtNewPwd.Text.Trim())
+                {
+                    objValidation.MsgBox("Password Mismatch");
+                    txtConfirmPwd.Focus();
+                    return false;
+                }
                 return true;
             }
             catch (Exception ex)
