@@ -91,9 +91,9 @@ namespace GARLADOR
             txtPatientName.Focus();
             txtPatientName.Select();
             // Start of the previous calendar month. Subtracting (Day - 1) days rolls back to the
-            // 1st: if today is 15 Mar, the result is 15 Feb minus 14 days, which is 1 Feb. This
-            // replaces the rolling one-month range set in the constructor.
-            dtpFrom.Value = GlobalVariables.CurrentDate.AddMonths(-1).AddDays(-GlobalVariables.CurrentDate.Day + 1);
+            // 1st before the month is taken off: if today is 15 Mar, the result is 1 Mar minus one
+            // month, which is 1 Feb. This replaces the rolling one-month range set in the constructor.
+            dtpFrom.Value = GlobalVariables.CurrentDate.AddDays(-GlobalVariables.CurrentDate.Day + 1).AddMonths(-1);
             // End of the previous month. Subtracting Day days lands on the last day before the
             // 1st: if today is 15 Mar, the result is 28 or 29 Feb, so month lengths are handled
             // automatically.
