@@ -16,6 +16,7 @@ namespace GARLADOR
         Validation objValidation = new Validation();
         GARLADOR.BLL.Master objMaster = new GARLADOR.BLL.Master();
         private long iRecord;
+        private bool isSaved;
         Control[] Allctrls;
         public string Flag = "";
         /// <summary>
@@ -299,7 +300,8 @@ namespace GARLADOR
                 else
                 {
                     save();
-                    blankfield();
+                    if (isSaved)
+                        blankfield();
                 }
             }
             catch (Exception Ex)
@@ -310,8 +312,8 @@ namespace GARLADOR
         }
 
         /// <summary>
-        /// Same checks as btnSave_Click. The form closes only when validation passes. The form also
-        /// closes after a save that did not return Success, because save reports nothing back.
+        /// Same checks as btnSave_Click. The form closes only when validation passes and the save
+        /// returns Success.
         /// </summary>
         private void btnSaveExit_Click(object sender, EventArgs e)
         {
@@ -338,8 +340,11 @@ namespace GARLADOR
                 else
                 {
                     save();
-                    blankfield();
-                    this.Close();
+                    if (isSaved)
+                    {
+                        blankfield();
+                        this.Close();
+                    }
                 }
             }
             catch (Exception Ex)
@@ -545,6 +550,7 @@ namespace GARLADOR
         {
             try
             {
+                isSaved = false;
                 #region Delivery Driver
                 objGroup.GroupName = txtGroupName.Text;
                 objGroup.Address = txtAddress.Text;
@@ -595,6 +601,7 @@ namespace GARLADOR
                     retVal = objGroup.Add(this.objGroup).ToString();
                     if (retVal == GARLADOR.Utils.Result.Success.ToString())
                     {
+                        isSaved = true;
                         Validation.v.MsgBox("Saved Successfully");
                         txtGroupName.Focus();
                         blankfield();
@@ -609,6 +616,7 @@ namespace GARLADOR
                     retVal = objGroup.Update(this.objGroup).ToString();
                     if (retVal == GARLADOR.Utils.Result.Success.ToString())
                     {
+                        isSaved = true;
                         Validation.v.MsgBox("Updated Successfully");
                         btnAdd.BackColor = Color.Empty;
                         btnEdit.BackColor = Color.Empty;
