@@ -298,7 +298,7 @@ namespace GARLADOR
                     // before ".txt" is added. The same name is stored in the queued row.
                     string filename = DtReport.Rows[0]["Patient Name"].ToString().Trim() + "_" + tmpPatientID + "_" + GlobalVariables.CurrentDate.ToString("MM_dd_yyyy") + "_" + GlobalVariables.CurrentDate.ToString("HH_mm_ss").Replace(" ","");
                     filename = ClsGeneral.RemoveSpecialCharac(filename.Replace("'", "").Replace(" ", "").Trim()) + ".txt";
-                    File.WriteAllText((VFIPath + "\\" + filename).Replace(" ", ""), Reportdata);
+                    File.WriteAllText(VFIPath + "\\" + filename, Reportdata);
 
                     // The statement is queued as Pending with IsSent 0. Sending is left to
                     // whatever reads DTVFIStatements.
