@@ -478,9 +478,8 @@ left join rx_patient p on p.recordid=b.Patientid
                 // disk and on FTP.
                 string Fname = DtReport.Rows[0]["Patient Name"].ToString().Trim() + "_" + PatientIDR + "_" + GlobalData.GlobalVariables.CurrentDate.ToString("MM_dd_yyyy") + "_" + GlobalData.GlobalVariables.CurrentDate.ToString("HH_mm_ss").Replace(" ", "");
                 Fname = ClsGeneral.RemoveSpecialCharac(Fname.Replace("'", "").Replace(" ", "").Trim()) + ".txt";
-                // Spaces are stripped from the whole path here. VFIFilePath, stored below, keeps
-                // the path without that stripping.
-                System.IO.File.WriteAllText((FilePath + "\\" + Fname).Replace(" ", ""), FileBody);
+                // The file is written to the same path that is stored below in VFIFilePath.
+                System.IO.File.WriteAllText(FilePath + "\\" + Fname, FileBody);
                 // Each generated file gets a "Pending" row with IsSent 0. UploadAllFiles works
                 // only from these rows.
                 var dr = DTVFIStatements.NewRow();
@@ -602,6 +601,7 @@ left join rx_patient p on p.recordid=b.Patientid
                 }
 
                 #region FTP BEF
+                var sentNow = new System.Collections.Generic.List<DataRow>();
                 int k = 1;
                 // k is the 1-based position in DTVFIStatements. It is incremented in finally, so
                 // skipped and failed rows still count.
@@ -656,6 +656,7 @@ left join rx_patient p on p.recordid=b.Patientid
                             // that leaves the row unsent and marked "failed:", so a resend retries
                             // it.
                             dr["IsSent"] = 1;
+                            sentNow.Add(dr);
                             dr["Status"] = "Sent";
                             if (uploadResponse != null)
                             {
@@ -691,8 +692,8 @@ left join rx_patient p on p.recordid=b.Patientid
                 DTVFIStatements.DefaultView.RowFilter = "IsSent <> 1";
                 var dtFiles = DTVFIStatements.DefaultView.ToTable();
 
-                DTVFIStatements.DefaultView.RowFilter = "IsSent = 1";
-                var dtHistory = DTVFIStatements.DefaultView.ToTable();
+                var dtHistory = DTVFIStatements.Clone();
+                foreach (DataRow sent in sentNow) dtHistory.ImportRow(sent);
                 DTVFIStatements.DefaultView.RowFilter = "";
                 if (dtHistory.Rows.Count > 0)
                 {
@@ -703,8 +704,8 @@ left join rx_patient p on p.recordid=b.Patientid
                         // grid.
                         dr["Sno"] = SNo.ToString();
                         SNo = SNo + 1;
-                        // Every sent row is logged with IsSent 1, together with the merge-account
-                        // flag and the report date range.
+                        // Every row sent in this run is logged with IsSent 1, together with the
+                        // merge-account flag and the report date range.
                         DB.GetData("Insert into Rx_VfiHistory (Status,IsSent,IsMergedAccount,PatientID,BillingID,FromDate,ToDate,filename,InvoiceNo,TotalBalance,VFIFilePath,CreatedDate,createdby) values('"
                             + dr["Status"].ToString().Replace("'", "") + "',1," + (chkMergeAccount.Checked == true ? "1" : "0") + ",'" + SqlText(dr["PatientID"]) + "','" + SqlText(dr["BillingID"]) + "','" + dtpFrom.Value.ToString("MM/dd/yyyy") + "','" + dtpTo.Value.ToString("MM/dd/yyyy") + "','" + dr["filename"].ToString().Replace("'", "") + "','" + dr["InvoiceNo"].ToString().Replace("'", "") + "','" + SqlText(dr["TotalBalance"]) + "','" + dr["VFIFilePath"].ToString().Replace("'", "") + "',getdate()," + GlobalData.GlobalVariables.UserRID + ")");
 
