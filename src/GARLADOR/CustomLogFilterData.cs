@@ -52,12 +52,12 @@ namespace GARLADOR
         }
 
         /// <summary>
-        /// "Display All" clears the merge flag and reloads the list straight from the database. It
+        /// "Display All" sets the fresh-list flag and reloads the list straight from the database. It
         /// does not merge into the rows already shown.
         /// </summary>
         private void btnGenReport_Click(object sender, EventArgs e)
         {
-            BlankGrid = false;
+            BlankGrid = true;
             GetFilterData();
         }
 
@@ -859,7 +859,7 @@ namespace GARLADOR
                     {
                         if ((dgvList.FirstDisplayedScrollingRowIndex) <= 0)
                         {
-                            dgvList.FirstDisplayedScrollingRowIndex = dgvList.FirstDisplayedScrollingRowIndex + 1;
+                            dgvList.FirstDisplayedScrollingRowIndex = Math.Min(dgvList.FirstDisplayedScrollingRowIndex + 1, dgvList.Rows.Count - 1);
                         }
                         else if ((dgvList.FirstDisplayedScrollingRowIndex) >= dgvList.Rows.Count - 1)
                         {
