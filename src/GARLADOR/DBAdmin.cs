@@ -332,9 +332,9 @@ namespace GARLADOR
 
                 
             }
-            catch
+            catch (Exception ex)
             {
-
+                Validation.v.MsgBox(ex.Message);
             }
 
 
