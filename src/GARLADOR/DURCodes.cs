@@ -462,6 +462,11 @@ namespace GARLADOR {
         {
             try
             {
+                if (Flag == "ReadOnly")
+                {
+                    Validation.v.MsgBox("You are not authorised to save on this form..!!. \r\nPlease contact your administrator");
+                    return;
+                }
                 MyValidate();
             }
             catch (Exception ex) { Validation.v.MsgBox(ex.Message); GARLADOR.BLL.Errorlog.WriteError("DURCodes", "btnDURSave_Click", ex.Message, ex); }
