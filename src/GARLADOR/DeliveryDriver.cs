@@ -162,7 +162,7 @@ namespace GARLADOR
         {
             try
             {
-                if (e.KeyCode == Keys.Return)
+                if (e.KeyCode == Keys.Return && this.btnAdd.BackColor != Color.LightBlue)
                 {
                     // Enter loads the record whose id is held in MyPharmacy.DriverID. getData("")
                     // then reads the current grid row.
