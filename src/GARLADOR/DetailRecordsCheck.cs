@@ -388,6 +388,7 @@ namespace GARLADOR
                 {
                     this.Close();
                     Validation.v.MsgBox("Setting for Claim Transmission are found Invalid..!!\r\nPlease ask for your administrator help..!!");
+                    return;
                 }               
                 DetailsWaitPage frm;
                 string strRes = "";
@@ -508,6 +509,7 @@ namespace GARLADOR
                 {
                     this.Close();
                     Validation.v.MsgBox("Setting for Claim Transmission are found Invalid..!!\r\nPlease ask for your administrator help..!!");                   
+                    return;
                 }
 
                 string strRes = "";
