@@ -252,10 +252,10 @@ namespace GARLADOR.DispenceDelivery
                 }
                 this.objdb.Patientid = Pid.ToString().Trim();
                 this.objdb.RxNo = txtRxNo.Text.Trim();
-                // This marks payment as made purely from the flag. It does not look at whether any
-                // amount was entered.
+                // This marks payment as made from the flag, only on the delivering path where the
+                // payment checks ran. It does not look at whether any amount was entered.
                 objdb.IsPayMade = "0";
-                if (IsPaymentMandatory)
+                if (IsPaymentMandatory && (txtCurrentStatus.Text.ToLower() == "non-delivered" || txtCurrentStatus.Text.ToLower() == "to be delivered" || txtCurrentStatus.Text.ToLower() == "Out For Delivery".ToLower()))
                     objdb.IsPayMade = "1";
 
                 this.objdb.userID = GlobalVariables.UserRID;
