@@ -200,7 +200,7 @@ namespace GARLADOR.Tests
                 Assert.Equal(new[] { "770041-0" }, grid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Select(r => r.Cells["Rx#"].Value.ToString()));
                 ClickCell(grid, "Rx#", 0);
                 Field<System.Windows.Forms.ComboBox>(form, "cmbDeliveryDeriver").SelectedIndex = 1;
-                AdminTests.WithDialog<System.Windows.Forms.Form>(d => d.Close(), () => Click(form, "btnPrint_Click"));
+                AdminTests.WithDialog<System.Windows.Forms.Form>(d => d.DialogResult = System.Windows.Forms.DialogResult.OK, () => Click(form, "btnPrint_Click"));
             }
             Assert.Equal("2", Rows("select Dispense_Status from rx_process where recordid = @ID", "@ID", int.Parse(rx[0])).Rows[0][0].ToString());
             Assert.Equal("9", Rows("select Dispense_Status from rx_process where recordid = @ID", "@ID", int.Parse(rx[1])).Rows[0][0].ToString());

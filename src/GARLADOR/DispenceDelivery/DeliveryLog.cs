@@ -654,8 +654,11 @@ namespace GARLADOR.DispenceDelivery
                                 crReportDocument.PrintToPrinter(iCopies, false, frompage, topage);
                             }
                         }
-                        catch
+                        catch (Exception exPrint)
                         {
+                            SystemValidation.v.MsgBox(exPrint.Message);
+                            Errorlog.WriteError("DeliveryLog", "getPrintWthDrug", exPrint.Message, exPrint);
+                            return false;
                         }
                         return true;
                     }
@@ -1088,8 +1091,11 @@ namespace GARLADOR.DispenceDelivery
                                 crReportDocument.PrintToPrinter(iCopies, false, frompage, topage);
                             }
                         }
-                        catch
+                        catch (Exception exPrint)
                         {
+                            SystemValidation.v.MsgBox(exPrint.Message);
+                            Errorlog.WriteError("DeliveryLog", "GetReportNew", exPrint.Message, exPrint);
+                            return false;
                         }
                         return true;
                     }
@@ -1182,8 +1188,11 @@ namespace GARLADOR.DispenceDelivery
                                 crReportDocument.PrintToPrinter(iCopies, false, frompage, topage);
                             }
                         }
-                        catch
+                        catch (Exception exPrint)
                         {
+                            SystemValidation.v.MsgBox(exPrint.Message);
+                            Errorlog.WriteError("DeliveryLog", "GetReport", exPrint.Message, exPrint);
+                            return false;
                         }
                         return true;
                     }
@@ -1339,7 +1348,7 @@ namespace GARLADOR.DispenceDelivery
                 try
                 {
                     DataRow[] RetailRx = dt.Select("PatientType='233'");
-                    if (RetailRx.Length > 1)
+                    if (RetailRx.Length > 0)
                     {
                         string LTCrxids = "";
                         foreach (DataRow dr in RetailRx)
@@ -1596,8 +1605,11 @@ namespace GARLADOR.DispenceDelivery
                                 crReportDocument.PrintToPrinter(iCopies, false, frompage, topage);
                             }
                         }
-                        catch
+                        catch (Exception exPrint)
                         {
+                            SystemValidation.v.MsgBox(exPrint.Message);
+                            Errorlog.WriteError("DeliveryLog", "GenerateRetailLTCReport", exPrint.Message, exPrint);
+                            return false;
                         }
                         return true;
                     }
@@ -2048,25 +2060,27 @@ namespace GARLADOR.DispenceDelivery
                             }
                             if (RxIDs.Trim() == "") return;
 
+                            bool val = false;
                             if (cmbDeliveryLbl.SelectedIndex.ToString() == "1")
                             {
-                                getPrintWthDrug(RxIDs, "", cmbDeliveryDeriver.SelectedValue.ToString(), this.txtRemarks.Text.Trim());
+                                val = getPrintWthDrug(RxIDs, "", cmbDeliveryDeriver.SelectedValue.ToString(), this.txtRemarks.Text.Trim());
                             }
                             else if (cmbDeliveryLbl.SelectedIndex.ToString() == "0")
                             {
-                                GetReport(RxIDs, "", cmbDeliveryDeriver.SelectedValue.ToString());
+                                val = GetReport(RxIDs, "", cmbDeliveryDeriver.SelectedValue.ToString());
                             }
                             else if (cmbDeliveryLbl.SelectedIndex.ToString() == "2")
                             {
-                                GetReportNew(RxIDs, "", cmbDeliveryDeriver.SelectedValue.ToString());
+                                val = GetReportNew(RxIDs, "", cmbDeliveryDeriver.SelectedValue.ToString());
                             }
                             else if (cmbDeliveryLbl.SelectedIndex.ToString() == "3")
                             {
                                 string Retaildrx = "";
-                                GetRetailLtcReport(RxIDs, false, "", cmbDeliveryDeriver.SelectedValue.ToString(), ref Retaildrx);
+                                val = GetRetailLtcReport(RxIDs, false, "", cmbDeliveryDeriver.SelectedValue.ToString(), ref Retaildrx);
                                 RxIDs = Retaildrx;
                             }
-                            DeliveryStatus(RxIDs, IsApply);
+                            if (val == true)
+                                DeliveryStatus(RxIDs, IsApply);
                             getdata("", false);
                         }
                         else
@@ -3181,17 +3195,22 @@ namespace GARLADOR.DispenceDelivery
                     if (dbs.Count() > 0)
                     {
                         this.Cursor = Cursors.WaitCursor;
+                        List<string> failedFiles = new List<string>();
                         foreach (string sqlLitedbname in dbs)
                         {
                             try
                             {
                                 UpdateFromSqlLiteFile(sqlLitedbname);
                             }
-                            catch { }
+                            catch
+                            {
+                                failedFiles.Add(sqlLitedbname);
+                            }
                         }
 
                         foreach (string sqlLitedbname in dbs)
                         {
+                            if (failedFiles.Contains(sqlLitedbname)) continue;
                             try
                             {
                                 GC.Collect();
@@ -3217,7 +3236,7 @@ namespace GARLADOR.DispenceDelivery
             try
             {
                 DataTable dtSetting = DB.GetData("select top 1 isnull(IsDeliveryEsign,0) as 'IsDeliveryEsign', isnull(EsignImportPath,'') as 'EsignImportPath', isnull(EsignExportPath,'') as 'EsignExportPath', isnull(DeliveryDeviceBExportPath,'') as 'DeliveryDeviceBExportPath', isnull(DeliveryDeviceCExportPath,'') as 'DeliveryDeviceCExportPath', isnull(DeliveryDeviceDExportPath,'') as 'DeliveryDeviceDExportPath' from RX_Miscellaneous");
-                if (dtSetting.Rows.Count > 0)
+                if (dtSetting.Rows.Count > 0 && dtSetting.Rows[0]["IsDeliveryEsign"].ToString().Trim() == "1")
                 {
                     if (dtSetting.Rows[0]["IsDeliveryEsign"].ToString().Trim() == "1")
                     {
@@ -3248,7 +3267,10 @@ namespace GARLADOR.DispenceDelivery
                     {
                         UpdateFromSqlLiteFile(ResultFileName);
                     }
-                    catch { }
+                    catch
+                    {
+                        return;
+                    }
 
                     try
                     {
@@ -3324,6 +3346,7 @@ namespace GARLADOR.DispenceDelivery
             {
                 Errorlog.WriteError("DeliveryLog", "UpdateFromSqlLiteFile", ex.Message, ex);
                 SystemValidation.v.MsgBox(ex.Message);
+                throw;
             }
             finally
             {
