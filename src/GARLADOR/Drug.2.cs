@@ -493,6 +493,7 @@ namespace GARLADOR
 
         private void btnUpdateDrugFromOnline_Click(object sender, EventArgs e)
         {
+            bool updateFailed = false;
             try
             {
                 this.Cursor = Cursors.WaitCursor;
@@ -543,7 +544,11 @@ namespace GARLADOR
                             ObjADU.ReteriveDrugFromMasterDB(dtDrug, (DataTable)DB.GetData("select * from RX_Drug where REPLACE(NDC_ProductID,'-','') =" + ProductID.Replace("-", "")), false, false, true);
                         }
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        updateFailed = true;
+                        Errorlog.WriteError("rxdrug", "btnUpdateDrugFromOnline_Click", ex.Message, ex);
+                    }
                 }
 
                 // The bar is then filled completely, whatever count the loop reached.
@@ -564,7 +569,10 @@ namespace GARLADOR
             }
             // These lines sit outside the try, so they also run after an exception was already
             // reported in the catch.
-            Validation.v.MsgBox("Drug Updated Successfully.");
+            if (updateFailed)
+                Validation.v.MsgBox("Some drugs could not be updated.");
+            else
+                Validation.v.MsgBox("Drug Updated Successfully.");
             progressBar1.Value = 0;
             // This flag tells other screens that the drug list has changed and should be reloaded.
             GlobalData.GlobalVariables.IsDrugToRefresh = true;
