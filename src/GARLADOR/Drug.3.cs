@@ -16,6 +16,21 @@ namespace GARLADOR
             try
             {
                 DataTable dtCompound;
+                if (txtCDDNamePId1.Tag.ToString().Trim() == "" || txtCDDNamePId1.Tag.ToString().Trim() == "0" || txtCDDNamePId1.TextBox1.Text.Trim() == "")
+                {
+                    Validation.v.MsgBox("Invalid Drug.");
+                    txtCDDNamePId1.TextBox1.Focus();
+                    txtCDDNamePId1.TextBox1.SelectAll();
+                    return;
+                }
+                else if (txtQuantity1.Text == "" || Convert.ToDecimal(txtQuantity1.Text) <= 0)
+                {
+                    Validation.v.MsgBox("Invalid compound drug Quantity");
+                    grpDrugTab.SelectedIndex = 3;
+                    txtQuantity1.Focus(); txtQuantity1.SelectAll();
+                    return;
+                }
+
                 // An update is done as remove-then-add. The row whose SNo matches CmpoundUpdateID
                 // is dropped here, and the edited values are appended further down. Because of
                 // this, an updated line moves to the end of the grid and is renumbered.
@@ -43,21 +58,6 @@ namespace GARLADOR
                 // refused, and it is refused silently with no message.
                 if (dgvCompound.Rows.Count > 24)
                 {
-                    return;
-                }
-
-                if (txtCDDNamePId1.Tag.ToString().Trim() == "" || txtCDDNamePId1.Tag.ToString().Trim() == "0" || txtCDDNamePId1.TextBox1.Text == "")
-                {
-                    Validation.v.MsgBox("Invalid Drug.");
-                    txtCDDNamePId1.TextBox1.Focus();
-                    txtCDDNamePId1.TextBox1.SelectAll();
-                    return;
-                }
-                else if (txtQuantity1.Text == "" || Convert.ToDecimal(txtQuantity1.Text) <= 0)
-                {
-                    Validation.v.MsgBox("Invalid compound drug Quantity");
-                    grpDrugTab.SelectedIndex = 3;
-                    txtQuantity1.Focus(); txtQuantity1.SelectAll();
                     return;
                 }
 
@@ -701,13 +701,13 @@ namespace GARLADOR
             {
                 Validation.v.MsgBox(ex.Message);
                 BLL.Errorlog.WriteError("rxdrug", "btnUpdateDrugFromOnline_Click", ex.Message, ex);
+                return;
             }
             finally
             {
                 this.Cursor = Cursors.Arrow;
             }
-            // This line runs after the try/finally whenever the try did not return early,
-            // including after an exception has already been reported.
+            // This line runs after the try/finally whenever the try did not return early.
             Validation.v.MsgBox("Drug Updated Successfully.");
             getData();
             // Tells other screens that the drug list needs reloading.
