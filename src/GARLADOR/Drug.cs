@@ -242,8 +242,8 @@ namespace GARLADOR
         /// Fills the unit cost of compound ingredient row i from the drug whose record id is in
         /// that row's search box Tag. A positive UnitCost wins. Otherwise the cost is
         /// Acquisition_Cost divided by pkg_Size; for example, 120 / 100 gives 1.2. Any exception,
-        /// including a Tag that is null or a pkg_Size of 0 (which divides by zero), is swallowed,
-        /// and the fields keep their earlier values.
+        /// including a Tag that is null, is swallowed, and the fields keep their earlier values;
+        /// a pkg_Size of 0 sets the unit cost to 0.00 and shows a message.
         /// </summary>
         void costcalculate(int i)
         {
@@ -284,10 +284,15 @@ namespace GARLADOR
                                 // as an empty string; for example, 0.5 shows as ".5".
                                 txtCUnitCost.Text = (AdmPrice).ToString("#.##");
                             }
-                            else
+                            else if (Dpack_size != 0)
                             {
                                 Dprice = Dprice / Dpack_size;
                                 txtCUnitCost.Text = (Dprice).ToString("#.##");
+                            }
+                            else
+                            {
+                                txtCUnitCost.Text = "0.00";
+                                Validation.v.MsgBox("Invalid package size..!!");
                             }
                         }
                         // Rewrites the quantity as it was parsed, or as 0 when it is not numeric;
