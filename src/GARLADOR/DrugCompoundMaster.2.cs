@@ -272,8 +272,8 @@ namespace GARLADOR
                 }
                 else if (sender.GetType().ToString() == "GARLADOR.Controls.NumGARLADORCtrl")
                 {
-                    ((GARLADOR.Controls.NumGARLADORCtrl)Allctrls[0]).textBox1.Text = ((GARLADOR.Controls.NumGARLADORCtrl)Allctrls[0]).textBox1.Text.ToUpper();
-                    ((GARLADOR.Controls.NumGARLADORCtrl)Allctrls[0]).textBox1.Select(((GARLADOR.Controls.NumGARLADORCtrl)Allctrls[0]).textBox1.Text.Length, 0);
+                    ((GARLADOR.Controls.NumGARLADORCtrl)(sender)).textBox1.Text = ((GARLADOR.Controls.NumGARLADORCtrl)(sender)).textBox1.Text.ToUpper();
+                    ((GARLADOR.Controls.NumGARLADORCtrl)(sender)).textBox1.Select(((GARLADOR.Controls.NumGARLADORCtrl)(sender)).textBox1.Text.Length, 0);
                 }
             }
             catch (Exception ex)
