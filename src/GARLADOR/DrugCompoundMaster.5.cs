@@ -47,7 +47,7 @@ namespace GARLADOR
                         objDrug.DrugImage = lblImage.Text;
                     }
                 }
-                if (ImgPath == "" || (ImgPath == null && lblImage.Text.Trim() == "" || lblImage.Text.Trim() == null))
+                if ((ImgPath == "" || ImgPath == null) && (lblImage.Text.Trim() == "" || lblImage.Text.Trim() == null))
                 {
                     objDrug.DrugImage = "";
                 }
