@@ -729,6 +729,7 @@ namespace GARLADOR
 
         private void btnUpdateDrugFromOnline_Click(object sender, EventArgs e)
         {
+            bool updateFailed = false;
             try
             {
                 this.Cursor = Cursors.WaitCursor;
@@ -755,7 +756,7 @@ namespace GARLADOR
                 foreach (string id in SelectedRequestID)
                 {
                     // Each drug is tried on its own, so a failed lookup or update for one NDC does
-                    // not stop the rest. Failures are dropped without logging.
+                    // not stop the rest. Failures are logged and reported at the end.
                     try
                     {
                         #region ProgressBar2
@@ -787,9 +788,10 @@ namespace GARLADOR
 
 
                     }
-                    catch
+                    catch (Exception err)
                     {
-
+                        updateFailed = true;
+                        GARLADOR.BLL.Errorlog.WriteError("rxdrug", "btnUpdateDrugFromOnline_Click", err.Message, err);
                     }
                    
 
@@ -808,9 +810,9 @@ namespace GARLADOR
             {
                 this.Cursor = Cursors.Hand;
             }
-            // Runs after the try/finally, so this message shows whether or not any drug was really
-            // updated, and also after an error message.
-            Validation.v.MsgBox("Drug Updated Successfully.");
+            // Runs after the try/finally, so a message shows even after an error message. It
+            // reports whether any checked drug failed to update.
+            Validation.v.MsgBox(updateFailed ? "Some drugs could not be updated." : "Drug Updated Successfully.");
             progressBar1.Value = 0;
             // Tells other screens that their cached drug data should be reloaded.
             GlobalData.GlobalVariables.IsDrugToRefresh = true;
