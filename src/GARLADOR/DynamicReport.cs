@@ -21,7 +21,7 @@ namespace GARLADOR
         string groupby = "";
         public int Reportid;
         Control[] Allctrls;
-        string[] CtrlNames;
+        string[] CtrlNames = new string[0];
         DataTable tempdt;
         TextBox txt; Label lbl; ComboBox cmb; DateTimePicker dat; CheckedListBox chk;
         string field, prefix, oper, IsInteger2;
@@ -334,7 +334,7 @@ namespace GARLADOR
                         }
                         else
                         {
-                            dgvReport.FirstDisplayedScrollingRowIndex++;
+                            dgvReport.FirstDisplayedScrollingRowIndex = Math.Min(dgvReport.FirstDisplayedScrollingRowIndex + 1, dgvReport.Rows.Count - 1);
                         }
                     }
                     return true;
@@ -496,7 +496,7 @@ namespace GARLADOR
                 NoofCtl = 0;
                 if (DtControl.Rows.Count > 0)
                 {
-                    NoofCtl = DtControl.Rows.Count + 3;
+                    NoofCtl = DtControl.Rows.Count + 4;
                     CtrlNames = new string[NoofCtl];
                     for (int i = 0; i < DtControl.Rows.Count; ++i)
                     {
@@ -711,6 +711,7 @@ namespace GARLADOR
                 {
                     if (((CheckedListBox)ctrl).CheckedItems.Count > 0)
                     {
+                        strcheck = "";
                         foreach (Object cl in ((CheckedListBox)ctrl).CheckedItems)
                         {
                             string item = ((DataRowView)cl)[1].ToString().Replace("'", "''");
@@ -718,7 +719,7 @@ namespace GARLADOR
                         }
                         if (strcheck.Contains(" or "))
                         {
-                            strcheck = strcheck.Remove(strcheck.Length - 4);//last or
+                            strcheck = "(" + strcheck.Remove(strcheck.Length - 4) + ")";//last or
                             strcheck += " and ";
                         }
                         dynaquery += strcheck;
@@ -992,13 +993,13 @@ namespace GARLADOR
                 decimal number;
                 if (IsInteger2.ToLower() == "true" && decimal.TryParse(value, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out number))
                 {
-                    if ("flike".Contains(oper.ToLower()))
+                    if (oper.Trim().ToLower() == "flike")
                     {
-                        strquery += prefix + field + "like " + value + "% and ";
+                        strquery += prefix + field + " like '" + value + "%' and ";
                     }
                     else if ("like".Contains(oper.ToLower()))
                     {
-                        strquery += prefix + field + oper + " '%' " + value + "% and ";
+                        strquery += prefix + field + " " + oper + " '%" + value + "%' and ";
                     }
                     else
                     {
@@ -1008,13 +1009,13 @@ namespace GARLADOR
                 else
                 {
                     value = value.Replace("'", "''");
-                    if ("flike".Contains(oper.ToLower()))
+                    if (oper.Trim().ToLower() == "flike")
                     {
                         strquery += prefix + field + " like '" + value + "' + '%' and ";
                     }
                     else if ("like".Contains(oper.ToLower()))
                     {
-                        strquery += prefix + field + oper + " '%" + value + "%' and ";
+                        strquery += prefix + field + " " + oper + " '%" + value + "%' and ";
                     }
                     else
                     {
