@@ -371,7 +371,7 @@ namespace GARLADOR
                     {
                         if (dgvInbox.FirstDisplayedScrollingRowIndex <= 0)
                         {
-                            dgvInbox.FirstDisplayedScrollingRowIndex = dgvInbox.FirstDisplayedScrollingRowIndex + 1;
+                            dgvInbox.FirstDisplayedScrollingRowIndex = Math.Min(dgvInbox.FirstDisplayedScrollingRowIndex + 1, dgvInbox.Rows.Count - 1);
                         }
                         else if (dgvInbox.FirstDisplayedScrollingRowIndex >= dgvInbox.Rows.Count - 1)
                         {
