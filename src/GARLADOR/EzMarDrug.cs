@@ -314,7 +314,8 @@ namespace GARLADOR
         public DataTable ProcessValue3(EzMarDrug _drugs)
         {
             // Runs the procedure through the web service and returns its table as-is. LTCCode goes
-            // as @value and Status as @value1, and the remaining slots are sent as empty strings.
+            // as @value, Status as @value1 and argument3 (empty when not set) as @value2, and the
+            // remaining slots are sent as empty strings.
             // Exceptions are rethrown.
             SqlCommand command = new SqlCommand();
             try
@@ -324,7 +325,7 @@ namespace GARLADOR
                 command.CommandType = CommandType.StoredProcedure;
                 command.Parameters.Add("@value", SqlDbType.VarChar).Value = _drugs.LTCCode;
                 command.Parameters.Add("@value1", SqlDbType.VarChar).Value = _drugs.Status;
-                command.Parameters.Add("@value2", SqlDbType.VarChar).Value = "";
+                command.Parameters.Add("@value2", SqlDbType.VarChar).Value = _drugs.argument3 ?? "";
                 command.Parameters.Add("@value3", SqlDbType.VarChar).Value = "";
                 command.Parameters.Add("@PName", SqlDbType.VarChar).Value = "";
                 command.Parameters.Add("@FCode", SqlDbType.VarChar).Value = "";
