@@ -153,7 +153,8 @@ namespace GARLADOR
                                                 "Status", dr["Status"].ToString(), "false",
                                                 "Created_Date", dr["CreatedDate"].ToString(), "false");
 
-                        BLL.DB.ExecuteQuery(Query);
+                        if (!BLL.DB.ExecuteQuery(Query))
+                            continue;
 
                         if (GARLADORServiceRef == null)
                             GARLADORServiceRef = new BelmeRix.GARLADORWebRef.GARLADORWebService();
@@ -203,7 +204,8 @@ namespace GARLADOR
                                                 "EmailId", dr["Email"].ToString(), "false"
                                                 );
 
-                        BLL.DB.ExecuteQuery(Query);
+                        if (!BLL.DB.ExecuteQuery(Query))
+                            continue;
 
                         if (GARLADORServiceRef == null)
                             GARLADORServiceRef = new BelmeRix.GARLADORWebRef.GARLADORWebService();
