@@ -128,7 +128,8 @@ namespace GARLADOR
             }
             catch (Exception ex)
             {
-                throw ex;
+                Validation.v.MsgBox(ex.Message);
+                GARLADOR.BLL.Errorlog.WriteError("EzmarDelivery", "cmbCycleType_SelectedIndexChanged", ex.Message, ex);
             }
             finally
             {
@@ -312,7 +313,7 @@ namespace GARLADOR
                 DataTable dtDelivery = new DataTable();
                 dtDelivery = objEzmar.GetDeliverySchema(objEzmar, "");
                 objEzmar.DeliveryID = GlobalData.GlobalVariables.PharmacyCode.ToString() + GlobalData.GlobalVariables.CurrentDate.Ticks;
-                objEzmar.DeliveryDate = Convert.ToDateTime(dtpDate.Text).ToString("MM/dd/yyyy");
+                objEzmar.DeliveryDate = dtpDate.Value.ToString("MM/dd/yyyy");
                 objEzmar.CreatedDate = GlobalData.GlobalVariables.CurrentDate;
                 objEzmar.LTCID = cmbLTC.SelectedValue.ToString();
                 objEzmar.PharmacyID = GlobalData.GlobalVariables.PharmacyCode.ToString();
