@@ -58,9 +58,9 @@ namespace GARLADOR
                         objDrug.DrugImage = lblImage.Text;
                     }
                 }
-                // && binds tighter than ||, so this clears the image whenever ImgPath is "", even
-                // if lblImage still holds a name.
-                if (ImgPath == "" || ImgPath == null && lblImage.Text.Trim() == "" || lblImage.Text.Trim() == null)
+                // The image is cleared only when no new file was browsed and lblImage holds no
+                // stored name.
+                if ((ImgPath == "" || ImgPath == null) && (lblImage.Text.Trim() == "" || lblImage.Text.Trim() == null))
                 {
                     objDrug.DrugImage = "";
                 }
