@@ -336,9 +336,25 @@ namespace GARLADOR
         /// </summary>
         private void btnPrint_Click(object sender, EventArgs e)
         {
+            bool reloadImage = angle > 0 && pageCount > 1;
+            bool printed = false;
             imageSave();
             try
             {
+                // imageSave disposed the displayed image, so the current page is loaded again
+                // from disk here.
+                if (reloadImage && ImagePath.Trim() != "")
+                {
+                    if (tifImg != null)
+                        tifImg.Dispose();
+                    if (PictureBox.Image != null)
+                        PictureBox.Image.Dispose();
+
+                    tifImg = Image.FromFile(ImagePath);
+                    tifImg.SelectActiveFrame(FrameDimension.Page, curPage);
+                    PictureBox.Image = tifImg;
+                    PictureBox.Refresh();
+                }
                 if (FaxRecodID.Trim() != "")
                 {
                     System.Data.DataTable dtReceivedFaxPrint = GARLADOR.BLL.DB.GetData("select isnull(PrintOn,'') as 'PrintOn',isnull(u.Username,'') as 'User'  from Rx_FaxReceived left join rx_user u on u.recordid=isnull(Rx_FaxReceived.PrintBy,'0') where Rx_FaxReceived.recordid=" + ToSqlId(FaxRecodID));
@@ -372,24 +388,12 @@ namespace GARLADOR
                     // 0 before the next print job.
                     i = 0;
 
-                    // imageSave disposed the displayed image, so the current page is loaded again
-                    // from disk here.
-                    if (ImagePath.Trim() != "")
-                    {
-                        if (tifImg != null)
-                            tifImg.Dispose();
-                        if (PictureBox.Image != null)
-                            PictureBox.Image.Dispose();
+                    printed = true;
                         
-                        tifImg = Image.FromFile(ImagePath);
-                        tifImg.SelectActiveFrame(FrameDimension.Page, curPage);
-                        PictureBox.Image = tifImg;
-                        PictureBox.Refresh();
-                    }
                 }
 
 
-                if (FaxRecodID.Trim() != "")
+                if (printed && FaxRecodID.Trim() != "")
                 {
                     // Stamps the current date and the logged-in user as the last print of this fax
                     // record.
@@ -435,6 +439,8 @@ namespace GARLADOR
                 else
                     e.Graphics.DrawImage(i1, 10, 10);
 
+                if (ImagePath.Trim() != "")
+                    i1.Dispose();
                 e.HasMorePages = i < pageCount;
             }
             catch (Exception x)
@@ -460,8 +466,15 @@ namespace GARLADOR
         {
             try
             {
+                // The shown image and the cached images keep their files open, so they are
+                // released before the file is written.
+                Image shown = PictureBox.Image;
+                PictureBox.Image = new Bitmap(shown);
+                shown.Dispose();
                 if (arrScanedImages!=null)
                 {
+                    foreach (Image scanned in arrScanedImages)
+                        scanned.Dispose();
                     arrScanedImages = null;
                     MemoryManagement.FlushMemory();
                 }
@@ -477,7 +490,7 @@ namespace GARLADOR
 
                 orgimg = ImagePath;
 
-                Image sourceBitmap = Image.FromFile(orgimg);
+                Image sourceBitmap = Image.FromStream(new MemoryStream(File.ReadAllBytes(orgimg)));
 
                 System.Drawing.Imaging.ImageFormat imageFormat = sourceBitmap.RawFormat;
 
@@ -724,6 +737,8 @@ namespace GARLADOR
                             f1.strImagePath = ImagePath;
                             f1.batch = batch; f1.rxid = rxid; f1.prescriber = prescriber; f1.IsMultiple = Multiple;
                             f1.pictureBox1.Image = i1.GetThumbnailImage(100, 120, null, IntPtr.Zero);
+                            if (ImagePath.Trim() != "")
+                                i1.Dispose();
                             ClsGeneral.MDIFormSetting(f1);
                             f1.FormBorderStyle = FormBorderStyle.None;
                             ClsGeneral.BackGroundPopup(f1);
@@ -751,7 +766,7 @@ namespace GARLADOR
         {
             try
             {
-                openFileDialog1.Filter = "Images |*.tiff;*.tiff;*.gif;*.jpg;*.jpeg;*.png;,*.bmp;";
+                openFileDialog1.Filter = "Images |*.tif;*.tiff;*.gif;*.jpg;*.jpeg;*.png;*.bmp;";
                 using (GARLADOR.Inventory.VerifyCredential f = new GARLADOR.Inventory.VerifyCredential()) // Verify Modules
                 {
                     f.resp = false;
@@ -827,6 +842,7 @@ namespace GARLADOR
                 if (angle > 0 && pageCount > 1)
                 {
                     string tfpath = "";
+                    bool saved = false;
                     using (Image img = Image.FromFile(ImagePath))
                     {
                         int framecount = img.GetFrameCount(FrameDimension.Page);
@@ -890,6 +906,7 @@ namespace GARLADOR
 
                             firstImg.SaveAdd(GetEncoderParameters(EncoderValue.Flush));
                             firstImg.Dispose();
+                            saved = true;
                         }
                         catch (Exception x)
                         {
@@ -911,8 +928,11 @@ namespace GARLADOR
                         if (tifImg != null)
                             tifImg.Dispose();
                         PictureBox.Image.Dispose();
-                        System.IO.File.Delete(ImagePath);
-                        System.IO.File.Move(tfpath, ImagePath);
+                        if (saved)
+                        {
+                            System.IO.File.Delete(ImagePath);
+                            System.IO.File.Move(tfpath, ImagePath);
+                        }
                     }
                     catch 
                     {}
@@ -1020,6 +1040,7 @@ namespace GARLADOR
                     catch (Exception ex)
                     {
                         Validation.v.MsgBox(ex.Message);
+                        return;
                     }
 
                     string scanImages = "";
