@@ -636,7 +636,7 @@ namespace GARLADOR
         {
             try
             {
-                if (objInsPlan[0].txtInsPlan.Tag.ToString() != "")
+                if (objInsPlan[0].txtInsPlan.Tag != null && objInsPlan[0].txtInsPlan.Tag.ToString() != "")
                 {
                     long recordId = long.Parse(objInsPlan[0].txtInsPlan.Tag.ToString().Trim());
                     dt = DB.GetData("Select Row_Number() over(order by RecordId) as 'SNo',RecordId,PlanCode,Plan_Bin as 'Bin#',Processor_Control,GroupNo from rx_insurance where RecordId = " + recordId.ToString());
