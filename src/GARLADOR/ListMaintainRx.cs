@@ -766,40 +766,54 @@ namespace GARLADOR
             {
                 return;
             }
-            btnGenerateReport.Enabled = false;
-            btnSendTOBatchRefill.Enabled = false;
-            this.Cursor = Cursors.WaitCursor;
-            btnSelectAll.Enabled = false;
-            btnUnSellectAll.Enabled = false;
+            this.Invoke((MethodInvoker)delegate
+            {
+                btnGenerateReport.Enabled = false;
+                btnSendTOBatchRefill.Enabled = false;
+                this.Cursor = Cursors.WaitCursor;
+                btnSelectAll.Enabled = false;
+                btnUnSellectAll.Enabled = false;
+            });
             Isprocessesstarted = true;
             int index = (int)ArrRxid[CurrentIndex];
             objBatchRefill = new RxBatchRefill();
             // Without back-dating, the fill date is today's system date with no time part.
             DateTime dt = System.DateTime.Now.Date;
-            if (IsBackDated == 1)
+            string recordId = "";
+            string rxNo = "";
+            this.Invoke((MethodInvoker)delegate
             {
-                // With back-dating, the time part of the picked date is removed through the string
-                // round trip.
-                dt = Convert.ToDateTime(dtpOn.Value.ToString("MM/dd/yyyy"));
-            }
+                if (IsBackDated == 1)
+                {
+                    // With back-dating, the time part of the picked date is removed through the string
+                    // round trip.
+                    dt = Convert.ToDateTime(dtpOn.Value.ToString("MM/dd/yyyy"));
+                }
+                recordId = dgvNonPaid.Rows[index].Cells["Recordid"].Value.ToString();
+                rxNo = dgvNonPaid.Rows[index].Cells["Rx#"].Value.ToString();
+            });
             // Result receives the status text from the refill process in both cases and is written
             // to the row's RefillStatus cell.
-            if (objBatchRefill.BatchRefillProcess(GlobalVariables.UserRID, dgvNonPaid.Rows[index].Cells["Recordid"].Value.ToString(), dgvNonPaid.Rows[index].Cells["Rx#"].Value.ToString(), IsBackDated, dt, out Result))
+            bool refilled = objBatchRefill.BatchRefillProcess(GlobalVariables.UserRID, recordId, rxNo, IsBackDated, dt, out Result);
+            this.Invoke((MethodInvoker)delegate
             {
-                dgvNonPaid.Rows[index].Cells["refillstatus"].Value = Result;
-                dgvNonPaid.Rows[index].Cells["refillstatus"].Style.BackColor = Color.SteelBlue;
-                // A successful row is unchecked and a failed one stays checked, so pressing Batch
-                // Refill again retries only the failures.
-                dgvNonPaid.Rows[index].Cells["select"].Value = false;
-            }
-            else
-            {
-                dgvNonPaid.Rows[index].Cells["refillstatus"].Value = Result;
-                dgvNonPaid.Rows[index].Cells["refillstatus"].Style.BackColor = Color.Red;
-                dgvNonPaid.Rows[index].Cells["select"].Value = true;
-            }
-            label2.Visible = true;
-            label2.Text = "Processed " + (CurrentIndex + 1).ToString() + " of " + ArrRxid.Count.ToString();
+                if (refilled)
+                {
+                    dgvNonPaid.Rows[index].Cells["refillstatus"].Value = Result;
+                    dgvNonPaid.Rows[index].Cells["refillstatus"].Style.BackColor = Color.SteelBlue;
+                    // A successful row is unchecked and a failed one stays checked, so pressing Batch
+                    // Refill again retries only the failures.
+                    dgvNonPaid.Rows[index].Cells["select"].Value = false;
+                }
+                else
+                {
+                    dgvNonPaid.Rows[index].Cells["refillstatus"].Value = Result;
+                    dgvNonPaid.Rows[index].Cells["refillstatus"].Style.BackColor = Color.Red;
+                    dgvNonPaid.Rows[index].Cells["select"].Value = true;
+                }
+                label2.Visible = true;
+                label2.Text = "Processed " + (CurrentIndex + 1).ToString() + " of " + ArrRxid.Count.ToString();
+            });
 
         }
 
@@ -807,6 +821,14 @@ namespace GARLADOR
 
         private void backgroundWorker1_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                GARLADOR.BLL.Errorlog.WriteError("ListMaintainRx", "backgroundWorker1_DoWork", e.Error.Message, e.Error);
+                int errorIndex = (int)ArrRxid[CurrentIndex];
+                dgvNonPaid.Rows[errorIndex].Cells["refillstatus"].Value = e.Error.Message;
+                dgvNonPaid.Rows[errorIndex].Cells["refillstatus"].Style.BackColor = Color.Red;
+                dgvNonPaid.Rows[errorIndex].Cells["select"].Value = true;
+            }
             // The value is capped at Maximum so the last item never pushes it past the range.
             if (progressBar1.Value < progressBar1.Maximum)
             {
@@ -1156,13 +1178,18 @@ namespace GARLADOR
             try
             {
                 Cursor.Current = Cursors.WaitCursor;
-                IsBackDated = 0;
+                if (!backgroundWorker1.IsBusy) IsBackDated = 0;
 
                 // A date at or before the current time is not scheduled. After confirmation the
                 // selected rows are refilled at once as a back-dated batch, and the method returns
                 // before any scheduling.
                 if (dtpOn.Value <= GlobalVariables.CurrentDateTime)
                 {
+                    if (backgroundWorker1.IsBusy)
+                    {
+                        Validation.v.MsgBox("Batch refill is in progress..!!");
+                        return;
+                    }
                     if (Validation.v.MsgBoxWarningYesNo("Selected Date is back date..!!\r\n\r\nDo you want to refill Selected Rxs# on '" + dtpOn.Value.ToString("MM/dd/yyyy") + "' ? ") == DialogResult.Yes)
                     {
                         BackdatedRefill();
@@ -1220,7 +1247,7 @@ namespace GARLADOR
                                 if (Validation.v.MsgBoxWarningYesNo("Rx# '" + dtgrp.Rows[0]["RxGroupid"].ToString() + "' already set to be Refilled on '" + dtgrp.Rows[0]["ProcessDate"].ToString() + "'\r\n\r\nDo you want to override it.") == DialogResult.Yes)
                                 {
 
-                                    str = str + " update Rx_OnceAutoRefill set ModifyDate = '" + currenttime + "',ProcessDate = '" + dtpOn.Value + "' where  RxID=" + oldrxid + " and Status=1;";
+                                    str = str + " update Rx_OnceAutoRefill set ModifyDate = '" + currenttime + "',ProcessDate = '" + dtpOn.Value + "' where  RxID in (select recordid from RX_Process where RxGroupid=" + rxGroupId + ") and Status=1;";
                                     DataRow row1;
                                     row1 = dtShowMsg.NewRow();
                                     row1["SNO"] = count++;
