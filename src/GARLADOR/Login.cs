@@ -1430,7 +1430,7 @@ namespace GARLADOR
                         }
                         else
                         {
-                            GlobalData.GlobalVariables.DeliveryMandatoryForLTCPatient = true;
+                            GlobalData.GlobalVariables.DeliveryMandatoryForLTCPatient = false;
                         }
 
                         if (dt.Rows[0]["IsChargeAccForLTC"].ToString() == "1")
@@ -1439,7 +1439,7 @@ namespace GARLADOR
                         }
                         else
                         {
-                            GlobalData.GlobalVariables.ChargeAccManadatoryForLTCPatient = true;
+                            GlobalData.GlobalVariables.ChargeAccManadatoryForLTCPatient = false;
                         }
 
                         if (dt.Rows[0]["IsChequeNoForPayment"].ToString() == "1")
@@ -1562,8 +1562,6 @@ namespace GARLADOR
                 string strNewPass = ClsGeneral.GetUniqueKey().Substring(0, 5).ToUpper();
                 Password = Encrypt.encryptPassword(strNewPass.ToUpper().Trim());
 
-                DB.GetData("update Rx_user set Pass = '" + Password.ToString().Replace("'", "''") + "' where recordid= '" + txtUsername.GetID.ToString().Replace("'", "''") + "'");
-
                
                 Hashtable HT = new Hashtable();
                 HT.Add("username", this.Name);
@@ -1586,7 +1584,9 @@ namespace GARLADOR
                                                                                 ClsGeneral.GetDataField(dtpharmMisc, "SMTPPort"),
                                                                                 ClsGeneral.GetDataField(dtpharmMisc, "EnableSSL"),
                                                                                 ""))
-                { }
+                {
+                    DB.GetData("update Rx_user set Pass = '" + Password.ToString().Replace("'", "''") + "' where recordid= '" + txtUsername.GetID.ToString().Replace("'", "''") + "'");
+                }
                 else
                     return false;
                 return true;
