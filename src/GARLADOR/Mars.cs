@@ -655,8 +655,8 @@ namespace GARLADOR
         }
         /// <summary>
         /// Only a null EndDateTime gets the fixed default end date. An empty string is passed on as
-        /// it is. The default is built with Convert.ToDateTime and turned back into text with
-        /// ToString, so both steps follow the current culture.
+        /// it is. The default is parsed with the invariant culture and turned back into text with
+        /// ToString, which follows the current culture.
         /// </summary>
         public string Add(Mars _mar, string NewGeneratedRxID)
         {
@@ -664,7 +664,7 @@ namespace GARLADOR
             {
                 if (_mar.EndDateTime == null)
                 {
-                    _mar.EndDateTime = Convert.ToDateTime("12/31/2012 12:00:00 AM").ToString();
+                    _mar.EndDateTime = Convert.ToDateTime("12/31/2012 12:00:00 AM", System.Globalization.CultureInfo.InvariantCulture).ToString();
                 }
                 _mar.Procedure = "RXP_MAR";
                 _mar.Function = "MAR.Add";
@@ -839,6 +839,7 @@ namespace GARLADOR
                 _db.argument2 = UserID;
 
                 SqlCommand myCmd = new SqlCommand(_db.Procedure);
+                myCmd.CommandType = CommandType.StoredProcedure;
                 myCmd.Parameters.Add("@func", SqlDbType.VarChar).Value = _db.Function;
                 myCmd.Parameters.Add("@value", SqlDbType.VarChar).Value = RecordIDs;
                 myCmd.Parameters.Add("@value1", SqlDbType.VarChar).Value = UserID;
