@@ -717,13 +717,13 @@ using System.Windows.Forms;
                         // The running totals are fields, not locals, so any amount not reset by a
                         // subtotal carries into the next call. They are reset after each subtotal
                         // and after the final one.
-                        TotalRxs += Convert.ToInt32(dtDetail.Rows[i]["Rxs"].ToString());
-                        TotalCost += Convert.ToDecimal(dtDetail.Rows[i]["InsPaid"].ToString());
-                        TotalFee += Convert.ToDecimal(dtDetail.Rows[i]["Fee"].ToString());
-                        TotalCopay += Convert.ToDecimal(dtDetail.Rows[i]["PatPaid"].ToString());
-                        Total += Convert.ToDecimal(dtDetail.Rows[i]["Total"].ToString());
-                        TotalAcqCost += Convert.ToDecimal(dtDetail.Rows[i]["AcqCost"].ToString());
-                        TotalNetProfit += Convert.ToDecimal(dtDetail.Rows[i]["NetProfit"].ToString());
+                        TotalRxs += dtDetail.Rows[i]["Rxs"].ToString() == "" ? 0 : Convert.ToInt32(dtDetail.Rows[i]["Rxs"].ToString());
+                        TotalCost += dtDetail.Rows[i]["InsPaid"].ToString() == "" ? 0 : Convert.ToDecimal(dtDetail.Rows[i]["InsPaid"].ToString());
+                        TotalFee += dtDetail.Rows[i]["Fee"].ToString() == "" ? 0 : Convert.ToDecimal(dtDetail.Rows[i]["Fee"].ToString());
+                        TotalCopay += dtDetail.Rows[i]["PatPaid"].ToString() == "" ? 0 : Convert.ToDecimal(dtDetail.Rows[i]["PatPaid"].ToString());
+                        Total += dtDetail.Rows[i]["Total"].ToString() == "" ? 0 : Convert.ToDecimal(dtDetail.Rows[i]["Total"].ToString());
+                        TotalAcqCost += dtDetail.Rows[i]["AcqCost"].ToString() == "" ? 0 : Convert.ToDecimal(dtDetail.Rows[i]["AcqCost"].ToString());
+                        TotalNetProfit += dtDetail.Rows[i]["NetProfit"].ToString() == "" ? 0 : Convert.ToDecimal(dtDetail.Rows[i]["NetProfit"].ToString());
        
                     }
                     // When the Date changes, the subtotal for the finished month goes in at i. A
