@@ -573,7 +573,7 @@ namespace GARLADOR {
                 cmbSpeciality.DataSource = dt;
                 cmbSpeciality.DisplayMember = "description";
                 cmbSpeciality.ValueMember = "code";
-                cmbSpeciality.SelectedIndex = 1;
+                cmbSpeciality.SelectedIndex = dt.Rows.Count > 1 ? 1 : 0;
             }
         }
         private void FillCombo()
