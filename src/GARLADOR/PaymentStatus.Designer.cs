@@ -429,7 +429,7 @@ namespace GARLADOR
            
             dgvGetRx.Visible = true;
             DateTime sFrom = Convert.ToDateTime(dtpFrom.Value);
-            DateTime sTo = Convert.ToDateTime(dtpTo.Value);
+            DateTime sTo = Convert.ToDateTime(dtpTo.Value).Date.AddDays(1).AddSeconds(-1);
              string sCommon =@"select  Row_Number() Over(order by rxv_process.RecordID desc) as SNo,
           convert(datetime,convert(varchar(20),Fill_Date,101)) AS 'FillDate',rxprintid AS 'RX#', RXV_Process.PName AS 'Patient',RXV_Process.Drug_Name AS 'Drug',
                                     CASE isnull(insuranceplanid,'0') WHEN  '0' THEN 'CASX' ELSE isnull(PlanName,'') END AS 'Plan',
