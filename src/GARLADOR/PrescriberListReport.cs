@@ -277,7 +277,7 @@ namespace GARLADOR
                 {
                     // Rows whose Status is '2' are left out. ToTable copies the filtered view, so
                     // the grid and its row count hold only the rows that remain.
-                    dt.DefaultView.RowFilter = "Status <> '2'";
+                    dt.DefaultView.RowFilter = "Status IS NULL OR Status <> '2'";
                     dgvReport.DataSource = dt.DefaultView.ToTable();
                     ClsGeneral.DgvSetting(dgvReport, false, "", "");
                     dgvReport.DefaultCellStyle.Font = new System.Drawing.Font(dgvReport.DefaultCellStyle.Font.FontFamily, 6.75F, System.Drawing.FontStyle.Regular);
