@@ -744,7 +744,7 @@ namespace GARLADOR
                 }
 
                 // Clicking the Timings column also opens the timings for that row's RecordID.
-                if (dgvSearch.Columns[e.ColumnIndex].Name == "Timings")
+                if (e.ColumnIndex > -1 && dgvSearch.Columns[e.ColumnIndex].Name == "Timings")
                 {
                     DisplayMARTiming(dgvSearch.Rows[e.RowIndex].Cells["RecordID"].Value.ToString());
                 }
