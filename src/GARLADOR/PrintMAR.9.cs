@@ -207,8 +207,8 @@ namespace GARLADOR
                 {
 
                     // At the top, or when the index is -1, this steps down by one. For example, -1
-                    // becomes 0 and 0 becomes 1.
-                    if (dgvSearch.FirstDisplayedScrollingRowIndex <= 0)
+                    // becomes 0 and 0 becomes 1 when a later row exists.
+                    if (dgvSearch.FirstDisplayedScrollingRowIndex <= 0 && dgvSearch.Rows.Count > 1)
                     {
                         dgvSearch.FirstDisplayedScrollingRowIndex = dgvSearch.FirstDisplayedScrollingRowIndex + 1;
                     }
