@@ -826,14 +826,15 @@ namespace GARLADOR
                     rxTotal = rxTotal + Convert.ToDecimal(dr1["RxTotal"].ToString());
                 }
                 DataTable dt3;
-                // Allergies are looked up only when a patient id is held in the Tag. Otherwise
-                // finalAlergy keeps whatever it held before, and the check below turns an empty
-                // value into "No Known Allergies".
-                if (txtPName.Tag.ToString() != "")
+                // Allergies are looked up for the patient of the printed rows, so the patient box
+                // emptied after Generate does not change them. Without rows finalAlergy stays
+                // empty, and the check below turns an empty value into "No Known Allergies".
+                finalAlergy = "";
+                if (dtReport.Rows.Count > 0)
                 {
                     long patientId;
-                    // A Tag that does not parse leaves patientId at 0.
-                    long.TryParse(txtPName.Tag.ToString(), out patientId);
+                    // A PatientID that does not parse leaves patientId at 0.
+                    long.TryParse(dtReport.Rows[0]["PatientID"].ToString(), out patientId);
                     // Builds one row with three columns, one per allergy type. Each column is a
                     // comma-joined list of that patient's non-blank allergy texts. Quotes and
                     // commas are stripped from each text so the commas that join them stay the
