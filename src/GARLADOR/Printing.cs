@@ -901,8 +901,11 @@ namespace GARLADOR
                 // The form closes after the save attempt even when the save failed, since
                 // saveprinting shows its own error message.
                 Cursor = Cursors.WaitCursor;    
-                saveprinting(false);
-                Close();
+                if (validatePrinter())
+                {
+                    saveprinting(false);
+                    Close();
+                }
             }
             catch (Exception ex)
             {
