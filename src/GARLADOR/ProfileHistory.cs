@@ -275,6 +275,7 @@ namespace GARLADOR
                 {
                     if (dgvRefills.Columns[e.ColumnIndex].Name.ToLower() == "Status".ToLower())
                     {
+                        if (dgvRefills.Rows[e.RowIndex].Cells["Status"].Value.ToString().Trim() == "") return;
                         if (!IsUnbilledORCashRx(dgvRefills.Rows[e.RowIndex].Cells["ParentRXID"].Value.ToString()))
                         {
                             return;
