@@ -901,7 +901,7 @@ namespace GARLADOR
                                 {
                                     dsReport.Tables[dtloop].Rows[i]["Profit (%)"] = "0.00%".ToString();
                                 }
-                                else if (dsReport.Tables[dtloop].Rows[i]["Acq Cost"].ToString().Trim() != "0.00" || dsReport.Tables[dtloop].Rows[i]["Acq Cost"].ToString().Trim() != "")
+                                else if (dsReport.Tables[dtloop].Rows[i]["Acq Cost"].ToString().Trim() != "0.00" && dsReport.Tables[dtloop].Rows[i]["Acq Cost"].ToString().Trim() != "")
                                 {
                                     dsReport.Tables[dtloop].Rows[i]["Profit (%)"] = string.Format("{0:0.00}", (Convert.ToDouble(dsReport.Tables[dtloop].Rows[i]["Profit Amt"].ToString().Replace("-", "")) * 100 / (Convert.ToDouble(dsReport.Tables[dtloop].Rows[i]["NetCost"].ToString())))) + "%";
                                 }
@@ -912,7 +912,7 @@ namespace GARLADOR
                                 {
                                     dsReport.Tables[dtloop].Rows[i]["Profit (%)"] = "0.00%".ToString();
                                 }
-                                else if (dsReport.Tables[dtloop].Rows[i]["Acq Cost"].ToString().Trim() != "0.00" || dsReport.Tables[dtloop].Rows[i]["Acq Cost"].ToString().Trim() != "")
+                                else if (dsReport.Tables[dtloop].Rows[i]["Acq Cost"].ToString().Trim() != "0.00" && dsReport.Tables[dtloop].Rows[i]["Acq Cost"].ToString().Trim() != "")
                                 {
                                     dsReport.Tables[dtloop].Rows[i]["Profit (%)"] = string.Format("{0:0.00}", (Convert.ToDouble(dsReport.Tables[dtloop].Rows[i]["Profit Amt"].ToString().Replace("-", "")) * 100 / (Convert.ToDouble(dsReport.Tables[dtloop].Rows[i]["Acq Cost"].ToString())))) + "%";
                                 }
