@@ -54,8 +54,9 @@ namespace GARLADOR
                 }
 
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }        
 
