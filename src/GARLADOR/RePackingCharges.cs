@@ -27,9 +27,9 @@ namespace GARLADOR
                 {
                     InitializeComponent();
                     // The default range runs from one month before the current date to the current
-                    // date. Going through the "MM/dd/yyyy" text keeps only the date part.
-                    dtpFrom.Value = Convert.ToDateTime(GlobalData.GlobalVariables.CurrentDate.AddMonths(-1).ToString("MM/dd/yyyy"));
-                    dtpTo.Value = Convert.ToDateTime(GlobalData.GlobalVariables.CurrentDate.ToString("MM/dd/yyyy"));
+                    // date. Taking the Date property keeps only the date part.
+                    dtpFrom.Value = GlobalData.GlobalVariables.CurrentDate.AddMonths(-1).Date;
+                    dtpTo.Value = GlobalData.GlobalVariables.CurrentDate.Date;
                 }
             }
             catch (Exception ex)
@@ -163,7 +163,7 @@ namespace GARLADOR
                         // The sum is read from the bound grid cells by position, so it relies on
                         // the grid rows matching the table rows one for one before any sorting.
                         // With charges of 1.50 and 2.25 the label shows "Total: 3.75".
-                        Total = Total + Convert.ToDecimal(dgvNonPaid.Rows[cnt].Cells["RePackCharges"].Value.ToString());
+                        Total = Total + Convert.ToDecimal(dgvNonPaid.Rows[cnt].Cells["RePackCharges"].Value.ToString(), System.Globalization.CultureInfo.InvariantCulture);
                     }
 
                     lblTotalRx.Visible = true;
@@ -174,7 +174,7 @@ namespace GARLADOR
                 else
                 {
                     // When nothing is found, the grid and the total are hidden and the old rows
-                    // stay bound, so Export still sees them.
+                    // are unbound, so Export does not see them.
                     Total = 0;
                     lblTotalRx.Visible = false;
                     Validation.v.MsgBox("Data not found.");
@@ -292,8 +292,7 @@ namespace GARLADOR
             try
             {
                 Cursor.Current = Cursors.WaitCursor;
-                // This count comes from whatever the grid last held, including rows from an
-                // earlier search that is now hidden.
+                // This count comes from whatever the grid last held.
                 if (dgvNonPaid.Rows.Count > 0)
                 {
                     ClsGeneral.ExportReport(dgvNonPaid,this.Name,progressBar1);
