@@ -794,9 +794,9 @@ namespace GARLADOR
         #endregion
         public void LoadDataOnFormLoad()
         {
+            if (!isrigght) return;
             try
             {
-                if (!isrigght) return;
                 txtPName.TextBox1.KeyPress += new KeyPressEventHandler(txt_KeyPress);
                 // IsLoaded is set false so ProcessCmdKey passes keys through until the finally
                 // block sets it back to true.
