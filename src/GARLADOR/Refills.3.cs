@@ -524,11 +524,11 @@ namespace GARLADOR
                                 {
                                     if (ValidateRx(dr["RxID"].ToString().Trim()))
                                     {
-                                        Validation.v.MsgBox("Rx '" + Tempdataset.Rows[0]["RxPrintId"] + "' Already exist in Queue..!!");
+                                        Validation.v.MsgBox("Rx '" + dr["RxPrintId"] + "' Already exist in Queue..!!");
                                     }
                                     else
                                     {
-                                        dSRxList.Merge(Tempdataset);
+                                        dSRxList.ImportRow(dr);
                                     }
                                 }
                             }
