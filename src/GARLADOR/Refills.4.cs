@@ -286,14 +286,14 @@ namespace GARLADOR
                     string strControllCode = "";
                     if(dt.Rows.Count > 0)
                     {
-                        // Control classes "2" and "3" need an explicit yes. This slot is cleared
-                        // first, so on No it stays null and the Rx form is not opened for it.
+                        // Control classes "2" and "3" need an explicit yes. On No this slot is
+                        // cleared, so it stays null and the Rx form is not opened for it.
                         if (dt.Rows[0]["RxControlClass"].ToString().Trim() == "2" || dt.Rows[0]["RxControlClass"].ToString().Trim() == "3")
                         {
-                            arrRx[i] = null;
                             DialogResult dr = SystemValidation.v.MsgBoxWarningYesNo("Are You Sure to Refill \r\n\r\n Rx# " + dt.Rows[0]["RxPrintID"].ToString() + ", for Narcotic drug ..?");
                             if(dr == DialogResult.No)
                             {
+                                arrRx[i] = null;
                                 continue;                                
                             }                            
                         }                        
@@ -358,8 +358,7 @@ namespace GARLADOR
                             {
                                 if (Convert.ToDecimal(rp.Rows[0]["TotalQTYRem"].ToString()) <= 0)
                                 {
-                                    // These guards stop a write into a slot that is null, such as
-                                    // one cleared by the narcotic prompt.
+                                    // These guards stop a write into a slot that is null.
                                     if (!(arrRx.Length > 0)) continue;
                                     if (arrRx[i] == null) continue;
                                     arrRx[i].RxRecordIDForEdit = parentrxid;
@@ -459,11 +458,18 @@ namespace GARLADOR
                                 // two digits. For example, RxRefillID 4 gives "05".
                                 intRefills = Convert.ToInt32(dt.Rows[0]["RxRefillID"]) + 1;
                                 refillID = intRefills.ToString();
-                                RefillActions("autorefilrx", dt.Rows[0]["RxID"].ToString(), dt.Rows[0]["ParentRxid"].ToString(), ClsGeneral.AddStringToLeft(refillID.ToString(), 2, "0"), dt);
-                                // A refilled Rx is cleared from the queue so the form does not
-                                // also open it, and its print ID is added to the success message.
-                                arrRx[i] = null;
-                                strRefilledIDs +=  dt.Rows[0]["rxprintid"].ToString() + "\r\n";
+                                if (RefillActions("autorefilrx", dt.Rows[0]["RxID"].ToString(), dt.Rows[0]["ParentRxid"].ToString(), ClsGeneral.AddStringToLeft(refillID.ToString(), 2, "0"), dt))
+                                {
+                                    // A refilled Rx is cleared from the queue so the form does not
+                                    // also open it, and its print ID is added to the success message.
+                                    arrRx[i] = null;
+                                    strRefilledIDs +=  dt.Rows[0]["rxprintid"].ToString() + "\r\n";
+                                }
+                                else
+                                {
+                                    arrRx[i].RxRecordIDForEdit = rid;
+                                    i++;
+                                }
                             }
                         }
                     }
