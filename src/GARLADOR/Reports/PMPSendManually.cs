@@ -232,8 +232,9 @@ namespace GARLADOR.Reports
 
                     // Clearing the working folder leaves only the file generated now, so the
                     // folder opened in manual mode holds only this run's file. In the C:\ fallback
-                    // this delete applies to files in the root of C:.
+                    // the root of C: is not cleared.
                     DirectoryInfo infoD = new DirectoryInfo(pdmpdirectory);
+                    if (pdmpdirectory != ClsGeneral.LocalPath(@"C:\"))
                     foreach (FileInfo file in infoD.GetFiles())
                     {
                         try
@@ -446,6 +447,7 @@ namespace GARLADOR.Reports
                 process.StandardInput.WriteLine("put \"" + FileName.Trim().Replace("\"", "\"\"") + "\"");
                 // Closing stdin is the end of the command script, so WinSCP can finish and exit.
                 process.StandardInput.Close();
+                string Output = process.StandardOutput.ReadToEnd();
                 // Waits by spinning until the process exits, so the UI thread is blocked for the
                 // whole transfer.
                 while (!process.HasExited)
@@ -454,9 +456,9 @@ namespace GARLADOR.Reports
                 int ExitCode = process.ExitCode;
                 if (process.ExitCode.ToString() != "" && process.ExitCode.ToString().Trim() != "0")
                 {
-                    // Standard output is read only after exit. On failure it carries WinSCP's own
-                    // messages for the dialog.
-                    SystemValidation.v.MsgBox("PDMP Report Uploaded Failed..!!" + "\r\n\r\n" + process.StandardOutput.ReadToEnd());
+                    // Standard output is read in full before the wait. On failure it carries
+                    // WinSCP's own messages for the dialog.
+                    SystemValidation.v.MsgBox("PDMP Report Uploaded Failed..!!" + "\r\n\r\n" + Output);
                     return false;
                 }
                 else
@@ -481,7 +483,8 @@ namespace GARLADOR.Reports
                 string Password = dtFTP.Rows[0]["FTPPassword"].ToString().Trim();
                 
                 this.Cursor = Cursors.WaitCursor;
-                FtpWebRequest reqFTP = (FtpWebRequest)WebRequest.Create(FTPAddress + "//" + FileName);
+                string UploadDir = dtFTP.Rows[0]["PDMPUploadDir"].ToString().Trim().Trim('/');
+                FtpWebRequest reqFTP = (FtpWebRequest)WebRequest.Create(FTPAddress + "//" + UploadDir + "/" + FileName);
                 reqFTP.Method = WebRequestMethods.Ftp.UploadFile;
                 reqFTP.Credentials = new NetworkCredential(Username, Password);
                 // -1 means no timeout, so a stalled server blocks the UI until the connection
