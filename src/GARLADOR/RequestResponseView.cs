@@ -240,7 +240,7 @@ namespace GARLADOR
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             int ctrlIndex = 0; int index = 0;
-            if (msg.Msg == 0x0100 || msg.Msg == 0x0104) // WM_KEYDOWN or WM_SYSKEYDOWN
+            if (CtrlNames != null && (msg.Msg == 0x0100 || msg.Msg == 0x0104)) // WM_KEYDOWN or WM_SYSKEYDOWN
             {
                 // Keys is a flags enum, so Shift+Tab formats as "Tab, Shift". Only that exact pair
                 // matches here. Ctrl+Shift+Tab matches neither branch and goes to the base
