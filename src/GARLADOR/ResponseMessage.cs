@@ -654,12 +654,13 @@ public class ResponseMessage : System.Windows.Forms.Form
 			if (FRecordID == 0) {
 				try {
                     DB.GetData("Insert into rx_responsemessage (ResponseMessage,Active,CreatedDate) values ('"
-                             + txtResponseMsg.Text.Trim().ToString().Replace("'", "''") + "'," + iActive + ",'" + CurrentDate + "') ");
+                             + txtResponseMsg.Text.Trim().ToString().Replace("'", "''") + "'," + iActive + ",'" + CurrentDate.ToString("yyyyMMdd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "') ");
 					objValidation.MsgBox("Message Saved successfully.");
                     txtResponseMsg.Focus();
                     BlankForm();
 				}
 				catch {
+					throw;
 				}
 			}
 			else {
@@ -684,6 +685,7 @@ public class ResponseMessage : System.Windows.Forms.Form
 				BlankForm();
 				}
 				catch {
+					throw;
 				}
 			}
 		}
