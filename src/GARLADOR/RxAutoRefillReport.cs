@@ -716,7 +716,6 @@ namespace GARLADOR
                                     }
                                     else
                                     {
-                                        SNonAutoRefillRx += dt.Rows[0]["rxprintid"].ToString() + ",";
                                         if(cmbAutoRefillType.SelectedIndex==1)
                                         {
                                             GARLADOR.BLL.DB.GetData("update rx_process set AutoRefill= 1 where recordid =" + dt.Rows[0]["Recordid"].ToString());
@@ -730,6 +729,7 @@ namespace GARLADOR
                                             GARLADOR.BLL.DB.GetData("update rx_process set AutoRefill= 1 where recordid =" + dt.Rows[0]["Recordid"].ToString());
                                             GARLADOR.BLL.DB.GetData("update rx_rxother set IsAutoRefillRequest= 1 where rxid =" + dt.Rows[0]["Recordid"].ToString());
                                         }
+                                        SNonAutoRefillRx += dt.Rows[0]["rxprintid"].ToString() + ",";
                                         rxCount += 1;
                                     }
                                 }
@@ -738,7 +738,11 @@ namespace GARLADOR
                             }
                         }
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        GARLADOR.BLL.Errorlog.WriteError("RxAutoRefillReport", "btnAddtoAutoRefill_Click", ex.Message, ex);
+                        Validation.v.MsgBox(ex.Message);
+                    }
                 }
 
                 if (SNonAutoRefillRx != "")
