@@ -634,7 +634,7 @@ namespace GARLADOR
                 GARLADOR.BLL.DB.GetData("update [RX_ClaimTransmission] set Request = '" + Request.Replace("'", "''") + "',ParticularRequest='" + Request.Replace("'", "''") + "' where recordid = '" + CReq + "'");
 
                 claimResponse = WaitingState(Request, CReq, RxId, CBP);
-                if (claimResponse.Contains("Refresh RSI"))
+                if (claimResponse.ToUpper().Contains("REFRESH RSI"))
                 {
                     if (!RefreshRSISetting(RxId, AutoMaticUserID, connectionstring, ActiveTransmission))
                     {
