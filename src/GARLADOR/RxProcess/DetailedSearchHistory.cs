@@ -100,18 +100,18 @@ namespace GARLADOR.RxProcess
                     dgvHistory.Visible = false;
                 }
                 // This block runs whether or not rows were found. It leaves Print, Export and Back
-                // disabled and Search and Close enabled.
+                // enabled only when rows were found, and Search and Close enabled.
                 fillGridColor();
                 txtSerialNo1.Focus();
                 txtSerialNo1.SelectAll();
                 dgvHistory.Visible = true;
-                btnPrint.Enabled = false;
-                btnBack.Enabled = false;
+                btnPrint.Enabled = DtSearchRx.Rows.Count > 0;
+                btnBack.Enabled = DtSearchRx.Rows.Count > 0;
 
                 dgvSearchRx.DefaultCellStyle.Font = new Font(dgvSearchRx.DefaultCellStyle.Font.FontFamily, 6.75F, FontStyle.Regular);
 
                 Button[] buttons1 = { btnPrint, btnExport, btnBack };
-                ClsGeneral.EnabledButton(buttons1, false);
+                ClsGeneral.EnabledButton(buttons1, DtSearchRx.Rows.Count > 0);
 
                 Button[] button2 = { btnSearchRx, btnClose };
                 ClsGeneral.EnabledButton(button2, true);
@@ -369,11 +369,11 @@ namespace GARLADOR.RxProcess
                             {
                                 if (r.Cells["SNo"].Value.ToString() != "")
                                 {
-                                    // This path passes the "claimid" cell straight to
+                                    // This path passes the "Response" cell straight to
                                     // ShowResponseReport. Unlike the click handler, it does not
                                     // choose the viewer by transaction type.
-                                    String ClamID = dgv.Rows[r.Index].Cells["claimid"].Value.ToString();
-                                    if (dgv.Rows[r.Index].Cells["claimid"].Value.ToString() != "")
+                                    String ClamID = dgv.Rows[r.Index].Cells["Response"].Value.ToString();
+                                    if (dgv.Rows[r.Index].Cells["Response"].Value.ToString() != "")
                                     {
                                         ShowResponseReport(ClamID);
                                     }
