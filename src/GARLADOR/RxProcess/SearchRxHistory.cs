@@ -104,13 +104,14 @@ namespace GARLADOR.RxProcess
                     txtSearchRx.SelectAll();
                     return;
                 }
-                btnPrint.Enabled = false;
-                btnBack.Enabled = false;
+                bool hasHistory = Dt != null && Dt.Rows.Count > 0;
+                btnPrint.Enabled = hasHistory;
+                btnBack.Enabled = hasHistory;
                 dgvSearchRx.DefaultCellStyle.Font = new Font(
                                         dgvSearchRx.DefaultCellStyle.Font.FontFamily,
                                         6.75f, FontStyle.Regular);
                 
-                ClsGeneral.EnabledButton(new Button[] { btnPrint, btnExport, btnBack }, false);
+                ClsGeneral.EnabledButton(new Button[] { btnPrint, btnExport, btnBack }, hasHistory);
                 ClsGeneral.EnabledButton(new Button[] { btnSearchRx, btnClose }, true);
             }
             catch (Exception ex)
@@ -228,9 +229,10 @@ namespace GARLADOR.RxProcess
             }
             finally
             {
-                btnPrint.Enabled = false;
-                btnBack.Enabled = false;
-                ClsGeneral.EnabledButton(new Button[] { btnPrint, btnBack }, false);
+                bool hasHistory = Dt != null && Dt.Rows.Count > 0;
+                btnPrint.Enabled = hasHistory;
+                btnBack.Enabled = hasHistory;
+                ClsGeneral.EnabledButton(new Button[] { btnPrint, btnBack }, hasHistory);
                 ClsGeneral.EnabledButton(new Button[] { btnSearchRx, btnClose }, true);
             }
         }
