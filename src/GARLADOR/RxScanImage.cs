@@ -535,6 +535,8 @@ namespace GARLADOR
         /// </summary>
         private void PicScanedPicture_Click(object sender, EventArgs e)
         {
+            if (!btnconfirm.Enabled)
+                return;
             ScanStatus = 1;
             this.Close();
         }
