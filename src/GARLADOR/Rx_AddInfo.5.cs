@@ -330,7 +330,7 @@ namespace GARLADOR
                         else
                         {
                             dispillqty = dispillqty + (!ClsGeneral.IsNumeric(_time2.Trim()) ? "" : _time2.Trim()) + ",";
-                            MarTextTiming += ",";
+                            Timings += ",";
                         }
 
                         if (chkEvening.Checked == true)
@@ -354,7 +354,7 @@ namespace GARLADOR
                         else
                         {
                             dispillqty = dispillqty + (!ClsGeneral.IsNumeric(_time4.Trim()) ? "" : _time4.Trim()) + ",";
-                            MarTextTiming += ",";
+                            Timings += ",";
                         }
 
                         if (chkMidNight.Checked == true)
