@@ -25,12 +25,12 @@ namespace GARLADOR
 			if(chkRepackChargesWithDispense.Checked)
 				chkRepackCharges.Checked = false;
 			// Only an empty or zero charge gets the store default, so a charge already typed in is
-			// kept. Unchecking, or checking with a nonzero charge already entered, clears and
-			// disables the box.
-			if(chkRepackChargesWithDispense.Checked && (txtRePackCharges.Text.Trim()==""||txtRePackCharges.Text.Trim()=="0"))
+			// kept. Unchecking clears and disables the box.
+			if(chkRepackChargesWithDispense.Checked)
 			{
 				txtRePackCharges.Enabled = true;
-				txtRePackCharges.Text = ClsGeneral.GetDataField(DB.GetData("select top 1 isnull(RePackCharges,0) RePackCharges from RX_Miscellaneous"), "RePackCharges", 0);
+				if(txtRePackCharges.Text.Trim()==""||txtRePackCharges.Text.Trim()=="0")
+					txtRePackCharges.Text = ClsGeneral.GetDataField(DB.GetData("select top 1 isnull(RePackCharges,0) RePackCharges from RX_Miscellaneous"), "RePackCharges", 0);
 			}
 			else
 			{
