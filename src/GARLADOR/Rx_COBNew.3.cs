@@ -413,18 +413,17 @@ namespace GARLADOR
         }
 
         /// <summary>
-        /// Resets the entry and amount controls with suffixes 1 to 9 to their first item, with
-        /// empty text for IDs and reject codes, and "0.00" for amounts.
+        /// Resets the entry controls with suffixes 1 to 3 and the amount controls with suffixes
+        /// 1 to 15 to their first item, with empty text for IDs and reject codes, and "0.00" for
+        /// amounts.
         /// </summary>
         public void BlankField()
         {
             try
             {
                 
-                // The same index i picks both an entry's controls and an amount row. Each of the
-                // nine names must exist, or the lookup throws and the reset stops partway, leaving
-                // the earlier rows cleared.
-                for (int i = 0; i < 9; i++)
+                // The three entries' controls first, then the fifteen amount rows.
+                for (int i = 0; i < 3; i++)
                 {
                     ctrlCOBInsPlan = this.Controls.Find("cmbInsurancePlan" + Convert.ToString(i + 1), true);
                     cmbCOBInsPlan = (ComboBox)ctrlCOBInsPlan[0];
@@ -443,7 +442,9 @@ namespace GARLADOR
                     ctrlCOBOPId = this.Controls.Find("txtOpID" + Convert.ToString(i + 1), true);
                     txtCOBOPId = (TextBox)ctrlCOBOPId[0];
                     txtCOBOPId.Text = "";
-
+                }
+                for (int i = 0; i < 15; i++)
+                {
                     ctrlCOBpaidQualifier = this.Controls.Find("cmbPaidQualifier" + Convert.ToString(i + 1), true);
                     cmbCOBpaidQualifier = (ComboBox)ctrlCOBpaidQualifier[0];
                     cmbCOBpaidQualifier.SelectedIndex = 0;
