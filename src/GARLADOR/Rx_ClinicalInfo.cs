@@ -463,6 +463,7 @@ namespace GARLADOR
             // measurement names at 21..70 (5 per row × 10), then btnDigSearchClear at 71 and btnok
             // at 72. The position in this array is the Tab/Enter order, so any control added to
             // the form needs a slot here and a larger size.
+            bool firstLoad = CtrlNames == null;
             CtrlNames = new string[(10 * 7) + 3];
             int i = 0;
             for (int cnt = 1; cnt <= 10; cnt++)
@@ -495,7 +496,8 @@ namespace GARLADOR
             CtrlNames[i+1] = "btnok";
             // Wiring has to happen after CtrlNames is filled. ProcessCmdKey walks CtrlNames, so
             // this must also run before the form gets any key.
-            ChangeControlonEnter();
+            if (firstLoad)
+                ChangeControlonEnter();
         }
         /// <summary>
         /// Clears the diagnosis section: the code texts are blanked and the qualifiers reset.
