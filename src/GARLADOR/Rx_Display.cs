@@ -19,6 +19,7 @@ namespace GARLADOR
         private DataTable Dt = null;
         public string Flag = "";
         private SearchPopUp objSearchPopUp;
+        private bool dgvWidthRetrying = false;
 
         private IContainer components = null;
         private Panel groupBox1;
@@ -644,11 +645,13 @@ namespace GARLADOR
             }
             catch (Exception ex)
             {
-                // A null-reference failure retries the whole layout. Any other error is logged and
+                // A null-reference failure retries the whole layout once. Any other error is logged and
                 // shown.
-                if (ex.Message == "Object reference not set to an instance of an object.")
+                if (ex.Message == "Object reference not set to an instance of an object." && !dgvWidthRetrying)
                 {
+                    dgvWidthRetrying = true;
                     DgvWidth();
+                    dgvWidthRetrying = false;
                 }
                 else
                 {
