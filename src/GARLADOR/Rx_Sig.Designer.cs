@@ -748,7 +748,7 @@ namespace GARLADOR
             this.btnExport.MouseLeave += new System.EventHandler(this.btnClear_MouseLeave);
             this.btnExport.Click += new System.EventHandler(this.btnExport_Click);
             this.btnExport.Leave += new System.EventHandler(this.btnClear_Leave);
-            this.btnExport.Enter += new System.EventHandler(this.btnExport_Click);
+            this.btnExport.Enter += new System.EventHandler(this.btnClear_Enter);
             this.btnExport.MouseEnter += new System.EventHandler(this.btnClear_MouseEnter);
             // 
             // btnCancel1
