@@ -21,6 +21,7 @@ namespace GARLADOR
         private Int32 rowindex = -1;
         public String Flag = "";
         public String SigNameEdit = "";
+        private String NHIDEdit = "";
         public Boolean fromrx = false;
         Int32 openmode = 1;
 
@@ -180,7 +181,7 @@ namespace GARLADOR
 
                         if (dr.Cells["Sig Name"].Value.ToString().Trim().ToUpper() == GlobalData.GlobalVariables.Sig_2.Trim().ToUpper())
                         {
-                            setdata(dr.Index);
+                            setdata(GridToTableIndex(dr.Index));
                             break;
                         }
                     }
@@ -293,6 +294,14 @@ namespace GARLADOR
             ClsGeneral.SelectedButton(btnClear);
         }
 
+        //Maps a grid row index to the matching row index in DtTrans
+        private Int32 GridToTableIndex(Int32 gridIndex)
+        {
+            if (gridIndex < 0)
+                return gridIndex;
+            DataRowView drv = dgvList.Rows[gridIndex].DataBoundItem as DataRowView;
+            return drv == null ? -1 : DtTrans.Rows.IndexOf(drv.Row);
+        }
         //This fuction will load the Sig
         private void setdata(Int32 index)
         {
@@ -318,6 +327,7 @@ namespace GARLADOR
             {
                 cmbNursingHome.SelectedIndex = 0;
             }
+            NHIDEdit = DtTrans.Rows[index]["NHID"].ToString().Trim();
 
             // PRN comes back from the queries as 'Y' or 'N'. It is stored as 1 or 0 through save.
             if (DtTrans.Rows[index]["PRN"].ToString().Trim().ToLower() == "y")
@@ -456,11 +466,11 @@ namespace GARLADOR
                     SigInfo = this.txtSigInfo.Text.Trim();
                     Sigday = this.txtDay.textBox1.Text.Trim();
                     // Edit is done as delete-then-insert. The delete is keyed on SigNameEdit, the
-                    // name as loaded, and the nursing home currently selected. This lets a renamed
+                    // name as loaded, and the nursing home as loaded. This lets a renamed
                     // code replace its old record, not add beside it. Swapping the order would
                     // delete the row just saved.
                     objRxprocessdurcodes.SigName = SigNameEdit;
-                    objRxprocessdurcodes.NHID = cmbNursingHome.SelectedValue.ToString().Trim();
+                    objRxprocessdurcodes.NHID = NHIDEdit;
                     objRxprocessdurcodes.DeleteAllSig(objRxprocessdurcodes);
                     save(SigName, SigInfo, Sigday);
                     LoadSettingSig();
@@ -567,8 +577,8 @@ namespace GARLADOR
             }
             catch (Exception ex)
             {
-                Validation.v.MsgBox(ex.Message);
                 Errorlog.WriteError("GARLADOR.Rx_Sig", "save", ex.Message, ex);
+                throw;
             }
         }
 
@@ -601,7 +611,7 @@ namespace GARLADOR
             {
                 Cursor.Current = Cursors.WaitCursor;
                 // Re-saves every grid row after a delete. save reads the PRN, timing and
-                // nursing-home values from the editor controls, not from each row.
+                // nursing-home values from the editor controls, so each row is loaded into them first.
                 objRxprocessdurcodes.DeleteAllSig(objRxprocessdurcodes);
                 if (dgvList.Rows.Count > 0)
                 {
@@ -612,6 +622,7 @@ namespace GARLADOR
                         SigName = dgvList.Rows[i].Cells["Sig Name"].Value.ToString();
                         Sigday = dgvList.Rows[i].Cells["Days"].Value.ToString();
                         SigInfo = dgvList.Rows[i].Cells["SigInfo"].Value.ToString();
+                        setdata(GridToTableIndex(i));
                         save(SigName, SigInfo, Sigday);
                     }
                     Validation.v.MsgBox("Sig Info Saved...!!");
@@ -651,10 +662,10 @@ namespace GARLADOR
                                 btnSave.Enabled = true;
                                 ClsGeneral.EnabledButton(new Button[] { btnClear, btnSave }, true);
                                 ClsGeneral.SelectedButton(btnClear);
-                                setdata(dr.Index);
+                                setdata(GridToTableIndex(dr.Index));
                                 // setdata already sets rowindex. Setting it again here keeps the
                                 // selection when setdata returns early.
-                                rowindex = dr.Index;
+                                rowindex = GridToTableIndex(dr.Index);
                                 txtSigName.Focus();
                                 txtSigName.SelectAll();
                                 grpAddNew.Visible = true;
@@ -805,7 +816,7 @@ namespace GARLADOR
         {
             try
             {
-                rowindex = e.RowIndex;
+                rowindex = GridToTableIndex(e.RowIndex);
 
                 editmode();
 
@@ -1192,7 +1203,7 @@ namespace GARLADOR
                     // Same delete-then-insert edit as btnSave_Click, keyed on the name captured
                     // when the row was loaded.
                     objRxprocessdurcodes.SigName = SigNameEdit;
-                    objRxprocessdurcodes.NHID = cmbNursingHome.SelectedValue.ToString().Trim();
+                    objRxprocessdurcodes.NHID = NHIDEdit;
                     objRxprocessdurcodes.DeleteAllSig(objRxprocessdurcodes);
                     save(SigName, SigInfo, Sigday);
                     LoadSettingSig();
