@@ -423,11 +423,12 @@ namespace GARLADOR
 
                     string DIN = GetCheckedDetail("DIN");                   
                     string[] Product = DrugID.Split(',');
+                    string[] SNos = GetCheckedDetail("SNo").Split(',');
                     if (DtDrug == null || DtDrug.Rows.Count <= 0) DtDrug = (DataTable)DgvSearch.DataSource;
                     for (int i = 0; i <= Product.Length - 1; i++)
                     {
                         string ProductID = Product[i];
-                        drPRODUCT = DtDrug.Select(" Generic_Product_Identifier =  '" + ProductID + "'");
+                        drPRODUCT = DtDrug.Select(" Generic_Product_Identifier =  '" + ProductID + "' AND Convert(SNo, 'System.String') = '" + SNos[i] + "'");
                         if (drPRODUCT.Length == 0)
                         {
                             continue;
