@@ -743,7 +743,7 @@ namespace GARLADOR
                             }
                             if (MonographImage == "" && filepath == "")
                             {
-                                return;
+                                continue;
                             }
                             if (!chkDrugMono.Checked && !ChkScanImage.Checked)
                             {
@@ -1152,6 +1152,8 @@ namespace GARLADOR
                     progressBar1.Value = progressBar1.Maximum;
                     progressBar1.Visible = false;
                     String Filename = "Rx#_Data".ToUpper() + "_" + System.DateTime.Now.ToString("MM_dd_yyyy_hh_mm_ss");
+                    String BaseFilename = Filename; int FileSuffix = 1;
+                    while (File.Exists(Path + "\\" + Filename + ".pdf")) Filename = BaseFilename + "_" + FileSuffix++;
                     PDFcreator.document.Save(Path + "\\" + Filename + ".pdf");
 
 
