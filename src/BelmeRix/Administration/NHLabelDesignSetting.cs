@@ -317,8 +317,8 @@ namespace BelmeRix.Administration
         /// For each grid row, deletes then inserts the design row under the same ItemId. The grid
         /// therefore decides the row's whole content, and a duplicate ItemId in the table collapses
         /// to one row. The margin and font cells are joined into the SQL unquoted, so they must
-        /// hold numbers. A row with a null cell fails on ToString and stops the rest of the grid,
-        /// after that row's delete has already run.
+        /// hold numbers. A row whose margin or font cell is empty or not a number stops the rest
+        /// of the grid before that row's delete runs.
         /// </summary>
         private void saveGrid(DataGridView dgvHeader)
         {
@@ -326,6 +326,9 @@ namespace BelmeRix.Administration
             int bold = 0;
             foreach (DataGridViewRow dr in dgvHeader.Rows)
             {
+                Convert.ToDecimal(dr.Cells["topmargin"].Value.ToString());
+                Convert.ToDecimal(dr.Cells["leftmargin"].Value.ToString());
+                Convert.ToDecimal(dr.Cells["font"].Value.ToString());
                 DB.GetData("Delete from Rx_NHLabelDesign where itemid = '" + EscapeSql(dr.Cells["itemid"].Value.ToString()) + "'");
 
                 // Grid checkbox values compare as the text "true" (any case), and are stored as 1
