@@ -646,6 +646,9 @@ namespace BelmeRix.Administration
                 // Each grid row replaces its stored design row: the old row is deleted by ItemName
                 // and then re-inserted. Single quotes in text values are doubled so they stay
                 // inside the SQL literals.
+                string topmargin = ToSqlNumber(r.Cells["topmargin"].Value);
+                string leftmargin = ToSqlNumber(r.Cells["leftmargin"].Value);
+                string fontsize = ToSqlNumber(r.Cells["font"].Value);
                 DB.GetData("Delete from Rx_CASETLabelDesign where ItemName = '" + r.Cells["ItemName"].Value.ToString().Replace("'", "''") + "'");
                 int visible = 0;
                 int isbold = 0;
@@ -671,8 +674,8 @@ namespace BelmeRix.Administration
                 }
 
                 // Numeric cells go through ToSqlNumber and are inserted unquoted. A cell that is
-                // not a number throws before this row is inserted, and Save reports the message.
-                DB.GetData(@"insert into Rx_CASETLabelDesign (ItemName,ItemValue,CrTop,CrLeft,font,IsVisible,IsBold,createddate) values('" + r.Cells["ItemName"].Value.ToString().Replace("'", "''") + "','" + r.Cells["Field"].Value.ToString().Replace("'", "''") + "'," + ToSqlNumber(r.Cells["topmargin"].Value) + "," + ToSqlNumber(r.Cells["leftmargin"].Value) + "," + ToSqlNumber(r.Cells["font"].Value) + "," + visible + "," + isbold + ",getdate())");
+                // not a number throws before this row is deleted, and Save reports the message.
+                DB.GetData(@"insert into Rx_CASETLabelDesign (ItemName,ItemValue,CrTop,CrLeft,font,IsVisible,IsBold,createddate) values('" + r.Cells["ItemName"].Value.ToString().Replace("'", "''") + "','" + r.Cells["Field"].Value.ToString().Replace("'", "''") + "'," + topmargin + "," + leftmargin + "," + fontsize + "," + visible + "," + isbold + ",getdate())");
 
                 // These fallbacks apply only when a General-tab box is not numeric. Some differ
                 // from the values LoadData shows for empty columns: HorGap 470 here versus 300
