@@ -892,6 +892,7 @@ namespace GARLADOR.DispenceDelivery
             {
                 if (GlobalVariables.CassetPrinter != "")
                 {
+                    myDocument.PrinterSettings.PrinterName = GlobalVariables.CassetPrinter;
                     foreach (System.Drawing.Printing.PaperSource paperSource in myDocument.PrinterSettings.PaperSources)
                     {
                         if (paperSource.SourceName.ToUpper().Trim() == GlobalVariables.CassetTray.ToUpper().Trim())
@@ -900,7 +901,6 @@ namespace GARLADOR.DispenceDelivery
                             break;
                         }
                     }
-                    myDocument.PrinterSettings.PrinterName = GlobalVariables.CassetPrinter;
                     try
                     {
                         myDocument.Print();
