@@ -345,6 +345,7 @@ namespace GARLADOR
                 {
                     if (GlobalData.GlobalVariables.MTSPrinter != "")
                     {
+                        fDocument.PrinterSettings.PrinterName = GlobalData.GlobalVariables.MTSPrinter;
                         // The tray is matched by name, ignoring case and surrounding spaces. When
                         // no tray matches, the default tray stays in use.
                         foreach (PaperSource tempTray in fDocument.PrinterSettings.PaperSources)
@@ -356,7 +357,6 @@ namespace GARLADOR
                             }
                         }
 
-                        fDocument.PrinterSettings.PrinterName = GlobalData.GlobalVariables.MTSPrinter;
                         try
                         {
                             fDocument.Print();
