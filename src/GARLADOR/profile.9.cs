@@ -560,6 +560,7 @@ namespace GARLADOR
             {
                 if (GlobalData.GlobalVariables.MTSPrinter != "")
                 {
+                    pd.PrinterSettings.PrinterName = GlobalData.GlobalVariables.MTSPrinter;
                     // The tray is matched by name without regard to case or outer spaces. If no
                     // tray matches, the printer's default source stays in use.
                     foreach (PaperSource ps in pd.PrinterSettings.PaperSources)
@@ -570,7 +571,6 @@ namespace GARLADOR
                             break;
                         }
                     }
-                    pd.PrinterSettings.PrinterName = GlobalData.GlobalVariables.MTSPrinter;
                     try
                     {
                         pd.Print();
