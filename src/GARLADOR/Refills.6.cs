@@ -574,11 +574,10 @@ namespace GARLADOR
                             }
                             if (dr["ItemName"].ToString().Contains("RPHName"))
                             {
-                                // The pharmacist and tech are taken from the first row of the
-                                // page, so every block on a page shows the same names. The tech is
-                                // appended after a slash only when present.
-                                string Rph = dtLabel.Rows[0]["Rph"].ToString().Trim();
-                                if (dtLabel.Rows[0]["Tech"].ToString().Trim() != "") Rph = Rph + "/" + dtLabel.Rows[0]["Tech"].ToString().Trim();
+                                // The pharmacist and tech are taken from the block's own row. The
+                                // tech is appended after a slash only when present.
+                                string Rph = dtLabel.Rows[i]["Rph"].ToString().Trim();
+                                if (dtLabel.Rows[i]["Tech"].ToString().Trim() != "") Rph = Rph + "/" + dtLabel.Rows[i]["Tech"].ToString().Trim();
 
                                 drawStringDoc(e, Rph, X, Y, (float)Convert.ToDecimal(dr["Font"].ToString()),
                                     dr["IsBold"].ToString(), dr["IsVisible"].ToString(), FontFamily);
