@@ -126,17 +126,17 @@ namespace GARLADOR
                                         // For a compound drug the stored discard date is printed
                                         // as it is. Otherwise the stored procedure derives the
                                         // printed date from the fill date and the discard date.
-                                        if (!string.IsNullOrEmpty(dtLabel.Rows[0]["Compound_drug"].ToString().Trim()) && dtLabel.Rows[0]["Compound_drug"].ToString().Trim() == "1"
-                                            && ClsGeneral.IsValidateDate(dtLabel.Rows[0]["DiscardAfterDate"].ToString()))
+                                        if (!string.IsNullOrEmpty(dtLabel.Rows[h]["Compound_drug"].ToString().Trim()) && dtLabel.Rows[h]["Compound_drug"].ToString().Trim() == "1"
+                                            && ClsGeneral.IsValidateDate(dtLabel.Rows[h]["DiscardAfterDate"].ToString()))
                                         {
-                                            NewdisDate = Convert.ToDateTime(dtLabel.Rows[0]["DiscardAfterDate"].ToString().Trim()).ToString("MM/dd/yy");
+                                            NewdisDate = Convert.ToDateTime(dtLabel.Rows[h]["DiscardAfterDate"].ToString().Trim()).ToString("MM/dd/yy");
                                         }
                                         else
                                         {
-                                            if (ClsGeneral.IsValidateDate(dtLabel.Rows[0]["DiscardAfterDate"].ToString()))
+                                            if (ClsGeneral.IsValidateDate(dtLabel.Rows[h]["DiscardAfterDate"].ToString()))
                                             {
                                                 NewdisDate = ClsGeneral.GetDataField(DB.GetData("GetDiscardAfterPrintDate 'MTSLABEL', '"
-                                                       + dtLabel.Rows[0]["FILL_DATE"].ToString().Trim().Replace("'", "''") + "', '" + dtLabel.Rows[0]["DiscardAfterDate"].ToString().Trim().Replace("'", "''") + "'")
+                                                       + dtLabel.Rows[h]["FILL_DATE"].ToString().Trim().Replace("'", "''") + "', '" + dtLabel.Rows[h]["DiscardAfterDate"].ToString().Trim().Replace("'", "''") + "'")
                                                        , "DiscardAfterDate", 0);
                                             }
                                         }
@@ -149,7 +149,7 @@ namespace GARLADOR
                                 {
                                     if (Override_Filldate)
                                     {
-                                        if (ClsGeneral.IsValidateDate(dtLabel.Rows[0]["DiscardAfterDate"].ToString()))
+                                        if (ClsGeneral.IsValidateDate(dtLabel.Rows[h]["DiscardAfterDate"].ToString()))
                                         {
                                             drawStringDoc(e, "USED BY", xPos, yPos, (float)Convert.ToDecimal(dr["Font"].ToString()), dr["IsBold"].ToString(), dr["IsVisible"].ToString(), FontName);
                                         }
@@ -222,8 +222,8 @@ namespace GARLADOR
                                 {
                                     // The RPh initials take "/Tech" after them only when a
                                     // technician is present.
-                                    string rph_Tech = dtLabel.Rows[0]["Rph"].ToString().Trim();
-                                    if (dtLabel.Rows[0]["Tech"].ToString().Trim() != "") rph_Tech = rph_Tech + "/" + dtLabel.Rows[0]["Tech"].ToString().Trim();
+                                    string rph_Tech = dtLabel.Rows[h]["Rph"].ToString().Trim();
+                                    if (dtLabel.Rows[h]["Tech"].ToString().Trim() != "") rph_Tech = rph_Tech + "/" + dtLabel.Rows[h]["Tech"].ToString().Trim();
 
                                     drawStringDoc(e, rph_Tech, xPos, yPos, (float)Convert.ToDecimal(dr["Font"].ToString()), dr["IsBold"].ToString(), dr["IsVisible"].ToString(), FontName);
                                 }
