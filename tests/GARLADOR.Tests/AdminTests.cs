@@ -1139,6 +1139,51 @@ namespace GARLADOR.Tests
                 GlobalVariables.UserRID = Rows("select RecordID from rx_user where UserID = 'admin'").Rows[0][0].ToString();
             }
         }
+
+        /// <summary>
+        /// Retail Casset Label Design: Save with a top margin cleared on the first row says what is
+        /// wrong and keeps that item's stored design row.
+        /// </summary>
+        [Fact]
+        public void RetailCassetteLabelSaveWithAClearedMarginKeepsTheStoredRow()
+        {
+            using (Form form = Open(new BelmeRix.Administration.RetailCassetLabelDesign()))
+            {
+                DataGridViewRow row = Field<DataGridView>(form, "dgvLabel").Rows[0];
+                string item = row.Cells["ItemName"].Value.ToString();
+                object top = Rows("select CrTop from Rx_RetailCASETLabelDesign where ItemName = @I", "@I", item).Rows[0][0];
+                row.Cells["TopMargin"].Value = DBNull.Value;
+                Click(form, "BtnSave_Click");
+                Assert.NotEqual("Saved Successfully..!!", Messages.Last());
+                Assert.Equal(top, Rows("select CrTop from Rx_RetailCASETLabelDesign where ItemName = @I", "@I", item).Rows[0][0]);
+            }
+        }
+
+        /// <summary>
+        /// Rx-Net: a later price file with a new price for a drug already on the price list gives it
+        /// that price.
+        /// </summary>
+        [Fact]
+        public void RxNetPriceFileUpdatesThePriceOfAListedDrug()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "garlador-rxnet-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            try
+            {
+                using (BelmeRix.Administration.RxNetReadFile form = Open(new BelmeRix.Administration.RxNetReadFile()))
+                {
+                    File.WriteAllLines(Path.Combine(folder, "prices.csv"), new[] { "00781-2020-01,0.30" });
+                    Call(form, "ReadFileAndSaveToDB", folder);
+                    File.WriteAllLines(Path.Combine(folder, "prices.csv"), new[] { "00781-2020-01,0.35" });
+                    Call(form, "ReadFileAndSaveToDB", folder);
+                }
+                Assert.Equal(0.35m, Convert.ToDecimal(Rows("select PricePerUnit from Rx_RxNetPricingList where DrugNDC = '00781202001'").Rows[0][0]));
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
     }
 
     /// <summary>Screens that reach the maker's central services: the online drug catalogue and support tickets.</summary>
