@@ -182,6 +182,29 @@ namespace GARLADOR.Tests
             cmd.Parameters.AddWithValue("@Rx", int.Parse(rx));
             Assert.Equal(admin, DB.GetData(cmd).Rows[0][0].ToString());
         }
+
+        /// <summary>
+        /// Change Password with a confirmation that differs from the new password says so and
+        /// keeps the old password.
+        /// </summary>
+        [Fact]
+        public void ChangePasswordWithAMismatchedConfirmationKeepsTheOldPassword()
+        {
+            Admins user = new Admins { UserID = "CPM", Rph_Initials = "CPM", FirstName = "Pat", LastName = "Mismatch", UserType = (int)NewUserType.RPH, Status = "1", Pass = "first", AccesCode = "4712" };
+            Assert.Equal(Result.SUCCESS.ToString(), user.Add(user));
+            GlobalVariables.LoggedInUserID = DB.GetData("select RecordID from rx_user where UserID = 'CPM'").Rows[0]["RecordID"].ToString();
+
+            using (ChangePassword form = new ChangePassword())
+            {
+                form.txtUserId.Text = "CPM";
+                Set(form, "txtUOldPwd", "first");
+                Set(form, "txtNewPwd", "second");
+                Set(form, "txtConfirmPwd", "secnod");
+                Click(form, "btnChangePwd_Click");
+                Assert.Equal("Password Mismatch", Messages[Messages.Count - 1]);
+            }
+            Assert.Equal(Result.True.ToString(), new Admins().Auth("CPM", "FIRST"));
+        }
     }
 
     [Collection("Database")]
