@@ -1184,6 +1184,29 @@ namespace GARLADOR.Tests
                 Directory.Delete(folder, true);
             }
         }
+
+        /// <summary>
+        /// Sigis Product Update reads a product list with a blank line in it up to its end: the item
+        /// after the blank line is listed too.
+        /// </summary>
+        [Fact]
+        public void SigisProductListWithABlankLineIsReadToItsEnd()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllLines(file, new[] { SigisLine("UPC", "", ""), SigisLine("401234567892", "BANDAGES", "A"), "", SigisLine("401234567893", "GAUZE PADS", "A") });
+            try
+            {
+                using (BelmeRix.Administration.SigisItemUpdate form = Open(new BelmeRix.Administration.SigisItemUpdate()))
+                {
+                    Call(form, "ReadAndImportSigisFile", file);
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+            Assert.Equal(1, Rows("select * from Sigis_ItemList where UPC = '401234567893'").Rows.Count);
+        }
     }
 
     /// <summary>Screens that reach the maker's central services: the online drug catalogue and support tickets.</summary>
