@@ -366,5 +366,36 @@ namespace GARLADOR.Tests
             }
             Assert.Equal(new[] { "Record Not Found..!!", "No Record Found" }, Messages);
         }
+
+        /// <summary>
+        /// Change Delivery Status of a cash patient's delivered Rx whose copay is still owed:
+        /// Undelivered marks it non-delivered and takes no payment into the cash ledger.
+        /// </summary>
+        [Fact]
+        public void UndeliveringAnRxTakesNoPayment()
+        {
+            GlobalVariables.CurrentDate = DateTime.Now.Date;
+            string patient = Rows("insert into rx_patient (PName, DOB, chargeaccount, status) values ('BACK, BEA', '08/08/1948', 0, 1); select convert(int, scope_identity()) as 'ID'").Rows[0]["ID"].ToString();
+            string rx = Rows("insert into rx_process (patientid, drugid, RxPrintID, rxsearchid, fill_date, rxstatus, Dispense_Status, PaymentStatus, Copay, status) values (@P, 0, '770401-0', '7704010', getdate(), 5, 3, 0, 6.25, 1); select convert(int, scope_identity()) as 'ID'",
+                "@P", int.Parse(patient)).Rows[0]["ID"].ToString();
+            string driver = Rows("insert into RX_DeliveryDriver (DriverName, Status) values ('DRIVER, DUKE', 1); select convert(int, scope_identity()) as 'ID'").Rows[0]["ID"].ToString();
+            Rows("insert into Rx_Deliverytransaction (PatientId, rxNo, DeliveryStatus, DeliveredBy, DeliveryDate, CreatedDate) values (@P, @Rx, 3, @D, getdate(), getdate())",
+                "@P", int.Parse(patient), "@Rx", int.Parse(rx), "@D", int.Parse(driver));
+            using (GARLADOR.DispenceDelivery.ChangeDeliveryStatus form = new GARLADOR.DispenceDelivery.ChangeDeliveryStatus())
+            {
+                form.Show();
+                Set(form, "txtRxNo", "770401-0");
+                Click(form, "btnSearch_Click");
+                AdminTests.WithDialog<GARLADOR.DispenceDelivery.ChangeStatus>(d =>
+                {
+                    Click(d, "btnChangeStatus_Click_1");
+                    d.Close();
+                }, () => form.GetType().GetMethod("dgvList_CellDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { null, new System.Windows.Forms.DataGridViewCellEventArgs(1, 0) }));
+            }
+            Assert.Equal(new[] { "Status Changed Successfully..!!" }, Messages);
+            Assert.Equal("4", Rows("select Dispense_Status from rx_process where recordid = @ID", "@ID", int.Parse(rx)).Rows[0][0].ToString());
+            Assert.Empty(Rows("select RxID from pos_cashledger where RxID = @ID", "@ID", int.Parse(rx)).Rows);
+        }
     }
 }
