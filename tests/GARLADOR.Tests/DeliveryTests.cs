@@ -397,5 +397,32 @@ namespace GARLADOR.Tests
             Assert.Equal("4", Rows("select Dispense_Status from rx_process where recordid = @ID", "@ID", int.Parse(rx)).Rows[0][0].ToString());
             Assert.Empty(Rows("select RxID from pos_cashledger where RxID = @ID", "@ID", int.Parse(rx)).Rows);
         }
+
+        /// <summary>
+        /// Delivery Log: Show, an Rx ticked and Print for a driver, and the print dialog cancelled:
+        /// nothing was printed, so the Rx is not sent out for delivery.
+        /// </summary>
+        [Fact]
+        public void CancelledPrintLeavesTheRxToDeliver()
+        {
+            GlobalVariables.CurrentDate = DateTime.Now.Date;
+            string patient = Rows("insert into rx_patient (PName, DOB, NursingID, status) values ('AACANCEL, CARL', '07/07/1970', 0, 1); select convert(int, scope_identity()) as 'ID'").Rows[0]["ID"].ToString();
+            string rx = Rows("insert into rx_process (patientid, drugid, RxPrintID, fill_date, rxstatus, Dispense_Status, status) values (@P, 0, '770501-0', @Day, 5, 2, 1); select convert(int, scope_identity()) as 'ID'",
+                "@P", int.Parse(patient), "@Day", DateTime.Today.AddDays(-45)).Rows[0]["ID"].ToString();
+            Rows("insert into RX_DeliveryDriver (DriverName, Status) values ('DRIVER, DOUG', 1)");
+            using (GARLADOR.DispenceDelivery.DeliveryLog form = new GARLADOR.DispenceDelivery.DeliveryLog())
+            {
+                form.Show();
+                Field<System.Windows.Forms.DateTimePicker>(form, "dtpFrom").Value = DateTime.Today.AddDays(-45);
+                Field<System.Windows.Forms.DateTimePicker>(form, "dtpTo").Value = DateTime.Today.AddDays(-45);
+                Click(form, "btnShow_Click");
+                System.Windows.Forms.DataGridView grid = Field<System.Windows.Forms.DataGridView>(form, "dgvList");
+                Assert.Equal("770501-0", grid.Rows[0].Cells["Rx#"].Value.ToString());
+                ClickCell(grid, "Rx#", 0);
+                Field<System.Windows.Forms.ComboBox>(form, "cmbDeliveryDeriver").SelectedIndex = 1;
+                AdminTests.WithDialog<System.Windows.Forms.Form>(d => d.Close(), () => Click(form, "btnPrint_Click"));
+            }
+            Assert.Equal("2", Rows("select Dispense_Status from rx_process where recordid = @ID", "@ID", int.Parse(rx)).Rows[0][0].ToString());
+        }
     }
 }
