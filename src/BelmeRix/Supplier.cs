@@ -323,7 +323,7 @@ namespace BelmeRix
                     {
                         if (dgvFinalOrder.FirstDisplayedScrollingRowIndex <= 0)
                         {
-                            dgvFinalOrder.FirstDisplayedScrollingRowIndex = dgvFinalOrder.FirstDisplayedScrollingRowIndex + 1;
+                            dgvFinalOrder.FirstDisplayedScrollingRowIndex = Math.Min(dgvFinalOrder.FirstDisplayedScrollingRowIndex + 1, dgvFinalOrder.Rows.Count - 1);
                         }
                         else if (dgvFinalOrder.FirstDisplayedScrollingRowIndex >= dgvFinalOrder.Rows.Count - 1)
                         {
