@@ -387,7 +387,7 @@ namespace GARLADOR
                     if (dgvSearch.Rows.Count > 0)
                     {
                         if (dgvSearch.FirstDisplayedScrollingRowIndex <= 0)
-                            dgvSearch.FirstDisplayedScrollingRowIndex = dgvSearch.FirstDisplayedScrollingRowIndex + 1;
+                            dgvSearch.FirstDisplayedScrollingRowIndex = Math.Min(dgvSearch.FirstDisplayedScrollingRowIndex + 1, dgvSearch.Rows.Count - 1);
                         else if (dgvSearch.FirstDisplayedScrollingRowIndex >= dgvSearch.Rows.Count - 1)
                             dgvSearch.FirstDisplayedScrollingRowIndex = dgvSearch.Rows.Count - 1;
                         else
