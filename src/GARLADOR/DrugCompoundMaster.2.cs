@@ -159,7 +159,7 @@ namespace GARLADOR
                     {
                         if (dgvList.FirstDisplayedScrollingRowIndex <= 0)
                         {
-                            dgvList.FirstDisplayedScrollingRowIndex = dgvList.FirstDisplayedScrollingRowIndex + 1;
+                            dgvList.FirstDisplayedScrollingRowIndex = Math.Min(dgvList.FirstDisplayedScrollingRowIndex + 1, dgvList.Rows.Count - 1);
                         }
                         else if (dgvList.FirstDisplayedScrollingRowIndex >= (dgvList.Rows.Count - 1))
                         {
