@@ -689,7 +689,7 @@ namespace GARLADOR
                     // FirstDisplayedScrollingRowIndex inside 0 to Rows.Count - 1.
                     if (dgvSearch.FirstDisplayedScrollingRowIndex <= 0)
                     {
-                        dgvSearch.FirstDisplayedScrollingRowIndex = dgvSearch.FirstDisplayedScrollingRowIndex + 1;
+                        dgvSearch.FirstDisplayedScrollingRowIndex = Math.Min(dgvSearch.FirstDisplayedScrollingRowIndex + 1, dgvSearch.Rows.Count - 1);
                     }
                     else if (dgvSearch.FirstDisplayedScrollingRowIndex >= dgvSearch.Rows.Count - 1)//last in grid 
                     {
