@@ -3259,7 +3259,7 @@ namespace GARLADOR
                         }
                         else
                         {
-                            grdRxList.FirstDisplayedScrollingRowIndex = grdRxList.FirstDisplayedScrollingRowIndex + 1;
+                            grdRxList.FirstDisplayedScrollingRowIndex = Math.Min(grdRxList.FirstDisplayedScrollingRowIndex + 1, grdRxList.Rows.Count - 1);
                         }
                     }
                     return true;
