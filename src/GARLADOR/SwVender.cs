@@ -83,7 +83,7 @@ namespace GARLADOR
                     {
                         if (dvSwVender.FirstDisplayedScrollingRowIndex <= 0)
                         {
-                            dvSwVender.FirstDisplayedScrollingRowIndex = dvSwVender.FirstDisplayedScrollingRowIndex + 1;
+                            dvSwVender.FirstDisplayedScrollingRowIndex = Math.Min(dvSwVender.FirstDisplayedScrollingRowIndex + 1, dvSwVender.Rows.Count - 1);
                         }
                         else if (dvSwVender.FirstDisplayedScrollingRowIndex >= dvSwVender.Rows.Count - 1)
                         {
