@@ -329,7 +329,7 @@ namespace GARLADOR.TransferIn
                     {
                         if (dgvSearch.FirstDisplayedScrollingRowIndex <= 0)
                         {
-                            this.dgvSearch.FirstDisplayedScrollingRowIndex = dgvSearch.FirstDisplayedScrollingRowIndex + 1;
+                            this.dgvSearch.FirstDisplayedScrollingRowIndex = Math.Min(dgvSearch.FirstDisplayedScrollingRowIndex + 1, dgvSearch.Rows.Count - 1);
                         }
                         else if (dgvSearch.FirstDisplayedScrollingRowIndex >= dgvSearch.Rows.Count - 1)
                         {
