@@ -1268,5 +1268,48 @@ namespace GARLADOR.Tests
                 claimSwitch.Kill();
             }
         }
+
+        /// <summary>
+        /// The sig codes opened from the Rx's sig box: Display, a search, the list sorted by Sig
+        /// Name from Z to A, a double-click on the first code shown and Save with new days: the
+        /// code clicked gets the days, the other keeps its own.
+        /// </summary>
+        [Fact]
+        public void SigCodeEditedInASortedListIsTheOneClicked()
+        {
+            Rows("insert into mSig (sigkey, SigInfo, Days, isprn, timings) values ('ZSORTA', 'TAKE ONE DAILY', 1, 0, ''), ('ZSORTB', 'TAKE TWO DAILY', 2, 0, '')");
+            using (ProcessRx form = OpenWindow())
+            {
+                Call(form, "btnAdd_Click", form, EventArgs.Empty);
+                Type(form, "txtSig", "ZSORT");
+                bool edited = false;
+                using (Timer timer = new Timer { Interval = 200 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        Rx_Sig sig = Application.OpenForms.OfType<Rx_Sig>().FirstOrDefault(f => f.Visible);
+                        if (sig == null || edited)
+                            return;
+                        timer.Stop();
+                        edited = true;
+                        Click(sig, "btnDisplay_Click");
+                        Set(sig, "txtSig", "ZSORT");
+                        Click(sig, "btnSearch_Click");
+                        DataGridView list = (DataGridView)typeof(Rx_Sig).GetField("dgvList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(sig);
+                        list.Sort(list.Columns["Sig Name"], System.ComponentModel.ListSortDirection.Descending);
+                        Assert.Equal("ZSORTB", list.Rows[0].Cells["Sig Name"].Value.ToString());
+                        typeof(Rx_Sig).GetMethod("dgvList_CellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(sig, new object[] { list, new DataGridViewCellEventArgs(1, 0) });
+                        ((NumGARLADORCtrl)typeof(Rx_Sig).GetField("txtDay", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(sig)).textBox1.Text = "5";
+                        Click(sig, "btnSave_Click");
+                        sig.Close();
+                    };
+                    timer.Start();
+                    ((Button)Field(form, "btnsearchiconSig")).PerformClick();
+                }
+                Assert.True(edited);
+            }
+            Assert.Equal(5, Convert.ToInt32(Rows("select Days from mSig where sigkey = 'ZSORTB'").Rows[0][0]));
+            Assert.Equal(1, Convert.ToInt32(Rows("select Days from mSig where sigkey = 'ZSORTA'").Rows[0][0]));
+        }
     }
 }
