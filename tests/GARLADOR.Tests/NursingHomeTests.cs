@@ -662,5 +662,53 @@ namespace GARLADOR.Tests
                 Assert.Contains("NHLIST, BEN", names);
             }
         }
+
+        /// <summary>
+        /// LTC > MTS Multi Dose Packaging: ten cassette labels of one patient at 8 blocks a sheet
+        /// print on two sheets of 8 blocks, the second with its 2 labels and 6 blank blocks.
+        /// </summary>
+        [Fact]
+        public void CassetteLabelsPastOneSheetFillTheLastSheetToItsBlocks()
+        {
+            int home = Home("MTSTEN HOME");
+            int pat = Patient("MTSTEN, TED", home);
+            int[] rxs = new int[10];
+            for (int i = 0; i < rxs.Length; i++)
+            {
+                rxs[i] = Fill(pat, "MTSTEN DRUG " + i, "08:00 AM,,,,,", DateTime.Today);
+                DB.ExecuteQuery("update rx_process set daw1 = (select min(recordid) from rx_master) where recordid = " + rxs[i] +
+                                "; insert into rx_patientprofile (rxid, patientid, rxgroupid) values (" + rxs[i] + ", " + pat + ", '" + rxs[i] + "')");
+            }
+            string blocks = DB.GetData("select isnull(CASETNoOfBlock, '') as 'Blocks' from RX_Miscellaneous").Rows[0]["Blocks"].ToString();
+            DB.ExecuteQuery("update RX_Miscellaneous set CASETNoOfBlock = '8'");
+            labels.Clear();
+            HarmonyLib.Harmony harmony = new HarmonyLib.Harmony("GARLADOR.Tests.MtsSheets");
+            harmony.Patch(HarmonyLib.AccessTools.Method(typeof(BelmeRix.Administration.CASLabelSetting), "printCASETLabel"), new HarmonyLib.HarmonyMethod(typeof(NursingHomeTests), "PrintLabel"));
+            try
+            {
+                using (BelmeRix.NursingHome.MTSDispillMultiDose screen = new BelmeRix.NursingHome.MTSDispillMultiDose())
+                {
+                    screen.Show();
+                    Field<System.Windows.Forms.CheckBox>(screen, "chkOption").Checked = true;
+                    Field<GARLADOR.Controls.SearchCombo>(screen, "txtPName").Tag = pat.ToString();
+                    Click(screen, "btnGenReport_Click");
+                    System.Windows.Forms.DataGridView grid = Field<System.Windows.Forms.DataGridView>(screen, "dgvSearch");
+                    Field<System.Windows.Forms.ComboBox>(screen, "cmbLabel").SelectedIndex = 2;
+                    foreach (System.Windows.Forms.DataGridViewRow row in grid.Rows)
+                    {
+                        if (rxs.Select(r => r.ToString()).Contains(row.Cells["RecordID"].Value.ToString()))
+                            row.Cells["Select"].Value = true;
+                    }
+                    Click(screen, "btnPrint_Click");
+                }
+            }
+            finally
+            {
+                harmony.UnpatchAll(harmony.Id);
+                DB.ExecuteQuery("update RX_Miscellaneous set CASETNoOfBlock = " + (blocks == "" ? "null" : "'" + blocks + "'"));
+            }
+            Assert.Equal(new[] { 8, 8 }, labels.Select(l => l.Rows.Count).ToArray());
+            Assert.Equal(2, labels[1].Rows.Cast<DataRow>().Count(r => r["RecordID"].ToString() != ""));
+        }
     }
 }
