@@ -518,7 +518,7 @@ namespace BelmeRix.RxTransmit
 
                 if (c1 > 0)
                 {
-                    str = c2 + "." + c1;
+                    str = c2 + "." + str.Substring(str.Length - 3);
                 }
                 else
                 {
