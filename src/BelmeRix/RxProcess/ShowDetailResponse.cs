@@ -559,15 +559,15 @@ namespace BelmeRix.RxProcess
         }
 
         /// <summary>
-        /// Reads only indexes 0 to TotalColinRow-1, so with the default of 4 a fifth entry is never
-        /// shown. Empty or "&lt;br&gt;" entries are dropped, and one NullValue cell is added for
-        /// each of them plus one more, so a row always ends with at least one extra cell.
+        /// Reads every entry (TotalColinRow slots when the array is null). Empty or "&lt;br&gt;"
+        /// entries are dropped, and one NullValue cell is added for each of them plus one more, so
+        /// a row always ends with at least one extra cell.
         /// </summary>
         private string GetTableRow(string[] arrstr)
         {
             string tmpstr = "";
             int noofblank = 1;
-            for (int i = 0; i <= TotalColinRow - 1; i++)
+            for (int i = 0; i <= (arrstr == null ? TotalColinRow : arrstr.Length) - 1; i++)
             {
                 if (arrstr == null || arrstr[i] == null || string.IsNullOrEmpty(arrstr[i]) || arrstr[i].ToLower().Trim() == "<br>".ToLower())
                 {
@@ -1109,8 +1109,6 @@ namespace BelmeRix.RxProcess
                         temp = new string[] { FirstRowName, FirstRowPharmacyAddress, FirstPhisicianPhone, FirstPhisiacianFax };
                         ReportTable = GetTableRow(temp);
 
-                        // GetTableRow reads only the first four entries, so after the leading
-                        // blank only four of the values here can appear.
                         temp = new string[] { "", PlanName, PROVIDER, BIN, GROUPNO };
                         ReportTable += GetTableRow(temp);
 
@@ -1930,7 +1928,7 @@ namespace BelmeRix.RxProcess
         /// <summary>
         /// The quantity carries three implied decimals; values that already contain a point are
         /// returned as they are. Strings of up to three digits are padded to four. For example, "5"
-        /// becomes "0005". "12500" shows as "12".
+        /// becomes "0005". "12500" shows as "12.5" and "3000" as "3".
         /// </summary>
         private string FormatQTY(string str, string prefix)
         {
@@ -1951,13 +1949,13 @@ namespace BelmeRix.RxProcess
             long beforedecimal = Convert.ToInt64(str.Substring(0, (str.Length - 3)));
 
 
-            if (afterdecimal >= 0)
+            if (afterdecimal == 0)
             {
                 str = beforedecimal.ToString();
             }
             else
             {
-                str = beforedecimal + "." + afterdecimal;
+                str = beforedecimal + "." + afterdecimal.ToString("000").TrimEnd('0');
             }
 
             return prefix + str;
