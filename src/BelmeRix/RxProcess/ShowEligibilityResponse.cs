@@ -1029,6 +1029,7 @@ namespace BelmeRix.RxProcess
             string help = "";
             string relationCode = "";
             string personCode = "";
+            bool hasOtherPayer = false;
 
             try
             {
@@ -1060,6 +1061,7 @@ namespace BelmeRix.RxProcess
 
                     if (o.GetType().Name.Contains("ResponseCoordinationOfBenefits_OtherPayers"))
                     {
+                        hasOtherPayer = true;
                         index = 0;
                         PropInfo = new string[obProperties.Length];
                         PropName = new string[obProperties.Length];
@@ -1143,7 +1145,7 @@ namespace BelmeRix.RxProcess
                 PersonCodeArray = personCode.Split(SplitPlanID, StringSplitOptions.None);
 
 
-                for (int i = 0; i < CardHolderID.Length; i++)
+                for (int i = 0; hasOtherPayer && i < CardHolderID.Length; i++)
                 {
                     setPlan(
                          (CardHolderID.Length != CardHolderID.Length ? "" : CardHolderID[i].Trim()),
@@ -1395,7 +1397,7 @@ namespace BelmeRix.RxProcess
                         }
                     }
                     sql = "insert into RX_InsurancePlan(PatientID,Plan_ID,PName,PlanName,Primaryplan,CardID,PersonCode,Relation,GroupNo,Status,Active,InsurancePlanID,BIN,PCH,FacilityID,Dept_Eig,Cardholder_Name,OP_ID_quali,Copay_Per_Brand,Copay_Per_Gen,Seconday_Plan,OP_ID,MedigapID,PatientPlanCode,Home_Plan,Remark,Createddate,Modifieddate,CouponType,CouponNumber,CouponvalueAmount,MedicadState,ProviderAssignment,MedicadId,Agency) values('"
-                       + SqlText(PatientID) + "','" + SqlText(duplicateInsValue.Rows[0]["RecordID"].ToString()) + "','','','" + PlanType + "','" + SqlText(CardHolderID) + "','" + SqlText(PersonCode) + "','" + SqlText(RelationCode) + "','" + SqlText(GroupID) + "','1','1','','','','','','','','','','','','','','','','','','','','','','','','')";
+                       + SqlText(PatientID) + "','" + SqlText(duplicateInsValue.Rows[0]["RecordID"].ToString()) + "','','','" + PlanType + "','" + SqlText(CardHolderID) + "','" + SqlText(PersonCode) + "','" + SqlText(prePlanID) + "','" + SqlText(GroupID) + "','1','1','','','','','','','','','','','','','','','','','','','','','','','','')";
 
                     DataTable result = DB.GetData(sql);
                     Cursor.Current = Cursors.Arrow;
