@@ -480,17 +480,18 @@ namespace GARLADOR
 
         /// <summary>
         /// The two repack options are mutually exclusive. The default charge from RX_Miscellaneous
-        /// is filled in only when the box is blank or "0", so an existing amount is kept. In every
-        /// other case, including unchecking, the box is disabled and cleared.
+        /// is filled in only when the box is blank or "0", so an existing amount is kept. Unchecking
+        /// disables and clears the box.
         /// </summary>
         private void chkRepackCharges_CheckedChanged(object sender, EventArgs e)
         {
             if (chkRepackCharges.Checked) chkRepackChargesWithDispense.Checked = false;
 
-            if (chkRepackCharges.Checked && (txtRePackCharges.Text.Trim() == "" || txtRePackCharges.Text.Trim() == "0"))
+            if (chkRepackCharges.Checked)
             {
                 txtRePackCharges.Enabled = true;
-                txtRePackCharges.Text = ClsGeneral.GetDataField(GARLADOR.BLL.DB.GetData("select top 1 isnull(RePackCharges,0) RePackCharges from RX_Miscellaneous"), "RePackCharges");
+                if (txtRePackCharges.Text.Trim() == "" || txtRePackCharges.Text.Trim() == "0")
+                    txtRePackCharges.Text = ClsGeneral.GetDataField(GARLADOR.BLL.DB.GetData("select top 1 isnull(RePackCharges,0) RePackCharges from RX_Miscellaneous"), "RePackCharges");
             }
             else
             {
