@@ -351,6 +351,10 @@ namespace GARLADOR
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                Scanner.DynamicTwain.dynamicDotNetTwain.OnPostTransfer -= new Dynamsoft.DotNet.TWAIN.Delegate.OnPostTransferHandler(dynamicDotNetTwainForDocument_OnPostTransfer);
+            }
             base.Dispose(disposing);
         }
 
