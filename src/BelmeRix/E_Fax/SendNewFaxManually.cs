@@ -387,7 +387,7 @@ namespace BelmeRix.E_Fax
                         OpenFileDialog onlyFileOpener = new OpenFileDialog();
                         // Files are opened straight from where the user picks them; they are not
                         // copied into SendNewFaxPath.
-                        onlyFileOpener.Filter = "Images |*.tiff;*.tiff;*.gif;*.jpg;*.jpeg;*.png;,*.bmp;";
+                        onlyFileOpener.Filter = "Images |*.tif;*.tiff;*.gif;*.jpg;*.jpeg;*.png;*.bmp;";
                         if (DialogResult.OK == onlyFileOpener.ShowDialog())
                         {
                             // The extension is computed here but not used afterwards. LastIndexOf
