@@ -685,6 +685,7 @@ namespace GARLADOR
                 Image img = Image.FromFile(this.PicScanedPicture.Tag.ToString().Trim());
                 // Drawn at the page origin at the image's own size, with no scaling to the page.
                 e.Graphics.DrawImage(img, 0, 0);
+                img.Dispose();
             }
             catch (Exception ex)
             {
