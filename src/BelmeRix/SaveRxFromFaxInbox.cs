@@ -642,6 +642,7 @@ namespace BelmeRix
           e.Graphics.DrawImage(fromFile, 10, 10, 830, fromFile.Height);
         else
           e.Graphics.DrawImage(fromFile, 10, 10);
+        fromFile.Dispose();
         // Asks for another page until i reaches the frame count that SetFaxImage read. A 3-page
         // fax makes three calls, and the third sets this to false.
         e.HasMorePages = this.i < this.pageCount;
@@ -659,8 +660,8 @@ namespace BelmeRix
 
     /// <summary>
     /// Warns when the fax record already shows a print date or a printing user, and stops if the
-    /// user answers No. After that it prints every page and stamps PrintOn and PrintBy with today's
-    /// date and the logged-in user.
+    /// user answers No. After that, once the print dialog is confirmed, it prints every page and
+    /// stamps PrintOn and PrintBy with today's date and the logged-in user.
     /// </summary>
     private void btnPrint_Click(object sender, EventArgs e)
     {
@@ -696,10 +697,10 @@ namespace BelmeRix
           // The page counter is shared with PrintImage, so it must go back to 0 or the next print
           // job would start past the last page.
           this.i = 0;
-        }
-        if (faxIdList != "")
-        {
-          DB.GetData("update Rx_FaxReceived set PrintOn='" + GlobalVariables.CurrentDate.ToString("MM/dd/yyyy") + "', PrintBy='" + GlobalVariables.UserRID + "' where recordid=" + faxIdList);
+          if (faxIdList != "")
+          {
+            DB.GetData("update Rx_FaxReceived set PrintOn='" + GlobalVariables.CurrentDate.ToString("MM/dd/yyyy") + "', PrintBy='" + GlobalVariables.UserRID + "' where recordid=" + faxIdList);
+          }
         }
       }
       catch (Exception ex)
@@ -1106,7 +1107,7 @@ namespace BelmeRix
           ClsGeneral.BackGroundPopup((Form) verifyCredential);
           if (verifyCredential.resp)
           {
-            this.openFileDialog1.Filter = "Image |*.tiff;*.tiff;*.gif;*.jpg;*.jpeg;*.png;,*.bmp;";
+            this.openFileDialog1.Filter = "Image |*.tif;*.tiff;*.gif;*.jpg;*.jpeg;*.png;*.bmp;";
             if (this.openFileDialog1.ShowDialog() == DialogResult.OK)
             {
               using (ForwardEmailFax forwardEmailFax = new ForwardEmailFax())
@@ -1153,6 +1154,7 @@ namespace BelmeRix
               Image image = Image.FromFile(this.FaxPath);
               forwardEmailFax.strImagePath = this.FaxPath;
               forwardEmailFax.pictureBox1.Image = image.GetThumbnailImage(100, 120, (Image.GetThumbnailImageAbort) null, IntPtr.Zero);
+              image.Dispose();
               ClsGeneral.MDIFormSetting((Form) forwardEmailFax);
               forwardEmailFax.FormBorderStyle = FormBorderStyle.None;
               ClsGeneral.BackGroundPopup((Form) forwardEmailFax);

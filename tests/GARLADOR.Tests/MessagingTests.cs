@@ -439,20 +439,29 @@ namespace GARLADOR.Tests
             ProcessRx window = new ProcessRx(0);
             window.ProcessRx_Load_Once();
             window.Show();
-            using (window)
-            using (System.Windows.Forms.Timer printDialog = new System.Windows.Forms.Timer { Interval = 200 })
+            // the print dialogs confirmed with a printer picked
+            HarmonyLib.Harmony harmony = new HarmonyLib.Harmony("GARLADOR.Tests.FaxPrinter");
+            harmony.Patch(typeof(CommonDialog).GetMethod("ShowDialog", Type.EmptyTypes), new HarmonyLib.HarmonyMethod(typeof(ReportsTests), "PicksTheSlipPrinter"));
+            harmony.Patch(HarmonyLib.AccessTools.Method("System.Drawing.Printing.PrintingServicesUnix:LoadPrinterSettings"), new HarmonyLib.HarmonyMethod(typeof(ReportsTests), "NoPrintSystem"));
+            harmony.Patch(typeof(System.Drawing.Printing.PrintDocument).GetMethod("Print"), new HarmonyLib.HarmonyMethod(typeof(ReportsTests), "SlipPrinted"));
+            try
             {
-                printDialog.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
-                printDialog.Start();
-                BelmeRix.Reports.FaxReport report = new BelmeRix.Reports.FaxReport();
-                window.LoadForm(report);
-                Field<DataGridView>(report, "dgvInbox").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordID"].Value.ToString() == fax.ToString()).Cells["Select"].Value = true;
-                Click(report, "btnLinkRx_Click");
-                Panel container = Field<Panel>(window, "panel___Container");
-                BelmeRix.SaveRxFromFaxInbox linked = container.Controls.OfType<BelmeRix.SaveRxFromFaxInbox>().Single();
-                Click(linked, "btnPrint_Click");
-                Click(linked, "btnPreview_Click");
-                Click(container.Controls.Cast<Control>().Single(c => c.GetType().Name == "ImageViewer"), "btnPrint_Click");
+                using (window)
+                {
+                    BelmeRix.Reports.FaxReport report = new BelmeRix.Reports.FaxReport();
+                    window.LoadForm(report);
+                    Field<DataGridView>(report, "dgvInbox").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordID"].Value.ToString() == fax.ToString()).Cells["Select"].Value = true;
+                    Click(report, "btnLinkRx_Click");
+                    Panel container = Field<Panel>(window, "panel___Container");
+                    BelmeRix.SaveRxFromFaxInbox linked = container.Controls.OfType<BelmeRix.SaveRxFromFaxInbox>().Single();
+                    Click(linked, "btnPrint_Click");
+                    Click(linked, "btnPreview_Click");
+                    Click(container.Controls.Cast<Control>().Single(c => c.GetType().Name == "ImageViewer"), "btnPrint_Click");
+                }
+            }
+            finally
+            {
+                harmony.UnpatchAll(harmony.Id);
             }
             Assert.Equal(new[] { "Fax already printed on " + DateTime.Now.ToString("MM/dd/yyyy") + " ..!!\r\n\r\nprint by admin ..!!\r\n\r\n Do you want to continue?" }, Messages);
         }
