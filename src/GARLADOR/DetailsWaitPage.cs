@@ -289,9 +289,9 @@ namespace GARLADOR
                 }
                 // Resetting here starts the timeout window after the relay process has finished.
                 StartTime = DateTime.Now;
-                // The loop spins without sleeping until the shared response is non-empty; an empty
-                // relay reply keeps it spinning until the timer closes the form.
-                while (true)
+                // The loop waits until the shared response is non-empty; on an empty relay reply
+                // it ends when the timer closes the form.
+                while (!IsCloseAllowed)
                 {
                     if (TransType == "CBP")
                     {
@@ -309,6 +309,7 @@ namespace GARLADOR
                         IsCloseAllowed = true;
                         break;
                     }
+                    System.Threading.Thread.Sleep(100);
                 }
                 IsCloseAllowed = true;
             }
