@@ -570,5 +570,33 @@ namespace GARLADOR.Tests
             Assert.Equal("SWAPTWO 610202", reopened);
             Assert.Equal("Patient Plan update successfully.", Messages.Last());
         }
+
+        /// <summary>
+        /// The MAR timing of an Rx from the profile in text format, Morning and Evening ticked
+        /// (Noon and Bed Time not), daily, one each: the timings are saved each in its own slot,
+        /// Evening in the third (it was saved in Noon's, the slots of Noon and Bed Time left out).
+        /// </summary>
+        [Fact]
+        public void MarTextTimingsAreSavedInTheirSlots()
+        {
+            int patientId = Scalar("insert into rx_patient (PName, FName, LName, DOB, Status) values ('TEXTTIMER, TOM', 'TOM', 'TEXTTIMER', '07/08/1950', 1); select convert(int, scope_identity())");
+            string rx = NewRx(patientId, "FUROSEMIDE 20 MG TABLET", DateTime.Today).ToString();
+
+            using (profile form = OpenProfile("TEXTTIMER"))
+            {
+                AdminTests.WithDialog<Rx_AddInfo>(d =>
+                {
+                    Field<CheckBox>(d, "chkTextFormat").Checked = true;
+                    Field<CheckBox>(d, "chkMorning").Checked = true;
+                    Field<CheckBox>(d, "chkEvening").Checked = true;
+                    Set(d, "txtQty1", "1");
+                    Set(d, "txtQty3", "1");
+                    Field<CheckBox>(d, "chkDaily1").Checked = true;
+                    Field<CheckBox>(d, "chkDaily3").Checked = true;
+                    Click(d, "button4_Click");
+                }, () => typeof(profile).GetMethod("DisplayMARTiming", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { rx }));
+            }
+            Assert.Equal("06:00 AM,,06:00 PM,,,", DB.GetData("select Timings from rx_process where recordid = " + rx).Rows[0][0]);
+        }
     }
 }
