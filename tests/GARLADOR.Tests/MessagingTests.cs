@@ -687,6 +687,62 @@ namespace GARLADOR.Tests
             }
             Assert.Equal(new[] { "Invalid Gap in Rx#" }, Messages);
         }
+
+        /// <summary>
+        /// A fax of the inbox opened in the full viewer from its Link Rx screen, Print with the
+        /// print dialog cancelled: the fax is not marked printed, and the next Print gives no
+        /// warning that it was.
+        /// </summary>
+        [Fact]
+        public void FaxWhosePrintIsCancelledIsNotMarkedPrinted()
+        {
+            string root = Path.Combine(MessagingStandIns.Folder, "Cancelled");
+            Directory.CreateDirectory(Path.Combine(root, "FAX", "IncomingFax"));
+            using (Bitmap page = new Bitmap(170, 220))
+            {
+                page.Save(Path.Combine(root, "FAX", "IncomingFax", "fax5503.png"), System.Drawing.Imaging.ImageFormat.Png);
+            }
+            GlobalVariables.BarcodededRxPath = root;
+            long fax = Insert("insert into Rx_FaxReceived (FileName, ReceivedDate, SenderName, SenderFaxNumber, NoOfPages, IsDelete, IsProcessed) values ('fax5503.png', @Now, 'DR CANCEL', '5125550199', 1, 0, 0)", "@Now", DateTime.Now);
+            GlobalVariables.UserRID = DB.GetData("select RecordID from rx_user where UserID = 'admin'").Rows[0][0].ToString();
+            GlobalVariables.CurrentDate = DateTime.Now.Date;
+
+            ProcessRx window = new ProcessRx(0);
+            window.ProcessRx_Load_Once();
+            window.Show();
+            HarmonyLib.Harmony harmony = new HarmonyLib.Harmony("GARLADOR.Tests.FaxPrintCancelled");
+            harmony.Patch(typeof(CommonDialog).GetMethod("ShowDialog", Type.EmptyTypes), new HarmonyLib.HarmonyMethod(typeof(MessagingTests), "CancelsThePrintDialog"));
+            try
+            {
+                using (window)
+                {
+                    BelmeRix.Reports.FaxReport report = new BelmeRix.Reports.FaxReport();
+                    window.LoadForm(report);
+                    Field<DataGridView>(report, "dgvInbox").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordID"].Value.ToString() == fax.ToString()).Cells["Select"].Value = true;
+                    Click(report, "btnLinkRx_Click");
+                    Panel container = Field<Panel>(window, "panel___Container");
+                    Click(container.Controls.OfType<BelmeRix.SaveRxFromFaxInbox>().Single(), "btnPreview_Click");
+                    Control viewer = container.Controls.Cast<Control>().Single(c => c.GetType().Name == "ImageViewer");
+                    Click(viewer, "btnPrint_Click");
+                    Click(viewer, "btnPrint_Click");
+                }
+            }
+            finally
+            {
+                harmony.UnpatchAll(harmony.Id);
+            }
+            Assert.Equal("", DB.GetData("select isnull(PrintOn, '') from Rx_FaxReceived where recordid = " + fax).Rows[0][0].ToString());
+            Assert.Empty(Messages);
+        }
+
+        /// <summary>Stands in for the user cancelling a print dialog.</summary>
+        static bool CancelsThePrintDialog(CommonDialog __instance, ref DialogResult __result)
+        {
+            if (!(__instance is PrintDialog))
+                return true;
+            __result = DialogResult.Cancel;
+            return false;
+        }
     }
     /// <summary>The ezMAR registration of a new pharmacy on the central services, with its mail.</summary>
     [Collection("Database")]
