@@ -687,9 +687,8 @@ namespace BelmeRix.RxTransmit
                         ss = ss + "<td>" + arrstr[p].ToString() + "</td>"; CurrentcolIndex++;
                     }
 
-                    // Wraps the cells gathered so far when a row is full, so earlier rows are
-                    // wrapped again as the loop goes on.
-                    if (CurrentcolIndex > RowBreakpoint) { ss = "<tr>" + ss + "</tr>"; CurrentcolIndex = 1; }
+                    // A full row is closed and added to the rows.
+                    if (CurrentcolIndex > RowBreakpoint) { rows = rows + "<tr>" + ss + "</tr>"; ss = ""; CurrentcolIndex = 1; }
                 }
                 if (CurrentcolIndex >= 2)
                 {
