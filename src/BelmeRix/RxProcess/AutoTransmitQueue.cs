@@ -523,7 +523,7 @@ namespace BelmeRix.RxProcess
                         string Rxid = dgvRefillStatus["RxId", i].Value.ToString();
                         if ((bool)dgvRefillStatus["Select", i].FormattedValue)
                         {
-                            GARLADOR.BLL.DB.GetData("Update Rx_AutoTransmitQueue set ToBeProcessedDate = '" + dtpUpdateDate.Value.ToString() + "' where RxId = '" + Rxid + "'");
+                            GARLADOR.BLL.DB.GetData("Update Rx_AutoTransmitQueue set ToBeProcessedDate = '" + dtpUpdateDate.Value.ToString("yyyyMMdd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "' where RxId = '" + Rxid + "'");
                             ch = true;
                         }
                     }
