@@ -414,7 +414,7 @@ namespace GARLADOR
                     // The insert and SCOPE_IDENTITY run as one batch, so the returned RecID is the
                     // key of this row. It is used below to attach the reply to the same request.
                     // Quotes in user-sourced values are doubled to keep the literal intact.
-                    DataTable dtInsert = GARLADOR.BLL.DB.GetData("insert into Rx_ReconciliationClaims (TraceNo,PlanId,Request,Response,IsClaimAccepted,TransationType,CreatedDate,CreatedBy,AdjudicationDate) values ('" + TraceNo + "','" + (RecID ?? "").Replace("'", "''") + "','" + Request.Replace("'", "''") + "','','','" + (TransactionCode ?? "").Replace("'", "''") + "',getdate(),'" + (GlobalData.GlobalVariables.RPH_RecordID ?? "").Replace("'", "''") + "','" + dtpTransmitDate.Value.ToString() + "') ; select SCOPE_IDENTITY() as RecID");
+                    DataTable dtInsert = GARLADOR.BLL.DB.GetData("insert into Rx_ReconciliationClaims (TraceNo,PlanId,Request,Response,IsClaimAccepted,TransationType,CreatedDate,CreatedBy,AdjudicationDate) values ('" + TraceNo + "','" + (RecID ?? "").Replace("'", "''") + "','" + Request.Replace("'", "''") + "','','','" + (TransactionCode ?? "").Replace("'", "''") + "',getdate(),'" + (GlobalData.GlobalVariables.RPH_RecordID ?? "").Replace("'", "''") + "','" + dtpTransmitDate.Value.ToString("yyyyMMdd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "') ; select SCOPE_IDENTITY() as RecID");
                     if (!(dtInsert.Rows.Count > 0))
                     {
                         Validation.v.MsgBox("Error in Saving Request.");
