@@ -603,14 +603,14 @@ namespace GARLADOR
                 if (dts.Rows.Count > 0)
                 {
                     BLL.DB.GetData("update rx_AutoReportPrintSettings set EmailID='" + txtAutoEmail.Text.Replace("'", "").Trim() + "', Status='" + strISActive + "',ReportName='" + cmbAutoReport.Text.ToUpper().Trim().Replace("'", "''") + "', ComputerID='" + txtComputerID.Text.Trim().Replace("'", "''") + "', ComputerName='" + txtCompName.Text.Trim().Replace("'", "''") + "', DateRange='" + strDateRange.Trim() + "', " +
-                         "Frequency='" + cmbFrequency.SelectedIndex.ToString().Trim() + "', PrintTime='" + dtpPrintAfterTime.Value.ToString().Trim() + "', " +
+                         "Frequency='" + cmbFrequency.SelectedIndex.ToString().Trim() + "', PrintTime='" + dtpPrintAfterTime.Value.ToString("yyyyMMdd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture).Trim() + "', " +
                            "PrintMode='" + cmbPrintMode.SelectedIndex.ToString().Trim() + "'  where ReportID='" + cmbAutoReport.SelectedIndex.ToString().Trim() + "'");
                 }
                 else
                 {
                     BLL.DB.GetData("insert into rx_AutoReportPrintSettings(ReportID,ReportName,ComputerID,ComputerName,DateRange,Frequency,PrintTime,PrintMode,Status,EmailID) "
                         + " values('" + cmbAutoReport.SelectedIndex.ToString().Trim() + "','" + cmbAutoReport.Text.ToUpper().Trim().Replace("'", "''") + "','" + txtComputerID.Text.Trim().Replace("'", "''") + "','" + txtCompName.Text.Trim().Replace("'", "''") + "','" + strDateRange.Trim() + "','" +
-                        cmbFrequency.SelectedIndex.ToString().Trim() + "','" + dtpPrintAfterTime.Value.ToString().Trim() + "','" +
+                        cmbFrequency.SelectedIndex.ToString().Trim() + "','" + dtpPrintAfterTime.Value.ToString("yyyyMMdd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture).Trim() + "','" +
                         cmbPrintMode.SelectedIndex.ToString().Trim() + "','" + strISActive + "','" + txtAutoEmail.Text.Replace("'", "").Trim() + "')");
                 }
                 cmbAutoReport.SelectedIndex = 0;
