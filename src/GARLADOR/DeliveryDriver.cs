@@ -23,6 +23,7 @@ namespace GARLADOR
         /// must belong to the record on screen.
         /// </summary>
         long iRecord = 0;
+        bool bSaved;
         private GARLADOR.BLL.DeliveryDriver objDriver = null;
         Control[] Allctrls;
         private NumericTextBox objNumericTextBox = null;
@@ -310,9 +311,10 @@ namespace GARLADOR
                 else
                 {
                     save();
-                    // The fields are cleared after every save attempt, even one that did not
-                    // succeed.
-                    blankfield();
+                    // The fields are cleared only when the save succeeded, so the entry stays
+                    // when the add or update did not.
+                    if (bSaved)
+                        blankfield();
                 }
             }
             catch (Exception ex)
@@ -334,10 +336,13 @@ namespace GARLADOR
                 else
                 {
                     save();
-                    blankfield();
-                    // The form closes after save() returns, whatever the result, because save()
-                    // reports errors itself and does not throw.
-                    this.Close();
+                    // The form closes only when the save succeeded; save() reports errors itself
+                    // and does not throw.
+                    if (bSaved)
+                    {
+                        blankfield();
+                        this.Close();
+                    }
                 }
             }
             catch (Exception ex)
@@ -556,6 +561,7 @@ namespace GARLADOR
         {
             try
             {
+                bSaved = false;
                 objDriver.DriverName = txtDriverName.Text;
                 objDriver.Address = txtAddress.Text;
                 objDriver.City = txtCity.Text;
@@ -583,6 +589,7 @@ namespace GARLADOR
                     if (strResult == GARLADOR.Utils.Result.Operation_Successfull.ToString())
                     {
                         Validation.v.MsgBox("Driver Detail Saved Successfully");
+                        bSaved = true;
                         txtDriverName.Focus();
                         blankfield();
                     }
@@ -595,6 +602,7 @@ namespace GARLADOR
                     if (strResult == GARLADOR.Utils.Result.Operation_Successfull.ToString())
                     {
                         Validation.v.MsgBox("Driver Detail Updated Successfully");
+                        bSaved = true;
                         // After an update the screen returns to the search list and refreshes it
                         // with the current search text.
                         this.btnAdd.BackColor = Color.Empty;
