@@ -1520,5 +1520,32 @@ namespace GARLADOR.Tests
                 Assert.Equal("No Record Found..!!", Messages[Messages.Count - 1]);
             }
         }
+
+        /// <summary>
+        /// File > Prescriber > Prescriber File: a physician assistant saved with his assistant
+        /// prescriber, opened from the list and saved with another city, is saved (any assistant
+        /// prescriber in the box was refused as invalid, so he could not be saved).
+        /// </summary>
+        [Fact]
+        public void PrescriberScreenSavesAPrescriberWithAnAssistantPrescriber()
+        {
+            long assistant = NewPrescriber("SUPERVISING,SAM");
+            long id = NewPrescriber("ASSISTED,ALMA");
+            DB.ExecuteQuery("update rx_prescriber set State = 2032, Profession_Code = 2452, AssPresciber = 'SUPERVISING,SAM', AssPresciberID = " + assistant + " where RecordID = " + id);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                AddNewPrescriber form = FromMenu<AddNewPrescriber>(window, "prescriberFileToolStripMenuItem_Click");
+                Click(form, "btnDisplay_Click");
+                Click(form, "btnDispayAll_Click");
+                DataGridView list = Field<DataGridView>(form, "dgvList");
+                Call(form, "dgvList_CellDoubleClick", list, new DataGridViewCellEventArgs(1, list.Rows.Cast<DataGridViewRow>().First(r => r.Cells["RecordId"].Value.ToString() == id.ToString()).Index));
+                Set(form, "txtCity", "TROY");
+                Click(form, "btnSave_Click_1");
+            }
+            Assert.DoesNotContain("Invalid Assistent Prescriber..!!", Messages);
+            DataRow saved = DB.GetData("select City, AssPresciberID from RX_prescriber where RecordID = " + id).Rows[0];
+            Assert.Equal("TROY|" + assistant, saved["City"] + "|" + saved["AssPresciberID"]);
+        }
+
     }
 }
