@@ -1547,5 +1547,28 @@ namespace GARLADOR.Tests
             Assert.Equal("TROY|" + assistant, saved["City"] + "|" + saved["AssPresciberID"]);
         }
 
+        /// <summary>
+        /// File > Prescriber > Prescriber File: Page Down on a list that finds one prescriber
+        /// leaves him at the top (it set the top row past the last one, which Windows refuses
+        /// with an error that nothing caught).
+        /// </summary>
+        [Fact]
+        public void PrescriberScreenPageDownOnAListOfOneKeepsItsRow()
+        {
+            long id = NewPrescriber("ONLYONE,OSCAR");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                AddNewPrescriber form = FromMenu<AddNewPrescriber>(window, "prescriberFileToolStripMenuItem_Click");
+                Click(form, "btnDisplay_Click");
+                Pick(Field<GARLADOR.Controls.SearchCombo>(form, "txtSearchPres"), id, "ONLYONE,OSCAR");
+                Click(form, "btnsearchiconSearch_Click");
+                DataGridView list = Field<DataGridView>(form, "dgvList");
+                Assert.Equal(1, list.Rows.Count);
+                list.Focus();
+                Message down = Message.Create(list.Handle, 0x0100, (IntPtr)(int)Keys.Next, IntPtr.Zero);
+                Assert.True((bool)typeof(Control).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { down, Keys.Next }));
+                Assert.Equal(0, list.FirstDisplayedScrollingRowIndex);
+            }
+        }
     }
 }
