@@ -86,10 +86,10 @@ namespace BelmeRix.AccountReceivables
             cmbNursingHome.SelectedIndex = 0;
             this.chkOption.Checked = true;
             this.chkOption_CheckedChanged(sender, e);
-            // Opens on the previous calendar month. AddMonths(-1) keeps the day of the month, and
-            // subtracting (Day - 1) days then lands on the 1st. For example, on the 15th it goes
-            // back to the 15th of the previous month, then back 14 days to the 1st.
-            this.dtpFrom.Value = GlobalVariables.CurrentDate.AddMonths(-1).AddDays(-GlobalVariables.CurrentDate.Day + 1);
+            // Opens on the previous calendar month. Subtracting (Day - 1) days lands on the 1st,
+            // and AddMonths(-1) then goes to the 1st of the previous month. For example, on the 15th
+            // it goes back 14 days to the 1st, then back one month.
+            this.dtpFrom.Value = GlobalVariables.CurrentDate.AddDays(-GlobalVariables.CurrentDate.Day + 1).AddMonths(-1);
             // Subtracting Day days from the current date gives the last day of the previous month.
             // For example, on the 15th it goes back 15 days, landing on the final day of the month
             // before.
