@@ -598,5 +598,44 @@ namespace GARLADOR.Tests
             }
             Assert.Equal("06:00 AM,,06:00 PM,,,", DB.GetData("select Timings from rx_process where recordid = " + rx).Rows[0][0]);
         }
+
+        /// <summary>
+        /// Rx Profile > Print Profile of a patient allergic to penicillin, printed, then printed
+        /// again after a name of no patient was typed into the patient box: the report still gives
+        /// the listed patient's allergy (it gave "PENICILLI", the text kept from the first print
+        /// and cut by one letter).
+        /// </summary>
+        [Fact]
+        public void PrintProfileAgainWithThePatientBoxEmptiedKeepsTheAllergy()
+        {
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            int patientId = Scalar("insert into rx_patient (PName, FName, LName, DOB, Gender, Status) values ('ALLERGIC, AL', 'AL', 'ALLERGIC', '02/03/1961', 0, 1); select convert(int, scope_identity())");
+            Scalar("insert into Rx_PatientAlergyMaster (alergytext, alergytype, patientid) values ('PENICILLIN', 1, @P); select count(*) from Rx_PatientAlergyMaster", "@P", patientId);
+            NewRx(patientId, "AMOXICILLIN 500 MG CAPSULE", DateTime.Today);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuPrintProfile_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single();
+                GARLADOR.Controls.SearchCombo box = Field<GARLADOR.Controls.SearchCombo>(form, "txtPName");
+                box.locktextchange = true;
+                box.TextBox1.Text = "ALLERGIC,AL";
+                box.locktextchange = false;
+                box.Tag = patientId.ToString();
+                Click(form, "btnGenReport_Click");
+                Click(form, "btnSelectAll_Click");
+                string[] printed = new string[2];
+                for (int i = 0; i < 2; i++)
+                {
+                    AdminTests.WithDialog<Form>(d => d.Close(), () => Click(form, "btnPrintLog_Click"));
+                    printed[i] = Field<Reportview>(form, "objReportview").Rpt.Controls.OfType<TextBox>().Single().Text;
+                    box.TextBox1.Text = "NOSUCHPATIENT";
+                    Application.DoEvents();
+                    box.Tag = "";
+                }
+                Assert.All(printed, shown => Assert.Matches(@"Alergy\s*: PENICILLIN\b", shown));
+            }
+        }
     }
 }
