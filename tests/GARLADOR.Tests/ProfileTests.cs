@@ -637,5 +637,58 @@ namespace GARLADOR.Tests
                 Assert.All(printed, shown => Assert.Matches(@"Alergy\s*: PENICILLIN\b", shown));
             }
         }
+
+        /// <summary>
+        /// The refill history of an inactive Rx filled twice (a right-click on its Rx# in Display
+        /// Profile): a click on the empty status cell of the earlier fill does nothing; it asked
+        /// for a reason and made the Rx active again.
+        /// </summary>
+        [Fact]
+        public void HistoryClickOnAnEmptyStatusCellLeavesTheRxInactive()
+        {
+            int patientId = Scalar("insert into rx_patient (PName, FName, LName, DOB, Gender, Status) values ('LAPSED, LEE', 'LEE', 'LAPSED', '07/08/1958', 0, 1); select convert(int, scope_identity())");
+            int rx = NewRx(patientId, "WARFARIN 2 MG TABLET", DateTime.Today.AddDays(-40), false);
+            Scalar("insert into rx_process (patientid, drugid, prescriberid, parentrxid, RxPrintID, rxsearchid, fill_date, QtyFilled, days, RxTotal, Copay, rxstatus, Dispense_Status, status) " +
+                "select patientid, drugid, prescriberid, parentrxid, RxPrintID, rxsearchid, dateadd(day, 30, fill_date), QtyFilled, days, RxTotal, Copay, rxstatus, Dispense_Status, status from rx_process where recordid = @R; select count(*) from rx_process", "@R", rx);
+            bool asked = false;
+            LoadPatients();
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuDisplayProfile_Click");
+                profile form = Field<Panel>(window, "panel___Container").Controls.OfType<profile>().Single();
+                GARLADOR.Controls.SearchCombo box = Field<GARLADOR.Controls.SearchCombo>(form, "txtPName");
+                box.TextBox1.Text = "LAPSED";
+                Application.DoEvents();
+                Field<DataGridView>(form, "DGVPName").Rows[0].Selected = true;
+                typeof(GARLADOR.Controls.SearchCombo).GetMethod("TextBox1_KeyPress_1", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(box, new object[] { box.TextBox1, new KeyPressEventArgs('\r') });
+                Click(form, "btnSearch_Click");
+                DataGridView grid = Field<DataGridView>(form, "dgvPatient");
+                System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns["RxPrintID"].Index, 0, false);
+                AdminTests.WithDialog<ProfileHistory>(h =>
+                {
+                    using (Timer user = new Timer { Interval = 200 })
+                    {
+                        user.Tick += (s, e) =>
+                        {
+                            Rx_Reason reason = Application.OpenForms.OfType<Rx_Reason>().FirstOrDefault(f => f.Visible && f.Modal);
+                            if (reason == null)
+                                return;
+                            user.Stop();
+                            asked = true;
+                            Click(reason, "btnOK_Click");
+                        };
+                        user.Start();
+                        ClickCell(Field<DataGridView>(h, "dgvRefills"), "Status", 1);
+                    }
+                    h.Close();
+                }, () => typeof(profile).GetMethod("dgvPatient_MouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { grid, new MouseEventArgs(MouseButtons.Right, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0) }));
+            }
+            Assert.Equal(0, Scalar("select count(*) from rx_process where parentrxid = @R and isnull(status, 1) <> 0", "@R", rx));
+            Assert.False(asked);
+        }
     }
 }
