@@ -48,13 +48,13 @@ namespace GARLADOR
                 else
                 {
                     InitializeComponent();
-                    // Formatting to a date string and parsing it back drops the time of day, so
+                    // Taking the Date property drops the time of day, so
                     // the range starts at midnight. The From date is one month before
                     // GlobalVariables.CurrentDate.
-                    dtpFromDate.Value = Convert.ToDateTime(GlobalVariables.CurrentDate.AddMonths(-1).ToString("MM/dd/yyyy"));
+                    dtpFromDate.Value = GlobalVariables.CurrentDate.AddMonths(-1).Date;
                     // The To date is the current date at midnight, so the default range covers one
                     // month ending today.
-                    dtpToDate.Value = Convert.ToDateTime(GlobalVariables.CurrentDate.ToString("MM/dd/yyyy"));
+                    dtpToDate.Value = GlobalVariables.CurrentDate.Date;
                     // BindPlans runs only on the authorized path, because it fills cmbPlan and
                     // that combo exists only after InitializeComponent.
                     BindPlans();
