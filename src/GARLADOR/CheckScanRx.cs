@@ -65,11 +65,11 @@ namespace GARLADOR
                     // Defaults to one month back, e.g. 15 March gives 15 February. AddMonths
                     // clamps, so 31 March gives the last day of February.
                     now = now.AddMonths(-1);
-                    // The round trip through a date-only string drops the time of day.
-                    dtpFrom.Value = Convert.ToDateTime(now.ToString("MM/dd/yyyy"));
+                    // Taking the Date property drops the time of day.
+                    dtpFrom.Value = now.Date;
                     Date dtpTo = this.dtpTo;
                     now = GlobalData.GlobalVariables.CurrentDate;
-                    dtpTo.Value = Convert.ToDateTime(now.ToString("MM/dd/yyyy"));
+                    dtpTo.Value = now.Date;
                 }
                 else
                 {
