@@ -30,12 +30,12 @@ namespace GARLADOR
                 else
                 {
                     InitializeComponent();
-                    // Formatting to a date string and parsing it back drops the time of day. From
+                    // Taking the Date property drops the time of day. From
                     // defaults to one month before the current date, so 15 March gives 15
                     // February. AddMonths clamps to the month end, so 31 March gives the last day
                     // of February.
-                    dtpFrom.Value = Convert.ToDateTime(GlobalVariables.CurrentDate.AddMonths(-1).ToString("MM/dd/yyyy"));
-                    dtpTo.Value = Convert.ToDateTime(GlobalVariables.CurrentDate.ToString("MM/dd/yyyy"));
+                    dtpFrom.Value = GlobalVariables.CurrentDate.AddMonths(-1).Date;
+                    dtpTo.Value = GlobalVariables.CurrentDate.Date;
                 }
             }
             catch (Exception ex)
