@@ -32,12 +32,10 @@ namespace GARLADOR
                 else
                 {
                     InitializeComponent();
-                    // The date is sent through an "MM/dd/yyyy" string to drop the time part, so
-                    // both pickers start at midnight of the current date. The parse back uses the
-                    // current culture, so it can fail or swap day and month where that culture is
-                    // not month-first.
-                    dtpFrom.Value = Convert.ToDateTime(GlobalVariables.CurrentDate.ToString("MM/dd/yyyy"));
-                    dtpTo.Value = Convert.ToDateTime(GlobalVariables.CurrentDate.ToString("MM/dd/yyyy"));
+                    // Taking the Date property drops the time part, so
+                    // both pickers start at midnight of the current date.
+                    dtpFrom.Value = GlobalVariables.CurrentDate.Date;
+                    dtpTo.Value = GlobalVariables.CurrentDate.Date;
                     BindUsers();BindPlans();
                 }
             }
