@@ -33,11 +33,11 @@ namespace GARLADOR
                 else
                 {
                     InitializeComponent();
-                    // Round-tripping through an "MM/dd/yyyy" string drops the time of day, so the
+                    // Taking the Date property drops the time of day, so the
                     // range starts at midnight one month back, e.g. current date Mar 15 gives Feb
                     // 15 to Mar 15.
-                    dtpFrom.Value = Convert.ToDateTime(GlobalData.GlobalVariables.CurrentDate.AddMonths(-1).ToString("MM/dd/yyyy"));
-                    dtpTo.Value = Convert.ToDateTime(GlobalData.GlobalVariables.CurrentDate.ToString("MM/dd/yyyy"));
+                    dtpFrom.Value = GlobalData.GlobalVariables.CurrentDate.AddMonths(-1).Date;
+                    dtpTo.Value = GlobalData.GlobalVariables.CurrentDate.Date;
                 }
             }
             catch (Exception ex)
