@@ -55,11 +55,11 @@ namespace GARLADOR
                     return;
                 }
                 InitializeComponent();
-                // The round trip through an "MM/dd/yyyy" string drops the time part, so the range
+                // Taking the Date property drops the time part, so the range
                 // starts at midnight one month before the current date. For example, a current
                 // date of 15 March gives a From date of 15 February 00:00.
-                dtpFrom.Value = Convert.ToDateTime(GlobalData.GlobalVariables.CurrentDate.AddMonths(-1).ToString("MM/dd/yyyy"));
-                dtpTo.Value = Convert.ToDateTime(GlobalData.GlobalVariables.CurrentDate.ToString("MM/dd/yyyy"));
+                dtpFrom.Value = GlobalData.GlobalVariables.CurrentDate.AddMonths(-1).Date;
+                dtpTo.Value = GlobalData.GlobalVariables.CurrentDate.Date;
 
             }
             catch (System.Exception err)
