@@ -73,10 +73,10 @@ namespace GARLADOR
                 else
                 {
                     InitializeComponent();
-                    // Formatting to MM/dd/yyyy and parsing back drops the time part. The default
+                    // Taking the Date property drops the time part. The default
                     // range is one month back up to the current date.
-                    dtpFrom.Value = Convert.ToDateTime( GlobalData.GlobalVariables.CurrentDate.AddMonths(-1).ToString("MM/dd/yyyy"));
-                    dtpTo.Value = Convert.ToDateTime(GlobalData.GlobalVariables.CurrentDate.ToString("MM/dd/yyyy"));
+                    dtpFrom.Value = GlobalData.GlobalVariables.CurrentDate.AddMonths(-1).Date;
+                    dtpTo.Value = GlobalData.GlobalVariables.CurrentDate.Date;
                 }
             }
             catch (Exception ex)
