@@ -243,11 +243,11 @@ namespace GARLADOR
 
                 InitializeComponent();
 
-                // Formatting to "MM/dd/yyyy" and parsing back strips the time part, so the default
+                // Taking the Date property strips the time part, so the default
                 // range runs from one month before the current date to the current date, both at
                 // midnight.
-                dtpFrom.Value = Convert.ToDateTime(GlobalData.GlobalVariables.CurrentDate.AddMonths(-1).ToString("MM/dd/yyyy"));
-                dtpTo.Value = Convert.ToDateTime(GlobalData.GlobalVariables.CurrentDate.ToString("MM/dd/yyyy"));
+                dtpFrom.Value = GlobalData.GlobalVariables.CurrentDate.AddMonths(-1).Date;
+                dtpTo.Value = GlobalData.GlobalVariables.CurrentDate.Date;
             }
             catch (Exception ex)
             {
