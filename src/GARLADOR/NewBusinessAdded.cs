@@ -36,10 +36,10 @@ namespace GARLADOR
                 {
                     InitializeComponent();
 
-                    // The dates are formatted to text and parsed back, which drops the time of
+                    // Taking the Date property drops the time of
                     // day. The default range is one calendar month ending on CurrentDate.
-                    dtpFrom.Value = Convert.ToDateTime(GlobalVariables.CurrentDate.AddMonths(-1).ToString("MM/dd/yyyy"));
-                    dtpTo.Value = Convert.ToDateTime(GlobalVariables.CurrentDate.ToString("MM/dd/yyyy"));
+                    dtpFrom.Value = GlobalVariables.CurrentDate.AddMonths(-1).Date;
+                    dtpTo.Value = GlobalVariables.CurrentDate.Date;
                 }
             }
             catch (Exception ex)
