@@ -23,10 +23,10 @@ namespace GARLADOR
                     return;
                 }
                 InitializeComponent();
-                // Formatting to a date string and parsing it back drops the time of day. For
+                // Taking the Date property drops the time of day. For
                 // example, a current date of 15 Mar 14:30 gives From = 15 Feb 00:00.
-                dtpFrom.Value = Convert.ToDateTime(GlobalData.GlobalVariables.CurrentDate.AddMonths(-1).ToString("MM/dd/yyyy"));
-                dtpTo.Value = Convert.ToDateTime(GlobalData.GlobalVariables.CurrentDate.ToString("MM/dd/yyyy"));
+                dtpFrom.Value = GlobalData.GlobalVariables.CurrentDate.AddMonths(-1).Date;
+                dtpTo.Value = GlobalData.GlobalVariables.CurrentDate.Date;
             }
             catch (Exception ex)
             {
