@@ -351,8 +351,8 @@ namespace GARLADOR
             else
             {
                 InitializeComponent();
-                dtpFrom.Value = Convert.ToDateTime(GlobalData.GlobalVariables.CurrentDate.AddMonths(-1).ToString("MM/dd/yyyy"));
-                dtpTo.Value = Convert.ToDateTime(GlobalData.GlobalVariables.CurrentDate.ToString("MM/dd/yyyy"));
+                dtpFrom.Value = GlobalData.GlobalVariables.CurrentDate.AddMonths(-1).Date;
+                dtpTo.Value = GlobalData.GlobalVariables.CurrentDate.Date;
                 
                 txtLTCName.Query = "select nursing_homename LTC,recordid,address1 as 'Address',phone as 'Phone' from RX_NursingHome where [status] != '2' and [status] != '0'";
                 txtLTCName.SearchingMember = "nursing_homename";
