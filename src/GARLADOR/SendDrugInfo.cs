@@ -54,8 +54,8 @@ namespace GARLADOR
                 else
                 {
                     InitializeComponent();
-                    dtpFrom.Value = Convert.ToDateTime((GlobalVariables.CurrentDate).AddMonths(-1).ToString("MM/dd/yyyy"));
-                    dtpTo.Value = Convert.ToDateTime(GlobalVariables.CurrentDate.ToString("MM/dd/yyyy"));
+                    dtpFrom.Value = (GlobalVariables.CurrentDate).AddMonths(-1).Date;
+                    dtpTo.Value = GlobalVariables.CurrentDate.Date;
                 }
             }
             catch (Exception ex)
