@@ -317,5 +317,63 @@ namespace GARLADOR.Tests
                 }
             }
         }
+
+        /// <summary>
+        /// Send PDMP set to upload by FTP with an upload directory (File > Settings > Rx
+        /// Processing), opened from the main window's menu under the program's message loop: the
+        /// report of the listed fill is put into that directory on the server, not its root.
+        /// </summary>
+        [Fact]
+        public void SendPdmpByFtpPutsTheReportIntoTheUploadDirectory()
+        {
+            int rxId = NewControlledRx("UPLOADDIR");
+            DateTime filled = Convert.ToDateTime(Rows("select fill_date from rx_process where recordid = @R", "@R", rxId).Rows[0][0]);
+            DataRow settings = Rows("select PMPFTPURL, FTPUserName, FTPPassword, PDMPUploadDir, PDMPAutomatically, PDMPUploadMethod from RX_PhrmRxProsessing").Rows[0];
+            string folder = NewFolder();
+            int[] ports;
+            using (System.Diagnostics.Process ftp = SqlServerFixture.StartStandIn("FtpServer", 1, p => p[0] + " \"" + folder + "pmp\" PMPUSER PMPPASS", "listening", out ports))
+            {
+                try
+                {
+                    Rows("update RX_PhrmRxProsessing set PMPFTPURL = @U, FTPUserName = 'PMPUSER', FTPPassword = 'PMPPASS', PDMPUploadDir = 'inbox', PDMPAutomatically = 1, PDMPUploadMethod = 'FTP'", "@U", "ftp://127.0.0.1:" + ports[0]);
+                    int tick = 0;
+                    ProcessRx window = new ProcessRx(0);
+                    window.ProcessRx_Load_Once();
+                    using (window)
+                    using (Timer user = new Timer { Interval = 300 })
+                    {
+                        user.Tick += (s, e) =>
+                        {
+                            Panel screens = (Panel)typeof(ProcessRx).GetField("panel___Container", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window);
+                            if (tick++ == 0)
+                            {
+                                window.GetType().GetMethod("pMPReportSendManuallyToolStripMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { null, EventArgs.Empty });
+                                GARLADOR.Reports.PMPSendManually send = screens.Controls.OfType<GARLADOR.Reports.PMPSendManually>().Single();
+                                Field<DateTimePicker>(send, "dtpFrom").Value = Field<DateTimePicker>(send, "dtpTo").Value = filled;
+                                Click(send, "btnViewRequest_Click");
+                                DataGridView list = Field<DataGridView>(send, "dgvSearch");
+                                foreach (DataGridViewRow row in list.Rows)
+                                    row.Cells["Select"].Value = row.Cells["Recordid"].Value.ToString() == rxId.ToString();
+                                Click(send, "btnReport_Click");
+                            }
+                            else
+                            {
+                                user.Stop();
+                                window.Close();
+                            }
+                        };
+                        user.Start();
+                        Application.Run(window);
+                    }
+                    Assert.Equal(new[] { Path.Combine(folder + "pmp", "inbox") }, Directory.GetFiles(folder + "pmp", "*", SearchOption.AllDirectories).Select(Path.GetDirectoryName).ToArray());
+                }
+                finally
+                {
+                    Rows("update RX_PhrmRxProsessing set PMPFTPURL = @U, FTPUserName = @N, FTPPassword = @P, PDMPUploadDir = @D, PDMPAutomatically = @A, PDMPUploadMethod = @M",
+                        "@U", settings["PMPFTPURL"], "@N", settings["FTPUserName"], "@P", settings["FTPPassword"], "@D", settings["PDMPUploadDir"], "@A", settings["PDMPAutomatically"], "@M", settings["PDMPUploadMethod"]);
+                    ftp.Kill();
+                }
+            }
+        }
     }
 }
