@@ -625,15 +625,13 @@ namespace GARLADOR
 
                     if (dtnew.Rows.Count > 0)
                     {
-                        // For control class "2" or "3", the slot is nulled before the prompt. On
-                        // No the loop continues without advancing i. On Yes the slot stays null,
-                        // so any branch below that writes arrRx[i].RxRecordIDForEdit dereferences
-                        // null. The exception jumps to the catch and aborts the remaining IDs.
+                        // For control class "2" or "3", the user is asked first. On No the slot
+                        // is nulled and the loop continues without advancing i.
                         if (dtnew.Rows[0]["RxControlClass"].ToString().Trim() == "2" || dtnew.Rows[0]["RxControlClass"].ToString().Trim() == "3")
                         {
-                            arrRx[i] = null;
                             if (SystemValidation.v.MsgBoxWarningYesNo("Are You Sure to Refill \r\n\r\n Rx# " + dtnew.Rows[0]["RxPrintID"].ToString() + ", for Narcotic drug ..?") == DialogResult.No)
                             {
+                                arrRx[i] = null;
                                 continue;
                             }
                         }
@@ -745,8 +743,7 @@ namespace GARLADOR
                             {
                                 // With no remaining quantity (TotalQTYRem zero or negative), the
                                 // record is queued for manual handling in the Rx form instead of
-                                // being auto-refilled. A null slot (narcotic prompt answered Yes)
-                                // is skipped here without advancing i.
+                                // being auto-refilled.
                                 if (Convert.ToDecimal(dtrefill.Rows[0]["TotalQTYRem"].ToString()) <= 0)
                                 {
                                     if (arrRx.Length <= 0) continue;
@@ -789,14 +786,20 @@ namespace GARLADOR
                                 // value but does not use it.
                                 refill = Convert.ToInt32(dtnew.Rows[0]["RxRefillID"]) + 1;
                                 query = refill.ToString();
-                                RefillActions("autorefilrx", dtnew.Rows[0]["RxID"].ToString(), dtnew.Rows[0]["ParentRxid"].ToString(), ClsGeneral.AddStringToLeft(query.ToString(), 2, "0"), dtnew);
+                                if (RefillActions("autorefilrx", dtnew.Rows[0]["RxID"].ToString(), dtnew.Rows[0]["ParentRxid"].ToString(), ClsGeneral.AddStringToLeft(query.ToString(), 2, "0"), dtnew))
+                                {
+                                    // A refilled record needs no further editing, so its slot is
+                                    // nulled. Its print ID is added to the success list shown after
+                                    // the loop.
+                                    arrRx[i] = null;
 
-                                // A refilled record needs no further editing, so its slot is
-                                // nulled. Its print ID is added to the success list shown after
-                                // the loop.
-                                arrRx[i] = null;
-
-                                refillcancelmessage += dtnew.Rows[0]["rxprintid"].ToString() + "\r\n";
+                                    refillcancelmessage += dtnew.Rows[0]["rxprintid"].ToString() + "\r\n";
+                                }
+                                else
+                                {
+                                    arrRx[i].RxRecordIDForEdit = s;
+                                    i += 1;
+                                }
                             }
                         }
                     }
