@@ -1052,9 +1052,9 @@ namespace GARLADOR
                         DateTime dueDate;
                         if (dT.Rows[0]["RxControlClass"].ToString().Trim() == "2" || dT.Rows[0]["RxControlClass"].ToString().Trim() == "3")
                         {
-                            arrRx[i] = null;
                             if (Validation.v.MsgBoxWarningYesNo("Are You Sure to Refill \r\n\r\n Rx# " + dT.Rows[0]["RxPrintID"].ToString() + ", for Narcotic drug ..?") == System.Windows.Forms.DialogResult.No)
                             {
+                                arrRx[i] = null;
                                 continue;
                             }
 
@@ -1171,9 +1171,16 @@ namespace GARLADOR
 
                             refills = Convert.ToInt32(dT.Rows[0]["RxRefillID"]) + 1;
                             string refillIDTT = refills.ToString();
-                            RefillActions("autorefilrx", dT.Rows[0]["RxID"].ToString(), dT.Rows[0]["ParentRxid"].ToString(), ClsGeneral.AddStringToLeft(refillIDTT.ToString(), 2, "0"), dT);
-                            arrRx[i] = null;
-                            autorefilRxId += dT.Rows[0]["rxprintid"].ToString() + "\r\n";
+                            if (RefillActions("autorefilrx", dT.Rows[0]["RxID"].ToString(), dT.Rows[0]["ParentRxid"].ToString(), ClsGeneral.AddStringToLeft(refillIDTT.ToString(), 2, "0"), dT))
+                            {
+                                arrRx[i] = null;
+                                autorefilRxId += dT.Rows[0]["rxprintid"].ToString() + "\r\n";
+                            }
+                            else
+                            {
+                                arrRx[i].RxRecordIDForEdit = str;
+                                i = i + 1;
+                            }
                         }
 
                     }
