@@ -1040,6 +1040,7 @@ namespace GARLADOR
                 {
                     this.Close();
                     Validation.v.MsgBox("Setting for Claim Transmission are found Invalid..!!\r\nPlease ask for your administrator help..!!");
+                    return;
                 }
                 String type = "";
                 // The code is taken from the combo's index, not its text, so the order of the four
