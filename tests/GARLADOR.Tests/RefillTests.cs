@@ -537,5 +537,33 @@ namespace GARLADOR.Tests
             }
             Assert.Equal(new[] { group + "-1", group + "-2" }, DB.GetData(new SqlCommand("select RxPrintID from rx_process where parentrxid = " + rxId + " order by recordid")).Rows.Cast<DataRow>().Select(r => r[0].ToString()));
         }
+
+        /// <summary>
+        /// Refill's Q Refill of a narcotic (class 2) Rx whose claim was rejected, the narcotic
+        /// question answered Yes: the Rx opens on the Rx screen to be refilled there.
+        /// </summary>
+        [Fact]
+        public void QRefillOfANarcoticRxToBeRefilledOnTheRxScreenOpensIt()
+        {
+            int rxId = NewRx("QNARC, NINA", 2, false, DateTime.Today.AddDays(-40));
+            DB.GetData(new SqlCommand("update rx_drug set Control_Class = '2' where recordid = (select drugid from rx_process where recordid = " + rxId + "); update rx_process set rxstatus = 4 where recordid = " + rxId));
+            string group = DB.GetData(new SqlCommand("select rxgroupid from rx_process where recordid = " + rxId)).Rows[0][0].ToString();
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "refillToolStripMenuItem_Click");
+                Refills form = Field<Panel>(window, "panel___Container").Controls.OfType<Refills>().Single();
+                Field<CheckBox>(form, "chkSearchByRxID").Checked = false;
+                SearchCombo box = Field<SearchCombo>(form, "txtPName");
+                box.TextBox1.Text = "QNARC, NINA";
+                box.Tag = Scalar("select patientid from rx_process where recordid = @Rx", "@Rx", rxId).ToString();
+                Click(form, "btnSearch_Click");
+                Field<DataGridView>(form, "dgvPatient").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordID"].Value.ToString() == rxId.ToString()).Cells["Select"].Value = true;
+                Click(form, "btnQuickRefill_Click");
+                Assert.Contains(Messages, m => m.Contains("for Narcotic drug"));
+                Assert.Equal(group + "-REFILL", Field<TextBox>(window, "txtRxNo").Text);
+            }
+        }
     }
 }
