@@ -565,5 +565,45 @@ namespace GARLADOR.Tests
                 Assert.Equal(group + "-REFILL", Field<TextBox>(window, "txtRxNo").Text);
             }
         }
+
+        /// <summary>
+        /// Batch Refill: a one-time refill set for tomorrow, the Rx then refilled with Batch Refill
+        /// and the one-time refill set again for the day after, the override answered Yes: the Rx
+        /// is set to be refilled on that day.
+        /// </summary>
+        [Fact]
+        public void OneTimeRefillSetAgainAfterABatchRefillMovesToTheNewDay()
+        {
+            int rxId = NewRx("ONCE, OLGA", 3, false, DateTime.Today.AddDays(-40));
+            string group = DB.GetData(new SqlCommand("select rxgroupid from rx_process where recordid = " + rxId)).Rows[0][0].ToString();
+            GlobalVariables.UserRID = Scalar("select RecordID from rx_user where UserID = 'admin'").ToString();
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "batchRefillToolStripMenuItem_Click");
+                ListMaintainRx batch = Field<Panel>(window, "panel___Container").Controls.OfType<ListMaintainRx>().Single();
+                Field<DateTimePicker>(batch, "dtpFrom").Value = DateTime.Today.AddDays(-60);
+                Field<CheckBox>(batch, "chkOneTimeRefill").Checked = true;
+                foreach (int days in new[] { 1, 0, 2 })
+                {
+                    Click(batch, "btnGenerateReport_Click");
+                    Field<DataGridView>(batch, "dgvNonPaid").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["rxgroupid"].Value.ToString() == group).Cells["select"].Value = true;
+                    if (days == 0)
+                    {
+                        Click(batch, "btnSendTOBatchRefill_Click");
+                        DateTime end = DateTime.Now.AddSeconds(60);
+                        while (Field<System.Collections.ArrayList>(batch, "ArrRxid") != null && DateTime.Now < end)
+                            Application.DoEvents();
+                        continue;
+                    }
+                    Field<DateTimePicker>(batch, "dtpOn").Value = DateTime.Today.AddDays(days);
+                    AdminTests.WithDialog<BelmeRix.TransferIn.ShowTransfereLog>(d => d.Close(), () => Click(batch, "btnAutoRefill_Click"));
+                }
+            }
+            Assert.Equal(2, Scalar("select count(*) from rx_process where rxgroupid = " + group));
+            DataTable once = DB.GetData(new SqlCommand("select convert(varchar(10), ProcessDate, 101) from Rx_OnceAutoRefill where Status = 1 and RxID in (select recordid from rx_process where rxgroupid = " + group + ")"));
+            Assert.Equal(new[] { DateTime.Today.AddDays(2).ToString("MM/dd/yyyy") }, once.Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+        }
     }
 }
