@@ -1311,5 +1311,26 @@ namespace GARLADOR.Tests
             Assert.Equal(5, Convert.ToInt32(Rows("select Days from mSig where sigkey = 'ZSORTB'").Rows[0][0]));
             Assert.Equal(1, Convert.ToInt32(Rows("select Days from mSig where sigkey = 'ZSORTA'").Rows[0][0]));
         }
+
+        /// <summary>
+        /// Reports > Rx History of an Rx entered on the Rx screen: its history is listed and can
+        /// be printed and exported.
+        /// </summary>
+        [Fact]
+        public void RxHistoryFoundBySearchCanBePrinted()
+        {
+            string[] m = Masters("HIST, HAL");
+            using (ProcessRx form = OpenWindow())
+            {
+                string rx = EnterRx(form, m[0], m[1], m[2]);
+                Call(form, "rxHistoryReportToolStripMenuItem_Click", form, EventArgs.Empty);
+                Form history = ((Panel)Field(form, "panel___Container")).Controls.OfType<GARLADOR.RxProcess.SearchRxHistory>().Single();
+                Set(history, "txtSearchRx", Rows("select RxPrintID from rx_process where recordid = @ID", "@ID", int.Parse(rx)).Rows[0][0].ToString());
+                Click(history, "btnSearchRx_Click");
+                Assert.NotEmpty(Field<DataGridView>(history, "dgvHistory").Rows.Cast<DataGridViewRow>());
+                Assert.True(Field<Button>(history, "btnPrint").Enabled);
+                Assert.True(Field<Button>(history, "btnExport").Enabled);
+            }
+        }
     }
 }
