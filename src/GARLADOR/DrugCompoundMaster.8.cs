@@ -243,38 +243,9 @@ namespace GARLADOR
         {
             try
             {
-                // The old row is removed before validation runs. If any check below then returns
-                // early, the edited ingredient has already been dropped from the grid.
-                if (IsCmpoundUpdate)
-                {
-                    if (dgvCompound.DataSource != null)
-                    {
-                        DataTable dtbl = (DataTable)dgvCompound.DataSource;
-
-                        if (CmpoundUpdateID != "")
-                        {
-                            for (int i = 0; i < dtbl.Rows.Count; i++)
-                            {
-                                // SNo values are unique because they are renumbered after every
-                                // add and delete. So at most one row matches, and removing inside
-                                // the index loop skips nothing that matters.
-                                if (dtbl.Rows[i]["SNo"].ToString().Trim() == CmpoundUpdateID.Trim())
-                                {
-                                    dtbl.Rows.RemoveAt(i);
-                                }
-                            }
-                        }
-                        dgvCompound.DataSource = dtbl;
-                    }
-                }
-                // Caps the grid at 25 ingredient rows, so a 26th add does nothing and shows no
-                // message. In update mode this check runs after the old row has been removed.
-                if (dgvCompound.Rows.Count > 24)
-                    return;
-
                 // A Tag of "0" is the reset state set by CmpdField, which means no drug has been
                 // picked from the search.
-                if (txtCDDNamePId1.Tag.ToString().Trim() == "" || txtCDDNamePId1.Tag.ToString().Trim()=="0" || txtCDDNamePId1.TextBox1.Text =="")
+                if (txtCDDNamePId1.Tag.ToString().Trim() == "" || txtCDDNamePId1.Tag.ToString().Trim()=="0" || txtCDDNamePId1.TextBox1.Text.Trim() =="")
                 {
                     Validation.v.MsgBox("Invalid Drug.");
                     txtCDDNamePId1.TextBox1.Focus();
@@ -309,6 +280,35 @@ namespace GARLADOR
                     cmbCDBCost1.SelectAll();
                     return;
                 }
+                // The old row is removed only after the checks above have passed, so a refused
+                // entry leaves the edited ingredient in the grid.
+                if (IsCmpoundUpdate)
+                {
+                    if (dgvCompound.DataSource != null)
+                    {
+                        DataTable dtbl = (DataTable)dgvCompound.DataSource;
+
+                        if (CmpoundUpdateID != "")
+                        {
+                            for (int i = 0; i < dtbl.Rows.Count; i++)
+                            {
+                                // SNo values are unique because they are renumbered after every
+                                // add and delete. So at most one row matches, and removing inside
+                                // the index loop skips nothing that matters.
+                                if (dtbl.Rows[i]["SNo"].ToString().Trim() == CmpoundUpdateID.Trim())
+                                {
+                                    dtbl.Rows.RemoveAt(i);
+                                }
+                            }
+                        }
+                        dgvCompound.DataSource = dtbl;
+                    }
+                }
+                // Caps the grid at 25 ingredient rows, so a 26th add does nothing and shows no
+                // message. In update mode this check runs after the old row has been removed.
+                if (dgvCompound.Rows.Count > 24)
+                    return;
+
                 string CDPQualifierId = "";
                 string CDPQualifier = "";
                 string DrugNameId = "";
