@@ -1006,14 +1006,14 @@ namespace GARLADOR
             {
                 Validation.v.MsgBox(ex.Message);
                 GARLADOR.BLL.Errorlog.WriteError("rxdrug", "btnUpdateDrugFromOnline_Click", ex.Message, ex);
+                return;
             }
             finally
             {
                 Cursor = Cursors.Arrow;
             }
            
-            // Runs after the catch as well, so the success message and reload also follow a failed
-            // update.
+            // Runs only when the try did not return early or fail.
             Validation.v.MsgBox("Drug Updated Successfully.");
 
             getData(iDrugId);
