@@ -668,8 +668,8 @@ namespace GARLADOR
         /// Prices ingredient row i from the drug whose record id is in the Tag of txtCDDNamePId +
         /// i. Package AWP and acquisition cost are divided by package size and multiplied by
         /// quantity. Example: AWP 120.00, package 60, quantity 15 gives 30.00. Any exception,
-        /// including a zero package size or a non-numeric AWP, is swallowed and the fields stay as
-        /// they were.
+        /// including a non-numeric AWP, is swallowed and the fields stay as they were; a zero
+        /// package size sets both costs to 0.00 and shows a message.
         /// </summary>
         private void costcalculate(int i)
         {
@@ -696,7 +696,7 @@ namespace GARLADOR
                             pkgsize = new decimal(0);
                         // With quantity zero the costs are left untouched, but the quantity is
                         // still rewritten below.
-                        if (decqty != new decimal(0))
+                        if (decqty != new decimal(0) && pkgsize != new decimal(0))
                         {
                             _decAWP = (_decAWP / pkgsize) * decqty;
                             _decAcqCost = (_decAcqCost / pkgsize) * decqty;
@@ -704,6 +704,12 @@ namespace GARLADOR
                             // Like the line above, "#.##" gives an empty string for zero and drops
                             // the leading zero, so one half shows as ".5".
                             this.txtAcqCost1.textBox1.Text = _decAcqCost.ToString("#.##");
+                        }
+                        else if (decqty != new decimal(0))
+                        {
+                            ((GARLADOR.Controls.NumGARLADORCtrl)(this.Controls.Find("txtCost" + i, true)[0])).textBox1.Text = "0.00";
+                            this.txtAcqCost1.textBox1.Text = "0.00";
+                            Validation.v.MsgBox("Invalid package size..!!");
                         }
                         // A decimal keeps the scale it was parsed with, so "15.000" prints as
                         // "15.000" and is trimmed to "15.00"; other scales pass through unchanged.
