@@ -279,6 +279,7 @@ namespace BelmeRix.Inventory
 
                 DataTable dtDrug = (DataTable)dgvInvoice.DataSource;
                 DataTable dt;
+                bool HasError = false;
                 foreach (DataRow rw in dtDrug.Rows)
                 {
                     try
@@ -296,11 +297,15 @@ namespace BelmeRix.Inventory
                     }
                     catch (Exception ex)
                     {
+                        HasError = true;
                         Errorlog.WriteError("ImportDrugPriceUpdate", "btnUpdate_Click", ex.Message, ex);
                     }
                 }
                 this.Cursor = Cursors.Arrow;
-                v.MsgBox("Drug Price Updated Successfully.");
+                if (HasError)
+                    v.MsgBox("Some drug prices could not be updated. Please check the error log.");
+                else
+                    v.MsgBox("Drug Price Updated Successfully.");
                 GetDrugPriceListData(false, 0, true);
             }
             catch (Exception ex)
