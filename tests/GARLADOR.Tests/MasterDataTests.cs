@@ -1570,5 +1570,27 @@ namespace GARLADOR.Tests
                 Assert.Equal(0, list.FirstDisplayedScrollingRowIndex);
             }
         }
+
+        /// <summary>
+        /// Drug File > QOH (View and Update QOH): an inventory's count clicked, a new count typed
+        /// and Update pressed keeps it (Update and Cancel were disabled once the screen had
+        /// loaded, so neither could be pressed).
+        /// </summary>
+        [Fact]
+        public void QuantityOnHandScreenKeepsTheCountWhenUpdateIsPressed()
+        {
+            long drug = Convert.ToInt64(DB.GetData("insert into rx_drug (Drug_Name, Qty_In_Hand, Status) values ('PRESSOLOL 5MG', 10, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0]);
+            long type = Convert.ToInt64(DB.GetData("insert into rx_inventorytype (InvType, InvDesc, status) values ('BACKROOM', 'BACKROOM', 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0]);
+            DB.ExecuteQuery("alter table rx_drugqty add [inv_" + type + "] float null");
+            DB.ExecuteQuery("insert into rx_drugqty (drugid, [inv_" + type + "]) values (" + drug + ", 4)");
+            using (BelmeRix.Drug.ViewAndUpdateQOH form = Open(new BelmeRix.Drug.ViewAndUpdateQOH { DrugID = drug.ToString() }))
+            {
+                ClickCell(Field<DataGridView>(form, "dgvSearch"), "inv_" + type, 0);
+                Set(form, "txtQOH", "9");
+                Field<Button>(form, "btnUpdateQtyOnHand").PerformClick();
+                Assert.Equal("Qty in hand updated Successfully..!!", Messages.LastOrDefault());
+            }
+            Assert.Equal(9d, Convert.ToDouble(DB.GetData("select [inv_" + type + "] from rx_drugqty where drugid = " + drug).Rows[0][0]));
+        }
     }
 }
