@@ -1592,5 +1592,31 @@ namespace GARLADOR.Tests
             }
             Assert.Equal(9d, Convert.ToDouble(DB.GetData("select [inv_" + type + "] from rx_drugqty where drugid = " + drug).Rows[0][0]));
         }
+
+        /// <summary>
+        /// Drug File > Order, for a drug queued for order on an earlier day and again today:
+        /// Overwrite with a new quantity changes today's order only (every queued order of the
+        /// drug, the earlier day's too, took the new quantity).
+        /// </summary>
+        [Fact]
+        public void OrderPopupOverwriteChangesTodaysOrderOnly()
+        {
+            long drug = Convert.ToInt64(DB.GetData("insert into rx_drug (Drug_Name, Acquisition_Cost, Pkg_Size, Qty_In_Hand, Status) values ('QUEUEOLOL 5MG', 25, 100, 10, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0]);
+            DB.ExecuteQuery("insert into rx_orderque (drugid, CreatedDate, Qty) values (" + drug + ", dateadd(day, -3, getdate()), 5)");
+            DB.ExecuteQuery("insert into rx_orderque (drugid, CreatedDate, Qty) values (" + drug + ", getdate(), 10)");
+            Vendor vendor = new Vendor { VendorName = "QUEUE WHOLESALE", VendorAccNo = "QW-1", Status = "1" };
+            vendor.AddVendor(vendor);
+            using (BelmeRix.Drug.OrderPopUp form = Open(new BelmeRix.Drug.OrderPopUp { DrugID = drug.ToString() }))
+            {
+                Field<ComboBox>(form, "cmbVendor").SelectedValue = vendor.RecordId.ToString();
+                RadioButton overwrite = Field<RadioButton>(form, "radoverwrite");
+                AssertReachable(overwrite);
+                overwrite.Checked = true;
+                Set(form, "txtOrderqty", "20");
+                Field<Button>(form, "btnOk").PerformClick();
+            }
+            Assert.Equal("5 20 " + vendor.RecordId, string.Join(" ", DB.GetData("select Qty from rx_orderque where drugid = " + drug + " order by CreatedDate").Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r[0]).ToString("0")))
+                + " " + DB.GetData("select vendorid from rx_orderque where drugid = " + drug + " and Qty = 20").Rows[0][0]);
+        }
     }
 }
