@@ -743,6 +743,49 @@ namespace GARLADOR.Tests
             __result = DialogResult.Cancel;
             return false;
         }
+
+        /// <summary>
+        /// Reports > Miscellaneous Reports > Send Drug/Rx Info: the Rxs of two patients ticked and
+        /// exported with their scanned images give one PDF for each patient (both were saved under
+        /// the name made of the second they were made in, so the second patient's PDF replaced the
+        /// first's).
+        /// </summary>
+        [Fact]
+        public void SendDrugInfoExportKeepsAPdfForEachPatient()
+        {
+            string scans = Path.Combine(MessagingStandIns.Folder, "ScanRxTwoPatients");
+            Directory.CreateDirectory(scans);
+            using (Bitmap page = new Bitmap(200, 300))
+            {
+                page.Save(Path.Combine(scans, "rx_c.png"), System.Drawing.Imaging.ImageFormat.Png);
+            }
+            GlobalVariables.SaveScanRxPath = scans;
+            long home = Insert("insert into RX_NursingHome (Nursing_HomeName, Status) values ('TWIN OAKS', 1)");
+            foreach (string[] rxNo in new[] { new[] { "5403", "FIRSTPDF" }, new[] { "5404", "SECONDPDF" } })
+            {
+                long rx = NewRx(rxNo[0], rxNo[1], "", "", home);
+                Insert("insert into rx_rxother (rxid) values (@Rx)", "@Rx", rx);
+                DB.SetData(new SqlCommand("update rx_process set scanrx = 'rx_c.png' where recordid = " + rx));
+            }
+            string pdfFolder = ClsGeneral.LocalPath("C:\\GARLADORExcel");
+            string[] before = Directory.Exists(pdfFolder) ? Directory.GetFiles(pdfFolder, "*.pdf") : new string[0];
+
+            using (SendDrugInfo form = Open(new SendDrugInfo()))
+            {
+                Click(form, "btnGenerateReport_Click");
+                DataGridView grid = Field<DataGridView>(form, "dgvNonPaid");
+                foreach (DataGridViewRow row in grid.Rows.Cast<DataGridViewRow>().Where(r => r.Cells["Rx#"].Value.ToString() == "5403" || r.Cells["Rx#"].Value.ToString() == "5404"))
+                    row.Cells["Select"].Value = true;
+                Field<CheckBox>(form, "ChkScanImage").Checked = true;
+                Field<CheckBox>(form, "chkDrugMono").Checked = false;
+                Click(form, "btnExport_Click");
+            }
+            string[] made = Directory.GetFiles(pdfFolder, "*.pdf").Except(before).ToArray();
+            Assert.Equal(2, made.Length);
+            string text = string.Join("|", made.Select(f => { using (PdfDocument document = PdfDocument.Open(f)) return document.GetPage(1).Text; }));
+            Assert.Contains("5403", text);
+            Assert.Contains("5404", text);
+        }
     }
     /// <summary>The ezMAR registration of a new pharmacy on the central services, with its mail.</summary>
     [Collection("Database")]
