@@ -1207,6 +1207,46 @@ namespace GARLADOR.Tests
             }
             Assert.Equal(1, Rows("select * from Sigis_ItemList where UPC = '401234567893'").Rows.Count);
         }
+
+        /// <summary>
+        /// View Received Invoice, an invoice line without a UPC matched to its drug by NDC: Verify
+        /// &amp; Update adds the stock and keeps the drug's UPC and barcode (both were overwritten
+        /// with the line's empty UPC).
+        /// </summary>
+        [Fact]
+        public void ReceivedInvoiceLineWithoutUpcKeepsTheDrugsUpc()
+        {
+            Insert("insert into rx_vendor (VendorName, VendorAccNo, Status) values ('BROOK WHOLESALE', 'VA2002', 1)");
+            using (BelmeRix.Inventory.InventoryType type = Open(new BelmeRix.Inventory.InventoryType()))
+            {
+                Click(type, "btnAdd_Click");
+                Set(type, "txtInventoryType", "BROOK SHELF");
+                Click(type, "btnSave_Click");
+            }
+            Insert("insert into rx_drug (Drug_Name, NDC_ProductID, UPC, Barcode, Qty_In_Hand, Status, Active_Drug) values ('BARCODED METOPROLOL 25MG', '00093-0733-01', '300930733015', '300930733015', '10', 1, 1)");
+            Wholesaler("invoice", "VA2002", "InvoiceNumber,InvoicedDate,NDC,DrugName,ItemType,Pack,Size,QtyInvoiced,UnitPrice",
+                "INV-88,11/01/2026,00093073301,BARCODED METOPROLOL 25MG,R,1,100,1,3.25");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "viewReceivedInvoiceToolStripMenuItem_Click");
+                BelmeRix.VendorAutoInvoiceList list = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.VendorAutoInvoiceList>().Single();
+                Click(list, "btnGetData_Click");
+                DataGridView invoices = Field<DataGridView>(list, "dgvInvoice");
+                int row = invoices.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["InvoiceNumber"].Value.ToString() == "INV-88").Index;
+                Call(list, "dgvInvoice_CellDoubleClick", invoices, new DataGridViewCellEventArgs(1, row));
+                BelmeRix.Inventory.AutomaticVendorInvoiceUpdate form = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.Inventory.AutomaticVendorInvoiceUpdate>().Single();
+                ComboBox inventoryType = Field<ComboBox>(form, "cmbInventoryType");
+                inventoryType.SelectedIndex = inventoryType.FindStringExact("BROOK SHELF");
+                Click(form, "btnSelectAll_Click");
+                Click(form, "btnUpdate_Click");
+                Assert.Contains("Updated Successfully..", Messages);
+            }
+            DataRow drug = Rows("select Qty_In_Hand, UPC, Barcode from rx_drug where Drug_Name = 'BARCODED METOPROLOL 25MG'").Rows[0];
+            Assert.Equal(110m, Convert.ToDecimal(drug["Qty_In_Hand"]));
+            Assert.Equal("300930733015 300930733015", drug["UPC"] + " " + drug["Barcode"]);
+        }
     }
 
     /// <summary>Screens that reach the maker's central services: the online drug catalogue and support tickets.</summary>
