@@ -1141,5 +1141,23 @@ namespace GARLADOR.Tests
                 DB.GetData("delete from RX_FormType where Name like 'RENAMING MAR%'");
             }
         }
+
+        /// <summary>
+        /// Wholesaler Invoice Import for a Cardinal vendor: an invoice line whose size is written
+        /// with a capital X (2X100 EA) is kept with pack 2, size 100 and unit EA (it was not
+        /// imported at all).
+        /// </summary>
+        [Fact]
+        public void CardinalInvoiceLineWithACapitalXSizeIsImported()
+        {
+            string file = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllText(file, "4455668,00406-0553-01,3,2X100 EA,CARDINAL CAPITAL DRUG,3.50");
+            using (BelmeRix.Inventory.WholsellerInvoiceImport form = Open(new BelmeRix.Inventory.WholsellerInvoiceImport()))
+            {
+                form.ReadAndImportCardinalInvoice(file);
+            }
+            DataTable rows = DB.GetData("select Pack, Size, UOM from sup_cardinalinvoiceimport where TradeName = 'CARDINAL CAPITAL DRUG'");
+            Assert.Equal(new[] { "2.00 100.00 EA" }, rows.Rows.Cast<DataRow>().Select(r => r["Pack"] + " " + r["Size"] + " " + r["UOM"]));
+        }
     }
 }
