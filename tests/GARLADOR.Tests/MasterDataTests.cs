@@ -1618,5 +1618,34 @@ namespace GARLADOR.Tests
             Assert.Equal("5 20 " + vendor.RecordId, string.Join(" ", DB.GetData("select Qty from rx_orderque where drugid = " + drug + " order by CreatedDate").Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r[0]).ToString("0")))
                 + " " + DB.GetData("select vendorid from rx_orderque where drugid = " + drug + " and Qty = 20").Rows[0][0]);
         }
+
+        /// <summary>
+        /// File > Drug > Drug File, Compound tab: a compound's ingredient row clicked, its quantity
+        /// made 0 and Update pressed is refused and the ingredient stays listed (it was taken out
+        /// of the list before the quantity was checked, so the refused update lost it).
+        /// </summary>
+        [Fact]
+        public void DrugScreenRefusedIngredientUpdateKeepsTheIngredient()
+        {
+            ClsGeneral.LoadDrug();
+            DB.GetData("insert into rx_drug (Drug_Name, Status, Active_Drug) values ('KEPTING PART', 1, 1)");
+            DB.GetData("insert into rx_drug (Drug_Name, Compound_Drug, Status, Active_Drug) values ('KEPTING MIX', 1, 1, 1)");
+            DB.GetData("insert into Rx_DrugCmdDtlCost (refrecordid, DrugID, Quantity, Status) select m.RecordID, p.RecordID, 2, 1 from rx_drug m, rx_drug p where m.Drug_Name = 'KEPTING MIX' and p.Drug_Name = 'KEPTING PART'");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                GARLADOR.Drug form = FromMenu<GARLADOR.Drug>(window, "drugFileToolStripMenuItem1_Click");
+                DataGridView ingredients = Field<DataGridView>(form, "dgvCompound");
+                Click(form, "btnDisplay_Click");
+                Field<GARLADOR.Controls.SearchCombo>(form, "txtSearch").TextBox1.Text = "KEPTING MIX";
+                Click(form, "btnSearch_Click");
+                Call(form, "dgvList_CellDoubleClick", Field<DataGridView>(form, "dgvList"), new DataGridViewCellEventArgs(1, 0));
+                Call(form, "dgvCompound_CellClick", ingredients, new DataGridViewCellEventArgs(1, 0));
+                Assert.Equal("Update", Field<Button>(form, "btnCmdAdd").Text);
+                Set(form, "txtQuantity1", "0");
+                Click(form, "btnCmdAdd_Click");
+                Assert.Equal("Invalid compound drug Quantity", Messages.LastOrDefault());
+                Assert.Equal("KEPTING PART", string.Join("|", ingredients.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["DrugName"].Value.ToString())));
+            }
+        }
     }
 }
