@@ -1332,5 +1332,35 @@ namespace GARLADOR.Tests
                 Assert.True(Field<Button>(history, "btnExport").Enabled);
             }
         }
+
+        /// <summary>
+        /// Home > Claim Reversal (Billed Accepted Prescription Log): an Rx whose claim was accepted,
+        /// ticked and Edit pressed, is shown on the Rx screen in front, in edit mode (Edit did
+        /// nothing).
+        /// </summary>
+        [Fact]
+        public void BilledAcceptedLogEditShowsTheTickedRxOnTheRxScreen()
+        {
+            string[] m = Masters("BILLEDIT, BEA");
+            using (ProcessRx form = OpenWindow())
+            {
+                string rx = EnterRx(form, m[0], m[1], m[2]);
+                string plan = Insert("insert into rx_insurance (PlanCode, PlanName, Status) values ('0BILLEDIT', '0BILLEDIT', 1)");
+                Rows("update rx_process set InsurancePlanID = @IP where recordid = @Rx", "@IP", int.Parse(Insert("insert into RX_InsurancePlan (PatientID, Plan_ID, CardID, Status) values (" + m[0] + ", " + plan + ", 'C1', 1)")), "@Rx", int.Parse(rx));
+                Rows("insert into rx_acceptedclaimtransmission (rxid, TotalClaimAmt, AmtApprovedByIns, CopayAmt, ReconcileStatus, isreversed) values (@Rx, 20, 10, 10, 0, 0)", "@Rx", int.Parse(rx));
+                Call(form, "homeToolStripMenuItem_Click", form, EventArgs.Empty);
+                Panel screens = (Panel)Field(form, "panel___Container");
+                Field<Button>(screens.Controls.OfType<BelmeRix.Administration.HomePage>().Single(), "btnClaimReversal").PerformClick();
+                BilledAcceptedPrescriptionLog log = screens.Controls.OfType<BilledAcceptedPrescriptionLog>().Single();
+                Field<ComboBox>(log, "cmbPlan").SelectedValue = int.Parse(plan);
+                Click(log, "btnGenReport_Click");
+                Field<DataGridView>(log, "dgvSearch").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["recordid"].Value.ToString() == rx).Cells["select"].Value = true;
+                Click(log, "btnEdit_Click");
+
+                Assert.True(form.Controls.GetChildIndex(form.panel__1) < form.Controls.GetChildIndex(screens));
+                Assert.Equal("Edit", Field(form, "RxMode"));
+                Assert.Equal(rx, Field(form, "RxRecordID"));
+            }
+        }
     }
 }
