@@ -48,13 +48,13 @@ namespace GARLADOR
                 else
                 {
                     InitializeComponent();
-                    // Formatting to a date string and parsing it back drops the time of day, so
+                    // Taking the Date property drops the time of day, so
                     // the range starts at midnight. The From date is one month before
                     // GlobalVariables.CurrentDate.
-                    dtpFromDate.Value = Convert.ToDateTime(GlobalVariables.CurrentDate.AddMonths(-1).ToString("MM/dd/yyyy"));
+                    dtpFromDate.Value = GlobalVariables.CurrentDate.AddMonths(-1).Date;
                     // The To date is the current date at midnight, so the default range covers one
                     // month ending today.
-                    dtpToDate.Value = Convert.ToDateTime(GlobalVariables.CurrentDate.ToString("MM/dd/yyyy"));
+                    dtpToDate.Value = GlobalVariables.CurrentDate.Date;
                     // BindPlans runs only on the authorized path, because it fills cmbPlan and
                     // that combo exists only after InitializeComponent.
                     BindPlans();
@@ -387,7 +387,7 @@ namespace GARLADOR
                     if (dgvSearch.Rows.Count > 0)
                     {
                         if (dgvSearch.FirstDisplayedScrollingRowIndex <= 0)
-                            dgvSearch.FirstDisplayedScrollingRowIndex = dgvSearch.FirstDisplayedScrollingRowIndex + 1;
+                            dgvSearch.FirstDisplayedScrollingRowIndex = Math.Min(dgvSearch.FirstDisplayedScrollingRowIndex + 1, dgvSearch.Rows.Count - 1);
                         else if (dgvSearch.FirstDisplayedScrollingRowIndex >= dgvSearch.Rows.Count - 1)
                             dgvSearch.FirstDisplayedScrollingRowIndex = dgvSearch.Rows.Count - 1;
                         else
@@ -1001,30 +1001,26 @@ namespace GARLADOR
                     return;
                 }
                 String[] arrSelRecord = selectedRecord.Split(Convert.ToChar(","));
-                foreach (String editRecordID in arrSelRecord)
+                RefillAction[] arrRx = new RefillAction[arrSelRecord.Length];
+                for (int i = 0; i < arrSelRecord.Length; i++)
                 {
-                    // The parent form is reused as ProcessRx for every selected record. It opens
-                    // modally in edit mode (OpenMode 2) on that record id.
-                    frmRx = (ProcessRx)this.ParentForm;
-                    ClsGeneral.MDIFormSetting(frmRx);
-                    frmRx.OpenMode = 2;
-                    frmRx.FromProfile = 1;
-                    frmRx.RxRecordIDForEdit = editRecordID;
-
-                    //view in process rx page
-                    frmRx.ControlBox = false;
-                    frmRx.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
-                    frmRx.Text = "";
-                    frmRx.Location = new System.Drawing.Point(0, 115);
-                    frmRx.Width = 965;
-                    
-                    // ShowDialog blocks until that record is closed. Records therefore open one
-                    // after another, and the grid reloads after each one.
-                    frmRx.ShowDialog();
-                    // Reloading the grid clears all checks, but the loop continues over the ids
-                    // captured before the reload.
-                    this.GetData();                    
+                    arrRx[i] = new GARLADOR.RefillAction();
+                    arrRx[i].OpenMode = "2"; //Edit
+                    arrRx[i].RxRecordIDForEdit = arrSelRecord[i];
                 }
+                // The selected records are handed, in edit mode (OpenMode 2), to the ProcessRx that
+                // hosts this screen; it shows the first one and moves on to the next as each is done.
+                frmRx = (ProcessRx)this.ParentForm;
+                frmRx.OpenMode = 2;
+                frmRx.FromProfile = 1;
+                frmRx.RxRecordIDForEdit = arrRx[0].RxRecordIDForEdit;
+                frmRx.ArrRxIDs = arrRx;
+                frmRx.RxRecordIDForCompare = arrRx[0].RxRecordIDForEdit;
+                GlobalData.GlobalVariables.ControlRemoved = false;
+                frmRx.LoadRxForm();
+                // This screen closes, so the Rx screen stays in front with the first record.
+                this.Close();
+                frmRx.SetCursor(false);
             }
             catch
             {}

@@ -351,8 +351,8 @@ namespace GARLADOR
             else
             {
                 InitializeComponent();
-                dtpFrom.Value = Convert.ToDateTime(GlobalData.GlobalVariables.CurrentDate.AddMonths(-1).ToString("MM/dd/yyyy"));
-                dtpTo.Value = Convert.ToDateTime(GlobalData.GlobalVariables.CurrentDate.ToString("MM/dd/yyyy"));
+                dtpFrom.Value = GlobalData.GlobalVariables.CurrentDate.AddMonths(-1).Date;
+                dtpTo.Value = GlobalData.GlobalVariables.CurrentDate.Date;
                 
                 txtLTCName.Query = "select nursing_homename LTC,recordid,address1 as 'Address',phone as 'Phone' from RX_NursingHome where [status] != '2' and [status] != '0'";
                 txtLTCName.SearchingMember = "nursing_homename";
@@ -429,7 +429,7 @@ namespace GARLADOR
            
             dgvGetRx.Visible = true;
             DateTime sFrom = Convert.ToDateTime(dtpFrom.Value);
-            DateTime sTo = Convert.ToDateTime(dtpTo.Value);
+            DateTime sTo = Convert.ToDateTime(dtpTo.Value).Date.AddDays(1).AddSeconds(-1);
              string sCommon =@"select  Row_Number() Over(order by rxv_process.RecordID desc) as SNo,
           convert(datetime,convert(varchar(20),Fill_Date,101)) AS 'FillDate',rxprintid AS 'RX#', RXV_Process.PName AS 'Patient',RXV_Process.Drug_Name AS 'Drug',
                                     CASE isnull(insuranceplanid,'0') WHEN  '0' THEN 'CASX' ELSE isnull(PlanName,'') END AS 'Plan',

@@ -200,7 +200,7 @@ namespace GARLADOR.Tests
                 Assert.Equal(new[] { "770041-0" }, grid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Select(r => r.Cells["Rx#"].Value.ToString()));
                 ClickCell(grid, "Rx#", 0);
                 Field<System.Windows.Forms.ComboBox>(form, "cmbDeliveryDeriver").SelectedIndex = 1;
-                AdminTests.WithDialog<System.Windows.Forms.Form>(d => d.Close(), () => Click(form, "btnPrint_Click"));
+                AdminTests.WithDialog<System.Windows.Forms.Form>(d => d.DialogResult = System.Windows.Forms.DialogResult.OK, () => Click(form, "btnPrint_Click"));
             }
             Assert.Equal("2", Rows("select Dispense_Status from rx_process where recordid = @ID", "@ID", int.Parse(rx[0])).Rows[0][0].ToString());
             Assert.Equal("9", Rows("select Dispense_Status from rx_process where recordid = @ID", "@ID", int.Parse(rx[1])).Rows[0][0].ToString());
@@ -365,6 +365,64 @@ namespace GARLADOR.Tests
                 }
             }
             Assert.Equal(new[] { "Record Not Found..!!", "No Record Found" }, Messages);
+        }
+
+        /// <summary>
+        /// Change Delivery Status of a cash patient's delivered Rx whose copay is still owed:
+        /// Undelivered marks it non-delivered and takes no payment into the cash ledger.
+        /// </summary>
+        [Fact]
+        public void UndeliveringAnRxTakesNoPayment()
+        {
+            GlobalVariables.CurrentDate = DateTime.Now.Date;
+            string patient = Rows("insert into rx_patient (PName, DOB, chargeaccount, status) values ('BACK, BEA', '08/08/1948', 0, 1); select convert(int, scope_identity()) as 'ID'").Rows[0]["ID"].ToString();
+            string rx = Rows("insert into rx_process (patientid, drugid, RxPrintID, rxsearchid, fill_date, rxstatus, Dispense_Status, PaymentStatus, Copay, status) values (@P, 0, '770401-0', '7704010', getdate(), 5, 3, 0, 6.25, 1); select convert(int, scope_identity()) as 'ID'",
+                "@P", int.Parse(patient)).Rows[0]["ID"].ToString();
+            string driver = Rows("insert into RX_DeliveryDriver (DriverName, Status) values ('DRIVER, DUKE', 1); select convert(int, scope_identity()) as 'ID'").Rows[0]["ID"].ToString();
+            Rows("insert into Rx_Deliverytransaction (PatientId, rxNo, DeliveryStatus, DeliveredBy, DeliveryDate, CreatedDate) values (@P, @Rx, 3, @D, getdate(), getdate())",
+                "@P", int.Parse(patient), "@Rx", int.Parse(rx), "@D", int.Parse(driver));
+            using (GARLADOR.DispenceDelivery.ChangeDeliveryStatus form = new GARLADOR.DispenceDelivery.ChangeDeliveryStatus())
+            {
+                form.Show();
+                Set(form, "txtRxNo", "770401-0");
+                Click(form, "btnSearch_Click");
+                AdminTests.WithDialog<GARLADOR.DispenceDelivery.ChangeStatus>(d =>
+                {
+                    Click(d, "btnChangeStatus_Click_1");
+                    d.Close();
+                }, () => form.GetType().GetMethod("dgvList_CellDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { null, new System.Windows.Forms.DataGridViewCellEventArgs(1, 0) }));
+            }
+            Assert.Equal(new[] { "Status Changed Successfully..!!" }, Messages);
+            Assert.Equal("4", Rows("select Dispense_Status from rx_process where recordid = @ID", "@ID", int.Parse(rx)).Rows[0][0].ToString());
+            Assert.Empty(Rows("select RxID from pos_cashledger where RxID = @ID", "@ID", int.Parse(rx)).Rows);
+        }
+
+        /// <summary>
+        /// Delivery Log: Show, an Rx ticked and Print for a driver, and the print dialog cancelled:
+        /// nothing was printed, so the Rx is not sent out for delivery.
+        /// </summary>
+        [Fact]
+        public void CancelledPrintLeavesTheRxToDeliver()
+        {
+            GlobalVariables.CurrentDate = DateTime.Now.Date;
+            string patient = Rows("insert into rx_patient (PName, DOB, NursingID, status) values ('AACANCEL, CARL', '07/07/1970', 0, 1); select convert(int, scope_identity()) as 'ID'").Rows[0]["ID"].ToString();
+            string rx = Rows("insert into rx_process (patientid, drugid, RxPrintID, fill_date, rxstatus, Dispense_Status, status) values (@P, 0, '770501-0', @Day, 5, 2, 1); select convert(int, scope_identity()) as 'ID'",
+                "@P", int.Parse(patient), "@Day", DateTime.Today.AddDays(-45)).Rows[0]["ID"].ToString();
+            Rows("insert into RX_DeliveryDriver (DriverName, Status) values ('DRIVER, DOUG', 1)");
+            using (GARLADOR.DispenceDelivery.DeliveryLog form = new GARLADOR.DispenceDelivery.DeliveryLog())
+            {
+                form.Show();
+                Field<System.Windows.Forms.DateTimePicker>(form, "dtpFrom").Value = DateTime.Today.AddDays(-45);
+                Field<System.Windows.Forms.DateTimePicker>(form, "dtpTo").Value = DateTime.Today.AddDays(-45);
+                Click(form, "btnShow_Click");
+                System.Windows.Forms.DataGridView grid = Field<System.Windows.Forms.DataGridView>(form, "dgvList");
+                Assert.Equal("770501-0", grid.Rows[0].Cells["Rx#"].Value.ToString());
+                ClickCell(grid, "Rx#", 0);
+                Field<System.Windows.Forms.ComboBox>(form, "cmbDeliveryDeriver").SelectedIndex = 1;
+                AdminTests.WithDialog<System.Windows.Forms.Form>(d => d.Close(), () => Click(form, "btnPrint_Click"));
+            }
+            Assert.Equal("2", Rows("select Dispense_Status from rx_process where recordid = @ID", "@ID", int.Parse(rx)).Rows[0][0].ToString());
         }
     }
 }

@@ -1520,5 +1520,132 @@ namespace GARLADOR.Tests
                 Assert.Equal("No Record Found..!!", Messages[Messages.Count - 1]);
             }
         }
+
+        /// <summary>
+        /// File > Prescriber > Prescriber File: a physician assistant saved with his assistant
+        /// prescriber, opened from the list and saved with another city, is saved (any assistant
+        /// prescriber in the box was refused as invalid, so he could not be saved).
+        /// </summary>
+        [Fact]
+        public void PrescriberScreenSavesAPrescriberWithAnAssistantPrescriber()
+        {
+            long assistant = NewPrescriber("SUPERVISING,SAM");
+            long id = NewPrescriber("ASSISTED,ALMA");
+            DB.ExecuteQuery("update rx_prescriber set State = 2032, Profession_Code = 2452, AssPresciber = 'SUPERVISING,SAM', AssPresciberID = " + assistant + " where RecordID = " + id);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                AddNewPrescriber form = FromMenu<AddNewPrescriber>(window, "prescriberFileToolStripMenuItem_Click");
+                Click(form, "btnDisplay_Click");
+                Click(form, "btnDispayAll_Click");
+                DataGridView list = Field<DataGridView>(form, "dgvList");
+                Call(form, "dgvList_CellDoubleClick", list, new DataGridViewCellEventArgs(1, list.Rows.Cast<DataGridViewRow>().First(r => r.Cells["RecordId"].Value.ToString() == id.ToString()).Index));
+                Set(form, "txtCity", "TROY");
+                Click(form, "btnSave_Click_1");
+            }
+            Assert.DoesNotContain("Invalid Assistent Prescriber..!!", Messages);
+            DataRow saved = DB.GetData("select City, AssPresciberID from RX_prescriber where RecordID = " + id).Rows[0];
+            Assert.Equal("TROY|" + assistant, saved["City"] + "|" + saved["AssPresciberID"]);
+        }
+
+        /// <summary>
+        /// File > Prescriber > Prescriber File: Page Down on a list that finds one prescriber
+        /// leaves him at the top (it set the top row past the last one, which Windows refuses
+        /// with an error that nothing caught).
+        /// </summary>
+        [Fact]
+        public void PrescriberScreenPageDownOnAListOfOneKeepsItsRow()
+        {
+            long id = NewPrescriber("ONLYONE,OSCAR");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                AddNewPrescriber form = FromMenu<AddNewPrescriber>(window, "prescriberFileToolStripMenuItem_Click");
+                Click(form, "btnDisplay_Click");
+                Pick(Field<GARLADOR.Controls.SearchCombo>(form, "txtSearchPres"), id, "ONLYONE,OSCAR");
+                Click(form, "btnsearchiconSearch_Click");
+                DataGridView list = Field<DataGridView>(form, "dgvList");
+                Assert.Equal(1, list.Rows.Count);
+                list.Focus();
+                Message down = Message.Create(list.Handle, 0x0100, (IntPtr)(int)Keys.Next, IntPtr.Zero);
+                Assert.True((bool)typeof(Control).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { down, Keys.Next }));
+                Assert.Equal(0, list.FirstDisplayedScrollingRowIndex);
+            }
+        }
+
+        /// <summary>
+        /// Drug File > QOH (View and Update QOH): an inventory's count clicked, a new count typed
+        /// and Update pressed keeps it (Update and Cancel were disabled once the screen had
+        /// loaded, so neither could be pressed).
+        /// </summary>
+        [Fact]
+        public void QuantityOnHandScreenKeepsTheCountWhenUpdateIsPressed()
+        {
+            long drug = Convert.ToInt64(DB.GetData("insert into rx_drug (Drug_Name, Qty_In_Hand, Status) values ('PRESSOLOL 5MG', 10, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0]);
+            long type = Convert.ToInt64(DB.GetData("insert into rx_inventorytype (InvType, InvDesc, status) values ('BACKROOM', 'BACKROOM', 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0]);
+            DB.ExecuteQuery("alter table rx_drugqty add [inv_" + type + "] float null");
+            DB.ExecuteQuery("insert into rx_drugqty (drugid, [inv_" + type + "]) values (" + drug + ", 4)");
+            using (BelmeRix.Drug.ViewAndUpdateQOH form = Open(new BelmeRix.Drug.ViewAndUpdateQOH { DrugID = drug.ToString() }))
+            {
+                ClickCell(Field<DataGridView>(form, "dgvSearch"), "inv_" + type, 0);
+                Set(form, "txtQOH", "9");
+                Field<Button>(form, "btnUpdateQtyOnHand").PerformClick();
+                Assert.Equal("Qty in hand updated Successfully..!!", Messages.LastOrDefault());
+            }
+            Assert.Equal(9d, Convert.ToDouble(DB.GetData("select [inv_" + type + "] from rx_drugqty where drugid = " + drug).Rows[0][0]));
+        }
+
+        /// <summary>
+        /// Drug File > Order, for a drug queued for order on an earlier day and again today:
+        /// Overwrite with a new quantity changes today's order only (every queued order of the
+        /// drug, the earlier day's too, took the new quantity).
+        /// </summary>
+        [Fact]
+        public void OrderPopupOverwriteChangesTodaysOrderOnly()
+        {
+            long drug = Convert.ToInt64(DB.GetData("insert into rx_drug (Drug_Name, Acquisition_Cost, Pkg_Size, Qty_In_Hand, Status) values ('QUEUEOLOL 5MG', 25, 100, 10, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0]);
+            DB.ExecuteQuery("insert into rx_orderque (drugid, CreatedDate, Qty) values (" + drug + ", dateadd(day, -3, getdate()), 5)");
+            DB.ExecuteQuery("insert into rx_orderque (drugid, CreatedDate, Qty) values (" + drug + ", getdate(), 10)");
+            Vendor vendor = new Vendor { VendorName = "QUEUE WHOLESALE", VendorAccNo = "QW-1", Status = "1" };
+            vendor.AddVendor(vendor);
+            using (BelmeRix.Drug.OrderPopUp form = Open(new BelmeRix.Drug.OrderPopUp { DrugID = drug.ToString() }))
+            {
+                Field<ComboBox>(form, "cmbVendor").SelectedValue = vendor.RecordId.ToString();
+                RadioButton overwrite = Field<RadioButton>(form, "radoverwrite");
+                AssertReachable(overwrite);
+                overwrite.Checked = true;
+                Set(form, "txtOrderqty", "20");
+                Field<Button>(form, "btnOk").PerformClick();
+            }
+            Assert.Equal("5 20 " + vendor.RecordId, string.Join(" ", DB.GetData("select Qty from rx_orderque where drugid = " + drug + " order by CreatedDate").Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r[0]).ToString("0")))
+                + " " + DB.GetData("select vendorid from rx_orderque where drugid = " + drug + " and Qty = 20").Rows[0][0]);
+        }
+
+        /// <summary>
+        /// File > Drug > Drug File, Compound tab: a compound's ingredient row clicked, its quantity
+        /// made 0 and Update pressed is refused and the ingredient stays listed (it was taken out
+        /// of the list before the quantity was checked, so the refused update lost it).
+        /// </summary>
+        [Fact]
+        public void DrugScreenRefusedIngredientUpdateKeepsTheIngredient()
+        {
+            ClsGeneral.LoadDrug();
+            DB.GetData("insert into rx_drug (Drug_Name, Status, Active_Drug) values ('KEPTING PART', 1, 1)");
+            DB.GetData("insert into rx_drug (Drug_Name, Compound_Drug, Status, Active_Drug) values ('KEPTING MIX', 1, 1, 1)");
+            DB.GetData("insert into Rx_DrugCmdDtlCost (refrecordid, DrugID, Quantity, Status) select m.RecordID, p.RecordID, 2, 1 from rx_drug m, rx_drug p where m.Drug_Name = 'KEPTING MIX' and p.Drug_Name = 'KEPTING PART'");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                GARLADOR.Drug form = FromMenu<GARLADOR.Drug>(window, "drugFileToolStripMenuItem1_Click");
+                DataGridView ingredients = Field<DataGridView>(form, "dgvCompound");
+                Click(form, "btnDisplay_Click");
+                Field<GARLADOR.Controls.SearchCombo>(form, "txtSearch").TextBox1.Text = "KEPTING MIX";
+                Click(form, "btnSearch_Click");
+                Call(form, "dgvList_CellDoubleClick", Field<DataGridView>(form, "dgvList"), new DataGridViewCellEventArgs(1, 0));
+                Call(form, "dgvCompound_CellClick", ingredients, new DataGridViewCellEventArgs(1, 0));
+                Assert.Equal("Update", Field<Button>(form, "btnCmdAdd").Text);
+                Set(form, "txtQuantity1", "0");
+                Click(form, "btnCmdAdd_Click");
+                Assert.Equal("Invalid compound drug Quantity", Messages.LastOrDefault());
+                Assert.Equal("KEPTING PART", string.Join("|", ingredients.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["DrugName"].Value.ToString())));
+            }
+        }
     }
 }

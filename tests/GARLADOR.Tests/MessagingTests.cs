@@ -439,20 +439,29 @@ namespace GARLADOR.Tests
             ProcessRx window = new ProcessRx(0);
             window.ProcessRx_Load_Once();
             window.Show();
-            using (window)
-            using (System.Windows.Forms.Timer printDialog = new System.Windows.Forms.Timer { Interval = 200 })
+            // the print dialogs confirmed with a printer picked
+            HarmonyLib.Harmony harmony = new HarmonyLib.Harmony("GARLADOR.Tests.FaxPrinter");
+            harmony.Patch(typeof(CommonDialog).GetMethod("ShowDialog", Type.EmptyTypes), new HarmonyLib.HarmonyMethod(typeof(ReportsTests), "PicksTheSlipPrinter"));
+            harmony.Patch(HarmonyLib.AccessTools.Method("System.Drawing.Printing.PrintingServicesUnix:LoadPrinterSettings"), new HarmonyLib.HarmonyMethod(typeof(ReportsTests), "NoPrintSystem"));
+            harmony.Patch(typeof(System.Drawing.Printing.PrintDocument).GetMethod("Print"), new HarmonyLib.HarmonyMethod(typeof(ReportsTests), "SlipPrinted"));
+            try
             {
-                printDialog.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
-                printDialog.Start();
-                BelmeRix.Reports.FaxReport report = new BelmeRix.Reports.FaxReport();
-                window.LoadForm(report);
-                Field<DataGridView>(report, "dgvInbox").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordID"].Value.ToString() == fax.ToString()).Cells["Select"].Value = true;
-                Click(report, "btnLinkRx_Click");
-                Panel container = Field<Panel>(window, "panel___Container");
-                BelmeRix.SaveRxFromFaxInbox linked = container.Controls.OfType<BelmeRix.SaveRxFromFaxInbox>().Single();
-                Click(linked, "btnPrint_Click");
-                Click(linked, "btnPreview_Click");
-                Click(container.Controls.Cast<Control>().Single(c => c.GetType().Name == "ImageViewer"), "btnPrint_Click");
+                using (window)
+                {
+                    BelmeRix.Reports.FaxReport report = new BelmeRix.Reports.FaxReport();
+                    window.LoadForm(report);
+                    Field<DataGridView>(report, "dgvInbox").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordID"].Value.ToString() == fax.ToString()).Cells["Select"].Value = true;
+                    Click(report, "btnLinkRx_Click");
+                    Panel container = Field<Panel>(window, "panel___Container");
+                    BelmeRix.SaveRxFromFaxInbox linked = container.Controls.OfType<BelmeRix.SaveRxFromFaxInbox>().Single();
+                    Click(linked, "btnPrint_Click");
+                    Click(linked, "btnPreview_Click");
+                    Click(container.Controls.Cast<Control>().Single(c => c.GetType().Name == "ImageViewer"), "btnPrint_Click");
+                }
+            }
+            finally
+            {
+                harmony.UnpatchAll(harmony.Id);
             }
             Assert.Equal(new[] { "Fax already printed on " + DateTime.Now.ToString("MM/dd/yyyy") + " ..!!\r\n\r\nprint by admin ..!!\r\n\r\n Do you want to continue?" }, Messages);
         }
@@ -677,6 +686,105 @@ namespace GARLADOR.Tests
                 Click(sheet, "BtnSave_Click");
             }
             Assert.Equal(new[] { "Invalid Gap in Rx#" }, Messages);
+        }
+
+        /// <summary>
+        /// A fax of the inbox opened in the full viewer from its Link Rx screen, Print with the
+        /// print dialog cancelled: the fax is not marked printed, and the next Print gives no
+        /// warning that it was.
+        /// </summary>
+        [Fact]
+        public void FaxWhosePrintIsCancelledIsNotMarkedPrinted()
+        {
+            string root = Path.Combine(MessagingStandIns.Folder, "Cancelled");
+            Directory.CreateDirectory(Path.Combine(root, "FAX", "IncomingFax"));
+            using (Bitmap page = new Bitmap(170, 220))
+            {
+                page.Save(Path.Combine(root, "FAX", "IncomingFax", "fax5503.png"), System.Drawing.Imaging.ImageFormat.Png);
+            }
+            GlobalVariables.BarcodededRxPath = root;
+            long fax = Insert("insert into Rx_FaxReceived (FileName, ReceivedDate, SenderName, SenderFaxNumber, NoOfPages, IsDelete, IsProcessed) values ('fax5503.png', @Now, 'DR CANCEL', '5125550199', 1, 0, 0)", "@Now", DateTime.Now);
+            GlobalVariables.UserRID = DB.GetData("select RecordID from rx_user where UserID = 'admin'").Rows[0][0].ToString();
+            GlobalVariables.CurrentDate = DateTime.Now.Date;
+
+            ProcessRx window = new ProcessRx(0);
+            window.ProcessRx_Load_Once();
+            window.Show();
+            HarmonyLib.Harmony harmony = new HarmonyLib.Harmony("GARLADOR.Tests.FaxPrintCancelled");
+            harmony.Patch(typeof(CommonDialog).GetMethod("ShowDialog", Type.EmptyTypes), new HarmonyLib.HarmonyMethod(typeof(MessagingTests), "CancelsThePrintDialog"));
+            try
+            {
+                using (window)
+                {
+                    BelmeRix.Reports.FaxReport report = new BelmeRix.Reports.FaxReport();
+                    window.LoadForm(report);
+                    Field<DataGridView>(report, "dgvInbox").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordID"].Value.ToString() == fax.ToString()).Cells["Select"].Value = true;
+                    Click(report, "btnLinkRx_Click");
+                    Panel container = Field<Panel>(window, "panel___Container");
+                    Click(container.Controls.OfType<BelmeRix.SaveRxFromFaxInbox>().Single(), "btnPreview_Click");
+                    Control viewer = container.Controls.Cast<Control>().Single(c => c.GetType().Name == "ImageViewer");
+                    Click(viewer, "btnPrint_Click");
+                    Click(viewer, "btnPrint_Click");
+                }
+            }
+            finally
+            {
+                harmony.UnpatchAll(harmony.Id);
+            }
+            Assert.Equal("", DB.GetData("select isnull(PrintOn, '') from Rx_FaxReceived where recordid = " + fax).Rows[0][0].ToString());
+            Assert.Empty(Messages);
+        }
+
+        /// <summary>Stands in for the user cancelling a print dialog.</summary>
+        static bool CancelsThePrintDialog(CommonDialog __instance, ref DialogResult __result)
+        {
+            if (!(__instance is PrintDialog))
+                return true;
+            __result = DialogResult.Cancel;
+            return false;
+        }
+
+        /// <summary>
+        /// Reports > Miscellaneous Reports > Send Drug/Rx Info: the Rxs of two patients ticked and
+        /// exported with their scanned images give one PDF for each patient (both were saved under
+        /// the name made of the second they were made in, so the second patient's PDF replaced the
+        /// first's).
+        /// </summary>
+        [Fact]
+        public void SendDrugInfoExportKeepsAPdfForEachPatient()
+        {
+            string scans = Path.Combine(MessagingStandIns.Folder, "ScanRxTwoPatients");
+            Directory.CreateDirectory(scans);
+            using (Bitmap page = new Bitmap(200, 300))
+            {
+                page.Save(Path.Combine(scans, "rx_c.png"), System.Drawing.Imaging.ImageFormat.Png);
+            }
+            GlobalVariables.SaveScanRxPath = scans;
+            long home = Insert("insert into RX_NursingHome (Nursing_HomeName, Status) values ('TWIN OAKS', 1)");
+            foreach (string[] rxNo in new[] { new[] { "5403", "FIRSTPDF" }, new[] { "5404", "SECONDPDF" } })
+            {
+                long rx = NewRx(rxNo[0], rxNo[1], "", "", home);
+                Insert("insert into rx_rxother (rxid) values (@Rx)", "@Rx", rx);
+                DB.SetData(new SqlCommand("update rx_process set scanrx = 'rx_c.png' where recordid = " + rx));
+            }
+            string pdfFolder = ClsGeneral.LocalPath("C:\\GARLADORExcel");
+            string[] before = Directory.Exists(pdfFolder) ? Directory.GetFiles(pdfFolder, "*.pdf") : new string[0];
+
+            using (SendDrugInfo form = Open(new SendDrugInfo()))
+            {
+                Click(form, "btnGenerateReport_Click");
+                DataGridView grid = Field<DataGridView>(form, "dgvNonPaid");
+                foreach (DataGridViewRow row in grid.Rows.Cast<DataGridViewRow>().Where(r => r.Cells["Rx#"].Value.ToString() == "5403" || r.Cells["Rx#"].Value.ToString() == "5404"))
+                    row.Cells["Select"].Value = true;
+                Field<CheckBox>(form, "ChkScanImage").Checked = true;
+                Field<CheckBox>(form, "chkDrugMono").Checked = false;
+                Click(form, "btnExport_Click");
+            }
+            string[] made = Directory.GetFiles(pdfFolder, "*.pdf").Except(before).ToArray();
+            Assert.Equal(2, made.Length);
+            string text = string.Join("|", made.Select(f => { using (PdfDocument document = PdfDocument.Open(f)) return document.GetPage(1).Text; }));
+            Assert.Contains("5403", text);
+            Assert.Contains("5404", text);
         }
     }
     /// <summary>The ezMAR registration of a new pharmacy on the central services, with its mail.</summary>

@@ -1268,5 +1268,99 @@ namespace GARLADOR.Tests
                 claimSwitch.Kill();
             }
         }
+
+        /// <summary>
+        /// The sig codes opened from the Rx's sig box: Display, a search, the list sorted by Sig
+        /// Name from Z to A, a double-click on the first code shown and Save with new days: the
+        /// code clicked gets the days, the other keeps its own.
+        /// </summary>
+        [Fact]
+        public void SigCodeEditedInASortedListIsTheOneClicked()
+        {
+            Rows("insert into mSig (sigkey, SigInfo, Days, isprn, timings) values ('ZSORTA', 'TAKE ONE DAILY', 1, 0, ''), ('ZSORTB', 'TAKE TWO DAILY', 2, 0, '')");
+            using (ProcessRx form = OpenWindow())
+            {
+                Call(form, "btnAdd_Click", form, EventArgs.Empty);
+                Type(form, "txtSig", "ZSORT");
+                bool edited = false;
+                using (Timer timer = new Timer { Interval = 200 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        Rx_Sig sig = Application.OpenForms.OfType<Rx_Sig>().FirstOrDefault(f => f.Visible);
+                        if (sig == null || edited)
+                            return;
+                        timer.Stop();
+                        edited = true;
+                        Click(sig, "btnDisplay_Click");
+                        Set(sig, "txtSig", "ZSORT");
+                        Click(sig, "btnSearch_Click");
+                        DataGridView list = (DataGridView)typeof(Rx_Sig).GetField("dgvList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(sig);
+                        list.Sort(list.Columns["Sig Name"], System.ComponentModel.ListSortDirection.Descending);
+                        Assert.Equal("ZSORTB", list.Rows[0].Cells["Sig Name"].Value.ToString());
+                        typeof(Rx_Sig).GetMethod("dgvList_CellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(sig, new object[] { list, new DataGridViewCellEventArgs(1, 0) });
+                        ((NumGARLADORCtrl)typeof(Rx_Sig).GetField("txtDay", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(sig)).textBox1.Text = "5";
+                        Click(sig, "btnSave_Click");
+                        sig.Close();
+                    };
+                    timer.Start();
+                    ((Button)Field(form, "btnsearchiconSig")).PerformClick();
+                }
+                Assert.True(edited);
+            }
+            Assert.Equal(5, Convert.ToInt32(Rows("select Days from mSig where sigkey = 'ZSORTB'").Rows[0][0]));
+            Assert.Equal(1, Convert.ToInt32(Rows("select Days from mSig where sigkey = 'ZSORTA'").Rows[0][0]));
+        }
+
+        /// <summary>
+        /// Reports > Rx History of an Rx entered on the Rx screen: its history is listed and can
+        /// be printed and exported.
+        /// </summary>
+        [Fact]
+        public void RxHistoryFoundBySearchCanBePrinted()
+        {
+            string[] m = Masters("HIST, HAL");
+            using (ProcessRx form = OpenWindow())
+            {
+                string rx = EnterRx(form, m[0], m[1], m[2]);
+                Call(form, "rxHistoryReportToolStripMenuItem_Click", form, EventArgs.Empty);
+                Form history = ((Panel)Field(form, "panel___Container")).Controls.OfType<GARLADOR.RxProcess.SearchRxHistory>().Single();
+                Set(history, "txtSearchRx", Rows("select RxPrintID from rx_process where recordid = @ID", "@ID", int.Parse(rx)).Rows[0][0].ToString());
+                Click(history, "btnSearchRx_Click");
+                Assert.NotEmpty(Field<DataGridView>(history, "dgvHistory").Rows.Cast<DataGridViewRow>());
+                Assert.True(Field<Button>(history, "btnPrint").Enabled);
+                Assert.True(Field<Button>(history, "btnExport").Enabled);
+            }
+        }
+
+        /// <summary>
+        /// Home > Claim Reversal (Billed Accepted Prescription Log): an Rx whose claim was accepted,
+        /// ticked and Edit pressed, is shown on the Rx screen in front, in edit mode (Edit did
+        /// nothing).
+        /// </summary>
+        [Fact]
+        public void BilledAcceptedLogEditShowsTheTickedRxOnTheRxScreen()
+        {
+            string[] m = Masters("BILLEDIT, BEA");
+            using (ProcessRx form = OpenWindow())
+            {
+                string rx = EnterRx(form, m[0], m[1], m[2]);
+                string plan = Insert("insert into rx_insurance (PlanCode, PlanName, Status) values ('0BILLEDIT', '0BILLEDIT', 1)");
+                Rows("update rx_process set InsurancePlanID = @IP where recordid = @Rx", "@IP", int.Parse(Insert("insert into RX_InsurancePlan (PatientID, Plan_ID, CardID, Status) values (" + m[0] + ", " + plan + ", 'C1', 1)")), "@Rx", int.Parse(rx));
+                Rows("insert into rx_acceptedclaimtransmission (rxid, TotalClaimAmt, AmtApprovedByIns, CopayAmt, ReconcileStatus, isreversed) values (@Rx, 20, 10, 10, 0, 0)", "@Rx", int.Parse(rx));
+                Call(form, "homeToolStripMenuItem_Click", form, EventArgs.Empty);
+                Panel screens = (Panel)Field(form, "panel___Container");
+                Field<Button>(screens.Controls.OfType<BelmeRix.Administration.HomePage>().Single(), "btnClaimReversal").PerformClick();
+                BilledAcceptedPrescriptionLog log = screens.Controls.OfType<BilledAcceptedPrescriptionLog>().Single();
+                Field<ComboBox>(log, "cmbPlan").SelectedValue = int.Parse(plan);
+                Click(log, "btnGenReport_Click");
+                Field<DataGridView>(log, "dgvSearch").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["recordid"].Value.ToString() == rx).Cells["select"].Value = true;
+                Click(log, "btnEdit_Click");
+
+                Assert.True(form.Controls.GetChildIndex(form.panel__1) < form.Controls.GetChildIndex(screens));
+                Assert.Equal("Edit", Field(form, "RxMode"));
+                Assert.Equal(rx, Field(form, "RxRecordID"));
+            }
+        }
     }
 }

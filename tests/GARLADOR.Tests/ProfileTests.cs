@@ -570,5 +570,125 @@ namespace GARLADOR.Tests
             Assert.Equal("SWAPTWO 610202", reopened);
             Assert.Equal("Patient Plan update successfully.", Messages.Last());
         }
+
+        /// <summary>
+        /// The MAR timing of an Rx from the profile in text format, Morning and Evening ticked
+        /// (Noon and Bed Time not), daily, one each: the timings are saved each in its own slot,
+        /// Evening in the third (it was saved in Noon's, the slots of Noon and Bed Time left out).
+        /// </summary>
+        [Fact]
+        public void MarTextTimingsAreSavedInTheirSlots()
+        {
+            int patientId = Scalar("insert into rx_patient (PName, FName, LName, DOB, Status) values ('TEXTTIMER, TOM', 'TOM', 'TEXTTIMER', '07/08/1950', 1); select convert(int, scope_identity())");
+            string rx = NewRx(patientId, "FUROSEMIDE 20 MG TABLET", DateTime.Today).ToString();
+
+            using (profile form = OpenProfile("TEXTTIMER"))
+            {
+                AdminTests.WithDialog<Rx_AddInfo>(d =>
+                {
+                    Field<CheckBox>(d, "chkTextFormat").Checked = true;
+                    Field<CheckBox>(d, "chkMorning").Checked = true;
+                    Field<CheckBox>(d, "chkEvening").Checked = true;
+                    Set(d, "txtQty1", "1");
+                    Set(d, "txtQty3", "1");
+                    Field<CheckBox>(d, "chkDaily1").Checked = true;
+                    Field<CheckBox>(d, "chkDaily3").Checked = true;
+                    Click(d, "button4_Click");
+                }, () => typeof(profile).GetMethod("DisplayMARTiming", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { rx }));
+            }
+            Assert.Equal("06:00 AM,,06:00 PM,,,", DB.GetData("select Timings from rx_process where recordid = " + rx).Rows[0][0]);
+        }
+
+        /// <summary>
+        /// Rx Profile > Print Profile of a patient allergic to penicillin, printed, then printed
+        /// again after a name of no patient was typed into the patient box: the report still gives
+        /// the listed patient's allergy (it gave "PENICILLI", the text kept from the first print
+        /// and cut by one letter).
+        /// </summary>
+        [Fact]
+        public void PrintProfileAgainWithThePatientBoxEmptiedKeepsTheAllergy()
+        {
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            int patientId = Scalar("insert into rx_patient (PName, FName, LName, DOB, Gender, Status) values ('ALLERGIC, AL', 'AL', 'ALLERGIC', '02/03/1961', 0, 1); select convert(int, scope_identity())");
+            Scalar("insert into Rx_PatientAlergyMaster (alergytext, alergytype, patientid) values ('PENICILLIN', 1, @P); select count(*) from Rx_PatientAlergyMaster", "@P", patientId);
+            NewRx(patientId, "AMOXICILLIN 500 MG CAPSULE", DateTime.Today);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuPrintProfile_Click");
+                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single();
+                GARLADOR.Controls.SearchCombo box = Field<GARLADOR.Controls.SearchCombo>(form, "txtPName");
+                box.locktextchange = true;
+                box.TextBox1.Text = "ALLERGIC,AL";
+                box.locktextchange = false;
+                box.Tag = patientId.ToString();
+                Click(form, "btnGenReport_Click");
+                Click(form, "btnSelectAll_Click");
+                string[] printed = new string[2];
+                for (int i = 0; i < 2; i++)
+                {
+                    AdminTests.WithDialog<Form>(d => d.Close(), () => Click(form, "btnPrintLog_Click"));
+                    printed[i] = Field<Reportview>(form, "objReportview").Rpt.Controls.OfType<TextBox>().Single().Text;
+                    box.TextBox1.Text = "NOSUCHPATIENT";
+                    Application.DoEvents();
+                    box.Tag = "";
+                }
+                Assert.All(printed, shown => Assert.Matches(@"Alergy\s*: PENICILLIN\b", shown));
+            }
+        }
+
+        /// <summary>
+        /// The refill history of an inactive Rx filled twice (a right-click on its Rx# in Display
+        /// Profile): a click on the empty status cell of the earlier fill does nothing; it asked
+        /// for a reason and made the Rx active again.
+        /// </summary>
+        [Fact]
+        public void HistoryClickOnAnEmptyStatusCellLeavesTheRxInactive()
+        {
+            int patientId = Scalar("insert into rx_patient (PName, FName, LName, DOB, Gender, Status) values ('LAPSED, LEE', 'LEE', 'LAPSED', '07/08/1958', 0, 1); select convert(int, scope_identity())");
+            int rx = NewRx(patientId, "WARFARIN 2 MG TABLET", DateTime.Today.AddDays(-40), false);
+            Scalar("insert into rx_process (patientid, drugid, prescriberid, parentrxid, RxPrintID, rxsearchid, fill_date, QtyFilled, days, RxTotal, Copay, rxstatus, Dispense_Status, status) " +
+                "select patientid, drugid, prescriberid, parentrxid, RxPrintID, rxsearchid, dateadd(day, 30, fill_date), QtyFilled, days, RxTotal, Copay, rxstatus, Dispense_Status, status from rx_process where recordid = @R; select count(*) from rx_process", "@R", rx);
+            bool asked = false;
+            LoadPatients();
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuDisplayProfile_Click");
+                profile form = Field<Panel>(window, "panel___Container").Controls.OfType<profile>().Single();
+                GARLADOR.Controls.SearchCombo box = Field<GARLADOR.Controls.SearchCombo>(form, "txtPName");
+                box.TextBox1.Text = "LAPSED";
+                Application.DoEvents();
+                Field<DataGridView>(form, "DGVPName").Rows[0].Selected = true;
+                typeof(GARLADOR.Controls.SearchCombo).GetMethod("TextBox1_KeyPress_1", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(box, new object[] { box.TextBox1, new KeyPressEventArgs('\r') });
+                Click(form, "btnSearch_Click");
+                DataGridView grid = Field<DataGridView>(form, "dgvPatient");
+                System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns["RxPrintID"].Index, 0, false);
+                AdminTests.WithDialog<ProfileHistory>(h =>
+                {
+                    using (Timer user = new Timer { Interval = 200 })
+                    {
+                        user.Tick += (s, e) =>
+                        {
+                            Rx_Reason reason = Application.OpenForms.OfType<Rx_Reason>().FirstOrDefault(f => f.Visible && f.Modal);
+                            if (reason == null)
+                                return;
+                            user.Stop();
+                            asked = true;
+                            Click(reason, "btnOK_Click");
+                        };
+                        user.Start();
+                        ClickCell(Field<DataGridView>(h, "dgvRefills"), "Status", 1);
+                    }
+                    h.Close();
+                }, () => typeof(profile).GetMethod("dgvPatient_MouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { grid, new MouseEventArgs(MouseButtons.Right, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0) }));
+            }
+            Assert.Equal(0, Scalar("select count(*) from rx_process where parentrxid = @R and isnull(status, 1) <> 0", "@R", rx));
+            Assert.False(asked);
+        }
     }
 }

@@ -537,5 +537,73 @@ namespace GARLADOR.Tests
             }
             Assert.Equal(new[] { group + "-1", group + "-2" }, DB.GetData(new SqlCommand("select RxPrintID from rx_process where parentrxid = " + rxId + " order by recordid")).Rows.Cast<DataRow>().Select(r => r[0].ToString()));
         }
+
+        /// <summary>
+        /// Refill's Q Refill of a narcotic (class 2) Rx whose claim was rejected, the narcotic
+        /// question answered Yes: the Rx opens on the Rx screen to be refilled there.
+        /// </summary>
+        [Fact]
+        public void QRefillOfANarcoticRxToBeRefilledOnTheRxScreenOpensIt()
+        {
+            int rxId = NewRx("QNARC, NINA", 2, false, DateTime.Today.AddDays(-40));
+            DB.GetData(new SqlCommand("update rx_drug set Control_Class = '2' where recordid = (select drugid from rx_process where recordid = " + rxId + "); update rx_process set rxstatus = 4 where recordid = " + rxId));
+            string group = DB.GetData(new SqlCommand("select rxgroupid from rx_process where recordid = " + rxId)).Rows[0][0].ToString();
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "refillToolStripMenuItem_Click");
+                Refills form = Field<Panel>(window, "panel___Container").Controls.OfType<Refills>().Single();
+                Field<CheckBox>(form, "chkSearchByRxID").Checked = false;
+                SearchCombo box = Field<SearchCombo>(form, "txtPName");
+                box.TextBox1.Text = "QNARC, NINA";
+                box.Tag = Scalar("select patientid from rx_process where recordid = @Rx", "@Rx", rxId).ToString();
+                Click(form, "btnSearch_Click");
+                Field<DataGridView>(form, "dgvPatient").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordID"].Value.ToString() == rxId.ToString()).Cells["Select"].Value = true;
+                Click(form, "btnQuickRefill_Click");
+                Assert.Contains(Messages, m => m.Contains("for Narcotic drug"));
+                Assert.Equal(group + "-REFILL", Field<TextBox>(window, "txtRxNo").Text);
+            }
+        }
+
+        /// <summary>
+        /// Batch Refill: a one-time refill set for tomorrow, the Rx then refilled with Batch Refill
+        /// and the one-time refill set again for the day after, the override answered Yes: the Rx
+        /// is set to be refilled on that day.
+        /// </summary>
+        [Fact]
+        public void OneTimeRefillSetAgainAfterABatchRefillMovesToTheNewDay()
+        {
+            int rxId = NewRx("ONCE, OLGA", 3, false, DateTime.Today.AddDays(-40));
+            string group = DB.GetData(new SqlCommand("select rxgroupid from rx_process where recordid = " + rxId)).Rows[0][0].ToString();
+            GlobalVariables.UserRID = Scalar("select RecordID from rx_user where UserID = 'admin'").ToString();
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "batchRefillToolStripMenuItem_Click");
+                ListMaintainRx batch = Field<Panel>(window, "panel___Container").Controls.OfType<ListMaintainRx>().Single();
+                Field<DateTimePicker>(batch, "dtpFrom").Value = DateTime.Today.AddDays(-60);
+                Field<CheckBox>(batch, "chkOneTimeRefill").Checked = true;
+                foreach (int days in new[] { 1, 0, 2 })
+                {
+                    Click(batch, "btnGenerateReport_Click");
+                    Field<DataGridView>(batch, "dgvNonPaid").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["rxgroupid"].Value.ToString() == group).Cells["select"].Value = true;
+                    if (days == 0)
+                    {
+                        Click(batch, "btnSendTOBatchRefill_Click");
+                        DateTime end = DateTime.Now.AddSeconds(60);
+                        while (Field<System.Collections.ArrayList>(batch, "ArrRxid") != null && DateTime.Now < end)
+                            Application.DoEvents();
+                        continue;
+                    }
+                    Field<DateTimePicker>(batch, "dtpOn").Value = DateTime.Today.AddDays(days);
+                    AdminTests.WithDialog<BelmeRix.TransferIn.ShowTransfereLog>(d => d.Close(), () => Click(batch, "btnAutoRefill_Click"));
+                }
+            }
+            Assert.Equal(2, Scalar("select count(*) from rx_process where rxgroupid = " + group));
+            DataTable once = DB.GetData(new SqlCommand("select convert(varchar(10), ProcessDate, 101) from Rx_OnceAutoRefill where Status = 1 and RxID in (select recordid from rx_process where rxgroupid = " + group + ")"));
+            Assert.Equal(new[] { DateTime.Today.AddDays(2).ToString("MM/dd/yyyy") }, once.Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+        }
     }
 }

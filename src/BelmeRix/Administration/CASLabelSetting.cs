@@ -646,6 +646,9 @@ namespace BelmeRix.Administration
                 // Each grid row replaces its stored design row: the old row is deleted by ItemName
                 // and then re-inserted. Single quotes in text values are doubled so they stay
                 // inside the SQL literals.
+                string topmargin = ToSqlNumber(r.Cells["topmargin"].Value);
+                string leftmargin = ToSqlNumber(r.Cells["leftmargin"].Value);
+                string fontsize = ToSqlNumber(r.Cells["font"].Value);
                 DB.GetData("Delete from Rx_CASETLabelDesign where ItemName = '" + r.Cells["ItemName"].Value.ToString().Replace("'", "''") + "'");
                 int visible = 0;
                 int isbold = 0;
@@ -671,8 +674,8 @@ namespace BelmeRix.Administration
                 }
 
                 // Numeric cells go through ToSqlNumber and are inserted unquoted. A cell that is
-                // not a number throws before this row is inserted, and Save reports the message.
-                DB.GetData(@"insert into Rx_CASETLabelDesign (ItemName,ItemValue,CrTop,CrLeft,font,IsVisible,IsBold,createddate) values('" + r.Cells["ItemName"].Value.ToString().Replace("'", "''") + "','" + r.Cells["Field"].Value.ToString().Replace("'", "''") + "'," + ToSqlNumber(r.Cells["topmargin"].Value) + "," + ToSqlNumber(r.Cells["leftmargin"].Value) + "," + ToSqlNumber(r.Cells["font"].Value) + "," + visible + "," + isbold + ",getdate())");
+                // not a number throws before this row is deleted, and Save reports the message.
+                DB.GetData(@"insert into Rx_CASETLabelDesign (ItemName,ItemValue,CrTop,CrLeft,font,IsVisible,IsBold,createddate) values('" + r.Cells["ItemName"].Value.ToString().Replace("'", "''") + "','" + r.Cells["Field"].Value.ToString().Replace("'", "''") + "'," + topmargin + "," + leftmargin + "," + fontsize + "," + visible + "," + isbold + ",getdate())");
 
                 // These fallbacks apply only when a General-tab box is not numeric. Some differ
                 // from the values LoadData shows for empty columns: HorGap 470 here versus 300
@@ -807,10 +810,12 @@ namespace BelmeRix.Administration
         {
             Validation.v.MsgBox("Invalid Input...!!");
             // The grid switches to programmatic editing to reopen the rejected cell. EditMode is
-            // not switched back afterwards.
+            // switched back to its previous value afterwards.
+            DataGridViewEditMode previousEditMode = dgvLabel.EditMode;
             dgvLabel.EditMode = DataGridViewEditMode.EditProgrammatically;
             dgvLabel.CurrentCell = dgvLabel.Rows[e.RowIndex].Cells[e.ColumnIndex];
             dgvLabel.BeginEdit(true);
+            dgvLabel.EditMode = previousEditMode;
             return;
         }
 
@@ -892,6 +897,7 @@ namespace BelmeRix.Administration
                 // An empty configured printer name stops printing with a message.
                 if (GlobalData.GlobalVariables.CassetPrinter != "")
                 {
+                    pdoc.PrinterSettings.PrinterName = GlobalData.GlobalVariables.CassetPrinter;
                     foreach (PaperSource rawKind in pdoc.PrinterSettings.PaperSources)
                     {
                         // The tray is matched by source name, ignoring case and surrounding
@@ -902,7 +908,6 @@ namespace BelmeRix.Administration
                             break;
                         }
                     }
-                    pdoc.PrinterSettings.PrinterName = GlobalData.GlobalVariables.CassetPrinter;
                     try
                     {
                         pdoc.Print();
@@ -1152,11 +1157,11 @@ namespace BelmeRix.Administration
                                 }
                                 else if (dr["ItemName"].ToString().Contains("RPHName"))
                                 {
-                                    // RPH/Tech text comes from row 0, so every label on the page
-                                    // shows the first prescription's pharmacist and technician.
-                                    string Rph = dtLabel.Rows[0]["Rph"].ToString().Trim();
-                                    if (dtLabel.Rows[0]["Tech"].ToString().Trim() != "")
-                                        Rph += "/" + dtLabel.Rows[0]["Tech"].ToString().Trim();
+                                    // RPH/Tech text comes from the current label's row, so each
+                                    // label shows its own pharmacist and technician.
+                                    string Rph = dtLabel.Rows[_ti_]["Rph"].ToString().Trim();
+                                    if (dtLabel.Rows[_ti_]["Tech"].ToString().Trim() != "")
+                                        Rph += "/" + dtLabel.Rows[_ti_]["Tech"].ToString().Trim();
                                     drawStringDoc(e, Rph, LeftMargin, TopMargin, Convert.ToSingle(Convert.ToDecimal(dr["Font"].ToString())), dr["IsBold"].ToString(), dr["IsVisible"].ToString(), FontFamily);
                                 }
                                 else if (dr["ItemName"].ToString().ToLower().Trim() == "shape".ToLower().Trim())
@@ -1344,25 +1349,24 @@ namespace BelmeRix.Administration
                                     if (Override_Filldate)
                                     {
                                         // The discard fields read Compound_drug and
-                                        // DiscardAfterDate from row 0, not from the current
-                                        // label's row.
-                                        if (!string.IsNullOrEmpty(dtLabel.Rows[0]["Compound_drug"].ToString().Trim()) && dtLabel.Rows[0]["Compound_drug"].ToString().Trim() == "1")
+                                        // DiscardAfterDate from the current label's row.
+                                        if (!string.IsNullOrEmpty(dtLabel.Rows[_ti_]["Compound_drug"].ToString().Trim()) && dtLabel.Rows[_ti_]["Compound_drug"].ToString().Trim() == "1")
                                         {
-                                            if (ClsGeneral.IsValidateDate(dtLabel.Rows[0]["DiscardAfterDate"].ToString()))
+                                            if (ClsGeneral.IsValidateDate(dtLabel.Rows[_ti_]["DiscardAfterDate"].ToString()))
                                             {
-                                                drawStringDoc(e, Convert.ToDateTime(dtLabel.Rows[0]["DiscardAfterDate"].ToString().Trim()).ToString("MM/dd/yy"), LeftMargin, TopMargin, Convert.ToSingle(Convert.ToDecimal(dr["Font"].ToString())), dr["IsBold"].ToString(), dr["IsVisible"].ToString(), FontFamily);
+                                                drawStringDoc(e, Convert.ToDateTime(dtLabel.Rows[_ti_]["DiscardAfterDate"].ToString().Trim()).ToString("MM/dd/yy"), LeftMargin, TopMargin, Convert.ToSingle(Convert.ToDecimal(dr["Font"].ToString())), dr["IsBold"].ToString(), dr["IsVisible"].ToString(), FontFamily);
                                             }
                                         }
                                         else
                                         {
 
-                                            if (ClsGeneral.IsValidateDate(dtLabel.Rows[0]["DiscardAfterDate"].ToString()))
+                                            if (ClsGeneral.IsValidateDate(dtLabel.Rows[_ti_]["DiscardAfterDate"].ToString()))
                                             {
                                                 // Non-compound items take their printed date from
                                                 // the GetDiscardAfterPrintDate procedure, given the
                                                 // fill date and the computed discard date. Compound
                                                 // items print the computed date directly.
-                                                string expinfo = ClsGeneral.GetDataField(DB.GetData("GetDiscardAfterPrintDate 'OPUSCASSETTE', '" + dtLabel.Rows[0]["FILL_DATE"].ToString().Trim() + "',  '" + dtLabel.Rows[0]["DiscardAfterDate"].ToString().Trim() + "'"), "DiscardAfterDate", 0);
+                                                string expinfo = ClsGeneral.GetDataField(DB.GetData("GetDiscardAfterPrintDate 'OPUSCASSETTE', '" + dtLabel.Rows[_ti_]["FILL_DATE"].ToString().Trim() + "',  '" + dtLabel.Rows[_ti_]["DiscardAfterDate"].ToString().Trim() + "'"), "DiscardAfterDate", 0);
                                                 drawStringDoc(e, Convert.ToDateTime(expinfo).ToString("MM/dd/yy"), LeftMargin, TopMargin, Convert.ToSingle(Convert.ToDecimal(dr["Font"].ToString())), dr["IsBold"].ToString(), dr["IsVisible"].ToString(), FontFamily);
                                             }
                                         }
@@ -1372,16 +1376,16 @@ namespace BelmeRix.Administration
                                 {
                                     if (Override_Filldate)
                                     {
-                                        if (!string.IsNullOrEmpty(dtLabel.Rows[0]["Compound_drug"].ToString().Trim()) && dtLabel.Rows[0]["Compound_drug"].ToString().Trim() == "1")
+                                        if (!string.IsNullOrEmpty(dtLabel.Rows[_ti_]["Compound_drug"].ToString().Trim()) && dtLabel.Rows[_ti_]["Compound_drug"].ToString().Trim() == "1")
                                         {
-                                            if (ClsGeneral.IsValidateDate(dtLabel.Rows[0]["DiscardAfterDate"].ToString()))
+                                            if (ClsGeneral.IsValidateDate(dtLabel.Rows[_ti_]["DiscardAfterDate"].ToString()))
                                             {
                                                 drawStringDoc(e, "Discard After", LeftMargin, TopMargin, Convert.ToSingle(Convert.ToDecimal(dr["Font"].ToString())), dr["IsBold"].ToString(), dr["IsVisible"].ToString(), FontFamily);
                                             }
                                         }
                                         else
                                         {
-                                            if (ClsGeneral.IsValidateDate(dtLabel.Rows[0]["DiscardAfterDate"].ToString()))
+                                            if (ClsGeneral.IsValidateDate(dtLabel.Rows[_ti_]["DiscardAfterDate"].ToString()))
                                             {
                                                 drawStringDoc(e, "Discard After", LeftMargin, TopMargin, Convert.ToSingle(Convert.ToDecimal(dr["Font"].ToString())), dr["IsBold"].ToString(), dr["IsVisible"].ToString(), FontFamily);
                                             }

@@ -317,8 +317,8 @@ namespace BelmeRix.Administration
         /// For each grid row, deletes then inserts the design row under the same ItemId. The grid
         /// therefore decides the row's whole content, and a duplicate ItemId in the table collapses
         /// to one row. The margin and font cells are joined into the SQL unquoted, so they must
-        /// hold numbers. A row with a null cell fails on ToString and stops the rest of the grid,
-        /// after that row's delete has already run.
+        /// hold numbers. A row whose margin or font cell is empty or not a number stops the rest
+        /// of the grid before that row's delete runs.
         /// </summary>
         private void saveGrid(DataGridView dgvHeader)
         {
@@ -326,6 +326,9 @@ namespace BelmeRix.Administration
             int bold = 0;
             foreach (DataGridViewRow dr in dgvHeader.Rows)
             {
+                Convert.ToDecimal(dr.Cells["topmargin"].Value.ToString());
+                Convert.ToDecimal(dr.Cells["leftmargin"].Value.ToString());
+                Convert.ToDecimal(dr.Cells["font"].Value.ToString());
                 DB.GetData("Delete from Rx_NHLabelDesign where itemid = '" + EscapeSql(dr.Cells["itemid"].Value.ToString()) + "'");
 
                 // Grid checkbox values compare as the text "true" (any case), and are stored as 1
@@ -1560,11 +1563,11 @@ namespace BelmeRix.Administration
                     else if (dr["ItemName"].ToString() == "PhTiming")
                     {
 
-                        // The log text is cut at its last comma. Commas only come from free-text
-                        // timings, which the log keeps as they are.
+                        // Only a trailing comma is cut from the log text; commas inside the text
+                        // are kept.
                         if (tLog != "")
                         {
-                            if(tLog.Trim().LastIndexOf(',') > 0) tLog = tLog.Trim().Substring(0, tLog.Trim().LastIndexOf(','));
+                            if(tLog.Trim().LastIndexOf(',') > 0 && tLog.Trim().EndsWith(",")) tLog = tLog.Trim().Substring(0, tLog.Trim().LastIndexOf(','));
                             
                         }
                         drawStringDoc(e, tLog, (float)Convert.ToDecimal(dr["CrLeft"].ToString()), (float)Convert.ToDecimal(dr["CrTop"].ToString()), (float)Convert.ToDecimal(dr["Font"].ToString()), dr["IsBold"].ToString(), dr["IsVisible"].ToString());
@@ -1585,15 +1588,17 @@ namespace BelmeRix.Administration
         #region dgvLabel_DataError
         /// <summary>
         /// A grid cell rejected its input, for example text in a numeric column. The cell is made
-        /// current again and reopened for editing. EditMode is set to programmatic so editing only
-        /// starts from code after this.
+        /// current again and reopened for editing. EditMode is set to programmatic while the cell
+        /// is reopened, then put back to its previous value.
         /// </summary>
         private void dgvLabel_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
             v.MsgBox("Invalid Input...!!");
+            DataGridViewEditMode mode = dgvLabel.EditMode;
             dgvLabel.EditMode = DataGridViewEditMode.EditProgrammatically;
             dgvLabel.CurrentCell = dgvLabel.Rows[e.RowIndex].Cells[e.ColumnIndex];
             dgvLabel.BeginEdit(true);
+            dgvLabel.EditMode = mode;
         }
         #endregion dgvLabel_DataError
 
@@ -1601,9 +1606,11 @@ namespace BelmeRix.Administration
         private void dgvPharmacy_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
             v.MsgBox("Invalid Input...!!");
+            DataGridViewEditMode mode = dgvPharmacy.EditMode;
             dgvPharmacy.EditMode = DataGridViewEditMode.EditProgrammatically;
             dgvPharmacy.CurrentCell = dgvPharmacy.Rows[e.RowIndex].Cells[e.ColumnIndex];
             dgvPharmacy.BeginEdit(true);
+            dgvPharmacy.EditMode = mode;
         }
         #endregion dgvPharmacy_DataError
 
@@ -1611,9 +1618,11 @@ namespace BelmeRix.Administration
         private void dgvGeneral_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
             v.MsgBox("Invalid Input...!!");
+            DataGridViewEditMode mode = dgvGeneral.EditMode;
             dgvGeneral.EditMode = DataGridViewEditMode.EditProgrammatically;
             dgvGeneral.CurrentCell = dgvGeneral.Rows[e.RowIndex].Cells[e.ColumnIndex];
             dgvGeneral.BeginEdit(true);
+            dgvGeneral.EditMode = mode;
         }
         #endregion dgvGeneral_DataError
 

@@ -141,7 +141,7 @@ namespace BelmeRix.Inventory
             try
             {
                 string fileLoacte = @file;
-                string conStr1 = "provider=Microsoft.ACE.OLEDB.12.0;Data Source= " + fileLoacte + ";Extended Properties=Excel 8.0;";
+                string conStr1 = "provider=Microsoft.ACE.OLEDB.12.0;Data Source= " + fileLoacte + ";Extended Properties=" + (fileLoacte.EndsWith(".xls", StringComparison.OrdinalIgnoreCase) ? "Excel 8.0" : "Excel 12.0 Xml") + ";";
 
                 safeFileName = safeFileName.Replace(".xlsx", "").Replace(".xls", "").Replace(".csv", "");
                 string sheetName = safeFileName.Replace(".xlsx", "").Replace(".xls", "").Replace(".csv", "");
@@ -279,6 +279,7 @@ namespace BelmeRix.Inventory
 
                 DataTable dtDrug = (DataTable)dgvInvoice.DataSource;
                 DataTable dt;
+                bool HasError = false;
                 foreach (DataRow rw in dtDrug.Rows)
                 {
                     try
@@ -296,11 +297,15 @@ namespace BelmeRix.Inventory
                     }
                     catch (Exception ex)
                     {
+                        HasError = true;
                         Errorlog.WriteError("ImportDrugPriceUpdate", "btnUpdate_Click", ex.Message, ex);
                     }
                 }
                 this.Cursor = Cursors.Arrow;
-                v.MsgBox("Drug Price Updated Successfully.");
+                if (HasError)
+                    v.MsgBox("Some drug prices could not be updated. Please check the error log.");
+                else
+                    v.MsgBox("Drug Price Updated Successfully.");
                 GetDrugPriceListData(false, 0, true);
             }
             catch (Exception ex)

@@ -405,7 +405,7 @@ namespace BelmeRix.NursingHome
                     {
                         if (dgvSearch.FirstDisplayedScrollingRowIndex <= 0)
                         {
-                            dgvSearch.FirstDisplayedScrollingRowIndex = dgvSearch.FirstDisplayedScrollingRowIndex + 1;
+                            dgvSearch.FirstDisplayedScrollingRowIndex = Math.Min(dgvSearch.FirstDisplayedScrollingRowIndex + 1, dgvSearch.Rows.Count - 1);
                         }
                         else if (dgvSearch.FirstDisplayedScrollingRowIndex >= dgvSearch.Rows.Count - 1)
                         {
@@ -2589,7 +2589,7 @@ else '' end as 'Form',
                         }
                     }
                 }
-                if (dgvSearch.Columns[e.ColumnIndex].Name == "EditTiming")
+                if (e.ColumnIndex > -1 && dgvSearch.Columns[e.ColumnIndex].Name == "EditTiming")
                 {
                     // Opening the timing editor also selects the row, overriding the toggle above.
                     dgvSearch.Rows[e.RowIndex].Cells["select"].Value = true;
