@@ -623,8 +623,8 @@ namespace GARLADOR
             try
             {
                 DataTable dt;
-                // The query's WHERE mixes AND and OR without brackets, so the RxsearchID match is
-                // tested on its own, apart from the latest-queue-row and Status filters. Quotes
+                // The query's WHERE brackets the Barcode and RxsearchID matches, so either match
+                // is tested together with the latest-queue-row and Status filters. Quotes
                 // are doubled before the value is put into the SQL text, and dashes are removed
                 // from both the input and the stored Barcode so that "12-34" and "1234" give the
                 // same match.
@@ -635,7 +635,7 @@ case Rx_VerificationQueue.isVerified when '0' then 'NotVerified' when '1' then  
  left join mrxstatus s on s.id = RX_Process.rxstatus 
  left outer join Rx_User U on U.RecordID=Rx_VerificationQueue.VerifiedBy
  where Rx_VerificationQueue.Recordid in(select  max(recordID) from Rx_VerificationQueue  group by RxID) and RX_Process.Status <> 2 and 
- rtrim(ltrim(replace(dbo.RX_Process.Barcode,'-','')))='" + Rx.Replace("'", "''") + "' or  dbo.RX_Process.RxsearchID='" + Rx.Replace(@"-", "").Replace("'", "''") + "'  order by Rx_VerificationQueue.recordId desc ");
+ (rtrim(ltrim(replace(dbo.RX_Process.Barcode,'-','')))='" + Rx.Replace("'", "''") + "' or  dbo.RX_Process.RxsearchID='" + Rx.Replace(@"-", "").Replace("'", "''") + "')  order by Rx_VerificationQueue.recordId desc ");
 
                 if (dtCheck.Rows.Count > 0)
                 {//Open Rx to Edit
