@@ -523,7 +523,7 @@ namespace GARLADOR
                     // In single-select mode, every other checked row is cleared before the clicked
                     // row is toggled. After SelAll turns AllowMultiSelect on, rows stay checked
                     // together.
-                    if (!AllowMultiSelect && Convert.ToBoolean(dgvSearch.Rows[dgvr.Index].Cells["select"].Value))
+                    if (!AllowMultiSelect && dgvr.Index != e.RowIndex && dgvSearch.Columns[e.ColumnIndex].Name != "Action" && Convert.ToBoolean(dgvSearch.Rows[dgvr.Index].Cells["select"].Value))
                     {
                         dgvSearch.Rows[dgvr.Index].Cells["select"].Style.SelectionBackColor = ClsGeneral.GridSNoEmptyColor;
                         dgvSearch.Rows[dgvr.Index].Cells["SNo"].Style.SelectionBackColor = ClsGeneral.GridSNoEmptyColor;
