@@ -380,10 +380,10 @@ namespace GARLADOR
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // iRecord is set from VendorID before the load, and getData("") then takes the
-                    // record from the grid's current row, not from that id.
+                    // iRecord is set from VendorID before the load, and getData then loads the
+                    // record with that id.
                     GlobalData.GlobalVariables.iRecord = Convert.ToInt64(GlobalData.GlobalVariables.VendorID);
-                    getData("");
+                    getData(Convert.ToString(GlobalData.GlobalVariables.iRecord));
                 }
             }
             catch (Exception ex)
