@@ -949,7 +949,8 @@ namespace GARLADOR
                 // The record is tied to the patient held in the global state at save time.
                 this.objInsuranceplan.PatientID = GlobalVariables.PatientRID;
                 this.objInsuranceplan.PName = GlobalVariables.PatientName;
-                this.objInsuranceplan.BIN = objInsuranceplan.Cardholder_Name = this.txtCHName.Text.Trim();
+                this.objInsuranceplan.BIN = this.txtInsBIN.Text.Trim();
+                this.objInsuranceplan.Cardholder_Name = this.txtCHName.Text.Trim();
                 this.objInsuranceplan.CardID = this.txtInsCardId.Text.Trim();
                 // SelectedValue.ToString() is called on each lookup combo, so a combo that has no
                 // data source or selection throws here.
