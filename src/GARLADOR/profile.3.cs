@@ -855,6 +855,7 @@ namespace GARLADOR
                                         ClsGeneral.setctrlfocus(this.Controls.Find(CtrlName, true)[0], Allctrls[0]);
                                         return;
                                     }
+                                    break;
                                 }
                                 else
                                 {
