@@ -748,6 +748,11 @@ namespace GARLADOR.TransferIn
                 string RxNo = "";
                 string RxId = "";
                 string parentrxid = "";
+                if (Flag == "ReadOnly")
+                {
+                    Validation.v.MsgBox("You are not Authorized. \n\r Please contact your Administrator");
+                    return;
+                }
                 // Commits any pending checkbox edit so the selection read below matches what is
                 // shown on screen.
                 dgvSearch.EndEdit();
