@@ -516,6 +516,31 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// In Unbilled Rejected Q a click on a rejected Rx's row ticks it and a second click on it
+        /// unticks it; a click on another row's Action cell in between leaves it ticked.
+        /// </summary>
+        [Fact]
+        public void SecondClickOnATickedRowOfUnbilledRejectedQUnticksIt()
+        {
+            string[] rxs = { QueuedRx("UNTICKONE"), QueuedRx("UNTICKTWO") };
+            DB.GetData("update rx_process set rxstatus = 4 where recordid in (" + string.Join(",", rxs) + "); update TransmissionLog set Status = 0 where RxID in (" + string.Join(",", rxs) + ")");
+            using (ProcessRx window = OpenWindow())
+            {
+                Click(window, "unbilledRejectedQToolStripMenuItem1_Click");
+                UnbilledRejQ rejected = Field<Panel>(window, "panel___Container").Controls.OfType<UnbilledRejQ>().Single();
+                Click(rejected, "btnGenReport_Click");
+                DataGridView grid = Field<DataGridView>(rejected, "dgvSearch");
+                DataGridViewRow[] rows = rxs.Select(rx => grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["recordid"].Value.ToString() == rx)).ToArray();
+                ClickCell(grid, "DrugName", rows[0].Index);
+                ClickCell(grid, "Action", rows[1].Index);
+                Assert.True((bool)rows[0].Cells["select"].Value);
+                ClickCell(grid, "DrugName", rows[0].Index);
+                Assert.False((bool)rows[0].Cells["select"].Value);
+            }
+            Assert.Empty(Messages);
+        }
+
+        /// <summary>
         /// A plan Rx saved on the Rx screen, then edited, put on hold and saved, is no longer listed
         /// in the Transmit Q, and All Rx Q lists it held (H).
         /// </summary>
