@@ -312,6 +312,60 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// Rx Process > Transfer Rx by Rx#, as a technician whose Transfer Rx right is read-only:
+        /// Transfer One tells him he is not authorized and the Rx is not transferred out.
+        /// </summary>
+        [Fact]
+        public void TransferRxRefusesAUserWithReadOnlyRights()
+        {
+            string[] m = Masters("OUTBOUND, REED", "AMLODIPINE 5 MG TABLET", "00093316705");
+            string rx = NewRx(m, 30, 2, GlobalVariables.CurrentDate);
+            string pharmacy = Insert("insert into TransferPharmacy (Name, Address, City) values ('EAST PHARMACY', '4 EAST ST', 'SPRINGFIELD')");
+            Admins tech = new Admins { UserID = "ROT", Rph_Initials = "ROT", FirstName = "RITA", LastName = "READER", UserType = (int)NewUserType.TECH, Status = "1", Pass = "pass88", AccesCode = "7400" };
+            Assert.Equal(Result.SUCCESS.ToString(), tech.Add(tech));
+            GlobalVariables.LoggedInUserID = GlobalVariables.UserRID = Rows("select RecordID from rx_user where UserID = 'ROT'").Rows[0][0].ToString();
+            GlobalVariables.UserId = "ROT";
+            Rows("insert into rx_userrights (RightID, Rights, UserID) values (240, 'ReadOnly', @U)", "@U", GlobalVariables.UserRID);
+            try
+            {
+                using (ProcessRx window = new ProcessRx(0))
+                using (Timer timer = new Timer { Interval = 200 })
+                {
+                    window.ProcessRx_Load_Once();
+                    window.Show();
+                    Call(window, "transferRxToolStripMenuItem1_Click", window, EventArgs.Empty);
+                    TransferIn.TransferOutRx form = Field<Panel>(window, "panel___Container").Controls.OfType<TransferIn.TransferOutRx>().Single();
+                    Field<CheckBox>(form, "chkRx").Checked = true;
+                    TextBox rxNo = Field<TextBox>(form, "txtRxNo");
+                    rxNo.Text = new Rxprocessing().GetRxPrintID(rx).Split('-')[0];
+                    Call(form, "txtRxNo_KeyPress", rxNo, new KeyPressEventArgs('\r'));
+                    // should the details dialog open, he fills it in and presses OK
+                    timer.Tick += (s, e) =>
+                    {
+                        TransferOutRxInfo d = Application.OpenForms.OfType<TransferOutRxInfo>().FirstOrDefault(f => f.Visible && f.Modal);
+                        if (d == null)
+                            return;
+                        timer.Stop();
+                        d.txtPharmacy.Tag = pharmacy;
+                        d.txtPharmacy.TextBox1.Text = "EAST PHARMACY";
+                        d.txtRPH.Text = "E. EAST";
+                        Call(d, "btnOk_Click", null, EventArgs.Empty);
+                    };
+                    timer.Start();
+                    Call(form, "btnTransferOne_Click_1", null, EventArgs.Empty);
+                }
+                Assert.Equal("You are not Authorized. \n\r Please contact your Administrator", Messages.Last());
+                Assert.Empty(Rows("select * from rx_transferin where rxid = @Rx and type = 'out'", "@Rx", int.Parse(rx)).Rows);
+            }
+            finally
+            {
+                GlobalVariables.LoggedInUserID = "admin";
+                GlobalVariables.UserId = "";
+                GlobalVariables.UserRID = Rows("select RecordID from rx_user where UserID = 'admin'").Rows[0][0].ToString();
+            }
+        }
+
+        /// <summary>
         /// Reports > Transfered Rx Report, opened from the main window's menu after an Rx went out
         /// through Transfer Rx and another came in: each tab lists its Rx by Rx#, patient, drug and
         /// pharmacy, with no record id among the columns shown.
