@@ -36,37 +36,37 @@ namespace GARLADOR
                 this.lbl__RxStatus = new System.Windows.Forms.Button();
                 this.btnScan = new System.Windows.Forms.Button();
                 this.chkActive = new System.Windows.Forms.CheckBox();
-                this._______label31 = new System.Windows.Forms.Label();
+                this.label31 = new System.Windows.Forms.Label();
                 this.cmbRxOrigin = new System.Windows.Forms.ComboBox();
-                this._______label29 = new System.Windows.Forms.Label();
-                this._______label32 = new System.Windows.Forms.Label();
-                this._______label30 = new System.Windows.Forms.Label();
-                this.__label41 = new System.Windows.Forms.Label();
+                this.label29 = new System.Windows.Forms.Label();
+                this.label32 = new System.Windows.Forms.Label();
+                this.label30 = new System.Windows.Forms.Label();
+                this.label41 = new System.Windows.Forms.Label();
                 this.cmbPrintonMar = new System.Windows.Forms.ComboBox();
                 this.cmbRxDispenseStatus = new System.Windows.Forms.ComboBox();
                 this.cmbRxStatus = new System.Windows.Forms.ComboBox();
                 this.txtSig = new System.Windows.Forms.TextBox();
-                this._______label14 = new System.Windows.Forms.Label();
-                this._______label5 = new System.Windows.Forms.Label();
+                this.lblTotalCaption = new System.Windows.Forms.Label();
+                this.lblCostCaption = new System.Windows.Forms.Label();
                 this.cmbBasisOfCost = new System.Windows.Forms.ComboBox();
                 this.btnEdit = new System.Windows.Forms.Button();
-                this.____groupBox5 = new System.Windows.Forms.Panel();
+                this.groupBox5 = new System.Windows.Forms.Panel();
                 this.cmbCostBasis = new System.Windows.Forms.ComboBox();
-                this.________labelCostBasis = new System.Windows.Forms.Label();
+                this.labelCostBasis = new System.Windows.Forms.Label();
                 this.btnOrderDrug = new System.Windows.Forms.Button();
-                this.________lbldisc = new System.Windows.Forms.Label();
+                this.lbldisc = new System.Windows.Forms.Label();
                 this.txtDisc = new GARLADOR.Controls.NumGARLADORCtrl();
                 this.label23 = new System.Windows.Forms.Label();
                 this.txtTotalQtyAuth = new System.Windows.Forms.TextBox();
                 this.label22 = new System.Windows.Forms.Label();
                 this.txtTotalQtyRem = new System.Windows.Forms.TextBox();
                 this.txtssFee = new GARLADOR.Controls.NumGARLADORCtrl();
-                this.________label24 = new System.Windows.Forms.Label();
+                this.lblSSFeeCaption = new System.Windows.Forms.Label();
                 this.txtmarkup = new GARLADOR.Controls.NumGARLADORCtrl();
-                this._______label22 = new System.Windows.Forms.Label();
+                this.lblMarkupCaption = new System.Windows.Forms.Label();
                 this.picEduPrint = new System.Windows.Forms.PictureBox();
                 this.cmbControlClass = new System.Windows.Forms.ComboBox();
-                this._____label21 = new System.Windows.Forms.Label();
+                this.lblClassCaption = new System.Windows.Forms.Label();
                 this.txt__AcqCost = new System.Windows.Forms.TextBox();
                 this.txt__Profit = new System.Windows.Forms.TextBox();
                 this.txt__Copay = new System.Windows.Forms.TextBox();
@@ -75,8 +75,8 @@ namespace GARLADOR
                 this.txtDays = new GARLADOR.Controls.NumGARLADORCtrl();
                 this.lbl_______Profit = new System.Windows.Forms.Label();
                 this.txtRemarks = new System.Windows.Forms.TextBox();
-                this._____lblMfg = new System.Windows.Forms.Label();
-                this._____lblNDC = new System.Windows.Forms.TextBox();
+                this.lblMfg = new System.Windows.Forms.Label();
+                this.lblNDC = new System.Windows.Forms.TextBox();
                 this.txtEzmarRxRecordID = new System.Windows.Forms.TextBox();
                 this.label20 = new System.Windows.Forms.Label();
                 this.btnView__SigInfo = new System.Windows.Forms.Button();
@@ -88,26 +88,26 @@ namespace GARLADOR
                 this.txtQtyFilled = new System.Windows.Forms.TextBox();
                 this.txtTotal = new GARLADOR.Controls.NumGARLADORCtrl();
                 this.pictureBox1 = new System.Windows.Forms.PictureBox();
-                this._____lblSize = new System.Windows.Forms.Label();
-                this._____lblQty = new System.Windows.Forms.Label();
-                this._____lblControlClass = new System.Windows.Forms.Label();
+                this.lblSize = new System.Windows.Forms.Label();
+                this.lblQty = new System.Windows.Forms.Label();
+                this.lblControlClass = new System.Windows.Forms.Label();
                 this.label_______13 = new System.Windows.Forms.Label();
                 this.lbl_______Copay = new System.Windows.Forms.Label();
-                this._______label25 = new System.Windows.Forms.Label();
-                this.______label16 = new System.Windows.Forms.Label();
-                this._____label19 = new System.Windows.Forms.Label();
-                this.______label15 = new System.Windows.Forms.Label();
+                this.label25 = new System.Windows.Forms.Label();
+                this.lblQtyFilledCaption = new System.Windows.Forms.Label();
+                this.lblDaysCaption = new System.Windows.Forms.Label();
+                this.lblDrugCaption = new System.Windows.Forms.Label();
                 this.lbl_____AcqCost = new System.Windows.Forms.Label();
-                this.______label23 = new System.Windows.Forms.Label();
-                this.______label28 = new System.Windows.Forms.Label();
+                this.lblSigInfoCaption = new System.Windows.Forms.Label();
+                this.label28 = new System.Windows.Forms.Label();
                 this.picDrugImage = new System.Windows.Forms.PictureBox();
                 this.txtQtyOrdered = new System.Windows.Forms.TextBox();
                 this.cmbDaw = new System.Windows.Forms.ComboBox();
                 this.txtRefill = new System.Windows.Forms.TextBox();
-                this.__label24 = new System.Windows.Forms.Label();
-                this.__label21 = new System.Windows.Forms.Label();
-                this.__label22 = new System.Windows.Forms.Label();
-                this.__label13 = new System.Windows.Forms.Label();
+                this.lblQtyOrderedCaption = new System.Windows.Forms.Label();
+                this.lblRefillsCaption = new System.Windows.Forms.Label();
+                this.lblDawCaption = new System.Windows.Forms.Label();
+                this.lblSigCaption = new System.Windows.Forms.Label();
                 this.btnAdd = new System.Windows.Forms.Button();
                 this.panel__1 = new System.Windows.Forms.Panel();
                 this.grp_______header = new System.Windows.Forms.Panel();
@@ -129,7 +129,7 @@ namespace GARLADOR
                 this.picBoxScanRx = new System.Windows.Forms.PictureBox();
                 this.btn____NextScan = new System.Windows.Forms.Button();
                 this.btn_____PreviousScan = new System.Windows.Forms.Button();
-                this.____groupBox6 = new System.Windows.Forms.Panel();
+                this.groupBox6 = new System.Windows.Forms.Panel();
                 this.btnSavenPrintRxLogLabel = new System.Windows.Forms.Button();
                 this.btnDocScan = new System.Windows.Forms.Button();
                 this.btnSaveRx = new System.Windows.Forms.Button();
@@ -140,10 +140,10 @@ namespace GARLADOR
                 this.btnTransToPrintQueue = new System.Windows.Forms.Button();
                 this.btnSaveSend = new System.Windows.Forms.Button();
                 this.cmbDiscardAfter = new System.Windows.Forms.ComboBox();
-                this.____groupBox4 = new System.Windows.Forms.Panel();
+                this.groupBox4 = new System.Windows.Forms.Panel();
                 this.dtpServiceDate = new Date();
                 this.label24 = new System.Windows.Forms.Label();
-                this._________label24 = new System.Windows.Forms.Label();
+                this.lblStatusCaption = new System.Windows.Forms.Label();
                 this.label13 = new System.Windows.Forms.Label();
                 this.cmbeMar = new System.Windows.Forms.ComboBox();
                 this.txtLabelPrint = new GARLADOR.Controls.NumGARLADORCtrl();
@@ -153,38 +153,38 @@ namespace GARLADOR
                 this.chkHold = new System.Windows.Forms.CheckBox();
                 this.dtExpDate = new Date();
                 this.dtWrittenDate = new Date();
-                this.__groupBox2 = new System.Windows.Forms.Panel();
+                this.groupBox2 = new System.Windows.Forms.Panel();
                 this.btnRemarks__Patient = new System.Windows.Forms.Button();
                 this.lblPatStatus = new System.Windows.Forms.Label();
-                this._____lblpphone = new System.Windows.Forms.Label();
+                this.lblpphone = new System.Windows.Forms.Label();
                 this.btnsearchiconPatient = new System.Windows.Forms.Button();
-                this._____lblType = new System.Windows.Forms.Label();
+                this.lblType = new System.Windows.Forms.Label();
                 this.label1 = new System.Windows.Forms.Label();
-                this._____lblPAddress2 = new System.Windows.Forms.Label();
+                this.lblPAddress2 = new System.Windows.Forms.Label();
                 this.txtPatient = new GARLADOR.Controls.SearchComboNew();
-                this._____lblDOB = new System.Windows.Forms.Label();
-                this._____lblPAddress = new System.Windows.Forms.Label();
-                this.__groupBox12 = new System.Windows.Forms.Panel();
+                this.lblDOB = new System.Windows.Forms.Label();
+                this.lblPAddress = new System.Windows.Forms.Label();
+                this.groupBox12 = new System.Windows.Forms.Panel();
                 this.btnRemarks__Ins = new System.Windows.Forms.Button();
                 this.label2 = new System.Windows.Forms.Label();
-                this._____lblInsPhone = new System.Windows.Forms.Label();
+                this.lblInsPhone = new System.Windows.Forms.Label();
                 this.cmbInsPlan = new System.Windows.Forms.ComboBox();
-                this._____lblCardID = new System.Windows.Forms.Label();
+                this.lblCardID = new System.Windows.Forms.Label();
                 this.btnsearchiconInsPlan = new System.Windows.Forms.Button();
-                this._____lblPersonCode = new System.Windows.Forms.Label();
-                this._____lblGroup = new System.Windows.Forms.Label();
-                this.__groupBox3 = new System.Windows.Forms.Panel();
+                this.lblPersonCode = new System.Windows.Forms.Label();
+                this.lblGroup = new System.Windows.Forms.Label();
+                this.groupBox3 = new System.Windows.Forms.Panel();
                 this.btnRemarks__Prescriber = new System.Windows.Forms.Button();
-                this._____lblPrescriberFax = new System.Windows.Forms.Label();
+                this.lblPrescriberFax = new System.Windows.Forms.Label();
                 this.lblERx = new System.Windows.Forms.Label();
-                this._____lblDea = new System.Windows.Forms.Label();
+                this.lblDea = new System.Windows.Forms.Label();
                 this.label12 = new System.Windows.Forms.Label();
-                this._____lblPresAddress2 = new System.Windows.Forms.Label();
+                this.lblPresAddress2 = new System.Windows.Forms.Label();
                 this.txtPrescriber = new GARLADOR.Controls.SearchComboNew();
-                this._____lblPresAddress = new System.Windows.Forms.Label();
+                this.lblPresAddress = new System.Windows.Forms.Label();
                 this.btnsearchiconPres = new System.Windows.Forms.Button();
                 this.dtDiscardAfter = new Date();
-                this._______lblDiscardAfter = new System.Windows.Forms.Label();
+                this.lblDiscardAfter = new System.Windows.Forms.Label();
                 this.label3 = new System.Windows.Forms.Label();
                 this.label11 = new System.Windows.Forms.Label();
                 this.label10 = new System.Windows.Forms.Label();
@@ -237,7 +237,7 @@ namespace GARLADOR
                 this.label16 = new System.Windows.Forms.Label();
                 this.label15 = new System.Windows.Forms.Label();
                 this.label14 = new System.Windows.Forms.Label();
-                this.____label13 = new System.Windows.Forms.Label();
+                this.lblPharmacyCaption = new System.Windows.Forms.Label();
                 this.label5 = new System.Windows.Forms.Label();
                 this.panel1 = new System.Windows.Forms.Panel();
                 this.notifyIcon1 = new System.Windows.Forms.NotifyIcon(this.components);
@@ -519,7 +519,7 @@ namespace GARLADOR
                 this.wiaScannerTestToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
                 this.reconcile835ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
                 this.menuStrip1 = new System.Windows.Forms.MenuStrip();
-                this.____groupBox5.SuspendLayout();
+                this.groupBox5.SuspendLayout();
                 ((System.ComponentModel.ISupportInitialize)(this.picEduPrint)).BeginInit();
                 ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
                 ((System.ComponentModel.ISupportInitialize)(this.picDrugImage)).BeginInit();
@@ -528,11 +528,11 @@ namespace GARLADOR
                 this.panel2.SuspendLayout();
                 ((System.ComponentModel.ISupportInitialize)(this.dgvRefillHistory)).BeginInit();
                 ((System.ComponentModel.ISupportInitialize)(this.picBoxScanRx)).BeginInit();
-                this.____groupBox6.SuspendLayout();
-                this.____groupBox4.SuspendLayout();
-                this.__groupBox2.SuspendLayout();
-                this.__groupBox12.SuspendLayout();
-                this.__groupBox3.SuspendLayout();
+                this.groupBox6.SuspendLayout();
+                this.groupBox4.SuspendLayout();
+                this.groupBox2.SuspendLayout();
+                this.groupBox12.SuspendLayout();
+                this.groupBox3.SuspendLayout();
                 this.tabControl1.SuspendLayout();
                 ((System.ComponentModel.ISupportInitialize)(this.DGVsearch)).BeginInit();
                 ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).BeginInit();
@@ -641,17 +641,17 @@ namespace GARLADOR
                 this.chkActive.CheckedChanged += new System.EventHandler(this.chkActive_CheckedChanged);
                 this.chkActive.Leave += new System.EventHandler(this.chkActive_Leave);
                 // 
-                // _______label31
+                // label31
                 // 
-                this._______label31.AutoSize = true;
-                this._______label31.BackColor = System.Drawing.Color.Transparent;
-                this._______label31.Font = new System.Drawing.Font("Calibri", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((Byte)(0)));
-                this._______label31.ForeColor = System.Drawing.Color.Black;
-                this._______label31.Location = new System.Drawing.Point(63, 130);
-                this._______label31.Name = "_______label31";
-                this._______label31.Size = new System.Drawing.Size(28, 15);
-                this._______label31.TabIndex = 507;
-                this._______label31.Text = "Lbls";
+                this.label31.AutoSize = true;
+                this.label31.BackColor = System.Drawing.Color.Transparent;
+                this.label31.Font = new System.Drawing.Font("Calibri", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((Byte)(0)));
+                this.label31.ForeColor = System.Drawing.Color.Black;
+                this.label31.Location = new System.Drawing.Point(63, 130);
+                this.label31.Name = "label31";
+                this.label31.Size = new System.Drawing.Size(28, 15);
+                this.label31.TabIndex = 507;
+                this.label31.Text = "Lbls";
                 // 
                 // cmbRxOrigin
                 // 
@@ -666,53 +666,53 @@ namespace GARLADOR
                 this.toolTip1.SetToolTip(this.cmbRxOrigin, "Ctrl + 8");
                 this.cmbRxOrigin.Enter += new System.EventHandler(this.cmbRxOrigin_Enter);
                 // 
-                // _______label29
+                // label29
                 // 
-                this._______label29.AutoSize = true;
-                this._______label29.BackColor = System.Drawing.Color.Transparent;
-                this._______label29.Font = new System.Drawing.Font("Calibri", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((Byte)(0)));
-                this._______label29.ForeColor = System.Drawing.Color.Black;
-                this._______label29.Location = new System.Drawing.Point(57, 79);
-                this._______label29.Name = "_______label29";
-                this._______label29.Size = new System.Drawing.Size(33, 15);
-                this._______label29.TabIndex = 525;
-                this._______label29.Text = "Type";
+                this.label29.AutoSize = true;
+                this.label29.BackColor = System.Drawing.Color.Transparent;
+                this.label29.Font = new System.Drawing.Font("Calibri", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((Byte)(0)));
+                this.label29.ForeColor = System.Drawing.Color.Black;
+                this.label29.Location = new System.Drawing.Point(57, 79);
+                this.label29.Name = "label29";
+                this.label29.Size = new System.Drawing.Size(33, 15);
+                this.label29.TabIndex = 525;
+                this.label29.Text = "Type";
                 // 
-                // _______label32
+                // label32
                 // 
-                this._______label32.AutoSize = true;
-                this._______label32.BackColor = System.Drawing.Color.Transparent;
-                this._______label32.Font = new System.Drawing.Font("Calibri", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((Byte)(0)));
-                this._______label32.ForeColor = System.Drawing.Color.Black;
-                this._______label32.Location = new System.Drawing.Point(20, 28);
-                this._______label32.Name = "_______label32";
-                this._______label32.Size = new System.Drawing.Size(69, 15);
-                this._______label32.TabIndex = 514;
-                this._______label32.Text = "Expiry Date";
+                this.label32.AutoSize = true;
+                this.label32.BackColor = System.Drawing.Color.Transparent;
+                this.label32.Font = new System.Drawing.Font("Calibri", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((Byte)(0)));
+                this.label32.ForeColor = System.Drawing.Color.Black;
+                this.label32.Location = new System.Drawing.Point(20, 28);
+                this.label32.Name = "label32";
+                this.label32.Size = new System.Drawing.Size(69, 15);
+                this.label32.TabIndex = 514;
+                this.label32.Text = "Expiry Date";
                 // 
-                // _______label30
+                // label30
                 // 
-                this._______label30.AutoSize = true;
-                this._______label30.BackColor = System.Drawing.Color.Transparent;
-                this._______label30.Font = new System.Drawing.Font("Calibri", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((Byte)(0)));
-                this._______label30.ForeColor = System.Drawing.Color.Black;
-                this._______label30.Location = new System.Drawing.Point(20, 8);
-                this._______label30.Name = "_______label30";
-                this._______label30.Size = new System.Drawing.Size(69, 15);
-                this._______label30.TabIndex = 512;
-                this._______label30.Text = "Origin Date";
+                this.label30.AutoSize = true;
+                this.label30.BackColor = System.Drawing.Color.Transparent;
+                this.label30.Font = new System.Drawing.Font("Calibri", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((Byte)(0)));
+                this.label30.ForeColor = System.Drawing.Color.Black;
+                this.label30.Location = new System.Drawing.Point(20, 8);
+                this.label30.Name = "label30";
+                this.label30.Size = new System.Drawing.Size(69, 15);
+                this.label30.TabIndex = 512;
+                this.label30.Text = "Origin Date";
                 // 
-                // __label41
+                // label41
                 // 
-                this.__label41.AutoSize = true;
-                this.__label41.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((Byte)(0)));
-                this.__label41.ForeColor = System.Drawing.Color.SlateGray;
-                this.__label41.Location = new System.Drawing.Point(28, 267);
-                this.__label41.Name = "__label41";
-                this.__label41.Size = new System.Drawing.Size(78, 13);
-                this.__label41.TabIndex = 519;
-                this.__label41.Text = "Print On Mar";
-                this.__label41.Visible = false;
+                this.label41.AutoSize = true;
+                this.label41.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((Byte)(0)));
+                this.label41.ForeColor = System.Drawing.Color.SlateGray;
+                this.label41.Location = new System.Drawing.Point(28, 267);
+                this.label41.Name = "label41";
+                this.label41.Size = new System.Drawing.Size(78, 13);
+                this.label41.TabIndex = 519;
+                this.label41.Text = "Print On Mar";
+                this.label41.Visible = false;
                 // 
                 // cmbPrintonMar
                 // 
@@ -774,29 +774,29 @@ namespace GARLADOR
                 this.txtSig.Leave += new System.EventHandler(this.txtSig_Leave);
                 this.txtSig.TextChanged += new System.EventHandler(this.txtSig_TextChanged);
                 // 
-                // _______label14
+                // lblTotalCaption
                 // 
-                this._______label14.AutoSize = true;
-                this._______label14.BackColor = System.Drawing.Color.Transparent;
-                this._______label14.Font = new System.Drawing.Font("Calibri", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((Byte)(0)));
-                this._______label14.ForeColor = System.Drawing.Color.DarkSlateGray;
-                this._______label14.Location = new System.Drawing.Point(23, 259);
-                this._______label14.Name = "_______label14";
-                this._______label14.Size = new System.Drawing.Size(33, 15);
-                this._______label14.TabIndex = 504;
-                this._______label14.Text = "Total";
+                this.lblTotalCaption.AutoSize = true;
+                this.lblTotalCaption.BackColor = System.Drawing.Color.Transparent;
+                this.lblTotalCaption.Font = new System.Drawing.Font("Calibri", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((Byte)(0)));
+                this.lblTotalCaption.ForeColor = System.Drawing.Color.DarkSlateGray;
+                this.lblTotalCaption.Location = new System.Drawing.Point(23, 259);
+                this.lblTotalCaption.Name = "lblTotalCaption";
+                this.lblTotalCaption.Size = new System.Drawing.Size(33, 15);
+                this.lblTotalCaption.TabIndex = 504;
+                this.lblTotalCaption.Text = "Total";
                 // 
-                // _______label5
+                // lblCostCaption
                 // 
-                this._______label5.AutoSize = true;
-                this._______label5.BackColor = System.Drawing.Color.Transparent;
-                this._______label5.Font = new System.Drawing.Font("Calibri", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((Byte)(0)));
-                this._______label5.ForeColor = System.Drawing.Color.DarkSlateGray;
-                this._______label5.Location = new System.Drawing.Point(279, 161);
-                this._______label5.Name = "_______label5";
-                this._______label5.Size = new System.Drawing.Size(31, 15);
-                this._______label5.TabIndex = 502;
-                this._______label5.Text = "Cost";
+                this.lblCostCaption.AutoSize = true;
+                this.lblCostCaption.BackColor = System.Drawing.Color.Transparent;
+                this.lblCostCaption.Font = new System.Drawing.Font("Calibri", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((Byte)(0)));
+                this.lblCostCaption.ForeColor = System.Drawing.Color.DarkSlateGray;
+                this.lblCostCaption.Location = new System.Drawing.Point(279, 161);
+                this.lblCostCaption.Name = "lblCostCaption";
+                this.lblCostCaption.Size = new System.Drawing.Size(31, 15);
+                this.lblCostCaption.TabIndex = 502;
+                this.lblCostCaption.Text = "Cost";
                 // 
                 // cmbBasisOfCost
                 // 
@@ -826,71 +826,71 @@ namespace GARLADOR
                 this.btnEdit.Click += new System.EventHandler(this.btnEdit_Click);
                 this.btnEdit.EnabledChanged += new System.EventHandler(this.btnTransmit_EnabledChanged);
                 // 
-                // ____groupBox5
+                // groupBox5
                 // 
-                this.____groupBox5.BackColor = System.Drawing.Color.FromArgb(((Int32)(((Byte)(204)))), ((Int32)(((Byte)(212)))), ((Int32)(((Byte)(222)))));
-                this.____groupBox5.BackgroundImage = global::BelmeRix.Properties.Resources.grp_fourth;
-                this.____groupBox5.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-                this.____groupBox5.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-                this.____groupBox5.Controls.Add(this.cmbCostBasis);
-                this.____groupBox5.Controls.Add(this.________labelCostBasis);
-                this.____groupBox5.Controls.Add(this.btnOrderDrug);
-                this.____groupBox5.Controls.Add(this.________lbldisc);
-                this.____groupBox5.Controls.Add(this.txtDisc);
-                this.____groupBox5.Controls.Add(this.label23);
-                this.____groupBox5.Controls.Add(this.txtTotalQtyAuth);
-                this.____groupBox5.Controls.Add(this.label22);
-                this.____groupBox5.Controls.Add(this.txtTotalQtyRem);
-                this.____groupBox5.Controls.Add(this.txtssFee);
-                this.____groupBox5.Controls.Add(this.________label24);
-                this.____groupBox5.Controls.Add(this.txtmarkup);
-                this.____groupBox5.Controls.Add(this._______label22);
-                this.____groupBox5.Controls.Add(this.picEduPrint);
-                this.____groupBox5.Controls.Add(this.cmbControlClass);
-                this.____groupBox5.Controls.Add(this._____label21);
-                this.____groupBox5.Controls.Add(this.txt__AcqCost);
-                this.____groupBox5.Controls.Add(this.txt__Profit);
-                this.____groupBox5.Controls.Add(this.txt__Copay);
-                this.____groupBox5.Controls.Add(this.lblBrandName);
-                this.____groupBox5.Controls.Add(this.txtSigInfo);
-                this.____groupBox5.Controls.Add(this.txtDays);
-                this.____groupBox5.Controls.Add(this.txtSig);
-                this.____groupBox5.Controls.Add(this.lbl_______Profit);
-                this.____groupBox5.Controls.Add(this.txtRemarks);
-                this.____groupBox5.Controls.Add(this._____lblMfg);
-                this.____groupBox5.Controls.Add(this._____lblNDC);
-                this.____groupBox5.Controls.Add(this.txtEzmarRxRecordID);
-                this.____groupBox5.Controls.Add(this.label20);
-                this.____groupBox5.Controls.Add(this.btnView__SigInfo);
-                this.____groupBox5.Controls.Add(this.txtDrug);
-                this.____groupBox5.Controls.Add(this.btnsearchiconSig);
-                this.____groupBox5.Controls.Add(this.btnsearchiconDrug);
-                this.____groupBox5.Controls.Add(this.txtFees);
-                this.____groupBox5.Controls.Add(this.txtCost);
-                this.____groupBox5.Controls.Add(this.txtQtyFilled);
-                this.____groupBox5.Controls.Add(this.txtTotal);
-                this.____groupBox5.Controls.Add(this.pictureBox1);
-                this.____groupBox5.Controls.Add(this._____lblSize);
-                this.____groupBox5.Controls.Add(this._____lblQty);
-                this.____groupBox5.Controls.Add(this._____lblControlClass);
-                this.____groupBox5.Controls.Add(this.label_______13);
-                this.____groupBox5.Controls.Add(this.lbl_______Copay);
-                this.____groupBox5.Controls.Add(this._______label14);
-                this.____groupBox5.Controls.Add(this._______label5);
-                this.____groupBox5.Controls.Add(this._______label25);
-                this.____groupBox5.Controls.Add(this.______label16);
-                this.____groupBox5.Controls.Add(this._____label19);
-                this.____groupBox5.Controls.Add(this.______label15);
-                this.____groupBox5.Controls.Add(this.lbl_____AcqCost);
-                this.____groupBox5.Controls.Add(this.______label23);
-                this.____groupBox5.Controls.Add(this.______label28);
-                this.____groupBox5.Controls.Add(this.picDrugImage);
-                this.____groupBox5.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((Byte)(0)));
-                this.____groupBox5.ForeColor = System.Drawing.Color.SteelBlue;
-                this.____groupBox5.Location = new System.Drawing.Point(4, 208);
-                this.____groupBox5.Name = "____groupBox5";
-                this.____groupBox5.Size = new System.Drawing.Size(577, 301);
-                this.____groupBox5.TabIndex = 39;
+                this.groupBox5.BackColor = System.Drawing.Color.FromArgb(((Int32)(((Byte)(204)))), ((Int32)(((Byte)(212)))), ((Int32)(((Byte)(222)))));
+                this.groupBox5.BackgroundImage = global::BelmeRix.Properties.Resources.grp_fourth;
+                this.groupBox5.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+                this.groupBox5.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+                this.groupBox5.Controls.Add(this.cmbCostBasis);
+                this.groupBox5.Controls.Add(this.labelCostBasis);
+                this.groupBox5.Controls.Add(this.btnOrderDrug);
+                this.groupBox5.Controls.Add(this.lbldisc);
+                this.groupBox5.Controls.Add(this.txtDisc);
+                this.groupBox5.Controls.Add(this.label23);
+                this.groupBox5.Controls.Add(this.txtTotalQtyAuth);
+                this.groupBox5.Controls.Add(this.label22);
+                this.groupBox5.Controls.Add(this.txtTotalQtyRem);
+                this.groupBox5.Controls.Add(this.txtssFee);
+                this.groupBox5.Controls.Add(this.lblSSFeeCaption);
+                this.groupBox5.Controls.Add(this.txtmarkup);
+                this.groupBox5.Controls.Add(this.lblMarkupCaption);
+                this.groupBox5.Controls.Add(this.picEduPrint);
+                this.groupBox5.Controls.Add(this.cmbControlClass);
+                this.groupBox5.Controls.Add(this.lblClassCaption);
+                this.groupBox5.Controls.Add(this.txt__AcqCost);
+                this.groupBox5.Controls.Add(this.txt__Profit);
+                this.groupBox5.Controls.Add(this.txt__Copay);
+                this.groupBox5.Controls.Add(this.lblBrandName);
+                this.groupBox5.Controls.Add(this.txtSigInfo);
+                this.groupBox5.Controls.Add(this.txtDays);
+                this.groupBox5.Controls.Add(this.txtSig);
+                this.groupBox5.Controls.Add(this.lbl_______Profit);
+                this.groupBox5.Controls.Add(this.txtRemarks);
+                this.groupBox5.Controls.Add(this.lblMfg);
+                this.groupBox5.Controls.Add(this.lblNDC);
+                this.groupBox5.Controls.Add(this.txtEzmarRxRecordID);
+                this.groupBox5.Controls.Add(this.label20);
+                this.groupBox5.Controls.Add(this.btnView__SigInfo);
+                this.groupBox5.Controls.Add(this.txtDrug);
+                this.groupBox5.Controls.Add(this.btnsearchiconSig);
+                this.groupBox5.Controls.Add(this.btnsearchiconDrug);
+                this.groupBox5.Controls.Add(this.txtFees);
+                this.groupBox5.Controls.Add(this.txtCost);
+                this.groupBox5.Controls.Add(this.txtQtyFilled);
+                this.groupBox5.Controls.Add(this.txtTotal);
+                this.groupBox5.Controls.Add(this.pictureBox1);
+                this.groupBox5.Controls.Add(this.lblSize);
+                this.groupBox5.Controls.Add(this.lblQty);
+                this.groupBox5.Controls.Add(this.lblControlClass);
+                this.groupBox5.Controls.Add(this.label_______13);
+                this.groupBox5.Controls.Add(this.lbl_______Copay);
+                this.groupBox5.Controls.Add(this.lblTotalCaption);
+                this.groupBox5.Controls.Add(this.lblCostCaption);
+                this.groupBox5.Controls.Add(this.label25);
+                this.groupBox5.Controls.Add(this.lblQtyFilledCaption);
+                this.groupBox5.Controls.Add(this.lblDaysCaption);
+                this.groupBox5.Controls.Add(this.lblDrugCaption);
+                this.groupBox5.Controls.Add(this.lbl_____AcqCost);
+                this.groupBox5.Controls.Add(this.lblSigInfoCaption);
+                this.groupBox5.Controls.Add(this.label28);
+                this.groupBox5.Controls.Add(this.picDrugImage);
+                this.groupBox5.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((Byte)(0)));
+                this.groupBox5.ForeColor = System.Drawing.Color.SteelBlue;
+                this.groupBox5.Location = new System.Drawing.Point(4, 208);
+                this.groupBox5.Name = "groupBox5";
+                this.groupBox5.Size = new System.Drawing.Size(577, 301);
+                this.groupBox5.TabIndex = 39;
                 // 
                 // cmbCostBasis
                 // 
@@ -910,11 +910,11 @@ namespace GARLADOR
                 this.cmbCostBasis.TabIndex = 26386;
                 this.cmbCostBasis.SelectedIndexChanged += new System.EventHandler(this.cmbCostBasis_SelectedIndexChanged);
                 // 
-                // ________labelCostBasis
+                // labelCostBasis
                 // 
-                this.________labelCostBasis.AutoSize = true;
-                this.________labelCostBasis.BackColor = System.Drawing.Color.Transparent;
-                this.________labelCostBasis.Font = new System.Drawing.Font("Calibri", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((Byte)(0)));
+                this.labelCostBasis.AutoSize = true;
+                this.labelCostBasis.BackColor = System.Drawing.Color.Transparent;
+                this.labelCostBasis.Font = new System.Drawing.Font("Calibri", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((Byte)(0)));
                 InitializeComponentPart2();
                 InitializeComponentPart3();
                 InitializeComponentPart4();

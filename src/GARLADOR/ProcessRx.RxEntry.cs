@@ -107,7 +107,7 @@ namespace GARLADOR
         {
             RxMode = mode;
             bool entry = mode == "Add" || mode == "Edit";
-            foreach (Control c in new Control[] { __groupBox2, __groupBox3, __groupBox12, ____groupBox5, ____groupBox4 })
+            foreach (Control c in new Control[] { groupBox2, groupBox3, groupBox12, groupBox5, groupBox4 })
                 c.Enabled = entry;
             panel2.Enabled = mode != "";
             dtFillDate.Enabled = entry;
@@ -147,11 +147,11 @@ namespace GARLADOR
                     s.locktextchange = false;
                 }
                 DGVsearch.Visible = false;
-                foreach (TextBox t in new TextBox[] { txtQtyOrdered, txtQtyFilled, txtRefill, txtSig, txtSigInfo, txtRemarks, _____lblNDC, txtTotalQtyAuth, txtTotalQtyRem, txt__AcqCost, txt__Copay, txt__Profit, txtEzmarRxRecordID })
+                foreach (TextBox t in new TextBox[] { txtQtyOrdered, txtQtyFilled, txtRefill, txtSig, txtSigInfo, txtRemarks, lblNDC, txtTotalQtyAuth, txtTotalQtyRem, txt__AcqCost, txt__Copay, txt__Profit, txtEzmarRxRecordID })
                     t.Text = "";
                 foreach (NumGARLADORCtrl n in new NumGARLADORCtrl[] { txtDays, txtCost, txtFees, txtmarkup, txtssFee, txtDisc, txtTotal, txtLabelPrint })
                     n.textBox1.Text = "";
-                foreach (Label l in new Label[] { _____lblDOB, _____lblType, lblPatStatus, _____lblPAddress, _____lblPAddress2, _____lblpphone, _____lblPresAddress, _____lblPresAddress2, _____lblDea, _____lblPrescriberFax, lblERx, _____lblCardID, _____lblGroup, _____lblPersonCode, _____lblInsPhone, _____lblMfg, _____lblSize, _____lblQty, _____lblControlClass, lblBrandName })
+                foreach (Label l in new Label[] { lblDOB, lblType, lblPatStatus, lblPAddress, lblPAddress2, lblpphone, lblPresAddress, lblPresAddress2, lblDea, lblPrescriberFax, lblERx, lblCardID, lblGroup, lblPersonCode, lblInsPhone, lblMfg, lblSize, lblQty, lblControlClass, lblBrandName })
                     l.Text = "";
                 cmbInsPlan.DataSource = null;
                 cmbInsPlan.Items.Clear();
@@ -621,7 +621,7 @@ namespace GARLADOR
             ShowPatient(txtPatient.GetID, "");
             // the Print On Mar list is hidden: a new Rx of a nursing home's patient goes on its MAR
             if (RxMode == "Add")
-                cmbPrintonMar.SelectedIndex = _____lblType.Text == "LTC" ? 1 : 0;
+                cmbPrintonMar.SelectedIndex = lblType.Text == "LTC" ? 1 : 0;
         }
 
         private void txtPrescriber_Leave(object sender, EventArgs e)
@@ -641,7 +641,7 @@ namespace GARLADOR
         /// <summary>The patient's details and insurance plans; planId selects one (else the primary).</summary>
         private void ShowPatient(string patientId, string planId)
         {
-            foreach (Label l in new Label[] { _____lblDOB, _____lblType, lblPatStatus, _____lblPAddress, _____lblPAddress2, _____lblpphone })
+            foreach (Label l in new Label[] { lblDOB, lblType, lblPatStatus, lblPAddress, lblPAddress2, lblpphone })
                 l.Text = "";
             cmbInsPlan.DataSource = null;
             if (patientId == "")
@@ -650,12 +650,12 @@ namespace GARLADOR
             if (dt.Rows.Count == 0)
                 return;
             DataRow r = dt.Rows[0];
-            _____lblDOB.Text = "DOB : " + r["DOB"].ToString();
-            _____lblType.Text = r["PatientType"].ToString();
+            lblDOB.Text = "DOB : " + r["DOB"].ToString();
+            lblType.Text = r["PatientType"].ToString();
             lblPatStatus.Text = r["status"].ToString() == "0" ? "INACTIVE" : "";
-            _____lblPAddress.Text = r["Address"].ToString();
-            _____lblPAddress2.Text = r["Address2"].ToString();
-            _____lblpphone.Text = "Ph : " + r["Phone"].ToString();
+            lblPAddress.Text = r["Address"].ToString();
+            lblPAddress2.Text = r["Address2"].ToString();
+            lblpphone.Text = "Ph : " + r["Phone"].ToString();
             btn__TotalRx.Text = "Total Rx : " + r["TotalRx"].ToString();
             btn__Bal.Text = "Bal : " + MoneyText(r["Balance"]);
             DataTable plans = objRx.GetPatientPlans(patientId);
@@ -687,15 +687,15 @@ namespace GARLADOR
         {
             DataRowView v = cmbInsPlan.SelectedItem as DataRowView;
             bool cash = v == null || v["RecordID"].ToString() == "0";
-            _____lblCardID.Text = cash ? "" : "Card ID : " + v["CardID"].ToString();
-            _____lblGroup.Text = cash ? "" : "Group : " + v["GroupNo"].ToString();
-            _____lblPersonCode.Text = cash ? "" : "Person Code : " + v["PersonCode"].ToString();
-            _____lblInsPhone.Text = cash ? "" : "Ph : " + v["Phone"].ToString();
+            lblCardID.Text = cash ? "" : "Card ID : " + v["CardID"].ToString();
+            lblGroup.Text = cash ? "" : "Group : " + v["GroupNo"].ToString();
+            lblPersonCode.Text = cash ? "" : "Person Code : " + v["PersonCode"].ToString();
+            lblInsPhone.Text = cash ? "" : "Ph : " + v["Phone"].ToString();
         }
 
         private void ShowPrescriber(string prescriberId)
         {
-            foreach (Label l in new Label[] { _____lblPresAddress, _____lblPresAddress2, _____lblDea, _____lblPrescriberFax, lblERx })
+            foreach (Label l in new Label[] { lblPresAddress, lblPresAddress2, lblDea, lblPrescriberFax, lblERx })
                 l.Text = "";
             if (prescriberId == "")
                 return;
@@ -703,10 +703,10 @@ namespace GARLADOR
             if (dt.Rows.Count == 0)
                 return;
             DataRow r = dt.Rows[0];
-            _____lblPresAddress.Text = r["Address"].ToString();
-            _____lblPresAddress2.Text = r["Address2"].ToString().Trim().TrimStart(',').Trim();
-            _____lblDea.Text = "DEA : " + r["DEA_Number"].ToString() + "   NPI : " + r["NPI"].ToString();
-            _____lblPrescriberFax.Text = "Ph : " + r["Office_Phone"].ToString() + "  Fax : " + r["Fax_Phone"].ToString();
+            lblPresAddress.Text = r["Address"].ToString();
+            lblPresAddress2.Text = r["Address2"].ToString().Trim().TrimStart(',').Trim();
+            lblDea.Text = "DEA : " + r["DEA_Number"].ToString() + "   NPI : " + r["NPI"].ToString();
+            lblPrescriberFax.Text = "Ph : " + r["Office_Phone"].ToString() + "  Fax : " + r["Fax_Phone"].ToString();
             lblERx.Text = r["IsSureScript"].ToString() == "1" ? "e-Rx" : "";
         }
 
@@ -716,9 +716,9 @@ namespace GARLADOR
         private void ShowDrug(string drugId, bool chosen)
         {
             DrugRow = null;
-            foreach (Label l in new Label[] { _____lblMfg, _____lblSize, _____lblQty, _____lblControlClass, lblBrandName })
+            foreach (Label l in new Label[] { lblMfg, lblSize, lblQty, lblControlClass, lblBrandName })
                 l.Text = "";
-            _____lblNDC.Text = "";
+            lblNDC.Text = "";
             picDrugImage.Image = null;
             if (drugId == "")
                 return;
@@ -726,14 +726,14 @@ namespace GARLADOR
             if (dt.Rows.Count == 0)
                 return;
             DrugRow = dt.Rows[0];
-            _____lblNDC.Text = DrugRow["NDC_ProductID"].ToString();
-            _____lblMfg.Text = "Mfg : " + DrugRow["Manufacturer"].ToString();
-            _____lblSize.Text = "Size : " + DrugRow["Pkg_Size"].ToString();
-            _____lblQty.Text = "QOH : " + DrugRow["Qty_In_Hand"].ToString();
+            lblNDC.Text = DrugRow["NDC_ProductID"].ToString();
+            lblMfg.Text = "Mfg : " + DrugRow["Manufacturer"].ToString();
+            lblSize.Text = "Size : " + DrugRow["Pkg_Size"].ToString();
+            lblQty.Text = "QOH : " + DrugRow["Qty_In_Hand"].ToString();
             lblBrandName.Text = DrugRow["Generic_Drug"].ToString().Trim() == "1" || DrugRow["Generic_Drug"].ToString().Trim().ToUpper() == "Y" ? "GENERIC" : "BRAND";
             string cls = DrugRow["Control_Class"].ToString().Trim();
             int schedule;
-            _____lblControlClass.Text = int.TryParse(cls, out schedule) && schedule > (int)DrugClass.Regular && Enum.IsDefined(typeof(DrugClass), schedule) ? ((DrugClass)schedule).ToString() : "";
+            lblControlClass.Text = int.TryParse(cls, out schedule) && schedule > (int)DrugClass.Regular && Enum.IsDefined(typeof(DrugClass), schedule) ? ((DrugClass)schedule).ToString() : "";
             string image = DrugRow["DrugImage"].ToString().Trim();
             string file = ClsGeneral.LocalPath(GlobalVariables.DrugImagePath + "\\Images\\" + image);
             if (image != "" && File.Exists(file))
@@ -1365,7 +1365,7 @@ namespace GARLADOR
 
         private void cmbPrintonMar_SelectedIndexChanged(object sender, EventArgs e)
         {
-            __label41.ForeColor = cmbPrintonMar.SelectedIndex == 1 ? Color.Crimson : Color.SlateGray;
+            label41.ForeColor = cmbPrintonMar.SelectedIndex == 1 ? Color.Crimson : Color.SlateGray;
         }
 
         /// <summary>The origin list drops down when the cursor comes to it on a new Rx.</summary>

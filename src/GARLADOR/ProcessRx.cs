@@ -166,9 +166,9 @@ namespace GARLADOR
         #endregion
 
         #region Controls
-        private System.Windows.Forms.Label _______label32;
-        private System.Windows.Forms.Label _______label30;
-        private System.Windows.Forms.Panel __groupBox3;
+        private System.Windows.Forms.Label label32;
+        private System.Windows.Forms.Label label30;
+        private System.Windows.Forms.Panel groupBox3;
         private System.Windows.Forms.Button btnsearchiconPres;
         /// <summary>
         /// Public, like the patient and drug search combos, so other forms can read or set the
@@ -176,14 +176,14 @@ namespace GARLADOR
         /// </summary>
         public GARLADOR.Controls.SearchComboNew txtPrescriber;
         private System.Windows.Forms.ComboBox cmbPrintonMar;
-        private System.Windows.Forms.Label __label41;
+        private System.Windows.Forms.Label label41;
         private System.Windows.Forms.Button btnsearchiconPatient;
         public GARLADOR.Controls.SearchComboNew txtPatient;
-        private System.Windows.Forms.Panel __groupBox12;
+        private System.Windows.Forms.Panel groupBox12;
         private GARLADOR.Controls.NumGARLADORCtrl txtDays;
         private System.Windows.Forms.TextBox txtSig;
-        private System.Windows.Forms.Label _______label14;
-        private System.Windows.Forms.Label _______label5;
+        private System.Windows.Forms.Label lblTotalCaption;
+        private System.Windows.Forms.Label lblCostCaption;
         private System.Windows.Forms.ComboBox cmbBasisOfCost;
         private System.Windows.Forms.CheckBox chkActive;
         private System.Windows.Forms.TextBox txtQtyFilled;
@@ -194,31 +194,31 @@ namespace GARLADOR
         /// </summary>
         public System.Windows.Forms.Button btnEdit;
         public System.Windows.Forms.Button btnDisplay;
-        private System.Windows.Forms.Panel ____groupBox5;
+        private System.Windows.Forms.Panel groupBox5;
         private System.Windows.Forms.TextBox txtQtyOrdered;
         private System.Windows.Forms.Button btnsearchiconSig;
         private System.Windows.Forms.Button btnsearchiconDrug;
-        private System.Windows.Forms.Label ______label28;
+        private System.Windows.Forms.Label label28;
         private System.Windows.Forms.TextBox txtSigInfo;
-        private System.Windows.Forms.Label _______label25;
-        private System.Windows.Forms.Label __label24;
-        private System.Windows.Forms.Label ______label23;
-        private System.Windows.Forms.Label __label22;
-        private System.Windows.Forms.Label ______label15;
-        private System.Windows.Forms.Label __label21;
-        private System.Windows.Forms.Label ______label16;
+        private System.Windows.Forms.Label label25;
+        private System.Windows.Forms.Label lblQtyOrderedCaption;
+        private System.Windows.Forms.Label lblSigInfoCaption;
+        private System.Windows.Forms.Label lblDawCaption;
+        private System.Windows.Forms.Label lblDrugCaption;
+        private System.Windows.Forms.Label lblRefillsCaption;
+        private System.Windows.Forms.Label lblQtyFilledCaption;
         public GARLADOR.Controls.SearchComboNew txtDrug;
-        private System.Windows.Forms.Label _____label19;
+        private System.Windows.Forms.Label lblDaysCaption;
         public System.Windows.Forms.Button btnAdd;
         private GARLADOR.Controls.NumGARLADORCtrl txtLabelPrint;
-        private System.Windows.Forms.Label _______label31;
-        private System.Windows.Forms.Panel __groupBox2;
+        private System.Windows.Forms.Label label31;
+        private System.Windows.Forms.Panel groupBox2;
         private System.Windows.Forms.Label label1;
         /// <summary>
         /// Public, so other forms can place or remove controls inside this panel.
         /// </summary>
         public System.Windows.Forms.Panel panel__1;
-        private System.Windows.Forms.Panel ____groupBox6;
+        private System.Windows.Forms.Panel groupBox6;
         private System.Windows.Forms.TabControl tabControl1;
         private System.Windows.Forms.Button btnTransmit;
         private System.Windows.Forms.Button btnSaveSend;
@@ -226,7 +226,7 @@ namespace GARLADOR
         private GARLADOR.Controls.NumGARLADORCtrl txtCost;
         private GARLADOR.Controls.NumGARLADORCtrl txtFees;
         private System.Windows.Forms.ComboBox cmbRxOrigin;
-        private System.Windows.Forms.Label _______label29;
+        private System.Windows.Forms.Label label29;
         private GARLADOR.Controls.MyDataGrivView DGVsearch;
         private System.Windows.Forms.TextBox txtRxNo;
         private System.Windows.Forms.TabPage tbPrior;
@@ -244,21 +244,21 @@ namespace GARLADOR
         public System.Windows.Forms.PictureBox picBoxScanRx;
         private System.Windows.Forms.TextBox txtEzmarRxRecordID;
         private System.Windows.Forms.Button btnCancel;
-        private System.Windows.Forms.Label _____lblQty;
-        private System.Windows.Forms.Label _____lblControlClass;
-        private System.Windows.Forms.Label _____lblPersonCode;
-        private System.Windows.Forms.Label _____lblGroup;
-        private System.Windows.Forms.Label _____lblCardID;
-        private System.Windows.Forms.Label _____lblPAddress;
-        private System.Windows.Forms.Label _____lblDOB;
+        private System.Windows.Forms.Label lblQty;
+        private System.Windows.Forms.Label lblControlClass;
+        private System.Windows.Forms.Label lblPersonCode;
+        private System.Windows.Forms.Label lblGroup;
+        private System.Windows.Forms.Label lblCardID;
+        private System.Windows.Forms.Label lblPAddress;
+        private System.Windows.Forms.Label lblDOB;
         private Date dtFillDate;
         public System.Windows.Forms.Button btn__TotalRx;
         private System.Windows.Forms.PictureBox picDrugImage;
         public System.Windows.Forms.Button btn__Tech;
         public System.Windows.Forms.Button btn__Bal;
         private System.Windows.Forms.Button btnsearchiconInsPlan;
-        private System.Windows.Forms.Label _____lblPAddress2;
-        private System.Windows.Forms.Label _____lblpphone;
+        private System.Windows.Forms.Label lblPAddress2;
+        private System.Windows.Forms.Label lblpphone;
         private Date dtWrittenDate;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Label label11;
@@ -269,13 +269,13 @@ namespace GARLADOR
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Button btnScan;
-        private System.Windows.Forms.Label _____lblInsPhone;
-        private System.Windows.Forms.Label _____lblType;
-        private System.Windows.Forms.Label _____lblSize;
-        private System.Windows.Forms.Label _____lblPrescriberFax;
-        private System.Windows.Forms.Label _____lblDea;
-        private System.Windows.Forms.Label _____lblPresAddress2;
-        private System.Windows.Forms.Label _____lblPresAddress;
+        private System.Windows.Forms.Label lblInsPhone;
+        private System.Windows.Forms.Label lblType;
+        private System.Windows.Forms.Label lblSize;
+        private System.Windows.Forms.Label lblPrescriberFax;
+        private System.Windows.Forms.Label lblDea;
+        private System.Windows.Forms.Label lblPresAddress2;
+        private System.Windows.Forms.Label lblPresAddress;
         private System.Windows.Forms.Label label12;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label18;
@@ -299,7 +299,7 @@ namespace GARLADOR
         private System.Windows.Forms.Button btnView__SigInfo;
         private System.Windows.Forms.Button btnSavenPrintLabel;
         private System.Windows.Forms.DataGridView dgvRefillHistory;
-        private System.Windows.Forms.Panel ____groupBox4;
+        private System.Windows.Forms.Panel groupBox4;
         private System.Windows.Forms.CheckBox chkHold;
         private System.Windows.Forms.Label label26;
         private System.Windows.Forms.TextBox txtRefill;
@@ -312,7 +312,7 @@ namespace GARLADOR
         private System.Windows.Forms.Label lblERx;
         private System.Windows.Forms.TextBox txt__Copay;
         private System.Windows.Forms.Label lbl_______Copay;
-        private System.Windows.Forms.TextBox _____lblNDC;
+        private System.Windows.Forms.TextBox lblNDC;
         private System.Windows.Forms.Panel pannel__rightTool;
         private System.Windows.Forms.Button btnHome;
         private System.Windows.Forms.Button btnrefill;
@@ -353,10 +353,10 @@ namespace GARLADOR
         private System.Windows.Forms.Label label16;
         private System.Windows.Forms.Label label15;
         private System.Windows.Forms.Label label14;
-        private System.Windows.Forms.Label ____label13;
+        private System.Windows.Forms.Label lblPharmacyCaption;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.Label label19;
-        private System.Windows.Forms.Label _____lblMfg;
+        private System.Windows.Forms.Label lblMfg;
         private System.Windows.Forms.Label label_______13;
         private System.Windows.Forms.TextBox txtRemarks;
         private System.Windows.Forms.Button btn___ScanDelete;
@@ -367,7 +367,7 @@ namespace GARLADOR
         private System.Windows.Forms.Button btnSavenPrintRxLogLabel;
         private System.Windows.Forms.Button btnInvoiceCount;
         private Date dtDiscardAfter;
-        private System.Windows.Forms.Label _______lblDiscardAfter;
+        private System.Windows.Forms.Label lblDiscardAfter;
         /// <summary>
         /// Follows the same threading rules as backgroundWorker1. A second RunWorkerAsync call
         /// while this worker is still busy throws InvalidOperationException, so the IsBusy property
@@ -395,7 +395,7 @@ namespace GARLADOR
         private System.Windows.Forms.Button btnLtcRefReq;
         private System.Windows.Forms.Label lbl____CoB;
         private System.Windows.Forms.ComboBox cmbControlClass;
-        private System.Windows.Forms.Label _____label21;
+        private System.Windows.Forms.Label lblClassCaption;
         /// <summary>
         /// Public, so other code can change this picture or its visibility.
         /// </summary>
@@ -403,20 +403,20 @@ namespace GARLADOR
         private System.Windows.Forms.Panel panel2;
         private System.Windows.Forms.Panel grp_______header;
         private GARLADOR.Controls.NumGARLADORCtrl txtmarkup;
-        private System.Windows.Forms.Label _______label22;
+        private System.Windows.Forms.Label lblMarkupCaption;
         private GARLADOR.Controls.NumGARLADORCtrl txtssFee;
-        private System.Windows.Forms.Label ________label24;
+        private System.Windows.Forms.Label lblSSFeeCaption;
         private System.Windows.Forms.ComboBox cmbDaw;
-        private System.Windows.Forms.Label __label13;
+        private System.Windows.Forms.Label lblSigCaption;
         private System.Windows.Forms.Label label22;
         private System.Windows.Forms.Label label23;
         private System.Windows.Forms.TextBox txtTotalQtyAuth;
         private GARLADOR.Controls.NumGARLADORCtrl txtDisc;
         private System.Windows.Forms.TextBox txtTotalQtyRem;
-        private System.Windows.Forms.Label ________lbldisc;
+        private System.Windows.Forms.Label lbldisc;
         private System.Windows.Forms.Button btnOrderDrug;
-        private System.Windows.Forms.Label _________label24;
-        private System.Windows.Forms.Label ________labelCostBasis;
+        private System.Windows.Forms.Label lblStatusCaption;
+        private System.Windows.Forms.Label labelCostBasis;
         private System.Windows.Forms.ComboBox cmbCostBasis;
         private System.Windows.Forms.Button btnReversalRx;
         private Date dtpServiceDate;
