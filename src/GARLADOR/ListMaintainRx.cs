@@ -1447,16 +1447,16 @@ namespace GARLADOR
                 objFax = new profile();
                 Rx_ProfileOption f1 = new Rx_ProfileOption();
 
-                f1.__grpExpired.Visible = false;
-                f1.__grpFax.Visible = true;
-                f1.__grpNoRefillRemaining.Visible = false;
+                f1.grpExpired.Visible = false;
+                f1.grpFax.Visible = true;
+                f1.grpNoRefillRemaining.Visible = false;
                 // This text is overwritten two lines below, so the group ends up titled "Patient
                 // Name : ".
-                f1.__grpFax.Text = f1.__grpExpired.Text;
-                f1.__grpFax.Location = new Point(0, 0);
-                f1.__grpFax.Text = "Patient Name : ";
+                f1.grpFax.Text = f1.grpExpired.Text;
+                f1.grpFax.Location = new Point(0, 0);
+                f1.grpFax.Text = "Patient Name : ";
                 f1.Width = 346;
-                f1.__grpFax.Visible = true;
+                f1.grpFax.Visible = true;
                 f1.StartPosition = FormStartPosition.CenterScreen;
                 ClsGeneral.MDIFormSetting(f1);
                 f1.FormBorderStyle = FormBorderStyle.None;

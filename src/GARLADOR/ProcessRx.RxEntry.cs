@@ -461,9 +461,9 @@ namespace GARLADOR
             if (left <= 0 || expired)
             {
                 objRx_ProfileOption = new Rx_ProfileOption();
-                objRx_ProfileOption.__grpExpired.Visible = expired;
-                objRx_ProfileOption.__grpNoRefillRemaining.Visible = !expired;
-                objRx_ProfileOption.__grpFax.Visible = false;
+                objRx_ProfileOption.grpExpired.Visible = expired;
+                objRx_ProfileOption.grpNoRefillRemaining.Visible = !expired;
+                objRx_ProfileOption.grpFax.Visible = false;
                 objRx_ProfileOption.Text = "Rx# " + r["RxPrintID"].ToString();
                 ClsGeneral.MDIFormSetting(objRx_ProfileOption);
                 ClsGeneral.BackGroundPopup(objRx_ProfileOption);

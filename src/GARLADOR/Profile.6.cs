@@ -891,16 +891,16 @@ namespace GARLADOR
             if (dtRx.Rows.Count > 0)
             {
                 Rx_ProfileOption FaxPhoneRefill = new Rx_ProfileOption();
-                FaxPhoneRefill.__grpExpired.Visible = false;
-                FaxPhoneRefill.__grpFax.Visible = true;
-                FaxPhoneRefill.__grpNoRefillRemaining.Visible = false;
+                FaxPhoneRefill.grpExpired.Visible = false;
+                FaxPhoneRefill.grpFax.Visible = true;
+                FaxPhoneRefill.grpNoRefillRemaining.Visible = false;
 
                 // This text is overwritten two lines below. The patient name is what appears.
-                FaxPhoneRefill.__grpFax.Text = FaxPhoneRefill.__grpExpired.Text;
-                FaxPhoneRefill.__grpFax.Location = new Point(0, 0);
-                FaxPhoneRefill.__grpFax.Text = "Patient Name : " + txtPName.TextBox1.Text.Trim().ToUpper();
+                FaxPhoneRefill.grpFax.Text = FaxPhoneRefill.grpExpired.Text;
+                FaxPhoneRefill.grpFax.Location = new Point(0, 0);
+                FaxPhoneRefill.grpFax.Text = "Patient Name : " + txtPName.TextBox1.Text.Trim().ToUpper();
                 FaxPhoneRefill.Width = 346;
-                FaxPhoneRefill.__grpFax.Visible = true;
+                FaxPhoneRefill.grpFax.Visible = true;
                 FaxPhoneRefill.StartPosition = FormStartPosition.CenterScreen;
                 ClsGeneral.MDIFormSetting(FaxPhoneRefill);
                 FaxPhoneRefill.FormBorderStyle = FormBorderStyle.None;

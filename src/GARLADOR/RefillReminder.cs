@@ -793,14 +793,14 @@ namespace GARLADOR
             {
                 objFax = new profile();                
                 Rx_ProfileOption openPop = new Rx_ProfileOption();
-                openPop.__grpExpired.Visible = false;
-                openPop.__grpFax.Visible = true;
-                openPop.__grpNoRefillRemaining.Visible = false;
-                openPop.__grpFax.Text = openPop.__grpExpired.Text;
-                openPop.__grpFax.Location = new System.Drawing.Point(0, 0);
-                openPop.__grpFax.Text = "Patient Name : ";
+                openPop.grpExpired.Visible = false;
+                openPop.grpFax.Visible = true;
+                openPop.grpNoRefillRemaining.Visible = false;
+                openPop.grpFax.Text = openPop.grpExpired.Text;
+                openPop.grpFax.Location = new System.Drawing.Point(0, 0);
+                openPop.grpFax.Text = "Patient Name : ";
                 openPop.Width = 346;
-                openPop.__grpFax.Visible = true;
+                openPop.grpFax.Visible = true;
                 openPop.StartPosition = FormStartPosition.CenterScreen;
                 ClsGeneral.MDIFormSetting(openPop);
                 openPop.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;

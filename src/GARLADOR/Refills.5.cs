@@ -408,14 +408,14 @@ namespace GARLADOR
             if (dgvPatient.Rows.Count > 0)
             {
                 objRx_ProfileOption = new Rx_ProfileOption();
-                objRx_ProfileOption.__grpExpired.Visible = false;
-                objRx_ProfileOption.__grpFax.Visible = true;
-                objRx_ProfileOption.__grpNoRefillRemaining.Visible = false;
-                objRx_ProfileOption.__grpFax.Text = objRx_ProfileOption.__grpExpired.Text;
-                objRx_ProfileOption.__grpFax.Location = new Point(0, 0);
-                objRx_ProfileOption.__grpFax.Text = "Patient Name : " + txtPName.ToString().Trim().ToUpper();
+                objRx_ProfileOption.grpExpired.Visible = false;
+                objRx_ProfileOption.grpFax.Visible = true;
+                objRx_ProfileOption.grpNoRefillRemaining.Visible = false;
+                objRx_ProfileOption.grpFax.Text = objRx_ProfileOption.grpExpired.Text;
+                objRx_ProfileOption.grpFax.Location = new Point(0, 0);
+                objRx_ProfileOption.grpFax.Text = "Patient Name : " + txtPName.ToString().Trim().ToUpper();
                 objRx_ProfileOption.Width = 346;
-                objRx_ProfileOption.__grpFax.Visible = true;
+                objRx_ProfileOption.grpFax.Visible = true;
                 objRx_ProfileOption.StartPosition = FormStartPosition.CenterScreen;
                 ClsGeneral.MDIFormSetting(objRx_ProfileOption);
                 objRx_ProfileOption.FormBorderStyle = FormBorderStyle.None;

@@ -23,12 +23,12 @@ namespace GARLADOR
 
         private void InitializeComponent()
         {
-            this.__grpExpired = new System.Windows.Forms.GroupBox();
+            this.grpExpired = new System.Windows.Forms.GroupBox();
             this.btnExpiredNewRx = new System.Windows.Forms.Button();
             this.btnExpiredFax = new System.Windows.Forms.Button();
             this.btnExpiredPrint = new System.Windows.Forms.Button();
             this.btnExpiredCancel = new System.Windows.Forms.Button();
-            this.__grpFax = new System.Windows.Forms.GroupBox();
+            this.grpFax = new System.Windows.Forms.GroupBox();
             this.btnFax = new System.Windows.Forms.Button();
             this.btnPrint = new System.Windows.Forms.Button();
             this.btnFaxPrint = new System.Windows.Forms.Button();
@@ -37,7 +37,7 @@ namespace GARLADOR
             this.btnEPrescribeNotes = new System.Windows.Forms.Button();
             this.btnRxNotes = new System.Windows.Forms.Button();
             this.btnFaxCancel = new System.Windows.Forms.Button();
-            this.__grpNoRefillRemaining = new System.Windows.Forms.GroupBox();
+            this.grpNoRefillRemaining = new System.Windows.Forms.GroupBox();
             this.btnNoRefillNewRx = new System.Windows.Forms.Button();
             this.btnNoRefillFax = new System.Windows.Forms.Button();
             this.btnNoRefillPrint = new System.Windows.Forms.Button();
@@ -84,16 +84,16 @@ namespace GARLADOR
             this.btnExpiredCancel.Text = "CANCEL";
             this.btnExpiredCancel.Click += new System.EventHandler(this.Option_Click);
             // 
-            // __grpExpired
+            // grpExpired
             // 
-            this.__grpExpired.Controls.Add(this.btnExpiredNewRx);
-            this.__grpExpired.Controls.Add(this.btnExpiredFax);
-            this.__grpExpired.Controls.Add(this.btnExpiredPrint);
-            this.__grpExpired.Controls.Add(this.btnExpiredCancel);
-            this.__grpExpired.Location = new System.Drawing.Point(0, 0);
-            this.__grpExpired.Name = "__grpExpired";
-            this.__grpExpired.Size = new System.Drawing.Size(340, 92);
-            this.__grpExpired.Text = "Rx Expired";
+            this.grpExpired.Controls.Add(this.btnExpiredNewRx);
+            this.grpExpired.Controls.Add(this.btnExpiredFax);
+            this.grpExpired.Controls.Add(this.btnExpiredPrint);
+            this.grpExpired.Controls.Add(this.btnExpiredCancel);
+            this.grpExpired.Location = new System.Drawing.Point(0, 0);
+            this.grpExpired.Name = "grpExpired";
+            this.grpExpired.Size = new System.Drawing.Size(340, 92);
+            this.grpExpired.Text = "Rx Expired";
             // 
             // btnFax
             // 
@@ -175,20 +175,20 @@ namespace GARLADOR
             this.btnFaxCancel.Text = "CANCEL";
             this.btnFaxCancel.Click += new System.EventHandler(this.Option_Click);
             // 
-            // __grpFax
+            // grpFax
             // 
-            this.__grpFax.Controls.Add(this.btnFax);
-            this.__grpFax.Controls.Add(this.btnPrint);
-            this.__grpFax.Controls.Add(this.btnFaxPrint);
-            this.__grpFax.Controls.Add(this.btnTeleform);
-            this.__grpFax.Controls.Add(this.btnEPrescribe);
-            this.__grpFax.Controls.Add(this.btnEPrescribeNotes);
-            this.__grpFax.Controls.Add(this.btnRxNotes);
-            this.__grpFax.Controls.Add(this.btnFaxCancel);
-            this.__grpFax.Location = new System.Drawing.Point(0, 0);
-            this.__grpFax.Name = "__grpFax";
-            this.__grpFax.Size = new System.Drawing.Size(340, 156);
-            this.__grpFax.Text = "Refill Request";
+            this.grpFax.Controls.Add(this.btnFax);
+            this.grpFax.Controls.Add(this.btnPrint);
+            this.grpFax.Controls.Add(this.btnFaxPrint);
+            this.grpFax.Controls.Add(this.btnTeleform);
+            this.grpFax.Controls.Add(this.btnEPrescribe);
+            this.grpFax.Controls.Add(this.btnEPrescribeNotes);
+            this.grpFax.Controls.Add(this.btnRxNotes);
+            this.grpFax.Controls.Add(this.btnFaxCancel);
+            this.grpFax.Location = new System.Drawing.Point(0, 0);
+            this.grpFax.Name = "grpFax";
+            this.grpFax.Size = new System.Drawing.Size(340, 156);
+            this.grpFax.Text = "Refill Request";
             // 
             // btnNoRefillNewRx
             // 
@@ -230,23 +230,23 @@ namespace GARLADOR
             this.btnNoRefillCancel.Text = "CANCEL";
             this.btnNoRefillCancel.Click += new System.EventHandler(this.Option_Click);
             // 
-            // __grpNoRefillRemaining
+            // grpNoRefillRemaining
             // 
-            this.__grpNoRefillRemaining.Controls.Add(this.btnNoRefillNewRx);
-            this.__grpNoRefillRemaining.Controls.Add(this.btnNoRefillFax);
-            this.__grpNoRefillRemaining.Controls.Add(this.btnNoRefillPrint);
-            this.__grpNoRefillRemaining.Controls.Add(this.btnNoRefillCancel);
-            this.__grpNoRefillRemaining.Location = new System.Drawing.Point(0, 0);
-            this.__grpNoRefillRemaining.Name = "__grpNoRefillRemaining";
-            this.__grpNoRefillRemaining.Size = new System.Drawing.Size(340, 92);
-            this.__grpNoRefillRemaining.Text = "No Refill Remaining";
+            this.grpNoRefillRemaining.Controls.Add(this.btnNoRefillNewRx);
+            this.grpNoRefillRemaining.Controls.Add(this.btnNoRefillFax);
+            this.grpNoRefillRemaining.Controls.Add(this.btnNoRefillPrint);
+            this.grpNoRefillRemaining.Controls.Add(this.btnNoRefillCancel);
+            this.grpNoRefillRemaining.Location = new System.Drawing.Point(0, 0);
+            this.grpNoRefillRemaining.Name = "grpNoRefillRemaining";
+            this.grpNoRefillRemaining.Size = new System.Drawing.Size(340, 92);
+            this.grpNoRefillRemaining.Text = "No Refill Remaining";
             // 
             // Rx_ProfileOption
             // 
             this.ClientSize = new System.Drawing.Size(346, 160);
-            this.Controls.Add(this.__grpExpired);
-            this.Controls.Add(this.__grpFax);
-            this.Controls.Add(this.__grpNoRefillRemaining);
+            this.Controls.Add(this.grpExpired);
+            this.Controls.Add(this.grpFax);
+            this.Controls.Add(this.grpNoRefillRemaining);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.Name = "Rx_ProfileOption";
             this.Text = "Rx Option";
@@ -256,12 +256,12 @@ namespace GARLADOR
 
         #endregion
 
-        public System.Windows.Forms.GroupBox __grpExpired;
+        public System.Windows.Forms.GroupBox grpExpired;
         private System.Windows.Forms.Button btnExpiredNewRx;
         private System.Windows.Forms.Button btnExpiredFax;
         private System.Windows.Forms.Button btnExpiredPrint;
         private System.Windows.Forms.Button btnExpiredCancel;
-        public System.Windows.Forms.GroupBox __grpFax;
+        public System.Windows.Forms.GroupBox grpFax;
         private System.Windows.Forms.Button btnFax;
         private System.Windows.Forms.Button btnPrint;
         private System.Windows.Forms.Button btnFaxPrint;
@@ -270,7 +270,7 @@ namespace GARLADOR
         private System.Windows.Forms.Button btnEPrescribeNotes;
         private System.Windows.Forms.Button btnRxNotes;
         private System.Windows.Forms.Button btnFaxCancel;
-        public System.Windows.Forms.GroupBox __grpNoRefillRemaining;
+        public System.Windows.Forms.GroupBox grpNoRefillRemaining;
         private System.Windows.Forms.Button btnNoRefillNewRx;
         private System.Windows.Forms.Button btnNoRefillFax;
         private System.Windows.Forms.Button btnNoRefillPrint;

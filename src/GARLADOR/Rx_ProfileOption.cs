@@ -5,7 +5,7 @@ namespace GARLADOR
 {
     /// <summary>
     /// What to do with an Rx that can't simply be refilled: the caller shows one of the groups
-    /// (expired, no refill remaining, or the refill request ways of __grpFax) and reads Action, the
+    /// (expired, no refill remaining, or the refill request ways of grpFax) and reads Action, the
     /// chosen button's action ("newrx", "fax", "print", "faxprint", "teleform", "e-prescribe",
     /// "E-PrescribeNotes", "RxNotes"), "" when cancelled.
     /// </summary>
@@ -26,7 +26,7 @@ namespace GARLADOR
 
         private void Rx_ProfileOption_Shown(object sender, EventArgs e)
         {
-            foreach (Control g in new Control[] { __grpExpired, __grpFax, __grpNoRefillRemaining })
+            foreach (Control g in new Control[] { grpExpired, grpFax, grpNoRefillRemaining })
             {
                 if (g.Visible)
                 {

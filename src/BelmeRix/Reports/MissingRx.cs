@@ -1160,14 +1160,14 @@ namespace BelmeRix.Reports
                 {
                     objFax = new profile();
                     Rx_ProfileOption frmFax = new Rx_ProfileOption();
-                    frmFax.__grpExpired.Visible = false;
-                    frmFax.__grpFax.Visible = true;
-                    frmFax.__grpNoRefillRemaining.Visible = false;
-                    frmFax.__grpFax.Text = frmFax.__grpExpired.Text;
-                    frmFax.__grpFax.Location = new System.Drawing.Point(0, 0);
-                    frmFax.__grpFax.Text = "Patient Name : ";
+                    frmFax.grpExpired.Visible = false;
+                    frmFax.grpFax.Visible = true;
+                    frmFax.grpNoRefillRemaining.Visible = false;
+                    frmFax.grpFax.Text = frmFax.grpExpired.Text;
+                    frmFax.grpFax.Location = new System.Drawing.Point(0, 0);
+                    frmFax.grpFax.Text = "Patient Name : ";
                     frmFax.Width = 346;
-                    frmFax.__grpFax.Visible = true;
+                    frmFax.grpFax.Visible = true;
                     frmFax.StartPosition = FormStartPosition.CenterScreen;
                     ClsGeneral.MDIFormSetting(frmFax);
                     frmFax.FormBorderStyle = FormBorderStyle.None;
