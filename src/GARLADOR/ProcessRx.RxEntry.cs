@@ -1427,7 +1427,7 @@ namespace GARLADOR
                 objRxBillingView = new RxBillingView();
                 ClsGeneral.FormSetting(objRxBillingView);
                 objRxBillingView.recordid = txtPatient.GetID;
-                objRxBillingView.__lblTotalBalance.Text = btn__Bal.Text.Replace("Bal : ", "");
+                objRxBillingView.lblTotalBalance.Text = btn__Bal.Text.Replace("Bal : ", "");
                 GlobalVariables.ControlRemoved = false;
                 LoadForm(objRxBillingView);
             }

@@ -35,8 +35,8 @@ namespace GARLADOR
             this.grpDetails = new System.Windows.Forms.Panel();
             this.label1 = new System.Windows.Forms.Label();
             this.btnCancel = new System.Windows.Forms.Button();
-            this.__txtPatientName = new System.Windows.Forms.Label();
-            this.__lblTotalBalance = new System.Windows.Forms.Label();
+            this.txtPatientName = new System.Windows.Forms.Label();
+            this.lblTotalBalance = new System.Windows.Forms.Label();
             this.lblFrom = new System.Windows.Forms.Label();
             this.lblPatientName = new System.Windows.Forms.Label();
             this.dgvDisplayPrint = new System.Windows.Forms.DataGridView();
@@ -49,8 +49,8 @@ namespace GARLADOR
             // 
             this.grpDetails.Controls.Add(this.label1);
             this.grpDetails.Controls.Add(this.btnCancel);
-            this.grpDetails.Controls.Add(this.__txtPatientName);
-            this.grpDetails.Controls.Add(this.__lblTotalBalance);
+            this.grpDetails.Controls.Add(this.txtPatientName);
+            this.grpDetails.Controls.Add(this.lblTotalBalance);
             this.grpDetails.Controls.Add(this.lblFrom);
             this.grpDetails.Controls.Add(this.lblPatientName);
             this.grpDetails.Location = new System.Drawing.Point(5, 5);
@@ -86,27 +86,27 @@ namespace GARLADOR
             this.btnCancel.Enter += new System.EventHandler(this.btnCancel_Enter);
             this.btnCancel.MouseEnter += new System.EventHandler(this.btnCancel_MouseEnter);
             // 
-            // __txtPatientName
+            // txtPatientName
             // 
-            this.__txtPatientName.AutoSize = true;
-            this.__txtPatientName.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.__txtPatientName.ForeColor = System.Drawing.Color.Green;
-            this.__txtPatientName.Location = new System.Drawing.Point(366, 5);
-            this.__txtPatientName.Name = "__txtPatientName";
-            this.__txtPatientName.Size = new System.Drawing.Size(20, 17);
-            this.__txtPatientName.TabIndex = 564274;
-            this.__txtPatientName.Text = "--";
+            this.txtPatientName.AutoSize = true;
+            this.txtPatientName.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtPatientName.ForeColor = System.Drawing.Color.Green;
+            this.txtPatientName.Location = new System.Drawing.Point(366, 5);
+            this.txtPatientName.Name = "txtPatientName";
+            this.txtPatientName.Size = new System.Drawing.Size(20, 17);
+            this.txtPatientName.TabIndex = 564274;
+            this.txtPatientName.Text = "--";
             // 
-            // __lblTotalBalance
+            // lblTotalBalance
             // 
-            this.__lblTotalBalance.AutoSize = true;
-            this.__lblTotalBalance.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.__lblTotalBalance.ForeColor = System.Drawing.Color.Crimson;
-            this.__lblTotalBalance.Location = new System.Drawing.Point(365, 30);
-            this.__lblTotalBalance.Name = "__lblTotalBalance";
-            this.__lblTotalBalance.Size = new System.Drawing.Size(39, 20);
-            this.__lblTotalBalance.TabIndex = 564273;
-            this.__lblTotalBalance.Text = "000";
+            this.lblTotalBalance.AutoSize = true;
+            this.lblTotalBalance.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblTotalBalance.ForeColor = System.Drawing.Color.Crimson;
+            this.lblTotalBalance.Location = new System.Drawing.Point(365, 30);
+            this.lblTotalBalance.Name = "lblTotalBalance";
+            this.lblTotalBalance.Size = new System.Drawing.Size(39, 20);
+            this.lblTotalBalance.TabIndex = 564273;
+            this.lblTotalBalance.Text = "000";
             // 
             // lblFrom
             // 
@@ -214,7 +214,7 @@ namespace GARLADOR
                     dtPatient.Columns.Remove("SNo");
                     dgvDisplayPrint.DataSource=ClsGeneral.AutoNumberedTable(dtPatient);
 
-                    __txtPatientName.Text = dgvDisplayPrint.Rows[0].Cells["Patient Name"].Value.ToString();
+                    txtPatientName.Text = dgvDisplayPrint.Rows[0].Cells["Patient Name"].Value.ToString();
 
                     dgvSetting();
                     onlyread();
@@ -319,13 +319,13 @@ namespace GARLADOR
         private void RxBillingView_Load(object sender, EventArgs e)
         {
             EnterChange();
-            if (__lblTotalBalance.Text == "")
+            if (lblTotalBalance.Text == "")
             {
-                __lblTotalBalance.Text = "";
+                lblTotalBalance.Text = "";
             }
-            if (__txtPatientName.Text == "")
+            if (txtPatientName.Text == "")
             {
-                __txtPatientName.Text = "";
+                txtPatientName.Text = "";
             }
             getdata();
             btnCancel.Focus();
@@ -831,8 +831,8 @@ namespace GARLADOR
         private System.Drawing.Printing.PrintDocument printDocument1;
         private System.Windows.Forms.DataGridView dgvDisplayPrint;
         private System.Windows.Forms.Label lblFrom;
-        public System.Windows.Forms.Label __lblTotalBalance;
-        public System.Windows.Forms.Label __txtPatientName;
+        public System.Windows.Forms.Label lblTotalBalance;
+        public System.Windows.Forms.Label txtPatientName;
         public Button btnCancel;
         public Label label1;
         #endregion

@@ -777,7 +777,7 @@ namespace GARLADOR
                 ClsGeneral.FormSetting(RBV);
                 RBV.recordid = txtPName.Tag.ToString().Trim();
                 // The label prefix is removed, leaving only the amount for the billing view.
-                RBV.__lblTotalBalance.Text = lblTotalDue.Text.Replace("OverDue Balance : ", "");
+                RBV.lblTotalBalance.Text = lblTotalDue.Text.Replace("OverDue Balance : ", "");
                 GlobalData.GlobalVariables.ControlRemoved = false;
                 ((ProcessRx)this.ParentForm).LoadForm(RBV);
             }
