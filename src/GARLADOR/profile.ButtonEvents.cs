@@ -438,8 +438,7 @@ namespace GARLADOR
 
         private void btnNHLabel_Click(object sender, EventArgs e)
         {
-            string RecordIds = getSelectedRx();
-            PrintNHLabel(RecordIds);
+            PrintNHLabel(getSelectedRx());
         }
 
         private void btnNewRx_Click(object sender, EventArgs e)

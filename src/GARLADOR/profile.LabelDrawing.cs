@@ -398,8 +398,7 @@ namespace GARLADOR
                                 }
                                 else if (dr["ItemName"].ToString().ToLower().Trim() == "drawline")
                                 {
-                                    string aa = "__________________________________________________";
-                                    drawStringDoc(e, aa, xPos, yPos, (float)Convert.ToDecimal(dr["Font"].ToString()), dr["IsBold"].ToString(), dr["IsVisible"].ToString(), FontName);
+                                    drawStringDoc(e, "__________________________________________________", xPos, yPos, (float)Convert.ToDecimal(dr["Font"].ToString()), dr["IsBold"].ToString(), dr["IsVisible"].ToString(), FontName);
 
                                 }
                                 else if (dr["ItemName"].ToString() == "NDC1")

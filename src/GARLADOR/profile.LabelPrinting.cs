@@ -201,7 +201,7 @@ namespace GARLADOR
           {           
               // A patient set in the name box lets the label language be looked up. Without one,
               // the standard store label is used.
-              if (txtPName.Tag.ToString().Trim() !="" && txtPName.Tag.ToString().Trim() != "0" && txtPName.TextBox1.Text.ToString().Trim() != "")
+              if (txtPName.Tag.ToString().Trim() !="" && txtPName.Tag.ToString().Trim() != "0" && txtPName.TextBox1.Text.Trim() != "")
               {
                   DataTable dtPatient = DB.GetData("select labellanguage from rx_patient where recordid =" + ToNumericIdList(txtPName.Tag.ToString().Trim()));
                   if (dtPatient.Rows.Count > 0)
@@ -460,7 +460,7 @@ namespace GARLADOR
                 }
                 drawStringDoc(e, dtLabel.Rows[0]["PatientAddress1"].ToString().Trim(), 19, 172, 14, "1", "1", "");
                 drawStringDoc(e, dtLabel.Rows[0]["PatientCity"].ToString().Trim() + "," + dtLabel.Rows[0]["PatientState"].ToString().Trim() + " " + dtLabel.Rows[0]["PatientZip"].ToString().Trim(), 19, 192, 14, "1", "1", "");
-                if (dtLabel.Rows[0]["PatientDOB"].ToString().ToString().Trim().ToString() != "")
+                if (dtLabel.Rows[0]["PatientDOB"].ToString().Trim() != "")
                 {
                     drawStringDoc(e, "DOB ", 19, 214, 14, "0", "1", "");
                     drawStringDoc(e, ": " + dtLabel.Rows[0]["PatientDOB"].ToString().Trim(), 90, 214, 14, "1", "1", "");

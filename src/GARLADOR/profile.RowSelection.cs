@@ -314,8 +314,7 @@ namespace GARLADOR
                         if (PreviousSNo == txtSNo.Text.Trim())
                         {
                             string[] res;
-                            string _txtSNo = txtSNo.Text.TrimEnd(',');
-                            res = _txtSNo.Split(',');
+                            res = txtSNo.Text.TrimEnd(',').Split(',');
                             // A single serial number on a row with RxS "H" goes straight to Edit
                             // without the popup.
                             if (res.Length == 1)
@@ -381,8 +380,7 @@ namespace GARLADOR
                 string[] res;
                 // One trailing comma is allowed. Inner gaps such as "1,,2" fail the empty-entry
                 // check.
-                string _txtSNo = txtSNo.Text.TrimEnd(',');
-                res = _txtSNo.Split(',');
+                res = txtSNo.Text.TrimEnd(',').Split(',');
                 for (int i = 0; i < res.Length; i++)
                 {
                     if (res.Length > 0)
