@@ -342,8 +342,7 @@ namespace GARLADOR
 
         private void btnNHLabel_Click(object sender, EventArgs e)
         {
-            string strRxIDs = getSelectedRx();
-            PrintNHLabel(strRxIDs);
+            PrintNHLabel(getSelectedRx());
         }
 
         private void Refills_Load(object sender, EventArgs e)
