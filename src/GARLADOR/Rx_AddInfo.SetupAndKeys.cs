@@ -176,11 +176,9 @@ namespace GARLADOR
             try
             {
 
-                string ctrlName;
                 foreach (string currentctrl in CtrlNames)
                 {
-                    ctrlName = currentctrl;
-                    Allctrls = this.Controls.Find(ctrlName, true);
+                    Allctrls = this.Controls.Find(currentctrl, true);
                     // Substring(0, 3) needs names of at least three characters. Find also needs at
                     // least one match. Both requirements hold for the names set in EnterChange.
                     if (Allctrls[0].Name.Substring(0, 3).ToLower().Trim() == "btn")
@@ -350,8 +348,7 @@ namespace GARLADOR
                     ind = 0;
                     foreach (string currentctrl in CtrlNames)
                     {
-                        string ctrlName = currentctrl;
-                        if (this.ActiveControl != null && ctrlName.Equals(this.ActiveControl.Name))
+                        if (this.ActiveControl != null && currentctrl.Equals(this.ActiveControl.Name))
                         {
                             // findPreviouscontrolIndex returns two below the target. SetFocus then
                             // moves one step forward from there, so focus lands on the target
@@ -385,8 +382,7 @@ namespace GARLADOR
                     ind = 0;
                     foreach (string currentctrl in CtrlNames)
                     {
-                        string ctrlName = currentctrl;
-                        if (this.ActiveControl != null && ctrlName.Equals(this.ActiveControl.Name))
+                        if (this.ActiveControl != null && currentctrl.Equals(this.ActiveControl.Name))
                         {
                             // On the last entry, ind - (Length - 1) is always 0, so Tab wraps to
                             // the first control.
@@ -517,8 +513,7 @@ namespace GARLADOR
                 int nextI = 0;
                 foreach (string currentctrl in CtrlNames)
                 {
-                    string ctrlName = currentctrl;
-                    if (ctrlName == CurrentCtrl)
+                    if (currentctrl == CurrentCtrl)
                     {
                         nextI = count + 1;
                         if (CtrlNames.Length <= nextI)
