@@ -391,16 +391,16 @@ namespace GARLADOR.BLL
         }
 
         /// <summary>Adds the drug of the drug screen with its compound detail, ingredients and links; iDrugId takes the new id.</summary>
-        public string AddDrugDetail(Drug _object, Drug objDrugGeneric, string[] compCode, string[] compMonographFilePath, string[] compUnitCost,
+        public string AddDrugDetail(Drug _object, Drug compoundDetail, string[] compCode, string[] compMonographFilePath, string[] compUnitCost,
             string[] compSubTotal, string[] compPercentage, string[] compPotUnitCode, string[] compBaseType, string[] compQty, string[] compButtonPress,
-            string[] compEmergency, Drug objLongTermDrugCompanyDetail, ref string iDrugId)
+            string[] compEmergency, Drug genericLinks, ref string iDrugId)
         {
             try
             {
                 long id = Insert(_object);
-                SaveCompoundDetail(id, objDrugGeneric);
+                SaveCompoundDetail(id, compoundDetail);
                 SaveIngredients(id, compCode, compUnitCost, compSubTotal, compBaseType, compQty);
-                SaveGenericLinks(id, objLongTermDrugCompanyDetail);
+                SaveGenericLinks(id, genericLinks);
                 iDrugId = id.ToString();
                 return Utils.Result.Success.ToString();
             }
@@ -412,16 +412,16 @@ namespace GARLADOR.BLL
         }
 
         /// <summary>Writes the drug of RecordId with its compound detail, ingredients and links.</summary>
-        public string UpdateDrugDescription(Drug _object, Drug objDrugGeneric, string[] compCode, string[] compMonographFilePath, string[] compUnitCost,
+        public string UpdateDrugDescription(Drug _object, Drug compoundDetail, string[] compCode, string[] compMonographFilePath, string[] compUnitCost,
             string[] compSubTotal, string[] compPercentage, string[] compPotUnitCode, string[] compBaseType, string[] compQty, string[] compButtonPress,
-            string[] compEmergency, Drug objLongTermDrugCompanyDetail)
+            string[] compEmergency, Drug genericLinks)
         {
             try
             {
                 Update(_object);
-                SaveCompoundDetail(_object.RecordId, objDrugGeneric);
+                SaveCompoundDetail(_object.RecordId, compoundDetail);
                 SaveIngredients(_object.RecordId, compCode, compUnitCost, compSubTotal, compBaseType, compQty);
-                SaveGenericLinks(_object.RecordId, objLongTermDrugCompanyDetail);
+                SaveGenericLinks(_object.RecordId, genericLinks);
                 return Utils.Result.Success.ToString();
             }
             catch (Exception ex)
