@@ -174,11 +174,11 @@ namespace GARLADOR.Tests
             string patientId = DB.GetData("select patientid from rx_process where recordid = " + rx).Rows[0]["patientid"].ToString();
             string secondPlan = Insert("insert into rx_insurance (PlanCode, Plan_Bin, Processor_Control, Status) values ('SEC', '004336', 'PCNSEC', 1)");
             string secondPlanId = Insert("insert into rx_insuranceplan (PatientID, Plan_ID, CardID, Status) values (@Patient, @Plan, 'SEC555', 1)", "@Patient", patientId, "@Plan", secondPlan);
-            DB DBi = new DB();
-            string firstClaim = DBi.RXP_Insert_ClaimTranmission(0, "B1", patientId, firstPlanId, rx, "1", rx, "", "", "", "Claimant, Ann", "1", "1");
+            DB db = new DB();
+            string firstClaim = db.RXP_Insert_ClaimTranmission(0, "B1", patientId, firstPlanId, rx, "1", rx, "", "", "", "Claimant, Ann", "1", "1");
             Insert("insert into rx_acceptedclaimtransmission (ClaimTransmitID, rxid, PatInsPlanID, AmtApprovedByIns, CopayAmt, isreversed) values (@Claim, @Rx, @Plan, 37.75, 10.00, 0)",
                 "@Claim", firstClaim, "@Rx", rx, "@Plan", firstPlanId);
-            string secondClaim = DBi.RXP_Insert_ClaimTranmission("B1", patientId, secondPlanId, rx, "", "", "40.00", "5.50", "2.25", "0", "0", "47.75", "", "12/01/2026", "", "", "", "", "", "", "Claimant, Ann", "1", "1");
+            string secondClaim = db.RXP_Insert_ClaimTranmission("B1", patientId, secondPlanId, rx, "", "", "40.00", "5.50", "2.25", "0", "0", "47.75", "", "12/01/2026", "", "", "", "", "", "", "Claimant, Ann", "1", "1");
             ClaimBillingProcess cbp = new ClaimBillingProcess(BillingType.PrimaryBilling, Connection());
 
             ArrayList arr = cbp.ExtactRequest(cbp.GenerateRequest(secondClaim));
@@ -197,19 +197,19 @@ namespace GARLADOR.Tests
             string patientPlanId;
             string rx = SamplePrescription("", out patientPlanId);
             string patientId = DB.GetData("select patientid from rx_process where recordid = " + rx).Rows[0]["patientid"].ToString();
-            DB DBi = new DB();
+            DB db = new DB();
             ClaimBillingProcess cbp = new ClaimBillingProcess(BillingType.TransmitClaim, Connection());
             Func<string> status = () => DB.GetData("select rxstatus from rx_process where recordid = " + rx).Rows[0]["rxstatus"].ToString();
 
             // Rejected for the missing cardholder ID.
-            DBi.RXP_Insert_ClaimTranmission(0, "B1", patientId, patientPlanId, rx, "1", rx, "", "", "", "Claimant, Ann", "1", "1");
+            db.RXP_Insert_ClaimTranmission(0, "B1", patientId, patientPlanId, rx, "1", rx, "", "", "", "Claimant, Ann", "1", "1");
             const string FS = "\u001C", SS = "\u001E";
             string rejected = "D0B11A011234567890     20261201" + SS + FS + "AM21" + FS + "ANR" + FS + "FA1" + FS + "FB07" + SS + FS + "AM22" + FS + "EM1" + FS + "D2" + rx;
             Assert.False(cbp.IsResponseAccepted(rejected, "01", rx, false, patientPlanId));
             Assert.Equal("4", status());
 
             // Paid once the card is on file; the accepted claim is recorded as the claim screens do.
-            string paidClaim = DBi.RXP_Insert_ClaimTranmission(0, "B1", patientId, patientPlanId, rx, "1", rx, "", "", "", "Claimant, Ann", "1", "1");
+            string paidClaim = db.RXP_Insert_ClaimTranmission(0, "B1", patientId, patientPlanId, rx, "1", rx, "", "", "", "Claimant, Ann", "1", "1");
             DB.GetData(new SqlCommand("update Rx_ClaimTransmission set IsClaimAccepted = 1 where recordid = " + paidClaim));
             RxCob cob = new RxCob { RxID = rx, InsurancePlanId = patientPlanId, ClaimTransmitID = paidClaim, IsClaimAcceptedUpdated = "1", Copay = "10.00", ApprovedByInsAmt = "37.75", Status = "A" };
             Assert.True(new RxCob().ProcessAcceptedClaim("1", new ArrayList { cob }, rx));
@@ -217,7 +217,7 @@ namespace GARLADOR.Tests
             Assert.Equal("37.75", DB.GetData("select ApprovedByIns from rx_process where recordid = " + rx).Rows[0]["ApprovedByIns"].ToString());
 
             // Reversed: the reversal row is linked to the paid claim.
-            string reversal = DBi.RXP_Insert_ClaimTranmission(0, "11", patientId, patientPlanId, rx, "1", rx, "", "", "", "Claimant, Ann", "1", "1");
+            string reversal = db.RXP_Insert_ClaimTranmission(0, "11", patientId, patientPlanId, rx, "1", rx, "", "", "", "Claimant, Ann", "1", "1");
             DB.GetData("UpdateClaimStatus", "ClaimTransmitID", paidClaim, "ID", reversal);
             Assert.Equal("2", status());
             Assert.Equal("0", DB.GetData("select ApprovedByIns from rx_process where recordid = " + rx).Rows[0]["ApprovedByIns"].ToString());
