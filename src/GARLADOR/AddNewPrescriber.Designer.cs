@@ -81,7 +81,7 @@ namespace GARLADOR
         private System.Windows.Forms.Button btnExport;
         private System.Windows.Forms.ProgressBar progressBar1;
         private System.Windows.Forms.Button btnAddToSurescript;
-        private System.Windows.Forms.Label __lblServiceLvl;
+        private System.Windows.Forms.Label lblServiceLvl;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.Panel grpSureScriptInfo;
         private System.Windows.Forms.Label lblScriptEndTime;
@@ -94,7 +94,7 @@ namespace GARLADOR
         private System.Windows.Forms.CheckBox chkbServiceLevelNew;
         private System.Windows.Forms.Label lblServiceLevel;
         private System.Windows.Forms.Label lblSureStatus;
-        private System.Windows.Forms.Label __lblSureScriptStatus;
+        private System.Windows.Forms.Label lblSureScriptStatus;
         public System.Windows.Forms.TextBox txtMName;
         private System.Windows.Forms.Label label6;
         public System.Windows.Forms.TextBox txtFName;

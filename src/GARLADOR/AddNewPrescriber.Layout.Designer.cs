@@ -29,7 +29,7 @@ namespace GARLADOR
             this.grpLicencesInfo = new System.Windows.Forms.Panel();
             this.panel1 = new System.Windows.Forms.Panel();
             this.chkbchkbServicLevelRxf = new System.Windows.Forms.CheckBox();
-            this.__lblSureScriptStatus = new System.Windows.Forms.Label();
+            this.lblSureScriptStatus = new System.Windows.Forms.Label();
             this.chkbServiceLevelCng = new System.Windows.Forms.CheckBox();
             this.linkLabel2 = new System.Windows.Forms.LinkLabel();
             this.chkbServiceLevelRef = new System.Windows.Forms.CheckBox();
@@ -43,7 +43,7 @@ namespace GARLADOR
             this.lblScriptStartTime = new System.Windows.Forms.Label();
             this.dtpSS_ActiveStartTime = new Date();
             this.btnsearchiconPatient = new System.Windows.Forms.Button();
-            this.__lblServiceLvl = new System.Windows.Forms.Label();
+            this.lblServiceLvl = new System.Windows.Forms.Label();
             this.lblProfessionCode = new System.Windows.Forms.Label();
             this.label5 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
@@ -379,7 +379,7 @@ namespace GARLADOR
             // panel1
             // 
             this.panel1.Controls.Add(this.chkbchkbServicLevelRxf);
-            this.panel1.Controls.Add(this.__lblSureScriptStatus);
+            this.panel1.Controls.Add(this.lblSureScriptStatus);
             this.panel1.Controls.Add(this.chkbServiceLevelCng);
             this.panel1.Controls.Add(this.linkLabel2);
             this.panel1.Controls.Add(this.chkbServiceLevelRef);
@@ -395,7 +395,7 @@ namespace GARLADOR
             this.panel1.Controls.Add(this.btnsearchiconPatient);
             this.panel1.Controls.Add(this.dtpSS_ActiveStartTime);
             this.panel1.Controls.Add(this.cmbAmaSpecialityCode);
-            this.panel1.Controls.Add(this.__lblServiceLvl);
+            this.panel1.Controls.Add(this.lblServiceLvl);
             this.panel1.Controls.Add(this.lblProfessionCode);
             this.panel1.Controls.Add(this.label5);
             this.panel1.Controls.Add(this.label1);
@@ -429,16 +429,16 @@ namespace GARLADOR
             this.chkbchkbServicLevelRxf.Text = "RXF";
             this.chkbchkbServicLevelRxf.UseVisualStyleBackColor = true;
             // 
-            // __lblSureScriptStatus
+            // lblSureScriptStatus
             // 
-            this.__lblSureScriptStatus.BackColor = System.Drawing.Color.White;
-            this.__lblSureScriptStatus.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.__lblSureScriptStatus.Location = new System.Drawing.Point(316, 16);
-            this.__lblSureScriptStatus.Name = "__lblSureScriptStatus";
-            this.__lblSureScriptStatus.Size = new System.Drawing.Size(92, 15);
-            this.__lblSureScriptStatus.TabIndex = 223;
-            this.__lblSureScriptStatus.Text = "__";
-            this.__lblSureScriptStatus.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblSureScriptStatus.BackColor = System.Drawing.Color.White;
+            this.lblSureScriptStatus.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.lblSureScriptStatus.Location = new System.Drawing.Point(316, 16);
+            this.lblSureScriptStatus.Name = "lblSureScriptStatus";
+            this.lblSureScriptStatus.Size = new System.Drawing.Size(92, 15);
+            this.lblSureScriptStatus.TabIndex = 223;
+            this.lblSureScriptStatus.Text = "__";
+            this.lblSureScriptStatus.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // chkbServiceLevelCng
             // 
@@ -581,17 +581,17 @@ namespace GARLADOR
             this.btnsearchiconPatient.UseVisualStyleBackColor = false;
             this.btnsearchiconPatient.Click += new System.EventHandler(this.btnsearchiconPatient_Click);
             // 
-            // __lblServiceLvl
+            // lblServiceLvl
             // 
-            this.__lblServiceLvl.AutoSize = true;
-            this.__lblServiceLvl.BackColor = System.Drawing.Color.White;
-            this.__lblServiceLvl.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.__lblServiceLvl.Location = new System.Drawing.Point(79, 94);
-            this.__lblServiceLvl.Name = "__lblServiceLvl";
-            this.__lblServiceLvl.Size = new System.Drawing.Size(21, 15);
-            this.__lblServiceLvl.TabIndex = 155;
-            this.__lblServiceLvl.Text = "__";
-            this.__lblServiceLvl.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblServiceLvl.AutoSize = true;
+            this.lblServiceLvl.BackColor = System.Drawing.Color.White;
+            this.lblServiceLvl.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.lblServiceLvl.Location = new System.Drawing.Point(79, 94);
+            this.lblServiceLvl.Name = "lblServiceLvl";
+            this.lblServiceLvl.Size = new System.Drawing.Size(21, 15);
+            this.lblServiceLvl.TabIndex = 155;
+            this.lblServiceLvl.Text = "__";
+            this.lblServiceLvl.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // lblProfessionCode
             // 

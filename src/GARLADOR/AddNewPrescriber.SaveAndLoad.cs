@@ -726,12 +726,12 @@ namespace GARLADOR
         {
             try
             {
-                __lblServiceLvl.Text = "";
+                lblServiceLvl.Text = "";
                 if (ServiceLevelID == null)
                 {
-                    __lblServiceLvl.Text = "            ";
+                    lblServiceLvl.Text = "            ";
                     HideControl();
-                    __lblSureScriptStatus.Text = "Inactive".ToUpper();
+                    lblSureScriptStatus.Text = "Inactive".ToUpper();
                     return;
                 }
                 int ActiveServLvl = 0;
@@ -743,7 +743,7 @@ namespace GARLADOR
                     DataRow[] rows = dt.Select("Code='" + serviceCode + "'");
                     if (rows.Length > 0)
                     {
-                        __lblServiceLvl.Text = __lblServiceLvl.Text + " - " + rows[0]["Description"].ToString() + "\n";
+                        lblServiceLvl.Text = lblServiceLvl.Text + " - " + rows[0]["Description"].ToString() + "\n";
                         ActiveServLvl++;
                     }
                 }
@@ -766,11 +766,11 @@ namespace GARLADOR
                         changeLocation("DOWN");
                         if (dtpSS_ActiveEndTime.Value < ClsGeneral.ServerDate() || ActiveServLvl <= 0)
                         {
-                            __lblSureScriptStatus.Text = "Inactive".ToUpper();
+                            lblSureScriptStatus.Text = "Inactive".ToUpper();
                         }
                         else
                         {
-                            __lblSureScriptStatus.Text = "Active".ToUpper();
+                            lblSureScriptStatus.Text = "Active".ToUpper();
                         }
 
                     }
@@ -781,11 +781,11 @@ namespace GARLADOR
                     changeLocation("DOWN");
                     if (dtpSS_ActiveEndTime.Value < ClsGeneral.ServerDate() || ActiveServLvl <= 0)
                     {
-                        __lblSureScriptStatus.Text = "Inactive".ToUpper();
+                        lblSureScriptStatus.Text = "Inactive".ToUpper();
                     }
                     else
                     {
-                        __lblSureScriptStatus.Text = "Active".ToUpper();
+                        lblSureScriptStatus.Text = "Active".ToUpper();
                     }
 
                 }
@@ -822,8 +822,8 @@ namespace GARLADOR
             dtpSS_ActiveStartTime.Visible = false;
             dtpSS_ActiveEndTime.Visible = false;
             lblScriptEndTime.Visible = false;
-            __lblServiceLvl.Text = "            ";
-            __lblSureScriptStatus.Text = "Inactive".ToUpper();
+            lblServiceLvl.Text = "            ";
+            lblSureScriptStatus.Text = "Inactive".ToUpper();
             changeLocation("UP");
         }
         #endregion

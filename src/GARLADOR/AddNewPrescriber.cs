@@ -85,8 +85,8 @@ namespace GARLADOR
                 if (GlobalData.GlobalVariables.IsSureScriptActive == false)
                 {
 
-                    __lblSureScriptStatus.Enabled = false;
-                    __lblServiceLvl.Enabled = false;
+                    lblSureScriptStatus.Enabled = false;
+                    lblServiceLvl.Enabled = false;
                     dtpSS_ActiveStartTime.Enabled = false;
                     dtpSS_ActiveEndTime.Enabled = false;
                 }
