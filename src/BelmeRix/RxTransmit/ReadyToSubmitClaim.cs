@@ -75,15 +75,15 @@ namespace BelmeRix.RxTransmit
             this.txtCompoundFee = new GARLADOR.Controls.NumGARLADORCtrl();
             this.label1 = new System.Windows.Forms.Label();
             this.txtTotal = new GARLADOR.Controls.NumGARLADORCtrl();
-            this._______label14 = new System.Windows.Forms.Label();
+            this.lblTotalCaption = new System.Windows.Forms.Label();
             this.txtssFee = new GARLADOR.Controls.NumGARLADORCtrl();
-            this.________label24 = new System.Windows.Forms.Label();
+            this.lblSSFeeCaption = new System.Windows.Forms.Label();
             this.txtFees = new GARLADOR.Controls.NumGARLADORCtrl();
-            this._______label25 = new System.Windows.Forms.Label();
+            this.lblFeeCaption = new System.Windows.Forms.Label();
             this.txtmarkup = new GARLADOR.Controls.NumGARLADORCtrl();
-            this._______label22 = new System.Windows.Forms.Label();
+            this.lblMarkupCaption = new System.Windows.Forms.Label();
             this.txtCost = new GARLADOR.Controls.NumGARLADORCtrl();
-            this._______label5 = new System.Windows.Forms.Label();
+            this.lblCostCaption = new System.Windows.Forms.Label();
             this.lblSubmittedDetail_ = new System.Windows.Forms.Label();
             this.panel4 = new System.Windows.Forms.Panel();
             this.label6 = new System.Windows.Forms.Label();
@@ -184,15 +184,15 @@ namespace BelmeRix.RxTransmit
             this.panel6.Controls.Add(this.txtCompoundFee);
             this.panel6.Controls.Add(this.label1);
             this.panel6.Controls.Add(this.txtTotal);
-            this.panel6.Controls.Add(this._______label14);
+            this.panel6.Controls.Add(this.lblTotalCaption);
             this.panel6.Controls.Add(this.txtssFee);
-            this.panel6.Controls.Add(this.________label24);
+            this.panel6.Controls.Add(this.lblSSFeeCaption);
             this.panel6.Controls.Add(this.txtFees);
-            this.panel6.Controls.Add(this._______label25);
+            this.panel6.Controls.Add(this.lblFeeCaption);
             this.panel6.Controls.Add(this.txtmarkup);
-            this.panel6.Controls.Add(this._______label22);
+            this.panel6.Controls.Add(this.lblMarkupCaption);
             this.panel6.Controls.Add(this.txtCost);
-            this.panel6.Controls.Add(this._______label5);
+            this.panel6.Controls.Add(this.lblCostCaption);
             this.panel6.Controls.Add(this.lblSubmittedDetail_);
             this.panel6.Location = new System.Drawing.Point(-1, 323);
             this.panel6.Name = "panel6";
@@ -235,17 +235,17 @@ namespace BelmeRix.RxTransmit
             this.txtTotal.Size = new System.Drawing.Size(92, 18);
             this.txtTotal.TabIndex = 767564984;
             // 
-            // _______label14
+            // lblTotalCaption
             // 
-            this._______label14.AutoSize = true;
-            this._______label14.BackColor = System.Drawing.Color.Transparent;
-            this._______label14.Font = new System.Drawing.Font("Calibri", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this._______label14.ForeColor = System.Drawing.Color.DarkSlateGray;
-            this._______label14.Location = new System.Drawing.Point(752, 51);
-            this._______label14.Name = "_______label14";
-            this._______label14.Size = new System.Drawing.Size(59, 15);
-            this._______label14.TabIndex = 767564985;
-            this._______label14.Text = "Rx Total : ";
+            this.lblTotalCaption.AutoSize = true;
+            this.lblTotalCaption.BackColor = System.Drawing.Color.Transparent;
+            this.lblTotalCaption.Font = new System.Drawing.Font("Calibri", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblTotalCaption.ForeColor = System.Drawing.Color.DarkSlateGray;
+            this.lblTotalCaption.Location = new System.Drawing.Point(752, 51);
+            this.lblTotalCaption.Name = "lblTotalCaption";
+            this.lblTotalCaption.Size = new System.Drawing.Size(59, 15);
+            this.lblTotalCaption.TabIndex = 767564985;
+            this.lblTotalCaption.Text = "Rx Total : ";
             // 
             // txtssFee
             // 
@@ -259,17 +259,17 @@ namespace BelmeRix.RxTransmit
             this.txtssFee.Size = new System.Drawing.Size(85, 18);
             this.txtssFee.TabIndex = 767564982;
             // 
-            // ________label24
+            // lblSSFeeCaption
             // 
-            this.________label24.AutoSize = true;
-            this.________label24.BackColor = System.Drawing.Color.Transparent;
-            this.________label24.Font = new System.Drawing.Font("Calibri", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.________label24.ForeColor = System.Drawing.Color.DarkSlateGray;
-            this.________label24.Location = new System.Drawing.Point(549, 51);
-            this.________label24.Name = "________label24";
-            this.________label24.Size = new System.Drawing.Size(79, 15);
-            this.________label24.TabIndex = 767564983;
-            this.________label24.Text = "Add(SS) Fee :";
+            this.lblSSFeeCaption.AutoSize = true;
+            this.lblSSFeeCaption.BackColor = System.Drawing.Color.Transparent;
+            this.lblSSFeeCaption.Font = new System.Drawing.Font("Calibri", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblSSFeeCaption.ForeColor = System.Drawing.Color.DarkSlateGray;
+            this.lblSSFeeCaption.Location = new System.Drawing.Point(549, 51);
+            this.lblSSFeeCaption.Name = "lblSSFeeCaption";
+            this.lblSSFeeCaption.Size = new System.Drawing.Size(79, 15);
+            this.lblSSFeeCaption.TabIndex = 767564983;
+            this.lblSSFeeCaption.Text = "Add(SS) Fee :";
             // 
             // txtFees
             // 
@@ -283,17 +283,17 @@ namespace BelmeRix.RxTransmit
             this.txtFees.Size = new System.Drawing.Size(85, 19);
             this.txtFees.TabIndex = 767564980;
             // 
-            // _______label25
+            // lblFeeCaption
             // 
-            this._______label25.AutoSize = true;
-            this._______label25.BackColor = System.Drawing.Color.Transparent;
-            this._______label25.Font = new System.Drawing.Font("Calibri", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this._______label25.ForeColor = System.Drawing.Color.DarkSlateGray;
-            this._______label25.Location = new System.Drawing.Point(476, 51);
-            this._______label25.Name = "_______label25";
-            this._______label25.Size = new System.Drawing.Size(37, 15);
-            this._______label25.TabIndex = 767564981;
-            this._______label25.Text = "Fee : ";
+            this.lblFeeCaption.AutoSize = true;
+            this.lblFeeCaption.BackColor = System.Drawing.Color.Transparent;
+            this.lblFeeCaption.Font = new System.Drawing.Font("Calibri", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblFeeCaption.ForeColor = System.Drawing.Color.DarkSlateGray;
+            this.lblFeeCaption.Location = new System.Drawing.Point(476, 51);
+            this.lblFeeCaption.Name = "lblFeeCaption";
+            this.lblFeeCaption.Size = new System.Drawing.Size(37, 15);
+            this.lblFeeCaption.TabIndex = 767564981;
+            this.lblFeeCaption.Text = "Fee : ";
             // 
             // txtmarkup
             // 
@@ -307,17 +307,17 @@ namespace BelmeRix.RxTransmit
             this.txtmarkup.Size = new System.Drawing.Size(85, 18);
             this.txtmarkup.TabIndex = 767564978;
             // 
-            // _______label22
+            // lblMarkupCaption
             // 
-            this._______label22.AutoSize = true;
-            this._______label22.BackColor = System.Drawing.Color.Transparent;
-            this._______label22.Font = new System.Drawing.Font("Calibri", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this._______label22.ForeColor = System.Drawing.Color.DarkSlateGray;
-            this._______label22.Location = new System.Drawing.Point(381, 51);
-            this._______label22.Name = "_______label22";
-            this._______label22.Size = new System.Drawing.Size(60, 15);
-            this._______label22.TabIndex = 767564979;
-            this._______label22.Text = "MarkUp : ";
+            this.lblMarkupCaption.AutoSize = true;
+            this.lblMarkupCaption.BackColor = System.Drawing.Color.Transparent;
+            this.lblMarkupCaption.Font = new System.Drawing.Font("Calibri", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblMarkupCaption.ForeColor = System.Drawing.Color.DarkSlateGray;
+            this.lblMarkupCaption.Location = new System.Drawing.Point(381, 51);
+            this.lblMarkupCaption.Name = "lblMarkupCaption";
+            this.lblMarkupCaption.Size = new System.Drawing.Size(60, 15);
+            this.lblMarkupCaption.TabIndex = 767564979;
+            this.lblMarkupCaption.Text = "MarkUp : ";
             // 
             // txtCost
             // 
@@ -331,17 +331,17 @@ namespace BelmeRix.RxTransmit
             this.txtCost.Size = new System.Drawing.Size(85, 18);
             this.txtCost.TabIndex = 767564976;
             // 
-            // _______label5
+            // lblCostCaption
             // 
-            this._______label5.AutoSize = true;
-            this._______label5.BackColor = System.Drawing.Color.Transparent;
-            this._______label5.Font = new System.Drawing.Font("Calibri", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this._______label5.ForeColor = System.Drawing.Color.DarkSlateGray;
-            this._______label5.Location = new System.Drawing.Point(284, 51);
-            this._______label5.Name = "_______label5";
-            this._______label5.Size = new System.Drawing.Size(70, 15);
-            this._______label5.TabIndex = 767564977;
-            this._______label5.Text = "Drug Cost : ";
+            this.lblCostCaption.AutoSize = true;
+            this.lblCostCaption.BackColor = System.Drawing.Color.Transparent;
+            this.lblCostCaption.Font = new System.Drawing.Font("Calibri", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblCostCaption.ForeColor = System.Drawing.Color.DarkSlateGray;
+            this.lblCostCaption.Location = new System.Drawing.Point(284, 51);
+            this.lblCostCaption.Name = "lblCostCaption";
+            this.lblCostCaption.Size = new System.Drawing.Size(70, 15);
+            this.lblCostCaption.TabIndex = 767564977;
+            this.lblCostCaption.Text = "Drug Cost : ";
             // 
             // lblSubmittedDetail_
             // 
@@ -861,15 +861,15 @@ namespace BelmeRix.RxTransmit
         private System.Windows.Forms.Panel panel6;
         public System.Windows.Forms.Label lblSubmittedDetail_;
         private GARLADOR.Controls.NumGARLADORCtrl txtCost;
-        private System.Windows.Forms.Label _______label5;
+        private System.Windows.Forms.Label lblCostCaption;
         private GARLADOR.Controls.NumGARLADORCtrl txtmarkup;
-        private System.Windows.Forms.Label _______label22;
+        private System.Windows.Forms.Label lblMarkupCaption;
         private GARLADOR.Controls.NumGARLADORCtrl txtFees;
-        private System.Windows.Forms.Label _______label25;
+        private System.Windows.Forms.Label lblFeeCaption;
         private GARLADOR.Controls.NumGARLADORCtrl txtssFee;
-        private System.Windows.Forms.Label ________label24;
+        private System.Windows.Forms.Label lblSSFeeCaption;
         private GARLADOR.Controls.NumGARLADORCtrl txtTotal;
-        private System.Windows.Forms.Label _______label14;
+        private System.Windows.Forms.Label lblTotalCaption;
         private GARLADOR.Controls.NumGARLADORCtrl txtCompoundFee;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Button btnReturnToRx;

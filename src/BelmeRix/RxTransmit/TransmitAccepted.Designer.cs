@@ -113,11 +113,11 @@ namespace BelmeRix.RxTransmit
             this.label3 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
-            this._______label14 = new System.Windows.Forms.Label();
-            this.________label24 = new System.Windows.Forms.Label();
-            this._______label25 = new System.Windows.Forms.Label();
-            this._______label22 = new System.Windows.Forms.Label();
-            this._______label5 = new System.Windows.Forms.Label();
+            this.lblTotalCaption = new System.Windows.Forms.Label();
+            this.lblSSFeeCaption = new System.Windows.Forms.Label();
+            this.lblFeeCaption = new System.Windows.Forms.Label();
+            this.lblMarkupCaption = new System.Windows.Forms.Label();
+            this.lblCostCaption = new System.Windows.Forms.Label();
             this.grpPlan1 = new System.Windows.Forms.GroupBox();
             this.lblClaimID1 = new System.Windows.Forms.Label();
             this.lblInsurancePlanID1 = new System.Windows.Forms.Label();
@@ -278,11 +278,11 @@ namespace BelmeRix.RxTransmit
             this.panel3.Controls.Add(this.label3);
             this.panel3.Controls.Add(this.label2);
             this.panel3.Controls.Add(this.label1);
-            this.panel3.Controls.Add(this._______label14);
-            this.panel3.Controls.Add(this.________label24);
-            this.panel3.Controls.Add(this._______label25);
-            this.panel3.Controls.Add(this._______label22);
-            this.panel3.Controls.Add(this._______label5);
+            this.panel3.Controls.Add(this.lblTotalCaption);
+            this.panel3.Controls.Add(this.lblSSFeeCaption);
+            this.panel3.Controls.Add(this.lblFeeCaption);
+            this.panel3.Controls.Add(this.lblMarkupCaption);
+            this.panel3.Controls.Add(this.lblCostCaption);
             this.panel3.Controls.Add(this.grpPlan1);
             this.panel3.Location = new System.Drawing.Point(3, 29);
             this.panel3.Name = "panel3";
@@ -1603,65 +1603,65 @@ namespace BelmeRix.RxTransmit
             this.label1.TabIndex = 767564993;
             this.label1.Text = "Mixture";
             // 
-            // _______label14
+            // lblTotalCaption
             // 
-            this._______label14.AutoSize = true;
-            this._______label14.BackColor = System.Drawing.Color.RosyBrown;
-            this._______label14.Font = new System.Drawing.Font("Calibri", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this._______label14.ForeColor = System.Drawing.Color.DarkSlateGray;
-            this._______label14.Location = new System.Drawing.Point(424, 3);
-            this._______label14.Name = "_______label14";
-            this._______label14.Size = new System.Drawing.Size(33, 15);
-            this._______label14.TabIndex = 767564992;
-            this._______label14.Text = "Total";
+            this.lblTotalCaption.AutoSize = true;
+            this.lblTotalCaption.BackColor = System.Drawing.Color.RosyBrown;
+            this.lblTotalCaption.Font = new System.Drawing.Font("Calibri", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblTotalCaption.ForeColor = System.Drawing.Color.DarkSlateGray;
+            this.lblTotalCaption.Location = new System.Drawing.Point(424, 3);
+            this.lblTotalCaption.Name = "lblTotalCaption";
+            this.lblTotalCaption.Size = new System.Drawing.Size(33, 15);
+            this.lblTotalCaption.TabIndex = 767564992;
+            this.lblTotalCaption.Text = "Total";
             // 
-            // ________label24
+            // lblSSFeeCaption
             // 
-            this.________label24.AutoSize = true;
-            this.________label24.BackColor = System.Drawing.Color.RosyBrown;
-            this.________label24.Font = new System.Drawing.Font("Calibri", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.________label24.ForeColor = System.Drawing.Color.DarkSlateGray;
-            this.________label24.Location = new System.Drawing.Point(298, 3);
-            this.________label24.Name = "________label24";
-            this.________label24.Size = new System.Drawing.Size(42, 15);
-            this.________label24.TabIndex = 767564991;
-            this.________label24.Text = "SS Fee";
+            this.lblSSFeeCaption.AutoSize = true;
+            this.lblSSFeeCaption.BackColor = System.Drawing.Color.RosyBrown;
+            this.lblSSFeeCaption.Font = new System.Drawing.Font("Calibri", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblSSFeeCaption.ForeColor = System.Drawing.Color.DarkSlateGray;
+            this.lblSSFeeCaption.Location = new System.Drawing.Point(298, 3);
+            this.lblSSFeeCaption.Name = "lblSSFeeCaption";
+            this.lblSSFeeCaption.Size = new System.Drawing.Size(42, 15);
+            this.lblSSFeeCaption.TabIndex = 767564991;
+            this.lblSSFeeCaption.Text = "SS Fee";
             // 
-            // _______label25
+            // lblFeeCaption
             // 
-            this._______label25.AutoSize = true;
-            this._______label25.BackColor = System.Drawing.Color.RosyBrown;
-            this._______label25.Font = new System.Drawing.Font("Calibri", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this._______label25.ForeColor = System.Drawing.Color.DarkSlateGray;
-            this._______label25.Location = new System.Drawing.Point(250, 3);
-            this._______label25.Name = "_______label25";
-            this._______label25.Size = new System.Drawing.Size(27, 15);
-            this._______label25.TabIndex = 767564990;
-            this._______label25.Text = "Fee";
+            this.lblFeeCaption.AutoSize = true;
+            this.lblFeeCaption.BackColor = System.Drawing.Color.RosyBrown;
+            this.lblFeeCaption.Font = new System.Drawing.Font("Calibri", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblFeeCaption.ForeColor = System.Drawing.Color.DarkSlateGray;
+            this.lblFeeCaption.Location = new System.Drawing.Point(250, 3);
+            this.lblFeeCaption.Name = "lblFeeCaption";
+            this.lblFeeCaption.Size = new System.Drawing.Size(27, 15);
+            this.lblFeeCaption.TabIndex = 767564990;
+            this.lblFeeCaption.Text = "Fee";
             // 
-            // _______label22
+            // lblMarkupCaption
             // 
-            this._______label22.AutoSize = true;
-            this._______label22.BackColor = System.Drawing.Color.RosyBrown;
-            this._______label22.Font = new System.Drawing.Font("Calibri", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this._______label22.ForeColor = System.Drawing.Color.DarkSlateGray;
-            this._______label22.Location = new System.Drawing.Point(178, 3);
-            this._______label22.Name = "_______label22";
-            this._______label22.Size = new System.Drawing.Size(50, 15);
-            this._______label22.TabIndex = 767564989;
-            this._______label22.Text = "MarkUp";
+            this.lblMarkupCaption.AutoSize = true;
+            this.lblMarkupCaption.BackColor = System.Drawing.Color.RosyBrown;
+            this.lblMarkupCaption.Font = new System.Drawing.Font("Calibri", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblMarkupCaption.ForeColor = System.Drawing.Color.DarkSlateGray;
+            this.lblMarkupCaption.Location = new System.Drawing.Point(178, 3);
+            this.lblMarkupCaption.Name = "lblMarkupCaption";
+            this.lblMarkupCaption.Size = new System.Drawing.Size(50, 15);
+            this.lblMarkupCaption.TabIndex = 767564989;
+            this.lblMarkupCaption.Text = "MarkUp";
             // 
-            // _______label5
+            // lblCostCaption
             // 
-            this._______label5.AutoSize = true;
-            this._______label5.BackColor = System.Drawing.Color.RosyBrown;
-            this._______label5.Font = new System.Drawing.Font("Calibri", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this._______label5.ForeColor = System.Drawing.Color.DarkSlateGray;
-            this._______label5.Location = new System.Drawing.Point(119, 3);
-            this._______label5.Name = "_______label5";
-            this._______label5.Size = new System.Drawing.Size(31, 15);
-            this._______label5.TabIndex = 767564988;
-            this._______label5.Text = "Cost";
+            this.lblCostCaption.AutoSize = true;
+            this.lblCostCaption.BackColor = System.Drawing.Color.RosyBrown;
+            this.lblCostCaption.Font = new System.Drawing.Font("Calibri", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblCostCaption.ForeColor = System.Drawing.Color.DarkSlateGray;
+            this.lblCostCaption.Location = new System.Drawing.Point(119, 3);
+            this.lblCostCaption.Name = "lblCostCaption";
+            this.lblCostCaption.Size = new System.Drawing.Size(31, 15);
+            this.lblCostCaption.TabIndex = 767564988;
+            this.lblCostCaption.Text = "Cost";
             // 
             // grpPlan1
             // 
@@ -2103,11 +2103,11 @@ namespace BelmeRix.RxTransmit
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.Label _______label14;
-        private System.Windows.Forms.Label ________label24;
-        private System.Windows.Forms.Label _______label25;
-        private System.Windows.Forms.Label _______label22;
-        private System.Windows.Forms.Label _______label5;
+        private System.Windows.Forms.Label lblTotalCaption;
+        private System.Windows.Forms.Label lblSSFeeCaption;
+        private System.Windows.Forms.Label lblFeeCaption;
+        private System.Windows.Forms.Label lblMarkupCaption;
+        private System.Windows.Forms.Label lblCostCaption;
         private System.Windows.Forms.GroupBox grpPlan1;
         private System.Windows.Forms.Label lblClaimID1;
         private System.Windows.Forms.Label lblInsurancePlanID1;
