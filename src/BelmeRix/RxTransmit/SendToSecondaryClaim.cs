@@ -141,7 +141,7 @@ namespace BelmeRix.RxTransmit
         {
             // The Tag is set to true before the controls are built; the shared form helpers may
             // read it.
-            base.Tag = (object)true;
+            base.Tag = true;
             this.InitializeComponent();
         }
 
@@ -226,7 +226,7 @@ namespace BelmeRix.RxTransmit
                 DataTable data = DB.GetData("select RecordID,(select Plancode + ' - ' + Primaryplan from RX_Insurance where RX_Insurance.RecordID=RX_InsurancePlan.Plan_ID) PlanCode from RX_InsurancePlan where isnull(status,0)=1 and PatientID in (select PatientID from RX_Process where RecordID='" + SqlText(this.RxID) + "') and RX_InsurancePlan.RecordID not in (select distinct PatInsPlanID from Rx_AcceptedClaimTransmission where RxID='" + SqlText(this.RxID) + "' and isnull(isreversed,0) = 0 )");
                 if (data.Rows.Count > 0)
                 {
-                    this.cmbInsPlan.DataSource = (object)data;
+                    this.cmbInsPlan.DataSource = data;
                     this.cmbInsPlan.DisplayMember = "PlanCode";
                     this.cmbInsPlan.ValueMember = "RecordID";
                     // Picking index 0 can raise SelectedIndexChanged, which also loads the plan
@@ -301,14 +301,14 @@ namespace BelmeRix.RxTransmit
                 // index 0.
                 try
                 {
-                    this.cmbDaw.SelectedValue = (object)data3.Rows[0]["ProductSelection"].ToString().Trim();
+                    this.cmbDaw.SelectedValue = data3.Rows[0]["ProductSelection"].ToString().Trim();
                 }
                 catch
                 {
                 }
                 try
                 {
-                    this.cmbPriorAuthType.SelectedValue = (object)data3.Rows[0]["SpecialAuthNo"].ToString().Trim();
+                    this.cmbPriorAuthType.SelectedValue = data3.Rows[0]["SpecialAuthNo"].ToString().Trim();
                 }
                 catch
                 {
@@ -316,7 +316,7 @@ namespace BelmeRix.RxTransmit
                 }
                 try
                 {
-                    this.cmbDigcodeQul1.SelectedValue = (object)data3.Rows[0]["MedicalReasonRef"].ToString().Trim();
+                    this.cmbDigcodeQul1.SelectedValue = data3.Rows[0]["MedicalReasonRef"].ToString().Trim();
                 }
                 catch
                 {
@@ -325,7 +325,7 @@ namespace BelmeRix.RxTransmit
                 this.txtSerDig1.Text = data3.Rows[0]["MedicalCondition"].ToString().Trim();
                 try
                 {
-                    this.cmbSSC.SelectedValue = (object)data3.Rows[0]["SSC"].ToString().Trim();
+                    this.cmbSSC.SelectedValue = data3.Rows[0]["SSC"].ToString().Trim();
                 }
                 catch
                 {
@@ -333,7 +333,7 @@ namespace BelmeRix.RxTransmit
                 }
                 try
                 {
-                    this.cmdIntervention.SelectedValue = (object)data3.Rows[0]["InterventionCode"].ToString().Trim();
+                    this.cmdIntervention.SelectedValue = data3.Rows[0]["InterventionCode"].ToString().Trim();
                 }
                 catch
                 {
@@ -371,17 +371,17 @@ namespace BelmeRix.RxTransmit
                 {
                     DataRow row = dataTable3.NewRow();
                     dataTable3.Rows.InsertAt(row, 0);
-                    dataTable3.Rows[0]["RecordID"] = (object)"0";
-                    dataTable3.Rows[0]["Code"] = (object)"00-Select";
+                    dataTable3.Rows[0]["RecordID"] = "0";
+                    dataTable3.Rows[0]["Code"] = "00-Select";
                     // SortColumn1 is set to "00" so the placeholder stays at the top when the view
                     // is sorted on that column; with the "code" sort used here, it is the
                     // "00-Select" code that keeps it first.
-                    dataTable3.Rows[0]["SortColumn1"] = (object)"00";
+                    dataTable3.Rows[0]["SortColumn1"] = "00";
                 }
                 // AcceptChanges marks the inserted rows as unchanged before the view is bound.
                 dataTable3.AcceptChanges();
                 dataTable3.DefaultView.Sort = sortcol;
-                cmb.DataSource = (object)dataTable3.DefaultView;
+                cmb.DataSource = dataTable3.DefaultView;
                 cmb.DisplayMember = "Code";
                 cmb.ValueMember = "RecordID";
             }
@@ -400,7 +400,7 @@ namespace BelmeRix.RxTransmit
             }
             catch (Exception ex)
             {
-                int num = (int)v.MsgBox(ex.Message);
+                v.MsgBox(ex.Message);
             }
         }
 
@@ -434,7 +434,7 @@ namespace BelmeRix.RxTransmit
                 // Inserts the transmission row first and gets back its record id; the request is
                 // built from that row, so the insert must come before GenerateRequest. The request
                 // and response text are not known yet, so empty strings are passed for them.
-                str2 = new DB().RXP_Insert_ClaimTranmission(claimBillingProcess.MessageDestination.TRANSACTIONCODE, str3, this.InsurancePlanID, this.RxID, str1, str1, ((Control)this.txtCost.textBox1).Text.Trim(), ((Control)this.txtmarkup.textBox1).Text.Trim(), ((Control)this.txtFees.textBox1).Text.Trim(), ((Control)this.txtCompoundFee.textBox1).Text.Trim(), ((Control)this.txtssFee.textBox1).Text.Trim(), ((Control)this.txtTotal.textBox1).Text.Trim(), this.txtDIN.Text.Trim(), this.dtpServiceDate.Value.ToString("MM/dd/yyyy"), this.cmbDaw.SelectedValue.ToString().Trim(), this.cmbPriorAuthType.SelectedValue.ToString().Trim(), this.cmbDigcodeQul1.SelectedValue.ToString().Trim(), this.txtSerDig1.Text.Trim(), this.cmbSSC.SelectedValue.ToString().Trim(), this.cmdIntervention.SelectedValue.ToString().Trim(), str4, GlobalData.GlobalVariables.UserRID.ToString(), GlobalData.GlobalVariables.RPH_RecordID.ToString());
+                str2 = new DB().RXP_Insert_ClaimTranmission(claimBillingProcess.MessageDestination.TRANSACTIONCODE, str3, this.InsurancePlanID, this.RxID, str1, str1, this.txtCost.textBox1.Text.Trim(), this.txtmarkup.textBox1.Text.Trim(), this.txtFees.textBox1.Text.Trim(), this.txtCompoundFee.textBox1.Text.Trim(), this.txtssFee.textBox1.Text.Trim(), this.txtTotal.textBox1.Text.Trim(), this.txtDIN.Text.Trim(), this.dtpServiceDate.Value.ToString("MM/dd/yyyy"), this.cmbDaw.SelectedValue.ToString().Trim(), this.cmbPriorAuthType.SelectedValue.ToString().Trim(), this.cmbDigcodeQul1.SelectedValue.ToString().Trim(), this.txtSerDig1.Text.Trim(), this.cmbSSC.SelectedValue.ToString().Trim(), this.cmdIntervention.SelectedValue.ToString().Trim(), str4, GlobalData.GlobalVariables.UserRID.ToString(), GlobalData.GlobalVariables.RPH_RecordID.ToString());
                 str1 = claimBillingProcess.GenerateRequest(str2);
                 // Errors from request generation come back inside the returned text marked with
                 // $hlserror$; the marker and colons are stripped and the rest is raised as the
@@ -443,7 +443,7 @@ namespace BelmeRix.RxTransmit
                     throw new Exception(str1.ToLower().Replace("$hlserror$", "").Replace(":", ""));
                 if (str1.Trim() == "")
                 {
-                    int num1 = (int)v.MsgBox("No Request Generated.");
+                    v.MsgBox("No Request Generated.");
                     return false;
                 }
                 str1 = str1.Replace("\u0002", "").Replace("\u0003", "");
@@ -475,7 +475,7 @@ namespace BelmeRix.RxTransmit
                 {
                     if (GlobalData.GlobalVariables.ClaimResponse.ToLower().Contains("$hlserror$  "))
                     {
-                        int num1 = (int)v.MsgBox(GlobalData.GlobalVariables.ClaimResponse.ToLower().Replace("$hlserror$", "").Replace(":", ""));
+                        v.MsgBox(GlobalData.GlobalVariables.ClaimResponse.ToLower().Replace("$hlserror$", "").Replace(":", ""));
                         GlobalData.GlobalVariables.ClaimResponse = "";
                         return false;
                     }
@@ -527,9 +527,9 @@ namespace BelmeRix.RxTransmit
                         TransmitAccepted transmitAccepted = new TransmitAccepted();
                         transmitAccepted.RxID = this.RxID.Trim();
                         transmitAccepted.label30___________________.Text = ResponseCode;
-                        ClsGeneral.MDIFormSetting((Form)transmitAccepted);
-                        ClsGeneral.FormSetting((Form)transmitAccepted);
-                        int num2 = (int)transmitAccepted.ShowDialog();
+                        ClsGeneral.MDIFormSetting(transmitAccepted);
+                        ClsGeneral.FormSetting(transmitAccepted);
+                        transmitAccepted.ShowDialog();
                         // Carries the accepted dialog's choice back so the caller can open a new
                         // prescription.
                         this.OpenNewRxMode = transmitAccepted.OpenNewRxMode;
@@ -586,14 +586,14 @@ namespace BelmeRix.RxTransmit
                     GlobalData.GlobalVariables.ClaimResponse = "";
                     return true;
                 }
-                int num4 = (int)v.MsgBox("System went Time out before Response received from TlsRelay.");
+                v.MsgBox("System went Time out before Response received from TlsRelay.");
                 GlobalData.GlobalVariables.ClaimResponse = "";
                 return false;
             }
             catch (Exception ex)
             {
                 Errorlog.WriteError("SingleClaimTransmissionProcess", "RxTransmit", ex.Message, ex);
-                int num = (int)v.MsgBox(ex.Message);
+                v.MsgBox(ex.Message);
                 return false;
             }
             finally
@@ -613,9 +613,9 @@ namespace BelmeRix.RxTransmit
             transmitRejected.InsurancePlanID = this.InsurancePlanID.Trim();
             transmitRejected.ClaimIDs = ClaimTransID.Trim();
             transmitRejected.label30___________________.Text = ResponseCode;
-            ClsGeneral.MDIFormSetting((Form)transmitRejected);
-            ClsGeneral.FormSetting((Form)transmitRejected);
-            int num = (int)transmitRejected.ShowDialog();
+            ClsGeneral.MDIFormSetting(transmitRejected);
+            ClsGeneral.FormSetting(transmitRejected);
+            transmitRejected.ShowDialog();
         }
 
         /// <summary>
@@ -667,19 +667,19 @@ namespace BelmeRix.RxTransmit
             // compounding charge is stored but left out of the sum. For example, 10.00 + 1.50 +
             // 8.00 + 0.50 = 20.00. Any amount that is not numeric counts as 0.
             double num5 = num1 + num2 + num3 + num4;
-            rxCob.Submit_Cost = ((Control)this.txtCost.textBox1).Text.Trim();
-            rxCob.Submit_Markup = ((Control)this.txtmarkup.textBox1).Text.Trim();
-            rxCob.Submit_Fee = ((Control)this.txtFees.textBox1).Text.Trim();
-            rxCob.Submit_CompoundFee = ((Control)this.txtCompoundFee.textBox1).Text.Trim();
-            rxCob.Submit_SSFee = ((Control)this.txtssFee.textBox1).Text.Trim();
-            rxCob.Submit_Total = ((Control)this.txtTotal.textBox1).Text.Trim();
+            rxCob.Submit_Cost = this.txtCost.textBox1.Text.Trim();
+            rxCob.Submit_Markup = this.txtmarkup.textBox1.Text.Trim();
+            rxCob.Submit_Fee = this.txtFees.textBox1.Text.Trim();
+            rxCob.Submit_CompoundFee = this.txtCompoundFee.textBox1.Text.Trim();
+            rxCob.Submit_SSFee = this.txtssFee.textBox1.Text.Trim();
+            rxCob.Submit_Total = this.txtTotal.textBox1.Text.Trim();
             rxCob.Deduct = this.Formatamount(this.GetFieldResponse(arrResp, "ResponseClaimElements", "DeductibleToCollect", ""), "", false);
             rxCob.Received_Cost = str1;
             rxCob.Received_Markup = str2;
             rxCob.Received_Fee = str3;
             rxCob.Received_CompoundFee = str4;
             rxCob.Received_SSFee = str5;
-            rxCob.Received_Total = string.Format("{0:0.00}", (object)num5);
+            rxCob.Received_Total = string.Format("{0:0.00}", num5);
             rxCob.DIN = this.txtDIN.Text.Trim();
             rxCob.ServiceDate = this.dtpServiceDate.Value.ToString("MM/dd/yyyy");
             rxCob.ProductSelection = this.cmbDaw.SelectedValue.ToString().Trim();
@@ -725,7 +725,7 @@ namespace BelmeRix.RxTransmit
             rxCob.CreatedBy = GlobalData.GlobalVariables.UserRID;
             rxCob.rphid = GlobalData.GlobalVariables.RPH_RecordID.ToString();
             ArrayList dbParams1 = new ArrayList();
-            dbParams1.Add((object)rxCob);
+            dbParams1.Add(rxCob);
             rxCob.ProcessAcceptedClaim(GlobalData.GlobalVariables.RPH_RecordID, dbParams1, RxId);
         }
 
@@ -760,7 +760,7 @@ namespace BelmeRix.RxTransmit
             {
                 v.MsgBox(ex.Message);
                 Errorlog.WriteError("RxTransmit", "GetFieldResponse", ex.Message, ex);
-                return (string)null;
+                return null;
             }
         }
 
@@ -778,7 +778,7 @@ namespace BelmeRix.RxTransmit
             {
                 v.MsgBox(ex.Message);
                 Errorlog.WriteError("RxTransmit", "Formatamount", ex.Message, ex);
-                return (string)null;
+                return null;
             }
         }
 
@@ -880,30 +880,30 @@ namespace BelmeRix.RxTransmit
             this.panel1.SuspendLayout();
             this.SuspendLayout();
             this.panel2.BorderStyle = BorderStyle.FixedSingle;
-            this.panel2.Controls.Add((Control)this.panel6);
-            this.panel2.Controls.Add((Control)this.panel5);
-            this.panel2.Controls.Add((Control)this.panel4);
-            this.panel2.Controls.Add((Control)this.panel3);
-            this.panel2.Controls.Add((Control)this.btnTransmit);
-            this.panel2.Controls.Add((Control)this.btnClose);
+            this.panel2.Controls.Add(this.panel6);
+            this.panel2.Controls.Add(this.panel5);
+            this.panel2.Controls.Add(this.panel4);
+            this.panel2.Controls.Add(this.panel3);
+            this.panel2.Controls.Add(this.btnTransmit);
+            this.panel2.Controls.Add(this.btnClose);
             this.panel2.Location = new Point(3, 41);
             this.panel2.Name = "panel2";
             this.panel2.Size = new Size(1103, 568);
             this.panel2.TabIndex = 3;
             this.panel6.BorderStyle = BorderStyle.FixedSingle;
-            this.panel6.Controls.Add((Control)this.txtCompoundFee);
-            this.panel6.Controls.Add((Control)this.label1);
-            this.panel6.Controls.Add((Control)this.txtTotal);
-            this.panel6.Controls.Add((Control)this.lblTotalCaption);
-            this.panel6.Controls.Add((Control)this.txtssFee);
-            this.panel6.Controls.Add((Control)this.lblSSFeeCaption);
-            this.panel6.Controls.Add((Control)this.txtFees);
-            this.panel6.Controls.Add((Control)this.lblFeeCaption);
-            this.panel6.Controls.Add((Control)this.txtmarkup);
-            this.panel6.Controls.Add((Control)this.lblMarkupCaption);
-            this.panel6.Controls.Add((Control)this.txtCost);
-            this.panel6.Controls.Add((Control)this.lblCostCaption);
-            this.panel6.Controls.Add((Control)this.lblSubmittedDetail_);
+            this.panel6.Controls.Add(this.txtCompoundFee);
+            this.panel6.Controls.Add(this.label1);
+            this.panel6.Controls.Add(this.txtTotal);
+            this.panel6.Controls.Add(this.lblTotalCaption);
+            this.panel6.Controls.Add(this.txtssFee);
+            this.panel6.Controls.Add(this.lblSSFeeCaption);
+            this.panel6.Controls.Add(this.txtFees);
+            this.panel6.Controls.Add(this.lblFeeCaption);
+            this.panel6.Controls.Add(this.txtmarkup);
+            this.panel6.Controls.Add(this.lblMarkupCaption);
+            this.panel6.Controls.Add(this.txtCost);
+            this.panel6.Controls.Add(this.lblCostCaption);
+            this.panel6.Controls.Add(this.lblSubmittedDetail_);
             this.panel6.Location = new Point(-1, 323);
             this.panel6.Name = "panel6";
             this.panel6.Size = new Size(1103, 113);
@@ -1025,14 +1025,14 @@ namespace BelmeRix.RxTransmit
             this.lblSubmittedDetail_.TabIndex = 767564975;
             this.lblSubmittedDetail_.Text = "Submitted Details";
             this.panel5.BorderStyle = BorderStyle.FixedSingle;
-            this.panel5.Controls.Add((Control)this.label3);
-            this.panel5.Controls.Add((Control)this.cmbInsPlan);
-            this.panel5.Controls.Add((Control)this.lblPersonCode________);
-            this.panel5.Controls.Add((Control)this.lblCarrierID_______);
-            this.panel5.Controls.Add((Control)this.lblGroup_________);
-            this.panel5.Controls.Add((Control)this.lblCardID_________);
-            this.panel5.Controls.Add((Control)this.lblProvider__________);
-            this.panel5.Controls.Add((Control)this.lblBIN__________);
+            this.panel5.Controls.Add(this.label3);
+            this.panel5.Controls.Add(this.cmbInsPlan);
+            this.panel5.Controls.Add(this.lblPersonCode________);
+            this.panel5.Controls.Add(this.lblCarrierID_______);
+            this.panel5.Controls.Add(this.lblGroup_________);
+            this.panel5.Controls.Add(this.lblCardID_________);
+            this.panel5.Controls.Add(this.lblProvider__________);
+            this.panel5.Controls.Add(this.lblBIN__________);
             this.panel5.Location = new Point(582, -1);
             this.panel5.Name = "panel5";
             this.panel5.Size = new Size(520, 113);
@@ -1106,23 +1106,23 @@ namespace BelmeRix.RxTransmit
             this.lblBIN__________.TabIndex = 21;
             this.lblBIN__________.Text = "BIN#";
             this.panel4.BorderStyle = BorderStyle.FixedSingle;
-            this.panel4.Controls.Add((Control)this.label6);
-            this.panel4.Controls.Add((Control)this.dtpServiceDate);
-            this.panel4.Controls.Add((Control)this.cmdIntervention);
-            this.panel4.Controls.Add((Control)this.lblIntervention);
-            this.panel4.Controls.Add((Control)this.label2);
-            this.panel4.Controls.Add((Control)this.cmbSSC);
-            this.panel4.Controls.Add((Control)this.label43);
-            this.panel4.Controls.Add((Control)this.lblDignosisCodeQualifier);
-            this.panel4.Controls.Add((Control)this.txtSerDig1);
-            this.panel4.Controls.Add((Control)this.cmbDigcodeQul1);
-            this.panel4.Controls.Add((Control)this.cmbPriorAuthType);
-            this.panel4.Controls.Add((Control)this.lblRXPPriorAuthType);
-            this.panel4.Controls.Add((Control)this.label10);
-            this.panel4.Controls.Add((Control)this.cmbDaw);
-            this.panel4.Controls.Add((Control)this.txtDIN);
-            this.panel4.Controls.Add((Control)this.label9);
-            this.panel4.Controls.Add((Control)this.cmbDIN);
+            this.panel4.Controls.Add(this.label6);
+            this.panel4.Controls.Add(this.dtpServiceDate);
+            this.panel4.Controls.Add(this.cmdIntervention);
+            this.panel4.Controls.Add(this.lblIntervention);
+            this.panel4.Controls.Add(this.label2);
+            this.panel4.Controls.Add(this.cmbSSC);
+            this.panel4.Controls.Add(this.label43);
+            this.panel4.Controls.Add(this.lblDignosisCodeQualifier);
+            this.panel4.Controls.Add(this.txtSerDig1);
+            this.panel4.Controls.Add(this.cmbDigcodeQul1);
+            this.panel4.Controls.Add(this.cmbPriorAuthType);
+            this.panel4.Controls.Add(this.lblRXPPriorAuthType);
+            this.panel4.Controls.Add(this.label10);
+            this.panel4.Controls.Add(this.cmbDaw);
+            this.panel4.Controls.Add(this.txtDIN);
+            this.panel4.Controls.Add(this.label9);
+            this.panel4.Controls.Add(this.cmbDIN);
             this.panel4.Location = new Point(-1, 113);
             this.panel4.Name = "panel4";
             this.panel4.Size = new Size(1103, 209);
@@ -1265,7 +1265,7 @@ namespace BelmeRix.RxTransmit
             this.cmbDIN.FormattingEnabled = true;
             this.cmbDIN.Items.AddRange(new object[1]
             {
-        (object) "Main DIN"
+        "Main DIN"
             });
             this.cmbDIN.Location = new Point(376, 9);
             this.cmbDIN.Name = "cmbDIN";
@@ -1274,10 +1274,10 @@ namespace BelmeRix.RxTransmit
             this.cmbDIN.Leave += new EventHandler(this.obj_KeyDown_Leave);
             this.cmbDIN.Enter += new EventHandler(this.obj_KeyDown_Enter);
             this.panel3.BorderStyle = BorderStyle.FixedSingle;
-            this.panel3.Controls.Add((Control)this.lblRx__________);
-            this.panel3.Controls.Add((Control)this.lblPatient__________);
-            this.panel3.Controls.Add((Control)this.lblDrug___________);
-            this.panel3.Controls.Add((Control)this.lblPrescriber__________);
+            this.panel3.Controls.Add(this.lblRx__________);
+            this.panel3.Controls.Add(this.lblPatient__________);
+            this.panel3.Controls.Add(this.lblDrug___________);
+            this.panel3.Controls.Add(this.lblPrescriber__________);
             this.panel3.Location = new Point(-1, -1);
             this.panel3.Name = "panel3";
             this.panel3.Size = new Size(582, 113);
@@ -1333,7 +1333,7 @@ namespace BelmeRix.RxTransmit
             this.btnClose.Enter += new EventHandler(this.btnClose_Enter);
             this.btnClose.MouseEnter += new EventHandler(this.btnClose_MouseEnter);
             this.panel1.BorderStyle = BorderStyle.FixedSingle;
-            this.panel1.Controls.Add((Control)this.label30___________________);
+            this.panel1.Controls.Add(this.label30___________________);
             this.panel1.Location = new Point(3, 1);
             this.panel1.Name = "panel1";
             this.panel1.Size = new Size(1103, 39);
@@ -1358,8 +1358,8 @@ namespace BelmeRix.RxTransmit
             this.BackColor = SystemColors.ActiveCaption;
             this.CancelButton = (IButtonControl)this.btnClose;
             this.ClientSize = new Size(1109, 612);
-            this.Controls.Add((Control)this.panel2);
-            this.Controls.Add((Control)this.panel1);
+            this.Controls.Add(this.panel2);
+            this.Controls.Add(this.panel1);
             this.FormBorderStyle = FormBorderStyle.None;
             this.Name = "SendToSecondaryClaim";
             this.StartPosition = FormStartPosition.CenterParent;
