@@ -259,7 +259,7 @@ namespace BelmeRix.RxTransmit
                         // used as the host. With neither, the method returns quietly.
                         if (f == null)
                         {
-                            if (mdiparent != null) f = (Form)mdiparent;
+                            if (mdiparent != null) f = mdiparent;
                         }
                         if (f == null) return;
                         GARLADOR.RefillAction[] ArrRx = new GARLADOR.RefillAction[1];

@@ -850,7 +850,7 @@ namespace BelmeRix.RxTransmit
                 if (objForm == null)
                 {
                     if (mdiparent != null)
-                        objForm = (Form)mdiparent;
+                        objForm = mdiparent;
                 }
                 closeform();
                 if (objForm != null)
@@ -882,7 +882,7 @@ namespace BelmeRix.RxTransmit
                 if (objForm == null)
                 {
                     if (mdiparent != null)
-                        objForm = (Form)mdiparent;
+                        objForm = mdiparent;
                 }
                 if (objForm != null)
                 {
