@@ -17,10 +17,10 @@ namespace BelmeRix.Administration
 
         private void InitializeComponent()
         {
-            this.___panel2 = new System.Windows.Forms.Panel();
+            this.panelMain = new System.Windows.Forms.Panel();
             this.panel2 = new System.Windows.Forms.Panel();
             this.label2 = new System.Windows.Forms.Label();
-            this.______panel1 = new System.Windows.Forms.Panel();
+            this.panelDailyActivity = new System.Windows.Forms.Panel();
             this.lbl_____DailyActivity = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
             this.lblYesterday = new System.Windows.Forms.Label();
@@ -57,9 +57,9 @@ namespace BelmeRix.Administration
             this.panel7 = new System.Windows.Forms.Panel();
             this.panel13 = new System.Windows.Forms.Panel();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.___panel2.SuspendLayout();
+            this.panelMain.SuspendLayout();
             this.panel2.SuspendLayout();
-            this.______panel1.SuspendLayout();
+            this.panelDailyActivity.SuspendLayout();
             this.panel12.SuspendLayout();
             this.panel9.SuspendLayout();
             this.panel11.SuspendLayout();
@@ -67,26 +67,26 @@ namespace BelmeRix.Administration
             this.panel8.SuspendLayout();
             this.SuspendLayout();
             // 
-            // ___panel2
+            // panelMain
             // 
-            this.___panel2.BackColor = System.Drawing.Color.White;
-            this.___panel2.Controls.Add(this.panel2);
-            this.___panel2.Controls.Add(this.______panel1);
-            this.___panel2.Controls.Add(this.panel12);
-            this.___panel2.Controls.Add(this.panel9);
-            this.___panel2.Controls.Add(this.panel11);
-            this.___panel2.Controls.Add(this.panel10);
-            this.___panel2.Controls.Add(this.panel8);
-            this.___panel2.Controls.Add(this.panel4);
-            this.___panel2.Controls.Add(this.panel6);
-            this.___panel2.Controls.Add(this.panel3);
-            this.___panel2.Controls.Add(this.panel5);
-            this.___panel2.Controls.Add(this.panel7);
-            this.___panel2.Controls.Add(this.panel13);
-            this.___panel2.Location = new System.Drawing.Point(3, 4);
-            this.___panel2.Name = "___panel2";
-            this.___panel2.Size = new System.Drawing.Size(1300, 599);
-            this.___panel2.TabIndex = 1;
+            this.panelMain.BackColor = System.Drawing.Color.White;
+            this.panelMain.Controls.Add(this.panel2);
+            this.panelMain.Controls.Add(this.panelDailyActivity);
+            this.panelMain.Controls.Add(this.panel12);
+            this.panelMain.Controls.Add(this.panel9);
+            this.panelMain.Controls.Add(this.panel11);
+            this.panelMain.Controls.Add(this.panel10);
+            this.panelMain.Controls.Add(this.panel8);
+            this.panelMain.Controls.Add(this.panel4);
+            this.panelMain.Controls.Add(this.panel6);
+            this.panelMain.Controls.Add(this.panel3);
+            this.panelMain.Controls.Add(this.panel5);
+            this.panelMain.Controls.Add(this.panel7);
+            this.panelMain.Controls.Add(this.panel13);
+            this.panelMain.Location = new System.Drawing.Point(3, 4);
+            this.panelMain.Name = "panelMain";
+            this.panelMain.Size = new System.Drawing.Size(1300, 599);
+            this.panelMain.TabIndex = 1;
             // 
             // panel2
             // 
@@ -112,25 +112,25 @@ namespace BelmeRix.Administration
             this.label2.Text = "View Updates";
             this.label2.Click += new System.EventHandler(this.label2_Click);
             // 
-            // ______panel1
+            // panelDailyActivity
             // 
-            this.______panel1.BackColor = System.Drawing.Color.PowderBlue;
-            this.______panel1.BackgroundImage = global::BelmeRix.Properties.Resources.silver_grey_box;
-            this.______panel1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.______panel1.Controls.Add(this.lbl_____DailyActivity);
-            this.______panel1.Controls.Add(this.label1);
-            this.______panel1.Controls.Add(this.lblYesterday);
-            this.______panel1.Controls.Add(this.lblInvRecordYest);
-            this.______panel1.Controls.Add(this.label7);
-            this.______panel1.Controls.Add(this.lblInvoiceRecords);
-            this.______panel1.Controls.Add(this.lblYestRecord);
-            this.______panel1.Controls.Add(this.lblTodayRecords);
-            this.______panel1.Controls.Add(this.lblDrugUpdatedYesterday);
-            this.______panel1.Location = new System.Drawing.Point(37, 366);
-            this.______panel1.Name = "______panel1";
-            this.______panel1.Size = new System.Drawing.Size(898, 91);
-            this.______panel1.TabIndex = 91;
-            this.______panel1.Visible = false;
+            this.panelDailyActivity.BackColor = System.Drawing.Color.PowderBlue;
+            this.panelDailyActivity.BackgroundImage = global::BelmeRix.Properties.Resources.silver_grey_box;
+            this.panelDailyActivity.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.panelDailyActivity.Controls.Add(this.lbl_____DailyActivity);
+            this.panelDailyActivity.Controls.Add(this.label1);
+            this.panelDailyActivity.Controls.Add(this.lblYesterday);
+            this.panelDailyActivity.Controls.Add(this.lblInvRecordYest);
+            this.panelDailyActivity.Controls.Add(this.label7);
+            this.panelDailyActivity.Controls.Add(this.lblInvoiceRecords);
+            this.panelDailyActivity.Controls.Add(this.lblYestRecord);
+            this.panelDailyActivity.Controls.Add(this.lblTodayRecords);
+            this.panelDailyActivity.Controls.Add(this.lblDrugUpdatedYesterday);
+            this.panelDailyActivity.Location = new System.Drawing.Point(37, 366);
+            this.panelDailyActivity.Name = "panelDailyActivity";
+            this.panelDailyActivity.Size = new System.Drawing.Size(898, 91);
+            this.panelDailyActivity.TabIndex = 91;
+            this.panelDailyActivity.Visible = false;
             // 
             // lbl_____DailyActivity
             // 
@@ -733,17 +733,17 @@ namespace BelmeRix.Administration
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1307, 639);
-            this.Controls.Add(this.___panel2);
+            this.Controls.Add(this.panelMain);
             this.Controls.Add(this.panel1);
             this.Name = "HomePage";
             this.Text = "HomePage";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.HomePage_Load);
-            this.___panel2.ResumeLayout(false);
+            this.panelMain.ResumeLayout(false);
             this.panel2.ResumeLayout(false);
             this.panel2.PerformLayout();
-            this.______panel1.ResumeLayout(false);
-            this.______panel1.PerformLayout();
+            this.panelDailyActivity.ResumeLayout(false);
+            this.panelDailyActivity.PerformLayout();
             this.panel12.ResumeLayout(false);
             this.panel9.ResumeLayout(false);
             this.panel11.ResumeLayout(false);
@@ -755,7 +755,7 @@ namespace BelmeRix.Administration
 
         #endregion
 
-        private System.Windows.Forms.Panel ___panel2;
+        private System.Windows.Forms.Panel panelMain;
         private System.Windows.Forms.Panel panel12;
         private System.Windows.Forms.Button button14;
         private System.Windows.Forms.Button btnClaimReversal;
@@ -783,7 +783,7 @@ namespace BelmeRix.Administration
         private System.Windows.Forms.Panel panel7;
         private System.Windows.Forms.Panel panel13;
         private System.Windows.Forms.Panel panel1;
-        private System.Windows.Forms.Panel ______panel1;
+        private System.Windows.Forms.Panel panelDailyActivity;
         private System.Windows.Forms.Label lbl_____DailyActivity;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label lblYesterday;

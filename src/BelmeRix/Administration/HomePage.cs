@@ -190,17 +190,17 @@ namespace BelmeRix.Administration
 
         private void HomePage_Load(object sender, EventArgs e)
         {
-            // In SureScript-only mode, every child of ___panel2 is disabled. Then only panel6, the
+            // In SureScript-only mode, every child of panelMain is disabled. Then only panel6, the
             // logo panel, is enabled again.
             if (GlobalVariables.SureScriptClientEnabledOnly)
             {
-                for (int i = 0; i <= ___panel2.Controls.Count - 1; i++)
+                for (int i = 0; i <= panelMain.Controls.Count - 1; i++)
                 {
                     // A child whose Enabled setter throws is skipped, so the loop still reaches
                     // the rest.
                     try
                     {
-                        ___panel2.Controls[i].Enabled = false;
+                        panelMain.Controls[i].Enabled = false;
                     }
                     catch { }
                 }
