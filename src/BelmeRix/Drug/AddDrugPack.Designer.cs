@@ -29,7 +29,7 @@ namespace BelmeRix.Drug
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AddDrugPack));
-            this.___panel1 = new System.Windows.Forms.Panel();
+            this.panelBorder = new System.Windows.Forms.Panel();
             this.panel1 = new System.Windows.Forms.Panel();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.btnEditPack = new System.Windows.Forms.Button();
@@ -103,7 +103,7 @@ namespace BelmeRix.Drug
             this.label1 = new System.Windows.Forms.Label();
             this.txtSearch = new GARLADOR.Controls.SearchCombo();
             this.dgvSearch = new System.Windows.Forms.DataGridView();
-            this.___panel1.SuspendLayout();
+            this.panelBorder.SuspendLayout();
             this.panel1.SuspendLayout();
             this.groupBox2.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvPlan)).BeginInit();
@@ -111,18 +111,18 @@ namespace BelmeRix.Drug
             ((System.ComponentModel.ISupportInitialize)(this.dgvSearch)).BeginInit();
             this.SuspendLayout();
             // 
-            // ___panel1
+            // panelBorder
             // 
-            this.___panel1.BackColor = System.Drawing.Color.FromArgb(235, 84, 25);
-            this.___panel1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.___panel1.Controls.Add(this.panel1);
-            this.___panel1.Controls.Add(this.dgvSearch);
-            this.___panel1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.___panel1.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.___panel1.Location = new System.Drawing.Point(0, 0);
-            this.___panel1.Name = "___panel1";
-            this.___panel1.Size = new System.Drawing.Size(845, 528);
-            this.___panel1.TabIndex = 0;
+            this.panelBorder.BackColor = System.Drawing.Color.FromArgb(235, 84, 25);
+            this.panelBorder.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.panelBorder.Controls.Add(this.panel1);
+            this.panelBorder.Controls.Add(this.dgvSearch);
+            this.panelBorder.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panelBorder.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.panelBorder.Location = new System.Drawing.Point(0, 0);
+            this.panelBorder.Name = "panelBorder";
+            this.panelBorder.Size = new System.Drawing.Size(845, 528);
+            this.panelBorder.TabIndex = 0;
             // 
             // panel1
             // 
@@ -890,13 +890,13 @@ namespace BelmeRix.Drug
             this.CancelButton = this.btnCancel;
             this.ClientSize = new System.Drawing.Size(845, 528);
             this.ControlBox = false;
-            this.Controls.Add(this.___panel1);
+            this.Controls.Add(this.panelBorder);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "AddDrugPack";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.TopMost = true;
             this.Load += new System.EventHandler(this.SearchCopyDrug_Load);
-            this.___panel1.ResumeLayout(false);
+            this.panelBorder.ResumeLayout(false);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
             this.groupBox2.ResumeLayout(false);
@@ -910,7 +910,7 @@ namespace BelmeRix.Drug
 
         #endregion
 
-        private System.Windows.Forms.Panel ___panel1;
+        private System.Windows.Forms.Panel panelBorder;
         public System.Windows.Forms.Button btnOk;
         public System.Windows.Forms.Button btnCancel;
         private System.Windows.Forms.Label label1;
