@@ -7,7 +7,7 @@ namespace BelmeRix.PopUp
     class PatientRemark : Form
     {
         private System.ComponentModel.IContainer components = null;
-        private Panel __panel2;
+        private Panel panel2;
         private Label lblName;
         private Button btnCancel;
         private Panel panel1;
@@ -25,29 +25,29 @@ namespace BelmeRix.PopUp
 
         private void InitializeComponent()
         {
-            this.__panel2 = new Panel();
+            this.panel2 = new Panel();
             this.lblRemark = new RichTextBox();
             this.dgvRemarks = new DataGridView();
             this.panel1 = new Panel();
             this.btnCancel = new Button();
             this.lblName = new Label();
-            this.__panel2.SuspendLayout();
+            this.panel2.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvRemarks)).BeginInit();
             this.panel1.SuspendLayout();
             this.SuspendLayout();
             // 
-            // __panel2
+            // panel2
             // 
-            this.__panel2.BackColor = System.Drawing.Color.White;
-            this.__panel2.BorderStyle = BorderStyle.FixedSingle;
-            this.__panel2.Controls.Add(this.lblRemark);
-            this.__panel2.Controls.Add(this.dgvRemarks);
-            this.__panel2.Controls.Add(this.panel1);
-            this.__panel2.Controls.Add(this.lblName);
-            this.__panel2.Location = new System.Drawing.Point(2, 2);
-            this.__panel2.Name = "__panel2";
-            this.__panel2.Size = new System.Drawing.Size(577, 361);
-            this.__panel2.TabIndex = 1;
+            this.panel2.BackColor = System.Drawing.Color.White;
+            this.panel2.BorderStyle = BorderStyle.FixedSingle;
+            this.panel2.Controls.Add(this.lblRemark);
+            this.panel2.Controls.Add(this.dgvRemarks);
+            this.panel2.Controls.Add(this.panel1);
+            this.panel2.Controls.Add(this.lblName);
+            this.panel2.Location = new System.Drawing.Point(2, 2);
+            this.panel2.Name = "panel2";
+            this.panel2.Size = new System.Drawing.Size(577, 361);
+            this.panel2.TabIndex = 1;
             // 
             // lblRemark
             // 
@@ -109,7 +109,7 @@ namespace BelmeRix.PopUp
             this.BackColor = System.Drawing.Color.FromArgb(235, 84, 25);
             this.CancelButton = this.btnCancel;
             this.ClientSize = new System.Drawing.Size(581, 365);
-            this.Controls.Add(this.__panel2);
+            this.Controls.Add(this.panel2);
             this.ForeColor = System.Drawing.SystemColors.ControlText;
             this.FormBorderStyle = FormBorderStyle.None;
             this.MaximizeBox = false;
@@ -122,7 +122,7 @@ namespace BelmeRix.PopUp
             this.Text = "PrescriberInfo";
             this.Load += new EventHandler(this.PatientRemark_Load);
             this.KeyPress += new KeyPressEventHandler(this.PatientRemark_KeyPress);
-            this.__panel2.ResumeLayout(false);
+            this.panel2.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dgvRemarks)).EndInit();
             this.panel1.ResumeLayout(false);
             this.ResumeLayout(false);
