@@ -34,7 +34,7 @@ namespace BelmeRix.RxProcess
             this.picboxImage = new System.Windows.Forms.PictureBox();
             this.btnSave = new System.Windows.Forms.Button();
             this.lblHeader2 = new System.Windows.Forms.Label();
-            this.__Panel4 = new System.Windows.Forms.Panel();
+            this.Panel4 = new System.Windows.Forms.Panel();
             this.label3 = new System.Windows.Forms.Label();
             this.lbl__DrugDosages = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
@@ -59,13 +59,13 @@ namespace BelmeRix.RxProcess
             this.lbl__ControlClass = new System.Windows.Forms.Label();
             this.lbl__NDC = new System.Windows.Forms.Label();
             this.lbl__DrugName = new System.Windows.Forms.Label();
-            this.__Panel3 = new System.Windows.Forms.Panel();
+            this.Panel3 = new System.Windows.Forms.Panel();
             this.label2 = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.dgvRx)).BeginInit();
             this.panel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.picboxImage)).BeginInit();
-            this.__Panel4.SuspendLayout();
-            this.__Panel3.SuspendLayout();
+            this.Panel4.SuspendLayout();
+            this.Panel3.SuspendLayout();
             this.SuspendLayout();
             // 
             // dgvRx
@@ -273,41 +273,41 @@ namespace BelmeRix.RxProcess
             this.lblHeader2.TabIndex = 767564985;
             this.lblHeader2.Text = "Drug Verify";
             // 
-            // __Panel4
+            // Panel4
             // 
-            this.__Panel4.BackColor = System.Drawing.Color.Wheat;
-            this.__Panel4.Controls.Add(this.label3);
-            this.__Panel4.Controls.Add(this.lbl__DrugDosages);
-            this.__Panel4.Controls.Add(this.label1);
-            this.__Panel4.Controls.Add(this.lblHeader2);
-            this.__Panel4.Controls.Add(this.lbl__Barcode);
-            this.__Panel4.Controls.Add(this.label47);
-            this.__Panel4.Controls.Add(this.lbl__UPC);
-            this.__Panel4.Controls.Add(this.txtDrugBarcode);
-            this.__Panel4.Controls.Add(this.label45);
-            this.__Panel4.Controls.Add(this.lbl__Mfg);
-            this.__Panel4.Controls.Add(this.btnVerify);
-            this.__Panel4.Controls.Add(this.label42);
-            this.__Panel4.Controls.Add(this.lblDrugBarcode);
-            this.__Panel4.Controls.Add(this.label41);
-            this.__Panel4.Controls.Add(this.label40);
-            this.__Panel4.Controls.Add(this.label39);
-            this.__Panel4.Controls.Add(this.label38);
-            this.__Panel4.Controls.Add(this.label34);
-            this.__Panel4.Controls.Add(this.label32);
-            this.__Panel4.Controls.Add(this.label30);
-            this.__Panel4.Controls.Add(this.lbl__DrugColour);
-            this.__Panel4.Controls.Add(this.lbl__DrugShape);
-            this.__Panel4.Controls.Add(this.lbl__DrugRoute);
-            this.__Panel4.Controls.Add(this.lbl__DrugStrength);
-            this.__Panel4.Controls.Add(this.lbl__Size);
-            this.__Panel4.Controls.Add(this.lbl__ControlClass);
-            this.__Panel4.Controls.Add(this.lbl__NDC);
-            this.__Panel4.Controls.Add(this.lbl__DrugName);
-            this.__Panel4.Location = new System.Drawing.Point(8, 376);
-            this.__Panel4.Name = "__Panel4";
-            this.__Panel4.Size = new System.Drawing.Size(589, 213);
-            this.__Panel4.TabIndex = 767564991;
+            this.Panel4.BackColor = System.Drawing.Color.Wheat;
+            this.Panel4.Controls.Add(this.label3);
+            this.Panel4.Controls.Add(this.lbl__DrugDosages);
+            this.Panel4.Controls.Add(this.label1);
+            this.Panel4.Controls.Add(this.lblHeader2);
+            this.Panel4.Controls.Add(this.lbl__Barcode);
+            this.Panel4.Controls.Add(this.label47);
+            this.Panel4.Controls.Add(this.lbl__UPC);
+            this.Panel4.Controls.Add(this.txtDrugBarcode);
+            this.Panel4.Controls.Add(this.label45);
+            this.Panel4.Controls.Add(this.lbl__Mfg);
+            this.Panel4.Controls.Add(this.btnVerify);
+            this.Panel4.Controls.Add(this.label42);
+            this.Panel4.Controls.Add(this.lblDrugBarcode);
+            this.Panel4.Controls.Add(this.label41);
+            this.Panel4.Controls.Add(this.label40);
+            this.Panel4.Controls.Add(this.label39);
+            this.Panel4.Controls.Add(this.label38);
+            this.Panel4.Controls.Add(this.label34);
+            this.Panel4.Controls.Add(this.label32);
+            this.Panel4.Controls.Add(this.label30);
+            this.Panel4.Controls.Add(this.lbl__DrugColour);
+            this.Panel4.Controls.Add(this.lbl__DrugShape);
+            this.Panel4.Controls.Add(this.lbl__DrugRoute);
+            this.Panel4.Controls.Add(this.lbl__DrugStrength);
+            this.Panel4.Controls.Add(this.lbl__Size);
+            this.Panel4.Controls.Add(this.lbl__ControlClass);
+            this.Panel4.Controls.Add(this.lbl__NDC);
+            this.Panel4.Controls.Add(this.lbl__DrugName);
+            this.Panel4.Location = new System.Drawing.Point(8, 376);
+            this.Panel4.Name = "Panel4";
+            this.Panel4.Size = new System.Drawing.Size(589, 213);
+            this.Panel4.TabIndex = 767564991;
             // 
             // label3
             // 
@@ -598,18 +598,18 @@ namespace BelmeRix.RxProcess
             this.lbl__DrugName.TabIndex = 17;
             this.lbl__DrugName.Text = "--";
             // 
-            // __Panel3
+            // Panel3
             // 
-            this.__Panel3.BackColor = System.Drawing.Color.Lavender;
-            this.__Panel3.Controls.Add(this.label2);
-            this.__Panel3.Controls.Add(this.btnCancel);
-            this.__Panel3.Controls.Add(this.picboxImage);
-            this.__Panel3.Controls.Add(this.btnScanImg);
-            this.__Panel3.Controls.Add(this.btnSave);
-            this.__Panel3.Location = new System.Drawing.Point(599, 376);
-            this.__Panel3.Name = "__Panel3";
-            this.__Panel3.Size = new System.Drawing.Size(494, 213);
-            this.__Panel3.TabIndex = 767564992;
+            this.Panel3.BackColor = System.Drawing.Color.Lavender;
+            this.Panel3.Controls.Add(this.label2);
+            this.Panel3.Controls.Add(this.btnCancel);
+            this.Panel3.Controls.Add(this.picboxImage);
+            this.Panel3.Controls.Add(this.btnScanImg);
+            this.Panel3.Controls.Add(this.btnSave);
+            this.Panel3.Location = new System.Drawing.Point(599, 376);
+            this.Panel3.Name = "Panel3";
+            this.Panel3.Size = new System.Drawing.Size(494, 213);
+            this.Panel3.TabIndex = 767564992;
             // 
             // label2
             // 
@@ -628,8 +628,8 @@ namespace BelmeRix.RxProcess
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1113, 605);
-            this.Controls.Add(this.__Panel3);
-            this.Controls.Add(this.__Panel4);
+            this.Controls.Add(this.Panel3);
+            this.Controls.Add(this.Panel4);
             this.Controls.Add(this.dgvRx);
             this.Controls.Add(this.panel1);
             this.Name = "Rx_ProductBarcodeMatch";
@@ -640,10 +640,10 @@ namespace BelmeRix.RxProcess
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.picboxImage)).EndInit();
-            this.__Panel4.ResumeLayout(false);
-            this.__Panel4.PerformLayout();
-            this.__Panel3.ResumeLayout(false);
-            this.__Panel3.PerformLayout();
+            this.Panel4.ResumeLayout(false);
+            this.Panel4.PerformLayout();
+            this.Panel3.ResumeLayout(false);
+            this.Panel3.PerformLayout();
             this.ResumeLayout(false);
 
         }
@@ -667,7 +667,7 @@ namespace BelmeRix.RxProcess
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.Label lblHeader2;
         public System.Windows.Forms.Button button1;
-        private System.Windows.Forms.Panel __Panel4;
+        private System.Windows.Forms.Panel Panel4;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label lbl__Barcode;
         private System.Windows.Forms.Label label47;
@@ -692,7 +692,7 @@ namespace BelmeRix.RxProcess
         private System.Windows.Forms.Label lbl__DrugName;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Label lbl__DrugDosages;
-        private System.Windows.Forms.Panel __Panel3;
+        private System.Windows.Forms.Panel Panel3;
         private System.Windows.Forms.Label label2;
     }
 }
