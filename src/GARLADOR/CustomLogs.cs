@@ -288,7 +288,7 @@ namespace GARLADOR
         {
             btnSelectAll.Visible = isShow;
             btnUnselectAll.Visible = isShow;
-            __lblSearchCount.Visible = isShow;
+            lblSearchCount.Visible = isShow;
             DGVSearch.Visible = isShow;
         }
 
@@ -1379,7 +1379,7 @@ namespace GARLADOR
         #endregion
 
         #region Plan
-        private void __btnPlanFilter_Click(object sender, EventArgs e)
+        private void btnPlanFilter_Click(object sender, EventArgs e)
         {
             objCustomLogFilterData = new CustomLogFilterData();
             ClsGeneral.MDIFormSetting(objCustomLogFilterData);
@@ -1457,7 +1457,7 @@ namespace GARLADOR
                 DataTable dt = DB.GetData("Select Recordid,PName as 'PatientName',convert(varchar(50),DOB,101) as DOB,Address,Phone from rx_patient where Status = 1 and PName like '" + txtPatient.Text.Trim().Replace("'", "''") + "%'");
                 if (dt.Rows.Count > 0)
                 {
-                    __lblSearchCount.Text = "Total Patient : " + dt.Rows.Count.ToString();
+                    lblSearchCount.Text = "Total Patient : " + dt.Rows.Count.ToString();
                     showSearchControl(true);
                     DGVSearch.DataSource = dt;
                     ClsGeneral.DgvSetting(DGVSearch, true, "", "");
@@ -1471,7 +1471,7 @@ namespace GARLADOR
                 }
                 else
                 {
-                    __lblSearchCount.Text = "";
+                    lblSearchCount.Text = "";
                     showSearchControl(false);
                 }
             }
@@ -1766,7 +1766,7 @@ namespace GARLADOR
                 DataTable dt = DB.GetData("select recordid,Drug_Name as 'DrugName',dbo.formatndc(NDC_ProductID) NDC,Drug_AWP as AWP,Manufacturer from rx_drug where Drug_Name like '" + txtDrug.Text.Trim().Replace("'", "''") + "%'");
                 if (dt.Rows.Count > 0)
                 {
-                    __lblSearchCount.Text = "Total Drug : " + dt.Rows.Count.ToString();
+                    lblSearchCount.Text = "Total Drug : " + dt.Rows.Count.ToString();
                     showSearchControl(true);
                     DGVSearch.DataSource = dt;
                     ClsGeneral.DgvSetting(DGVSearch, true, "", "");
@@ -1782,7 +1782,7 @@ namespace GARLADOR
                 }
                 else
                 {
-                    __lblSearchCount.Text = "";
+                    lblSearchCount.Text = "";
                     showSearchControl(false);
                 }
             }
@@ -1825,7 +1825,7 @@ namespace GARLADOR
                 DataTable dt = DB.GetData("select recordid,PrescriberName,Address,Dea_Number as 'DEA #',State_License as 'State Lic #',NPi as 'NPI #',Office_Phone as 'Phone #' from rx_prescriber  where Status = 1 and ((PrescriberName like '" + txtPrescriber.Text.Trim().Replace("'", "''") + "%') or ((replace(convert(varchar(15),FAX_Phone),'-','') like '" + txtPrescriber.Text.Trim().Replace("'", "''") + "%')) or (((replace(convert(varchar(15),Office_Phone),'-','') like '" + txtPrescriber.Text.Trim().Replace("'", "''") + "%')) or ((NPI like '" + txtPrescriber.Text.Trim().Replace("'", "''") + "%'))) or (convert(varchar(15),DEA_Number) like '" + txtPrescriber.Text.Trim().Replace("'", "''") + "%'))");
                 if (dt.Rows.Count > 0)
                 {
-                    __lblSearchCount.Text = "Total Prescriber : " + dt.Rows.Count.ToString();
+                    lblSearchCount.Text = "Total Prescriber : " + dt.Rows.Count.ToString();
                     showSearchControl(true);
                     DGVSearch.DataSource = dt;
                     ClsGeneral.DgvSetting(DGVSearch, true, "", "");
@@ -1840,7 +1840,7 @@ namespace GARLADOR
                 }
                 else
                 {
-                    __lblSearchCount.Text = "";
+                    lblSearchCount.Text = "";
                     showSearchControl(false);
                 }
             }
@@ -2238,7 +2238,7 @@ namespace GARLADOR
         private System.Windows.Forms.ListBox lstPatient;
         private System.Windows.Forms.DataGridView dgvList;
         private System.Windows.Forms.DataGridView DGVSearch;
-        private System.Windows.Forms.Label __lblSearchCount;
+        private System.Windows.Forms.Label lblSearchCount;
         private System.Windows.Forms.Button btnResetDrug;
         private System.Windows.Forms.Button btnResetPrescriber;
         private System.Windows.Forms.Button btnResetPatient;
@@ -2308,7 +2308,7 @@ namespace GARLADOR
             this.btnUnselectAll = new System.Windows.Forms.Button();
             this.btnSelectAll = new System.Windows.Forms.Button();
             this.lstPatient = new System.Windows.Forms.ListBox();
-            this.__lblSearchCount = new System.Windows.Forms.Label();
+            this.lblSearchCount = new System.Windows.Forms.Label();
             this.lstPRE = new System.Windows.Forms.ListBox();
             this.txtPrescriber = new System.Windows.Forms.TextBox();
             this.lstDrug = new System.Windows.Forms.ListBox();
@@ -2382,7 +2382,7 @@ namespace GARLADOR
             this.grpUnbilledPrescriptionLog.Controls.Add(this.btnUnselectAll);
             this.grpUnbilledPrescriptionLog.Controls.Add(this.btnSelectAll);
             this.grpUnbilledPrescriptionLog.Controls.Add(this.lstPatient);
-            this.grpUnbilledPrescriptionLog.Controls.Add(this.__lblSearchCount);
+            this.grpUnbilledPrescriptionLog.Controls.Add(this.lblSearchCount);
             this.grpUnbilledPrescriptionLog.Controls.Add(this.lstPRE);
             this.grpUnbilledPrescriptionLog.Controls.Add(this.txtPrescriber);
             this.grpUnbilledPrescriptionLog.Controls.Add(this.lstDrug);
@@ -2806,16 +2806,16 @@ namespace GARLADOR
             this.lstPatient.TabIndex = 564305;
             this.lstPatient.Visible = false;
             // 
-            // __lblSearchCount
+            // lblSearchCount
             // 
-            this.__lblSearchCount.AutoSize = true;
-            this.__lblSearchCount.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.__lblSearchCount.ForeColor = System.Drawing.Color.FromArgb(128, 128, 255);
-            this.__lblSearchCount.Location = new System.Drawing.Point(221, 135);
-            this.__lblSearchCount.Name = "__lblSearchCount";
-            this.__lblSearchCount.Size = new System.Drawing.Size(11, 13);
-            this.__lblSearchCount.TabIndex = 564298;
-            this.__lblSearchCount.Text = "-";
+            this.lblSearchCount.AutoSize = true;
+            this.lblSearchCount.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblSearchCount.ForeColor = System.Drawing.Color.FromArgb(128, 128, 255);
+            this.lblSearchCount.Location = new System.Drawing.Point(221, 135);
+            this.lblSearchCount.Name = "lblSearchCount";
+            this.lblSearchCount.Size = new System.Drawing.Size(11, 13);
+            this.lblSearchCount.TabIndex = 564298;
+            this.lblSearchCount.Text = "-";
             // 
             // lstPRE
             // 
