@@ -25,7 +25,7 @@ namespace GARLADOR
             this.progressBar1 = new System.Windows.Forms.ProgressBar();
             this.btnExport = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
-            this.__panel1 = new System.Windows.Forms.Panel();
+            this.panel1 = new System.Windows.Forms.Panel();
             this.cmbBalance = new System.Windows.Forms.ComboBox();
             this.cmbFee = new System.Windows.Forms.ComboBox();
             this.cmbCost = new System.Windows.Forms.ComboBox();
@@ -64,7 +64,7 @@ namespace GARLADOR
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.printDocument1 = new System.Drawing.Printing.PrintDocument();
             this.grpInsuranceBillingReport.SuspendLayout();
-            this.__panel1.SuspendLayout();
+            this.panel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvSearch)).BeginInit();
             this.grpTotal.SuspendLayout();
             this.SuspendLayout();
@@ -75,7 +75,7 @@ namespace GARLADOR
             this.grpInsuranceBillingReport.Controls.Add(this.progressBar1);
             this.grpInsuranceBillingReport.Controls.Add(this.btnExport);
             this.grpInsuranceBillingReport.Controls.Add(this.btnCancel);
-            this.grpInsuranceBillingReport.Controls.Add(this.__panel1);
+            this.grpInsuranceBillingReport.Controls.Add(this.panel1);
             this.grpInsuranceBillingReport.Controls.Add(this.label9);
             this.grpInsuranceBillingReport.Controls.Add(this.btnPrintAll);
             this.grpInsuranceBillingReport.Controls.Add(this.cmb2);
@@ -166,24 +166,24 @@ namespace GARLADOR
             this.btnCancel.Enter += new System.EventHandler(this.btnPrintAll_Enter);
             this.btnCancel.MouseEnter += new System.EventHandler(this.btnPrintAll_MouseEnter);
             // 
-            // __panel1
+            // panel1
             // 
-            this.__panel1.BackColor = System.Drawing.Color.White;
-            this.__panel1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.__panel1.Controls.Add(this.cmbBalance);
-            this.__panel1.Controls.Add(this.cmbFee);
-            this.__panel1.Controls.Add(this.cmbCost);
-            this.__panel1.Controls.Add(this.label10);
-            this.__panel1.Controls.Add(this.label12);
-            this.__panel1.Controls.Add(this.label11);
-            this.__panel1.Controls.Add(this.label13);
-            this.__panel1.Controls.Add(this.cmbCopay);
-            this.__panel1.Controls.Add(this.cmbTotal);
-            this.__panel1.Controls.Add(this.label8);
-            this.__panel1.Location = new System.Drawing.Point(53, 44);
-            this.__panel1.Name = "__panel1";
-            this.__panel1.Size = new System.Drawing.Size(504, 27);
-            this.__panel1.TabIndex = 564290;
+            this.panel1.BackColor = System.Drawing.Color.White;
+            this.panel1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.panel1.Controls.Add(this.cmbBalance);
+            this.panel1.Controls.Add(this.cmbFee);
+            this.panel1.Controls.Add(this.cmbCost);
+            this.panel1.Controls.Add(this.label10);
+            this.panel1.Controls.Add(this.label12);
+            this.panel1.Controls.Add(this.label11);
+            this.panel1.Controls.Add(this.label13);
+            this.panel1.Controls.Add(this.cmbCopay);
+            this.panel1.Controls.Add(this.cmbTotal);
+            this.panel1.Controls.Add(this.label8);
+            this.panel1.Location = new System.Drawing.Point(53, 44);
+            this.panel1.Name = "panel1";
+            this.panel1.Size = new System.Drawing.Size(504, 27);
+            this.panel1.TabIndex = 564290;
             // 
             // cmbBalance
             // 
@@ -616,8 +616,8 @@ namespace GARLADOR
             this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.InsuranceBillingReport_KeyPress);
             this.grpInsuranceBillingReport.ResumeLayout(false);
             this.grpInsuranceBillingReport.PerformLayout();
-            this.__panel1.ResumeLayout(false);
-            this.__panel1.PerformLayout();
+            this.panel1.ResumeLayout(false);
+            this.panel1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvSearch)).EndInit();
             this.grpTotal.ResumeLayout(false);
             this.grpTotal.PerformLayout();
@@ -663,7 +663,7 @@ namespace GARLADOR
         private System.Windows.Forms.ComboBox cmbTotal;
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.Label label9;
-        private System.Windows.Forms.Panel __panel1;
+        private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Panel grpTotal;
         private System.Windows.Forms.ToolTip toolTip1;
         private System.Windows.Forms.Label lblHeader;
