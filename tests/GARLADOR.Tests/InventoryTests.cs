@@ -374,7 +374,7 @@ namespace GARLADOR.Tests
                 Click(returns, "btnSearch_Click");
                 int shown = Messages.Count;
                 Call(returns, "dgvDisplayPrint_CellDoubleClick", null, new DataGridViewCellEventArgs(1, 0));
-                Assert.Equal("200", Field<TextBox>(returns, "__txtQoh").Text);
+                Assert.Equal("200", Field<TextBox>(returns, "txtQoh").Text);
                 Field<NumGARLADORCtrl>(returns, "txtReturnQty").textBox1.Text = "50";
                 Field<ComboBox>(returns, "cmbReason").Text = "Expired";
                 Click(returns, "btnReturn_Click");

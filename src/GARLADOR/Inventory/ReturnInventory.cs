@@ -42,7 +42,7 @@ namespace GARLADOR.Inventory
 
         string vendorid = "";
         Label label1;
-        TextBox __txtQoh;
+        TextBox txtQoh;
         TextBox txtCost;
         Button btnCancelDisplay;
         Button btnSearch;
@@ -168,7 +168,7 @@ namespace GARLADOR.Inventory
                 txtVendor.ReadOnly = true;
                 txtInvoiceNo.ReadOnly = true;
                 txtQty.ReadOnly = true;
-                __txtQoh.ReadOnly = true;
+                txtQoh.ReadOnly = true;
                 txtCost.ReadOnly = true;
                 txtDrugSearch.TextBox1.Focus();
                 dgvDisplayPrint.ReadOnly = true;
@@ -420,16 +420,16 @@ namespace GARLADOR.Inventory
                     // textBox1 holds the id of the return record being edited, and its RefRecordid
                     // points at the original purchase row, so this reads the purchase totals
                     // rather than the return itself.
-                    DataTable __dt = DB.GetData(@"select * from rx_inventoryupdate where recordid in 
+                    DataTable dtPurchase = DB.GetData(@"select * from rx_inventoryupdate where recordid in 
 ( select RefRecordid from rx_inventoryupdate where recordid = "+ Convert.ToInt64(textBox1.Text.Trim()) + @" )");
-                    if (__dt.Rows.Count > 0)
+                    if (dtPurchase.Rows.Count > 0)
                     {
                         // Edit-mode limit: the purchase's returnedQty already includes this
                         // return, so its saved amount (Return_Qty) is added back. For example, 10
                         // credited, 4 returned in total of which this return is 3, gives a limit
                         // of 10 - 4 + 3 = 9. Equal to the limit is allowed.
                         if ((Convert.ToDecimal(txtReturnQty.textBox1.Text.Trim())) >
-                            (Convert.ToDecimal(__dt.Rows[0]["QtyCredited"]) - Convert.ToDecimal(__dt.Rows[0]["returnedQty"]) + Convert.ToDecimal(Return_Qty)) )
+                            (Convert.ToDecimal(dtPurchase.Rows[0]["QtyCredited"]) - Convert.ToDecimal(dtPurchase.Rows[0]["returnedQty"]) + Convert.ToDecimal(Return_Qty)) )
 
                         {
                             Validation.v.MsgBox("Return Qty Should be less then Qty Purchased..!!");
@@ -457,7 +457,7 @@ namespace GARLADOR.Inventory
                 // so that amount is added back. For example, QOH 5 while editing a return of 3
                 // allows up to 8. For a new return Return_Qty is "0", so the limit is plain QOH.
                 if ((Convert.ToDecimal(txtReturnQty.textBox1.Text.Trim())) >
-                (Convert.ToDecimal(__txtQoh.Text.Trim())+ Convert.ToDecimal(Return_Qty))) 
+                (Convert.ToDecimal(txtQoh.Text.Trim())+ Convert.ToDecimal(Return_Qty))) 
                 {
                     Validation.v.MsgBox("Return Qty Should be less then QOH..!!");
                     txtReturnQty.textBox1.Focus();
@@ -567,7 +567,7 @@ namespace GARLADOR.Inventory
                     {
                         dt_qt.Rows[0]["Inv_" + dt.Rows[0]["InventoryType"].ToString()] = "0";
                     }
-                    __txtQoh.Text = Convert.ToDecimal(dt_qt.Rows[0]["Inv_" + dt.Rows[0]["InventoryType"].ToString()].ToString()).ToString();
+                    txtQoh.Text = Convert.ToDecimal(dt_qt.Rows[0]["Inv_" + dt.Rows[0]["InventoryType"].ToString()].ToString()).ToString();
                 }
             }
             catch (Exception ex)
@@ -924,7 +924,7 @@ namespace GARLADOR.Inventory
             this.txtQtyAlreadyReturned = new System.Windows.Forms.TextBox();
             this.textBox1 = new System.Windows.Forms.TextBox();
             this.txtCost = new System.Windows.Forms.TextBox();
-            this.__txtQoh = new System.Windows.Forms.TextBox();
+            this.txtQoh = new System.Windows.Forms.TextBox();
             this.label1 = new System.Windows.Forms.Label();
             this.txtReturnQty = new GARLADOR.Controls.NumGARLADORCtrl();
             this.btnCancel = new System.Windows.Forms.Button();
@@ -982,7 +982,7 @@ namespace GARLADOR.Inventory
             this.grpQtyReturn.Controls.Add(this.txtQtyAlreadyReturned);
             this.grpQtyReturn.Controls.Add(this.textBox1);
             this.grpQtyReturn.Controls.Add(this.txtCost);
-            this.grpQtyReturn.Controls.Add(this.__txtQoh);
+            this.grpQtyReturn.Controls.Add(this.txtQoh);
             this.grpQtyReturn.Controls.Add(this.label1);
             this.grpQtyReturn.Controls.Add(this.txtReturnQty);
             this.grpQtyReturn.Controls.Add(this.btnCancel);
@@ -1077,15 +1077,15 @@ namespace GARLADOR.Inventory
             this.txtCost.Size = new System.Drawing.Size(213, 20);
             this.txtCost.TabIndex = 16;
             // 
-            // __txtQoh
+            // txtQoh
             // 
-            this.__txtQoh.BackColor = System.Drawing.SystemColors.ControlLight;
-            this.__txtQoh.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.__txtQoh.ForeColor = System.Drawing.Color.Black;
-            this.__txtQoh.Location = new System.Drawing.Point(741, 32);
-            this.__txtQoh.Name = "__txtQoh";
-            this.__txtQoh.Size = new System.Drawing.Size(122, 20);
-            this.__txtQoh.TabIndex = 15;
+            this.txtQoh.BackColor = System.Drawing.SystemColors.ControlLight;
+            this.txtQoh.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtQoh.ForeColor = System.Drawing.Color.Black;
+            this.txtQoh.Location = new System.Drawing.Point(741, 32);
+            this.txtQoh.Name = "txtQoh";
+            this.txtQoh.Size = new System.Drawing.Size(122, 20);
+            this.txtQoh.TabIndex = 15;
             // 
             // label1
             // 
