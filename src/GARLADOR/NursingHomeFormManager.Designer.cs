@@ -34,7 +34,7 @@ namespace GARLADOR
             this.btnEdit = new System.Windows.Forms.Button();
             this.lblHeader = new System.Windows.Forms.Label();
             this.btnAdd = new System.Windows.Forms.Button();
-            this.__grpDetails = new System.Windows.Forms.Panel();
+            this.grpDetails = new System.Windows.Forms.Panel();
             this.panel1 = new System.Windows.Forms.Panel();
             this.btnDelete = new System.Windows.Forms.Button();
             this.btnSave = new System.Windows.Forms.Button();
@@ -74,7 +74,7 @@ namespace GARLADOR
             this.grdListAll = new System.Windows.Forms.DataGridView();
             this.printDocument1 = new System.Drawing.Printing.PrintDocument();
             this.grpHeader.SuspendLayout();
-            this.__grpDetails.SuspendLayout();
+            this.grpDetails.SuspendLayout();
             this.panel1.SuspendLayout();
             this.grpforminfo.SuspendLayout();
             this.groupBox1.SuspendLayout();
@@ -141,15 +141,15 @@ namespace GARLADOR
             this.btnAdd.UseVisualStyleBackColor = true;
             this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
             // 
-            // __grpDetails
+            // grpDetails
             // 
-            this.__grpDetails.BackColor = System.Drawing.SystemColors.Control;
-            this.__grpDetails.Controls.Add(this.panel1);
-            this.__grpDetails.Controls.Add(this.grpforminfo);
-            this.__grpDetails.Location = new System.Drawing.Point(13, 45);
-            this.__grpDetails.Name = "__grpDetails";
-            this.__grpDetails.Size = new System.Drawing.Size(1090, 271);
-            this.__grpDetails.TabIndex = 2;
+            this.grpDetails.BackColor = System.Drawing.SystemColors.Control;
+            this.grpDetails.Controls.Add(this.panel1);
+            this.grpDetails.Controls.Add(this.grpforminfo);
+            this.grpDetails.Location = new System.Drawing.Point(13, 45);
+            this.grpDetails.Name = "grpDetails";
+            this.grpDetails.Size = new System.Drawing.Size(1090, 271);
+            this.grpDetails.TabIndex = 2;
             // 
             // panel1
             // 
@@ -592,7 +592,7 @@ namespace GARLADOR
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1186, 684);
             this.Controls.Add(this.grpHeader);
-            this.Controls.Add(this.__grpDetails);
+            this.Controls.Add(this.grpDetails);
             this.Controls.Add(this.grdListAll);
             this.Controls.Add(this.grpList);
             this.Name = "NursingHomeFormManager";
@@ -601,7 +601,7 @@ namespace GARLADOR
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.NursingHomeFormManager_KeyDown);
             this.grpHeader.ResumeLayout(false);
             this.grpHeader.PerformLayout();
-            this.__grpDetails.ResumeLayout(false);
+            this.grpDetails.ResumeLayout(false);
             this.panel1.ResumeLayout(false);
             this.grpforminfo.ResumeLayout(false);
             this.grpforminfo.PerformLayout();
@@ -618,7 +618,7 @@ namespace GARLADOR
 
         private System.Windows.Forms.Panel grpHeader;
         private System.Windows.Forms.Label lblHeader;
-        private System.Windows.Forms.Panel __grpDetails;
+        private System.Windows.Forms.Panel grpDetails;
         private System.Windows.Forms.Label lblFormType;
         private System.Windows.Forms.ComboBox cmbFormType;
         private System.Windows.Forms.Label lblPaperSource;

@@ -100,7 +100,7 @@ namespace GARLADOR
                     grpList.Visible = false;
                     btnDelete.Enabled = true;
                     grdListAll.Visible = false;
-                    __grpDetails.Visible = true;
+                    grpDetails.Visible = true;
                     btnDesplay.BackColor = Color.Empty;
                     btnAdd.BackColor = Color.Empty;
                     btnEdit.BackColor = Color.LightBlue;
@@ -171,7 +171,7 @@ namespace GARLADOR
                 toolTip1.ToolTipTitle = GlobalVariables.PharmacyName;
                 grpList.Visible = false;
                 grdListAll.Visible = false;
-                __grpDetails.Visible = true;
+                grpDetails.Visible = true;
                 btnAdd.BackColor = Color.LightBlue;
                 btnEdit.BackColor = Color.Empty;
                 btnEdit.Enabled = false;
@@ -257,7 +257,7 @@ namespace GARLADOR
                     grpList.Visible = true;
                     grdListAll.Visible = true;
                     grdListAll.BringToFront();
-                    __grpDetails.Visible = false;
+                    grpDetails.Visible = false;
                     grdListAll.DataSource = dtTable;
                     DGvSetting();
                 }
@@ -375,7 +375,7 @@ namespace GARLADOR
                         ClsGeneral.EnabledButton(new Button[] { btnEdit }, false);
                         ClsGeneral.EnabledButton(new Button[] { btnAdd, btnDesplay }, true);
                         grpList.Visible = true;
-                        __grpDetails.Visible = false;
+                        grpDetails.Visible = false;
                         grdListAll.Visible = true;
                         txtSearchFormName.Focus();
                         txtSearchFormName.SelectAll();
@@ -654,7 +654,7 @@ namespace GARLADOR
                 {
                     grpList.Visible = true;
                     grdListAll.Visible = true;
-                    __grpDetails.Visible = false;
+                    grpDetails.Visible = false;
                     btnEdit.Enabled = false;
                     ClsGeneral.EnabledButton(new Button[] { btnAdd, btnDesplay }, true);
                     ClsGeneral.EnabledButton(new Button[] { btnEdit }, false);
@@ -782,7 +782,7 @@ namespace GARLADOR
             {
                 grpList.Visible = false;
                 grdListAll.Visible = false;
-                __grpDetails.Visible = true;
+                grpDetails.Visible = true;
                 txtFormName.Focus();
             }
             catch (Exception ex)
@@ -798,7 +798,7 @@ namespace GARLADOR
             {
                 grpList.Visible = false;
                 grdListAll.Visible = false;
-                __grpDetails.Visible = true;
+                grpDetails.Visible = true;
                 btnAdd.BackColor = Color.LightBlue;
                 btnEdit.BackColor = Color.Empty;
                 btnDesplay.BackColor = Color.Empty;
@@ -842,7 +842,7 @@ namespace GARLADOR
                 // The grid is shown again only if it already holds rows. Otherwise the list panel
                 // appears with an empty area until a search runs.
                 grpList.Visible = true;
-                __grpDetails.Visible = false;
+                grpDetails.Visible = false;
                 btnEdit.Enabled = false;
                 btnDesplay.BackColor = Color.LightBlue;
                 btnAdd.BackColor = Color.Empty;

@@ -35,7 +35,7 @@ namespace GARLADOR
             this.btnAdd = new System.Windows.Forms.Button();
             this.btnEdit = new System.Windows.Forms.Button();
             this.btnDesplay = new System.Windows.Forms.Button();
-            this.__grpDetails = new System.Windows.Forms.Panel();
+            this.grpDetails = new System.Windows.Forms.Panel();
             this.grpInfo = new System.Windows.Forms.GroupBox();
             this.lblNursingHomeName = new System.Windows.Forms.Label();
             this.txtNursingHomeName = new System.Windows.Forms.TextBox();
@@ -106,7 +106,7 @@ namespace GARLADOR
             this.txtSNo = new System.Windows.Forms.TextBox();
             this.grdListAll = new System.Windows.Forms.DataGridView();
             this.grpHeader.SuspendLayout();
-            this.__grpDetails.SuspendLayout();
+            this.grpDetails.SuspendLayout();
             this.grpInfo.SuspendLayout();
             this.grpTimeSlot.SuspendLayout();
             this.grpSchedule.SuspendLayout();
@@ -126,16 +126,16 @@ namespace GARLADOR
             this.grpHeader.Size = new System.Drawing.Size(900, 35);
             this.grpHeader.TabIndex = 0;
             // 
-            // __grpDetails
+            // grpDetails
             // 
-            this.__grpDetails.Controls.Add(this.grpInfo);
-            this.__grpDetails.Controls.Add(this.grpTimeSlot);
-            this.__grpDetails.Controls.Add(this.grpSchedule);
-            this.__grpDetails.Controls.Add(this.panel1);
-            this.__grpDetails.Location = new System.Drawing.Point(13, 45);
-            this.__grpDetails.Name = "__grpDetails";
-            this.__grpDetails.Size = new System.Drawing.Size(900, 420);
-            this.__grpDetails.TabIndex = 1;
+            this.grpDetails.Controls.Add(this.grpInfo);
+            this.grpDetails.Controls.Add(this.grpTimeSlot);
+            this.grpDetails.Controls.Add(this.grpSchedule);
+            this.grpDetails.Controls.Add(this.panel1);
+            this.grpDetails.Location = new System.Drawing.Point(13, 45);
+            this.grpDetails.Name = "grpDetails";
+            this.grpDetails.Size = new System.Drawing.Size(900, 420);
+            this.grpDetails.TabIndex = 1;
             // 
             // grpInfo
             // 
@@ -971,7 +971,7 @@ namespace GARLADOR
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(926, 560);
             this.Controls.Add(this.grpHeader);
-            this.Controls.Add(this.__grpDetails);
+            this.Controls.Add(this.grpDetails);
             this.Controls.Add(this.grpList);
             this.KeyPreview = true;
             this.Name = "NursingHomeMaster";
@@ -980,8 +980,8 @@ namespace GARLADOR
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.NursingHomeMaster_KeyDown);
             this.grpHeader.ResumeLayout(false);
             this.grpHeader.PerformLayout();
-            this.__grpDetails.ResumeLayout(false);
-            this.__grpDetails.PerformLayout();
+            this.grpDetails.ResumeLayout(false);
+            this.grpDetails.PerformLayout();
             this.grpInfo.ResumeLayout(false);
             this.grpInfo.PerformLayout();
             this.grpTimeSlot.ResumeLayout(false);
@@ -1005,7 +1005,7 @@ namespace GARLADOR
         private System.Windows.Forms.Button btnAdd;
         private System.Windows.Forms.Button btnEdit;
         private System.Windows.Forms.Button btnDesplay;
-        private System.Windows.Forms.Panel __grpDetails;
+        private System.Windows.Forms.Panel grpDetails;
         private System.Windows.Forms.GroupBox grpInfo;
         private System.Windows.Forms.Label lblNursingHomeName;
         private System.Windows.Forms.TextBox txtNursingHomeName;

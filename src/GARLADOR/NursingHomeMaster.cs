@@ -156,7 +156,7 @@ namespace GARLADOR
                     txtPRN.Text = dr["PRN"].ToString();
                     txtNONE.Text = dr["NONE"].ToString();
                     grpList.Visible = false;
-                    __grpDetails.Visible = true;
+                    grpDetails.Visible = true;
                     btnDesplay.BackColor = Color.Empty;
                     btnAdd.BackColor = Color.Empty;
                     btnEdit.BackColor = Color.LightBlue;
@@ -342,7 +342,7 @@ namespace GARLADOR
             try
             {
                 grpList.Visible = false;
-                __grpDetails.Visible = true;
+                grpDetails.Visible = true;
                 btnAdd.BackColor = Color.LightBlue;
                 btnEdit.BackColor = Color.Empty;
                 btnDesplay.BackColor = Color.Empty;
@@ -372,7 +372,7 @@ namespace GARLADOR
             try
             {
                 grpList.Visible = true;
-                __grpDetails.Visible = false;
+                grpDetails.Visible = false;
                 btnEdit.Enabled = false;
                 btnDesplay.BackColor = Color.LightBlue;
                 btnAdd.BackColor = Color.Empty;

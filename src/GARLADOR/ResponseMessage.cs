@@ -17,7 +17,7 @@ public class ResponseMessage : System.Windows.Forms.Form
 	private System.ComponentModel.IContainer components = null;
 	private System.Windows.Forms.Panel grpHeader;
 	private System.Windows.Forms.Label lblHeader;
-	private System.Windows.Forms.Panel __grpDetails;
+	private System.Windows.Forms.Panel grpDetails;
 	private System.Windows.Forms.Panel grpList;
 	private System.Windows.Forms.Button btnDisplayAll;
 	private System.Windows.Forms.Button btnsearchiconSearch;
@@ -70,7 +70,7 @@ public class ResponseMessage : System.Windows.Forms.Form
 		btnEdit = new System.Windows.Forms.Button();
 		lblHeader = new System.Windows.Forms.Label();
 		btnAdd = new System.Windows.Forms.Button();
-		__grpDetails = new System.Windows.Forms.Panel();
+		grpDetails = new System.Windows.Forms.Panel();
 		panel1 = new System.Windows.Forms.Panel();
 		btnSave = new System.Windows.Forms.Button();
 		btnCancel = new System.Windows.Forms.Button();
@@ -93,7 +93,7 @@ public class ResponseMessage : System.Windows.Forms.Form
 		grdListAll = new System.Windows.Forms.DataGridView();
 		printDocument1 = new System.Drawing.Printing.PrintDocument();
 		grpHeader.SuspendLayout();
-		__grpDetails.SuspendLayout();
+		grpDetails.SuspendLayout();
 		panel1.SuspendLayout();
 		grpforminfo.SuspendLayout();
 		grpList.SuspendLayout();
@@ -159,15 +159,15 @@ public class ResponseMessage : System.Windows.Forms.Form
 		btnAdd.UseVisualStyleBackColor = true;
 		btnAdd.Click += new System.EventHandler(btnAdd_Click);
 		//
-		// __grpDetails
+		// grpDetails
 		//
-		__grpDetails.BackColor = System.Drawing.SystemColors.Control;
-		__grpDetails.Controls.Add(panel1);
-		__grpDetails.Controls.Add(grpforminfo);
-		__grpDetails.Location = new System.Drawing.Point(13, 47);
-		__grpDetails.Name = "__grpDetails";
-		__grpDetails.Size = new System.Drawing.Size(730, 242);
-		__grpDetails.TabIndex = 2;
+		grpDetails.BackColor = System.Drawing.SystemColors.Control;
+		grpDetails.Controls.Add(panel1);
+		grpDetails.Controls.Add(grpforminfo);
+		grpDetails.Location = new System.Drawing.Point(13, 47);
+		grpDetails.Name = "grpDetails";
+		grpDetails.Size = new System.Drawing.Size(730, 242);
+		grpDetails.TabIndex = 2;
 		//
 		// panel1
 		//
@@ -415,7 +415,7 @@ public class ResponseMessage : System.Windows.Forms.Form
 		this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 		this.ClientSize = new System.Drawing.Size(753, 684);
 		this.Controls.Add(grpHeader);
-		this.Controls.Add(__grpDetails);
+		this.Controls.Add(grpDetails);
 		this.Controls.Add(grpList);
 		this.Controls.Add(grdListAll);
 		this.Name = "ResponseMessage";
@@ -424,7 +424,7 @@ public class ResponseMessage : System.Windows.Forms.Form
 		this.KeyDown += new System.Windows.Forms.KeyEventHandler(NursingHomeFormManager_KeyDown);
 		grpHeader.ResumeLayout(false);
 		grpHeader.PerformLayout();
-		__grpDetails.ResumeLayout(false);
+		grpDetails.ResumeLayout(false);
 		panel1.ResumeLayout(false);
 		grpforminfo.ResumeLayout(false);
 		grpforminfo.PerformLayout();
@@ -470,7 +470,7 @@ public class ResponseMessage : System.Windows.Forms.Form
 				}
                 grpList.Visible = false;
                 grdListAll.Visible = false;
-				__grpDetails.Visible = true;
+				grpDetails.Visible = true;
 				btnDesplay.BackColor = Color.Empty;
 				btnAdd.BackColor = Color.Empty;
 				btnEdit.BackColor = Color.LightBlue;
@@ -526,7 +526,7 @@ public class ResponseMessage : System.Windows.Forms.Form
 
 		grpList.Visible = false;
 		grdListAll.Visible = false;
-		__grpDetails.Visible = true;
+		grpDetails.Visible = true;
 		btnAdd.BackColor = Color.LightBlue;
 		btnEdit.BackColor = Color.Empty;
 		btnEdit.Enabled = false;
@@ -583,7 +583,7 @@ public class ResponseMessage : System.Windows.Forms.Form
                 grpList.Visible = true;
                 grdListAll.Visible = true;
                 grdListAll.BringToFront();
-                __grpDetails.Visible = false;
+                grpDetails.Visible = false;
                 grdListAll.DataSource = dtbl;
 				DGvSetting();
 			}
@@ -677,7 +677,7 @@ public class ResponseMessage : System.Windows.Forms.Form
 				ClsGeneral.EnabledButton(new Button[1] { btnEdit }, false);
 				ClsGeneral.EnabledButton(new Button[2] { btnAdd, btnDesplay }, true);
                 grpList.Visible = true; 
-				__grpDetails.Visible = false; 
+				grpDetails.Visible = false; 
 				grdListAll.Visible = true;
 
 				txtSearchFormName.Focus();				
@@ -866,7 +866,7 @@ public class ResponseMessage : System.Windows.Forms.Form
 			if (grdListAll.Rows.Count > 0) {
 				grpList.Visible = true;
 				grdListAll.Visible = true;
-				__grpDetails.Visible = false;
+				grpDetails.Visible = false;
 				btnEdit.Enabled = false;
 				ClsGeneral.EnabledButton(new Button[2] {
 					btnAdd,
@@ -995,7 +995,7 @@ public class ResponseMessage : System.Windows.Forms.Form
 		try {
 			grpList.Visible = false;
 			grdListAll.Visible = false;
-			__grpDetails.Visible = true;
+			grpDetails.Visible = true;
 			txtResponseMsg.Focus();
 		}
 		catch (Exception ex) {
@@ -1012,7 +1012,7 @@ public class ResponseMessage : System.Windows.Forms.Form
 		try {
 			grpList.Visible = false;
 			grdListAll.Visible = false;
-			__grpDetails.Visible = true;
+			grpDetails.Visible = true;
 			btnAdd.BackColor = Color.LightBlue;
 			btnEdit.BackColor = Color.Empty;
 			btnDesplay.BackColor = Color.Empty;
@@ -1052,7 +1052,7 @@ public class ResponseMessage : System.Windows.Forms.Form
 	{
 		try {
 			grpList.Visible = true;
-			__grpDetails.Visible = false;
+			grpDetails.Visible = false;
 			btnEdit.Enabled = false;
 			btnDesplay.BackColor = Color.LightBlue;
 			btnAdd.BackColor = Color.Empty;
