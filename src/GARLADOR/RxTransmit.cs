@@ -192,7 +192,7 @@ namespace GARLADOR
         private Button btnDelete;
         private Button btnBatchTransmit;
         private BackgroundWorker backgroundWorker1;
-        private Label ____label2;
+        private Label label2;
         private Button btnPrintLabel;
         private Button btnRxLogLabel;
         private CheckBox chkPrintQ;
@@ -3643,8 +3643,8 @@ namespace GARLADOR
                 ArrRxid = null;
                 CurrentIndex = 0;
                 progressBar1.Visible = false;
-                ____label2.Visible = false;
-                ____label2.Text = "";
+                label2.Visible = false;
+                label2.Text = "";
                 // The misc settings are read once per form instance and reused by later batches.
                 if (dtMisc == null)
                     dtMisc = DB.GetData("Select  isnull(AutoRefill,0) AutoRefill , isnull(AutoRefillUserID,0) AutoRefillUserID, RSIFilePath,RSISetting ,isnull(FaxSetting,0) as 'FaxSetting' from RX_Miscellaneous");
@@ -3659,7 +3659,7 @@ namespace GARLADOR
                         return;
                     }
                     progressBar1.Visible = true;
-                    ____label2.Visible = true;
+                    label2.Visible = true;
                     // The bar runs from 1 to the number of checked Rx. For example three Rx give
                     // Maximum 3, and the bar starts at 1.
                     progressBar1.Maximum = (selectedRecord.Split(new char[] { ',' }).Length);
@@ -3738,8 +3738,8 @@ namespace GARLADOR
             }
             grdRxList.Rows[i].Cells["rxs"].Value = ClsGeneral.GetDataField(DB.GetData("select  ms.ShortDesc from rx_process rxp left join mrxstatus ms on rxp.rxstatus = ms.id where recordid = " + SqlIdList(grdRxList.Rows[i].Cells[
             "rxid"].Value.ToString())), "ShortDesc", 0);
-             ____label2.Visible = true;
-            ____label2.Text = "Processed " + (CurrentIndex + 1).ToString() + " of " + ArrRxid.Count.ToString();
+             label2.Visible = true;
+            label2.Text = "Processed " + (CurrentIndex + 1).ToString() + " of " + ArrRxid.Count.ToString();
         }
         /// <summary>
         /// Advances the bar and the index. Then it either stops on cancel, starts the next pass, or
@@ -3755,15 +3755,15 @@ namespace GARLADOR
             {
                 progressBar1.Value = progressBar1.Maximum;
             }
-            ____label2.Visible = true;
-            ____label2.Text = "Processed " + (CurrentIndex + 1).ToString() + " of " + ArrRxid.Count.ToString();
+            label2.Visible = true;
+            label2.Text = "Processed " + (CurrentIndex + 1).ToString() + " of " + ArrRxid.Count.ToString();
             CurrentIndex = CurrentIndex + 1;
             if (Iscancelpressed)
             {
                 this.Cursor = Cursors.Arrow;
                 progressBar1.Visible = false;
-                ____label2.Text = "";
-                ____label2.Visible = false;
+                label2.Text = "";
+                label2.Visible = false;
                 btnTransmit.Enabled = true; btnBatchTransmit.Enabled = true;
                 btnSelectAll.Enabled = true;
                 btnUnSelectAll.Enabled = true;
@@ -3784,8 +3784,8 @@ namespace GARLADOR
                 {
                     this.Cursor = Cursors.Arrow;
                     progressBar1.Visible = false;
-                    ____label2.Text = "";
-                    ____label2.Visible = false;
+                    label2.Text = "";
+                    label2.Visible = false;
                     btnTransmit.Enabled = true; btnBatchTransmit.Enabled = true;
                     btnSelectAll.Enabled = true;
                     btnUnSelectAll.Enabled = true;
@@ -4044,7 +4044,7 @@ namespace GARLADOR
             this.grdRxList = new System.Windows.Forms.DataGridView();
             this.btnTransmit = new System.Windows.Forms.Button();
             this.grpHeader = new System.Windows.Forms.Panel();
-            this.____label2 = new System.Windows.Forms.Label();
+            this.label2 = new System.Windows.Forms.Label();
             this.chkRx = new System.Windows.Forms.CheckBox();
             this.btnGetSearchRx = new System.Windows.Forms.Button();
             this.progressBar1 = new System.Windows.Forms.ProgressBar();
@@ -4165,7 +4165,7 @@ namespace GARLADOR
             // 
             // grpHeader
             // 
-            this.grpHeader.Controls.Add(this.____label2);
+            this.grpHeader.Controls.Add(this.label2);
             this.grpHeader.Controls.Add(this.chkRx);
             this.grpHeader.Controls.Add(this.btnGetSearchRx);
             this.grpHeader.Controls.Add(this.progressBar1);
@@ -4179,17 +4179,17 @@ namespace GARLADOR
             this.grpHeader.Size = new System.Drawing.Size(1090, 58);
             this.grpHeader.TabIndex = 39;
             // 
-            // ____label2
+            // label2
             // 
-            this.____label2.AutoSize = true;
-            this.____label2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.____label2.ForeColor = System.Drawing.Color.Crimson;
-            this.____label2.Location = new System.Drawing.Point(12, 37);
-            this.____label2.Name = "____label2";
-            this.____label2.Size = new System.Drawing.Size(39, 13);
-            this.____label2.TabIndex = 767564970;
-            this.____label2.Text = "--------";
-            this.____label2.Visible = false;
+            this.label2.AutoSize = true;
+            this.label2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label2.ForeColor = System.Drawing.Color.Crimson;
+            this.label2.Location = new System.Drawing.Point(12, 37);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(39, 13);
+            this.label2.TabIndex = 767564970;
+            this.label2.Text = "--------";
+            this.label2.Visible = false;
             // 
             // chkRx
             // 
