@@ -31,7 +31,7 @@ namespace GARLADOR
         ShowInsPlan objShowInsPlan;
 
         private Button btnClose;
-        public Panel __flwInsPlan;
+        public Panel flwInsPlan;
         private ToolTip toolTip1;
         public Button btnSave;
         private System.ComponentModel.IContainer components = null;
@@ -716,8 +716,8 @@ namespace GARLADOR
                 objInsPlan[0].Name = "0";
                 objInsPlan[0].Tag = "0";
                 objInsPlan[0].loaddata();
-                __flwInsPlan.Controls.Add(objInsPlan[0]);
-                __flwInsPlan.BackColor = System.Drawing.Color.Transparent;
+                flwInsPlan.Controls.Add(objInsPlan[0]);
+                flwInsPlan.BackColor = System.Drawing.Color.Transparent;
             }
             catch (Exception ex)
             {
@@ -994,14 +994,14 @@ namespace GARLADOR
         }
 
         /// <summary>
-        /// Save and Cancel sit outside __flwInsPlan. ProcessCmdKey handles them through the catch
+        /// Save and Cancel sit outside flwInsPlan. ProcessCmdKey handles them through the catch
         /// paths, because they are not inside the plan panel.
         /// </summary>
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
             this.btnClose = new Button();
-            this.__flwInsPlan = new Panel();
+            this.flwInsPlan = new Panel();
             this.toolTip1 = new ToolTip(this.components);
             this.btnSave = new Button();
             this.SuspendLayout();
@@ -1020,12 +1020,12 @@ namespace GARLADOR
             this.btnClose.Enter += new EventHandler(this.btnSave_Enter);
             this.btnClose.MouseEnter += new EventHandler(this.btnSave_MouseEnter);
 
-            this.__flwInsPlan.AutoScroll = true;
-            this.__flwInsPlan.BackColor = Color.Transparent;
-            this.__flwInsPlan.Location = new Point(-1, -1);
-            this.__flwInsPlan.Name = "__flwInsPlan";
-            this.__flwInsPlan.Size = new Size(1105, 551);
-            this.__flwInsPlan.TabIndex = 5;
+            this.flwInsPlan.AutoScroll = true;
+            this.flwInsPlan.BackColor = Color.Transparent;
+            this.flwInsPlan.Location = new Point(-1, -1);
+            this.flwInsPlan.Name = "flwInsPlan";
+            this.flwInsPlan.Size = new Size(1105, 551);
+            this.flwInsPlan.TabIndex = 5;
 
             this.toolTip1.IsBalloon = true;
 
@@ -1051,7 +1051,7 @@ namespace GARLADOR
             this.ControlBox = false;
             this.Controls.Add(this.btnSave);
             this.Controls.Add(this.btnClose);
-            this.Controls.Add(this.__flwInsPlan);
+            this.Controls.Add(this.flwInsPlan);
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
             this.Name = "InsPlanControl";
             this.StartPosition = FormStartPosition.CenterScreen;
