@@ -9,14 +9,14 @@ using System.Data;
 namespace GARLADOR
 {
     /// <summary>
-    /// Dialog that hosts a single __InsPlan panel, fills the plan's routing fields from
+    /// Dialog that hosts a single InsPlan panel, fills the plan's routing fields from
     /// rx_insurance and copies the entries into objInsuranceplan for the caller. Frm becomes 1 only
     /// after a successful save and 0 on cancel.
     /// </summary>
     public class InsPlanControl : Form
     {
         public InsPlanReadOnly[] objReadOnlyInsPlan;
-        public __InsPlan[] objInsPlan;
+        public InsPlan[] objInsPlan;
 
         NumericTextBox objNumericTextBox = new NumericTextBox();
 
@@ -711,8 +711,8 @@ namespace GARLADOR
         {
             try
             {
-                objInsPlan = new __InsPlan[1];
-                objInsPlan[0] = new __InsPlan();
+                objInsPlan = new InsPlan[1];
+                objInsPlan[0] = new InsPlan();
                 objInsPlan[0].Name = "0";
                 objInsPlan[0].Tag = "0";
                 objInsPlan[0].loaddata();

@@ -7,7 +7,7 @@ using GARLADOR.BLL;
 namespace GARLADOR
 {
     /// <summary>
-    /// The read-only face of a patient's insurance plan (the editable one is __InsPlan): plan,
+    /// The read-only face of a patient's insurance plan (the editable one is InsPlan): plan,
     /// BIN, PCN, card, group, person code and relation of the rx_insuranceplan row PatInsPlanID.
     /// </summary>
     public partial class InsPlanReadOnly : UserControl

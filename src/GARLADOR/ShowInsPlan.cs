@@ -22,7 +22,7 @@ namespace GARLADOR
         DataTable dt = null;
         public string InsRecordId = "";
         public InsPlanReadOnly[] objReadOnlyInsPlan;
-        public __InsPlan[]  objInsPlan;
+        public InsPlan[]  objInsPlan;
         public int Frm = 0;
         private Control[] Allctrls;
         private string[] CtrlNames;

@@ -2,7 +2,7 @@ using BelmeRix.Properties;
 
 namespace GARLADOR
 {
-    partial class __InsPlan
+    partial class InsPlan
     {
         /// <summary> 
         /// Required designer variable.
@@ -1199,7 +1199,7 @@ namespace GARLADOR
             this.txtInsPlan.XmlFilePath = "";
             this.txtInsPlan.y = 0;
             // 
-            // __InsPlan
+            // InsPlan
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -1208,7 +1208,7 @@ namespace GARLADOR
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.dgvInsSearch);
             this.Margin = new System.Windows.Forms.Padding(3, 0, 3, 0);
-            this.Name = "__InsPlan";
+            this.Name = "InsPlan";
             this.Size = new System.Drawing.Size(944, 448);
             this.Load += new System.EventHandler(this.InsPlan_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dgvInsSearch)).EndInit();

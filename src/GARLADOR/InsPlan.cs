@@ -11,7 +11,7 @@ using GlobalData;
 
 namespace GARLADOR
 {
-    public partial class __InsPlan : UserControl
+    public partial class InsPlan : UserControl
 
     {
 
@@ -33,7 +33,7 @@ namespace GARLADOR
 
         public delegate void clickplancode(object sender, KeyEventArgs e);
 
-        public __InsPlan()
+        public InsPlan()
         {
             InitializeComponent();
         }
