@@ -3404,7 +3404,7 @@ namespace GARLADOR
                 {
                     if (sender.GetType().ToString() == "GARLADOR.AutoCompleteTextBox")
                     {
-                        GetFocusOnNextControl(((Control)(AutoCompleteTextBox)sender).Parent.Name);
+                        GetFocusOnNextControl(((AutoCompleteTextBox)sender).Parent.Name);
                     }
                     if (((Control)sender).Parent.GetType().ToString() == "GARLADOR.Controls.NumGARLADORCtrl")
                     {
