@@ -213,7 +213,7 @@ namespace GARLADOR.Inventory
                 DataTable dt = null;
                 dt = new DataTable();
 
-                dt = DB.GetData("select RecordID,InvType from rx_inventorytype order by recordid desc"); // Bug #50681 : ID 146
+                dt = DB.GetData("select RecordID,InvType from rx_inventorytype order by recordid desc");
                 if (dt != null)
                 {
                     // Row 0 is a "Select" placeholder with RecordID 0. Index 0 therefore means no
@@ -262,14 +262,14 @@ namespace GARLADOR.Inventory
                     Validation.v.MsgBox("Please Enter Drug Name");
                     txtDrugSearch.TextBox1.Focus();
                 }
-                else if (txtDrugSearch.Tag.ToString().Trim() == "") //Bug #50681 : ID 146 
+                else if (txtDrugSearch.Tag.ToString().Trim() == "")
                 {
                     Validation.v.MsgBox("Please Enter valid Drug Name");
                     txtDrugSearch.TextBox1.Focus();
                 }
                 else
                 {
-                    dtDrug = objDrug.SearchInventory(txtDrugSearch.Tag.ToString()); //Bug #50681 : ID 146 
+                    dtDrug = objDrug.SearchInventory(txtDrugSearch.Tag.ToString());
                     if (dtDrug.Rows.Count > 0)
                     {
                         // Purchase entries are listed, so a double-click starts a new return.
@@ -315,7 +315,7 @@ namespace GARLADOR.Inventory
                     Validation.v.MsgBox("Please Enter Drug Name");
                     txtDrugSearch.TextBox1.Focus();
                 }
-                else if (txtDrugSearch.Tag.ToString().Trim() == "") //Bug #50681 : ID 146 
+                else if (txtDrugSearch.Tag.ToString().Trim() == "")
                 {
                     Validation.v.MsgBox("Please Enter valid Drug Name");
                     txtDrugSearch.TextBox1.Focus();
@@ -327,7 +327,7 @@ namespace GARLADOR.Inventory
                     dgvDisplayPrint.DataSource = null;
                     // The "Returned" variant lists earlier returns. IsEditMode makes the next row
                     // picked open as an edit with Delete available.
-                    dtDrug = objDrug.SearchInventory(txtDrugSearch.Tag.ToString(), "Returned"); //Bug #50681 : ID 146 
+                    dtDrug = objDrug.SearchInventory(txtDrugSearch.Tag.ToString(), "Returned");
                     if (dtDrug.Rows.Count > 0)
                     {
                         // Must be set before a row is picked, since getSearchData and
@@ -648,7 +648,7 @@ namespace GARLADOR.Inventory
                 // before, so a row picked next starts a new return.
                 if (txtDrugSearch.TextBox1.Text.Trim() != "")
                 {
-                    dtDrug = objDrug.SearchInventory(txtDrugSearch.Tag.ToString()); //Bug #50681 : ID 146
+                    dtDrug = objDrug.SearchInventory(txtDrugSearch.Tag.ToString());
                     IsEditMode = false;
                     dgvDisplayPrint.DataSource = dtDrug;
                     SetDrugListColumnWidth();
