@@ -40,7 +40,7 @@ namespace GARLADOR
         bool flageduevent = true;
         string ChkRdb = "";
 
-        // Document scanning (Drug.4.cs): what the next scanned page is for.
+        // Document scanning (Drug.DocumentScanning.cs): what the next scanned page is for.
         string AddNewDocumnet = "";
         bool EventBinded = false;
         string PicBoxName = "";
