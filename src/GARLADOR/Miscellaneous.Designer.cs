@@ -69,7 +69,7 @@ namespace GARLADOR
             this.cmbInvIntraction = new System.Windows.Forms.ComboBox();
             this.cmbIsDeliveryEsign = new System.Windows.Forms.ComboBox();
             this.cmbFaxImp = new System.Windows.Forms.ComboBox();
-            this.__btnCheckSMSBlc = new System.Windows.Forms.Button();
+            this.btnCheckSMSBlc = new System.Windows.Forms.Button();
             this.cmbSMSFaci = new System.Windows.Forms.ComboBox();
             this.cmbVFISetting = new System.Windows.Forms.ComboBox();
             this.cmbDeliveryLogMsg = new System.Windows.Forms.ComboBox();
@@ -1152,14 +1152,14 @@ namespace GARLADOR
             // 
             // btnCheckSMSBlc
             // 
-            this.__btnCheckSMSBlc.Location = new System.Drawing.Point(6, 25);
-            this.__btnCheckSMSBlc.Name = "__btnCheckSMSBlc";
-            this.__btnCheckSMSBlc.Size = new System.Drawing.Size(114, 24);
-            this.__btnCheckSMSBlc.TabIndex = 1;
-            this.__btnCheckSMSBlc.Text = "&Check Balance";
-            this.toolTip1.SetToolTip(this.__btnCheckSMSBlc, " Click for Save Data\r\nAlt + S");
-            this.__btnCheckSMSBlc.UseVisualStyleBackColor = true;
-            this.__btnCheckSMSBlc.Visible = false;
+            this.btnCheckSMSBlc.Location = new System.Drawing.Point(6, 25);
+            this.btnCheckSMSBlc.Name = "btnCheckSMSBlc";
+            this.btnCheckSMSBlc.Size = new System.Drawing.Size(114, 24);
+            this.btnCheckSMSBlc.TabIndex = 1;
+            this.btnCheckSMSBlc.Text = "&Check Balance";
+            this.toolTip1.SetToolTip(this.btnCheckSMSBlc, " Click for Save Data\r\nAlt + S");
+            this.btnCheckSMSBlc.UseVisualStyleBackColor = true;
+            this.btnCheckSMSBlc.Visible = false;
             // 
             // cmbSMSFaci
             // 

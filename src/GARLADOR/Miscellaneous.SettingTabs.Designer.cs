@@ -482,7 +482,7 @@ namespace GARLADOR
 		    this.label119.TabIndex = 767564863;
 		    this.label119.Text = "Drug Image Path";
 		    this.pnlText.BackColor = System.Drawing.Color.Transparent;
-		    this.pnlText.Controls.Add(this.__btnCheckSMSBlc);
+		    this.pnlText.Controls.Add(this.btnCheckSMSBlc);
 		    this.pnlText.Controls.Add(this.label58);
 		    this.pnlText.Controls.Add(this.txtMsgStamp);
 		    this.pnlText.Controls.Add(this.label57);

@@ -116,7 +116,7 @@ namespace GARLADOR
         TabPage tabDeliveryDevice;
         TabPage tabOther;
         Panel pnlText;
-        Button __btnCheckSMSBlc;
+        Button btnCheckSMSBlc;
         Label label58;
         TextBox txtMsgStamp;
         Label label57;
