@@ -227,7 +227,7 @@ namespace GARLADOR
         private System.Windows.Forms.Label label157;
         private System.Windows.Forms.Button btnRefresh;
         private System.Windows.Forms.Label label136;
-        private System.Windows.Forms.Label __lblDocumentCount;
+        private System.Windows.Forms.Label lblDocumentCount;
         private System.Windows.Forms.Button btnScanNew;
         private System.Windows.Forms.Panel DocPanel;
         private System.Windows.Forms.Button btnRefreshDoc;
@@ -587,7 +587,7 @@ namespace GARLADOR
             this.label157 = new System.Windows.Forms.Label();
             this.btnRefresh = new System.Windows.Forms.Button();
             this.label136 = new System.Windows.Forms.Label();
-            this.__lblDocumentCount = new System.Windows.Forms.Label();
+            this.lblDocumentCount = new System.Windows.Forms.Label();
             this.btnScanNew = new System.Windows.Forms.Button();
             this.DocPanel = new System.Windows.Forms.Panel();
             this.btnRefreshDoc = new System.Windows.Forms.Button();
@@ -2839,7 +2839,7 @@ namespace GARLADOR
             this.tabPage6.Controls.Add(this.label156);
             this.tabPage6.Controls.Add(this.label157);
             this.tabPage6.Controls.Add(this.label136);
-            this.tabPage6.Controls.Add(this.__lblDocumentCount);
+            this.tabPage6.Controls.Add(this.lblDocumentCount);
             this.tabPage6.Controls.Add(this.label52);
             this.tabPage6.Controls.Add(this.lblDocumentCount1);
             this.tabPage6.Controls.Add(this.btnScan);
@@ -2927,13 +2927,13 @@ namespace GARLADOR
             this.label136.Text = "Documents";
             this.label136.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // __lblDocumentCount
+            // lblDocumentCount
             // 
-            this.__lblDocumentCount.Location = new System.Drawing.Point(6, 174);
-            this.__lblDocumentCount.Size = new System.Drawing.Size(110, 20);
-            this.__lblDocumentCount.Name = "__lblDocumentCount";
-            this.__lblDocumentCount.Text = "";
-            this.__lblDocumentCount.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblDocumentCount.Location = new System.Drawing.Point(6, 174);
+            this.lblDocumentCount.Size = new System.Drawing.Size(110, 20);
+            this.lblDocumentCount.Name = "lblDocumentCount";
+            this.lblDocumentCount.Text = "";
+            this.lblDocumentCount.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // btnScanNew
             // 
