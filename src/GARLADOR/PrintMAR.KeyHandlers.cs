@@ -191,12 +191,12 @@ namespace GARLADOR
         }
 
         /// <summary>
-        /// 27 is Escape. Keys.Next is Page Down and Keys.Prior is Page Up. Each press moves the
+        /// Keys.Next is Page Down and Keys.Prior is Page Up. Each press moves the
         /// grid by one row, not by a whole page.
         /// </summary>
         private void PrintMAR_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 27)
+            if (e.KeyValue == (int)Keys.Escape)
             {
                 this.Close();
             }

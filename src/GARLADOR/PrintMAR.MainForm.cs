@@ -63,7 +63,7 @@ namespace GARLADOR
         {
             try
             {
-                this.Tag = (object)CheckUserRights();
+                this.Tag = CheckUserRights();
                 if ((bool)this.Tag == false)
                 {
                     this.Close();
