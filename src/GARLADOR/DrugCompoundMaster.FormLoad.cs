@@ -79,7 +79,7 @@ namespace GARLADOR
 					try
 					{
 						this.txtQuantity1.Leave += new EventHandler(txtQuantity1_Leave);
-						((GARLADOR.Controls.SearchCombo)(object)this.Controls.Find("txtCDDNamePId" + ctrlCounter.ToString(), true)[0]).Leave += new EventHandler(txtQuantity1_Leave);
+						((GARLADOR.Controls.SearchCombo)this.Controls.Find("txtCDDNamePId" + ctrlCounter.ToString(), true)[0]).Leave += new EventHandler(txtQuantity1_Leave);
 						this.Controls["grpDrugTab"].Controls["tabPage5"].Controls["groupBox2"].Controls["cmbCDPQualifierId" + ctrlCounter].Enabled = false;
 						txtCost1.textBox1.Text = "0.00";
 						txtAcqCost1.textBox1.Text = "0.00";
