@@ -253,8 +253,7 @@ namespace BelmeRix.NursingHome
 
         public virtual string GetCustomizedCacheKey(CrystalDecisions.Shared.RequestContext request)
         {
-            string text1 = null;
-            return text1;
+            return null;
         }
 
     }
