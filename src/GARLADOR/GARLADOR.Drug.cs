@@ -481,7 +481,7 @@ namespace GARLADOR
                     // After an update the form is cleared and then refilled through the display
                     // handler.
                     BlankField();
-                    dgvBrandGenDrug.DataSource = (object)null;
+                    dgvBrandGenDrug.DataSource = null;
 
                     btnDisplay_Click(sender, e);
 
