@@ -101,7 +101,7 @@ namespace BelmeRix.Patients
         {
             if (GetData())
             {
-                foreach (DataGridViewRow row in (IEnumerable)this.dgvHistory.Rows)
+                foreach (DataGridViewRow row in this.dgvHistory.Rows)
                 {
                     // BlankC is the narrow black divider between the two versions.
                     row.Cells["BlankC"].Style.BackColor = Color.Black;
