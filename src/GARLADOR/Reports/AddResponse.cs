@@ -164,7 +164,7 @@ namespace GARLADOR.Reports
             int nextIndex = 0;
             if (msg.Msg == 0x100 || msg.Msg == 0x104)
             {
-                if (((object)keyData).ToString().Trim() == "Tab, Shift")
+                if (keyData.ToString().Trim() == "Tab, Shift")
                 {
                     currentIndex = 0;
                     foreach (string ctrlnames in CtrlNames)
@@ -191,7 +191,7 @@ namespace GARLADOR.Reports
                     }
                     return true;
                 }
-                else if (((object)keyData).ToString().Trim() == "Tab")
+                else if (keyData.ToString().Trim() == "Tab")
                 {
                     currentIndex = 0;
                     foreach (string ctrlnames in CtrlNames)
@@ -213,7 +213,7 @@ namespace GARLADOR.Reports
                     }
                     return true;
                 }
-                else if (((object)keyData).ToString().Trim() == "Escape")
+                else if (keyData.ToString().Trim() == "Escape")
                 {
                     Close();
                     return true;
