@@ -221,7 +221,7 @@ namespace GARLADOR
             {
                 // A Keys flag combination prints as "Tab, Shift", so this string match catches
                 // only Shift+Tab with no other modifier.
-                if (((Keys)keyData).ToString().Trim() == "Tab, Shift")
+                if (keyData.ToString().Trim() == "Tab, Shift")
                 {
                     i = 0;
                     foreach (string ctl in CtrlNames)
@@ -260,7 +260,7 @@ namespace GARLADOR
                 }
                 else
                 {
-                    if (((Keys)keyData).ToString().Trim() == "Tab")
+                    if (keyData.ToString().Trim() == "Tab")
                     {
                         i = 0;
                         foreach (string ctl in CtrlNames)
@@ -506,7 +506,7 @@ namespace GARLADOR
         {
             for (int cnt = 1; cnt <= 10; cnt++)
             {
-                (((Control)this.Controls["groupBox10"].Controls["txtSerDig" + cnt])).Text = "";
+                this.Controls["groupBox10"].Controls["txtSerDig" + cnt].Text = "";
                 ComboReset((ComboBox)this.Controls["groupBox10"].Controls["cmbDigcodeQul" + cnt]);
 
             }
@@ -525,7 +525,7 @@ namespace GARLADOR
                 (((Date)this.Controls["grpDignosisCode"].Controls["dateTimePicker" + cnt])).Value = GlobalData.GlobalVariables.CurrentDate;
                 ComboReset((ComboBox)this.Controls["grpDignosisCode"].Controls["cmbUnit" + cnt]);
                 ComboReset((ComboBox)this.Controls["grpDignosisCode"].Controls["cmbDimension" + cnt]);
-                (((Control)this.Controls["grpDignosisCode"].Controls["txtValue" + cnt])).Text = "";
+                this.Controls["grpDignosisCode"].Controls["txtValue" + cnt].Text = "";
                 (((Date)this.Controls["grpDignosisCode"].Controls["dateTimePicker" + cnt])).Checked = false;
                               
             }
@@ -558,11 +558,11 @@ namespace GARLADOR
                     (((Date)this.Controls["grpDignosisCode"].Controls["dateTimePicker" + cnt])).Enabled = !IsFormReadOnly;
                     (((ComboBox)this.Controls["grpDignosisCode"].Controls["cmbUnit" + cnt])).Enabled = !IsFormReadOnly;
                     (((ComboBox)this.Controls["grpDignosisCode"].Controls["cmbDimension" + cnt])).Enabled = !IsFormReadOnly;
-                    (((Control)this.Controls["grpDignosisCode"].Controls["txtValue" + cnt])).Enabled = !IsFormReadOnly;
+                    this.Controls["grpDignosisCode"].Controls["txtValue" + cnt].Enabled = !IsFormReadOnly;
                 }
                  for (int cnt = 1; cnt <= 10; cnt++)
                  {
-                    (((Control)this.Controls["groupBox10"].Controls["txtSerDig" + cnt])).Enabled = !IsFormReadOnly;
+                    this.Controls["groupBox10"].Controls["txtSerDig" + cnt].Enabled = !IsFormReadOnly;
                     (((ComboBox)this.Controls["groupBox10"].Controls["cmbDigcodeQul" + cnt])).Enabled = !IsFormReadOnly;
                     
                 }                 
