@@ -210,11 +210,9 @@ namespace GARLADOR
         {
             try
             {
-                string temp;
                 foreach (string CtrlName in CtrlNames)
                 {
-                    temp = CtrlName;
-                    Allctrls = this.Controls.Find(temp, true);
+                    Allctrls = this.Controls.Find(CtrlName, true);
                     // Buttons and tab controls keep their default key handling and are skipped.
                     // The test reads the first three characters of the name.
                     if (Allctrls[0].Name.Substring(0, 3).ToLower().Trim() == "btn")
@@ -391,7 +389,7 @@ namespace GARLADOR
             {
                 // A Keys flag value prints as "Tab, Shift" when Shift is held with Tab, so this
                 // branch is Shift+Tab.
-                if (((object)keyData).ToString().Trim() == "Tab, Shift")
+                if (keyData.ToString().Trim() == "Tab, Shift")
                 {
                     Index = 0;
                     foreach (string Ctrl in CtrlNames)
@@ -429,7 +427,7 @@ namespace GARLADOR
                     // focus does not move.
                     return true;
                 }
-                else if (((object)keyData).ToString().Trim() == "Tab")
+                else if (keyData.ToString().Trim() == "Tab")
                 {
                     Index = 0;
                     foreach (string Ctrl in CtrlNames)
@@ -459,12 +457,12 @@ namespace GARLADOR
                     }
                     return true;
                 }
-                else if (((object)keyData).ToString().Trim() == "Escape")
+                else if (keyData.ToString().Trim() == "Escape")
                 {
                     Close();
                     return true;
                 }
-                else if (((object)keyData).ToString().Trim() == "PageUp")
+                else if (keyData.ToString().Trim() == "PageUp")
                 {
                     // The guard is needed because FirstDisplayedScrollingRowIndex cannot be set on
                     // an empty grid.
@@ -486,7 +484,7 @@ namespace GARLADOR
                     }
                     return true;
                 }
-                else if (((object)keyData).ToString().Trim() == "Next")
+                else if (keyData.ToString().Trim() == "Next")
                 {
                     if (dgvList.Rows.Count > 0)
                     {
@@ -507,7 +505,7 @@ namespace GARLADOR
                     }
                     return true;
                 }
-                else if (((object)keyData).ToString().Trim() == "Escape")
+                else if (keyData.ToString().Trim() == "Escape")
                 {
                     Close();
                     return true;
