@@ -61,7 +61,7 @@ namespace BelmeRix.Reports
 
                 #region "<===== Query 1 ======>"
 
-                // Query 1 is an inner subquery that is left open here; str1 conditions are
+                // Query 1 is an inner subquery that is left open here; filter conditions are
                 // appended to its WHERE clause, and Query 2 closes it, joins patient names, groups
                 // per patient and numbers rows by patient name. A row with no insurance plan
                 // counts its total as cash (CaRx) and zero copay; a row with a plan counts its
@@ -78,7 +78,7 @@ namespace BelmeRix.Reports
 
                 #endregion "<===== Query 1 ======>"
 
-                string str1 = "";
+                string filter = "";
                 // The patient filter only applies while the patient search box is visible, which
                 // is only while chkPatient is checked; its Tag holds the selected patient id, and
                 // an empty or "0" Tag or empty text means no patient was chosen, so all patients
@@ -86,14 +86,14 @@ namespace BelmeRix.Reports
                 if (txtPatienName.Visible && !(txtPatienName.Tag.ToString() == "" || txtPatienName.Tag.ToString() == "0")
                     && txtPatienName.TextBox1.Text != "")
                 {
-                    str1 = str1 + " and patientid='" + txtPatienName.Tag.ToString().Replace("'", "''") + "'";
+                    filter = filter + " and patientid='" + txtPatienName.Tag.ToString().Replace("'", "''") + "'";
                 }
                 // Copay alert keeps only single fills whose copay is at least 20, before grouping.
                 // Turning it on also narrows the date range to today, as set in
                 // chkCopayAlert_CheckedChanged.
                 if (isCopayAlert)
                 {
-                    str1 += " and convert(money,copay) >= '20'";
+                    filter += " and convert(money,copay) >= '20'";
                 }
                 // The charge account combo is only visible when no single patient is chosen. Index
                 // 2 ("Both") adds no condition.
@@ -101,11 +101,11 @@ namespace BelmeRix.Reports
                 {
                     if (this.cmbChargeAcc.SelectedIndex == 0)
                     {
-                        str1 += " and patchargeaccount = 1 ";
+                        filter += " and patchargeaccount = 1 ";
                     }
                     if (this.cmbChargeAcc.SelectedIndex == 1)
                     {
-                        str1 += " and patchargeaccount = 0 ";
+                        filter += " and patchargeaccount = 0 ";
                     }
                 }
 
@@ -118,16 +118,16 @@ namespace BelmeRix.Reports
                     // nursing homes; any other value limits LTC patients to that one nursing home.
                     if (cmbLtc.SelectedValue.ToString() == "0")
                     {
-                        str1 +=" and PatientType = 234";
+                        filter +=" and PatientType = 234";
                     }
                     else
                     {
-                        str1 = str1 + " and PatientType = 234 and NursingID = '" + cmbLtc.SelectedValue.ToString().Replace("'", "''") + "'";
+                        filter = filter + " and PatientType = 234 and NursingID = '" + cmbLtc.SelectedValue.ToString().Replace("'", "''") + "'";
                     }
                 }
                 else if (cmbPatientType.SelectedIndex == 1)
                 {
-                    str1 += " and PatientType = 233";
+                    filter += " and PatientType = 233";
                 }
 
                 // The minimum amount keeps a patient whose summed Copay or summed CaRx reaches it;
@@ -138,7 +138,7 @@ namespace BelmeRix.Reports
                 {
                     #region "<===== Query 2 ======>"
 
-                    dt = GARLADOR.BLL.DB.GetData(sqlDtStr + str1 + " )abc left join rx_patient pat on pat.recordid=abc.patientid " +
+                    dt = GARLADOR.BLL.DB.GetData(sqlDtStr + filter + " )abc left join rx_patient pat on pat.recordid=abc.patientid " +
                         @"group by abc.patientID ,PName,abc.PatientType )aaa  Where convert(money,isnull(Copay,0)) >= " + Convert.ToDecimal(txtAmount.Text.Trim()) +
                                     @" or convert(money,isnull(CaRx,0)) >= " + Convert.ToDecimal(txtAmount.Text.Trim()) + "   order by Patient asc ");
 
@@ -148,7 +148,7 @@ namespace BelmeRix.Reports
                 {
                     #region "<===== Query 2 ======>"
 
-                    dt = GARLADOR.BLL.DB.GetData(sqlDtStr + str1 + "  )abc left join rx_patient pat on pat.recordid=abc.patientid " +
+                    dt = GARLADOR.BLL.DB.GetData(sqlDtStr + filter + "  )abc left join rx_patient pat on pat.recordid=abc.patientid " +
                         @"  group by abc.patientID ,PName,abc.PatientType )aaa  order by Patient asc");
 
                     #endregion "<===== Query 2 ======>"
@@ -157,10 +157,10 @@ namespace BelmeRix.Reports
                 #region "<===== Query 3 ======>"
 
                 // Query 3 repeats the same inner filter without grouping, so the footer totals
-                // cover every matching row. Because str1 is appended here too, both queries must
+                // cover every matching row. Because filter is appended here too, both queries must
                 // keep the same column names (patientid, copay, patchargeaccount, PatientType,
                 // NursingID) available in rxv_process.
-                string sqlDtStr1 = "select replace(sum(isnull(InsCopay,0)),'.00','.00') as 'InsCopay', " +
+                string sqlTotalsStr = "select replace(sum(isnull(InsCopay,0)),'.00','.00') as 'InsCopay', " +
                                    "replace(sum(isnull(CasxCopay,0)),'.00','.00') as 'CasxCopay'," +
                                    "replace((sum(isnull(InsCopay,0)) + sum(isnull(CasxCopay,0))),'.00','.00') as 'Total' " +
                                    "from ( select  case isnull(InsurancePlanId,'0') " +
@@ -173,12 +173,12 @@ namespace BelmeRix.Reports
 
                 // Query 3 does not apply the minimum amount from txtAmount, so the footer totals
                 // can include patients that Query 2 left out of the grid.
-                DataTable dt1 = GARLADOR.BLL.DB.GetData(sqlDtStr1 + str1 + " ) abc");
+                DataTable dtTotals = GARLADOR.BLL.DB.GetData(sqlTotalsStr + filter + " ) abc");
 
                 #endregion "<===== Query 3 ======>"
 
-                // The footer reads row 0 of dt1 only when the grid has rows. A SUM over no rows
-                // would give nulls, and the footer is hidden in that case anyway.
+                // The footer reads row 0 of dtTotals only when the grid has rows. A SUM over no
+                // rows would give nulls, and the footer is hidden in that case anyway.
                 if (dt.Rows.Count > 0)
                 {
                     this.dgvList.Visible = true;
@@ -186,9 +186,9 @@ namespace BelmeRix.Reports
                     dgvWidth();
                     txtPatienName.Focus();
                     grpTotal.Visible = true;
-                    lblCopay.Text = "Copay : " + dt1.Rows[0]["InsCopay"];
-                    lblCaRx.Text = "CaRx : " + dt1.Rows[0]["CasxCopay"];
-                    lblTotal.Text = "Total : " + dt1.Rows[0]["Total"];
+                    lblCopay.Text = "Copay : " + dtTotals.Rows[0]["InsCopay"];
+                    lblCaRx.Text = "CaRx : " + dtTotals.Rows[0]["CasxCopay"];
+                    lblTotal.Text = "Total : " + dtTotals.Rows[0]["Total"];
                 }
                 else
                 {
