@@ -848,7 +848,7 @@ namespace BelmeRix.Inventory
             try
             {
                DataTable dt = new DataTable();
-                    DataTable dt1 = new DataTable();
+                    DataTable dtPosItem = new DataTable();
                     string ndc="";
                     if (rowInv.Cells["ndc"].Value.ToString().Replace("-", "").Trim() != "")
                     {
@@ -874,11 +874,11 @@ namespace BelmeRix.Inventory
                         dt = DB.GetData("select recordid,drug_name,convert(money,isnull(Qty_In_Hand,'0.00')) as 'QOH',* from rx_drug where replace(isnull(NDC_ProductID,''),'-','') = '" + ndc.Replace("'", "").Replace("-", "") + "'");
                         if (dt.Rows.Count <= 0)
                         {
-                            dt1 = DB.GetData("select convert(money,isnull(Qty_In_Hand,'0.00')) as 'QOH',* from pos_oneclickitem where replace(isnull(UPC,''),'-','') = '" + rowInv.Cells["upc"].Value.ToString().Replace("'", "").Replace("-", "").Trim() + "'");
-                            if (dt1.Rows.Count <= 0)
+                            dtPosItem = DB.GetData("select convert(money,isnull(Qty_In_Hand,'0.00')) as 'QOH',* from pos_oneclickitem where replace(isnull(UPC,''),'-','') = '" + rowInv.Cells["upc"].Value.ToString().Replace("'", "").Replace("-", "").Trim() + "'");
+                            if (dtPosItem.Rows.Count <= 0)
                             {
-                                dt1 = DB.GetData("select convert(money,isnull(Qty_In_Hand,'0.00')) as 'QOH',* from pos_oneclickitem where replace(isnull(BarCode,''),'-','') = '" + rowInv.Cells["upc"].Value.ToString().Replace("'", "").Replace("-", "").Trim() + "'");
-                                if (dt1.Rows.Count <= 0)
+                                dtPosItem = DB.GetData("select convert(money,isnull(Qty_In_Hand,'0.00')) as 'QOH',* from pos_oneclickitem where replace(isnull(BarCode,''),'-','') = '" + rowInv.Cells["upc"].Value.ToString().Replace("'", "").Replace("-", "").Trim() + "'");
+                                if (dtPosItem.Rows.Count <= 0)
                                 {
                                     return;
                                 }
@@ -894,13 +894,13 @@ namespace BelmeRix.Inventory
                             dt = DB.GetData("select recordid,drug_name,convert(money,isnull(Qty_In_Hand,'0.00')) as 'QOH',* from rx_drug where replace(isnull(upc,''),'-','') = '" + rowInv.Cells["upc"].Value.ToString().Replace("'", "").Replace("-", "") + "' and Recordid = " + DrugRecordID.Trim());
                             if (dt.Rows.Count <= 0)
                             {
-                                dt1 = DB.GetData("select convert(money,isnull(Qty_In_Hand,'0.00')) as 'QOH',* from pos_oneclickitem where replace(isnull(UPC,''),'-','') = '" + rowInv.Cells["UPC"].Value.ToString().Replace("'", "").Replace("-", "") + "' and Recordid = " + DrugRecordID.Trim());
-                                if (dt1.Rows.Count <= 0)
+                                dtPosItem = DB.GetData("select convert(money,isnull(Qty_In_Hand,'0.00')) as 'QOH',* from pos_oneclickitem where replace(isnull(UPC,''),'-','') = '" + rowInv.Cells["UPC"].Value.ToString().Replace("'", "").Replace("-", "") + "' and Recordid = " + DrugRecordID.Trim());
+                                if (dtPosItem.Rows.Count <= 0)
                                 {
-                                    dt1 = DB.GetData("select convert(money,isnull(Qty_In_Hand,'0.00')) as 'QOH',* from pos_oneclickitem where replace(isnull(ndc,''),'-','') = '" + ndc.Replace("'", "").Replace("-", "") + "' and Recordid = " + DrugRecordID.Trim());
-                                    if (dt1.Rows.Count <= 0)
+                                    dtPosItem = DB.GetData("select convert(money,isnull(Qty_In_Hand,'0.00')) as 'QOH',* from pos_oneclickitem where replace(isnull(ndc,''),'-','') = '" + ndc.Replace("'", "").Replace("-", "") + "' and Recordid = " + DrugRecordID.Trim());
+                                    if (dtPosItem.Rows.Count <= 0)
                                     {
-                                        dt1 = DB.GetData("select convert(money,isnull(Qty_In_Hand,'0.00')) as 'QOH',* from pos_oneclickitem where replace(isnull(BarCode,''),'-','') = '" + rowInv.Cells["UPC"].Value.ToString().Replace("'", "").Replace("-", "") + "' and Recordid = " + DrugRecordID.Trim());
+                                        dtPosItem = DB.GetData("select convert(money,isnull(Qty_In_Hand,'0.00')) as 'QOH',* from pos_oneclickitem where replace(isnull(BarCode,''),'-','') = '" + rowInv.Cells["UPC"].Value.ToString().Replace("'", "").Replace("-", "") + "' and Recordid = " + DrugRecordID.Trim());
                                     } 
                                 }
 
@@ -971,14 +971,14 @@ namespace BelmeRix.Inventory
                     }
                     else
                     {
-                        if (dt1 != null && dt1.Rows.Count > 0)
+                        if (dtPosItem != null && dtPosItem.Rows.Count > 0)
                         {
                             string ItemName = "";
                             string ItemID = "0";
                             string ItemQty = "0";
-                            if (dt1.Rows.Count > 1)
+                            if (dtPosItem.Rows.Count > 1)
                             {
-                                DataRow[] drrPos = dt1.Select("QOH >0");
+                                DataRow[] drrPos = dtPosItem.Select("QOH >0");
                                 if (drrPos.Length >= 1)
                                 {
                                     System.Data.DataTable dtTemp = drrPos.CopyToDataTable();
@@ -991,18 +991,18 @@ namespace BelmeRix.Inventory
                                 }
                                 else
                                 {
-                                    dt1.DefaultView.Sort = "QOH asc";
-                                    dt1 = dt1.DefaultView.ToTable();
-                                    ItemName = dt1.Rows[0]["ItemName"].ToString().Replace("'", "").Trim();
-                                    ItemID = dt1.Rows[0]["recordid"].ToString().Replace("'", "").Trim();
-                                    ItemQty = dt1.Rows[0]["QOH"].ToString().Replace("'", "").Trim();
+                                    dtPosItem.DefaultView.Sort = "QOH asc";
+                                    dtPosItem = dtPosItem.DefaultView.ToTable();
+                                    ItemName = dtPosItem.Rows[0]["ItemName"].ToString().Replace("'", "").Trim();
+                                    ItemID = dtPosItem.Rows[0]["recordid"].ToString().Replace("'", "").Trim();
+                                    ItemQty = dtPosItem.Rows[0]["QOH"].ToString().Replace("'", "").Trim();
                                 }
                             }
                             else
                             {
-                                ItemName = dt1.Rows[0]["ItemName"].ToString().Replace("'", "").Trim();
-                                ItemID = dt1.Rows[0]["recordid"].ToString().Replace("'", "").Trim();
-                                ItemQty = dt1.Rows[0]["Qty_In_Hand"].ToString().Replace("'", "").Trim();
+                                ItemName = dtPosItem.Rows[0]["ItemName"].ToString().Replace("'", "").Trim();
+                                ItemID = dtPosItem.Rows[0]["recordid"].ToString().Replace("'", "").Trim();
+                                ItemQty = dtPosItem.Rows[0]["Qty_In_Hand"].ToString().Replace("'", "").Trim();
                             }
 
                             string TotalQty = rowInv.Cells["TotalQty"].Value.ToString().Replace("'", "").Trim();
@@ -1536,8 +1536,8 @@ namespace BelmeRix.Inventory
                         else
                         {
                             dtDrugName = GARLADOR.BLL.DB.GetData("select recordid,drug_name as 'Drug' from rx_drug where 1=2");
-                            DataRow row1 = dtDrugName.NewRow();
-                            dtDrugName.Rows.InsertAt(row1, 0);
+                            DataRow addOtcRow = dtDrugName.NewRow();
+                            dtDrugName.Rows.InsertAt(addOtcRow, 0);
                             dtDrugName.Rows[0]["recordid"] = "00";
                             dtDrugName.Rows[0]["Drug"] = "00| Add New OTC Item";
                             cell.DataSource = dtDrugName;
@@ -1580,8 +1580,8 @@ namespace BelmeRix.Inventory
                         else
                         {
                             dtDrugName = GARLADOR.BLL.DB.GetData("select recordid,drug_name as 'Drug' from rx_drug where 1=2");
-                            DataRow row1 = dtDrugName.NewRow();
-                            dtDrugName.Rows.InsertAt(row1, 0);
+                            DataRow addDrugRow = dtDrugName.NewRow();
+                            dtDrugName.Rows.InsertAt(addDrugRow, 0);
                             dtDrugName.Rows[0]["recordid"] = "0";
                             dtDrugName.Rows[0]["Drug"] = "0| Add New Drug";
                             cell.DataSource = dtDrugName;
@@ -1617,15 +1617,15 @@ namespace BelmeRix.Inventory
                         if (dtDrugName.Rows.Count <= 0)
                         {
                             dtDrugName = GARLADOR.BLL.DB.GetData("select convert(varchar(50),recordid) as 'recordid',drug_name as 'Drug' from rx_drug where 1=2");
-                            DataRow row1 = dtDrugName.NewRow();
-                            row1["recordid"] = "otc";
-                            row1["Drug"] = "00| Add New OTC Item";
-                            dtDrugName.Rows.InsertAt(row1, 0);
+                            DataRow addOtcRow = dtDrugName.NewRow();
+                            addOtcRow["recordid"] = "otc";
+                            addOtcRow["Drug"] = "00| Add New OTC Item";
+                            dtDrugName.Rows.InsertAt(addOtcRow, 0);
 
-                            DataRow row2 = dtDrugName.NewRow();
-                            row2["recordid"] = "rx";
-                            row2["Drug"] = "0| Add New Drug";
-                            dtDrugName.Rows.InsertAt(row2, 0);
+                            DataRow addDrugRow = dtDrugName.NewRow();
+                            addDrugRow["recordid"] = "rx";
+                            addDrugRow["Drug"] = "0| Add New Drug";
+                            dtDrugName.Rows.InsertAt(addDrugRow, 0);
                             cell.DataSource = dtDrugName;
                             cell.Value = dtDrugName.Rows[0]["Drug"].ToString();
                         }
@@ -1684,8 +1684,8 @@ namespace BelmeRix.Inventory
                         else
                         {
                             dtDrugName = GARLADOR.BLL.DB.GetData("select recordid,drug_name as 'Drug' from rx_drug where 1=2");
-                            DataRow row1 = dtDrugName.NewRow();
-                            dtDrugName.Rows.InsertAt(row1, 0);
+                            DataRow addDrugRow = dtDrugName.NewRow();
+                            dtDrugName.Rows.InsertAt(addDrugRow, 0);
                             dtDrugName.Rows[0]["recordid"] = "0";
                             dtDrugName.Rows[0]["Drug"] = "0| Add New Drug";
                             cell.DataSource = dtDrugName;
@@ -1695,8 +1695,8 @@ namespace BelmeRix.Inventory
                     if (cell.DataSource == null)
                     {
                         dtDrugName = GARLADOR.BLL.DB.GetData("select recordid,drug_name as 'Drug' from rx_drug where 1=2");
-                        DataRow row1 = dtDrugName.NewRow();
-                        dtDrugName.Rows.InsertAt(row1, 0);
+                        DataRow addDrugRow = dtDrugName.NewRow();
+                        dtDrugName.Rows.InsertAt(addDrugRow, 0);
                         dtDrugName.Rows[0]["recordid"] = "0";
                         dtDrugName.Rows[0]["Drug"] = "0| Add New Drug";
                         cell.DataSource = dtDrugName;
