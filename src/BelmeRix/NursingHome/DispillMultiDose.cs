@@ -651,7 +651,7 @@ namespace BelmeRix.NursingHome
             {
                 string patient_id = txtPName.Tag == null ? "0" : txtPName.Tag.ToString();
                 if (!ClsGeneral.IsNumeric(patient_id)) { patient_id = "0"; }
-                DataTable DT = DB.GetData("select isnull(DefaultForm,0) from rx_nursinghome where recordid in (select nursingid from rx_patient where recordid=" 
+                DB.GetData("select isnull(DefaultForm,0) from rx_nursinghome where recordid in (select nursingid from rx_patient where recordid=" 
                                             + patient_id + ")");
             }
             catch (Exception ex)
@@ -933,7 +933,7 @@ else '' end as 'Form',
                         FinalTable.Rows.Add(row);
 
                         i = 1;
-                        foreach (DataRow dr1 in Rws)
+                        foreach (DataRow rxRow in Rws)
                         {
                             DataRow Row = FinalTable.NewRow();
                             foreach (DataColumn dc in FinalTable.Columns)
@@ -945,11 +945,11 @@ else '' end as 'Form',
                                 // Timings is compacted for display only.
                                 if (dc.ColumnName.ToUpper() == "Timings".ToUpper())
                                 {
-                                    Row[dc.ColumnName] = RemoveComma(dr1[dc.ColumnName].ToString());
+                                    Row[dc.ColumnName] = RemoveComma(rxRow[dc.ColumnName].ToString());
                                 }
                                 else
                                 {
-                                    Row[dc.ColumnName] = dr1[dc.ColumnName].ToString();
+                                    Row[dc.ColumnName] = rxRow[dc.ColumnName].ToString();
                                     if (dc.ColumnName == "SNo")
                                     {
                                         Row[dc.ColumnName] = i.ToString();
@@ -1036,15 +1036,15 @@ else '' end as 'Form',
                     dgvSearch.Columns[i].ReadOnly = true;
                 }
 
-                DateTime dt1, dt2, dt3;
-                DateTime p3 = GlobalData.GlobalVariables.CurrentDate;
-                p3 = new DateTime(p3.Year, (GlobalData.GlobalVariables.CurrentDate).Month, 1);
-                p3 = p3.Date;
-                dt1 = Convert.ToDateTime(p3.ToString("MM/dd/yyyy"));
-                p3 = dt1.AddMonths(1);
-                p3 = p3.AddDays(-1);
-                dt2 = Convert.ToDateTime(p3.ToString("MM/dd/yyyy"));
-                dt3 = DateTime.Now;
+                DateTime firstOfMonth, lastOfMonth, discontinueDate;
+                DateTime TempDate = GlobalData.GlobalVariables.CurrentDate;
+                TempDate = new DateTime(TempDate.Year, (GlobalData.GlobalVariables.CurrentDate).Month, 1);
+                TempDate = TempDate.Date;
+                firstOfMonth = Convert.ToDateTime(TempDate.ToString("MM/dd/yyyy"));
+                TempDate = firstOfMonth.AddMonths(1);
+                TempDate = TempDate.AddDays(-1);
+                lastOfMonth = Convert.ToDateTime(TempDate.ToString("MM/dd/yyyy"));
+                discontinueDate = DateTime.Now;
 
                 foreach (DataGridViewRow dr in dgvSearch.Rows)
                 {
@@ -1073,10 +1073,10 @@ else '' end as 'Form',
                     {
                         if (ClsGeneral.IsValidateDate(dr.Cells["DiscontinueDate"].Value.ToString().Trim()))
                         {
-                            dt3 = Convert.ToDateTime(dr.Cells["DiscontinueDate"].Value.ToString().Trim());
+                            discontinueDate = Convert.ToDateTime(dr.Cells["DiscontinueDate"].Value.ToString().Trim());
                             // Same discontinue rule as in the file builder: red when the date is
                             // before the month's last day and not exactly its first day.
-                            if ((dt3 > dt1 && dt3 < dt2) || (dt3 < dt1 && dt3 < dt2))
+                            if ((discontinueDate > firstOfMonth && discontinueDate < lastOfMonth) || (discontinueDate < firstOfMonth && discontinueDate < lastOfMonth))
                             {
                                 dr.Cells["DiscontinueDate"].Style.BackColor = Color.Red;
                             }
@@ -1102,7 +1102,7 @@ else '' end as 'Form',
 
                 if (cmbNursingHome.SelectedIndex > 0)
                 {
-                    DataRow[] DR = dtNursing.Select("RecordId = " + Convert.ToInt32(cmbNursingHome.SelectedValue.ToString()));
+                    dtNursing.Select("RecordId = " + Convert.ToInt32(cmbNursingHome.SelectedValue.ToString()));
                 }
             }
             catch (Exception ex)
@@ -1346,16 +1346,14 @@ else '' end as 'Form',
             // Entries with different weekday lists stay separate.
             List<DispillInfo> FinalList_M;
             List<DispillInfo> allM = getAllMar(arr, "M");
-            foreach (DispillInfo obj1 in allM)
+            foreach (DispillInfo obj_M in allM)
             {
-                DispillInfo obj_M = obj1;
                 if (obj_M.Qty == "0")
                 {
                     continue;
                 }
-                foreach (DispillInfo obj2 in allM)
+                foreach (DispillInfo obj_temp in allM)
                 {
-                    DispillInfo obj_temp = obj2;
                     if (obj_M.UniqueID == obj_temp.UniqueID)
                     {
                         continue;
@@ -1377,9 +1375,8 @@ else '' end as 'Form',
             // Only entries that still carry a quantity go forward. Each survivor is one distinct
             // weekday pattern for this slot.
             FinalList_M = new List<DispillInfo>();
-            foreach (DispillInfo obj1 in allM)
+            foreach (DispillInfo obj_M in allM)
             {
-                DispillInfo obj_M = obj1;
                 if (obj_M.Qty == "0")
                 {
                     continue;
@@ -1391,16 +1388,14 @@ else '' end as 'Form',
             // Same merge for the noon slot.
             List<DispillInfo> FinalList_N;
             List<DispillInfo> allN = getAllMar(arr, "N");
-            foreach (DispillInfo obj1 in allN)
+            foreach (DispillInfo obj_M in allN)
             {
-                DispillInfo obj_M = obj1;
                 if (obj_M.Qty == "0")
                 {
                     continue;
                 }
-                foreach (DispillInfo obj2 in allN)
+                foreach (DispillInfo obj_temp in allN)
                 {
-                    DispillInfo obj_temp = obj2;
                     if (obj_M.UniqueID == obj_temp.UniqueID)
                     {
                         continue;
@@ -1420,9 +1415,8 @@ else '' end as 'Form',
                 }
             }
             FinalList_N = new List<DispillInfo>();
-            foreach (DispillInfo obj1 in allN)
+            foreach (DispillInfo obj_M in allN)
             {
-                DispillInfo obj_M = obj1;
                 if (obj_M.Qty == "0")
                 {
                     continue;
@@ -1434,16 +1428,14 @@ else '' end as 'Form',
             // Same merge for the bedtime slot.
             List<DispillInfo> FinalList_B;
             List<DispillInfo> allB = getAllMar(arr, "B");
-            foreach (DispillInfo obj1 in allB)
+            foreach (DispillInfo obj_M in allB)
             {
-                DispillInfo obj_M = obj1;
                 if (obj_M.Qty == "0")
                 {
                     continue;
                 }
-                foreach (DispillInfo obj2 in allB)
+                foreach (DispillInfo obj_temp in allB)
                 {
-                    DispillInfo obj_temp = obj2;
                     if (obj_M.UniqueID == obj_temp.UniqueID)
                     {
                         continue;
@@ -1463,9 +1455,8 @@ else '' end as 'Form',
                 }
             }
             FinalList_B = new List<DispillInfo>();
-            foreach (DispillInfo obj1 in allB)
+            foreach (DispillInfo obj_M in allB)
             {
-                DispillInfo obj_M = obj1;
                 if (obj_M.Qty == "0")
                 {
                     continue;
@@ -1477,16 +1468,14 @@ else '' end as 'Form',
             // Same merge for the evening slot.
             List<DispillInfo> FinalList_E;
             List<DispillInfo> allE = getAllMar(arr, "E");
-            foreach (DispillInfo obj1 in allE)
+            foreach (DispillInfo obj_M in allE)
             {
-                DispillInfo obj_M = obj1;
                 if (obj_M.Qty == "0")
                 {
                     continue;
                 }
-                foreach (DispillInfo obj2 in allE)
+                foreach (DispillInfo obj_temp in allE)
                 {
-                    DispillInfo obj_temp = obj2;
                     if (obj_M.UniqueID == obj_temp.UniqueID)
                     {
                         continue;
@@ -1506,9 +1495,8 @@ else '' end as 'Form',
                 }
             }
             FinalList_E = new List<DispillInfo>();
-            foreach (DispillInfo obj1 in allE)
+            foreach (DispillInfo obj_M in allE)
             {
-                DispillInfo obj_M = obj1;
                 if (obj_M.Qty == "0")
                 {
                     continue;
@@ -1618,17 +1606,17 @@ else '' end as 'Form',
                 string nonmaintrxnames = "";
                 string nonmaintrxnumbers = "";
                 DataTable st;
-                DateTime dt1, dt2, dt3;
-                // dt1 is the first day and dt2 the last day of the current month. Example: for any
-                // date in March, dt1 = Mar 1 and dt2 = Mar 31.
+                DateTime firstOfMonth, lastOfMonth, discontinueDate;
+                // firstOfMonth is the first day and lastOfMonth the last day of the current month.
+                // Example: for any date in March, firstOfMonth = Mar 1 and lastOfMonth = Mar 31.
                 DateTime TempDate = GlobalData.GlobalVariables.CurrentDate;
                 TempDate = new DateTime(TempDate.Year, (GlobalData.GlobalVariables.CurrentDate).Month, 1);
                 TempDate = TempDate.Date;
-                dt1 = Convert.ToDateTime(TempDate.ToString("MM/dd/yyyy"));
-                TempDate = dt1.AddMonths(1);
+                firstOfMonth = Convert.ToDateTime(TempDate.ToString("MM/dd/yyyy"));
+                TempDate = firstOfMonth.AddMonths(1);
                 TempDate = TempDate.AddDays(-1);
-                dt2 = Convert.ToDateTime(TempDate.ToString("MM/dd/yyyy"));
-                dt3 = DateTime.Now;
+                lastOfMonth = Convert.ToDateTime(TempDate.ToString("MM/dd/yyyy"));
+                discontinueDate = DateTime.Now;
 
                 foreach (DataGridViewRow dr in dgvSearch.Rows)
                 {
@@ -1647,12 +1635,12 @@ else '' end as 'Form',
                                 {
                                     if (ClsGeneral.IsValidateDate(dr.Cells["DiscontinueDate"].Value.ToString().Trim()))
                                     {
-                                        dt3 = Convert.ToDateTime(dr.Cells["DiscontinueDate"].Value.ToString().Trim());
+                                        discontinueDate = Convert.ToDateTime(dr.Cells["DiscontinueDate"].Value.ToString().Trim());
                                         // The condition reduces to "before the month's last day
                                         // and not exactly on its first day". With March as the
                                         // month, Feb 10 and Mar 15 count as discontinued, while
                                         // Mar 1, Mar 31 and Apr 5 are sent as normal.
-                                        if ((dt3 > dt1 && dt3 < dt2) || (dt3 < dt1 && dt3 < dt2))
+                                        if ((discontinueDate > firstOfMonth && discontinueDate < lastOfMonth) || (discontinueDate < firstOfMonth && discontinueDate < lastOfMonth))
                                         {
                                             nonmaintrxnames = nonmaintrxnames + dr.Cells["RecordID"].Value + ",";
                                             nonmaintrxnumbers = nonmaintrxnumbers + dr.Cells["RX#"].Value + ",";
@@ -1700,8 +1688,7 @@ else '' end as 'Form',
                     rxids = rxids.Substring(0, rxids.Length - 1);
                 }
 
-                string dest = ClsGeneral.LocalPath("c:\\GARLADORDispill");
-                string destpath = dest;
+                string destpath = ClsGeneral.LocalPath("c:\\GARLADORDispill");
                 if (!System.IO.Directory.Exists(destpath))
                 {
                     System.IO.Directory.CreateDirectory(destpath);
@@ -1775,25 +1762,25 @@ else '' end as 'Form',
                             {
                                 continue;
                             }
-                            DataRow dr1 = dtMainRx.NewRow();
+                            DataRow intakeRow = dtMainRx.NewRow();
                             foreach (DataColumn dc in dt.Columns)
                             {
                                 if (dc.ColumnName.ToLower() == "IntakeCode".ToLower())
                                 {
-                                    dr1[dc.ColumnName] = str;
+                                    intakeRow[dc.ColumnName] = str;
                                 }
                                 else if (dc.ColumnName.ToLower() == "SigInfo".ToLower())
                                 {
-                                    dr1[dc.ColumnName] = Sig;
+                                    intakeRow[dc.ColumnName] = Sig;
                                 }
                                 else if (dc.ColumnName.ToLower() == "drugdoseForm".ToLower())
                                 {
-                                    dr1[dc.ColumnName] = DrugDosageform;
+                                    intakeRow[dc.ColumnName] = DrugDosageform;
                                 }
                                 else
-                                    dr1[dc.ColumnName] = dr[dc.ColumnName].ToString();
+                                    intakeRow[dc.ColumnName] = dr[dc.ColumnName].ToString();
                             }
-                            dtMainRx.Rows.Add(dr1);
+                            dtMainRx.Rows.Add(intakeRow);
                         }
                     }
                 }
@@ -1821,13 +1808,13 @@ else '' end as 'Form',
                     Row = "";
 
                     nhid = dtMainRx.Rows[0]["patientid"].ToString();
-                    DataRow[] dr1 = dtMainRx.Select("patientid=" + nhid);
+                    DataRow[] patientRows = dtMainRx.Select("patientid=" + nhid);
 
-                    foreach (DataRow dr in dr1)
+                    foreach (DataRow dr in patientRows)
                     {
                         dtLocal.ImportRow(dr);
-                        // Removing rows while looping is fine here because dr1 is a separate array
-                        // returned by Select, not the table's row collection.
+                        // Removing rows while looping is fine here because patientRows is a
+                        // separate array returned by Select, not the table's row collection.
                         dtMainRx.Rows.Remove(dr);
                     }
                     dtLocal.AcceptChanges();
@@ -2245,15 +2232,15 @@ else '' end as 'Form',
         string PatientAlergy(string PatientID)
         {
             string Patalergy = "";
-            DataTable dt1;
+            DataTable dtAlergy;
             if (ClsGeneral.IsNumeric(PatientID))
             {
-                dt1 = DB.GetData("SELECT  STUFF(( SELECT ',' + replace(replace(alergytext,'''',''),',','') FROM Rx_PatientAlergyMaster where alergytype=1 and patientid=" + PatientID + " and ltrim(rtrim(isnull(alergytext,'')))!='' FOR XML PATH('')), 1, 1, '') AS Alergy ,"+
+                dtAlergy = DB.GetData("SELECT  STUFF(( SELECT ',' + replace(replace(alergytext,'''',''),',','') FROM Rx_PatientAlergyMaster where alergytype=1 and patientid=" + PatientID + " and ltrim(rtrim(isnull(alergytext,'')))!='' FOR XML PATH('')), 1, 1, '') AS Alergy ,"+
 "STUFF(( SELECT ',' + replace(replace(alergytext,'''',''),',','') FROM Rx_PatientAlergyMaster where alergytype=2 and patientid=" + PatientID + " and ltrim(rtrim(isnull(alergytext,'')))!='' FOR XML PATH('')), 1, 1, '') AS DrugAlergy,"+
 "STUFF(( SELECT ',' + replace(replace(alergytext,'''',''),',','') FROM Rx_PatientAlergyMaster where alergytype=3 and patientid=" + PatientID + " and ltrim(rtrim(isnull(alergytext,'')))!='' FOR XML PATH('')), 1, 1, '') AS AlergyText");
-                string Alergy = ClsGeneral.GetDataField(dt1, "Alergy", 0);
-                string DrugAlergy = ClsGeneral.GetDataField(dt1, "DrugAlergy", 0);
-                string AlergyText = ClsGeneral.GetDataField(dt1, "AlergyText", 0);
+                string Alergy = ClsGeneral.GetDataField(dtAlergy, "Alergy", 0);
+                string DrugAlergy = ClsGeneral.GetDataField(dtAlergy, "DrugAlergy", 0);
+                string AlergyText = ClsGeneral.GetDataField(dtAlergy, "AlergyText", 0);
                 Patalergy="";
                 if(Alergy!="")
                     Patalergy = Patalergy + Alergy + Environment.NewLine;
@@ -2475,8 +2462,7 @@ else '' end as 'Form',
             {
                 try
                 {
-                    DateTime dt1 = Convert.ToDateTime("01/01/2000 " + Time);
-                    Time = dt1.ToString("HH:mm");
+                    Time = Convert.ToDateTime("01/01/2000 " + Time).ToString("HH:mm");
                 }
                 catch 
                 {
