@@ -1693,7 +1693,7 @@ namespace BelmeRix.RxTransmit
                         string responseText = GetResponseDescription(billing.GetResponseCode(GlobalData.GlobalVariables.ClaimResponse, "01", RxId, false, InsurancePlanID));
                         TransmitAccepted acceptedForm = new TransmitAccepted();
                         acceptedForm.RxID = RxID.Trim();
-                        acceptedForm.label30___________________.Text = responseText;
+                        acceptedForm.label30.Text = responseText;
                         GARLADOR.ClsGeneral.MDIFormSetting(acceptedForm);
                         GARLADOR.ClsGeneral.FormSetting(acceptedForm);
                         acceptedForm.ShowDialog();

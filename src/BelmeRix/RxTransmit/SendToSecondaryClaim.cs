@@ -526,7 +526,7 @@ namespace BelmeRix.RxTransmit
 
                         TransmitAccepted transmitAccepted = new TransmitAccepted();
                         transmitAccepted.RxID = this.RxID.Trim();
-                        transmitAccepted.label30___________________.Text = ResponseCode;
+                        transmitAccepted.label30.Text = ResponseCode;
                         ClsGeneral.MDIFormSetting(transmitAccepted);
                         ClsGeneral.FormSetting(transmitAccepted);
                         transmitAccepted.ShowDialog();

@@ -157,10 +157,10 @@ namespace BelmeRix.RxTransmit
                     lblInsurancePlanID4.Text = "";
 
                     //plans
-                    btnPlan1______________.Text = "....";
-                    btnPlan2______________.Text = "....";
-                    btnPlan3______________.Text = "....";
-                    btnPlan4______________.Text = "....";
+                    btnPlan1.Text = "....";
+                    btnPlan2.Text = "....";
+                    btnPlan3.Text = "....";
+                    btnPlan4.Text = "....";
 
                     // These running totals must be zeroed before LoadGropuPlan is called, because
                     // it adds to them with +=. Without the reset, a second load would double every
@@ -238,15 +238,15 @@ namespace BelmeRix.RxTransmit
                     txtBBilled.Text = String.Format("{0:0.00}", STotal - RTotal);
 
                     //Show Recom Pay Item Billed
-                    txtAccept1Pay_________.Text = String.Format("{0:0.00}", TDeduct);
+                    txtAccept1Pay.Text = String.Format("{0:0.00}", TDeduct);
                     // Option 2 is the unpaid cost and markup plus the deductible. For example,
                     // SCost 30, RCost 25, SMarkup 5, RMarkup 4 and TDeduct 2 give 5 + 1 + 2 =
                     // 8.00.
-                    txtAccept2Pay_________.Text = String.Format("{0:0.00}", SCost - RCost + SMarkup - RMarkup + TDeduct);
+                    txtAccept2Pay.Text = String.Format("{0:0.00}", SCost - RCost + SMarkup - RMarkup + TDeduct);
                     // Option 3 is the unpaid fee plus the deductible.
-                    txtAccept3Pay_________.Text = String.Format("{0:0.00}", SFee - RFee + TDeduct);
+                    txtAccept3Pay.Text = String.Format("{0:0.00}", SFee - RFee + TDeduct);
                     // Option 4 is the whole unpaid total plus the deductible.
-                    txtAccept4Pay_________.Text = String.Format("{0:0.00}", STotal - RTotal + TDeduct);
+                    txtAccept4Pay.Text = String.Format("{0:0.00}", STotal - RTotal + TDeduct);
                 }
                 else
                 {
@@ -316,22 +316,22 @@ namespace BelmeRix.RxTransmit
                 {
                     if (PlanNo == 1)
                     {
-                        btnPlan1______________.Text = dt.Rows[0]["PlanCode"].ToString().Trim() + "  -  " + dt.Rows[0]["PlanName"].ToString().Trim();
+                        btnPlan1.Text = dt.Rows[0]["PlanCode"].ToString().Trim() + "  -  " + dt.Rows[0]["PlanName"].ToString().Trim();
                         lblInsurancePlanID1.Text = dr["PatInsPlanID"].ToString().Trim();
                     }
                     else if (PlanNo == 2)
                     {
-                        btnPlan2______________.Text = dt.Rows[0]["PlanCode"].ToString().Trim() + "  -  " + dt.Rows[0]["PlanName"].ToString().Trim();
+                        btnPlan2.Text = dt.Rows[0]["PlanCode"].ToString().Trim() + "  -  " + dt.Rows[0]["PlanName"].ToString().Trim();
                         lblInsurancePlanID2.Text = dr["PatInsPlanID"].ToString().Trim();
                     }
                     else if (PlanNo == 3)
                     {
-                        btnPlan3______________.Text = dt.Rows[0]["PlanCode"].ToString().Trim() + "  -  " + dt.Rows[0]["PlanName"].ToString().Trim();
+                        btnPlan3.Text = dt.Rows[0]["PlanCode"].ToString().Trim() + "  -  " + dt.Rows[0]["PlanName"].ToString().Trim();
                         lblInsurancePlanID3.Text = dr["PatInsPlanID"].ToString().Trim();
                     }
                     else if (PlanNo == 4)
                     {
-                        btnPlan4______________.Text = dt.Rows[0]["PlanCode"].ToString().Trim() + "  -  " + dt.Rows[0]["PlanName"].ToString().Trim();
+                        btnPlan4.Text = dt.Rows[0]["PlanCode"].ToString().Trim() + "  -  " + dt.Rows[0]["PlanName"].ToString().Trim();
                         lblInsurancePlanID4.Text = dr["PatInsPlanID"].ToString().Trim();
                     }
                 }
@@ -512,28 +512,28 @@ namespace BelmeRix.RxTransmit
             }
         }
 
-        private void btnAccept1__________Click(object sender, EventArgs e)
+        private void btnAccept1_Click(object sender, EventArgs e)
         {
             // Option 1, the deductible only.
-            updateAccptedCostToRx(txtAccept1Pay_________.Text.Trim()); //1-No Charge
+            updateAccptedCostToRx(txtAccept1Pay.Text.Trim()); //1-No Charge
         }
 
-        private void btnAccept2___________Click(object sender, EventArgs e)
+        private void btnAccept2_Click(object sender, EventArgs e)
         {
             // Option 2, unpaid cost and markup plus the deductible.
-            updateAccptedCostToRx(txtAccept2Pay_________.Text.Trim());//2-Cost
+            updateAccptedCostToRx(txtAccept2Pay.Text.Trim());//2-Cost
         }
 
-        private void btnAccept3______________Click(object sender, EventArgs e)
+        private void btnAccept3_Click(object sender, EventArgs e)
         {
             // Option 3, unpaid fee plus the deductible.
-            updateAccptedCostToRx(txtAccept3Pay_________.Text.Trim());//3-Fee
+            updateAccptedCostToRx(txtAccept3Pay.Text.Trim());//3-Fee
         }
 
-        private void btnAccept4_____________Click(object sender, EventArgs e)
+        private void btnAccept4_Click(object sender, EventArgs e)
         {
             // Option 4, unpaid total plus the deductible.
-            updateAccptedCostToRx(txtAccept4Pay_________.Text.Trim());//4-Total
+            updateAccptedCostToRx(txtAccept4Pay.Text.Trim());//4-Total
         }
 
         /// <summary>

@@ -4,8 +4,8 @@ namespace BelmeRix.RxTransmit
     {
         private void InitializeComponent()
         {
-            this.panel1__________________ = new System.Windows.Forms.Panel();
-            this.label30___________________ = new System.Windows.Forms.Label();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.label30 = new System.Windows.Forms.Label();
             this.panel2 = new System.Windows.Forms.Panel();
             this.webBrowser1 = new GARLADOR.Controls.HtmlView();
             this.btnClose = new System.Windows.Forms.Button();
@@ -18,11 +18,11 @@ namespace BelmeRix.RxTransmit
             this.label15 = new System.Windows.Forms.Label();
             this.txtDiscount = new System.Windows.Forms.TextBox();
             this.label12 = new System.Windows.Forms.Label();
-            this.txtAccept4Pay_________ = new System.Windows.Forms.TextBox();
-            this.txtAccept3Pay_________ = new System.Windows.Forms.TextBox();
-            this.txtAccept2Pay_________ = new System.Windows.Forms.TextBox();
-            this.txtAccept1Pay_________ = new System.Windows.Forms.TextBox();
-            this.grpTotal_________ = new System.Windows.Forms.GroupBox();
+            this.txtAccept4Pay = new System.Windows.Forms.TextBox();
+            this.txtAccept3Pay = new System.Windows.Forms.TextBox();
+            this.txtAccept2Pay = new System.Windows.Forms.TextBox();
+            this.txtAccept1Pay = new System.Windows.Forms.TextBox();
+            this.grpTotal = new System.Windows.Forms.GroupBox();
             this.label6 = new System.Windows.Forms.Label();
             this.label9 = new System.Windows.Forms.Label();
             this.txtBTotal = new System.Windows.Forms.TextBox();
@@ -40,15 +40,15 @@ namespace BelmeRix.RxTransmit
             this.txtTFee = new System.Windows.Forms.TextBox();
             this.txtTMarkup = new System.Windows.Forms.TextBox();
             this.txtTCost = new System.Windows.Forms.TextBox();
-            this.btnAccept4____________ = new System.Windows.Forms.Button();
-            this.btnAccept3_____________ = new System.Windows.Forms.Button();
-            this.btnAccept2__________ = new System.Windows.Forms.Button();
-            this.btnAccept1_________ = new System.Windows.Forms.Button();
+            this.btnAccept4 = new System.Windows.Forms.Button();
+            this.btnAccept3 = new System.Windows.Forms.Button();
+            this.btnAccept2 = new System.Windows.Forms.Button();
+            this.btnAccept1 = new System.Windows.Forms.Button();
             this.grpPlan4 = new System.Windows.Forms.GroupBox();
             this.lblClaimID4 = new System.Windows.Forms.Label();
             this.lblInsurancePlanID4 = new System.Windows.Forms.Label();
-            this.btnPlan4______________ = new System.Windows.Forms.Button();
-            this.btnResponse5______________ = new System.Windows.Forms.Button();
+            this.btnPlan4 = new System.Windows.Forms.Button();
+            this.btnResponse5 = new System.Windows.Forms.Button();
             this.label13 = new System.Windows.Forms.Label();
             this.label14 = new System.Windows.Forms.Label();
             this.txtRTotal4 = new System.Windows.Forms.TextBox();
@@ -69,8 +69,8 @@ namespace BelmeRix.RxTransmit
             this.grpPlan3 = new System.Windows.Forms.GroupBox();
             this.lblClaimID3 = new System.Windows.Forms.Label();
             this.lblInsurancePlanID3 = new System.Windows.Forms.Label();
-            this.btnPlan3______________ = new System.Windows.Forms.Button();
-            this.btnResponse4______________ = new System.Windows.Forms.Button();
+            this.btnPlan3 = new System.Windows.Forms.Button();
+            this.btnResponse4 = new System.Windows.Forms.Button();
             this.label10 = new System.Windows.Forms.Label();
             this.label11 = new System.Windows.Forms.Label();
             this.txtRTotal3 = new System.Windows.Forms.TextBox();
@@ -91,8 +91,8 @@ namespace BelmeRix.RxTransmit
             this.grpPlan2 = new System.Windows.Forms.GroupBox();
             this.lblClaimID2 = new System.Windows.Forms.Label();
             this.lblInsurancePlanID2 = new System.Windows.Forms.Label();
-            this.btnPlan2______________ = new System.Windows.Forms.Button();
-            this.btnResponse2______________ = new System.Windows.Forms.Button();
+            this.btnPlan2 = new System.Windows.Forms.Button();
+            this.btnResponse2 = new System.Windows.Forms.Button();
             this.label7 = new System.Windows.Forms.Label();
             this.label8 = new System.Windows.Forms.Label();
             this.txtRTotal2 = new System.Windows.Forms.TextBox();
@@ -121,8 +121,8 @@ namespace BelmeRix.RxTransmit
             this.grpPlan1 = new System.Windows.Forms.GroupBox();
             this.lblClaimID1 = new System.Windows.Forms.Label();
             this.lblInsurancePlanID1 = new System.Windows.Forms.Label();
-            this.btnPlan1______________ = new System.Windows.Forms.Button();
-            this.btnResponse1______________ = new System.Windows.Forms.Button();
+            this.btnPlan1 = new System.Windows.Forms.Button();
+            this.btnResponse1 = new System.Windows.Forms.Button();
             this.label5 = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
             this.txtRTotal1 = new System.Windows.Forms.TextBox();
@@ -140,35 +140,35 @@ namespace BelmeRix.RxTransmit
             this.txtSFee1 = new System.Windows.Forms.TextBox();
             this.txtSMarkup1 = new System.Windows.Forms.TextBox();
             this.txtSCost1 = new System.Windows.Forms.TextBox();
-            this.panel1__________________.SuspendLayout();
+            this.panel1.SuspendLayout();
             this.panel2.SuspendLayout();
             this.panel3.SuspendLayout();
-            this.grpTotal_________.SuspendLayout();
+            this.grpTotal.SuspendLayout();
             this.grpPlan4.SuspendLayout();
             this.grpPlan3.SuspendLayout();
             this.grpPlan2.SuspendLayout();
             this.grpPlan1.SuspendLayout();
             this.SuspendLayout();
             // 
-            // panel1__________________
+            // panel1
             // 
-            this.panel1__________________.BackColor = System.Drawing.Color.ForestGreen;
-            this.panel1__________________.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.panel1__________________.Controls.Add(this.label30___________________);
-            this.panel1__________________.Location = new System.Drawing.Point(3, 0);
-            this.panel1__________________.Name = "panel1__________________";
-            this.panel1__________________.Size = new System.Drawing.Size(1103, 28);
-            this.panel1__________________.TabIndex = 0;
+            this.panel1.BackColor = System.Drawing.Color.ForestGreen;
+            this.panel1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.panel1.Controls.Add(this.label30);
+            this.panel1.Location = new System.Drawing.Point(3, 0);
+            this.panel1.Name = "panel1";
+            this.panel1.Size = new System.Drawing.Size(1103, 28);
+            this.panel1.TabIndex = 0;
             // 
-            // label30___________________
+            // label30
             // 
-            this.label30___________________.AutoSize = true;
-            this.label30___________________.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label30___________________.Location = new System.Drawing.Point(304, 3);
-            this.label30___________________.Name = "label30___________________";
-            this.label30___________________.Size = new System.Drawing.Size(293, 20);
-            this.label30___________________.TabIndex = 767564975;
-            this.label30___________________.Text = "Accepted With Rx Price Adjustment";
+            this.label30.AutoSize = true;
+            this.label30.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label30.Location = new System.Drawing.Point(304, 3);
+            this.label30.Name = "label30";
+            this.label30.Size = new System.Drawing.Size(293, 20);
+            this.label30.TabIndex = 767564975;
+            this.label30.Text = "Accepted With Rx Price Adjustment";
             // 
             // panel2
             // 
@@ -263,15 +263,15 @@ namespace BelmeRix.RxTransmit
             this.panel3.Controls.Add(this.label15);
             this.panel3.Controls.Add(this.txtDiscount);
             this.panel3.Controls.Add(this.label12);
-            this.panel3.Controls.Add(this.txtAccept4Pay_________);
-            this.panel3.Controls.Add(this.txtAccept3Pay_________);
-            this.panel3.Controls.Add(this.txtAccept2Pay_________);
-            this.panel3.Controls.Add(this.txtAccept1Pay_________);
-            this.panel3.Controls.Add(this.grpTotal_________);
-            this.panel3.Controls.Add(this.btnAccept4____________);
-            this.panel3.Controls.Add(this.btnAccept3_____________);
-            this.panel3.Controls.Add(this.btnAccept2__________);
-            this.panel3.Controls.Add(this.btnAccept1_________);
+            this.panel3.Controls.Add(this.txtAccept4Pay);
+            this.panel3.Controls.Add(this.txtAccept3Pay);
+            this.panel3.Controls.Add(this.txtAccept2Pay);
+            this.panel3.Controls.Add(this.txtAccept1Pay);
+            this.panel3.Controls.Add(this.grpTotal);
+            this.panel3.Controls.Add(this.btnAccept4);
+            this.panel3.Controls.Add(this.btnAccept3);
+            this.panel3.Controls.Add(this.btnAccept2);
+            this.panel3.Controls.Add(this.btnAccept1);
             this.panel3.Controls.Add(this.grpPlan4);
             this.panel3.Controls.Add(this.grpPlan3);
             this.panel3.Controls.Add(this.grpPlan2);
@@ -347,80 +347,80 @@ namespace BelmeRix.RxTransmit
             this.label12.TabIndex = 767565008;
             this.label12.Text = "Customer Pay";
             // 
-            // txtAccept4Pay_________
+            // txtAccept4Pay
             // 
-            this.txtAccept4Pay_________.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtAccept4Pay_________.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
-            this.txtAccept4Pay_________.Location = new System.Drawing.Point(359, 526);
-            this.txtAccept4Pay_________.Name = "txtAccept4Pay_________";
-            this.txtAccept4Pay_________.ReadOnly = true;
-            this.txtAccept4Pay_________.Size = new System.Drawing.Size(58, 24);
-            this.txtAccept4Pay_________.TabIndex = 767565007;
-            this.txtAccept4Pay_________.Text = "0.00";
-            this.txtAccept4Pay_________.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtAccept4Pay.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtAccept4Pay.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
+            this.txtAccept4Pay.Location = new System.Drawing.Point(359, 526);
+            this.txtAccept4Pay.Name = "txtAccept4Pay";
+            this.txtAccept4Pay.ReadOnly = true;
+            this.txtAccept4Pay.Size = new System.Drawing.Size(58, 24);
+            this.txtAccept4Pay.TabIndex = 767565007;
+            this.txtAccept4Pay.Text = "0.00";
+            this.txtAccept4Pay.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
-            // txtAccept3Pay_________
+            // txtAccept3Pay
             // 
-            this.txtAccept3Pay_________.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtAccept3Pay_________.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
-            this.txtAccept3Pay_________.Location = new System.Drawing.Point(359, 501);
-            this.txtAccept3Pay_________.Name = "txtAccept3Pay_________";
-            this.txtAccept3Pay_________.ReadOnly = true;
-            this.txtAccept3Pay_________.Size = new System.Drawing.Size(58, 24);
-            this.txtAccept3Pay_________.TabIndex = 767565006;
-            this.txtAccept3Pay_________.Text = "0.00";
-            this.txtAccept3Pay_________.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtAccept3Pay.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtAccept3Pay.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
+            this.txtAccept3Pay.Location = new System.Drawing.Point(359, 501);
+            this.txtAccept3Pay.Name = "txtAccept3Pay";
+            this.txtAccept3Pay.ReadOnly = true;
+            this.txtAccept3Pay.Size = new System.Drawing.Size(58, 24);
+            this.txtAccept3Pay.TabIndex = 767565006;
+            this.txtAccept3Pay.Text = "0.00";
+            this.txtAccept3Pay.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
-            // txtAccept2Pay_________
+            // txtAccept2Pay
             // 
-            this.txtAccept2Pay_________.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtAccept2Pay_________.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
-            this.txtAccept2Pay_________.Location = new System.Drawing.Point(359, 476);
-            this.txtAccept2Pay_________.Name = "txtAccept2Pay_________";
-            this.txtAccept2Pay_________.ReadOnly = true;
-            this.txtAccept2Pay_________.Size = new System.Drawing.Size(58, 24);
-            this.txtAccept2Pay_________.TabIndex = 767565005;
-            this.txtAccept2Pay_________.Text = "0.00";
-            this.txtAccept2Pay_________.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtAccept2Pay.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtAccept2Pay.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
+            this.txtAccept2Pay.Location = new System.Drawing.Point(359, 476);
+            this.txtAccept2Pay.Name = "txtAccept2Pay";
+            this.txtAccept2Pay.ReadOnly = true;
+            this.txtAccept2Pay.Size = new System.Drawing.Size(58, 24);
+            this.txtAccept2Pay.TabIndex = 767565005;
+            this.txtAccept2Pay.Text = "0.00";
+            this.txtAccept2Pay.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
-            // txtAccept1Pay_________
+            // txtAccept1Pay
             // 
-            this.txtAccept1Pay_________.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtAccept1Pay_________.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
-            this.txtAccept1Pay_________.Location = new System.Drawing.Point(359, 451);
-            this.txtAccept1Pay_________.Name = "txtAccept1Pay_________";
-            this.txtAccept1Pay_________.ReadOnly = true;
-            this.txtAccept1Pay_________.Size = new System.Drawing.Size(58, 24);
-            this.txtAccept1Pay_________.TabIndex = 767565004;
-            this.txtAccept1Pay_________.Text = "0.00";
-            this.txtAccept1Pay_________.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtAccept1Pay.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtAccept1Pay.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
+            this.txtAccept1Pay.Location = new System.Drawing.Point(359, 451);
+            this.txtAccept1Pay.Name = "txtAccept1Pay";
+            this.txtAccept1Pay.ReadOnly = true;
+            this.txtAccept1Pay.Size = new System.Drawing.Size(58, 24);
+            this.txtAccept1Pay.TabIndex = 767565004;
+            this.txtAccept1Pay.Text = "0.00";
+            this.txtAccept1Pay.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
-            // grpTotal_________
+            // grpTotal
             // 
-            this.grpTotal_________.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.grpTotal_________.Controls.Add(this.label6);
-            this.grpTotal_________.Controls.Add(this.label9);
-            this.grpTotal_________.Controls.Add(this.txtBTotal);
-            this.grpTotal_________.Controls.Add(this.txtBMixture);
-            this.grpTotal_________.Controls.Add(this.txtBSSFee);
-            this.grpTotal_________.Controls.Add(this.txtBFee);
-            this.grpTotal_________.Controls.Add(this.txtBMarkup);
-            this.grpTotal_________.Controls.Add(this.txtBCost);
-            this.grpTotal_________.Controls.Add(this.txtBBilled);
-            this.grpTotal_________.Controls.Add(this.txtTBilled);
-            this.grpTotal_________.Controls.Add(this.txtTDeduct);
-            this.grpTotal_________.Controls.Add(this.txtTTotal);
-            this.grpTotal_________.Controls.Add(this.txtTMixture);
-            this.grpTotal_________.Controls.Add(this.txtTSSFee);
-            this.grpTotal_________.Controls.Add(this.txtTFee);
-            this.grpTotal_________.Controls.Add(this.txtTMarkup);
-            this.grpTotal_________.Controls.Add(this.txtTCost);
-            this.grpTotal_________.Location = new System.Drawing.Point(6, 384);
-            this.grpTotal_________.Name = "grpTotal_________";
-            this.grpTotal_________.Size = new System.Drawing.Size(616, 65);
-            this.grpTotal_________.TabIndex = 767565003;
-            this.grpTotal_________.TabStop = false;
-            this.grpTotal_________.Text = "Combined Response";
+            this.grpTotal.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.grpTotal.Controls.Add(this.label6);
+            this.grpTotal.Controls.Add(this.label9);
+            this.grpTotal.Controls.Add(this.txtBTotal);
+            this.grpTotal.Controls.Add(this.txtBMixture);
+            this.grpTotal.Controls.Add(this.txtBSSFee);
+            this.grpTotal.Controls.Add(this.txtBFee);
+            this.grpTotal.Controls.Add(this.txtBMarkup);
+            this.grpTotal.Controls.Add(this.txtBCost);
+            this.grpTotal.Controls.Add(this.txtBBilled);
+            this.grpTotal.Controls.Add(this.txtTBilled);
+            this.grpTotal.Controls.Add(this.txtTDeduct);
+            this.grpTotal.Controls.Add(this.txtTTotal);
+            this.grpTotal.Controls.Add(this.txtTMixture);
+            this.grpTotal.Controls.Add(this.txtTSSFee);
+            this.grpTotal.Controls.Add(this.txtTFee);
+            this.grpTotal.Controls.Add(this.txtTMarkup);
+            this.grpTotal.Controls.Add(this.txtTCost);
+            this.grpTotal.Location = new System.Drawing.Point(6, 384);
+            this.grpTotal.Name = "grpTotal";
+            this.grpTotal.Size = new System.Drawing.Size(616, 65);
+            this.grpTotal.TabIndex = 767565003;
+            this.grpTotal.TabStop = false;
+            this.grpTotal.Text = "Combined Response";
             // 
             // label6
             // 
@@ -627,77 +627,77 @@ namespace BelmeRix.RxTransmit
             this.txtTCost.Text = "0.00";
             this.txtTCost.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
-            // btnAccept4____________
+            // btnAccept4
             // 
-            this.btnAccept4____________.BackColor = System.Drawing.Color.PeachPuff;
-            this.btnAccept4____________.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnAccept4____________.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-            this.btnAccept4____________.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnAccept4____________.ForeColor = System.Drawing.Color.Maroon;
-            this.btnAccept4____________.Location = new System.Drawing.Point(4, 526);
-            this.btnAccept4____________.Name = "btnAccept4____________";
-            this.btnAccept4____________.Size = new System.Drawing.Size(354, 24);
-            this.btnAccept4____________.TabIndex = 767565002;
-            this.btnAccept4____________.Text = "[F5] Charge Total Difference + Deductables\r\n";
-            this.btnAccept4____________.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.btnAccept4____________.UseVisualStyleBackColor = false;
-            this.btnAccept4____________.Click += new System.EventHandler(this.btnAccept4_____________Click);
+            this.btnAccept4.BackColor = System.Drawing.Color.PeachPuff;
+            this.btnAccept4.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnAccept4.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.btnAccept4.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnAccept4.ForeColor = System.Drawing.Color.Maroon;
+            this.btnAccept4.Location = new System.Drawing.Point(4, 526);
+            this.btnAccept4.Name = "btnAccept4";
+            this.btnAccept4.Size = new System.Drawing.Size(354, 24);
+            this.btnAccept4.TabIndex = 767565002;
+            this.btnAccept4.Text = "[F5] Charge Total Difference + Deductables\r\n";
+            this.btnAccept4.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btnAccept4.UseVisualStyleBackColor = false;
+            this.btnAccept4.Click += new System.EventHandler(this.btnAccept4_Click);
             // 
-            // btnAccept3_____________
+            // btnAccept3
             // 
-            this.btnAccept3_____________.BackColor = System.Drawing.Color.PeachPuff;
-            this.btnAccept3_____________.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnAccept3_____________.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-            this.btnAccept3_____________.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnAccept3_____________.ForeColor = System.Drawing.Color.Maroon;
-            this.btnAccept3_____________.Location = new System.Drawing.Point(4, 501);
-            this.btnAccept3_____________.Name = "btnAccept3_____________";
-            this.btnAccept3_____________.Size = new System.Drawing.Size(354, 24);
-            this.btnAccept3_____________.TabIndex = 767565001;
-            this.btnAccept3_____________.Text = "[F4] Charge Fee Difference + Deductables";
-            this.btnAccept3_____________.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.btnAccept3_____________.UseVisualStyleBackColor = false;
-            this.btnAccept3_____________.Click += new System.EventHandler(this.btnAccept3______________Click);
+            this.btnAccept3.BackColor = System.Drawing.Color.PeachPuff;
+            this.btnAccept3.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnAccept3.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.btnAccept3.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnAccept3.ForeColor = System.Drawing.Color.Maroon;
+            this.btnAccept3.Location = new System.Drawing.Point(4, 501);
+            this.btnAccept3.Name = "btnAccept3";
+            this.btnAccept3.Size = new System.Drawing.Size(354, 24);
+            this.btnAccept3.TabIndex = 767565001;
+            this.btnAccept3.Text = "[F4] Charge Fee Difference + Deductables";
+            this.btnAccept3.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btnAccept3.UseVisualStyleBackColor = false;
+            this.btnAccept3.Click += new System.EventHandler(this.btnAccept3_Click);
             // 
-            // btnAccept2__________
+            // btnAccept2
             // 
-            this.btnAccept2__________.BackColor = System.Drawing.Color.PeachPuff;
-            this.btnAccept2__________.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnAccept2__________.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-            this.btnAccept2__________.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnAccept2__________.ForeColor = System.Drawing.Color.Maroon;
-            this.btnAccept2__________.Location = new System.Drawing.Point(4, 476);
-            this.btnAccept2__________.Name = "btnAccept2__________";
-            this.btnAccept2__________.Size = new System.Drawing.Size(354, 24);
-            this.btnAccept2__________.TabIndex = 767565000;
-            this.btnAccept2__________.Text = "[F3] Charge Cost && Markup Diff, + Deductables";
-            this.btnAccept2__________.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.btnAccept2__________.UseVisualStyleBackColor = false;
-            this.btnAccept2__________.Click += new System.EventHandler(this.btnAccept2___________Click);
+            this.btnAccept2.BackColor = System.Drawing.Color.PeachPuff;
+            this.btnAccept2.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnAccept2.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.btnAccept2.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnAccept2.ForeColor = System.Drawing.Color.Maroon;
+            this.btnAccept2.Location = new System.Drawing.Point(4, 476);
+            this.btnAccept2.Name = "btnAccept2";
+            this.btnAccept2.Size = new System.Drawing.Size(354, 24);
+            this.btnAccept2.TabIndex = 767565000;
+            this.btnAccept2.Text = "[F3] Charge Cost && Markup Diff, + Deductables";
+            this.btnAccept2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btnAccept2.UseVisualStyleBackColor = false;
+            this.btnAccept2.Click += new System.EventHandler(this.btnAccept2_Click);
             // 
-            // btnAccept1_________
+            // btnAccept1
             // 
-            this.btnAccept1_________.BackColor = System.Drawing.Color.PeachPuff;
-            this.btnAccept1_________.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnAccept1_________.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-            this.btnAccept1_________.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnAccept1_________.ForeColor = System.Drawing.Color.Maroon;
-            this.btnAccept1_________.Location = new System.Drawing.Point(4, 451);
-            this.btnAccept1_________.Name = "btnAccept1_________";
-            this.btnAccept1_________.Size = new System.Drawing.Size(354, 24);
-            this.btnAccept1_________.TabIndex = 767564999;
-            this.btnAccept1_________.Text = "[F2] Charge Deductable only";
-            this.btnAccept1_________.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.btnAccept1_________.UseVisualStyleBackColor = false;
-            this.btnAccept1_________.Click += new System.EventHandler(this.btnAccept1__________Click);
+            this.btnAccept1.BackColor = System.Drawing.Color.PeachPuff;
+            this.btnAccept1.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnAccept1.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.btnAccept1.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnAccept1.ForeColor = System.Drawing.Color.Maroon;
+            this.btnAccept1.Location = new System.Drawing.Point(4, 451);
+            this.btnAccept1.Name = "btnAccept1";
+            this.btnAccept1.Size = new System.Drawing.Size(354, 24);
+            this.btnAccept1.TabIndex = 767564999;
+            this.btnAccept1.Text = "[F2] Charge Deductable only";
+            this.btnAccept1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btnAccept1.UseVisualStyleBackColor = false;
+            this.btnAccept1.Click += new System.EventHandler(this.btnAccept1_Click);
             // 
             // grpPlan4
             // 
             this.grpPlan4.BackColor = System.Drawing.Color.LightGray;
             this.grpPlan4.Controls.Add(this.lblClaimID4);
             this.grpPlan4.Controls.Add(this.lblInsurancePlanID4);
-            this.grpPlan4.Controls.Add(this.btnPlan4______________);
-            this.grpPlan4.Controls.Add(this.btnResponse5______________);
+            this.grpPlan4.Controls.Add(this.btnPlan4);
+            this.grpPlan4.Controls.Add(this.btnResponse5);
             this.grpPlan4.Controls.Add(this.label13);
             this.grpPlan4.Controls.Add(this.label14);
             this.grpPlan4.Controls.Add(this.txtRTotal4);
@@ -748,35 +748,35 @@ namespace BelmeRix.RxTransmit
             this.lblInsurancePlanID4.Text = "InsurancePlanID4";
             this.lblInsurancePlanID4.Visible = false;
             // 
-            // btnPlan4______________
+            // btnPlan4
             // 
-            this.btnPlan4______________.BackColor = System.Drawing.SystemColors.ActiveBorder;
-            this.btnPlan4______________.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnPlan4______________.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-            this.btnPlan4______________.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnPlan4______________.ForeColor = System.Drawing.Color.Crimson;
-            this.btnPlan4______________.Location = new System.Drawing.Point(207, 58);
-            this.btnPlan4______________.Name = "btnPlan4______________";
-            this.btnPlan4______________.Size = new System.Drawing.Size(305, 25);
-            this.btnPlan4______________.TabIndex = 767564992;
-            this.btnPlan4______________.Text = "Plan";
-            this.btnPlan4______________.UseVisualStyleBackColor = false;
-            this.btnPlan4______________.Click += new System.EventHandler(this.btnPlan4_Click);
+            this.btnPlan4.BackColor = System.Drawing.SystemColors.ActiveBorder;
+            this.btnPlan4.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnPlan4.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.btnPlan4.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnPlan4.ForeColor = System.Drawing.Color.Crimson;
+            this.btnPlan4.Location = new System.Drawing.Point(207, 58);
+            this.btnPlan4.Name = "btnPlan4";
+            this.btnPlan4.Size = new System.Drawing.Size(305, 25);
+            this.btnPlan4.TabIndex = 767564992;
+            this.btnPlan4.Text = "Plan";
+            this.btnPlan4.UseVisualStyleBackColor = false;
+            this.btnPlan4.Click += new System.EventHandler(this.btnPlan4_Click);
             // 
-            // btnResponse5______________
+            // btnResponse5
             // 
-            this.btnResponse5______________.BackColor = System.Drawing.Color.Silver;
-            this.btnResponse5______________.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnResponse5______________.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-            this.btnResponse5______________.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnResponse5______________.ForeColor = System.Drawing.Color.DarkSlateGray;
-            this.btnResponse5______________.Location = new System.Drawing.Point(518, 58);
-            this.btnResponse5______________.Name = "btnResponse5______________";
-            this.btnResponse5______________.Size = new System.Drawing.Size(90, 25);
-            this.btnResponse5______________.TabIndex = 767564991;
-            this.btnResponse5______________.Text = "Response";
-            this.btnResponse5______________.UseVisualStyleBackColor = false;
-            this.btnResponse5______________.Click += new System.EventHandler(this.btnResponse5_Click);
+            this.btnResponse5.BackColor = System.Drawing.Color.Silver;
+            this.btnResponse5.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnResponse5.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.btnResponse5.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnResponse5.ForeColor = System.Drawing.Color.DarkSlateGray;
+            this.btnResponse5.Location = new System.Drawing.Point(518, 58);
+            this.btnResponse5.Name = "btnResponse5";
+            this.btnResponse5.Size = new System.Drawing.Size(90, 25);
+            this.btnResponse5.TabIndex = 767564991;
+            this.btnResponse5.Text = "Response";
+            this.btnResponse5.UseVisualStyleBackColor = false;
+            this.btnResponse5.Click += new System.EventHandler(this.btnResponse5_Click);
             // 
             // label13
             // 
@@ -988,8 +988,8 @@ namespace BelmeRix.RxTransmit
             this.grpPlan3.BackColor = System.Drawing.Color.LightGray;
             this.grpPlan3.Controls.Add(this.lblClaimID3);
             this.grpPlan3.Controls.Add(this.lblInsurancePlanID3);
-            this.grpPlan3.Controls.Add(this.btnPlan3______________);
-            this.grpPlan3.Controls.Add(this.btnResponse4______________);
+            this.grpPlan3.Controls.Add(this.btnPlan3);
+            this.grpPlan3.Controls.Add(this.btnResponse4);
             this.grpPlan3.Controls.Add(this.label10);
             this.grpPlan3.Controls.Add(this.label11);
             this.grpPlan3.Controls.Add(this.txtRTotal3);
@@ -1040,35 +1040,35 @@ namespace BelmeRix.RxTransmit
             this.lblInsurancePlanID3.Text = "InsurancePlanID3";
             this.lblInsurancePlanID3.Visible = false;
             // 
-            // btnPlan3______________
+            // btnPlan3
             // 
-            this.btnPlan3______________.BackColor = System.Drawing.SystemColors.ActiveBorder;
-            this.btnPlan3______________.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnPlan3______________.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-            this.btnPlan3______________.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnPlan3______________.ForeColor = System.Drawing.Color.Crimson;
-            this.btnPlan3______________.Location = new System.Drawing.Point(207, 58);
-            this.btnPlan3______________.Name = "btnPlan3______________";
-            this.btnPlan3______________.Size = new System.Drawing.Size(305, 25);
-            this.btnPlan3______________.TabIndex = 767564992;
-            this.btnPlan3______________.Text = "Plan";
-            this.btnPlan3______________.UseVisualStyleBackColor = false;
-            this.btnPlan3______________.Click += new System.EventHandler(this.btnPlan3_Click);
+            this.btnPlan3.BackColor = System.Drawing.SystemColors.ActiveBorder;
+            this.btnPlan3.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnPlan3.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.btnPlan3.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnPlan3.ForeColor = System.Drawing.Color.Crimson;
+            this.btnPlan3.Location = new System.Drawing.Point(207, 58);
+            this.btnPlan3.Name = "btnPlan3";
+            this.btnPlan3.Size = new System.Drawing.Size(305, 25);
+            this.btnPlan3.TabIndex = 767564992;
+            this.btnPlan3.Text = "Plan";
+            this.btnPlan3.UseVisualStyleBackColor = false;
+            this.btnPlan3.Click += new System.EventHandler(this.btnPlan3_Click);
             // 
-            // btnResponse4______________
+            // btnResponse4
             // 
-            this.btnResponse4______________.BackColor = System.Drawing.Color.Silver;
-            this.btnResponse4______________.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnResponse4______________.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-            this.btnResponse4______________.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnResponse4______________.ForeColor = System.Drawing.Color.DarkSlateGray;
-            this.btnResponse4______________.Location = new System.Drawing.Point(518, 58);
-            this.btnResponse4______________.Name = "btnResponse4______________";
-            this.btnResponse4______________.Size = new System.Drawing.Size(90, 25);
-            this.btnResponse4______________.TabIndex = 767564991;
-            this.btnResponse4______________.Text = "Response";
-            this.btnResponse4______________.UseVisualStyleBackColor = false;
-            this.btnResponse4______________.Click += new System.EventHandler(this.btnResponse4_Click);
+            this.btnResponse4.BackColor = System.Drawing.Color.Silver;
+            this.btnResponse4.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnResponse4.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.btnResponse4.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnResponse4.ForeColor = System.Drawing.Color.DarkSlateGray;
+            this.btnResponse4.Location = new System.Drawing.Point(518, 58);
+            this.btnResponse4.Name = "btnResponse4";
+            this.btnResponse4.Size = new System.Drawing.Size(90, 25);
+            this.btnResponse4.TabIndex = 767564991;
+            this.btnResponse4.Text = "Response";
+            this.btnResponse4.UseVisualStyleBackColor = false;
+            this.btnResponse4.Click += new System.EventHandler(this.btnResponse4_Click);
             // 
             // label10
             // 
@@ -1280,8 +1280,8 @@ namespace BelmeRix.RxTransmit
             this.grpPlan2.BackColor = System.Drawing.Color.LightGray;
             this.grpPlan2.Controls.Add(this.lblClaimID2);
             this.grpPlan2.Controls.Add(this.lblInsurancePlanID2);
-            this.grpPlan2.Controls.Add(this.btnPlan2______________);
-            this.grpPlan2.Controls.Add(this.btnResponse2______________);
+            this.grpPlan2.Controls.Add(this.btnPlan2);
+            this.grpPlan2.Controls.Add(this.btnResponse2);
             this.grpPlan2.Controls.Add(this.label7);
             this.grpPlan2.Controls.Add(this.label8);
             this.grpPlan2.Controls.Add(this.txtRTotal2);
@@ -1332,35 +1332,35 @@ namespace BelmeRix.RxTransmit
             this.lblInsurancePlanID2.Text = "InsurancePlanID2";
             this.lblInsurancePlanID2.Visible = false;
             // 
-            // btnPlan2______________
+            // btnPlan2
             // 
-            this.btnPlan2______________.BackColor = System.Drawing.SystemColors.ActiveBorder;
-            this.btnPlan2______________.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnPlan2______________.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-            this.btnPlan2______________.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnPlan2______________.ForeColor = System.Drawing.Color.Crimson;
-            this.btnPlan2______________.Location = new System.Drawing.Point(207, 58);
-            this.btnPlan2______________.Name = "btnPlan2______________";
-            this.btnPlan2______________.Size = new System.Drawing.Size(305, 25);
-            this.btnPlan2______________.TabIndex = 767564992;
-            this.btnPlan2______________.Text = "Plan";
-            this.btnPlan2______________.UseVisualStyleBackColor = false;
-            this.btnPlan2______________.Click += new System.EventHandler(this.btnPlan2_Click);
+            this.btnPlan2.BackColor = System.Drawing.SystemColors.ActiveBorder;
+            this.btnPlan2.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnPlan2.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.btnPlan2.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnPlan2.ForeColor = System.Drawing.Color.Crimson;
+            this.btnPlan2.Location = new System.Drawing.Point(207, 58);
+            this.btnPlan2.Name = "btnPlan2";
+            this.btnPlan2.Size = new System.Drawing.Size(305, 25);
+            this.btnPlan2.TabIndex = 767564992;
+            this.btnPlan2.Text = "Plan";
+            this.btnPlan2.UseVisualStyleBackColor = false;
+            this.btnPlan2.Click += new System.EventHandler(this.btnPlan2_Click);
             // 
-            // btnResponse2______________
+            // btnResponse2
             // 
-            this.btnResponse2______________.BackColor = System.Drawing.Color.Silver;
-            this.btnResponse2______________.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnResponse2______________.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-            this.btnResponse2______________.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnResponse2______________.ForeColor = System.Drawing.Color.DarkSlateGray;
-            this.btnResponse2______________.Location = new System.Drawing.Point(518, 58);
-            this.btnResponse2______________.Name = "btnResponse2______________";
-            this.btnResponse2______________.Size = new System.Drawing.Size(90, 25);
-            this.btnResponse2______________.TabIndex = 767564991;
-            this.btnResponse2______________.Text = "Response";
-            this.btnResponse2______________.UseVisualStyleBackColor = false;
-            this.btnResponse2______________.Click += new System.EventHandler(this.btnResponse2_Click);
+            this.btnResponse2.BackColor = System.Drawing.Color.Silver;
+            this.btnResponse2.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnResponse2.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.btnResponse2.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnResponse2.ForeColor = System.Drawing.Color.DarkSlateGray;
+            this.btnResponse2.Location = new System.Drawing.Point(518, 58);
+            this.btnResponse2.Name = "btnResponse2";
+            this.btnResponse2.Size = new System.Drawing.Size(90, 25);
+            this.btnResponse2.TabIndex = 767564991;
+            this.btnResponse2.Text = "Response";
+            this.btnResponse2.UseVisualStyleBackColor = false;
+            this.btnResponse2.Click += new System.EventHandler(this.btnResponse2_Click);
             // 
             // label7
             // 
@@ -1668,8 +1668,8 @@ namespace BelmeRix.RxTransmit
             this.grpPlan1.BackColor = System.Drawing.Color.AntiqueWhite;
             this.grpPlan1.Controls.Add(this.lblClaimID1);
             this.grpPlan1.Controls.Add(this.lblInsurancePlanID1);
-            this.grpPlan1.Controls.Add(this.btnPlan1______________);
-            this.grpPlan1.Controls.Add(this.btnResponse1______________);
+            this.grpPlan1.Controls.Add(this.btnPlan1);
+            this.grpPlan1.Controls.Add(this.btnResponse1);
             this.grpPlan1.Controls.Add(this.label5);
             this.grpPlan1.Controls.Add(this.label4);
             this.grpPlan1.Controls.Add(this.txtRTotal1);
@@ -1720,35 +1720,35 @@ namespace BelmeRix.RxTransmit
             this.lblInsurancePlanID1.Text = "InsurancePlanID1";
             this.lblInsurancePlanID1.Visible = false;
             // 
-            // btnPlan1______________
+            // btnPlan1
             // 
-            this.btnPlan1______________.BackColor = System.Drawing.SystemColors.ActiveBorder;
-            this.btnPlan1______________.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnPlan1______________.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-            this.btnPlan1______________.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnPlan1______________.ForeColor = System.Drawing.Color.Crimson;
-            this.btnPlan1______________.Location = new System.Drawing.Point(207, 58);
-            this.btnPlan1______________.Name = "btnPlan1______________";
-            this.btnPlan1______________.Size = new System.Drawing.Size(305, 25);
-            this.btnPlan1______________.TabIndex = 767564992;
-            this.btnPlan1______________.Text = "Plan";
-            this.btnPlan1______________.UseVisualStyleBackColor = false;
-            this.btnPlan1______________.Click += new System.EventHandler(this.btnPlan1_Click);
+            this.btnPlan1.BackColor = System.Drawing.SystemColors.ActiveBorder;
+            this.btnPlan1.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnPlan1.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.btnPlan1.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnPlan1.ForeColor = System.Drawing.Color.Crimson;
+            this.btnPlan1.Location = new System.Drawing.Point(207, 58);
+            this.btnPlan1.Name = "btnPlan1";
+            this.btnPlan1.Size = new System.Drawing.Size(305, 25);
+            this.btnPlan1.TabIndex = 767564992;
+            this.btnPlan1.Text = "Plan";
+            this.btnPlan1.UseVisualStyleBackColor = false;
+            this.btnPlan1.Click += new System.EventHandler(this.btnPlan1_Click);
             // 
-            // btnResponse1______________
+            // btnResponse1
             // 
-            this.btnResponse1______________.BackColor = System.Drawing.Color.Silver;
-            this.btnResponse1______________.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnResponse1______________.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-            this.btnResponse1______________.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnResponse1______________.ForeColor = System.Drawing.Color.DarkSlateGray;
-            this.btnResponse1______________.Location = new System.Drawing.Point(518, 58);
-            this.btnResponse1______________.Name = "btnResponse1______________";
-            this.btnResponse1______________.Size = new System.Drawing.Size(90, 25);
-            this.btnResponse1______________.TabIndex = 767564991;
-            this.btnResponse1______________.Text = "Response";
-            this.btnResponse1______________.UseVisualStyleBackColor = false;
-            this.btnResponse1______________.Click += new System.EventHandler(this.btnResponse1_Click);
+            this.btnResponse1.BackColor = System.Drawing.Color.Silver;
+            this.btnResponse1.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnResponse1.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.btnResponse1.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnResponse1.ForeColor = System.Drawing.Color.DarkSlateGray;
+            this.btnResponse1.Location = new System.Drawing.Point(518, 58);
+            this.btnResponse1.Name = "btnResponse1";
+            this.btnResponse1.Size = new System.Drawing.Size(90, 25);
+            this.btnResponse1.TabIndex = 767564991;
+            this.btnResponse1.Text = "Response";
+            this.btnResponse1.UseVisualStyleBackColor = false;
+            this.btnResponse1.Click += new System.EventHandler(this.btnResponse1_Click);
             // 
             // label5
             // 
@@ -1968,18 +1968,18 @@ namespace BelmeRix.RxTransmit
             this.Controls.Add(this.btnTransmitSecondary);
             this.Controls.Add(this.btnClose);
             this.Controls.Add(this.panel2);
-            this.Controls.Add(this.panel1__________________);
+            this.Controls.Add(this.panel1);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "TransmitAccepted";
             this.Text = "Transmit Accepted";
             this.Load += new System.EventHandler(this.TransmitRejected_Load);
-            this.panel1__________________.ResumeLayout(false);
-            this.panel1__________________.PerformLayout();
+            this.panel1.ResumeLayout(false);
+            this.panel1.PerformLayout();
             this.panel2.ResumeLayout(false);
             this.panel3.ResumeLayout(false);
             this.panel3.PerformLayout();
-            this.grpTotal_________.ResumeLayout(false);
-            this.grpTotal_________.PerformLayout();
+            this.grpTotal.ResumeLayout(false);
+            this.grpTotal.PerformLayout();
             this.grpPlan4.ResumeLayout(false);
             this.grpPlan4.PerformLayout();
             this.grpPlan3.ResumeLayout(false);
@@ -1994,8 +1994,8 @@ namespace BelmeRix.RxTransmit
 
         #region Controls
 
-        private System.Windows.Forms.Panel panel1__________________;
-        public System.Windows.Forms.Label label30___________________;
+        private System.Windows.Forms.Panel panel1;
+        public System.Windows.Forms.Label label30;
         private System.Windows.Forms.Panel panel2;
         private GARLADOR.Controls.HtmlView webBrowser1;
         private System.Windows.Forms.Button btnClose;
@@ -2008,11 +2008,11 @@ namespace BelmeRix.RxTransmit
         private System.Windows.Forms.Label label15;
         private System.Windows.Forms.TextBox txtDiscount;
         private System.Windows.Forms.Label label12;
-        private System.Windows.Forms.TextBox txtAccept4Pay_________;
-        private System.Windows.Forms.TextBox txtAccept3Pay_________;
-        private System.Windows.Forms.TextBox txtAccept2Pay_________;
-        private System.Windows.Forms.TextBox txtAccept1Pay_________;
-        private System.Windows.Forms.GroupBox grpTotal_________;
+        private System.Windows.Forms.TextBox txtAccept4Pay;
+        private System.Windows.Forms.TextBox txtAccept3Pay;
+        private System.Windows.Forms.TextBox txtAccept2Pay;
+        private System.Windows.Forms.TextBox txtAccept1Pay;
+        private System.Windows.Forms.GroupBox grpTotal;
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.Label label9;
         private System.Windows.Forms.TextBox txtBTotal;
@@ -2030,15 +2030,15 @@ namespace BelmeRix.RxTransmit
         private System.Windows.Forms.TextBox txtTFee;
         private System.Windows.Forms.TextBox txtTMarkup;
         private System.Windows.Forms.TextBox txtTCost;
-        private System.Windows.Forms.Button btnAccept4____________;
-        private System.Windows.Forms.Button btnAccept3_____________;
-        private System.Windows.Forms.Button btnAccept2__________;
-        private System.Windows.Forms.Button btnAccept1_________;
+        private System.Windows.Forms.Button btnAccept4;
+        private System.Windows.Forms.Button btnAccept3;
+        private System.Windows.Forms.Button btnAccept2;
+        private System.Windows.Forms.Button btnAccept1;
         private System.Windows.Forms.GroupBox grpPlan4;
         private System.Windows.Forms.Label lblClaimID4;
         private System.Windows.Forms.Label lblInsurancePlanID4;
-        private System.Windows.Forms.Button btnPlan4______________;
-        private System.Windows.Forms.Button btnResponse5______________;
+        private System.Windows.Forms.Button btnPlan4;
+        private System.Windows.Forms.Button btnResponse5;
         private System.Windows.Forms.Label label13;
         private System.Windows.Forms.Label label14;
         private System.Windows.Forms.TextBox txtRTotal4;
@@ -2059,8 +2059,8 @@ namespace BelmeRix.RxTransmit
         private System.Windows.Forms.GroupBox grpPlan3;
         private System.Windows.Forms.Label lblClaimID3;
         private System.Windows.Forms.Label lblInsurancePlanID3;
-        private System.Windows.Forms.Button btnPlan3______________;
-        private System.Windows.Forms.Button btnResponse4______________;
+        private System.Windows.Forms.Button btnPlan3;
+        private System.Windows.Forms.Button btnResponse4;
         private System.Windows.Forms.Label label10;
         private System.Windows.Forms.Label label11;
         private System.Windows.Forms.TextBox txtRTotal3;
@@ -2081,8 +2081,8 @@ namespace BelmeRix.RxTransmit
         private System.Windows.Forms.GroupBox grpPlan2;
         private System.Windows.Forms.Label lblClaimID2;
         private System.Windows.Forms.Label lblInsurancePlanID2;
-        private System.Windows.Forms.Button btnPlan2______________;
-        private System.Windows.Forms.Button btnResponse2______________;
+        private System.Windows.Forms.Button btnPlan2;
+        private System.Windows.Forms.Button btnResponse2;
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.TextBox txtRTotal2;
@@ -2111,8 +2111,8 @@ namespace BelmeRix.RxTransmit
         private System.Windows.Forms.GroupBox grpPlan1;
         private System.Windows.Forms.Label lblClaimID1;
         private System.Windows.Forms.Label lblInsurancePlanID1;
-        private System.Windows.Forms.Button btnPlan1______________;
-        private System.Windows.Forms.Button btnResponse1______________;
+        private System.Windows.Forms.Button btnPlan1;
+        private System.Windows.Forms.Button btnResponse1;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.TextBox txtRTotal1;
