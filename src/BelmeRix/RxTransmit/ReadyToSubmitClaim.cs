@@ -104,23 +104,23 @@ namespace BelmeRix.RxTransmit
             this.cmdIntervention = new System.Windows.Forms.ComboBox();
             this.lblIntervention = new System.Windows.Forms.Label();
             this.panel5 = new System.Windows.Forms.Panel();
-            this.lblPersonCode________ = new System.Windows.Forms.Label();
-            this.lblCarrierID_______ = new System.Windows.Forms.Label();
-            this.lblGroup_________ = new System.Windows.Forms.Label();
-            this.lblCardID_________ = new System.Windows.Forms.Label();
-            this.lblProvider__________ = new System.Windows.Forms.Label();
-            this.lblBIN__________ = new System.Windows.Forms.Label();
-            this.lblPlan_____________ = new System.Windows.Forms.Label();
+            this.lblPersonCode = new System.Windows.Forms.Label();
+            this.lblCarrierID = new System.Windows.Forms.Label();
+            this.lblGroup = new System.Windows.Forms.Label();
+            this.lblCardID = new System.Windows.Forms.Label();
+            this.lblProvider = new System.Windows.Forms.Label();
+            this.lblBIN = new System.Windows.Forms.Label();
+            this.lblPlan = new System.Windows.Forms.Label();
             this.panel3 = new System.Windows.Forms.Panel();
-            this.lblPatient__________ = new System.Windows.Forms.Label();
-            this.lblDrug___________ = new System.Windows.Forms.Label();
-            this.lblPrescriber__________ = new System.Windows.Forms.Label();
+            this.lblPatient = new System.Windows.Forms.Label();
+            this.lblDrug = new System.Windows.Forms.Label();
+            this.lblPrescriber = new System.Windows.Forms.Label();
             this.btnSendToTransmitQ = new System.Windows.Forms.Button();
             this.btnTransmit = new System.Windows.Forms.Button();
             this.btnClose = new System.Windows.Forms.Button();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.label30___________________ = new System.Windows.Forms.Label();
-            this.lblRx__________ = new System.Windows.Forms.Label();
+            this.label30 = new System.Windows.Forms.Label();
+            this.lblRx = new System.Windows.Forms.Label();
             this.panel2.SuspendLayout();
             this.panel6.SuspendLayout();
             this.panel5.SuspendLayout();
@@ -357,94 +357,94 @@ namespace BelmeRix.RxTransmit
             // panel5
             // 
             this.panel5.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.panel5.Controls.Add(this.lblPersonCode________);
-            this.panel5.Controls.Add(this.lblCarrierID_______);
-            this.panel5.Controls.Add(this.lblGroup_________);
-            this.panel5.Controls.Add(this.lblCardID_________);
-            this.panel5.Controls.Add(this.lblProvider__________);
-            this.panel5.Controls.Add(this.lblBIN__________);
-            this.panel5.Controls.Add(this.lblPlan_____________);
+            this.panel5.Controls.Add(this.lblPersonCode);
+            this.panel5.Controls.Add(this.lblCarrierID);
+            this.panel5.Controls.Add(this.lblGroup);
+            this.panel5.Controls.Add(this.lblCardID);
+            this.panel5.Controls.Add(this.lblProvider);
+            this.panel5.Controls.Add(this.lblBIN);
+            this.panel5.Controls.Add(this.lblPlan);
             this.panel5.Location = new System.Drawing.Point(582, -1);
             this.panel5.Name = "panel5";
             this.panel5.Size = new System.Drawing.Size(520, 113);
             this.panel5.TabIndex = 22;
             // 
-            // lblPersonCode________
+            // lblPersonCode
             // 
-            this.lblPersonCode________.AutoSize = true;
-            this.lblPersonCode________.Font = new System.Drawing.Font("Calibri", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblPersonCode________.ForeColor = System.Drawing.Color.DarkSlateBlue;
-            this.lblPersonCode________.Location = new System.Drawing.Point(251, 88);
-            this.lblPersonCode________.Name = "lblPersonCode________";
-            this.lblPersonCode________.Size = new System.Drawing.Size(89, 17);
-            this.lblPersonCode________.TabIndex = 26;
-            this.lblPersonCode________.Text = "Person Code#";
+            this.lblPersonCode.AutoSize = true;
+            this.lblPersonCode.Font = new System.Drawing.Font("Calibri", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblPersonCode.ForeColor = System.Drawing.Color.DarkSlateBlue;
+            this.lblPersonCode.Location = new System.Drawing.Point(251, 88);
+            this.lblPersonCode.Name = "lblPersonCode";
+            this.lblPersonCode.Size = new System.Drawing.Size(89, 17);
+            this.lblPersonCode.TabIndex = 26;
+            this.lblPersonCode.Text = "Person Code#";
             // 
-            // lblCarrierID_______
+            // lblCarrierID
             // 
-            this.lblCarrierID_______.AutoSize = true;
-            this.lblCarrierID_______.Font = new System.Drawing.Font("Calibri", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblCarrierID_______.ForeColor = System.Drawing.Color.DarkSlateBlue;
-            this.lblCarrierID_______.Location = new System.Drawing.Point(13, 88);
-            this.lblCarrierID_______.Name = "lblCarrierID_______";
-            this.lblCarrierID_______.Size = new System.Drawing.Size(67, 17);
-            this.lblCarrierID_______.TabIndex = 25;
-            this.lblCarrierID_______.Text = "CarrierID#";
+            this.lblCarrierID.AutoSize = true;
+            this.lblCarrierID.Font = new System.Drawing.Font("Calibri", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblCarrierID.ForeColor = System.Drawing.Color.DarkSlateBlue;
+            this.lblCarrierID.Location = new System.Drawing.Point(13, 88);
+            this.lblCarrierID.Name = "lblCarrierID";
+            this.lblCarrierID.Size = new System.Drawing.Size(67, 17);
+            this.lblCarrierID.TabIndex = 25;
+            this.lblCarrierID.Text = "CarrierID#";
             // 
-            // lblGroup_________
+            // lblGroup
             // 
-            this.lblGroup_________.AutoSize = true;
-            this.lblGroup_________.Font = new System.Drawing.Font("Calibri", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblGroup_________.ForeColor = System.Drawing.Color.DarkSlateBlue;
-            this.lblGroup_________.Location = new System.Drawing.Point(251, 60);
-            this.lblGroup_________.Name = "lblGroup_________";
-            this.lblGroup_________.Size = new System.Drawing.Size(53, 17);
-            this.lblGroup_________.TabIndex = 24;
-            this.lblGroup_________.Text = "Group#";
+            this.lblGroup.AutoSize = true;
+            this.lblGroup.Font = new System.Drawing.Font("Calibri", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblGroup.ForeColor = System.Drawing.Color.DarkSlateBlue;
+            this.lblGroup.Location = new System.Drawing.Point(251, 60);
+            this.lblGroup.Name = "lblGroup";
+            this.lblGroup.Size = new System.Drawing.Size(53, 17);
+            this.lblGroup.TabIndex = 24;
+            this.lblGroup.Text = "Group#";
             // 
-            // lblCardID_________
+            // lblCardID
             // 
-            this.lblCardID_________.AutoSize = true;
-            this.lblCardID_________.Font = new System.Drawing.Font("Calibri", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblCardID_________.ForeColor = System.Drawing.Color.DarkSlateBlue;
-            this.lblCardID_________.Location = new System.Drawing.Point(13, 60);
-            this.lblCardID_________.Name = "lblCardID_________";
-            this.lblCardID_________.Size = new System.Drawing.Size(55, 17);
-            this.lblCardID_________.TabIndex = 23;
-            this.lblCardID_________.Text = "CardID#";
+            this.lblCardID.AutoSize = true;
+            this.lblCardID.Font = new System.Drawing.Font("Calibri", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblCardID.ForeColor = System.Drawing.Color.DarkSlateBlue;
+            this.lblCardID.Location = new System.Drawing.Point(13, 60);
+            this.lblCardID.Name = "lblCardID";
+            this.lblCardID.Size = new System.Drawing.Size(55, 17);
+            this.lblCardID.TabIndex = 23;
+            this.lblCardID.Text = "CardID#";
             // 
-            // lblProvider__________
+            // lblProvider
             // 
-            this.lblProvider__________.AutoSize = true;
-            this.lblProvider__________.Font = new System.Drawing.Font("Calibri", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblProvider__________.ForeColor = System.Drawing.Color.DarkSlateBlue;
-            this.lblProvider__________.Location = new System.Drawing.Point(251, 32);
-            this.lblProvider__________.Name = "lblProvider__________";
-            this.lblProvider__________.Size = new System.Drawing.Size(65, 17);
-            this.lblProvider__________.TabIndex = 22;
-            this.lblProvider__________.Text = "Provider#";
+            this.lblProvider.AutoSize = true;
+            this.lblProvider.Font = new System.Drawing.Font("Calibri", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblProvider.ForeColor = System.Drawing.Color.DarkSlateBlue;
+            this.lblProvider.Location = new System.Drawing.Point(251, 32);
+            this.lblProvider.Name = "lblProvider";
+            this.lblProvider.Size = new System.Drawing.Size(65, 17);
+            this.lblProvider.TabIndex = 22;
+            this.lblProvider.Text = "Provider#";
             // 
-            // lblBIN__________
+            // lblBIN
             // 
-            this.lblBIN__________.AutoSize = true;
-            this.lblBIN__________.Font = new System.Drawing.Font("Calibri", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblBIN__________.ForeColor = System.Drawing.Color.DarkSlateBlue;
-            this.lblBIN__________.Location = new System.Drawing.Point(13, 32);
-            this.lblBIN__________.Name = "lblBIN__________";
-            this.lblBIN__________.Size = new System.Drawing.Size(36, 17);
-            this.lblBIN__________.TabIndex = 21;
-            this.lblBIN__________.Text = "BIN#";
+            this.lblBIN.AutoSize = true;
+            this.lblBIN.Font = new System.Drawing.Font("Calibri", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblBIN.ForeColor = System.Drawing.Color.DarkSlateBlue;
+            this.lblBIN.Location = new System.Drawing.Point(13, 32);
+            this.lblBIN.Name = "lblBIN";
+            this.lblBIN.Size = new System.Drawing.Size(36, 17);
+            this.lblBIN.TabIndex = 21;
+            this.lblBIN.Text = "BIN#";
             // 
-            // lblPlan_____________
+            // lblPlan
             // 
-            this.lblPlan_____________.AutoSize = true;
-            this.lblPlan_____________.Font = new System.Drawing.Font("Calibri", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblPlan_____________.ForeColor = System.Drawing.Color.SaddleBrown;
-            this.lblPlan_____________.Location = new System.Drawing.Point(13, 7);
-            this.lblPlan_____________.Name = "lblPlan_____________";
-            this.lblPlan_____________.Size = new System.Drawing.Size(60, 17);
-            this.lblPlan_____________.TabIndex = 20;
-            this.lblPlan_____________.Text = "Plan Info";
+            this.lblPlan.AutoSize = true;
+            this.lblPlan.Font = new System.Drawing.Font("Calibri", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblPlan.ForeColor = System.Drawing.Color.SaddleBrown;
+            this.lblPlan.Location = new System.Drawing.Point(13, 7);
+            this.lblPlan.Name = "lblPlan";
+            this.lblPlan.Size = new System.Drawing.Size(60, 17);
+            this.lblPlan.TabIndex = 20;
+            this.lblPlan.Text = "Plan Info";
             // 
             // panel4
             // 
@@ -671,47 +671,47 @@ namespace BelmeRix.RxTransmit
             // panel3
             // 
             this.panel3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.panel3.Controls.Add(this.lblRx__________);
-            this.panel3.Controls.Add(this.lblPatient__________);
-            this.panel3.Controls.Add(this.lblDrug___________);
-            this.panel3.Controls.Add(this.lblPrescriber__________);
+            this.panel3.Controls.Add(this.lblRx);
+            this.panel3.Controls.Add(this.lblPatient);
+            this.panel3.Controls.Add(this.lblDrug);
+            this.panel3.Controls.Add(this.lblPrescriber);
             this.panel3.Location = new System.Drawing.Point(-1, -1);
             this.panel3.Name = "panel3";
             this.panel3.Size = new System.Drawing.Size(582, 113);
             this.panel3.TabIndex = 20;
             // 
-            // lblPatient__________
+            // lblPatient
             // 
-            this.lblPatient__________.AutoSize = true;
-            this.lblPatient__________.Font = new System.Drawing.Font("Calibri", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblPatient__________.ForeColor = System.Drawing.Color.DarkSlateBlue;
-            this.lblPatient__________.Location = new System.Drawing.Point(39, 33);
-            this.lblPatient__________.Name = "lblPatient__________";
-            this.lblPatient__________.Size = new System.Drawing.Size(60, 17);
-            this.lblPatient__________.TabIndex = 17;
-            this.lblPatient__________.Text = "Patient : ";
+            this.lblPatient.AutoSize = true;
+            this.lblPatient.Font = new System.Drawing.Font("Calibri", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblPatient.ForeColor = System.Drawing.Color.DarkSlateBlue;
+            this.lblPatient.Location = new System.Drawing.Point(39, 33);
+            this.lblPatient.Name = "lblPatient";
+            this.lblPatient.Size = new System.Drawing.Size(60, 17);
+            this.lblPatient.TabIndex = 17;
+            this.lblPatient.Text = "Patient : ";
             // 
-            // lblDrug___________
+            // lblDrug
             // 
-            this.lblDrug___________.AutoSize = true;
-            this.lblDrug___________.Font = new System.Drawing.Font("Calibri", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblDrug___________.ForeColor = System.Drawing.Color.DarkOliveGreen;
-            this.lblDrug___________.Location = new System.Drawing.Point(39, 85);
-            this.lblDrug___________.Name = "lblDrug___________";
-            this.lblDrug___________.Size = new System.Drawing.Size(47, 17);
-            this.lblDrug___________.TabIndex = 19;
-            this.lblDrug___________.Text = "Drug : ";
+            this.lblDrug.AutoSize = true;
+            this.lblDrug.Font = new System.Drawing.Font("Calibri", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblDrug.ForeColor = System.Drawing.Color.DarkOliveGreen;
+            this.lblDrug.Location = new System.Drawing.Point(39, 85);
+            this.lblDrug.Name = "lblDrug";
+            this.lblDrug.Size = new System.Drawing.Size(47, 17);
+            this.lblDrug.TabIndex = 19;
+            this.lblDrug.Text = "Drug : ";
             // 
-            // lblPrescriber__________
+            // lblPrescriber
             // 
-            this.lblPrescriber__________.AutoSize = true;
-            this.lblPrescriber__________.Font = new System.Drawing.Font("Calibri", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblPrescriber__________.ForeColor = System.Drawing.Color.IndianRed;
-            this.lblPrescriber__________.Location = new System.Drawing.Point(39, 59);
-            this.lblPrescriber__________.Name = "lblPrescriber__________";
-            this.lblPrescriber__________.Size = new System.Drawing.Size(59, 17);
-            this.lblPrescriber__________.TabIndex = 18;
-            this.lblPrescriber__________.Text = "Doctor : ";
+            this.lblPrescriber.AutoSize = true;
+            this.lblPrescriber.Font = new System.Drawing.Font("Calibri", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblPrescriber.ForeColor = System.Drawing.Color.IndianRed;
+            this.lblPrescriber.Location = new System.Drawing.Point(39, 59);
+            this.lblPrescriber.Name = "lblPrescriber";
+            this.lblPrescriber.Size = new System.Drawing.Size(59, 17);
+            this.lblPrescriber.TabIndex = 18;
+            this.lblPrescriber.Text = "Doctor : ";
             // 
             // btnSendToTransmitQ
             // 
@@ -765,32 +765,32 @@ namespace BelmeRix.RxTransmit
             // panel1
             // 
             this.panel1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.panel1.Controls.Add(this.label30___________________);
+            this.panel1.Controls.Add(this.label30);
             this.panel1.Location = new System.Drawing.Point(3, 1);
             this.panel1.Name = "panel1";
             this.panel1.Size = new System.Drawing.Size(1103, 39);
             this.panel1.TabIndex = 2;
             // 
-            // label30___________________
+            // label30
             // 
-            this.label30___________________.AutoSize = true;
-            this.label30___________________.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label30___________________.Location = new System.Drawing.Point(398, 8);
-            this.label30___________________.Name = "label30___________________";
-            this.label30___________________.Size = new System.Drawing.Size(305, 20);
-            this.label30___________________.TabIndex = 767564974;
-            this.label30___________________.Text = "Ready To Submit Claim To Insurance";
+            this.label30.AutoSize = true;
+            this.label30.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label30.Location = new System.Drawing.Point(398, 8);
+            this.label30.Name = "label30";
+            this.label30.Size = new System.Drawing.Size(305, 20);
+            this.label30.TabIndex = 767564974;
+            this.label30.Text = "Ready To Submit Claim To Insurance";
             // 
-            // lblRx__________
+            // lblRx
             // 
-            this.lblRx__________.AutoSize = true;
-            this.lblRx__________.Font = new System.Drawing.Font("Calibri", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblRx__________.ForeColor = System.Drawing.Color.DarkSlateBlue;
-            this.lblRx__________.Location = new System.Drawing.Point(39, 7);
-            this.lblRx__________.Name = "lblRx__________";
-            this.lblRx__________.Size = new System.Drawing.Size(39, 17);
-            this.lblRx__________.TabIndex = 20;
-            this.lblRx__________.Text = "Rx# : ";
+            this.lblRx.AutoSize = true;
+            this.lblRx.Font = new System.Drawing.Font("Calibri", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblRx.ForeColor = System.Drawing.Color.DarkSlateBlue;
+            this.lblRx.Location = new System.Drawing.Point(39, 7);
+            this.lblRx.Name = "lblRx";
+            this.lblRx.Size = new System.Drawing.Size(39, 17);
+            this.lblRx.TabIndex = 20;
+            this.lblRx.Text = "Rx# : ";
             // 
             // ReadyToSubmitClaim
             // 
@@ -826,11 +826,11 @@ namespace BelmeRix.RxTransmit
         private System.Windows.Forms.Button btnTransmit;
         private System.Windows.Forms.Button btnClose;
         private System.Windows.Forms.Panel panel1;
-        public System.Windows.Forms.Label label30___________________;
+        public System.Windows.Forms.Label label30;
         private System.Windows.Forms.Button btnSendToTransmitQ;
-        private System.Windows.Forms.Label lblPatient__________;
-        private System.Windows.Forms.Label lblDrug___________;
-        private System.Windows.Forms.Label lblPrescriber__________;
+        private System.Windows.Forms.Label lblPatient;
+        private System.Windows.Forms.Label lblDrug;
+        private System.Windows.Forms.Label lblPrescriber;
         private System.Windows.Forms.Panel panel3;
         private System.Windows.Forms.Panel panel4;
         private System.Windows.Forms.Label label9;
@@ -849,13 +849,13 @@ namespace BelmeRix.RxTransmit
         private System.Windows.Forms.ComboBox cmdIntervention;
         private System.Windows.Forms.Label lblIntervention;
         private System.Windows.Forms.Panel panel5;
-        private System.Windows.Forms.Label lblPlan_____________;
-        private System.Windows.Forms.Label lblBIN__________;
-        private System.Windows.Forms.Label lblProvider__________;
-        private System.Windows.Forms.Label lblPersonCode________;
-        private System.Windows.Forms.Label lblCarrierID_______;
-        private System.Windows.Forms.Label lblGroup_________;
-        private System.Windows.Forms.Label lblCardID_________;
+        private System.Windows.Forms.Label lblPlan;
+        private System.Windows.Forms.Label lblBIN;
+        private System.Windows.Forms.Label lblProvider;
+        private System.Windows.Forms.Label lblPersonCode;
+        private System.Windows.Forms.Label lblCarrierID;
+        private System.Windows.Forms.Label lblGroup;
+        private System.Windows.Forms.Label lblCardID;
         private System.Windows.Forms.Label label6;
         private GARLADOR.Date dtpServiceDate;
         private System.Windows.Forms.Panel panel6;
@@ -874,7 +874,7 @@ namespace BelmeRix.RxTransmit
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Button btnReturnToRx;
         private System.Windows.Forms.Button btnOk;
-        private System.Windows.Forms.Label lblRx__________;
+        private System.Windows.Forms.Label lblRx;
 
         /// <summary>
         /// Doubles every single quote so the value can sit inside a quoted SQL literal, e.g. O'NEIL
@@ -1410,14 +1410,14 @@ namespace BelmeRix.RxTransmit
                 if (dtPlan.Rows.Count > 0)
                 {
                     DataRow plan = dtPlan.Rows[0];
-                    label30___________________.Text = "Ready To Submit Claim To Insurance   [ " + plan["PlanCode"].ToString().ToUpper().Trim() + " ]";
-                    lblPlan_____________.Text = "Plan#  " + plan["PlanCode"].ToString().ToUpper().Trim();
-                    lblBIN__________.Text = "BIN#  " + plan["BIN"].ToString().Trim();
-                    lblProvider__________.Text = "Provider#  " + plan["Provider"].ToString().Trim();
-                    lblCardID_________.Text = "Card#  " + plan["CardID"].ToString().Trim();
-                    lblGroup_________.Text = "Group#  " + plan["GroupNo"].ToString().Trim();
-                    lblCarrierID_______.Text = "Carrier#  " + plan["CarrierID"].ToString().Trim();
-                    lblPersonCode________.Text = "PersonCode#  " + plan["PersonCode"].ToString().Trim();
+                    label30.Text = "Ready To Submit Claim To Insurance   [ " + plan["PlanCode"].ToString().ToUpper().Trim() + " ]";
+                    lblPlan.Text = "Plan#  " + plan["PlanCode"].ToString().ToUpper().Trim();
+                    lblBIN.Text = "BIN#  " + plan["BIN"].ToString().Trim();
+                    lblProvider.Text = "Provider#  " + plan["Provider"].ToString().Trim();
+                    lblCardID.Text = "Card#  " + plan["CardID"].ToString().Trim();
+                    lblGroup.Text = "Group#  " + plan["GroupNo"].ToString().Trim();
+                    lblCarrierID.Text = "Carrier#  " + plan["CarrierID"].ToString().Trim();
+                    lblPersonCode.Text = "PersonCode#  " + plan["PersonCode"].ToString().Trim();
                 }
 
                 if (RxID.Trim() == "")
@@ -1426,10 +1426,10 @@ namespace BelmeRix.RxTransmit
                 if (dtRx.Rows.Count > 0)
                 {
                     DataRow rx = dtRx.Rows[0];
-                    lblRx__________.Text = "Rx# :  " + rx["rxprintid"].ToString().ToUpper().Trim();
-                    lblPatient__________.Text = "Patient :  " + rx["pname"].ToString().ToUpper().Trim();
-                    lblPrescriber__________.Text = "Doctor :  " + rx["PrescriberName"].ToString().ToUpper().Trim();
-                    lblDrug___________.Text = "Drug :  " + rx["Drug_Name"].ToString().ToUpper().Trim();
+                    lblRx.Text = "Rx# :  " + rx["rxprintid"].ToString().ToUpper().Trim();
+                    lblPatient.Text = "Patient :  " + rx["pname"].ToString().ToUpper().Trim();
+                    lblPrescriber.Text = "Doctor :  " + rx["PrescriberName"].ToString().ToUpper().Trim();
+                    lblDrug.Text = "Drug :  " + rx["Drug_Name"].ToString().ToUpper().Trim();
                     txtDIN.Text = rx["NDC_ProductID"].ToString().Trim();
                     cmbDIN.SelectedIndex = 0;
                     cmbDaw.SelectedIndex = cmbDaw.FindStringExact(rx["daw"].ToString().Trim());
@@ -1922,8 +1922,8 @@ namespace BelmeRix.RxTransmit
                 GARLADOR.BLL.RxTransmission transmission = new GARLADOR.BLL.RxTransmission();
                 transmission.RxID = RxID;
                 // Patient and drug names come from the label text, with the label prefix removed.
-                transmission.PatientName = lblPatient__________.Text.Replace("Patient :", "").Trim();
-                transmission.DrugName = lblDrug___________.Text.Replace("Drug :", "").Trim();
+                transmission.PatientName = lblPatient.Text.Replace("Patient :", "").Trim();
+                transmission.DrugName = lblDrug.Text.Replace("Drug :", "").Trim();
                 transmission.Status = "1";
                 transmission.CreatedBy = GlobalData.GlobalVariables.UserRID;
                 transmission.RPHID = GlobalData.GlobalVariables.RPH_RecordID;
