@@ -35,13 +35,13 @@ namespace BelmeRix.RxTransmit
 
         private Panel panel1;
 
-        public Label label30___________________;
+        public Label label30;
 
-        private Label lblPatient__________;
+        private Label lblPatient;
 
-        private Label lblDrug___________;
+        private Label lblDrug;
 
-        private Label lblPrescriber__________;
+        private Label lblPrescriber;
 
         private Panel panel3;
 
@@ -79,17 +79,17 @@ namespace BelmeRix.RxTransmit
 
         private Panel panel5;
 
-        private Label lblBIN__________;
+        private Label lblBIN;
 
-        private Label lblProvider__________;
+        private Label lblProvider;
 
-        private Label lblPersonCode________;
+        private Label lblPersonCode;
 
-        private Label lblCarrierID_______;
+        private Label lblCarrierID;
 
-        private Label lblGroup_________;
+        private Label lblGroup;
 
-        private Label lblCardID_________;
+        private Label lblCardID;
 
         private Label label6;
 
@@ -127,7 +127,7 @@ namespace BelmeRix.RxTransmit
 
         public GARLADOR.Controls.NumGARLADORCtrl txtCompoundFee;
 
-        private Label lblRx__________;
+        private Label lblRx;
 
         public string RxID = "";
 
@@ -264,23 +264,23 @@ namespace BelmeRix.RxTransmit
                 DataTable data1 = DB.GetData("SELECT ins.PlanCode,ins.PlanName,ins.Plan_Bin BIN,ins.Processor_Control Provider,insp.RecordID,insp.PatientID,insp.Plan_ID,insp.Primaryplan,insp.GroupNo,insp.CardID,insp.CarrierID,insp.PersonCode,mr.Code Relation,insp.Cardholder_Name,insp.ExpiryDate,insp.LNameOnCard,insp.FNameOnCard,insp.DOBOnCard,case insp.Status when 1 then 'Active' else 'In-Active' end Status FROM dbo.RX_InsurancePlan insp left outer join rx_insurance ins on ins.recordid = insp.Plan_id left outer join rx_master mr on mr.recordid = insp.Relation WHERE insp.recordid='" + SqlText(this.InsurancePlanID) + "' ");
                 if (data1.Rows.Count > 0)
                 {
-                    this.label30___________________.Text = "Ready To Submit Claim To Insurance   [ " + data1.Rows[0]["PlanCode"].ToString().ToUpper().Trim() + " ]";
-                    this.lblBIN__________.Text = "BIN#  " + data1.Rows[0]["BIN"].ToString().Trim();
-                    this.lblProvider__________.Text = "Provider#  " + data1.Rows[0]["Provider"].ToString().Trim();
-                    this.lblCardID_________.Text = "Card#  " + data1.Rows[0]["CardID"].ToString().Trim();
-                    this.lblGroup_________.Text = "Group#  " + data1.Rows[0]["GroupNo"].ToString().Trim();
-                    this.lblCarrierID_______.Text = "Carrier#  " + data1.Rows[0]["CarrierID"].ToString().Trim();
-                    this.lblPersonCode________.Text = "PersonCode#  " + data1.Rows[0]["PersonCode"].ToString().Trim();
+                    this.label30.Text = "Ready To Submit Claim To Insurance   [ " + data1.Rows[0]["PlanCode"].ToString().ToUpper().Trim() + " ]";
+                    this.lblBIN.Text = "BIN#  " + data1.Rows[0]["BIN"].ToString().Trim();
+                    this.lblProvider.Text = "Provider#  " + data1.Rows[0]["Provider"].ToString().Trim();
+                    this.lblCardID.Text = "Card#  " + data1.Rows[0]["CardID"].ToString().Trim();
+                    this.lblGroup.Text = "Group#  " + data1.Rows[0]["GroupNo"].ToString().Trim();
+                    this.lblCarrierID.Text = "Carrier#  " + data1.Rows[0]["CarrierID"].ToString().Trim();
+                    this.lblPersonCode.Text = "PersonCode#  " + data1.Rows[0]["PersonCode"].ToString().Trim();
                 }
                 if (this.RxID.Trim() == "")
                     this.RxID = "0";
                 DataTable data2 = DB.GetData("select * from rxv_process_new where rxid='" + SqlText(this.RxID) + "' ");
                 if (data2.Rows.Count > 0)
                 {
-                    this.lblRx__________.Text = "Rx# :  " + data2.Rows[0]["rxprintid"].ToString().ToUpper().Trim();
-                    this.lblPatient__________.Text = "Patient :  " + data2.Rows[0]["pname"].ToString().ToUpper().Trim();
-                    this.lblPrescriber__________.Text = "Doctor :  " + data2.Rows[0]["PrescriberName"].ToString().ToUpper().Trim();
-                    this.lblDrug___________.Text = "Drug :  " + data2.Rows[0]["Drug_Name"].ToString().ToUpper().Trim();
+                    this.lblRx.Text = "Rx# :  " + data2.Rows[0]["rxprintid"].ToString().ToUpper().Trim();
+                    this.lblPatient.Text = "Patient :  " + data2.Rows[0]["pname"].ToString().ToUpper().Trim();
+                    this.lblPrescriber.Text = "Doctor :  " + data2.Rows[0]["PrescriberName"].ToString().ToUpper().Trim();
+                    this.lblDrug.Text = "Drug :  " + data2.Rows[0]["Drug_Name"].ToString().ToUpper().Trim();
                     this.txtDIN.Text = data2.Rows[0]["NDC_ProductID"].ToString().Trim();
                     this.cmbDIN.SelectedIndex = 0;
                     // The Rx keeps its DAW as the code the list shows. The DAW combo has no
@@ -798,13 +798,13 @@ namespace BelmeRix.RxTransmit
                 DataTable data = DB.GetData("SELECT ins.PlanCode,ins.PlanName,ins.Plan_Bin BIN,ins.Processor_Control Provider,insp.RecordID,insp.PatientID,insp.Plan_ID,insp.Primaryplan,insp.GroupNo,insp.CardID,insp.CarrierID,insp.PersonCode,mr.Code Relation,insp.Cardholder_Name,insp.ExpiryDate,insp.LNameOnCard,insp.FNameOnCard,insp.DOBOnCard,case insp.Status when 1 then 'Active' else 'In-Active' end Status FROM dbo.RX_InsurancePlan insp left outer join rx_insurance ins on ins.recordid = insp.Plan_id left outer join rx_master mr on mr.recordid = insp.Relation WHERE insp.recordid='" + SqlText(this.InsurancePlanID) + "' ");
                 if (data.Rows.Count <= 0)
                     return;
-                this.label30___________________.Text = "Ready To Submit Claim To Insurance   [ " + data.Rows[0]["PlanCode"].ToString().ToUpper().Trim() + " ]";
-                this.lblBIN__________.Text = "BIN#  " + data.Rows[0]["BIN"].ToString().Trim();
-                this.lblProvider__________.Text = "Provider#  " + data.Rows[0]["Provider"].ToString().Trim();
-                this.lblCardID_________.Text = "Card#  " + data.Rows[0]["CardID"].ToString().Trim();
-                this.lblGroup_________.Text = "Group#  " + data.Rows[0]["GroupNo"].ToString().Trim();
-                this.lblCarrierID_______.Text = "Carrier#  " + data.Rows[0]["CarrierID"].ToString().Trim();
-                this.lblPersonCode________.Text = "PersonCode#  " + data.Rows[0]["PersonCode"].ToString().Trim();
+                this.label30.Text = "Ready To Submit Claim To Insurance   [ " + data.Rows[0]["PlanCode"].ToString().ToUpper().Trim() + " ]";
+                this.lblBIN.Text = "BIN#  " + data.Rows[0]["BIN"].ToString().Trim();
+                this.lblProvider.Text = "Provider#  " + data.Rows[0]["Provider"].ToString().Trim();
+                this.lblCardID.Text = "Card#  " + data.Rows[0]["CardID"].ToString().Trim();
+                this.lblGroup.Text = "Group#  " + data.Rows[0]["GroupNo"].ToString().Trim();
+                this.lblCarrierID.Text = "Carrier#  " + data.Rows[0]["CarrierID"].ToString().Trim();
+                this.lblPersonCode.Text = "PersonCode#  " + data.Rows[0]["PersonCode"].ToString().Trim();
             }
             catch (Exception ex)
             {
@@ -839,12 +839,12 @@ namespace BelmeRix.RxTransmit
             this.panel5 = new Panel();
             this.label3 = new Label();
             this.cmbInsPlan = new ComboBox();
-            this.lblPersonCode________ = new Label();
-            this.lblCarrierID_______ = new Label();
-            this.lblGroup_________ = new Label();
-            this.lblCardID_________ = new Label();
-            this.lblProvider__________ = new Label();
-            this.lblBIN__________ = new Label();
+            this.lblPersonCode = new Label();
+            this.lblCarrierID = new Label();
+            this.lblGroup = new Label();
+            this.lblCardID = new Label();
+            this.lblProvider = new Label();
+            this.lblBIN = new Label();
             this.panel4 = new Panel();
             this.label6 = new Label();
             this.dtpServiceDate = new GARLADOR.Date();
@@ -864,14 +864,14 @@ namespace BelmeRix.RxTransmit
             this.label9 = new Label();
             this.cmbDIN = new ComboBox();
             this.panel3 = new Panel();
-            this.lblPatient__________ = new Label();
-            this.lblDrug___________ = new Label();
-            this.lblPrescriber__________ = new Label();
+            this.lblPatient = new Label();
+            this.lblDrug = new Label();
+            this.lblPrescriber = new Label();
             this.btnTransmit = new Button();
             this.btnClose = new Button();
             this.panel1 = new Panel();
-            this.label30___________________ = new Label();
-            this.lblRx__________ = new Label();
+            this.label30 = new Label();
+            this.lblRx = new Label();
             this.panel2.SuspendLayout();
             this.panel6.SuspendLayout();
             this.panel5.SuspendLayout();
@@ -1027,12 +1027,12 @@ namespace BelmeRix.RxTransmit
             this.panel5.BorderStyle = BorderStyle.FixedSingle;
             this.panel5.Controls.Add(this.label3);
             this.panel5.Controls.Add(this.cmbInsPlan);
-            this.panel5.Controls.Add(this.lblPersonCode________);
-            this.panel5.Controls.Add(this.lblCarrierID_______);
-            this.panel5.Controls.Add(this.lblGroup_________);
-            this.panel5.Controls.Add(this.lblCardID_________);
-            this.panel5.Controls.Add(this.lblProvider__________);
-            this.panel5.Controls.Add(this.lblBIN__________);
+            this.panel5.Controls.Add(this.lblPersonCode);
+            this.panel5.Controls.Add(this.lblCarrierID);
+            this.panel5.Controls.Add(this.lblGroup);
+            this.panel5.Controls.Add(this.lblCardID);
+            this.panel5.Controls.Add(this.lblProvider);
+            this.panel5.Controls.Add(this.lblBIN);
             this.panel5.Location = new Point(582, -1);
             this.panel5.Name = "panel5";
             this.panel5.Size = new Size(520, 113);
@@ -1057,54 +1057,54 @@ namespace BelmeRix.RxTransmit
             this.cmbInsPlan.SelectedIndexChanged += new EventHandler(this.cmbInsPlan_SelectedIndexChanged);
             this.cmbInsPlan.Leave += new EventHandler(this.obj_KeyDown_Leave);
             this.cmbInsPlan.Enter += new EventHandler(this.obj_KeyDown_Enter);
-            this.lblPersonCode________.AutoSize = true;
-            this.lblPersonCode________.Font = new Font("Calibri", 10f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
-            this.lblPersonCode________.ForeColor = Color.DarkSlateBlue;
-            this.lblPersonCode________.Location = new Point(251, 90);
-            this.lblPersonCode________.Name = "lblPersonCode________";
-            this.lblPersonCode________.Size = new Size(89, 17);
-            this.lblPersonCode________.TabIndex = 26;
-            this.lblPersonCode________.Text = "Person Code#";
-            this.lblCarrierID_______.AutoSize = true;
-            this.lblCarrierID_______.Font = new Font("Calibri", 10f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
-            this.lblCarrierID_______.ForeColor = Color.DarkSlateBlue;
-            this.lblCarrierID_______.Location = new Point(13, 90);
-            this.lblCarrierID_______.Name = "lblCarrierID_______";
-            this.lblCarrierID_______.Size = new Size(67, 17);
-            this.lblCarrierID_______.TabIndex = 25;
-            this.lblCarrierID_______.Text = "CarrierID#";
-            this.lblGroup_________.AutoSize = true;
-            this.lblGroup_________.Font = new Font("Calibri", 10f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
-            this.lblGroup_________.ForeColor = Color.DarkSlateBlue;
-            this.lblGroup_________.Location = new Point(251, 60);
-            this.lblGroup_________.Name = "lblGroup_________";
-            this.lblGroup_________.Size = new Size(53, 17);
-            this.lblGroup_________.TabIndex = 24;
-            this.lblGroup_________.Text = "Group#";
-            this.lblCardID_________.AutoSize = true;
-            this.lblCardID_________.Font = new Font("Calibri", 10f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
-            this.lblCardID_________.ForeColor = Color.DarkSlateBlue;
-            this.lblCardID_________.Location = new Point(13, 60);
-            this.lblCardID_________.Name = "lblCardID_________";
-            this.lblCardID_________.Size = new Size(55, 17);
-            this.lblCardID_________.TabIndex = 23;
-            this.lblCardID_________.Text = "CardID#";
-            this.lblProvider__________.AutoSize = true;
-            this.lblProvider__________.Font = new Font("Calibri", 10f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
-            this.lblProvider__________.ForeColor = Color.DarkSlateBlue;
-            this.lblProvider__________.Location = new Point(251, 32);
-            this.lblProvider__________.Name = "lblProvider__________";
-            this.lblProvider__________.Size = new Size(65, 17);
-            this.lblProvider__________.TabIndex = 22;
-            this.lblProvider__________.Text = "Provider#";
-            this.lblBIN__________.AutoSize = true;
-            this.lblBIN__________.Font = new Font("Calibri", 10f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
-            this.lblBIN__________.ForeColor = Color.DarkSlateBlue;
-            this.lblBIN__________.Location = new Point(13, 32);
-            this.lblBIN__________.Name = "lblBIN__________";
-            this.lblBIN__________.Size = new Size(36, 17);
-            this.lblBIN__________.TabIndex = 21;
-            this.lblBIN__________.Text = "BIN#";
+            this.lblPersonCode.AutoSize = true;
+            this.lblPersonCode.Font = new Font("Calibri", 10f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
+            this.lblPersonCode.ForeColor = Color.DarkSlateBlue;
+            this.lblPersonCode.Location = new Point(251, 90);
+            this.lblPersonCode.Name = "lblPersonCode";
+            this.lblPersonCode.Size = new Size(89, 17);
+            this.lblPersonCode.TabIndex = 26;
+            this.lblPersonCode.Text = "Person Code#";
+            this.lblCarrierID.AutoSize = true;
+            this.lblCarrierID.Font = new Font("Calibri", 10f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
+            this.lblCarrierID.ForeColor = Color.DarkSlateBlue;
+            this.lblCarrierID.Location = new Point(13, 90);
+            this.lblCarrierID.Name = "lblCarrierID";
+            this.lblCarrierID.Size = new Size(67, 17);
+            this.lblCarrierID.TabIndex = 25;
+            this.lblCarrierID.Text = "CarrierID#";
+            this.lblGroup.AutoSize = true;
+            this.lblGroup.Font = new Font("Calibri", 10f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
+            this.lblGroup.ForeColor = Color.DarkSlateBlue;
+            this.lblGroup.Location = new Point(251, 60);
+            this.lblGroup.Name = "lblGroup";
+            this.lblGroup.Size = new Size(53, 17);
+            this.lblGroup.TabIndex = 24;
+            this.lblGroup.Text = "Group#";
+            this.lblCardID.AutoSize = true;
+            this.lblCardID.Font = new Font("Calibri", 10f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
+            this.lblCardID.ForeColor = Color.DarkSlateBlue;
+            this.lblCardID.Location = new Point(13, 60);
+            this.lblCardID.Name = "lblCardID";
+            this.lblCardID.Size = new Size(55, 17);
+            this.lblCardID.TabIndex = 23;
+            this.lblCardID.Text = "CardID#";
+            this.lblProvider.AutoSize = true;
+            this.lblProvider.Font = new Font("Calibri", 10f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
+            this.lblProvider.ForeColor = Color.DarkSlateBlue;
+            this.lblProvider.Location = new Point(251, 32);
+            this.lblProvider.Name = "lblProvider";
+            this.lblProvider.Size = new Size(65, 17);
+            this.lblProvider.TabIndex = 22;
+            this.lblProvider.Text = "Provider#";
+            this.lblBIN.AutoSize = true;
+            this.lblBIN.Font = new Font("Calibri", 10f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
+            this.lblBIN.ForeColor = Color.DarkSlateBlue;
+            this.lblBIN.Location = new Point(13, 32);
+            this.lblBIN.Name = "lblBIN";
+            this.lblBIN.Size = new Size(36, 17);
+            this.lblBIN.TabIndex = 21;
+            this.lblBIN.Text = "BIN#";
             this.panel4.BorderStyle = BorderStyle.FixedSingle;
             this.panel4.Controls.Add(this.label6);
             this.panel4.Controls.Add(this.dtpServiceDate);
@@ -1274,38 +1274,38 @@ namespace BelmeRix.RxTransmit
             this.cmbDIN.Leave += new EventHandler(this.obj_KeyDown_Leave);
             this.cmbDIN.Enter += new EventHandler(this.obj_KeyDown_Enter);
             this.panel3.BorderStyle = BorderStyle.FixedSingle;
-            this.panel3.Controls.Add(this.lblRx__________);
-            this.panel3.Controls.Add(this.lblPatient__________);
-            this.panel3.Controls.Add(this.lblDrug___________);
-            this.panel3.Controls.Add(this.lblPrescriber__________);
+            this.panel3.Controls.Add(this.lblRx);
+            this.panel3.Controls.Add(this.lblPatient);
+            this.panel3.Controls.Add(this.lblDrug);
+            this.panel3.Controls.Add(this.lblPrescriber);
             this.panel3.Location = new Point(-1, -1);
             this.panel3.Name = "panel3";
             this.panel3.Size = new Size(582, 113);
             this.panel3.TabIndex = 20;
-            this.lblPatient__________.AutoSize = true;
-            this.lblPatient__________.Font = new Font("Calibri", 10f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
-            this.lblPatient__________.ForeColor = Color.DarkSlateBlue;
-            this.lblPatient__________.Location = new Point(39, 33);
-            this.lblPatient__________.Name = "lblPatient__________";
-            this.lblPatient__________.Size = new Size(60, 17);
-            this.lblPatient__________.TabIndex = 17;
-            this.lblPatient__________.Text = "Patient : ";
-            this.lblDrug___________.AutoSize = true;
-            this.lblDrug___________.Font = new Font("Calibri", 10f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
-            this.lblDrug___________.ForeColor = Color.DarkOliveGreen;
-            this.lblDrug___________.Location = new Point(39, 85);
-            this.lblDrug___________.Name = "lblDrug___________";
-            this.lblDrug___________.Size = new Size(47, 17);
-            this.lblDrug___________.TabIndex = 19;
-            this.lblDrug___________.Text = "Drug : ";
-            this.lblPrescriber__________.AutoSize = true;
-            this.lblPrescriber__________.Font = new Font("Calibri", 10f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
-            this.lblPrescriber__________.ForeColor = Color.IndianRed;
-            this.lblPrescriber__________.Location = new Point(39, 59);
-            this.lblPrescriber__________.Name = "lblPrescriber__________";
-            this.lblPrescriber__________.Size = new Size(59, 17);
-            this.lblPrescriber__________.TabIndex = 18;
-            this.lblPrescriber__________.Text = "Doctor : ";
+            this.lblPatient.AutoSize = true;
+            this.lblPatient.Font = new Font("Calibri", 10f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
+            this.lblPatient.ForeColor = Color.DarkSlateBlue;
+            this.lblPatient.Location = new Point(39, 33);
+            this.lblPatient.Name = "lblPatient";
+            this.lblPatient.Size = new Size(60, 17);
+            this.lblPatient.TabIndex = 17;
+            this.lblPatient.Text = "Patient : ";
+            this.lblDrug.AutoSize = true;
+            this.lblDrug.Font = new Font("Calibri", 10f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
+            this.lblDrug.ForeColor = Color.DarkOliveGreen;
+            this.lblDrug.Location = new Point(39, 85);
+            this.lblDrug.Name = "lblDrug";
+            this.lblDrug.Size = new Size(47, 17);
+            this.lblDrug.TabIndex = 19;
+            this.lblDrug.Text = "Drug : ";
+            this.lblPrescriber.AutoSize = true;
+            this.lblPrescriber.Font = new Font("Calibri", 10f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
+            this.lblPrescriber.ForeColor = Color.IndianRed;
+            this.lblPrescriber.Location = new Point(39, 59);
+            this.lblPrescriber.Name = "lblPrescriber";
+            this.lblPrescriber.Size = new Size(59, 17);
+            this.lblPrescriber.TabIndex = 18;
+            this.lblPrescriber.Text = "Doctor : ";
             this.btnTransmit.DialogResult = DialogResult.Cancel;
             this.btnTransmit.Font = new Font("Tahoma", 8.25f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
             this.btnTransmit.Location = new Point(437, 445);
@@ -1333,26 +1333,26 @@ namespace BelmeRix.RxTransmit
             this.btnClose.Enter += new EventHandler(this.btnClose_Enter);
             this.btnClose.MouseEnter += new EventHandler(this.btnClose_MouseEnter);
             this.panel1.BorderStyle = BorderStyle.FixedSingle;
-            this.panel1.Controls.Add(this.label30___________________);
+            this.panel1.Controls.Add(this.label30);
             this.panel1.Location = new Point(3, 1);
             this.panel1.Name = "panel1";
             this.panel1.Size = new Size(1103, 39);
             this.panel1.TabIndex = 2;
-            this.label30___________________.AutoSize = true;
-            this.label30___________________.Font = new Font("Microsoft Sans Serif", 12f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
-            this.label30___________________.Location = new Point(353, 8);
-            this.label30___________________.Name = "label30___________________";
-            this.label30___________________.Size = new Size(395, 20);
-            this.label30___________________.TabIndex = 767564974;
-            this.label30___________________.Text = "Ready To Submit Claim To Secondary Insurance";
-            this.lblRx__________.AutoSize = true;
-            this.lblRx__________.Font = new Font("Calibri", 10f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
-            this.lblRx__________.ForeColor = Color.DarkSlateBlue;
-            this.lblRx__________.Location = new Point(39, 7);
-            this.lblRx__________.Name = "lblRx__________";
-            this.lblRx__________.Size = new Size(39, 17);
-            this.lblRx__________.TabIndex = 21;
-            this.lblRx__________.Text = "Rx# : ";
+            this.label30.AutoSize = true;
+            this.label30.Font = new Font("Microsoft Sans Serif", 12f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
+            this.label30.Location = new Point(353, 8);
+            this.label30.Name = "label30";
+            this.label30.Size = new Size(395, 20);
+            this.label30.TabIndex = 767564974;
+            this.label30.Text = "Ready To Submit Claim To Secondary Insurance";
+            this.lblRx.AutoSize = true;
+            this.lblRx.Font = new Font("Calibri", 10f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
+            this.lblRx.ForeColor = Color.DarkSlateBlue;
+            this.lblRx.Location = new Point(39, 7);
+            this.lblRx.Name = "lblRx";
+            this.lblRx.Size = new Size(39, 17);
+            this.lblRx.TabIndex = 21;
+            this.lblRx.Text = "Rx# : ";
             this.AutoScaleDimensions = new SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = SystemColors.ActiveCaption;
