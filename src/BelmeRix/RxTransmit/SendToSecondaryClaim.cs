@@ -355,7 +355,6 @@ namespace BelmeRix.RxTransmit
         {
             try
             {
-                DataTable dataTable1 = new DataTable();
                 DataRow[] dataRowArray = GlobalData.GlobalVariables.DTRxMaster.Select("Type='" + strMasterType + "'");
                 DataTable dataTable2 = GlobalData.GlobalVariables.DTRxMaster.Clone();
                 foreach (DataRow row in dataRowArray)
@@ -363,25 +362,24 @@ namespace BelmeRix.RxTransmit
                     dataTable2.Rows.Add();
                     // Copies each column by name, so the clone and the source rows must share
                     // their schema.
-                    foreach (DataColumn column in (InternalDataCollectionBase)dataTable2.Columns)
+                    foreach (DataColumn column in dataTable2.Columns)
                         dataTable2.Rows[dataTable2.Rows.Count - 1][column.ColumnName] = row[column.ColumnName];
                 }
-                DataTable dataTable3 = dataTable2;
                 if (cmb != this.cmbDaw)
                 {
-                    DataRow row = dataTable3.NewRow();
-                    dataTable3.Rows.InsertAt(row, 0);
-                    dataTable3.Rows[0]["RecordID"] = "0";
-                    dataTable3.Rows[0]["Code"] = "00-Select";
+                    DataRow row = dataTable2.NewRow();
+                    dataTable2.Rows.InsertAt(row, 0);
+                    dataTable2.Rows[0]["RecordID"] = "0";
+                    dataTable2.Rows[0]["Code"] = "00-Select";
                     // SortColumn1 is set to "00" so the placeholder stays at the top when the view
                     // is sorted on that column; with the "code" sort used here, it is the
                     // "00-Select" code that keeps it first.
-                    dataTable3.Rows[0]["SortColumn1"] = "00";
+                    dataTable2.Rows[0]["SortColumn1"] = "00";
                 }
                 // AcceptChanges marks the inserted rows as unchanged before the view is bound.
-                dataTable3.AcceptChanges();
-                dataTable3.DefaultView.Sort = sortcol;
-                cmb.DataSource = dataTable3.DefaultView;
+                dataTable2.AcceptChanges();
+                dataTable2.DefaultView.Sort = sortcol;
+                cmb.DataSource = dataTable2.DefaultView;
                 cmb.DisplayMember = "Code";
                 cmb.ValueMember = "RecordID";
             }
@@ -748,7 +746,7 @@ namespace BelmeRix.RxTransmit
                         {
                             if (!property.Name.Contains("_") && property.Name.Trim().ToLower() == fieldname.Trim().ToLower())
                             {
-                                string s = property.GetValue(obj, (object[])null) == null ? string.Empty : property.GetValue(obj, (object[])null).ToString().Trim();
+                                string s = property.GetValue(obj, null) == null ? string.Empty : property.GetValue(obj, null).ToString().Trim();
                                 return !string.IsNullOrEmpty(s) ? prefix + s.Replace("\r\n", "").Replace("<1D>", "") : "";
                             }
                         }
