@@ -223,17 +223,17 @@ namespace BelmeRix.RxTransmit
                 // Lists the patient's active plans on this prescription, leaving out any plan that
                 // already holds an accepted claim on the prescription that has not been reversed,
                 // so a plan cannot be billed twice while its earlier acceptance stands.
-                DataTable data = DB.GetData("select RecordID,(select Plancode + ' - ' + Primaryplan from RX_Insurance where RX_Insurance.RecordID=RX_InsurancePlan.Plan_ID) PlanCode from RX_InsurancePlan where isnull(status,0)=1 and PatientID in (select PatientID from RX_Process where RecordID='" + SqlText(this.RxID) + "') and RX_InsurancePlan.RecordID not in (select distinct PatInsPlanID from Rx_AcceptedClaimTransmission where RxID='" + SqlText(this.RxID) + "' and isnull(isreversed,0) = 0 )");
-                if (data.Rows.Count > 0)
+                DataTable dtPlans = DB.GetData("select RecordID,(select Plancode + ' - ' + Primaryplan from RX_Insurance where RX_Insurance.RecordID=RX_InsurancePlan.Plan_ID) PlanCode from RX_InsurancePlan where isnull(status,0)=1 and PatientID in (select PatientID from RX_Process where RecordID='" + SqlText(this.RxID) + "') and RX_InsurancePlan.RecordID not in (select distinct PatInsPlanID from Rx_AcceptedClaimTransmission where RxID='" + SqlText(this.RxID) + "' and isnull(isreversed,0) = 0 )");
+                if (dtPlans.Rows.Count > 0)
                 {
-                    this.cmbInsPlan.DataSource = data;
+                    this.cmbInsPlan.DataSource = dtPlans;
                     this.cmbInsPlan.DisplayMember = "PlanCode";
                     this.cmbInsPlan.ValueMember = "RecordID";
                     // Picking index 0 can raise SelectedIndexChanged, which also loads the plan
                     // labels; InsurancePlanID is set here as well so LoadLbl runs with the first
                     // plan even when the event does not fire.
                     this.cmbInsPlan.SelectedIndex = 0;
-                    this.InsurancePlanID = data.Rows[0]["RecordID"].ToString().Trim();
+                    this.InsurancePlanID = dtPlans.Rows[0]["RecordID"].ToString().Trim();
                 }
                 this.LoadLbl();
             }
@@ -261,54 +261,54 @@ namespace BelmeRix.RxTransmit
             {
                 if (this.InsurancePlanID.Trim() == "")
                     this.InsurancePlanID = "0";
-                DataTable data1 = DB.GetData("SELECT ins.PlanCode,ins.PlanName,ins.Plan_Bin BIN,ins.Processor_Control Provider,insp.RecordID,insp.PatientID,insp.Plan_ID,insp.Primaryplan,insp.GroupNo,insp.CardID,insp.CarrierID,insp.PersonCode,mr.Code Relation,insp.Cardholder_Name,insp.ExpiryDate,insp.LNameOnCard,insp.FNameOnCard,insp.DOBOnCard,case insp.Status when 1 then 'Active' else 'In-Active' end Status FROM dbo.RX_InsurancePlan insp left outer join rx_insurance ins on ins.recordid = insp.Plan_id left outer join rx_master mr on mr.recordid = insp.Relation WHERE insp.recordid='" + SqlText(this.InsurancePlanID) + "' ");
-                if (data1.Rows.Count > 0)
+                DataTable dtPlan = DB.GetData("SELECT ins.PlanCode,ins.PlanName,ins.Plan_Bin BIN,ins.Processor_Control Provider,insp.RecordID,insp.PatientID,insp.Plan_ID,insp.Primaryplan,insp.GroupNo,insp.CardID,insp.CarrierID,insp.PersonCode,mr.Code Relation,insp.Cardholder_Name,insp.ExpiryDate,insp.LNameOnCard,insp.FNameOnCard,insp.DOBOnCard,case insp.Status when 1 then 'Active' else 'In-Active' end Status FROM dbo.RX_InsurancePlan insp left outer join rx_insurance ins on ins.recordid = insp.Plan_id left outer join rx_master mr on mr.recordid = insp.Relation WHERE insp.recordid='" + SqlText(this.InsurancePlanID) + "' ");
+                if (dtPlan.Rows.Count > 0)
                 {
-                    this.label30.Text = "Ready To Submit Claim To Insurance   [ " + data1.Rows[0]["PlanCode"].ToString().ToUpper().Trim() + " ]";
-                    this.lblBIN.Text = "BIN#  " + data1.Rows[0]["BIN"].ToString().Trim();
-                    this.lblProvider.Text = "Provider#  " + data1.Rows[0]["Provider"].ToString().Trim();
-                    this.lblCardID.Text = "Card#  " + data1.Rows[0]["CardID"].ToString().Trim();
-                    this.lblGroup.Text = "Group#  " + data1.Rows[0]["GroupNo"].ToString().Trim();
-                    this.lblCarrierID.Text = "Carrier#  " + data1.Rows[0]["CarrierID"].ToString().Trim();
-                    this.lblPersonCode.Text = "PersonCode#  " + data1.Rows[0]["PersonCode"].ToString().Trim();
+                    this.label30.Text = "Ready To Submit Claim To Insurance   [ " + dtPlan.Rows[0]["PlanCode"].ToString().ToUpper().Trim() + " ]";
+                    this.lblBIN.Text = "BIN#  " + dtPlan.Rows[0]["BIN"].ToString().Trim();
+                    this.lblProvider.Text = "Provider#  " + dtPlan.Rows[0]["Provider"].ToString().Trim();
+                    this.lblCardID.Text = "Card#  " + dtPlan.Rows[0]["CardID"].ToString().Trim();
+                    this.lblGroup.Text = "Group#  " + dtPlan.Rows[0]["GroupNo"].ToString().Trim();
+                    this.lblCarrierID.Text = "Carrier#  " + dtPlan.Rows[0]["CarrierID"].ToString().Trim();
+                    this.lblPersonCode.Text = "PersonCode#  " + dtPlan.Rows[0]["PersonCode"].ToString().Trim();
                 }
                 if (this.RxID.Trim() == "")
                     this.RxID = "0";
-                DataTable data2 = DB.GetData("select * from rxv_process_new where rxid='" + SqlText(this.RxID) + "' ");
-                if (data2.Rows.Count > 0)
+                DataTable dtRx = DB.GetData("select * from rxv_process_new where rxid='" + SqlText(this.RxID) + "' ");
+                if (dtRx.Rows.Count > 0)
                 {
-                    this.lblRx.Text = "Rx# :  " + data2.Rows[0]["rxprintid"].ToString().ToUpper().Trim();
-                    this.lblPatient.Text = "Patient :  " + data2.Rows[0]["pname"].ToString().ToUpper().Trim();
-                    this.lblPrescriber.Text = "Doctor :  " + data2.Rows[0]["PrescriberName"].ToString().ToUpper().Trim();
-                    this.lblDrug.Text = "Drug :  " + data2.Rows[0]["Drug_Name"].ToString().ToUpper().Trim();
-                    this.txtDIN.Text = data2.Rows[0]["NDC_ProductID"].ToString().Trim();
+                    this.lblRx.Text = "Rx# :  " + dtRx.Rows[0]["rxprintid"].ToString().ToUpper().Trim();
+                    this.lblPatient.Text = "Patient :  " + dtRx.Rows[0]["pname"].ToString().ToUpper().Trim();
+                    this.lblPrescriber.Text = "Doctor :  " + dtRx.Rows[0]["PrescriberName"].ToString().ToUpper().Trim();
+                    this.lblDrug.Text = "Drug :  " + dtRx.Rows[0]["Drug_Name"].ToString().ToUpper().Trim();
+                    this.txtDIN.Text = dtRx.Rows[0]["NDC_ProductID"].ToString().Trim();
                     this.cmbDIN.SelectedIndex = 0;
                     // The Rx keeps its DAW as the code the list shows. The DAW combo has no
                     // "00-Select" row, so a code that is not in the list leaves no DAW selected.
-                    this.cmbDaw.SelectedIndex = this.cmbDaw.FindStringExact(data2.Rows[0]["daw"].ToString().Trim());
+                    this.cmbDaw.SelectedIndex = this.cmbDaw.FindStringExact(dtRx.Rows[0]["daw"].ToString().Trim());
                     // Fill_Date must parse as a date; a null or unparseable value throws, and the
                     // outer catch shows the message and skips the rest of the load.
-                    this.dtpServiceDate.Value = Convert.ToDateTime(data2.Rows[0]["Fill_Date"].ToString().Trim());
+                    this.dtpServiceDate.Value = Convert.ToDateTime(dtRx.Rows[0]["Fill_Date"].ToString().Trim());
                 }
                 this.cmbPriorAuthType.SelectedIndex = 0;
                 // Only the newest earlier transmission for this prescription (highest recordid) is
                 // used to prefill the claim codes.
-                DataTable data3 = DB.GetData("select ServiceDate,ProductSelection,SpecialAuthNo,MedicalReasonRef,MedicalCondition,SSC,InterventionCode,RxID from Rx_ClaimTransmission where RxID='" + SqlText(this.RxID) + "' order by recordid desc");
-                if (data3.Rows.Count <= 0)
+                DataTable dtClaim = DB.GetData("select ServiceDate,ProductSelection,SpecialAuthNo,MedicalReasonRef,MedicalCondition,SSC,InterventionCode,RxID from Rx_ClaimTransmission where RxID='" + SqlText(this.RxID) + "' order by recordid desc");
+                if (dtClaim.Rows.Count <= 0)
                     return;
                 // Each code is restored in its own try so one bad stored value does not stop the
                 // others from loading; on failure the combo falls back to its "00-Select" row at
                 // index 0.
                 try
                 {
-                    this.cmbDaw.SelectedValue = data3.Rows[0]["ProductSelection"].ToString().Trim();
+                    this.cmbDaw.SelectedValue = dtClaim.Rows[0]["ProductSelection"].ToString().Trim();
                 }
                 catch
                 {
                 }
                 try
                 {
-                    this.cmbPriorAuthType.SelectedValue = data3.Rows[0]["SpecialAuthNo"].ToString().Trim();
+                    this.cmbPriorAuthType.SelectedValue = dtClaim.Rows[0]["SpecialAuthNo"].ToString().Trim();
                 }
                 catch
                 {
@@ -316,16 +316,16 @@ namespace BelmeRix.RxTransmit
                 }
                 try
                 {
-                    this.cmbDigcodeQul1.SelectedValue = data3.Rows[0]["MedicalReasonRef"].ToString().Trim();
+                    this.cmbDigcodeQul1.SelectedValue = dtClaim.Rows[0]["MedicalReasonRef"].ToString().Trim();
                 }
                 catch
                 {
                     this.cmbDigcodeQul1.SelectedIndex = 0;
                 }
-                this.txtSerDig1.Text = data3.Rows[0]["MedicalCondition"].ToString().Trim();
+                this.txtSerDig1.Text = dtClaim.Rows[0]["MedicalCondition"].ToString().Trim();
                 try
                 {
-                    this.cmbSSC.SelectedValue = data3.Rows[0]["SSC"].ToString().Trim();
+                    this.cmbSSC.SelectedValue = dtClaim.Rows[0]["SSC"].ToString().Trim();
                 }
                 catch
                 {
@@ -333,7 +333,7 @@ namespace BelmeRix.RxTransmit
                 }
                 try
                 {
-                    this.cmdIntervention.SelectedValue = data3.Rows[0]["InterventionCode"].ToString().Trim();
+                    this.cmdIntervention.SelectedValue = dtClaim.Rows[0]["InterventionCode"].ToString().Trim();
                 }
                 catch
                 {
@@ -355,31 +355,31 @@ namespace BelmeRix.RxTransmit
         {
             try
             {
-                DataRow[] dataRowArray = GlobalData.GlobalVariables.DTRxMaster.Select("Type='" + strMasterType + "'");
-                DataTable dataTable2 = GlobalData.GlobalVariables.DTRxMaster.Clone();
-                foreach (DataRow row in dataRowArray)
+                DataRow[] rows = GlobalData.GlobalVariables.DTRxMaster.Select("Type='" + strMasterType + "'");
+                DataTable table = GlobalData.GlobalVariables.DTRxMaster.Clone();
+                foreach (DataRow row in rows)
                 {
-                    dataTable2.Rows.Add();
+                    table.Rows.Add();
                     // Copies each column by name, so the clone and the source rows must share
                     // their schema.
-                    foreach (DataColumn column in dataTable2.Columns)
-                        dataTable2.Rows[dataTable2.Rows.Count - 1][column.ColumnName] = row[column.ColumnName];
+                    foreach (DataColumn column in table.Columns)
+                        table.Rows[table.Rows.Count - 1][column.ColumnName] = row[column.ColumnName];
                 }
                 if (cmb != this.cmbDaw)
                 {
-                    DataRow row = dataTable2.NewRow();
-                    dataTable2.Rows.InsertAt(row, 0);
-                    dataTable2.Rows[0]["RecordID"] = "0";
-                    dataTable2.Rows[0]["Code"] = "00-Select";
+                    DataRow row = table.NewRow();
+                    table.Rows.InsertAt(row, 0);
+                    table.Rows[0]["RecordID"] = "0";
+                    table.Rows[0]["Code"] = "00-Select";
                     // SortColumn1 is set to "00" so the placeholder stays at the top when the view
                     // is sorted on that column; with the "code" sort used here, it is the
                     // "00-Select" code that keeps it first.
-                    dataTable2.Rows[0]["SortColumn1"] = "00";
+                    table.Rows[0]["SortColumn1"] = "00";
                 }
                 // AcceptChanges marks the inserted rows as unchanged before the view is bound.
-                dataTable2.AcceptChanges();
-                dataTable2.DefaultView.Sort = sortcol;
-                cmb.DataSource = dataTable2.DefaultView;
+                table.AcceptChanges();
+                table.DefaultView.Sort = sortcol;
+                cmb.DataSource = table.DefaultView;
                 cmb.DisplayMember = "Code";
                 cmb.ValueMember = "RecordID";
             }
@@ -412,18 +412,18 @@ namespace BelmeRix.RxTransmit
             try
             {
                 Cursor.Current = Cursors.WaitCursor;
-                string str1 = "";
-                string str2 = "";
-                string str3 = "";
-                string str4 = "";
+                string request = "";
+                string claimTransId = "";
+                string patientId = "";
+                string patientName = "";
                 RxTransmission rxTransmission = new RxTransmission();
                 // Patient id and name come from the form's RxID, not the RxId argument; both are
                 // expected to be the same prescription.
-                DataTable dataTable = rxTransmission.GetDataByRxID(this.RxID);
-                if (dataTable.Rows.Count > 0)
+                DataTable dtRx = rxTransmission.GetDataByRxID(this.RxID);
+                if (dtRx.Rows.Count > 0)
                 {
-                    str3 = dataTable.Rows[0]["PatientID"].ToString();
-                    str4 = dataTable.Rows[0]["PName"].ToString();
+                    patientId = dtRx.Rows[0]["PatientID"].ToString();
+                    patientName = dtRx.Rows[0]["PName"].ToString();
                 }
 
                 // The billing process is built with BillingType.PrimaryBilling even on this
@@ -432,20 +432,20 @@ namespace BelmeRix.RxTransmit
                 // Inserts the transmission row first and gets back its record id; the request is
                 // built from that row, so the insert must come before GenerateRequest. The request
                 // and response text are not known yet, so empty strings are passed for them.
-                str2 = new DB().RXP_Insert_ClaimTranmission(claimBillingProcess.MessageDestination.TRANSACTIONCODE, str3, this.InsurancePlanID, this.RxID, str1, str1, this.txtCost.textBox1.Text.Trim(), this.txtmarkup.textBox1.Text.Trim(), this.txtFees.textBox1.Text.Trim(), this.txtCompoundFee.textBox1.Text.Trim(), this.txtssFee.textBox1.Text.Trim(), this.txtTotal.textBox1.Text.Trim(), this.txtDIN.Text.Trim(), this.dtpServiceDate.Value.ToString("MM/dd/yyyy"), this.cmbDaw.SelectedValue.ToString().Trim(), this.cmbPriorAuthType.SelectedValue.ToString().Trim(), this.cmbDigcodeQul1.SelectedValue.ToString().Trim(), this.txtSerDig1.Text.Trim(), this.cmbSSC.SelectedValue.ToString().Trim(), this.cmdIntervention.SelectedValue.ToString().Trim(), str4, GlobalData.GlobalVariables.UserRID.ToString(), GlobalData.GlobalVariables.RPH_RecordID.ToString());
-                str1 = claimBillingProcess.GenerateRequest(str2);
+                claimTransId = new DB().RXP_Insert_ClaimTranmission(claimBillingProcess.MessageDestination.TRANSACTIONCODE, patientId, this.InsurancePlanID, this.RxID, request, request, this.txtCost.textBox1.Text.Trim(), this.txtmarkup.textBox1.Text.Trim(), this.txtFees.textBox1.Text.Trim(), this.txtCompoundFee.textBox1.Text.Trim(), this.txtssFee.textBox1.Text.Trim(), this.txtTotal.textBox1.Text.Trim(), this.txtDIN.Text.Trim(), this.dtpServiceDate.Value.ToString("MM/dd/yyyy"), this.cmbDaw.SelectedValue.ToString().Trim(), this.cmbPriorAuthType.SelectedValue.ToString().Trim(), this.cmbDigcodeQul1.SelectedValue.ToString().Trim(), this.txtSerDig1.Text.Trim(), this.cmbSSC.SelectedValue.ToString().Trim(), this.cmdIntervention.SelectedValue.ToString().Trim(), patientName, GlobalData.GlobalVariables.UserRID.ToString(), GlobalData.GlobalVariables.RPH_RecordID.ToString());
+                request = claimBillingProcess.GenerateRequest(claimTransId);
                 // Errors from request generation come back inside the returned text marked with
                 // $hlserror$; the marker and colons are stripped and the rest is raised as the
                 // message shown to the user.
-                if (str1.ToLower().Contains("$hlserror$"))
-                    throw new Exception(str1.ToLower().Replace("$hlserror$", "").Replace(":", ""));
-                if (str1.Trim() == "")
+                if (request.ToLower().Contains("$hlserror$"))
+                    throw new Exception(request.ToLower().Replace("$hlserror$", "").Replace(":", ""));
+                if (request.Trim() == "")
                 {
                     v.MsgBox("No Request Generated.");
                     return false;
                 }
-                str1 = str1.Replace("\u0002", "").Replace("\u0003", "");
-                DB.GetData("update [RX_ClaimTransmission] set Request = '" + SqlText(str1) + "' where recordid = '" + str2 + "'");
+                request = request.Replace("\u0002", "").Replace("\u0003", "");
+                DB.GetData("update [RX_ClaimTransmission] set Request = '" + SqlText(request) + "' where recordid = '" + claimTransId + "'");
                 string path = GlobalData.GlobalVariables.TLSRelayPath + "\\Request.txt";
                 // A non-empty request file left from an earlier send is deleted first, so the
                 // append below leaves only this request in the file; an empty leftover file is
@@ -455,17 +455,17 @@ namespace BelmeRix.RxTransmit
                     if (File.Exists(path))
                         File.Delete(path);
                 }
-                File.AppendAllText(path, str1);
-                GlobalData.GlobalVariables.ClaimRequest = str1;
-                GlobalData.GlobalVariables.ClaimRequestID = str2;
+                File.AppendAllText(path, request);
+                GlobalData.GlobalVariables.ClaimRequest = request;
+                GlobalData.GlobalVariables.ClaimRequestID = claimTransId;
                 // The wait page is expected to leave the relay's reply in
                 // GlobalVariables.ClaimResponse; an empty value after it closes is treated as a
                 // timeout further down.
                 ClsGeneral.BackGroundPopup(new WaitPage()
                 {
                     CBP = claimBillingProcess,
-                    Request = str1,
-                    id = str2,
+                    Request = request,
+                    id = claimTransId,
                     Rxid = this.RxID,
                     TransType = "CBP"
                 });
@@ -485,17 +485,17 @@ namespace BelmeRix.RxTransmit
                     if (claimBillingProcess.IsResponseAccepted(GlobalData.GlobalVariables.ClaimResponse, "01", RxId, false, this.InsurancePlanID))
                     {
                         isacc = true;
-                        DB.GetData("update Rx_ClaimTransmission set IsClaimAccepted=1 where recordid=" + str2);
+                        DB.GetData("update Rx_ClaimTransmission set IsClaimAccepted=1 where recordid=" + claimTransId);
                         rxTransmission.Status = "2";
-                        this.InsertAcceptedClaimDetail(RxId, str2, this.InsurancePlanID, GlobalData.GlobalVariables.ClaimResponse, "0", str1, true, 0);
+                        this.InsertAcceptedClaimDetail(RxId, claimTransId, this.InsurancePlanID, GlobalData.GlobalVariables.ClaimResponse, "0", request, true, 0);
                     }
                     else
                     {
-                        DB.GetData("update Rx_ClaimTransmission set Response='" + SqlText(GlobalData.GlobalVariables.ClaimResponse) + "' where recordid=" + str2);
+                        DB.GetData("update Rx_ClaimTransmission set Response='" + SqlText(GlobalData.GlobalVariables.ClaimResponse) + "' where recordid=" + claimTransId);
                         rxTransmission.Status = "4";
                     }
 
-                    rxTransmission.ClaimTransID = str2;
+                    rxTransmission.ClaimTransID = claimTransId;
                     rxTransmission.RxID = RxId;
                     rxTransmission.CreatedBy = GlobalData.GlobalVariables.UserRID;
                     rxTransmission.RPHID = GlobalData.GlobalVariables.RPH_RecordID;
@@ -575,7 +575,7 @@ namespace BelmeRix.RxTransmit
 
                         // The rejected dialog receives the claim transmission id so it can load
                         // the rejection detail.
-                        this.InsertRejectedClaimDetail(RxId, this.InsurancePlanID, GlobalData.GlobalVariables.ClaimResponse, str1, str2, ResponseCode);
+                        this.InsertRejectedClaimDetail(RxId, this.InsurancePlanID, GlobalData.GlobalVariables.ClaimResponse, request, claimTransId, ResponseCode);
                     }
 
 
@@ -644,27 +644,27 @@ namespace BelmeRix.RxTransmit
             rxCob.Status = "1";
             rxCob.IsClaimAcceptedUpdated = IsRejected == 1 ? "0" : "1";
             rxCob.IsCob = IsCOB;
-            string str1 = this.Formatamount(this.GetFieldResponse(arrResp, "ResponseClaimElements", "DRUGCOST", ""), "", false);
-            string str2 = this.Formatamount(this.GetFieldResponse(arrResp, "ResponseClaimElements", "CostUpcharge", ""), "", false);
-            string str3 = this.Formatamount(this.GetFieldResponse(arrResp, "ResponseClaimElements", "PROFESSIONALFEE", ""), "", false);
-            string str4 = this.Formatamount(this.GetFieldResponse(arrResp, "ResponseClaimElements", "CompoundingCharge", ""), "", false);
-            string str5 = this.Formatamount(this.GetFieldResponse(arrResp, "ResponseClaimElements", "SpecialServiceFee", ""), "", false);
-            double num1 = 0.0;
-            double num2 = 0.0;
-            double num3 = 0.0;
-            double num4 = 0.0;
-            if (ClsGeneral.IsNumeric(str1))
-                num1 = Convert.ToDouble(str1);
-            if (ClsGeneral.IsNumeric(str2))
-                num2 = Convert.ToDouble(str2);
-            if (ClsGeneral.IsNumeric(str3))
-                num3 = Convert.ToDouble(str3);
-            if (ClsGeneral.IsNumeric(str5))
-                num4 = Convert.ToDouble(str5);
+            string receivedCost = this.Formatamount(this.GetFieldResponse(arrResp, "ResponseClaimElements", "DRUGCOST", ""), "", false);
+            string receivedMarkup = this.Formatamount(this.GetFieldResponse(arrResp, "ResponseClaimElements", "CostUpcharge", ""), "", false);
+            string receivedFee = this.Formatamount(this.GetFieldResponse(arrResp, "ResponseClaimElements", "PROFESSIONALFEE", ""), "", false);
+            string receivedCompoundFee = this.Formatamount(this.GetFieldResponse(arrResp, "ResponseClaimElements", "CompoundingCharge", ""), "", false);
+            string receivedSSFee = this.Formatamount(this.GetFieldResponse(arrResp, "ResponseClaimElements", "SpecialServiceFee", ""), "", false);
+            double cost = 0.0;
+            double markup = 0.0;
+            double fee = 0.0;
+            double ssFee = 0.0;
+            if (ClsGeneral.IsNumeric(receivedCost))
+                cost = Convert.ToDouble(receivedCost);
+            if (ClsGeneral.IsNumeric(receivedMarkup))
+                markup = Convert.ToDouble(receivedMarkup);
+            if (ClsGeneral.IsNumeric(receivedFee))
+                fee = Convert.ToDouble(receivedFee);
+            if (ClsGeneral.IsNumeric(receivedSSFee))
+                ssFee = Convert.ToDouble(receivedSSFee);
             // The received total adds cost, markup, professional fee and special service fee; the
             // compounding charge is stored but left out of the sum. For example, 10.00 + 1.50 +
             // 8.00 + 0.50 = 20.00. Any amount that is not numeric counts as 0.
-            double num5 = num1 + num2 + num3 + num4;
+            double receivedTotal = cost + markup + fee + ssFee;
             rxCob.Submit_Cost = this.txtCost.textBox1.Text.Trim();
             rxCob.Submit_Markup = this.txtmarkup.textBox1.Text.Trim();
             rxCob.Submit_Fee = this.txtFees.textBox1.Text.Trim();
@@ -672,12 +672,12 @@ namespace BelmeRix.RxTransmit
             rxCob.Submit_SSFee = this.txtssFee.textBox1.Text.Trim();
             rxCob.Submit_Total = this.txtTotal.textBox1.Text.Trim();
             rxCob.Deduct = this.Formatamount(this.GetFieldResponse(arrResp, "ResponseClaimElements", "DeductibleToCollect", ""), "", false);
-            rxCob.Received_Cost = str1;
-            rxCob.Received_Markup = str2;
-            rxCob.Received_Fee = str3;
-            rxCob.Received_CompoundFee = str4;
-            rxCob.Received_SSFee = str5;
-            rxCob.Received_Total = string.Format("{0:0.00}", num5);
+            rxCob.Received_Cost = receivedCost;
+            rxCob.Received_Markup = receivedMarkup;
+            rxCob.Received_Fee = receivedFee;
+            rxCob.Received_CompoundFee = receivedCompoundFee;
+            rxCob.Received_SSFee = receivedSSFee;
+            rxCob.Received_Total = string.Format("{0:0.00}", receivedTotal);
             rxCob.DIN = this.txtDIN.Text.Trim();
             rxCob.ServiceDate = this.dtpServiceDate.Value.ToString("MM/dd/yyyy");
             rxCob.ProductSelection = this.cmbDaw.SelectedValue.ToString().Trim();
@@ -709,22 +709,22 @@ namespace BelmeRix.RxTransmit
             rxCob.GenericIncentive = this.Formatamount(this.GetFieldResponse(arrResp, "ResponseClaimElements", "GenericIncentive", ""), "", false);
             rxCob.SpecialServiceFee = this.Formatamount(this.GetFieldResponse(arrResp, "ResponseClaimElements", "SpecialServiceFee", ""), "", false);
             rxCob.ProfessionalFee = this.Formatamount(this.GetFieldResponse(arrResp, "ResponseClaimElements", "ProfessionalFee", ""), "", false);
-            string fieldResponse1 = this.GetFieldResponse(arrResp, "ResponseClaimElements", "MessageDataLine1", "");
-            string fieldResponse2 = this.GetFieldResponse(arrResp, "ResponseClaimElements", "MessageDataLine2", "");
-            string fieldResponse3 = this.GetFieldResponse(arrResp, "ResponseClaimElements", "MessageDataLine3", "");
-            string messageDataLine1 = fieldResponse1;
+            string messageLine1 = this.GetFieldResponse(arrResp, "ResponseClaimElements", "MessageDataLine1", "");
+            string messageLine2 = this.GetFieldResponse(arrResp, "ResponseClaimElements", "MessageDataLine2", "");
+            string messageLine3 = this.GetFieldResponse(arrResp, "ResponseClaimElements", "MessageDataLine3", "");
+            string messageLines = messageLine1;
             // The message lines are joined with " , " and blank lines 2 and 3 are skipped; line 1
             // is kept even when it is empty.
-            if (fieldResponse2.Trim() != "")
-                messageDataLine1 = messageDataLine1 + " , " + fieldResponse2;
-            if (fieldResponse3.Trim() != "")
-                messageDataLine1 = messageDataLine1 + " , " + fieldResponse3;
-            rxCob.MessageLines = messageDataLine1;
+            if (messageLine2.Trim() != "")
+                messageLines = messageLines + " , " + messageLine2;
+            if (messageLine3.Trim() != "")
+                messageLines = messageLines + " , " + messageLine3;
+            rxCob.MessageLines = messageLines;
             rxCob.CreatedBy = GlobalData.GlobalVariables.UserRID;
             rxCob.rphid = GlobalData.GlobalVariables.RPH_RecordID.ToString();
-            ArrayList dbParams1 = new ArrayList();
-            dbParams1.Add(rxCob);
-            rxCob.ProcessAcceptedClaim(GlobalData.GlobalVariables.RPH_RecordID, dbParams1, RxId);
+            ArrayList cobList = new ArrayList();
+            cobList.Add(rxCob);
+            rxCob.ProcessAcceptedClaim(GlobalData.GlobalVariables.RPH_RecordID, cobList, RxId);
         }
 
         /// <summary>
@@ -737,17 +737,17 @@ namespace BelmeRix.RxTransmit
         {
             try
             {
-                foreach (object obj in MyArr)
+                foreach (object item in MyArr)
                 {
-                    if (obj.GetType().ToString().Trim().ToLower().Contains(classname.Trim().ToLower()))
+                    if (item.GetType().ToString().Trim().ToLower().Contains(classname.Trim().ToLower()))
                     {
-                        object instance = Activator.CreateInstance(obj.GetType());
-                        foreach (PropertyInfo property in obj.GetType().GetProperties())
+                        object instance = Activator.CreateInstance(item.GetType());
+                        foreach (PropertyInfo property in item.GetType().GetProperties())
                         {
                             if (!property.Name.Contains("_") && property.Name.Trim().ToLower() == fieldname.Trim().ToLower())
                             {
-                                string s = property.GetValue(obj, null) == null ? string.Empty : property.GetValue(obj, null).ToString().Trim();
-                                return !string.IsNullOrEmpty(s) ? prefix + s.Replace("\r\n", "").Replace("<1D>", "") : "";
+                                string value = property.GetValue(item, null) == null ? string.Empty : property.GetValue(item, null).ToString().Trim();
+                                return !string.IsNullOrEmpty(value) ? prefix + value.Replace("\r\n", "").Replace("<1D>", "") : "";
                             }
                         }
                     }
@@ -793,16 +793,16 @@ namespace BelmeRix.RxTransmit
                 this.InsurancePlanID = this.cmbInsPlan.SelectedValue.ToString().Trim();
                 if (!ClsGeneral.IsNumeric(this.InsurancePlanID.Trim()))
                     this.InsurancePlanID = "0";
-                DataTable data = DB.GetData("SELECT ins.PlanCode,ins.PlanName,ins.Plan_Bin BIN,ins.Processor_Control Provider,insp.RecordID,insp.PatientID,insp.Plan_ID,insp.Primaryplan,insp.GroupNo,insp.CardID,insp.CarrierID,insp.PersonCode,mr.Code Relation,insp.Cardholder_Name,insp.ExpiryDate,insp.LNameOnCard,insp.FNameOnCard,insp.DOBOnCard,case insp.Status when 1 then 'Active' else 'In-Active' end Status FROM dbo.RX_InsurancePlan insp left outer join rx_insurance ins on ins.recordid = insp.Plan_id left outer join rx_master mr on mr.recordid = insp.Relation WHERE insp.recordid='" + SqlText(this.InsurancePlanID) + "' ");
-                if (data.Rows.Count <= 0)
+                DataTable dtPlan = DB.GetData("SELECT ins.PlanCode,ins.PlanName,ins.Plan_Bin BIN,ins.Processor_Control Provider,insp.RecordID,insp.PatientID,insp.Plan_ID,insp.Primaryplan,insp.GroupNo,insp.CardID,insp.CarrierID,insp.PersonCode,mr.Code Relation,insp.Cardholder_Name,insp.ExpiryDate,insp.LNameOnCard,insp.FNameOnCard,insp.DOBOnCard,case insp.Status when 1 then 'Active' else 'In-Active' end Status FROM dbo.RX_InsurancePlan insp left outer join rx_insurance ins on ins.recordid = insp.Plan_id left outer join rx_master mr on mr.recordid = insp.Relation WHERE insp.recordid='" + SqlText(this.InsurancePlanID) + "' ");
+                if (dtPlan.Rows.Count <= 0)
                     return;
-                this.label30.Text = "Ready To Submit Claim To Insurance   [ " + data.Rows[0]["PlanCode"].ToString().ToUpper().Trim() + " ]";
-                this.lblBIN.Text = "BIN#  " + data.Rows[0]["BIN"].ToString().Trim();
-                this.lblProvider.Text = "Provider#  " + data.Rows[0]["Provider"].ToString().Trim();
-                this.lblCardID.Text = "Card#  " + data.Rows[0]["CardID"].ToString().Trim();
-                this.lblGroup.Text = "Group#  " + data.Rows[0]["GroupNo"].ToString().Trim();
-                this.lblCarrierID.Text = "Carrier#  " + data.Rows[0]["CarrierID"].ToString().Trim();
-                this.lblPersonCode.Text = "PersonCode#  " + data.Rows[0]["PersonCode"].ToString().Trim();
+                this.label30.Text = "Ready To Submit Claim To Insurance   [ " + dtPlan.Rows[0]["PlanCode"].ToString().ToUpper().Trim() + " ]";
+                this.lblBIN.Text = "BIN#  " + dtPlan.Rows[0]["BIN"].ToString().Trim();
+                this.lblProvider.Text = "Provider#  " + dtPlan.Rows[0]["Provider"].ToString().Trim();
+                this.lblCardID.Text = "Card#  " + dtPlan.Rows[0]["CardID"].ToString().Trim();
+                this.lblGroup.Text = "Group#  " + dtPlan.Rows[0]["GroupNo"].ToString().Trim();
+                this.lblCarrierID.Text = "Carrier#  " + dtPlan.Rows[0]["CarrierID"].ToString().Trim();
+                this.lblPersonCode.Text = "PersonCode#  " + dtPlan.Rows[0]["PersonCode"].ToString().Trim();
             }
             catch (Exception ex)
             {
