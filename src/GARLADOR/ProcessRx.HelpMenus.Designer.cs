@@ -222,11 +222,11 @@ namespace GARLADOR
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(1257, 693);
-            this.Controls.Add(this.pannel__rightTool);
+            this.Controls.Add(this.pannelRightTool);
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.menuStrip1);
-            this.Controls.Add(this.panel___Container);
-            this.Controls.Add(this.panel__1);
+            this.Controls.Add(this.panelContainer);
+            this.Controls.Add(this.panelRx);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.IsMdiContainer = true;
             this.MaximizeBox = false;
@@ -242,10 +242,10 @@ namespace GARLADOR
             ((System.ComponentModel.ISupportInitialize)(this.picEduPrint)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.picDrugImage)).EndInit();
-            this.panel__1.ResumeLayout(false);
-            this.panel__1.PerformLayout();
-            this.grp_______header.ResumeLayout(false);
-            this.grp_______header.PerformLayout();
+            this.panelRx.ResumeLayout(false);
+            this.panelRx.PerformLayout();
+            this.grpHeader.ResumeLayout(false);
+            this.grpHeader.PerformLayout();
             this.panel2.ResumeLayout(false);
             this.panel2.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvRefillHistory)).EndInit();
@@ -268,8 +268,8 @@ namespace GARLADOR
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox6)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox7)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox8)).EndInit();
-            this.pannel__rightTool.ResumeLayout(false);
-            this.pannel__rightTool.PerformLayout();
+            this.pannelRightTool.ResumeLayout(false);
+            this.pannelRightTool.PerformLayout();
             this.panel1.ResumeLayout(false);
             this.contextMenuStrip1.ResumeLayout(false);
             this.menuStrip1.ResumeLayout(false);

@@ -122,7 +122,7 @@ namespace GARLADOR
             btnEdit.Enabled = mode == "" || mode == "Display";
             btnDelete.Enabled = (mode == "Edit" || mode == "Display") && RxRecordID != "";
             btnCancel.Enabled = mode != "";
-            btn___PendingStatus.Visible = RxRecordID != "" && DtRx != null && DtRx.Rows.Count > 0 && DtRx.Rows[0]["pendingstatus"].ToString() == "1";
+            btnPendingStatus.Visible = RxRecordID != "" && DtRx != null && DtRx.Rows.Count > 0 && DtRx.Rows[0]["pendingstatus"].ToString() == "1";
         }
 
         private void ClearRx()
@@ -147,7 +147,7 @@ namespace GARLADOR
                     s.locktextchange = false;
                 }
                 DGVsearch.Visible = false;
-                foreach (TextBox t in new TextBox[] { txtQtyOrdered, txtQtyFilled, txtRefill, txtSig, txtSigInfo, txtRemarks, lblNDC, txtTotalQtyAuth, txtTotalQtyRem, txt__AcqCost, txt__Copay, txt__Profit, txtEzmarRxRecordID })
+                foreach (TextBox t in new TextBox[] { txtQtyOrdered, txtQtyFilled, txtRefill, txtSig, txtSigInfo, txtRemarks, lblNDC, txtTotalQtyAuth, txtTotalQtyRem, txtAcqCost, txtCopay, txtProfit, txtEzmarRxRecordID })
                     t.Text = "";
                 foreach (NumGARLADORCtrl n in new NumGARLADORCtrl[] { txtDays, txtCost, txtFees, txtmarkup, txtssFee, txtDisc, txtTotal, txtLabelPrint })
                     n.textBox1.Text = "";
@@ -165,10 +165,10 @@ namespace GARLADOR
                 chkProfileOnly.Checked = false;
                 chkAutoRefill.Checked = false;
                 chkAutoRefReq.Checked = false;
-                lbl__RxStatus.Text = "New Rx";
-                lbl__DispStatus.Text = "Not Dispensed";
-                btn__TotalRx.Text = "Total Rx : 0";
-                btn__Bal.Text = "Bal : 0.00";
+                lblRxStatus.Text = "New Rx";
+                lblDispStatus.Text = "Not Dispensed";
+                btnTotalRx.Text = "Total Rx : 0";
+                btnBal.Text = "Bal : 0.00";
                 dgvRefillHistory.DataSource = null;
                 picDrugImage.Image = null;
                 ShowScanPages("");
@@ -192,7 +192,7 @@ namespace GARLADOR
                 SetRxMode("Add");
                 SetDefaults();
                 txtRxNo.Text = "NEW";
-                panel__1.BringToFront();
+                panelRx.BringToFront();
                 txtPatient.TextBox1.Focus();
             }
             catch (Exception ex)
@@ -358,8 +358,8 @@ namespace GARLADOR
                 txtssFee.textBox1.Text = MoneyText(r["SSfee"]);
                 txtDisc.textBox1.Text = MoneyText(r["DiscountAmt"]);
                 txtTotal.textBox1.Text = MoneyText(r["RxTotal"]);
-                txt__AcqCost.Text = MoneyText(r["AcqCost"]);
-                txt__Copay.Text = MoneyText(r["Copay"]);
+                txtAcqCost.Text = MoneyText(r["AcqCost"]);
+                txtCopay.Text = MoneyText(r["Copay"]);
                 dtWrittenDate.Value = DateValue(r["Written_Date"], GlobalVariables.CurrentDate);
                 dtExpDate.Value = DateValue(r["Refill_Exp_Date"], GlobalVariables.CurrentDate.AddYears(1));
                 cmbDiscardAfter.SelectedIndex = r["DiscardAfterDate"] == DBNull.Value ? 0 : 1;
@@ -376,8 +376,8 @@ namespace GARLADOR
                 txtEzmarRxRecordID.Text = r["ezmaruniqueid"].ToString();
                 SelectValue(cmbRxStatus, r["rxstatus"].ToString());
                 SelectValue(cmbRxDispenseStatus, r["Dispense_Status"].ToString());
-                lbl__RxStatus.Text = r["RxStatusText"].ToString() == "" ? "New Rx" : r["RxStatusText"].ToString();
-                lbl__DispStatus.Text = r["DispenseStatusText"].ToString() == "" ? "Not Dispensed" : r["DispenseStatusText"].ToString();
+                lblRxStatus.Text = r["RxStatusText"].ToString() == "" ? "New Rx" : r["RxStatusText"].ToString();
+                lblDispStatus.Text = r["DispenseStatusText"].ToString() == "" ? "Not Dispensed" : r["DispenseStatusText"].ToString();
                 ParentRxID = r["parentrxid"].ToString();
                 dgvRefillHistory.DataSource = objRx.RefillHistory(ParentRxID);
                 ShowScanPages(r["scanrx"].ToString());
@@ -437,8 +437,8 @@ namespace GARLADOR
             dtExpDate.Value = GlobalVariables.CurrentDate.Date.AddYears(1);
             chkHold.Checked = false;
             chkActive.Checked = true;
-            lbl__RxStatus.Text = "New Rx";
-            lbl__DispStatus.Text = "Not Dispensed";
+            lblRxStatus.Text = "New Rx";
+            lblDispStatus.Text = "Not Dispensed";
             dgvRefillHistory.DataSource = null;
             SetRxMode("Add");
         }
@@ -484,8 +484,8 @@ namespace GARLADOR
             txtRxNo.Text = r["rxgroupid"].ToString() + "-REFILL";
             dtFillDate.Value = GlobalVariables.CurrentDate.Date;
             chkHold.Checked = false;
-            lbl__RxStatus.Text = "Refill";
-            lbl__DispStatus.Text = "Not Dispensed";
+            lblRxStatus.Text = "Refill";
+            lblDispStatus.Text = "Not Dispensed";
             CalculateQtyRemaining();
             SetRxMode("Add");
         }
@@ -580,7 +580,7 @@ namespace GARLADOR
             {
                 SearchComboNew box = (SearchComboNew)((Control)sender).Parent;
                 Point p = new Point(0, box.Height);
-                for (Control c = box; c != null && c != panel__1; c = c.Parent)
+                for (Control c = box; c != null && c != panelRx; c = c.Parent)
                     p.Offset(c.Left, c.Top);
                 DGVsearch.Location = p;
                 DGVsearch.Width = Math.Max(box.Width + 150, 500);
@@ -656,8 +656,8 @@ namespace GARLADOR
             lblPAddress.Text = r["Address"].ToString();
             lblPAddress2.Text = r["Address2"].ToString();
             lblpphone.Text = "Ph : " + r["Phone"].ToString();
-            btn__TotalRx.Text = "Total Rx : " + r["TotalRx"].ToString();
-            btn__Bal.Text = "Bal : " + MoneyText(r["Balance"]);
+            btnTotalRx.Text = "Total Rx : " + r["TotalRx"].ToString();
+            btnBal.Text = "Bal : " + MoneyText(r["Balance"]);
             DataTable plans = objRx.GetPatientPlans(patientId);
             bool wasFilling = IsFilling;
             IsFilling = true;
@@ -859,7 +859,7 @@ namespace GARLADOR
             decimal qty = Dec(txtQtyFilled.Text);
             if (DrugRow != null)
             {
-                txt__AcqCost.Text = Money(Math.Round(qty * UnitPrice("Acquisition_Cost"), 2));
+                txtAcqCost.Text = Money(Math.Round(qty * UnitPrice("Acquisition_Cost"), 2));
                 string column = cmbCostBasis.SelectedIndex == 1 ? "Acquisition_Cost" : cmbCostBasis.SelectedIndex == 2 ? "ODBCost" : cmbCostBasis.SelectedIndex == 3 ? "UnitCost" : "";
                 if (column != "")
                     txtCost.textBox1.Text = Money(Math.Round(qty * UnitPrice(column), 2));
@@ -888,13 +888,13 @@ namespace GARLADOR
                 total = 0;
             txtTotal.textBox1.Text = Money(total);
             if (PlanID() == "0")
-                txt__Copay.Text = Money(total);
+                txtCopay.Text = Money(total);
             CalculateProfit();
         }
 
         private void CalculateProfit()
         {
-            txt__Profit.Text = Money(Dec(txtTotal.textBox1.Text) - Dec(txt__AcqCost.Text));
+            txtProfit.Text = Money(Dec(txtTotal.textBox1.Text) - Dec(txtAcqCost.Text));
         }
 
         /// <summary>Quantity authorized (ordered x (refills + 1)) and what is left of it.</summary>
@@ -1011,8 +1011,8 @@ namespace GARLADOR
             rx.SSFee = Dec(txtssFee.textBox1.Text);
             rx.Discount = Dec(txtDisc.textBox1.Text);
             rx.Total = Dec(txtTotal.textBox1.Text);
-            rx.AcqCost = Dec(txt__AcqCost.Text);
-            rx.Copay = rx.InsurancePlanID == "0" ? rx.Total : Dec(txt__Copay.Text);
+            rx.AcqCost = Dec(txtAcqCost.Text);
+            rx.Copay = rx.InsurancePlanID == "0" ? rx.Total : Dec(txtCopay.Text);
             rx.Status = chkActive.Checked ? "1" : "0";
             rx.ProfileOnly = chkProfileOnly.Checked ? "1" : "0";
             rx.AutoRefill = chkAutoRefill.Checked ? "1" : "0";
@@ -1297,7 +1297,7 @@ namespace GARLADOR
             }
         }
 
-        private void btnView__SigInfo_Click(object sender, EventArgs e)
+        private void btnViewSigInfo_Click(object sender, EventArgs e)
         {
             txtSig_Leave(sender, e);
             txtSigInfo.Focus();
@@ -1319,7 +1319,7 @@ namespace GARLADOR
                 frm.txtSigName.Text = txtSig.Text.Trim();
                 ClsGeneral.MDIFormSetting(frm);
                 ClsGeneral.BackGroundPopup(frm);
-                btnView__SigInfo_Click(sender, e);
+                btnViewSigInfo_Click(sender, e);
             }
             catch (Exception ex)
             {
@@ -1358,9 +1358,9 @@ namespace GARLADOR
                 return;
             ComboBox cmb = (ComboBox)sender;
             if (cmb == cmbRxStatus && cmb.SelectedItem != null)
-                lbl__RxStatus.Text = cmb.Text;
+                lblRxStatus.Text = cmb.Text;
             else if (cmb == cmbRxDispenseStatus && cmb.SelectedItem != null)
-                lbl__DispStatus.Text = cmb.Text;
+                lblDispStatus.Text = cmb.Text;
         }
 
         private void cmbPrintonMar_SelectedIndexChanged(object sender, EventArgs e)
@@ -1376,7 +1376,7 @@ namespace GARLADOR
         }
 
         /// <summary>The Rx's status: the Rx status report shows it and its changes.</summary>
-        private void lbl__RxStatus_Click(object sender, EventArgs e)
+        private void lblRxStatus_Click(object sender, EventArgs e)
         {
             if (RxRecordID == "")
                 return;
@@ -1387,7 +1387,7 @@ namespace GARLADOR
         }
 
         /// <summary>The Rx's dispense (delivery) status: changed on the delivery status screen.</summary>
-        private void lbl__DispStatus_Click(object sender, EventArgs e)
+        private void lblDispStatus_Click(object sender, EventArgs e)
         {
             if (RxRecordID == "")
                 return;
@@ -1418,7 +1418,7 @@ namespace GARLADOR
         }
 
         /// <summary>The patient's charge account: its transactions and balance.</summary>
-        private void btn__Bal_Click(object sender, EventArgs e)
+        private void btnBal_Click(object sender, EventArgs e)
         {
             try
             {
@@ -1427,13 +1427,13 @@ namespace GARLADOR
                 objRxBillingView = new RxBillingView();
                 ClsGeneral.FormSetting(objRxBillingView);
                 objRxBillingView.recordid = txtPatient.GetID;
-                objRxBillingView.lblTotalBalance.Text = btn__Bal.Text.Replace("Bal : ", "");
+                objRxBillingView.lblTotalBalance.Text = btnBal.Text.Replace("Bal : ", "");
                 GlobalVariables.ControlRemoved = false;
                 LoadForm(objRxBillingView);
             }
             catch (Exception ex)
             {
-                Errorlog.WriteError("ProcessRx", "btn__Bal_Click", ex.Message, ex);
+                Errorlog.WriteError("ProcessRx", "btnBal_Click", ex.Message, ex);
                 Validation.v.MsgBox(ex.Message);
             }
         }
@@ -1451,17 +1451,17 @@ namespace GARLADOR
             cmbInsPlan.DroppedDown = true;
         }
 
-        private void btnRemarks__Patient_Click(object sender, EventArgs e)
+        private void btnRemarksPatient_Click(object sender, EventArgs e)
         {
             ShowRemarks(txtPatient.GetID, "Patient");
         }
 
-        private void btnRemarks__Prescriber_Click(object sender, EventArgs e)
+        private void btnRemarksPrescriber_Click(object sender, EventArgs e)
         {
             ShowRemarks(txtPrescriber.GetID, "Prescriber");
         }
 
-        private void btnRemarks__Ins_Click(object sender, EventArgs e)
+        private void btnRemarksIns_Click(object sender, EventArgs e)
         {
             ShowRemarks(PlanID(), "Plan");
         }
@@ -1552,7 +1552,7 @@ namespace GARLADOR
                 picBoxScanRx.Image = new Bitmap(img);
         }
 
-        private void btn_____PreviousScan_Click(object sender, EventArgs e)
+        private void btnPreviousScan_Click(object sender, EventArgs e)
         {
             if (ScanPage > 0)
             {
@@ -1561,7 +1561,7 @@ namespace GARLADOR
             }
         }
 
-        private void btn____NextScan_Click(object sender, EventArgs e)
+        private void btnNextScan_Click(object sender, EventArgs e)
         {
             if (ScanPage < ScanPages.Length - 1)
             {
@@ -1570,7 +1570,7 @@ namespace GARLADOR
             }
         }
 
-        private void btn___ScanDelete_Click(object sender, EventArgs e)
+        private void btnScanDelete_Click(object sender, EventArgs e)
         {
             if (ScanPages.Length == 0 || (RxMode != "Add" && RxMode != "Edit"))
                 return;

@@ -101,7 +101,7 @@ namespace GARLADOR
                 label14.Text = TechName();
                 label16.Text = GlobalVariables.CurrentDate.ToString("MM/dd/yyyy");
                 label19.Text = GlobalVariables.PharmacyName;
-                btn__Tech.Text = "Tech : " + TechName();
+                btnTech.Text = "Tech : " + TechName();
                 this.Text = "Rx Processing - " + GlobalVariables.PharmacyName;
                 ClearRx();
                 SetRxMode("");
@@ -130,7 +130,7 @@ namespace GARLADOR
                 }
                 WireButtons();
                 timer1.Start();
-                panel__1.BringToFront();
+                panelRx.BringToFront();
             }
             catch (Exception ex)
             {
@@ -161,18 +161,18 @@ namespace GARLADOR
             btnsearchiconPres.Click += new EventHandler(prescriberFileToolStripMenuItem_Click);
             btnsearchiconDrug.Click += new EventHandler(drugFileToolStripMenuItem1_Click);
             btnsearchiconInsPlan.Click += new EventHandler(btnsearchiconInsPlan_Click);
-            btn__Bal.Click += new EventHandler(btn__Bal_Click);
+            btnBal.Click += new EventHandler(btnBal_Click);
             btnOrderDrug.Click += new EventHandler(orderInventoryToolStripMenuItem_Click);
-            btn__TotalRx.Click += new EventHandler(tlstripMenuDisplayProfile_Click);
-            panel___Container.ControlRemoved += new ControlEventHandler(panel___Container_ControlRemoved);
-            btnRemarks__Patient.Click += new EventHandler(btnRemarks__Patient_Click);
-            btnRemarks__Prescriber.Click += new EventHandler(btnRemarks__Prescriber_Click);
-            btnRemarks__Ins.Click += new EventHandler(btnRemarks__Ins_Click);
-            btnView__SigInfo.Click += new EventHandler(btnView__SigInfo_Click);
+            btnTotalRx.Click += new EventHandler(tlstripMenuDisplayProfile_Click);
+            panelContainer.ControlRemoved += new ControlEventHandler(panelContainer_ControlRemoved);
+            btnRemarksPatient.Click += new EventHandler(btnRemarksPatient_Click);
+            btnRemarksPrescriber.Click += new EventHandler(btnRemarksPrescriber_Click);
+            btnRemarksIns.Click += new EventHandler(btnRemarksIns_Click);
+            btnViewSigInfo.Click += new EventHandler(btnViewSigInfo_Click);
             btnsearchiconSig.Click += new EventHandler(btnsearchiconSig_Click);
-            btn_____PreviousScan.Click += new EventHandler(btn_____PreviousScan_Click);
-            btn____NextScan.Click += new EventHandler(btn____NextScan_Click);
-            btn___ScanDelete.Click += new EventHandler(btn___ScanDelete_Click);
+            btnPreviousScan.Click += new EventHandler(btnPreviousScan_Click);
+            btnNextScan.Click += new EventHandler(btnNextScan_Click);
+            btnScanDelete.Click += new EventHandler(btnScanDelete_Click);
             txtRxNo.KeyDown += new KeyEventHandler(txtRxNo_KeyDown);
             txtPatient.TextBox1.Enter += new EventHandler(SearchBox_Enter);
             txtPrescriber.TextBox1.Enter += new EventHandler(SearchBox_Enter);
@@ -190,7 +190,7 @@ namespace GARLADOR
             txtmarkup.textBox1.Leave += new EventHandler(Amounts_Changed);
             txtssFee.textBox1.Leave += new EventHandler(Amounts_Changed);
             txtDisc.textBox1.Leave += new EventHandler(Amounts_Changed);
-            foreach (Control c in pannel__rightTool.Controls)
+            foreach (Control c in pannelRightTool.Controls)
             {
                 if (c is Button)
                     c.Click += new EventHandler(QueueButton_Click);
@@ -277,16 +277,16 @@ namespace GARLADOR
                 frm.TopLevel = false;
                 frm.FormBorderStyle = FormBorderStyle.None;
                 frm.Location = new Point(0, 0);
-                if (frm.Width < panel___Container.Width && frm.Height < panel___Container.Height)
+                if (frm.Width < panelContainer.Width && frm.Height < panelContainer.Height)
                 {
-                    frm.Location = new Point((panel___Container.Width - frm.Width) / 2, (panel___Container.Height - frm.Height) / 2);
+                    frm.Location = new Point((panelContainer.Width - frm.Width) / 2, (panelContainer.Height - frm.Height) / 2);
                 }
                 else
                 {
                     frm.Dock = DockStyle.Fill;
                 }
-                panel___Container.Controls.Add(frm);
-                panel___Container.BringToFront();
+                panelContainer.Controls.Add(frm);
+                panelContainer.BringToFront();
                 frm.Show();
                 frm.BringToFront();
                 // The cursor stays where the screen's Load put it, as focusing a screen does on the
@@ -309,7 +309,7 @@ namespace GARLADOR
         /// left, or with an Rx just handed over to the Rx screen in front (a queue closes itself
         /// after handing it over), the Rx screen shows.
         /// </summary>
-        private void panel___Container_ControlRemoved(object sender, ControlEventArgs e)
+        private void panelContainer_ControlRemoved(object sender, ControlEventArgs e)
         {
             try
             {
@@ -317,19 +317,19 @@ namespace GARLADOR
                 if (IsDisposed || Disposing)
                     return;
                 Form top = TopScreen();
-                if (top != null && !(FromProfile == 1 && Controls.GetChildIndex(panel__1) < Controls.GetChildIndex(panel___Container)))
+                if (top != null && !(FromProfile == 1 && Controls.GetChildIndex(panelRx) < Controls.GetChildIndex(panelContainer)))
                 {
                     ShowScreenAgain(top);
                 }
                 else
                 {
-                    panel__1.BringToFront();
+                    panelRx.BringToFront();
                     SetCursor(true);
                 }
             }
             catch (Exception ex)
             {
-                Errorlog.WriteError("ProcessRx", "panel___Container_ControlRemoved", ex.Message, ex);
+                Errorlog.WriteError("ProcessRx", "panelContainer_ControlRemoved", ex.Message, ex);
             }
         }
 
@@ -341,7 +341,7 @@ namespace GARLADOR
         /// </summary>
         private void ShowScreenAgain(Form top)
         {
-            panel___Container.BringToFront();
+            panelContainer.BringToFront();
             top.BringToFront();
             if (top.ActiveControl != null)
                 top.ActiveControl.Focus();
@@ -353,9 +353,9 @@ namespace GARLADOR
         /// <summary>The screen last opened in the window and still open, or null.</summary>
         private Form TopScreen()
         {
-            for (int i = 0; i < panel___Container.Controls.Count; i++)
+            for (int i = 0; i < panelContainer.Controls.Count; i++)
             {
-                Form f = panel___Container.Controls[i] as Form;
+                Form f = panelContainer.Controls[i] as Form;
                 if (f != null && !f.IsDisposed)
                     return f;
             }
@@ -375,9 +375,9 @@ namespace GARLADOR
                     FinishRx();
                     return;
                 }
-                for (int i = panel___Container.Controls.Count - 1; i >= 0; i--)
+                for (int i = panelContainer.Controls.Count - 1; i >= 0; i--)
                 {
-                    Form f = panel___Container.Controls[i] as Form;
+                    Form f = panelContainer.Controls[i] as Form;
                     if (f != null && f.Name == name)
                         f.Close();
                 }
@@ -396,7 +396,7 @@ namespace GARLADOR
         {
             try
             {
-                panel__1.BringToFront();
+                panelRx.BringToFront();
                 ArrRxIndex = 0;
                 if (ArrRxIDs != null)
                 {
@@ -451,7 +451,7 @@ namespace GARLADOR
         {
             Cursor = Cursors.Default;
             Cursor.Current = Cursors.Default;
-            if (!focus || !panel__1.Visible)
+            if (!focus || !panelRx.Visible)
                 return;
             if (RxMode == "Add" && txtPatient.GetID == "")
                 txtPatient.TextBox1.Focus();
@@ -464,7 +464,7 @@ namespace GARLADOR
         /// <summary>A new, empty Rx on the screen.</summary>
         public void Addmode()
         {
-            panel__1.BringToFront();
+            panelRx.BringToFront();
             btnAdd_Click(btnAdd, EventArgs.Empty);
         }
 
@@ -601,12 +601,12 @@ namespace GARLADOR
             ((Button)sender).Cursor = Cursors.Default;
         }
 
-        private void btnRemarks__Patient_MouseEnter(object sender, EventArgs e)
+        private void btnRemarksPatient_MouseEnter(object sender, EventArgs e)
         {
             ((Control)sender).Cursor = Cursors.Hand;
         }
 
-        private void btnRemarks__Patient_MouseLeave(object sender, EventArgs e)
+        private void btnRemarksPatient_MouseLeave(object sender, EventArgs e)
         {
             ((Control)sender).Cursor = Cursors.Default;
         }
@@ -630,7 +630,7 @@ namespace GARLADOR
         {
             try
             {
-                if (panel__1.Visible && panel__1.Parent == this && this.Controls.GetChildIndex(panel__1) < this.Controls.GetChildIndex(panel___Container))
+                if (panelRx.Visible && panelRx.Parent == this && this.Controls.GetChildIndex(panelRx) < this.Controls.GetChildIndex(panelContainer))
                 {
                     switch (keyData)
                     {

@@ -217,7 +217,7 @@ namespace GARLADOR
         /// <summary>
         /// Public, so other forms can place or remove controls inside this panel.
         /// </summary>
-        public System.Windows.Forms.Panel panel__1;
+        public System.Windows.Forms.Panel panelRx;
         private System.Windows.Forms.Panel groupBox6;
         private System.Windows.Forms.TabControl tabControl1;
         private System.Windows.Forms.Button btnTransmit;
@@ -233,7 +233,7 @@ namespace GARLADOR
         private System.Windows.Forms.TabPage tbNursingHome;
         private System.Windows.Forms.ComboBox cmbRxDispenseStatus;
         private System.Windows.Forms.ComboBox cmbRxStatus;
-        private System.Windows.Forms.Button lbl__RxStatus;
+        private System.Windows.Forms.Button lblRxStatus;
         private System.Windows.Forms.ToolTip toolTip1;
         private System.Windows.Forms.Button btnSaveRx;
         private System.Windows.Forms.Button btnDelete;
@@ -252,10 +252,10 @@ namespace GARLADOR
         private System.Windows.Forms.Label lblPAddress;
         private System.Windows.Forms.Label lblDOB;
         private Date dtFillDate;
-        public System.Windows.Forms.Button btn__TotalRx;
+        public System.Windows.Forms.Button btnTotalRx;
         private System.Windows.Forms.PictureBox picDrugImage;
-        public System.Windows.Forms.Button btn__Tech;
-        public System.Windows.Forms.Button btn__Bal;
+        public System.Windows.Forms.Button btnTech;
+        public System.Windows.Forms.Button btnBal;
         private System.Windows.Forms.Button btnsearchiconInsPlan;
         private System.Windows.Forms.Label lblPAddress2;
         private System.Windows.Forms.Label lblpphone;
@@ -282,7 +282,7 @@ namespace GARLADOR
         private System.Windows.Forms.Label label17;
         private System.Windows.Forms.Label label20;
         private System.Windows.Forms.PictureBox pictureBox1;
-        private System.Windows.Forms.Button btn___PendingStatus;
+        private System.Windows.Forms.Button btnPendingStatus;
         /// <summary>
         /// A Windows Forms Timer raises Tick on the UI thread. Its handler may touch controls
         /// directly, but the screen stays unresponsive until the handler returns. The same holds
@@ -293,33 +293,33 @@ namespace GARLADOR
         private System.Windows.Forms.ToolTip toolTip2;
         private System.Windows.Forms.ToolTip toolTip3;
         private System.Windows.Forms.ToolTip toolTip4;
-        private System.Windows.Forms.Button btnRemarks__Patient;
-        private System.Windows.Forms.Button btnRemarks__Ins;
-        private System.Windows.Forms.Button btnRemarks__Prescriber;
-        private System.Windows.Forms.Button btnView__SigInfo;
+        private System.Windows.Forms.Button btnRemarksPatient;
+        private System.Windows.Forms.Button btnRemarksIns;
+        private System.Windows.Forms.Button btnRemarksPrescriber;
+        private System.Windows.Forms.Button btnViewSigInfo;
         private System.Windows.Forms.Button btnSavenPrintLabel;
         private System.Windows.Forms.DataGridView dgvRefillHistory;
         private System.Windows.Forms.Panel groupBox4;
         private System.Windows.Forms.CheckBox chkHold;
         private System.Windows.Forms.Label label26;
         private System.Windows.Forms.TextBox txtRefill;
-        public System.Windows.Forms.Button lbl__DispStatus;
+        public System.Windows.Forms.Button lblDispStatus;
         private System.Windows.Forms.CheckBox chkAutoRefill;
         private System.Windows.Forms.CheckBox chkProfileOnly;
-        private System.Windows.Forms.Label lbl___Autotransmit;
+        private System.Windows.Forms.Label lblAutotransmit;
         private System.Windows.Forms.Button btnDocScan;
         private System.Windows.Forms.Label lblPatStatus;
         private System.Windows.Forms.Label lblERx;
-        private System.Windows.Forms.TextBox txt__Copay;
-        private System.Windows.Forms.Label lbl_______Copay;
+        private System.Windows.Forms.TextBox txtCopay;
+        private System.Windows.Forms.Label lblCopay;
         private System.Windows.Forms.TextBox lblNDC;
-        private System.Windows.Forms.Panel pannel__rightTool;
+        private System.Windows.Forms.Panel pannelRightTool;
         private System.Windows.Forms.Button btnHome;
         private System.Windows.Forms.Button btnrefill;
         private System.Windows.Forms.Button btnTransmitQ;
         private System.Windows.Forms.Button btnUnbilledRejQ;
         private System.Windows.Forms.Panel panel1;
-        private System.Windows.Forms.Panel panel___Container;
+        private System.Windows.Forms.Panel panelContainer;
         private System.Windows.Forms.Button btnAutoTrans;
         private System.Windows.Forms.Button btnAllRx;
         private System.Windows.Forms.Button btnAutoRefill;
@@ -357,13 +357,13 @@ namespace GARLADOR
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.Label label19;
         private System.Windows.Forms.Label lblMfg;
-        private System.Windows.Forms.Label label_______13;
+        private System.Windows.Forms.Label lblRemarksCaption;
         private System.Windows.Forms.TextBox txtRemarks;
-        private System.Windows.Forms.Button btn___ScanDelete;
-        private System.Windows.Forms.TextBox txt__Profit;
-        private System.Windows.Forms.Label lbl_______Profit;
-        private System.Windows.Forms.TextBox txt__AcqCost;
-        private System.Windows.Forms.Label lbl_____AcqCost;
+        private System.Windows.Forms.Button btnScanDelete;
+        private System.Windows.Forms.TextBox txtProfit;
+        private System.Windows.Forms.Label lblProfit;
+        private System.Windows.Forms.TextBox txtAcqCost;
+        private System.Windows.Forms.Label lblAcqCost;
         private System.Windows.Forms.Button btnSavenPrintRxLogLabel;
         private System.Windows.Forms.Button btnInvoiceCount;
         private Date dtDiscardAfter;
@@ -386,14 +386,14 @@ namespace GARLADOR
         /// CheckedChanged handlers the same way a click does.
         /// </summary>
         public System.Windows.Forms.CheckBox chkAutoRefReq;
-        private System.Windows.Forms.Button btn____NextScan;
-        private System.Windows.Forms.Button btn_____PreviousScan;
+        private System.Windows.Forms.Button btnNextScan;
+        private System.Windows.Forms.Button btnPreviousScan;
         private System.Windows.Forms.Label lblscanpage;
         private System.Windows.Forms.ComboBox cmbDiscardAfter;
         private System.Windows.Forms.Label label13;
         private System.Windows.Forms.ComboBox cmbeMar;
         private System.Windows.Forms.Button btnLtcRefReq;
-        private System.Windows.Forms.Label lbl____CoB;
+        private System.Windows.Forms.Label lblCoB;
         private System.Windows.Forms.ComboBox cmbControlClass;
         private System.Windows.Forms.Label lblClassCaption;
         /// <summary>
@@ -401,7 +401,7 @@ namespace GARLADOR
         /// </summary>
         public System.Windows.Forms.PictureBox picEduPrint;
         private System.Windows.Forms.Panel panel2;
-        private System.Windows.Forms.Panel grp_______header;
+        private System.Windows.Forms.Panel grpHeader;
         private GARLADOR.Controls.NumGARLADORCtrl txtmarkup;
         private System.Windows.Forms.Label lblMarkupCaption;
         private GARLADOR.Controls.NumGARLADORCtrl txtssFee;

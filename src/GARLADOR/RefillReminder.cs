@@ -859,7 +859,7 @@ namespace GARLADOR
                 if (arrRx.Length > 0)
                 {
                     if (frmRx == null) frmRx = (ProcessRx)this.ParentForm;
-                    frmRx.panel__1.BringToFront();
+                    frmRx.panelRx.BringToFront();
                     for (int k = 0; k < arrRx.Length; k++)
                     {
                         if (arrRx[k] != null)

@@ -183,7 +183,7 @@ namespace GARLADOR
                 if (arrRx.Length > 0)
                 {
                     if (this.frmRx == null) frmRx = (ProcessRx)ParentForm;
-                    frmRx.panel__1.BringToFront();
+                    frmRx.panelRx.BringToFront();
                     foreach (RefillAction rlist in arrRx)
                     {
                         if (rlist != null)
@@ -490,7 +490,7 @@ namespace GARLADOR
                         if (rlist != null)
                         {
                             if (this.frmRx == null) frmRx = (ProcessRx)ParentForm;
-                            frmRx.panel__1.BringToFront();
+                            frmRx.panelRx.BringToFront();
                             frmRx.OpenMode = Convert.ToInt32(rlist.OpenMode);
                             frmRx.IsRefillClicked = Convert.ToInt32(rlist.IsRefillClicked);
                             frmRx.FromProfile = 1;

@@ -497,7 +497,7 @@ namespace GARLADOR
                 {
                     if (frmRx == null) frmRx = ((GARLADOR.ProcessRx)(this.ParentForm));
 
-                    frmRx.panel__1.BringToFront();
+                    frmRx.panelRx.BringToFront();
 
                     foreach (RefillAction s in arrRx)
                     {
@@ -817,7 +817,7 @@ namespace GARLADOR
                         {
                             if (frmRx == null) frmRx = ((GARLADOR.ProcessRx)(this.ParentForm));
 
-                            frmRx.panel__1.BringToFront();
+                            frmRx.panelRx.BringToFront();
 
                             frmRx.OpenMode = Convert.ToInt32(s.OpenMode);
                             frmRx.IsRefillClicked = Convert.ToInt32(s.IsRefillClicked);

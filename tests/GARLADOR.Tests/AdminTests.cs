@@ -287,7 +287,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Call(window, "transferRxToolStripMenuItem1_Click", window, EventArgs.Empty);
-                TransferIn.TransferOutRx form = Field<Panel>(window, "panel___Container").Controls.OfType<TransferIn.TransferOutRx>().Single();
+                TransferIn.TransferOutRx form = Field<Panel>(window, "panelContainer").Controls.OfType<TransferIn.TransferOutRx>().Single();
                 Field<CheckBox>(form, "chkRx").Checked = true;
                 TextBox rxNo = Field<TextBox>(form, "txtRxNo");
                 rxNo.Text = new Rxprocessing().GetRxPrintID(rx).Split('-')[0];
@@ -334,7 +334,7 @@ namespace GARLADOR.Tests
                     window.ProcessRx_Load_Once();
                     window.Show();
                     Call(window, "transferRxToolStripMenuItem1_Click", window, EventArgs.Empty);
-                    TransferIn.TransferOutRx form = Field<Panel>(window, "panel___Container").Controls.OfType<TransferIn.TransferOutRx>().Single();
+                    TransferIn.TransferOutRx form = Field<Panel>(window, "panelContainer").Controls.OfType<TransferIn.TransferOutRx>().Single();
                     Field<CheckBox>(form, "chkRx").Checked = true;
                     TextBox rxNo = Field<TextBox>(form, "txtRxNo");
                     rxNo.Text = new Rxprocessing().GetRxPrintID(rx).Split('-')[0];
@@ -384,7 +384,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Call(window, "transferRxToolStripMenuItem1_Click", window, EventArgs.Empty);
-                TransferIn.TransferOutRx form = Field<Panel>(window, "panel___Container").Controls.OfType<TransferIn.TransferOutRx>().Single();
+                TransferIn.TransferOutRx form = Field<Panel>(window, "panelContainer").Controls.OfType<TransferIn.TransferOutRx>().Single();
                 Field<CheckBox>(form, "chkRx").Checked = true;
                 TextBox rxNo = Field<TextBox>(form, "txtRxNo");
                 rxNo.Text = new Rxprocessing().GetRxPrintID(rx).Split('-')[0];
@@ -398,7 +398,7 @@ namespace GARLADOR.Tests
                 }, () => Call(form, "btnTransferOne_Click_1", null, EventArgs.Empty));
 
                 Call(window, "tlstripMenuTransferedRxReport_Click", window, EventArgs.Empty);
-                TransferredRxReport report = Field<Panel>(window, "panel___Container").Controls.OfType<TransferredRxReport>().Single();
+                TransferredRxReport report = Field<Panel>(window, "panelContainer").Controls.OfType<TransferredRxReport>().Single();
                 Click(report, "btnGenReport_Click");
                 foreach (string[] tab in new[] { new[] { "dgvToPharmacy", rx }, new[] { "dgvFromPharmacy", rxIn } })
                 {
@@ -753,7 +753,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Field<ToolStripMenuItem>(window, "rxLabelSettingToolStripMenuItem").PerformClick();
-                BelmeRix.Administration.TestRetailLabel form = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.Administration.TestRetailLabel>().Single();
+                BelmeRix.Administration.TestRetailLabel form = Field<Panel>(window, "panelContainer").Controls.OfType<BelmeRix.Administration.TestRetailLabel>().Single();
                 DataGridViewRow rx = Field<DataGridView>(form, "dgvLabel").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["ItemId"].Value.ToString() == "lblRx");
                 rx.Cells["TopMargin"].Value = 12m;
                 Set(form, "txtLabelMessage", "THANK YOU");
@@ -787,7 +787,7 @@ namespace GARLADOR.Tests
         static Miscellaneous OpenMiscellaneousSetting(ProcessRx window)
         {
             Click(window, "mscSettingToolStripMenuItem_Click");
-            Miscellaneous form = Field<Panel>(window, "panel___Container").Controls.OfType<Miscellaneous>().First();
+            Miscellaneous form = Field<Panel>(window, "panelContainer").Controls.OfType<Miscellaneous>().First();
             Set(form, "txtEmail", "pharmacy@example.org");
             Set(form, "txtSMTPServer", "mail.example.org");
             Set(form, "txtSMTPPort", "587");
@@ -812,7 +812,7 @@ namespace GARLADOR.Tests
                 Field<ComboBox>(form, "cmbDefaultPatientRefillRemindIndicator").SelectedIndex = 1;
                 Click(form, "btnSave_Click_1");
                 Click(window, "mscSettingToolStripMenuItem_Click");
-                form = Field<Panel>(window, "panel___Container").Controls.OfType<Miscellaneous>().First();
+                form = Field<Panel>(window, "panelContainer").Controls.OfType<Miscellaneous>().First();
                 Assert.True(Field<CheckBox>(form, "chkSendRefillReqInPoint").Checked);
                 Assert.Equal(1, Field<ComboBox>(form, "cmbChequeNoMandatory").SelectedIndex);
                 Assert.Equal(1, Field<ComboBox>(form, "cmbDefaultPatientRefillRemindIndicator").SelectedIndex);
@@ -861,7 +861,7 @@ namespace GARLADOR.Tests
                 Field<CheckBox>(form, "ChkPickOldPrice").Checked = true;
                 Click(form, "btnSave_Click_1");
                 Click(window, "mscSettingToolStripMenuItem_Click");
-                Assert.True(Field<CheckBox>(Field<Panel>(window, "panel___Container").Controls.OfType<Miscellaneous>().First(), "ChkPickOldPrice").Checked);
+                Assert.True(Field<CheckBox>(Field<Panel>(window, "panelContainer").Controls.OfType<Miscellaneous>().First(), "ChkPickOldPrice").Checked);
             }
             GlobalVariables.PickOldPrice = false;
             using (Login login = new Login(DateTime.Now))
@@ -890,7 +890,7 @@ namespace GARLADOR.Tests
                 Click(form, "btnSave_Click_1");
                 Click(window, "mscSettingToolStripMenuItem_Click");
                 Click(window, "tlstripMenuRefillReminder_Click");
-                Control reminder = Field<Panel>(window, "panel___Container").Controls.Cast<Control>().First(c => c.GetType().Name == "RefillReminder");
+                Control reminder = Field<Panel>(window, "panelContainer").Controls.Cast<Control>().First(c => c.GetType().Name == "RefillReminder");
                 Click(reminder, "btnSendText_Click");
                 Assert.Equal("Send text facility is disabled..!!", Messages.Last());
             }
@@ -911,7 +911,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "mscSettingToolStripMenuItem_Click");
-                Miscellaneous form = Field<Panel>(window, "panel___Container").Controls.OfType<Miscellaneous>().First();
+                Miscellaneous form = Field<Panel>(window, "panelContainer").Controls.OfType<Miscellaneous>().First();
                 Click(form, "btnGet_Click");
                 Field<ComboBox>(form, "cmbAutoReport").SelectedIndex = 2;
                 Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtDateRange").textBox1.Text = "7";
@@ -938,11 +938,11 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "rxSettingToolStripMenuItem_Click");
-                PhrmRxProcessing rx = Field<Panel>(window, "panel___Container").Controls.OfType<PhrmRxProcessing>().First();
+                PhrmRxProcessing rx = Field<Panel>(window, "panelContainer").Controls.OfType<PhrmRxProcessing>().First();
                 Field<ComboBox>(rx, "cmbBasisOfCost").SelectedValue = "2301";
                 Click(rx, "btnPhmySave_Click_1");
                 Click(window, "mscSettingToolStripMenuItem_Click");
-                Miscellaneous form = Field<Panel>(window, "panel___Container").Controls.OfType<Miscellaneous>().First();
+                Miscellaneous form = Field<Panel>(window, "panelContainer").Controls.OfType<Miscellaneous>().First();
                 Assert.Equal("2301", Convert.ToString(Field<ComboBox>(form, "cmbBasisOfCost").SelectedValue));
                 Messages.Clear();
                 Click(form, "btnSave_Click_1");
@@ -964,7 +964,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "rxSettingToolStripMenuItem_Click");
-                PhrmRxProcessing rx = Field<Panel>(window, "panel___Container").Controls.OfType<PhrmRxProcessing>().First();
+                PhrmRxProcessing rx = Field<Panel>(window, "panelContainer").Controls.OfType<PhrmRxProcessing>().First();
                 Set(rx, "txtDispenseFee", "4.25");
                 Click(rx, "btnPhmySave_Click_1");
                 Miscellaneous form = OpenMiscellaneousSetting(window);
@@ -972,7 +972,7 @@ namespace GARLADOR.Tests
                 Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtOTCFee").textBox1.Text = "2.75";
                 Click(form, "btnSave_Click_1");
                 Click(window, "mscSettingToolStripMenuItem_Click");
-                form = Field<Panel>(window, "panel___Container").Controls.OfType<Miscellaneous>().First();
+                form = Field<Panel>(window, "panelContainer").Controls.OfType<Miscellaneous>().First();
                 Assert.Equal("2.75", Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtOTCFee").textBox1.Text);
             }
         }
@@ -1013,7 +1013,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "rxOPUSLabelSettingToolStripMenuItem_Click");
-                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.Administration.RxOPUSLabelSetting>().Single();
+                Form form = Field<Panel>(window, "panelContainer").Controls.OfType<BelmeRix.Administration.RxOPUSLabelSetting>().Single();
                 DataGridView label = Field<DataGridView>(form, "dgvLabel");
                 for (int i = 0; i < label.Rows.Count; i++)
                     label.Rows[i].Cells["TopMargin"].Value = 100m + i;
@@ -1042,7 +1042,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "importMckessonCatalogToolStripMenuItem_Click");
-                BelmeRix.Inventory.AutoVendorDrugPriceUpdate form = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.Inventory.AutoVendorDrugPriceUpdate>().Single();
+                BelmeRix.Inventory.AutoVendorDrugPriceUpdate form = Field<Panel>(window, "panelContainer").Controls.OfType<BelmeRix.Inventory.AutoVendorDrugPriceUpdate>().Single();
                 Assert.Equal(new[] { "CATALOGAM 5MG TAB 3.00 2", "CATALOGOL 10MG TAB 2.00 1.5" }, Field<DataGridView>(form, "dgvInvoice").Rows.Cast<DataGridViewRow>()
                     .Select(r => r.Cells["Drug"].Value + " " + r.Cells["AcqCost"].Value + " " + Convert.ToDecimal(r.Cells["OldAcqCost"].Value).ToString("0.##")));
                 Click(form, "btnSelectAll_Click");
@@ -1079,12 +1079,12 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "viewReceivedInvoiceToolStripMenuItem_Click");
-                BelmeRix.VendorAutoInvoiceList list = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.VendorAutoInvoiceList>().Single();
+                BelmeRix.VendorAutoInvoiceList list = Field<Panel>(window, "panelContainer").Controls.OfType<BelmeRix.VendorAutoInvoiceList>().Single();
                 Click(list, "btnGetData_Click");
                 DataGridView invoices = Field<DataGridView>(list, "dgvInvoice");
                 Assert.Equal("RIVER WHOLESALE INV-77", invoices.Rows[0].Cells["Vendor"].Value + " " + invoices.Rows[0].Cells["InvoiceNumber"].Value);
                 Call(list, "dgvInvoice_CellDoubleClick", invoices, new DataGridViewCellEventArgs(1, 0));
-                BelmeRix.Inventory.AutomaticVendorInvoiceUpdate form = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.Inventory.AutomaticVendorInvoiceUpdate>().Single();
+                BelmeRix.Inventory.AutomaticVendorInvoiceUpdate form = Field<Panel>(window, "panelContainer").Controls.OfType<BelmeRix.Inventory.AutomaticVendorInvoiceUpdate>().Single();
                 Assert.Equal(new[] { "RIVER WHOLESALE INV-77 INVOICED LISINOPRIL 10MG 90", "RIVER WHOLESALE INV-77 INVOICED ATENOLOL 25MG 200" }, Field<DataGridView>(form, "dgvInvoice").Rows.Cast<DataGridViewRow>()
                     .Select(r => r.Cells["VendorName"].Value + " " + r.Cells["InvoiceNumber"].Value + " " + r.Cells["Drug"].Value + " " + r.Cells["TotalQty"].Value));
                 ComboBox inventoryType = Field<ComboBox>(form, "cmbInventoryType");
@@ -1118,7 +1118,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "rxSettingToolStripMenuItem_Click");
-                PhrmRxProcessing rx = Field<Panel>(window, "panel___Container").Controls.OfType<PhrmRxProcessing>().First();
+                PhrmRxProcessing rx = Field<Panel>(window, "panelContainer").Controls.OfType<PhrmRxProcessing>().First();
                 Set(rx, "txtDispenseFee", "6.40");
                 Click(rx, "btnPhmySave_Click_1");
                 Click(window, "btnAdd_Click");
@@ -1158,7 +1158,7 @@ namespace GARLADOR.Tests
                     window.ProcessRx_Load_Once();
                     window.Show();
                     Click(window, "addUpdateUserToolStripMenuItem_Click");
-                    AddNewUser form = Field<Panel>(window, "panel___Container").Controls.OfType<AddNewUser>().Single();
+                    AddNewUser form = Field<Panel>(window, "panelContainer").Controls.OfType<AddNewUser>().Single();
                     foreach (string[] u in new[] { new[] { "SECONDA", "MSA", "7301" }, new[] { "SECONDB", "MSB", "7302" } })
                     {
                         DataGridView list = Field<DataGridView>(form, "dgvSearch");
@@ -1285,12 +1285,12 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "viewReceivedInvoiceToolStripMenuItem_Click");
-                BelmeRix.VendorAutoInvoiceList list = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.VendorAutoInvoiceList>().Single();
+                BelmeRix.VendorAutoInvoiceList list = Field<Panel>(window, "panelContainer").Controls.OfType<BelmeRix.VendorAutoInvoiceList>().Single();
                 Click(list, "btnGetData_Click");
                 DataGridView invoices = Field<DataGridView>(list, "dgvInvoice");
                 int row = invoices.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["InvoiceNumber"].Value.ToString() == "INV-88").Index;
                 Call(list, "dgvInvoice_CellDoubleClick", invoices, new DataGridViewCellEventArgs(1, row));
-                BelmeRix.Inventory.AutomaticVendorInvoiceUpdate form = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.Inventory.AutomaticVendorInvoiceUpdate>().Single();
+                BelmeRix.Inventory.AutomaticVendorInvoiceUpdate form = Field<Panel>(window, "panelContainer").Controls.OfType<BelmeRix.Inventory.AutomaticVendorInvoiceUpdate>().Single();
                 ComboBox inventoryType = Field<ComboBox>(form, "cmbInventoryType");
                 inventoryType.SelectedIndex = inventoryType.FindStringExact("BROOK SHELF");
                 Click(form, "btnSelectAll_Click");

@@ -198,7 +198,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "prescriberFileToolStripMenuItem_Click");
-                AddNewPrescriber form = Field<Panel>(window, "panel___Container").Controls.OfType<AddNewPrescriber>().Single();
+                AddNewPrescriber form = Field<Panel>(window, "panelContainer").Controls.OfType<AddNewPrescriber>().Single();
                 Click(form, "btnDisplay_Click");
                 Click(form, "btnDispayAll_Click");
                 DataGridView list = Field<DataGridView>(form, "dgvList");
@@ -223,7 +223,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "addPrescriberToolStripMenuItem1_Click");
-                AddPrescriberFromNpiDB directory = Field<Panel>(window, "panel___Container").Controls.OfType<AddPrescriberFromNpiDB>().Single();
+                AddPrescriberFromNpiDB directory = Field<Panel>(window, "panelContainer").Controls.OfType<AddPrescriberFromNpiDB>().Single();
                 Set(directory, "txtLName", "DIRDOC");
                 Click(directory, "btnSearch_Click");
                 Field<DataGridView>(directory, "dgvPrescriber").Rows[0].Cells["Select"].Value = true;
@@ -231,7 +231,7 @@ namespace GARLADOR.Tests
                 string id = DB.GetData("select RecordID from rx_prescriber where NPI = '1662345678'").Rows[0][0].ToString();
                 Messages.Clear();
                 Click(window, "prescriberFileToolStripMenuItem_Click");
-                AddNewPrescriber form = Field<Panel>(window, "panel___Container").Controls.OfType<AddNewPrescriber>().First();
+                AddNewPrescriber form = Field<Panel>(window, "panelContainer").Controls.OfType<AddNewPrescriber>().First();
                 Click(form, "btnDispayAll_Click");
                 DataGridView list = Field<DataGridView>(form, "dgvList");
                 typeof(AddNewPrescriber).GetMethod("dgvList_CellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form,
@@ -324,7 +324,7 @@ namespace GARLADOR.Tests
                     window.Show();
                     Assert.True(Field<ToolStripMenuItem>(window, "ezMarRefillRequestToolStripMenuItem").Available);
                     Field<Button>(window, "btnLtcRefReq").PerformClick();
-                    Panel cards = Field<Panel>(Field<Panel>(window, "panel___Container").Controls.OfType<RefillRequest>().Single(), "pnlRequest");
+                    Panel cards = Field<Panel>(Field<Panel>(window, "panelContainer").Controls.OfType<RefillRequest>().Single(), "pnlRequest");
                     Assert.Equal("LISINOPRIL 10 MG", cards.Controls.Find("lblDrugName1", true).Single().Text);
                     Assert.Equal("Pending", cards.Controls.Find("lblStatus1", true).Single().Text);
 
@@ -369,7 +369,7 @@ namespace GARLADOR.Tests
                     window.ProcessRx_Load_Once();
                     window.Show();
                     Field<ToolStripMenuItem>(window, "ezMarRefillRequestToolStripMenuItem").PerformClick();
-                    RefillRequest screen = Field<Panel>(window, "panel___Container").Controls.OfType<RefillRequest>().Single();
+                    RefillRequest screen = Field<Panel>(window, "panelContainer").Controls.OfType<RefillRequest>().Single();
                     Panel cards = Field<Panel>(screen, "pnlRequest");
                     Field<ComboBox>(screen, "cmbLTC").SelectedValue = "NH-GA";
                     Field<Button>(screen, "btnStatus").PerformClick();
@@ -420,7 +420,7 @@ namespace GARLADOR.Tests
                     window.ProcessRx_Load_Once();
                     window.Show();
                     Field<ToolStripMenuItem>(window, "goToEzmarMailBoxToolStripMenuItem").PerformClick();
-                    EzmarMailBox box = Field<Panel>(window, "panel___Container").Controls.OfType<EzmarMailBox>().Single();
+                    EzmarMailBox box = Field<Panel>(window, "panelContainer").Controls.OfType<EzmarMailBox>().Single();
                     Field<DataGridView>(box, "dgvInbox").Rows[0].Cells["Select"].Value = true;
                     Field<Button>(box, "btnRead2").PerformClick();
                     Field<Button>(box, "btnReply").PerformClick();

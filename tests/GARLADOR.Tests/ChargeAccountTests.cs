@@ -54,7 +54,7 @@ namespace GARLADOR.Tests
             window.ProcessRx_Load_Once();
             window.Show();
             Click(window, menuHandler);
-            T screen = Field<Panel>(window, "panel___Container").Controls.OfType<T>().Single();
+            T screen = Field<Panel>(window, "panelContainer").Controls.OfType<T>().Single();
             Controls.SearchCombo box = Field<Controls.SearchCombo>(screen, "txtPatienName");
             box.TextBox1.Text = name;
             box.Tag = billingId.ToString();
@@ -289,7 +289,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "setChargeAccountOpeningBalToolStripMenuItem_Click");
-                Form screen = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single();
+                Form screen = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().Single();
                 Click(screen, "btnDisplayAll_Click");
                 Assert.Contains(Field<DataGridView>(screen, "dgvSearch").Rows.Cast<DataGridViewRow>(), r => r.Cells["Patient Name"].Value.ToString() == "ADJUST, ADA");
             }
@@ -309,7 +309,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "setChargeAccountOpeningBalToolStripMenuItem_Click");
-                Form screen = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single();
+                Form screen = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().Single();
                 Controls.NumGARLADORCtrl amount = Field<Controls.NumGARLADORCtrl>(screen, "txtAmount");
                 // the patient picked in the Patient box, which is then left for Amount
                 Controls.SearchCombo patient = Field<Controls.SearchCombo>(screen, "txtPName");
@@ -348,7 +348,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "chargeAccountTransactionTransferToolStripMenuItem_Click");
-                Form screen = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single();
+                Form screen = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().Single();
                 // the patient picked in the Patient box, which is then left for From
                 Controls.SearchCombo patient = Field<Controls.SearchCombo>(screen, "txtPatienName");
                 patient.TextBox1.Focus();
@@ -383,7 +383,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "patientOverdueBalanceToolStripMenuItem_Click");
-                Form screen = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single();
+                Form screen = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().Single();
                 Click(screen, "btnGenReport_Click");
                 DataGridViewRow row = Field<DataGridView>(screen, "dgvChargeAccReport").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["PatientName"].Value.ToString() == "OVERDUE, OLA");
                 Assert.Equal(new object[] { "20.00", "7.25", "12.75" }, new[] { "Due", "AmountPaidThisMonth", "TotalOverdue" }.Select(c => row.Cells[c].FormattedValue));
@@ -447,7 +447,7 @@ namespace GARLADOR.Tests
             {
                 window.ProcessRx_Load_Once();
                 window.Show();
-                Panel container = Field<Panel>(window, "panel___Container");
+                Panel container = Field<Panel>(window, "panelContainer");
                 typeof(ProcessRx).GetMethod("tlstripMenuAccountBalance_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { null, EventArgs.Empty });
                 ChargeAccPayment payment = container.Controls.OfType<ChargeAccPayment>().Single();
                 Controls.SearchCombo box = Field<Controls.SearchCombo>(payment, "txtPatienName");
@@ -482,7 +482,7 @@ namespace GARLADOR.Tests
             {
                 window.ProcessRx_Load_Once();
                 window.Show();
-                Panel container = Field<Panel>(window, "panel___Container");
+                Panel container = Field<Panel>(window, "panelContainer");
                 Click(window, "mscSettingToolStripMenuItem_Click");
                 Miscellaneous settings = container.Controls.OfType<Miscellaneous>().Single();
                 ComboBox mode = Field<ComboBox>(settings, "cmbBillingMode");
@@ -536,7 +536,7 @@ namespace GARLADOR.Tests
                     ChargeCopay(billing, 21m, new DateTime(GlobalVariables.CurrentDate.Year, GlobalVariables.CurrentDate.Month, 1).AddDays(-10));
                     window.ProcessRx_Load_Once();
                     window.Show();
-                    Panel container = Field<Panel>(window, "panel___Container");
+                    Panel container = Field<Panel>(window, "panelContainer");
                     Click(window, "tlstripMenuChargeAccountStatement_Click");
                     ChargeAccountStatement statement = container.Controls.OfType<ChargeAccountStatement>().Single();
                     Click(statement, "btnGenStatement_Click");
@@ -584,7 +584,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "tlstripMenuGroupAccountBalance_Click");
-                ChargeAccGroupPayment screen = Field<Panel>(window, "panel___Container").Controls.OfType<ChargeAccGroupPayment>().Single();
+                ChargeAccGroupPayment screen = Field<Panel>(window, "panelContainer").Controls.OfType<ChargeAccGroupPayment>().Single();
                 Field<ComboBox>(screen, "cmbGroup").SelectedValue = group.ToString();
                 Click(screen, "btnGenStatement_Click_1");
                 AdminTests.WithDialog<PatientPayment>(d =>
@@ -665,7 +665,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "setChargeAccountOpeningBalToolStripMenuItem_Click");
-                Form screen = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single();
+                Form screen = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().Single();
                 Click(screen, "btnDisplay_Click");
                 Controls.SearchCombo shown = Field<Controls.SearchCombo>(screen, "txtPatientNameDisplay");
                 shown.TextBox1.Text = openedName;
@@ -710,7 +710,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "tlstripMenuGroupAccountBalance_Click");
-                ChargeAccGroupPayment screen = Field<Panel>(window, "panel___Container").Controls.OfType<ChargeAccGroupPayment>().Single();
+                ChargeAccGroupPayment screen = Field<Panel>(window, "panelContainer").Controls.OfType<ChargeAccGroupPayment>().Single();
                 Field<ComboBox>(screen, "cmbGroup").SelectedValue = paid.ToString();
                 Click(screen, "btnGenStatement_Click_1");
                 Assert.Equal("Total Amount Due : 20.00", Field<Label>(screen, "lblTotalDue").Text);
@@ -800,7 +800,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "chargeAccountPaymentReceiveReportToolStripMenuItem_Click");
-                Form screen = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.AccountReceivables.ChgAccPaymentReceiveReport>().Single();
+                Form screen = Field<Panel>(window, "panelContainer").Controls.OfType<BelmeRix.AccountReceivables.ChgAccPaymentReceiveReport>().Single();
                 Click(screen, "btnGenReport_Click");
                 Assert.StartsWith("Total Amount Billed : ", Field<TextBox>(screen, "lblBalance").Text);
                 Field<DateTimePicker>(screen, "DtpFromDate").Value = new DateTime(2001, 1, 1);
@@ -840,7 +840,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "setChargeAccountOpeningBalToolStripMenuItem_Click");
-                Form screen = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single();
+                Form screen = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().Single();
                 Click(screen, "btnDisplay_Click");
                 Controls.SearchCombo shown = Field<Controls.SearchCombo>(screen, "txtPatientNameDisplay");
                 foreach (long billing in new[] { listed, none })
@@ -888,7 +888,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "tlstripMenuGroupAccountBalance_Click");
-                ChargeAccGroupPayment screen = Field<Panel>(window, "panel___Container").Controls.OfType<ChargeAccGroupPayment>().Single();
+                ChargeAccGroupPayment screen = Field<Panel>(window, "panelContainer").Controls.OfType<ChargeAccGroupPayment>().Single();
                 Field<ComboBox>(screen, "cmbGroup").SelectedValue = first.ToString();
                 Click(screen, "btnGenStatement_Click_1");
                 Assert.Equal("Total Amount Due : 20.00", Field<Label>(screen, "lblTotalDue").Text);
@@ -919,7 +919,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "chargeAccountGroupToolStripMenuItem_Click");
-                Form screen = Field<Panel>(window, "panel___Container").Controls.OfType<ChargeAccGroup>().Single();
+                Form screen = Field<Panel>(window, "panelContainer").Controls.OfType<ChargeAccGroup>().Single();
                 Set(screen, "txtGroupName", "LARCH LISTED");
                 Field<ComboBox>(screen, "cmbBillingMode").SelectedValue = 884;
                 Click(screen, "btnSave_Click");
@@ -970,7 +970,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "chargeAccountStatementHistoryToolStripMenuItem_Click");
-                Form screen = Field<Panel>(window, "panel___Container").Controls.OfType<ChargeAccReportDetail>().Single();
+                Form screen = Field<Panel>(window, "panelContainer").Controls.OfType<ChargeAccReportDetail>().Single();
                 Controls.SearchCombo patient = Field<Controls.SearchCombo>(screen, "txtPatientName");
                 patient.TextBox1.Text = "STHIST, ALMA";
                 patient.Tag = patients[0].ToString();
@@ -998,7 +998,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "chargeAccountPaymentReceiveReportToolStripMenuItem_Click");
-                Form screen = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.AccountReceivables.ChgAccPaymentReceiveReport>().Single();
+                Form screen = Field<Panel>(window, "panelContainer").Controls.OfType<BelmeRix.AccountReceivables.ChgAccPaymentReceiveReport>().Single();
                 Field<ComboBox>(screen, "cmbSearch").SelectedIndex = 1;
                 Controls.SearchCombo patient = Field<Controls.SearchCombo>(screen, "txtPName");
                 patient.TextBox1.Text = "SUMMARY, SUE";

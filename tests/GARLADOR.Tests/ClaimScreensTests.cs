@@ -106,7 +106,7 @@ namespace GARLADOR.Tests
         internal static profile SearchedProfile(ProcessRx window, string lastName)
         {
             Click(window, "tlstripMenuDisplayProfile_Click");
-            profile form = Field<Panel>(window, "panel___Container").Controls.OfType<profile>().Single();
+            profile form = Field<Panel>(window, "panelContainer").Controls.OfType<profile>().Single();
             GARLADOR.Controls.SearchCombo box = Field<GARLADOR.Controls.SearchCombo>(form, "txtPName");
             box.TextBox1.Text = lastName;
             Application.DoEvents();
@@ -164,7 +164,7 @@ namespace GARLADOR.Tests
                 using (ProcessRx window = OpenWindow())
                 {
                     Click(window, "transmitQToolStripMenuItem_Click");
-                    RxTransmit queue = Field<Panel>(window, "panel___Container").Controls.OfType<RxTransmit>().Single();
+                    RxTransmit queue = Field<Panel>(window, "panelContainer").Controls.OfType<RxTransmit>().Single();
                     DataGridView list = Field<DataGridView>(queue, "grdRxList");
                     list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RxID"].Value.ToString() == rx).Cells["Select"].Value = true;
                     queue.btnTransmit_Click(null, EventArgs.Empty);
@@ -192,7 +192,7 @@ namespace GARLADOR.Tests
                 {
                     string rx = EnteredRx(window, "ENTERED");
                     Click(window, "transmitQToolStripMenuItem_Click");
-                    RxTransmit queue = Field<Panel>(window, "panel___Container").Controls.OfType<RxTransmit>().Single();
+                    RxTransmit queue = Field<Panel>(window, "panelContainer").Controls.OfType<RxTransmit>().Single();
                     Field<DataGridView>(queue, "grdRxList").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RxID"].Value.ToString() == rx).Cells["Select"].Value = true;
                     queue.btnTransmit_Click(null, EventArgs.Empty);
                     string request = DB.GetData("select Request from Rx_ClaimTransmission where rxid = " + rx).Rows[0][0].ToString();
@@ -228,7 +228,7 @@ namespace GARLADOR.Tests
                 {
                     string rx = EnteredRx(window, "REVERSER");
                     Click(window, "transmitQToolStripMenuItem_Click");
-                    RxTransmit queue = Field<Panel>(window, "panel___Container").Controls.OfType<RxTransmit>().Single();
+                    RxTransmit queue = Field<Panel>(window, "panelContainer").Controls.OfType<RxTransmit>().Single();
                     Field<DataGridView>(queue, "grdRxList").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RxID"].Value.ToString() == rx).Cells["Select"].Value = true;
                     queue.btnTransmit_Click(null, EventArgs.Empty);
                     Assert.Equal(1, DB.GetData("select recordid from Rx_ClaimTransmission where rxid = " + rx + " and IsClaimAccepted = 1").Rows.Count);
@@ -242,7 +242,7 @@ namespace GARLADOR.Tests
                     Assert.Equal("Rx# ( " + printId + " )\r\nsuccessfully added in Reversal Q.", Messages.Single());
 
                     Click(window, "reversalRxToolStripMenuItem1_Click");
-                    BelmeRix.RxReveverse reversal = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.RxReveverse>().Single();
+                    BelmeRix.RxReveverse reversal = Field<Panel>(window, "panelContainer").Controls.OfType<BelmeRix.RxReveverse>().Single();
                     Click(reversal, "btnGetSearchRx_Click");
                     Assert.Equal(printId, Field<DataGridView>(reversal, "grdRxList").Rows.Cast<DataGridViewRow>().Single().Cells["Rx#"].Value.ToString());
                 }
@@ -328,11 +328,11 @@ namespace GARLADOR.Tests
                     string card = "update rx_insuranceplan set CardID = @Card where recordid = (select InsurancePlanID from rx_process where recordid = " + rx + ")";
                     DB.GetData(new SqlCommand(card) { Parameters = { new SqlParameter("@Card", "") } });
                     Click(window, "transmitQToolStripMenuItem_Click");
-                    RxTransmit queue = Field<Panel>(window, "panel___Container").Controls.OfType<RxTransmit>().Single();
+                    RxTransmit queue = Field<Panel>(window, "panelContainer").Controls.OfType<RxTransmit>().Single();
                     Field<DataGridView>(queue, "grdRxList").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RxID"].Value.ToString() == rx).Cells["Select"].Value = true;
                     queue.btnTransmit_Click(null, EventArgs.Empty);
                     DB.GetData(new SqlCommand(card) { Parameters = { new SqlParameter("@Card", "CARD555") } });
-                    Click(Field<Panel>(window, "panel___Container").Controls.OfType<ShowResponse2>().Single(), "btnReturnToRx_Click");
+                    Click(Field<Panel>(window, "panelContainer").Controls.OfType<ShowResponse2>().Single(), "btnReturnToRx_Click");
                     AdminTests.WithDialog<BelmeRix.RxTransmit.ReadyToSubmitClaim>(d =>
                     {
                         Assert.Equal("1", Field<ComboBox>(d, "cmbDaw").Text);
@@ -360,7 +360,7 @@ namespace GARLADOR.Tests
                 using (ProcessRx window = OpenWindow())
                 {
                     Click(window, "transmitQToolStripMenuItem_Click");
-                    RxTransmit queue = Field<Panel>(window, "panel___Container").Controls.OfType<RxTransmit>().Single();
+                    RxTransmit queue = Field<Panel>(window, "panelContainer").Controls.OfType<RxTransmit>().Single();
                     foreach (DataGridViewRow r in Field<DataGridView>(queue, "grdRxList").Rows)
                         r.Cells["Select"].Value = rxs.Contains(r.Cells["RxID"].Value.ToString());
                     Click(queue, "button1_Click");
@@ -394,14 +394,14 @@ namespace GARLADOR.Tests
                 using (ProcessRx window = OpenWindow())
                 {
                     Click(window, "allRxQueueToolStripMenuItem_Click");
-                    AllRxQ queue = Field<Panel>(window, "panel___Container").Controls.OfType<AllRxQ>().Single();
+                    AllRxQ queue = Field<Panel>(window, "panelContainer").Controls.OfType<AllRxQ>().Single();
                     Click(queue, "btnGenReport_Click");
                     DataGridView list = Field<DataGridView>(queue, "dgvSearch");
                     int row = list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Recordid"].Value.ToString() == rx).Index;
                     typeof(AllRxQ).GetMethod("setdata", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(queue, new object[] { row });
                     Click(queue, "btnTransmit_Click");
-                    Panel container = Field<Panel>(window, "panel___Container");
-                    Assert.True(window.Controls.GetChildIndex(container) < window.Controls.GetChildIndex(Field<Panel>(window, "panel__1")));
+                    Panel container = Field<Panel>(window, "panelContainer");
+                    Assert.True(window.Controls.GetChildIndex(container) < window.Controls.GetChildIndex(Field<Panel>(window, "panelRx")));
                     Assert.IsType<ShowResponse2>(container.Controls[0]);
                 }
                 AssertPaid(rx);
@@ -432,13 +432,13 @@ namespace GARLADOR.Tests
                 using (ProcessRx window = OpenWindow())
                 {
                     Click(window, "transmitQToolStripMenuItem_Click");
-                    RxTransmit queue = Field<Panel>(window, "panel___Container").Controls.OfType<RxTransmit>().Single();
+                    RxTransmit queue = Field<Panel>(window, "panelContainer").Controls.OfType<RxTransmit>().Single();
                     Field<DataGridView>(queue, "grdRxList").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RxID"].Value.ToString() == rx).Cells["Select"].Value = true;
                     queue.btnTransmit_Click(null, EventArgs.Empty);
                     DB.GetData("update rx_process set rxstatus = 4 where recordid = " + rx);
 
                     Click(window, "unbilledRejectedQToolStripMenuItem1_Click");
-                    UnbilledRejQ rejected = Field<Panel>(window, "panel___Container").Controls.OfType<UnbilledRejQ>().Single();
+                    UnbilledRejQ rejected = Field<Panel>(window, "panelContainer").Controls.OfType<UnbilledRejQ>().Single();
                     Click(rejected, "btnGenReport_Click");
                     Field<DataGridView>(rejected, "dgvSearch").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["recordid"].Value.ToString() == rx).Cells["select"].Value = true;
                     AdminTests.WithDialog<ShowResponse2>(d => d.Close(), () =>
@@ -495,15 +495,15 @@ namespace GARLADOR.Tests
 
                     Validation.v.Hook = (text, buttons) => text.StartsWith("Do You want remove") ? DialogResult.No : DialogResult.Yes;
                     Click(window, "transmitQToolStripMenuItem_Click");
-                    RxTransmit queue = Field<Panel>(window, "panel___Container").Controls.OfType<RxTransmit>().Single();
+                    RxTransmit queue = Field<Panel>(window, "panelContainer").Controls.OfType<RxTransmit>().Single();
                     Field<DataGridView>(queue, "grdRxList").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RxID"].Value.ToString() == rx).Cells["Select"].Value = true;
                     queue.btnTransmit_Click(null, EventArgs.Empty);
 
                     Click(window, "unbilledRejectedQToolStripMenuItem1_Click");
-                    UnbilledRejQ rejected = Field<Panel>(window, "panel___Container").Controls.OfType<UnbilledRejQ>().Single();
+                    UnbilledRejQ rejected = Field<Panel>(window, "panelContainer").Controls.OfType<UnbilledRejQ>().Single();
                     Assert.Equal("T-R", Field<DataGridView>(rejected, "dgvSearch").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["recordid"].Value.ToString() == rx).Cells["RxS"].Value);
                     Click(window, "automaticTransmitQueueToolStripMenuItem_Click");
-                    BelmeRix.RxProcess.AutoTransmitQueue auto = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.RxProcess.AutoTransmitQueue>().Single();
+                    BelmeRix.RxProcess.AutoTransmitQueue auto = Field<Panel>(window, "panelContainer").Controls.OfType<BelmeRix.RxProcess.AutoTransmitQueue>().Single();
                     Field<DateTimePicker>(auto, "DtpToDate").Value = DateTime.Today.AddDays(1);
                     Click(auto, "btnGenerate_Click");
                     Assert.Equal("T-R", Field<DataGridView>(auto, "dgvRefillStatus").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RxID"].Value.ToString() == rx).Cells["RxStatus"].Value);
@@ -527,7 +527,7 @@ namespace GARLADOR.Tests
             using (ProcessRx window = OpenWindow())
             {
                 Click(window, "unbilledRejectedQToolStripMenuItem1_Click");
-                UnbilledRejQ rejected = Field<Panel>(window, "panel___Container").Controls.OfType<UnbilledRejQ>().Single();
+                UnbilledRejQ rejected = Field<Panel>(window, "panelContainer").Controls.OfType<UnbilledRejQ>().Single();
                 Click(rejected, "btnGenReport_Click");
                 DataGridView grid = Field<DataGridView>(rejected, "dgvSearch");
                 DataGridViewRow[] rows = rxs.Select(rx => grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["recordid"].Value.ToString() == rx)).ToArray();
@@ -554,10 +554,10 @@ namespace GARLADOR.Tests
                 Field<CheckBox>(window, "chkHold").Checked = true;
                 AdminTests.WithDialog<HoldRx>(h => Click(h, "btnHold_Click"), () => Click(window, "btnSaveRx_Click"));
                 Click(window, "transmitQToolStripMenuItem_Click");
-                RxTransmit queue = Field<Panel>(window, "panel___Container").Controls.OfType<RxTransmit>().Single();
+                RxTransmit queue = Field<Panel>(window, "panelContainer").Controls.OfType<RxTransmit>().Single();
                 Assert.DoesNotContain(Field<DataGridView>(queue, "grdRxList").Rows.Cast<DataGridViewRow>(), r => r.Cells["RxID"].Value.ToString() == rx);
                 Click(window, "allRxQToolStripMenuItem1_Click");
-                AllRxQ all = Field<Panel>(window, "panel___Container").Controls.OfType<AllRxQ>().Single();
+                AllRxQ all = Field<Panel>(window, "panelContainer").Controls.OfType<AllRxQ>().Single();
                 Field<CheckBox>(all, "chkUnbilled").Checked = false;
                 Field<CheckBox>(all, "chkRejected").Checked = false;
                 Click(all, "btnGenReport_Click");
@@ -605,7 +605,7 @@ namespace GARLADOR.Tests
             using (ProcessRx window = OpenWindow())
             {
                 Click(window, "tlstripMenuPaymentReconcillation_Click");
-                PaymentReconciliation form = Field<Panel>(window, "panel___Container").Controls.OfType<PaymentReconciliation>().Single();
+                PaymentReconciliation form = Field<Panel>(window, "panelContainer").Controls.OfType<PaymentReconciliation>().Single();
                 Click(form, "btnGenReport_Click");
                 Field<DataGridView>(form, "dgvSearch").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RxID"].Value.ToString() == rxs[0]).Cells["Select"].Value = true;
                 Click(form, "btnOverPaid_Click");
@@ -629,7 +629,7 @@ namespace GARLADOR.Tests
             using (ProcessRx window = OpenWindow())
             {
                 Click(window, "mergePatientToolStripMenuItem_Click");
-                GARLADOR.MergePatient.MergePatient merge = Field<Panel>(window, "panel___Container").Controls.OfType<GARLADOR.MergePatient.MergePatient>().Single();
+                GARLADOR.MergePatient.MergePatient merge = Field<Panel>(window, "panelContainer").Controls.OfType<GARLADOR.MergePatient.MergePatient>().Single();
                 GARLADOR.Controls.SearchCombo box = Field<GARLADOR.Controls.SearchCombo>(merge, "txtFromPatientName");
                 DataGridView grid = Field<DataGridView>(merge, "DgvSearch");
                 foreach (var pick in new[] { Tuple.Create("MERGEWITHRX, QUINN", withRx, 1), Tuple.Create("MERGENORX, QUINN", noRx, 0) })
@@ -716,7 +716,7 @@ namespace GARLADOR.Tests
             using (ProcessRx window = OpenWindow())
             {
                 Click(window, "regularInventoryManagmentToolStripMenuItem_Click");
-                GARLADOR.Inventory.ReturnInventory returns = Field<Panel>(window, "panel___Container").Controls.OfType<GARLADOR.Inventory.ReturnInventory>().Single();
+                GARLADOR.Inventory.ReturnInventory returns = Field<Panel>(window, "panelContainer").Controls.OfType<GARLADOR.Inventory.ReturnInventory>().Single();
                 GARLADOR.Controls.SearchCombo search = Field<GARLADOR.Controls.SearchCombo>(returns, "txtDrugSearch");
                 foreach (var drug in new[] { Tuple.Create("RETURNPRINT BOUGHT 10MG", bought), Tuple.Create("RETURNPRINT NONE 10MG", none) })
                 {
@@ -762,7 +762,7 @@ namespace GARLADOR.Tests
                     // The queued Rx's number (its record id) may be the one the Rx screen gave the other.
                     DB.GetData("update rx_process set RxPrintID = '900' + RxPrintID where recordid = " + rxs[0]);
                     Click(window, "transmitQToolStripMenuItem_Click");
-                    RxTransmit queue = Field<Panel>(window, "panel___Container").Controls.OfType<RxTransmit>().Single();
+                    RxTransmit queue = Field<Panel>(window, "panelContainer").Controls.OfType<RxTransmit>().Single();
                     foreach (DataGridViewRow r in Field<DataGridView>(queue, "grdRxList").Rows)
                         r.Cells["Select"].Value = rxs.Contains(r.Cells["RxID"].Value.ToString());
                     Click(queue, "button1_Click");
@@ -787,7 +787,7 @@ namespace GARLADOR.Tests
         static void TransmitDailyRecord(ProcessRx window, string plan, string code)
         {
             Click(window, "dailyTramitedRecordToolStripMenuItem_Click");
-            DetailRecordsCheck daily = Field<Panel>(window, "panel___Container").Controls.OfType<DetailRecordsCheck>().First();
+            DetailRecordsCheck daily = Field<Panel>(window, "panelContainer").Controls.OfType<DetailRecordsCheck>().First();
             Click(daily, "btnGetData_Click_1");
             Field<DataGridView>(daily, "dgvReport").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordID"].Value.ToString() == plan).Cells["Select"].Value = true;
             if (code != null)
@@ -798,7 +798,7 @@ namespace GARLADOR.Tests
         /// <summary>The text of the claim switch's answer shown last (daily totals or records).</summary>
         static string ShownReport(ProcessRx window)
         {
-            Form shown = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.RxProcess.ShowDetailResponse>().First();
+            Form shown = Field<Panel>(window, "panelContainer").Controls.OfType<BelmeRix.RxProcess.ShowDetailResponse>().First();
             return GARLADOR.Controls.HtmlView.ToText(Field<GARLADOR.Controls.HtmlView>(shown, "webBrowser1").DocumentText);
         }
 
@@ -820,7 +820,7 @@ namespace GARLADOR.Tests
                 ClickCell(grid, "DrugName", grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordId"].Value.ToString() == rxs[1]).Index);
                 Click(form, "btnReverseRx_Click");
                 Click(window, "reversalRxToolStripMenuItem1_Click");
-                BelmeRix.RxReveverse reversal = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.RxReveverse>().Single();
+                BelmeRix.RxReveverse reversal = Field<Panel>(window, "panelContainer").Controls.OfType<BelmeRix.RxReveverse>().Single();
                 Click(reversal, "btnGetSearchRx_Click");
                 Field<DataGridView>(reversal, "grdRxList").Rows[0].Cells["Select"].Value = true;
                 Click(reversal, "btnTransmit_Click");

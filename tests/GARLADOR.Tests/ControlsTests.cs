@@ -215,7 +215,7 @@ namespace GARLADOR.Tests
                         Click(window, "prescriberFileToolStripMenuItem_Click");
                         return;
                     }
-                    AddNewPrescriber form = Field<Panel>(window, "panel___Container").Controls.OfType<AddNewPrescriber>().Single();
+                    AddNewPrescriber form = Field<Panel>(window, "panelContainer").Controls.OfType<AddNewPrescriber>().Single();
                     TextBox last = Field<TextBox>(form, "txtLastName");
                     TextBox first = Field<TextBox>(form, "txtFName");
                     found += last.Text + first.Text;
@@ -250,7 +250,7 @@ namespace GARLADOR.Tests
             {
                 Click(window, "drugFileToolStripMenuItem1_Click");
                 Application.DoEvents();
-                Drug drug = Field<Panel>(window, "panel___Container").Controls.OfType<Drug>().Single();
+                Drug drug = Field<Panel>(window, "panelContainer").Controls.OfType<Drug>().Single();
                 Button display = Field<Button>(drug, "btnDisplay");
                 Func<string, MessageBoxButtons, DialogResult> collect = Validation.v.Hook;
                 Validation.v.Hook = null;

@@ -94,7 +94,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "deliveryLogToolStripMenuItem_Click");
-                System.Windows.Forms.Form form = Field<System.Windows.Forms.Panel>(window, "panel___Container").Controls.OfType<System.Windows.Forms.Form>().First();
+                System.Windows.Forms.Form form = Field<System.Windows.Forms.Panel>(window, "panelContainer").Controls.OfType<System.Windows.Forms.Form>().First();
                 Click(form, "btnShow_Click");
                 System.Windows.Forms.DataGridViewRow row = Field<System.Windows.Forms.DataGridView>(form, "dgvList").Rows.Cast<System.Windows.Forms.DataGridViewRow>().Single(r => r.Cells["Rx#"].Value.ToString() == "770085-0");
                 Assert.Equal("8.50", row.Cells["PatPaid"].FormattedValue);
@@ -223,7 +223,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "deliveryLogToolStripMenuItem_Click");
-                System.Windows.Forms.Form form = Field<System.Windows.Forms.Panel>(window, "panel___Container").Controls.OfType<System.Windows.Forms.Form>().First();
+                System.Windows.Forms.Form form = Field<System.Windows.Forms.Panel>(window, "panelContainer").Controls.OfType<System.Windows.Forms.Form>().First();
                 Click(form, "btnShow_Click");
                 System.Windows.Forms.DataGridView grid = Field<System.Windows.Forms.DataGridView>(form, "dgvList");
                 ClickCell(grid, "Rx#", grid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Single(r => r.Cells["Rx#"].Value.ToString() == "770095-0").Index);
@@ -254,7 +254,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "deliveryLogToolStripMenuItem_Click");
-                System.Windows.Forms.Form form = Field<System.Windows.Forms.Panel>(window, "panel___Container").Controls.OfType<System.Windows.Forms.Form>().First();
+                System.Windows.Forms.Form form = Field<System.Windows.Forms.Panel>(window, "panelContainer").Controls.OfType<System.Windows.Forms.Form>().First();
                 Click(form, "btnShow_Click");
                 System.Windows.Forms.DataGridView grid = Field<System.Windows.Forms.DataGridView>(form, "dgvList");
                 ClickCell(grid, "Rx#", grid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Single(r => r.Cells["Rx#"].Value.ToString() == "770101-0").Index);
@@ -282,7 +282,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "deliveryLogToolStripMenuItem_Click");
-                System.Windows.Forms.Form form = Field<System.Windows.Forms.Panel>(window, "panel___Container").Controls.OfType<System.Windows.Forms.Form>().First();
+                System.Windows.Forms.Form form = Field<System.Windows.Forms.Panel>(window, "panelContainer").Controls.OfType<System.Windows.Forms.Form>().First();
                 Click(form, "btnShow_Click");
                 System.Windows.Forms.DataGridView grid = Field<System.Windows.Forms.DataGridView>(form, "dgvList");
                 Func<string> shown = () => string.Join(",", grid.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Name));

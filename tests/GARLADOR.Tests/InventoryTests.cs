@@ -124,7 +124,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "tlstripMenuVendorFile_Click");
-                GARLADOR.InventoryUpdate form = Field<Panel>(window, "panel___Container").Controls.OfType<GARLADOR.InventoryUpdate>().Single();
+                GARLADOR.InventoryUpdate form = Field<Panel>(window, "panelContainer").Controls.OfType<GARLADOR.InventoryUpdate>().Single();
                 SearchCombo box = Field<SearchCombo>(form, "txtDrugName");
                 box.TextBox1.Text = "METFORMIN 500MG ACQCOST";
                 box.Tag = drug;
@@ -141,7 +141,7 @@ namespace GARLADOR.Tests
                 Click(form, "btnSave_Click_1");
                 Assert.Equal("Inventory saved successfully...!!", Messages.Last());
                 Click(window, "regularInventoryManagmentToolStripMenuItem_Click");
-                Inventory.ReturnInventory returns = Field<Panel>(window, "panel___Container").Controls.OfType<Inventory.ReturnInventory>().Single();
+                Inventory.ReturnInventory returns = Field<Panel>(window, "panelContainer").Controls.OfType<Inventory.ReturnInventory>().Single();
                 SearchCombo search = Field<SearchCombo>(returns, "txtDrugSearch");
                 search.TextBox1.Text = "METFORMIN 500MG ACQCOST";
                 search.Tag = drug;
@@ -164,7 +164,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "returnInventoryToolStripMenuItem_Click");
-                RecorderInventoryReport form = Field<Panel>(window, "panel___Container").Controls.OfType<RecorderInventoryReport>().Single();
+                RecorderInventoryReport form = Field<Panel>(window, "panelContainer").Controls.OfType<RecorderInventoryReport>().Single();
                 Field<TabControl>(form, "tabSaleData").SelectedIndex = 1;
                 DataGridView rol = Field<DataGridView>(form, "dgvROL");
                 DataGridViewRow row = rol.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Drug Name"].Value.ToString() == "SERTRALINE 50MG REORDER");
@@ -367,7 +367,7 @@ namespace GARLADOR.Tests
                 Click(form, "btnSelectAll_Click");
                 Click(form, "btnUpdate_Click");
                 Click(window, "regularInventoryManagmentToolStripMenuItem_Click");
-                Inventory.ReturnInventory returns = Field<Panel>(window, "panel___Container").Controls.OfType<Inventory.ReturnInventory>().Single();
+                Inventory.ReturnInventory returns = Field<Panel>(window, "panelContainer").Controls.OfType<Inventory.ReturnInventory>().Single();
                 SearchCombo search = Field<SearchCombo>(returns, "txtDrugSearch");
                 search.TextBox1.Text = "LOSARTAN 50MG MCK";
                 search.Tag = drug;
@@ -394,7 +394,7 @@ namespace GARLADOR.Tests
             string file = System.IO.Path.Combine(System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "garlador-invoice-" + Guid.NewGuid().ToString("N"))).FullName, "invoice.txt");
             System.IO.File.WriteAllLines(file, new[] { McKessonLine("ACCOUNT", "INVOICE", "NDC", "ITEM", "DESCRIPTION", "QTY", "UM", "SIZE", "COST") }.Concat(lines));
             Call(window, "wholesalerInvoiceImportToolStripMenuItem_Click", window, EventArgs.Empty);
-            BelmeRix.Inventory.WholsellerInvoiceImport form = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.Inventory.WholsellerInvoiceImport>().Single();
+            BelmeRix.Inventory.WholsellerInvoiceImport form = Field<Panel>(window, "panelContainer").Controls.OfType<BelmeRix.Inventory.WholsellerInvoiceImport>().Single();
             Field<ComboBox>(form, "cmbVendor").SelectedValue = vendor.RecordId.ToString();
             // Mono's file dialog opens in the folder it was last left in, kept in the user's Mono
             // settings (one that is gone stops it with a message): the user browses to the invoice's.
@@ -568,7 +568,7 @@ namespace GARLADOR.Tests
                         window.ProcessRx_Load_Once();
                         window.Show();
                         Click(window, "sendPOToolStripMenuItem_Click");
-                        BelmeRix.Supplier form = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.Supplier>().Single();
+                        BelmeRix.Supplier form = Field<Panel>(window, "panelContainer").Controls.OfType<BelmeRix.Supplier>().Single();
                         Field<ComboBox>(form, "cmbVendor").SelectedValue = vendor.RecordId.ToString();
                         foreach (string name in new[] { "SIDEWAYS 10MG", "SIDEWAYS 20MG" })
                         {
@@ -690,7 +690,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "regularInventoryManagmentToolStripMenuItem_Click");
-                Inventory.ReturnInventory form = Field<Panel>(window, "panel___Container").Controls.OfType<Inventory.ReturnInventory>().Single();
+                Inventory.ReturnInventory form = Field<Panel>(window, "panelContainer").Controls.OfType<Inventory.ReturnInventory>().Single();
                 SearchCombo search = Field<SearchCombo>(form, "txtDrugSearch");
                 search.TextBox1.Text = "ATORVASTATIN 20MG RETURNS";
                 search.Tag = drug;
@@ -725,7 +725,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "tlstripMenuVendorFile_Click");
-                GARLADOR.InventoryUpdate form = Field<Panel>(window, "panel___Container").Controls.OfType<GARLADOR.InventoryUpdate>().Single();
+                GARLADOR.InventoryUpdate form = Field<Panel>(window, "panelContainer").Controls.OfType<GARLADOR.InventoryUpdate>().Single();
                 foreach (string[] typed in new[] { new[] { "AMLODIPINE 5MG PICKED", drug }, new[] { "AMLODIPINE 5MG TYPED", "" } })
                 {
                     SearchCombo box = Field<SearchCombo>(form, "txtDrugName");
@@ -758,7 +758,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "orderInventoryToolStripMenuItem_Click");
-                OrderProcessing form = Field<Panel>(window, "panel___Container").Controls.OfType<OrderProcessing>().Single();
+                OrderProcessing form = Field<Panel>(window, "panelContainer").Controls.OfType<OrderProcessing>().Single();
                 Field<CheckBox>(form, "chkismanual").Checked = true;
                 Field<ComboBox>(form, "cmbVendor").SelectedValue = vendor.RecordId.ToString();
                 SearchCombo box = Field<SearchCombo>(form, "txtDrug");
@@ -789,7 +789,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "transferDrugQuantityToolStripMenuItem_Click");
-                InventoryTransferRx form = Field<Panel>(window, "panel___Container").Controls.OfType<InventoryTransferRx>().Single();
+                InventoryTransferRx form = Field<Panel>(window, "panelContainer").Controls.OfType<InventoryTransferRx>().Single();
                 Field<ComboBox>(form, "cmbFromInventoryType").SelectedValue = shelf;
                 Field<ComboBox>(form, "cmbToInventoryType").SelectedValue = vault;
                 foreach (string side in new[] { "From", "To" })
@@ -839,7 +839,7 @@ namespace GARLADOR.Tests
                     window.ProcessRx_Load_Once();
                     window.Show();
                     Click(window, screen[0]);
-                    Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f is RegularInvMgmt || f is NarcoticInvMgmt);
+                    Form form = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().Single(f => f is RegularInvMgmt || f is NarcoticInvMgmt);
                     Click(form, screen[1]);
                     DataGridView drugs = Field<DataGridView>(form, "dgvAllList");
                     Call(form, "dgvAllList_CellClick", drugs, new DataGridViewCellEventArgs(1, drugs.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordId"].Value.ToString() == first).Index));
@@ -878,7 +878,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "returnInventoryToolStripMenuItem_Click");
-                RecorderInventoryReport form = Field<Panel>(window, "panel___Container").Controls.OfType<RecorderInventoryReport>().Single();
+                RecorderInventoryReport form = Field<Panel>(window, "panelContainer").Controls.OfType<RecorderInventoryReport>().Single();
                 Field<TabControl>(form, "tabSaleData").SelectedIndex = 1;
                 typeof(ReportsTests).GetMethod("PrintsItsGrid", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { form, "btnPrintReport_Click", "dgvROL" });
             }
@@ -900,7 +900,7 @@ namespace GARLADOR.Tests
                     window.ProcessRx_Load_Once();
                     window.Show();
                     Click(window, screen[0]);
-                    Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f is RegularInvMgmt || f is NarcoticInvMgmt);
+                    Form form = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().Single(f => f is RegularInvMgmt || f is NarcoticInvMgmt);
                     SearchCombo box = Field<SearchCombo>(form, "txtDrug");
                     box.TextBox1.Text = screen[3] + " DISPLAYED PRINT";
                     box.Tag = drug;
@@ -933,7 +933,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "tlstripMenuMarcoticInventoryManagement_Click");
-                NarcoticInvMgmt form = Field<Panel>(window, "panel___Container").Controls.OfType<NarcoticInvMgmt>().Single();
+                NarcoticInvMgmt form = Field<Panel>(window, "panelContainer").Controls.OfType<NarcoticInvMgmt>().Single();
                 Click(form, "btnShowAll_Click_1");
                 DataGridView drugs = Field<DataGridView>(form, "dgvAllList");
                 Call(form, "dgvAllList_CellClick", drugs, new DataGridViewCellEventArgs(1, drugs.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordId"].Value.ToString() == drug).Index));
@@ -995,7 +995,7 @@ namespace GARLADOR.Tests
                         window.ProcessRx_Load_Once();
                         window.Show();
                         Click(window, screen[0]);
-                        Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f is AgentMaster || f is DeliveryDriver);
+                        Form form = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().Single(f => f is AgentMaster || f is DeliveryDriver);
                         Set(form, "txtDriverName", "STALEXPORT " + screen[1]);
                         Click(form, "btnSave_Click");
                         Click(form, "btnDesplay_Click");
@@ -1032,7 +1032,7 @@ namespace GARLADOR.Tests
                     window.ProcessRx_Load_Once();
                     window.Show();
                     Click(window, screen[0]);
-                    Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f is RegularInvMgmt || f is NarcoticInvMgmt);
+                    Form form = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().Single(f => f is RegularInvMgmt || f is NarcoticInvMgmt);
                     SearchCombo box = Field<SearchCombo>(form, "txtDrug");
                     box.TextBox1.Text = "EMPTYDISPLAY SHOWN " + screen[2];
                     box.Tag = shown;
@@ -1060,7 +1060,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "inventoryTypeMasterToolStripMenuItem_Click");
-                BelmeRix.Inventory.InventoryType form = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.Inventory.InventoryType>().Single();
+                BelmeRix.Inventory.InventoryType form = Field<Panel>(window, "panelContainer").Controls.OfType<BelmeRix.Inventory.InventoryType>().Single();
                 Set(form, "txtInventoryType", "SHELVED");
                 Field<CheckBox>(form, "chkStatus").Checked = false;
                 Click(form, "btnSave_Click");
@@ -1094,7 +1094,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "tlstripMenuPaymentReconcillation_Click");
-                PaymentReconciliation form = Field<Panel>(window, "panel___Container").Controls.OfType<PaymentReconciliation>().Single();
+                PaymentReconciliation form = Field<Panel>(window, "panelContainer").Controls.OfType<PaymentReconciliation>().Single();
                 SearchCombo box = Field<SearchCombo>(form, "txtPlan");
                 box.TextBox1.Text = "QPL";
                 box.Tag = plan;
@@ -1122,7 +1122,7 @@ namespace GARLADOR.Tests
                     window.ProcessRx_Load_Once();
                     window.Show();
                     Click(window, "tlstripMenuNursingHomeFromManager_Click");
-                    NursingHomeFormManager form = Field<Panel>(window, "panel___Container").Controls.OfType<NursingHomeFormManager>().Single();
+                    NursingHomeFormManager form = Field<Panel>(window, "panelContainer").Controls.OfType<NursingHomeFormManager>().Single();
                     Set(form, "txtFormName", "RENAMING MAR");
                     Click(form, "btnSave_Click_1");
                     Click(form, "btnDesplay_Click");

@@ -579,7 +579,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "drugFileToolStripMenuItem1_Click");
-                GARLADOR.Drug form = Field<Panel>(window, "panel___Container").Controls.OfType<GARLADOR.Drug>().Single();
+                GARLADOR.Drug form = Field<Panel>(window, "panelContainer").Controls.OfType<GARLADOR.Drug>().Single();
                 Click(form, "btnDisplay_Click");
                 Field<GARLADOR.Controls.SearchCombo>(form, "txtSearch").TextBox1.Text = "HISTOLOL";
                 Click(form, "btnSearch_Click");
@@ -618,7 +618,7 @@ namespace GARLADOR.Tests
                 }
                 Assert.Equal("HISTOLOL 5MG TAB", order);
                 Click(form, "btnDrugPriceHistory_Click");
-                DataGridView history = Field<DataGridView>(Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.Drug.DrugPriceChangeHistory>().Single(), "dgvHistory");
+                DataGridView history = Field<DataGridView>(Field<Panel>(window, "panelContainer").Controls.OfType<BelmeRix.Drug.DrugPriceChangeHistory>().Single(), "dgvHistory");
                 Assert.Equal("10.10 12.00", history.Rows[0].Cells["NewCost"].Value + " " + history.Rows[0].Cells["NewAWP"].Value);
             }
         }
@@ -639,7 +639,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "drugFileToolStripMenuItem1_Click");
-                GARLADOR.Drug form = Field<Panel>(window, "panel___Container").Controls.OfType<GARLADOR.Drug>().Single();
+                GARLADOR.Drug form = Field<Panel>(window, "panelContainer").Controls.OfType<GARLADOR.Drug>().Single();
                 Click(form, "btnAdd_Click");
                 using (Timer timer = new Timer { Interval = 200 })
                 {
@@ -850,7 +850,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "prescriberFileToolStripMenuItem_Click");
-                AddNewPrescriber form = Field<Panel>(window, "panel___Container").Controls.OfType<AddNewPrescriber>().Single();
+                AddNewPrescriber form = Field<Panel>(window, "panelContainer").Controls.OfType<AddNewPrescriber>().Single();
                 Set(form, "txtLastName", "REPEATS");
                 Set(form, "txtFName", "RAY");
                 Set(form, "txtCity", "ALBANY");
@@ -976,7 +976,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "drugFileToolStripMenuItem1_Click");
-                GARLADOR.Drug form = Field<Panel>(window, "panel___Container").Controls.OfType<GARLADOR.Drug>().Single();
+                GARLADOR.Drug form = Field<Panel>(window, "panelContainer").Controls.OfType<GARLADOR.Drug>().Single();
                 TabControl tabs = Field<TabControl>(form, "grpDrugTab");
                 TabPage labels = Field<TabPage>(form, "tabPage2");
                 tabs.SelectedTab = labels;
@@ -1054,7 +1054,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "drugCompoundMasterToolStripMenuItem_Click");
-                DrugCompoundMaster form = Field<Panel>(window, "panel___Container").Controls.OfType<DrugCompoundMaster>().Single();
+                DrugCompoundMaster form = Field<Panel>(window, "panelContainer").Controls.OfType<DrugCompoundMaster>().Single();
                 foreach (string name in new[] { "txtSearchParentDrug", "txtCDDNamePId1", "txtSearch" })
                 {
                     if (name == "txtCDDNamePId1")
@@ -1118,7 +1118,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "drugCompoundMasterToolStripMenuItem_Click");
-                DrugCompoundMaster form = Field<Panel>(window, "panel___Container").Controls.OfType<DrugCompoundMaster>().Single();
+                DrugCompoundMaster form = Field<Panel>(window, "panelContainer").Controls.OfType<DrugCompoundMaster>().Single();
                 foreach (string name in new[] { "ROWA", "ROWB" })
                 {
                     FillFormula(form, name);
@@ -1153,7 +1153,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "drugCompoundMasterToolStripMenuItem_Click");
-                DrugCompoundMaster form = Field<Panel>(window, "panel___Container").Controls.OfType<DrugCompoundMaster>().Single();
+                DrugCompoundMaster form = Field<Panel>(window, "panelContainer").Controls.OfType<DrugCompoundMaster>().Single();
                 FillFormula(form, name);
                 fill(form);
                 Messages.Clear();
@@ -1207,7 +1207,7 @@ namespace GARLADOR.Tests
             window.ProcessRx_Load_Once();
             window.Show();
             Click(window, handler);
-            return Field<Panel>(window, "panel___Container").Controls.OfType<T>().Single();
+            return Field<Panel>(window, "panelContainer").Controls.OfType<T>().Single();
         }
 
         /// <summary>
@@ -1328,7 +1328,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "drugCompoundMasterToolStripMenuItem_Click");
-                DrugCompoundMaster form = Field<Panel>(window, "panel___Container").Controls.OfType<DrugCompoundMaster>().Single();
+                DrugCompoundMaster form = Field<Panel>(window, "panelContainer").Controls.OfType<DrugCompoundMaster>().Single();
                 foreach (string name in new[] { "SEQA", "SEQB" })
                 {
                     FillFormula(form, name);
@@ -1439,7 +1439,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "drugCompoundMasterToolStripMenuItem_Click");
-                DrugCompoundMaster form = Field<Panel>(window, "panel___Container").Controls.OfType<DrugCompoundMaster>().Single();
+                DrugCompoundMaster form = Field<Panel>(window, "panelContainer").Controls.OfType<DrugCompoundMaster>().Single();
                 foreach (string name in new[] { "PHISTA", "PHISTB" })
                 {
                     FillFormula(form, name);

@@ -227,7 +227,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "tlstripMenuRefillReminder_Click");
-                Control reminder = Field<Panel>(window, "panel___Container").Controls.Cast<Control>().First(c => c.GetType().Name == "RefillReminder");
+                Control reminder = Field<Panel>(window, "panelContainer").Controls.Cast<Control>().First(c => c.GetType().Name == "RefillReminder");
                 Click(reminder, "btnGenReport_Click");
                 Field<DataGridView>(reminder, "dgvSummary").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Rx#"].Value.ToString() == "5202").Cells["select"].Value = true;
                 Click(reminder, "btnSendText_Click");
@@ -346,7 +346,7 @@ namespace GARLADOR.Tests
                     Call(window, "btnSaveRx_Click", window, EventArgs.Empty);
 
                     Call(window, "sendDrugInfoToolStripMenuItem_Click", window, EventArgs.Empty);
-                    SendDrugInfo form = Field<Panel>(window, "panel___Container").Controls.OfType<SendDrugInfo>().Single();
+                    SendDrugInfo form = Field<Panel>(window, "panelContainer").Controls.OfType<SendDrugInfo>().Single();
                     Click(form, "btnGenerateReport_Click");
                     DataGridView grid = Field<DataGridView>(form, "dgvNonPaid");
                     DataGridViewRow saved = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["PatientName"].Value.ToString() == "SCANNED, TEST");
@@ -392,7 +392,7 @@ namespace GARLADOR.Tests
                 DataGridView inbox = Field<DataGridView>(report, "dgvInbox");
                 inbox.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordID"].Value.ToString() == fax.ToString()).Cells["Select"].Value = true;
                 Click(report, "btnLinkRx_Click");
-                Panel container = Field<Panel>(window, "panel___Container");
+                Panel container = Field<Panel>(window, "panelContainer");
                 BelmeRix.SaveRxFromFaxInbox linked = container.Controls.OfType<BelmeRix.SaveRxFromFaxInbox>().Single();
                 Assert.Equal(fax.ToString(), Field<PictureBox>(linked, "picFaxImage").Tag);
                 Click(linked, "btnAddNewRx_Click");
@@ -452,7 +452,7 @@ namespace GARLADOR.Tests
                     window.LoadForm(report);
                     Field<DataGridView>(report, "dgvInbox").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordID"].Value.ToString() == fax.ToString()).Cells["Select"].Value = true;
                     Click(report, "btnLinkRx_Click");
-                    Panel container = Field<Panel>(window, "panel___Container");
+                    Panel container = Field<Panel>(window, "panelContainer");
                     BelmeRix.SaveRxFromFaxInbox linked = container.Controls.OfType<BelmeRix.SaveRxFromFaxInbox>().Single();
                     Click(linked, "btnPrint_Click");
                     Click(linked, "btnPreview_Click");
@@ -547,7 +547,7 @@ namespace GARLADOR.Tests
                 DataGridView grid = Field<DataGridView>(list, "dgvList");
                 DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RxNumber"].Value.ToString() == "5701");
                 Call(list, "dgvList_CellClick", grid, new DataGridViewCellEventArgs(grid.Columns["View"].Index, row.Index));
-                Panel container = Field<Panel>(window, "panel___Container");
+                Panel container = Field<Panel>(window, "panelContainer");
                 BelmeRix.IVR.IVRViewMessage shown = container.Controls.OfType<BelmeRix.IVR.IVRViewMessage>().Single();
                 Assert.Equal("Refill request for Rx 5701 from 512-555-0123, pickup tomorrow", Field<TextBox>(shown, "txtMessage").Text);
             }
@@ -612,7 +612,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "chargeAccountTransactionTransferToolStripMenuItem_Click");
-                Form screen = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.AccountReceivables.ChgAccTransactionTransfer>().Single();
+                Form screen = Field<Panel>(window, "panelContainer").Controls.OfType<BelmeRix.AccountReceivables.ChgAccTransactionTransfer>().Single();
                 Controls.SearchCombo patient = Field<Controls.SearchCombo>(screen, "txtPatienName");
                 patient.TextBox1.Text = "XFERFIRST, ANN";
                 patient.Tag = charged.ToString();
@@ -656,7 +656,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "tlstripMenuGroupAccountBalance_Click");
-                Form screen = Field<Panel>(window, "panel___Container").Controls.OfType<GARLADOR.Account_Receivables.ChargeAccGroupPayment>().Single();
+                Form screen = Field<Panel>(window, "panelContainer").Controls.OfType<GARLADOR.Account_Receivables.ChargeAccGroupPayment>().Single();
                 Field<ComboBox>(screen, "cmbGroup").SelectedValue = groups[0].ToString();
                 Click(screen, "btnGenStatement_Click_1");
                 Field<ComboBox>(screen, "cmbGroup").SelectedValue = groups[1].ToString();
@@ -681,7 +681,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "phicianOrderSheetToolStripMenuItem_Click");
-                Form sheet = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.Administration.PhysicianOrderSheet>().Single();
+                Form sheet = Field<Panel>(window, "panelContainer").Controls.OfType<BelmeRix.Administration.PhysicianOrderSheet>().Single();
                 Field<Controls.NumGARLADORCtrl>(sheet, "txtGap").textBox1.Text = "0";
                 Click(sheet, "BtnSave_Click");
             }
@@ -720,7 +720,7 @@ namespace GARLADOR.Tests
                     window.LoadForm(report);
                     Field<DataGridView>(report, "dgvInbox").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordID"].Value.ToString() == fax.ToString()).Cells["Select"].Value = true;
                     Click(report, "btnLinkRx_Click");
-                    Panel container = Field<Panel>(window, "panel___Container");
+                    Panel container = Field<Panel>(window, "panelContainer");
                     Click(container.Controls.OfType<BelmeRix.SaveRxFromFaxInbox>().Single(), "btnPreview_Click");
                     Control viewer = container.Controls.Cast<Control>().Single(c => c.GetType().Name == "ImageViewer");
                     Click(viewer, "btnPrint_Click");

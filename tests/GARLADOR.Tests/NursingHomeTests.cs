@@ -285,7 +285,7 @@ namespace GARLADOR.Tests
             {
                 window.ProcessRx_Load_Once();
                 window.Show();
-                System.Windows.Forms.Panel container = Field<System.Windows.Forms.Panel>(window, "panel___Container");
+                System.Windows.Forms.Panel container = Field<System.Windows.Forms.Panel>(window, "panelContainer");
                 Click(window, "tlstripMenuPrintMAR_Click");
                 PrintMAR mar = container.Controls.OfType<PrintMAR>().Single();
                 Field<System.Windows.Forms.ComboBox>(mar, "cmbNursingHome").SelectedValue = home;
@@ -369,7 +369,7 @@ namespace GARLADOR.Tests
             {
                 window.ProcessRx_Load_Once();
                 window.Show();
-                System.Windows.Forms.Panel container = Field<System.Windows.Forms.Panel>(window, "panel___Container");
+                System.Windows.Forms.Panel container = Field<System.Windows.Forms.Panel>(window, "panelContainer");
                 Click(window, "tlstripMenuNursingHomeFromManager_Click");
                 NursingHomeFormManager forms = container.Controls.OfType<NursingHomeFormManager>().Single();
                 Set(forms, "txtFormName", "RETIRED MAR");
@@ -403,7 +403,7 @@ namespace GARLADOR.Tests
             {
                 window.ProcessRx_Load_Once();
                 window.Show();
-                System.Windows.Forms.Panel container = Field<System.Windows.Forms.Panel>(window, "panel___Container");
+                System.Windows.Forms.Panel container = Field<System.Windows.Forms.Panel>(window, "panelContainer");
                 Click(window, "tlstripMenuNursingHomeFromManager_Click");
                 Set(container.Controls.OfType<NursingHomeFormManager>().Single(), "txtFormName", "LITERAL MAR");
                 Click(container.Controls.OfType<NursingHomeFormManager>().Single(), "btnSave_Click_1");
@@ -439,7 +439,7 @@ namespace GARLADOR.Tests
                     window.ProcessRx_Load_Once();
                     window.Show();
                     Click(window, "phicianOrderSheetToolStripMenuItem_Click");
-                    Click(Field<System.Windows.Forms.Panel>(window, "panel___Container").Controls.OfType<BelmeRix.Administration.PhysicianOrderSheet>().Single(), "btnPrint_Click");
+                    Click(Field<System.Windows.Forms.Panel>(window, "panelContainer").Controls.OfType<BelmeRix.Administration.PhysicianOrderSheet>().Single(), "btnPrint_Click");
                 }
                 Assert.Equal("ORDER SHEETS", printedOn);
             }
@@ -534,7 +534,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "getRxStatusReportToolStripMenuItem_Click");
-                System.Windows.Forms.Form form = Field<System.Windows.Forms.Panel>(window, "panel___Container").Controls.OfType<System.Windows.Forms.Form>().Single(f => f.GetType().Name == "GetStatus");
+                System.Windows.Forms.Form form = Field<System.Windows.Forms.Panel>(window, "panelContainer").Controls.OfType<System.Windows.Forms.Form>().Single(f => f.GetType().Name == "GetStatus");
                 Set(form, "txtGetRx", "7392001");
                 Click(form, "btnGetStatus_Click");
                 Assert.NotEqual(0, Field<System.Windows.Forms.DataGridView>(form, "dgvGetRx").Rows.Count);
@@ -562,7 +562,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "compoundDrugIngredientPrintToolStripMenuItem_Click");
-                System.Windows.Forms.Form form = Field<System.Windows.Forms.Panel>(window, "panel___Container").Controls.OfType<System.Windows.Forms.Form>().Single(f => f.GetType().Name == "CompoundDrugIngredientPrint");
+                System.Windows.Forms.Form form = Field<System.Windows.Forms.Panel>(window, "panelContainer").Controls.OfType<System.Windows.Forms.Form>().Single(f => f.GetType().Name == "CompoundDrugIngredientPrint");
                 Set(form, "txtGetRx", "7393001");
                 Click(form, "btnGetStatus_Click");
                 Assert.NotEqual(0, Field<System.Windows.Forms.DataGridView>(form, "dgvGetRx").Rows.Count);
@@ -593,7 +593,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "sendDrugInfoToolStripMenuItem_Click");
-                System.Windows.Forms.Form form = Field<System.Windows.Forms.Panel>(window, "panel___Container").Controls.OfType<System.Windows.Forms.Form>().Single(f => f.GetType().Name == "SendDrugInfo");
+                System.Windows.Forms.Form form = Field<System.Windows.Forms.Panel>(window, "panelContainer").Controls.OfType<System.Windows.Forms.Form>().Single(f => f.GetType().Name == "SendDrugInfo");
                 Click(form, "btnGenerateReport_Click");
                 System.Windows.Forms.DataGridView grid = Field<System.Windows.Forms.DataGridView>(form, "dgvNonPaid");
                 grid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Single(r => r.Cells["Rx#"].Value.ToString() == "7394").Cells["Select"].Value = true;
@@ -621,7 +621,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "compoundDrugIngredientPrintToolStripMenuItem_Click");
-                System.Windows.Forms.Form form = Field<System.Windows.Forms.Panel>(window, "panel___Container").Controls.OfType<System.Windows.Forms.Form>().Single(f => f.GetType().Name == "CompoundDrugIngredientPrint");
+                System.Windows.Forms.Form form = Field<System.Windows.Forms.Panel>(window, "panelContainer").Controls.OfType<System.Windows.Forms.Form>().Single(f => f.GetType().Name == "CompoundDrugIngredientPrint");
                 Set(form, "txtGetRx", "7395001");
                 Click(form, "btnGetStatus_Click");
                 Assert.NotEqual(0, Field<System.Windows.Forms.DataGridView>(form, "dgvGetRx").Rows.Count);
@@ -649,7 +649,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "tlstripMenuNursingHomeListing_Click");
-                System.Windows.Forms.Form form = Field<System.Windows.Forms.Panel>(window, "panel___Container").Controls.OfType<System.Windows.Forms.Form>().Single(f => f.GetType().Name == "ListNursing");
+                System.Windows.Forms.Form form = Field<System.Windows.Forms.Panel>(window, "panelContainer").Controls.OfType<System.Windows.Forms.Form>().Single(f => f.GetType().Name == "ListNursing");
                 CheckedComboBox homes = Field<CheckedComboBox>(form, "ccbNursingHome");
                 int index = homes.Items.Cast<CCBoxItem>().ToList().FindIndex(item => item.Value == home);
                 homes.SetItemChecked(index, true);

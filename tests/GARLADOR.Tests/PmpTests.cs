@@ -244,7 +244,7 @@ namespace GARLADOR.Tests
             {
                 user.Tick += (s, e) =>
                 {
-                    Panel screens = (Panel)typeof(ProcessRx).GetField("panel___Container", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window);
+                    Panel screens = (Panel)typeof(ProcessRx).GetField("panelContainer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window);
                     switch (tick++)
                     {
                         case 0:
@@ -344,7 +344,7 @@ namespace GARLADOR.Tests
                     {
                         user.Tick += (s, e) =>
                         {
-                            Panel screens = (Panel)typeof(ProcessRx).GetField("panel___Container", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window);
+                            Panel screens = (Panel)typeof(ProcessRx).GetField("panelContainer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window);
                             if (tick++ == 0)
                             {
                                 window.GetType().GetMethod("pMPReportSendManuallyToolStripMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { null, EventArgs.Empty });

@@ -60,11 +60,11 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "rxHistoryReportToolStripMenuItem_Click");
-                Form history = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Form history = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().First();
                 Set(history, "txtSearchRx", rx["RxPrintID"].ToString());
                 Click(history, "btnSearchRx_Click");
                 AdminTests.WithDialog<Inventory.VerifyCredential>(d => { d.txtPassword.Text = "admin"; Click(d, "btnVerify_Click"); }, () => Click(history, "btnChangeRxStatus_Click"));
-                BelmeRix.PopUp.ChangeRxStatusPopUp pop = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.PopUp.ChangeRxStatusPopUp>().Single();
+                BelmeRix.PopUp.ChangeRxStatusPopUp pop = Field<Panel>(window, "panelContainer").Controls.OfType<BelmeRix.PopUp.ChangeRxStatusPopUp>().Single();
                 for (int i = 0; i < 2; i++)
                 {
                     Field<ComboBox>(pop, "cmbChangeStatus").SelectedValue = "7";
@@ -93,11 +93,11 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "rxHistoryReportToolStripMenuItem_Click");
-                Form history = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Form history = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().First();
                 Set(history, "txtSearchRx", rx["RxPrintID"].ToString());
                 Click(history, "btnSearchRx_Click");
                 AdminTests.WithDialog<Inventory.VerifyCredential>(d => { d.txtPassword.Text = "admin"; Click(d, "btnVerify_Click"); }, () => Click(history, "btnChangeRxStatus_Click"));
-                BelmeRix.PopUp.ChangeRxStatusPopUp pop = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.PopUp.ChangeRxStatusPopUp>().Single();
+                BelmeRix.PopUp.ChangeRxStatusPopUp pop = Field<Panel>(window, "panelContainer").Controls.OfType<BelmeRix.PopUp.ChangeRxStatusPopUp>().Single();
                 Field<ComboBox>(pop, "cmbChangeStatus").SelectedValue = "3";
                 Set(pop, "txtCopayAmt", "11.00");
                 Set(pop, "txtInsApprovedAmt", "40.00");
@@ -130,10 +130,10 @@ namespace GARLADOR.Tests
                     window.Show();
                     Set(window, "txtRxNo", rx[0]["rxgroupid"].ToString());
                     Click(window, "btnDisplay_Click");
-                    Click(window, "lbl__RxStatus_Click");
-                    Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single().Close();
+                    Click(window, "lblRxStatus_Click");
+                    Field<Panel>(window, "panelContainer").Controls.OfType<Form>().Single().Close();
                     Click(window, "rxDURToolStripMenuItem_Click");
-                    DURCodes dur = Field<Panel>(window, "panel___Container").Controls.OfType<DURCodes>().Single();
+                    DURCodes dur = Field<Panel>(window, "panelContainer").Controls.OfType<DURCodes>().Single();
                     Assert.Equal("", Field<Controls.SearchCombo>(dur, "txtRx").TextBox1.Text);
                     Field<Controls.SearchCombo>(dur, "txtRx").TextBox1.Text = rx[1]["RxPrintID"].ToString();
                     Click(dur, "btnSearch_Click");

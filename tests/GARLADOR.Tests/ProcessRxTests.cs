@@ -166,7 +166,7 @@ namespace GARLADOR.Tests
 
                 // Reports > Rx Changed History compares the Rx as it is now with it before the edit
                 Call(form, "rxChangedHistoryToolStripMenuItem1_Click", form, EventArgs.Empty);
-                Form history = ((Panel)Field(form, "panel___Container")).Controls.OfType<GARLADOR.RxProcess.CheckRxHistory>().Single();
+                Form history = ((Panel)Field(form, "panelContainer")).Controls.OfType<GARLADOR.RxProcess.CheckRxHistory>().Single();
                 Set(history, "txtSearchRx", r["RxPrintID"].ToString());
                 Click(history, "btnSearchRx_Click");
                 foreach (DataGridViewRow version in Field<DataGridView>(history, "dgvSearchRx").Rows)
@@ -259,7 +259,7 @@ namespace GARLADOR.Tests
                     Assert.Equal(1, Rows("select * from Rx_VerificationQueue where RXId = @ID and isnull(isVerified, 0) = 0", "@ID", int.Parse(rx)).Rows.Count);
                     // listed in Verify Q, and opened there, with its amounts in cents (30 at 10.00 a 100)
                     Call(form, "verificationQueueToolStripMenuItem_Click", form, EventArgs.Empty);
-                    Panel screens = (Panel)Field(form, "panel___Container");
+                    Panel screens = (Panel)Field(form, "panelContainer");
                     UnbilledVerificationLog queue = screens.Controls.OfType<UnbilledVerificationLog>().Single();
                     DataGridView list = Field<DataGridView>(queue, "dgvSearch");
                     DataGridViewRow row = list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["recordid"].Value.ToString() == rx);
@@ -408,7 +408,7 @@ namespace GARLADOR.Tests
                     for (int i = 0; i < 2; i++)
                     {
                         Call(window, way[i], window, EventArgs.Empty);
-                        Form screen = ((Panel)Field(window, "panel___Container")).Controls.OfType<Form>().First();
+                        Form screen = ((Panel)Field(window, "panelContainer")).Controls.OfType<Form>().First();
                         ComboBox origin = Field<ComboBox>(screen, "cmbDispDefaultRxOriginCode");
                         if (i == 0)
                             origin.SelectedIndex = origin.FindStringExact(way[2]);
@@ -446,7 +446,7 @@ namespace GARLADOR.Tests
             using (ProcessRx form = OpenWindow())
             {
                 Call(form, "rxDURToolStripMenuItem_Click", form, EventArgs.Empty);
-                DURCodes dur = ((Panel)Field(form, "panel___Container")).Controls.OfType<DURCodes>().Single();
+                DURCodes dur = ((Panel)Field(form, "panelContainer")).Controls.OfType<DURCodes>().Single();
                 Field<SearchCombo>(dur, "txtRx").TextBox1.Text = saved["RxPrintID"].ToString();
                 Click(dur, "btnSearch_Click");
                 Field<ComboBox>(dur, "cmbDURResForServiceCode1").SelectedIndex = 1;
@@ -473,7 +473,7 @@ namespace GARLADOR.Tests
                 for (int i = 0; i < 2; i++)
                 {
                     Call(form, "rxDURToolStripMenuItem_Click", form, EventArgs.Empty);
-                    DURCodes dur = ((Panel)Field(form, "panel___Container")).Controls.OfType<DURCodes>().First();
+                    DURCodes dur = ((Panel)Field(form, "panelContainer")).Controls.OfType<DURCodes>().First();
                     Field<SearchCombo>(dur, "txtRx").TextBox1.Text = printId;
                     Click(dur, "btnSearch_Click");
                     if (i == 1)
@@ -595,19 +595,19 @@ namespace GARLADOR.Tests
 
                 Call(form, "allRxQueueToolStripMenuItem_Click", form, EventArgs.Empty);
                 Call(form, "pendingQToolStripMenuItem1_Click", form, EventArgs.Empty);
-                Panel screens = (Panel)Field(form, "panel___Container");
+                Panel screens = (Panel)Field(form, "panelContainer");
                 Form queue = screens.Controls.OfType<Form>().Single(f => f.Name == "PendingQueue");
                 Field<DataGridView>(queue, "dgvSearch").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Recordid"].Value.ToString() == rx).Cells["Select"].Value = true;
                 Click(queue, "btnEdit_Click");
 
-                Assert.True(form.Controls.GetChildIndex(form.panel__1) < form.Controls.GetChildIndex(screens));
+                Assert.True(form.Controls.GetChildIndex(form.panelRx) < form.Controls.GetChildIndex(screens));
                 Assert.Equal("Edit", Field(form, "RxMode"));
                 Assert.Equal(rx, Field(form, "RxRecordID"));
 
                 // the window maximized on a 1366 x 768 screen shows the Rx's P (pending) button in
                 // the Rx header, and a press on it takes the Rx off the pending queue
                 form.Size = new System.Drawing.Size(1366, 768);
-                Button pending = Field<Button>(form, "btn___PendingStatus");
+                Button pending = Field<Button>(form, "btnPendingStatus");
                 Assert.True(pending.Visible && pending.Parent.ClientRectangle.Contains(pending.Bounds));
                 pending.PerformClick();
                 Assert.False(pending.Visible);
@@ -626,7 +626,7 @@ namespace GARLADOR.Tests
             {
                 string rx = EnterRx(form, m[0], m[1], m[2], true);
                 Call(form, "allRxQToolStripMenuItem1_Click", form, EventArgs.Empty);
-                AllRxQ queue = ((Panel)Field(form, "panel___Container")).Controls.OfType<AllRxQ>().Single();
+                AllRxQ queue = ((Panel)Field(form, "panelContainer")).Controls.OfType<AllRxQ>().Single();
                 Field<CheckBox>(queue, "chkUnbilled").Checked = false;
                 Field<CheckBox>(queue, "chkRejected").Checked = false;
                 Click(queue, "btnGenReport_Click");
@@ -651,7 +651,7 @@ namespace GARLADOR.Tests
                 Call(form, "btnSaveRx_Click", form, EventArgs.Empty);
                 Rows("update rx_process set fill_date = fill_date - 31, due_date = due_date - 31 where recordid = @Rx", "@Rx", int.Parse(rx));
                 Call(form, "autoRefillQToolStripMenuItem_Click", form, EventArgs.Empty);
-                AutomaticRefillQueue queue = ((Panel)Field(form, "panel___Container")).Controls.OfType<AutomaticRefillQueue>().Single();
+                AutomaticRefillQueue queue = ((Panel)Field(form, "panelContainer")).Controls.OfType<AutomaticRefillQueue>().Single();
                 DataGridViewRow row = Field<DataGridView>(queue, "dgvList").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordId"].Value.ToString() == rx);
                 Assert.Equal("15.00", row.Cells["Total"].FormattedValue);
                 Assert.Equal("15.00", row.Cells["Copay"].FormattedValue);
@@ -693,7 +693,7 @@ namespace GARLADOR.Tests
                     // and its refill made on Refill's Quick Refill a month on
                     Rows("update rx_process set fill_date = fill_date - 40 where recordid = @Rx", "@Rx", int.Parse(rx));
                     Call(form, "refillToolStripMenuItem_Click", form, EventArgs.Empty);
-                    Refills refill = ((Panel)Field(form, "panel___Container")).Controls.OfType<Refills>().Single();
+                    Refills refill = ((Panel)Field(form, "panelContainer")).Controls.OfType<Refills>().Single();
                     Field<CheckBox>(refill, "chkSearchByRxID").Checked = false;
                     Field<SearchCombo>(refill, "txtPName").TextBox1.Text = "CALL, WILMA";
                     Field<SearchCombo>(refill, "txtPName").Tag = m[0];
@@ -701,7 +701,7 @@ namespace GARLADOR.Tests
                     Field<DataGridView>(refill, "dgvPatient").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordID"].Value.ToString() == rx).Cells["Select"].Value = true;
                     Click(refill, "btnQuickRefill_Click");
                     Call(form, "stockReturnWillCallReportToolStripMenuItem_Click", form, EventArgs.Empty);
-                    Form report = ((Panel)Field(form, "panel___Container")).Controls.OfType<Form>().Single(f => f.Name == "StockReturn");
+                    Form report = ((Panel)Field(form, "panelContainer")).Controls.OfType<Form>().Single(f => f.Name == "StockReturn");
                     Click(report, "btnGenerate_Click");
                     DataGridViewRow[] rows = Field<DataGridView>(report, "dgvWillCall").Rows.Cast<DataGridViewRow>().Where(r => r.Cells["Patient"].Value.ToString() == "CALL, WILMA").ToArray();
                     Assert.Equal(2, rows.Length);
@@ -758,7 +758,7 @@ namespace GARLADOR.Tests
             using (ProcessRx form = OpenWindow())
             {
                 Call(form, "tlstripMenuInsurancePlan_Click", form, EventArgs.Empty);
-                InsurancePlan screen = ((Panel)Field(form, "panel___Container")).Controls.OfType<InsurancePlan>().Single();
+                InsurancePlan screen = ((Panel)Field(form, "panelContainer")).Controls.OfType<InsurancePlan>().Single();
                 Set(screen, "txtInsPlanCode", "RMKPLAN");
                 Set(screen, "txtInsPlanBin", "610099");
                 Set(screen, "txtRemark", "PRIOR AUTH FOR BRANDS");
@@ -771,7 +771,7 @@ namespace GARLADOR.Tests
                 Pick(form, form.txtPatient, m[0], "PLAN, RENA", "txtPatient_Leave");
                 Assert.Equal("RMKPLAN - RC1", ((ComboBox)Field(form, "cmbInsPlan")).Text);
                 Messages.Clear();
-                ((Button)Field(form, "btnRemarks__Ins")).PerformClick();
+                ((Button)Field(form, "btnRemarksIns")).PerformClick();
                 Assert.Equal(new[] { "Plan remarks :\r\nPRIOR AUTH FOR BRANDS" }, Messages);
             }
         }
@@ -792,7 +792,7 @@ namespace GARLADOR.Tests
             using (ProcessRx window = OpenWindow())
             {
                 Call(window, "mscSettingToolStripMenuItem_Click", window, EventArgs.Empty);
-                Panel screens = (Panel)Field(window, "panel___Container");
+                Panel screens = (Panel)Field(window, "panelContainer");
                 Miscellaneous misc = screens.Controls.OfType<Miscellaneous>().Single();
                 Field<ComboBox>(misc, "cmbCostBasis").SelectedIndex = 3;
                 Click(misc, "btnSave_Click_1");
@@ -889,7 +889,7 @@ namespace GARLADOR.Tests
                 Call(form, "btnSaveRx_Click", form, EventArgs.Empty);
                 Rows("update rx_process set fill_date = fill_date - 31, due_date = due_date - 31 where recordid = @Rx", "@Rx", int.Parse(rx));
                 Call(form, "autoRefillQToolStripMenuItem_Click", form, EventArgs.Empty);
-                Panel screens = (Panel)Field(form, "panel___Container");
+                Panel screens = (Panel)Field(form, "panelContainer");
                 DataGridView queue = Field<DataGridView>(screens.Controls.OfType<AutomaticRefillQueue>().Single(), "dgvList");
                 Assert.Contains(queue.Rows.Cast<DataGridViewRow>(), r => r.Cells["RecordId"].Value.ToString() == rx);
 
@@ -930,7 +930,7 @@ namespace GARLADOR.Tests
                 using (ProcessRx form = OpenWindow())
                 {
                     Call(form, "rxKeySureScriptMessageToolStripMenuItem_Click", form, EventArgs.Empty);
-                    Form list = ((Panel)Field(form, "panel___Container")).Controls.OfType<BelmeRix.RxProcess.RxKey_SureScriptMessage>().Single();
+                    Form list = ((Panel)Field(form, "panelContainer")).Controls.OfType<BelmeRix.RxProcess.RxKey_SureScriptMessage>().Single();
                     Set(list, "txtSearchRx", group + "-0");
                     Click(list, "btnSearchRx_Click");
                     Assert.Equal(new[] { group + "-0" }, Field<DataGridView>(list, "dgvMessageList").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["RxPrintID"].Value.ToString()));
@@ -963,7 +963,7 @@ namespace GARLADOR.Tests
                 using (ProcessRx form = OpenWindow())
                 {
                     Call(form, "productVerficationToolStripMenuItem_Click", form, EventArgs.Empty);
-                    Form scan = ((Panel)Field(form, "panel___Container")).Controls.OfType<BelmeRix.RxProcess.Rx_ProductBarcodeMatch>().Single();
+                    Form scan = ((Panel)Field(form, "panelContainer")).Controls.OfType<BelmeRix.RxProcess.Rx_ProductBarcodeMatch>().Single();
                     Set(scan, "txtbarcode", group + "-0");
                     Click(scan, "btnSearch_Click");
                     Assert.Equal(new[] { group + "-0" }, Field<DataGridView>(scan, "dgvRx").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Rx#"].Value.ToString()));
@@ -1024,14 +1024,14 @@ namespace GARLADOR.Tests
                 using (ProcessRx form = OpenWindow())
                 {
                     Call(form, "transmitQToolStripMenuItem_Click", form, EventArgs.Empty);
-                    RxTransmit queue = ((Panel)Field(form, "panel___Container")).Controls.OfType<RxTransmit>().Single();
+                    RxTransmit queue = ((Panel)Field(form, "panelContainer")).Controls.OfType<RxTransmit>().Single();
                     DataGridView list = Field<DataGridView>(queue, "grdRxList");
                     foreach (DataGridViewRow r in list.Rows)
                         r.Cells["Select"].Value = r.Cells["RxID"].Value.ToString() == sent;
                     queue.btnTransmit_Click(null, EventArgs.Empty);
                     Assert.Equal(1, Rows("select * from Rx_ClaimTransmission where rxid = @R and IsClaimAccepted = 1", "@R", int.Parse(sent)).Rows.Count);
                     // the claim's response closed: the queue shows again, reloaded
-                    Click(((Panel)Field(form, "panel___Container")).Controls.OfType<ShowResponse2>().Single(), "btnClose_Click");
+                    Click(((Panel)Field(form, "panelContainer")).Controls.OfType<ShowResponse2>().Single(), "btnClose_Click");
                     Assert.DoesNotContain(list.Rows.Cast<DataGridViewRow>(), r => r.Cells["RxID"].Value.ToString() == sent);
                     Assert.False(Convert.ToBoolean(list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RxID"].Value.ToString() == other).Cells["Select"].Value));
                 }
@@ -1083,7 +1083,7 @@ namespace GARLADOR.Tests
                 using (ProcessRx form = OpenWindow())
                 {
                     Call(form, menu, form, EventArgs.Empty);
-                    Panel screens = (Panel)Field(form, "panel___Container");
+                    Panel screens = (Panel)Field(form, "panelContainer");
                     Form list = screens.Controls.OfType<Form>().Single(f => f.GetType() == screen);
                     Click(list, "btnGenReport_Click");
                     foreach (DataGridViewRow r in Field<DataGridView>(list, "dgvSearch").Rows)
@@ -1169,7 +1169,7 @@ namespace GARLADOR.Tests
                     Assert.Equal("5", Rows("select rxstatus from rx_process where recordid = @ID", "@ID", int.Parse(rx)).Rows[0][0].ToString());
 
                     Call(form, "labelPrintQToolStripMenuItem1_Click", form, EventArgs.Empty);
-                    PrintQueue queue = ((Panel)Field(form, "panel___Container")).Controls.OfType<PrintQueue>().Single();
+                    PrintQueue queue = ((Panel)Field(form, "panelContainer")).Controls.OfType<PrintQueue>().Single();
                     Assert.Contains(Field<DataGridView>(queue, "dgvQueue").Rows.Cast<DataGridViewRow>(), r => r.Cells["RecordID"].Value.ToString() == rx);
                 }
             }
@@ -1231,7 +1231,7 @@ namespace GARLADOR.Tests
                     string queued = ClaimScreensTests.EnteredRx(window, "HANDEDOVER");
                     string number = Rows("select RxPrintID from rx_process where recordid = @R", "@R", int.Parse(queued)).Rows[0][0].ToString();
                     Messages.Clear();
-                    Panel screens = (Panel)Field(window, "panel___Container");
+                    Panel screens = (Panel)Field(window, "panelContainer");
                     Call(window, "transmitQToolStripMenuItem_Click", window, EventArgs.Empty);
                     RxTransmit queue = screens.Controls.OfType<RxTransmit>().Single();
                     foreach (DataGridViewRow r in Field<DataGridView>(queue, "grdRxList").Rows)
@@ -1249,7 +1249,7 @@ namespace GARLADOR.Tests
                     Set(pop, "txtCopayAmt", "11.00");
                     Set(pop, "txtInsApprovedAmt", "40.00");
                     Click(pop, "btnSave_Click");
-                    Assert.True(window.Controls.GetChildIndex(screens) < window.Controls.GetChildIndex((Panel)Field(window, "panel__1")));
+                    Assert.True(window.Controls.GetChildIndex(screens) < window.Controls.GetChildIndex((Panel)Field(window, "panelRx")));
                     Assert.Same(history, screens.Controls.OfType<Form>().First());
                     DataGridView list = Field<DataGridView>(history, "dgvHistory");
                     Assert.Equal("Unbilled To Transmission Accepted", list.Rows[list.Rows.Count - 1].Cells["Description"].Value.ToString());
@@ -1324,7 +1324,7 @@ namespace GARLADOR.Tests
             {
                 string rx = EnterRx(form, m[0], m[1], m[2]);
                 Call(form, "rxHistoryReportToolStripMenuItem_Click", form, EventArgs.Empty);
-                Form history = ((Panel)Field(form, "panel___Container")).Controls.OfType<GARLADOR.RxProcess.SearchRxHistory>().Single();
+                Form history = ((Panel)Field(form, "panelContainer")).Controls.OfType<GARLADOR.RxProcess.SearchRxHistory>().Single();
                 Set(history, "txtSearchRx", Rows("select RxPrintID from rx_process where recordid = @ID", "@ID", int.Parse(rx)).Rows[0][0].ToString());
                 Click(history, "btnSearchRx_Click");
                 Assert.NotEmpty(Field<DataGridView>(history, "dgvHistory").Rows.Cast<DataGridViewRow>());
@@ -1349,7 +1349,7 @@ namespace GARLADOR.Tests
                 Rows("update rx_process set InsurancePlanID = @IP where recordid = @Rx", "@IP", int.Parse(Insert("insert into RX_InsurancePlan (PatientID, Plan_ID, CardID, Status) values (" + m[0] + ", " + plan + ", 'C1', 1)")), "@Rx", int.Parse(rx));
                 Rows("insert into rx_acceptedclaimtransmission (rxid, TotalClaimAmt, AmtApprovedByIns, CopayAmt, ReconcileStatus, isreversed) values (@Rx, 20, 10, 10, 0, 0)", "@Rx", int.Parse(rx));
                 Call(form, "homeToolStripMenuItem_Click", form, EventArgs.Empty);
-                Panel screens = (Panel)Field(form, "panel___Container");
+                Panel screens = (Panel)Field(form, "panelContainer");
                 Field<Button>(screens.Controls.OfType<BelmeRix.Administration.HomePage>().Single(), "btnClaimReversal").PerformClick();
                 BilledAcceptedPrescriptionLog log = screens.Controls.OfType<BilledAcceptedPrescriptionLog>().Single();
                 Field<ComboBox>(log, "cmbPlan").SelectedValue = int.Parse(plan);
@@ -1357,7 +1357,7 @@ namespace GARLADOR.Tests
                 Field<DataGridView>(log, "dgvSearch").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["recordid"].Value.ToString() == rx).Cells["select"].Value = true;
                 Click(log, "btnEdit_Click");
 
-                Assert.True(form.Controls.GetChildIndex(form.panel__1) < form.Controls.GetChildIndex(screens));
+                Assert.True(form.Controls.GetChildIndex(form.panelRx) < form.Controls.GetChildIndex(screens));
                 Assert.Equal("Edit", Field(form, "RxMode"));
                 Assert.Equal(rx, Field(form, "RxRecordID"));
             }

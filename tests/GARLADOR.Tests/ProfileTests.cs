@@ -182,7 +182,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "tlstripMenuPrintProfile_Click");
-                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single();
+                Form form = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().Single();
                 GARLADOR.Controls.SearchCombo box = Field<GARLADOR.Controls.SearchCombo>(form, "txtPName");
                 box.locktextchange = true;
                 box.TextBox1.Text = "PRINTER,PIA";
@@ -215,7 +215,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "patientToolStripMenuItem_Click");
-                Form patient = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.Administration.Patient>().Single();
+                Form patient = Field<Panel>(window, "panelContainer").Controls.OfType<BelmeRix.Administration.Patient>().Single();
                 Field<TextBox>(patient, "txtLName").Text = "Remarker";
                 Field<TextBox>(patient, "txtFName").Text = "Rita";
                 Field<DateTimePicker>(patient, "dtpDOB").Value = new DateTime(1958, 7, 8);
@@ -275,7 +275,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "tlstripMenuDisplayProfile_Click");
-                profile form = Field<Panel>(window, "panel___Container").Controls.OfType<profile>().Single();
+                profile form = Field<Panel>(window, "panelContainer").Controls.OfType<profile>().Single();
                 GARLADOR.Controls.SearchCombo box = Field<GARLADOR.Controls.SearchCombo>(form, "txtPName");
                 box.TextBox1.Text = "CENTSON";
                 Application.DoEvents();
@@ -363,7 +363,7 @@ namespace GARLADOR.Tests
                     window.ProcessRx_Load_Once();
                     window.Show();
                     Click(window, "elogibilityVerificationToolStripMenuItem_Click");
-                    Form form = Field<Panel>(window, "panel___Container").Controls.OfType<EligibilityVarification>().Single();
+                    Form form = Field<Panel>(window, "panelContainer").Controls.OfType<EligibilityVarification>().Single();
                     GARLADOR.Controls.SearchCombo box = Field<GARLADOR.Controls.SearchCombo>(form, "txtRXPPName");
                     box.locktextchange = true;
                     box.TextBox1.Text = "ELIGIBLE, QUINN";
@@ -374,7 +374,7 @@ namespace GARLADOR.Tests
                     Assert.Equal("Queue Plan", Field<ComboBox>(form, "cmbEVPlan").Text);
 
                     Click(form, "btnEVTransmitt_Click_1");
-                    Assert.Single(Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.RxProcess.ShowEligibilityResponse>());
+                    Assert.Single(Field<Panel>(window, "panelContainer").Controls.OfType<BelmeRix.RxProcess.ShowEligibilityResponse>());
                 }
                 Assert.Contains("PATIENT ELIGIBLE", GlobalVariables.EligibilityResponse);
                 Assert.Empty(Messages);
@@ -467,7 +467,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "mergePatientToolStripMenuItem_Click");
-                GARLADOR.MergePatient.MergePatient merge = Field<Panel>(window, "panel___Container").Controls.OfType<GARLADOR.MergePatient.MergePatient>().Single();
+                GARLADOR.MergePatient.MergePatient merge = Field<Panel>(window, "panelContainer").Controls.OfType<GARLADOR.MergePatient.MergePatient>().Single();
                 foreach (var pick in new[] { Tuple.Create("txtFromPatientName", "MERGA, MO", from, "txtPatientName_Leave"), Tuple.Create("txtToPName", "MERGB, MO", to, "txtPName_Leave") })
                 {
                     GARLADOR.Controls.SearchCombo box = Field<GARLADOR.Controls.SearchCombo>(merge, pick.Item1);
@@ -501,7 +501,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "patientToolStripMenuItem_Click");
-                Form patient = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.Administration.Patient>().Single();
+                Form patient = Field<Panel>(window, "panelContainer").Controls.OfType<BelmeRix.Administration.Patient>().Single();
                 Set(patient, "txtLName", "Allersort");
                 Set(patient, "txtFName", "Al");
                 Field<DateTimePicker>(patient, "dtpDOB").Value = new DateTime(1957, 8, 9);
@@ -541,7 +541,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "patientToolStripMenuItem_Click");
-                Form patient = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.Administration.Patient>().Single();
+                Form patient = Field<Panel>(window, "panelContainer").Controls.OfType<BelmeRix.Administration.Patient>().Single();
                 Set(patient, "txtLName", "Planswap");
                 Set(patient, "txtFName", "Sam");
                 Field<DateTimePicker>(patient, "dtpDOB").Value = new DateTime(1959, 9, 10);
@@ -617,7 +617,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "tlstripMenuPrintProfile_Click");
-                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single();
+                Form form = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().Single();
                 GARLADOR.Controls.SearchCombo box = Field<GARLADOR.Controls.SearchCombo>(form, "txtPName");
                 box.locktextchange = true;
                 box.TextBox1.Text = "ALLERGIC,AL";
@@ -657,7 +657,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "tlstripMenuDisplayProfile_Click");
-                profile form = Field<Panel>(window, "panel___Container").Controls.OfType<profile>().Single();
+                profile form = Field<Panel>(window, "panelContainer").Controls.OfType<profile>().Single();
                 GARLADOR.Controls.SearchCombo box = Field<GARLADOR.Controls.SearchCombo>(form, "txtPName");
                 box.TextBox1.Text = "LAPSED";
                 Application.DoEvents();

@@ -187,7 +187,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "refillToolStripMenuItem_Click");
-                Refills form = Field<Panel>(window, "panel___Container").Controls.OfType<Refills>().Single();
+                Refills form = Field<Panel>(window, "panelContainer").Controls.OfType<Refills>().Single();
                 Field<CheckBox>(form, "chkSearchByRxID").Checked = false;
                 SearchCombo box = Field<SearchCombo>(form, "txtPName");
                 box.TextBox1.Text = "QREFILL, QUINN";
@@ -198,7 +198,7 @@ namespace GARLADOR.Tests
                 Assert.Equal(2, Scalar("select count(*) from rx_process where parentrxid = " + rxId));
 
                 Click(window, "rxSettingToolStripMenuItem_Click");
-                Click(Field<Panel>(window, "panel___Container").Controls.OfType<PhrmRxProcessing>().Single(), "btnPhmySave_Click_1");
+                Click(Field<Panel>(window, "panelContainer").Controls.OfType<PhrmRxProcessing>().Single(), "btnPhmySave_Click_1");
             }
             Assert.Equal("Rx-processing updated successfully.", Messages.Last());
             Assert.Equal(1, Scalar("select count(*) from RX_PhrmRxProsessing"));
@@ -225,7 +225,7 @@ namespace GARLADOR.Tests
             using (window)
             {
                 Click(window, "refillToolStripMenuItem_Click");
-                Refills form = Field<Panel>(window, "panel___Container").Controls.OfType<Refills>().Single();
+                Refills form = Field<Panel>(window, "panelContainer").Controls.OfType<Refills>().Single();
                 Field<CheckBox>(form, "chkSearchByRxID").Checked = false;
                 SearchCombo box = Field<SearchCombo>(form, "txtPName");
                 box.TextBox1.Text = "REFILLER";
@@ -255,7 +255,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "prescriberFileToolStripMenuItem_Click");
-                AddNewPrescriber doctor = Field<Panel>(window, "panel___Container").Controls.OfType<AddNewPrescriber>().Single();
+                AddNewPrescriber doctor = Field<Panel>(window, "panelContainer").Controls.OfType<AddNewPrescriber>().Single();
                 Set(doctor, "txtLastName", "SHEETDOC");
                 Set(doctor, "txtFName", "SUE");
                 Set(doctor, "txtAddress", "9 ELM ST");
@@ -267,7 +267,7 @@ namespace GARLADOR.Tests
                     "; update rx_drug set control_class = 5 where recordid = (select drugid from rx_process where recordid = " + rxId + ")"));
 
                 Click(window, "refillToolStripMenuItem_Click");
-                Refills form = Field<Panel>(window, "panel___Container").Controls.OfType<Refills>().Single();
+                Refills form = Field<Panel>(window, "panelContainer").Controls.OfType<Refills>().Single();
                 Field<CheckBox>(form, "chkSearchByRxID").Checked = false;
                 SearchCombo box = Field<SearchCombo>(form, "txtPName");
                 box.TextBox1.Text = "SHEET, SAM";
@@ -296,7 +296,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "refillToolStripMenuItem_Click");
-                Refills form = Field<Panel>(window, "panel___Container").Controls.OfType<Refills>().Single();
+                Refills form = Field<Panel>(window, "panelContainer").Controls.OfType<Refills>().Single();
                 Field<CheckBox>(form, "chkSearchByRxID").Checked = false;
                 SearchCombo box = Field<SearchCombo>(form, "txtPName");
                 box.TextBox1.Text = "QTYREM, QUINN";
@@ -326,7 +326,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "batchRefillToolStripMenuItem_Click");
-                ListMaintainRx batch = Field<Panel>(window, "panel___Container").Controls.OfType<ListMaintainRx>().Single();
+                ListMaintainRx batch = Field<Panel>(window, "panelContainer").Controls.OfType<ListMaintainRx>().Single();
                 Field<DateTimePicker>(batch, "dtpFrom").Value = DateTime.Today.AddDays(-60);
                 Click(batch, "btnGenerateReport_Click");
                 Field<DataGridView>(batch, "dgvNonPaid").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["recordid"].Value.ToString() == rxId.ToString()).Cells["select"].Value = true;
@@ -335,7 +335,7 @@ namespace GARLADOR.Tests
                 AdminTests.WithDialog<BelmeRix.TransferIn.ShowTransfereLog>(d => d.Close(), () => Click(batch, "btnAutoRefill_Click"));
 
                 Click(window, "autoRefillQToolStripMenuItem1_Click");
-                BelmeRix.RxProcess.AutoRefillQueue queue = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.RxProcess.AutoRefillQueue>().Single();
+                BelmeRix.RxProcess.AutoRefillQueue queue = Field<Panel>(window, "panelContainer").Controls.OfType<BelmeRix.RxProcess.AutoRefillQueue>().Single();
                 Field<DateTimePicker>(queue, "DtpToDate").Value = on;
                 Field<ComboBox>(queue, "cmbRefillStatus").Text = "Pending";
                 Click(queue, "btnGenerate_Click");
@@ -373,25 +373,25 @@ namespace GARLADOR.Tests
                     string rx = Scalar("select max(recordid) from rx_process where patientid = @P", "@P", m["patientid"]).ToString();
 
                     Click(window, "verificationQueueToolStripMenuItem_Click");
-                    UnbilledVerificationLog queue = Field<Panel>(window, "panel___Container").Controls.OfType<UnbilledVerificationLog>().Single();
+                    UnbilledVerificationLog queue = Field<Panel>(window, "panelContainer").Controls.OfType<UnbilledVerificationLog>().Single();
                     DataGridView list = Field<DataGridView>(queue, "dgvSearch");
                     int index = list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["recordid"].Value.ToString() == rx).Index;
                     typeof(UnbilledVerificationLog).GetMethod("dgvSearch_CellMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(queue, new object[] { list, new DataGridViewCellMouseEventArgs(2, index, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)) });
-                    Rx_VerificationQueue verify = Field<Panel>(window, "panel___Container").Controls.OfType<Rx_VerificationQueue>().Single();
+                    Rx_VerificationQueue verify = Field<Panel>(window, "panelContainer").Controls.OfType<Rx_VerificationQueue>().Single();
                     AdminTests.WithDialog<BelmeRix.PopUp.ResponseRejectedReason>(d => { Set(d, "txtReason", "WRONG QTY"); Click(d, "btnOK_Click"); }, () => Click(verify, "btnReject_Click"));
 
                     Click(window, "verifyRejectedQToolStripMenuItem_Click");
-                    RejectedVerificationLog rejected = Field<Panel>(window, "panel___Container").Controls.OfType<RejectedVerificationLog>().Single();
+                    RejectedVerificationLog rejected = Field<Panel>(window, "panelContainer").Controls.OfType<RejectedVerificationLog>().Single();
                     Field<DataGridView>(rejected, "dgvSearch").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["recordid"].Value.ToString() == rx).Cells["Select"].Value = true;
                     Click(rejected, "btnEdit_Click");
                     Set(window, "txtQtyFilled", "28");
                     Click(window, "btnSaveRx_Click");
 
                     Click(window, "verifyRejectedQToolStripMenuItem_Click");
-                    rejected = Field<Panel>(window, "panel___Container").Controls.OfType<RejectedVerificationLog>().First();
+                    rejected = Field<Panel>(window, "panelContainer").Controls.OfType<RejectedVerificationLog>().First();
                     Assert.DoesNotContain(Field<DataGridView>(rejected, "dgvSearch").Rows.Cast<DataGridViewRow>(), r => r.Cells["recordid"].Value.ToString() == rx);
                     Click(window, "verificationQueueToolStripMenuItem_Click");
-                    queue = Field<Panel>(window, "panel___Container").Controls.OfType<UnbilledVerificationLog>().First();
+                    queue = Field<Panel>(window, "panelContainer").Controls.OfType<UnbilledVerificationLog>().First();
                     Assert.Equal("28.00", Field<DataGridView>(queue, "dgvSearch").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["recordid"].Value.ToString() == rx).Cells["Qty"].FormattedValue);
                 }
             }
@@ -440,7 +440,7 @@ namespace GARLADOR.Tests
                     AdminTests.WithDialog<HoldRx>(h => Click(h, "btnHold_Click"), () => Click(window, "btnSaveRx_Click"));
 
                     Click(window, "tlstripMenuDisplayProfile_Click");
-                    profile form = Field<Panel>(window, "panel___Container").Controls.OfType<profile>().Single();
+                    profile form = Field<Panel>(window, "panelContainer").Controls.OfType<profile>().Single();
                     SearchCombo box = Field<SearchCombo>(form, "txtPName");
                     box.TextBox1.Text = "SCHEDULE, SID";
                     box.Tag = m["patientid"].ToString();
@@ -451,7 +451,7 @@ namespace GARLADOR.Tests
                         .Invoke(form, new object[] { grid, new MouseEventArgs(MouseButtons.Right, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0) }));
 
                     Click(window, "automaticTransmitQueueToolStripMenuItem_Click");
-                    BelmeRix.RxProcess.AutoTransmitQueue auto = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.RxProcess.AutoTransmitQueue>().Single();
+                    BelmeRix.RxProcess.AutoTransmitQueue auto = Field<Panel>(window, "panelContainer").Controls.OfType<BelmeRix.RxProcess.AutoTransmitQueue>().Single();
                     Field<DateTimePicker>(auto, "DtpToDate").Value = DateTime.Today.AddDays(1);
                     Click(auto, "btnGenerate_Click");
                     DataGridViewRow row = Field<DataGridView>(auto, "dgvRefillStatus").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RxID"].Value.ToString() == rx);
@@ -462,7 +462,7 @@ namespace GARLADOR.Tests
                     Click(window, "btnSaveRx_Click");
 
                     Click(window, "transmitQToolStripMenuItem_Click");
-                    RxTransmit queue = Field<Panel>(window, "panel___Container").Controls.OfType<RxTransmit>().Single();
+                    RxTransmit queue = Field<Panel>(window, "panelContainer").Controls.OfType<RxTransmit>().Single();
                     Assert.Equal(day, Field<DataGridView>(queue, "grdRxList").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RxID"].Value.ToString() == rx).Cells["ToBeProcessedDate"].Value);
                 }
             }
@@ -487,7 +487,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "refillToolStripMenuItem_Click");
-                Refills form = Field<Panel>(window, "panel___Container").Controls.OfType<Refills>().Single();
+                Refills form = Field<Panel>(window, "panelContainer").Controls.OfType<Refills>().Single();
                 Field<CheckBox>(form, "chkSearchByRxID").Checked = false;
                 SearchCombo box = Field<SearchCombo>(form, "txtPName");
                 box.TextBox1.Text = "REFREMARK, RITA";
@@ -519,7 +519,7 @@ namespace GARLADOR.Tests
                 for (int refill = 1; refill <= 2; refill++)
                 {
                     Click(window, "refillToolStripMenuItem_Click");
-                    Refills form = Field<Panel>(window, "panel___Container").Controls.OfType<Refills>().First();
+                    Refills form = Field<Panel>(window, "panelContainer").Controls.OfType<Refills>().First();
                     Field<CheckBox>(form, "chkSearchByRxID").Checked = false;
                     SearchCombo box = Field<SearchCombo>(form, "txtPName");
                     box.TextBox1.Text = "QRENUM, NORA";
@@ -553,7 +553,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "refillToolStripMenuItem_Click");
-                Refills form = Field<Panel>(window, "panel___Container").Controls.OfType<Refills>().Single();
+                Refills form = Field<Panel>(window, "panelContainer").Controls.OfType<Refills>().Single();
                 Field<CheckBox>(form, "chkSearchByRxID").Checked = false;
                 SearchCombo box = Field<SearchCombo>(form, "txtPName");
                 box.TextBox1.Text = "QNARC, NINA";
@@ -582,7 +582,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "batchRefillToolStripMenuItem_Click");
-                ListMaintainRx batch = Field<Panel>(window, "panel___Container").Controls.OfType<ListMaintainRx>().Single();
+                ListMaintainRx batch = Field<Panel>(window, "panelContainer").Controls.OfType<ListMaintainRx>().Single();
                 Field<DateTimePicker>(batch, "dtpFrom").Value = DateTime.Today.AddDays(-60);
                 Field<CheckBox>(batch, "chkOneTimeRefill").Checked = true;
                 foreach (int days in new[] { 1, 0, 2 })

@@ -166,7 +166,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Field<ToolStripMenuItem>(window, "profitReportToolStripMenuItem").PerformClick();
-                ProfitReport form = Field<Panel>(window, "panel___Container").Controls.OfType<ProfitReport>().Single();
+                ProfitReport form = Field<Panel>(window, "panelContainer").Controls.OfType<ProfitReport>().Single();
                 Click(form, "btnGenReport_Click");
                 Assert.Empty(Messages);
                 foreach (string grid in new[] { "dgvReport", "dgvPatientWise", "dgvLtcWise" })
@@ -261,7 +261,7 @@ namespace GARLADOR.Tests
                     window.ProcessRx_Load_Once();
                     window.Show();
                     Click(window, "tlstripMenuDailyLog_Click");
-                    Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                    Form form = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().First();
                     Click(form, "btnGenReport_Click");
                     Assert.Empty(Messages);
                     DataTable rows = (DataTable)Field<DataGridView>(form, "dgvList").DataSource;
@@ -285,7 +285,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "tlstripMenuDailyLog_Click");
-                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Form form = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().First();
                 Click(form, "btnGenReport_Click");
                 DataGridViewRow row = Field<DataGridView>(form, "dgvList").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordId"].Value.ToString() == rx);
                 Assert.Equal("15.00", row.Cells["Copay"].FormattedValue);
@@ -303,7 +303,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "stockReturnWillCallReportToolStripMenuItem_Click");
-                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Form form = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().First();
                 Click(form, "btnGenerate_Click");
                 DataGridViewRow row = Field<DataGridView>(form, "dgvWillCall").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RxID"].Value.ToString() == rx);
                 Assert.Equal("15.00", row.Cells["PatPaid"].FormattedValue);
@@ -321,7 +321,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Field<ToolStripMenuItem>(window, "holdPrescriptionLogToolStripMenuItem").PerformClick();
-                UnbilledPrescriptionLog form = Field<Panel>(window, "panel___Container").Controls.OfType<UnbilledPrescriptionLog>().Single();
+                UnbilledPrescriptionLog form = Field<Panel>(window, "panelContainer").Controls.OfType<UnbilledPrescriptionLog>().Single();
                 Click(form, "btnGenReport_Click");
                 DataTable rows = (DataTable)Field<DataGridView>(form, "dgvSearch").DataSource;
                 Assert.Single(rows.Select("recordid = " + held));
@@ -357,7 +357,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Field<ToolStripMenuItem>(window, "tlstripMenuInsuranceBillingReport").PerformClick();
-                InsuranceBillingReport form = Field<Panel>(window, "panel___Container").Controls.OfType<InsuranceBillingReport>().Single();
+                InsuranceBillingReport form = Field<Panel>(window, "panelContainer").Controls.OfType<InsuranceBillingReport>().Single();
                 Click(form, "btnGenReport_Click");
                 DataGridViewRow[] rows = Field<DataGridView>(form, "dgvSearch").Rows.Cast<DataGridViewRow>().ToArray();
                 Assert.Equal("F", rows.Single(r => r.Cells["PatientName"].Value.ToString() == "SEXBILL,FAY").Cells["Sex"].Value);
@@ -380,7 +380,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "tlstripMenuPaymentReconcillation_Click");
-                PaymentReconciliation form = Field<Panel>(window, "panel___Container").Controls.OfType<PaymentReconciliation>().Single();
+                PaymentReconciliation form = Field<Panel>(window, "panelContainer").Controls.OfType<PaymentReconciliation>().Single();
                 Click(form, "btnGenReport_Click");
                 DataGridViewRow row = Field<DataGridView>(form, "dgvSearch").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RxID"].Value.ToString() == rx);
                 Assert.Equal("10.00", row.Cells["Copay"].FormattedValue);
@@ -433,7 +433,7 @@ namespace GARLADOR.Tests
             {
                 window.ProcessRx_Load_Once();
                 window.Show();
-                Panel container = Field<Panel>(window, "panel___Container");
+                Panel container = Field<Panel>(window, "panelContainer");
                 Action<Form> ledgerOfTheDrug = screen =>
                 {
                     Field<GARLADOR.Controls.SearchCombo>(screen, "txtDrugName").TextBox1.Text = "OXYCODONE 5MG PRINT";
@@ -548,7 +548,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "toolStripMenuItem2_Click");
-                PatientInterection form = Field<Panel>(window, "panel___Container").Controls.OfType<PatientInterection>().Single();
+                PatientInterection form = Field<Panel>(window, "panelContainer").Controls.OfType<PatientInterection>().Single();
                 GARLADOR.Controls.SearchCombo box = Field<GARLADOR.Controls.SearchCombo>(form, "txtPatientName");
                 box.TextBox1.Text = "ALLERGIC, AL";
                 box.Tag = patient;
@@ -580,7 +580,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "tlstripMenuDrSummary_Click");
-                DrugUsageSummary form = Field<Panel>(window, "panel___Container").Controls.OfType<DrugUsageSummary>().Single();
+                DrugUsageSummary form = Field<Panel>(window, "panelContainer").Controls.OfType<DrugUsageSummary>().Single();
                 Set(form, "txtPlan", "DUSPLAN");
                 Click(form, "btnGetData_Click_1");
                 Assert.Empty(Messages);
@@ -615,7 +615,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "aaaToolStripMenuItem_Click");
-                BelmeRix.Reports.MissingRx form = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.Reports.MissingRx>().Single();
+                BelmeRix.Reports.MissingRx form = Field<Panel>(window, "panelContainer").Controls.OfType<BelmeRix.Reports.MissingRx>().Single();
                 Field<DateTimePicker>(form, "dtpFrom").Value = filled;
                 Field<DateTimePicker>(form, "dtpTo").Value = DateTime.Today;
                 foreach (string type in new[] { "Ltc", "Retail" })
@@ -660,7 +660,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "tlstripMenuRefillReminder_Click");
-                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single();
+                Form form = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().Single();
                 Field<DateTimePicker>(form, "dtpTo").Value = DateTime.Today.AddDays(10);
                 Click(form, "btnGenReport_Click");
                 DataGridView summary = Field<DataGridView>(form, "dgvRequiredSummary");
@@ -693,7 +693,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "tlstripMenuDrSummary_Click");
-                DrugUsageSummary form = Field<Panel>(window, "panel___Container").Controls.OfType<DrugUsageSummary>().Single();
+                DrugUsageSummary form = Field<Panel>(window, "panelContainer").Controls.OfType<DrugUsageSummary>().Single();
                 CheckedListBox classes = Field<CheckedListBox>(form, "chkClass");
                 foreach (int ticked in new[] { 1, 2 })
                 {
@@ -720,7 +720,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "stockReturnWillCallReportToolStripMenuItem_Click");
-                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Form form = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().First();
                 Click(form, "btnGenerate_Click");
                 PrintsItsGrid(form, "btnPrintSummary_Click", "dgvWillCall");
             }
@@ -743,7 +743,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "stockReturnWillCallReportToolStripMenuItem_Click");
-                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Form form = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().First();
                 Click(form, "btnGenerate_Click");
                 DataGridView stockReturn = Field<DataGridView>(form, "dgvStockReturn");
                 Assert.Contains(stockReturn.Rows.Cast<DataGridViewRow>(), r => r.Cells["RxID"].Value.ToString() == rx);
@@ -771,7 +771,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "patientReferenceReportToolStripMenuItem_Click");
-                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Form form = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().First();
                 CheckBox byPatient = Field<CheckBox>(form, "chkPatient");
                 byPatient.Checked = true;
                 Controls.SearchCombo box = Field<Controls.SearchCombo>(form, "txtPatienName");
@@ -804,7 +804,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "drugDispenseReportToolStripMenuItem1_Click");
-                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Form form = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().First();
                 TextBox rxNo = Field<TextBox>(form, "txtSearchRx");
                 foreach (string rx in new[] { waiting, picked })
                 {
@@ -832,7 +832,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "automaticTransmitQueueToolStripMenuItem_Click");
-                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Form form = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().First();
                 DataGridView queue = Field<DataGridView>(form, "dgvRefillStatus");
                 int row = queue.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RxID"].Value.ToString() == rx).Index;
                 form.GetType().GetMethod("dgvRefillStatus_CellClick", BindingFlags.NonPublic | BindingFlags.Instance)
@@ -866,7 +866,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "rxKeySureScriptMessageToolStripMenuItem_Click");
-                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Form form = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().First();
                 TextBox rxNo = Field<TextBox>(form, "txtSearchRx");
                 DataGridView messages = Field<DataGridView>(form, "dgvMessageList");
                 rxNo.Text = Rows("select rxgroupid from rx_process where recordid = @Rx", "@Rx", rx).Rows[0]["rxgroupid"].ToString();
@@ -893,7 +893,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "patientReferialMasterToolStripMenuItem_Click");
-                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Form form = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().First();
                 DataGridView list = Field<DataGridView>(form, "dgv");
                 Set(form, "txtSearchpatient", "SRCHAGAIN");
                 Click(form, "btnSearch_Click");
@@ -925,7 +925,7 @@ namespace GARLADOR.Tests
                     window.ProcessRx_Load_Once();
                     window.Show();
                     Click(window, "reversalRxToolStripMenuItem1_Click");
-                    Form form = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.RxReveverse>().Single();
+                    Form form = Field<Panel>(window, "panelContainer").Controls.OfType<BelmeRix.RxReveverse>().Single();
                     Field<TextBox>(form, "txtRxNo").Text = Rows("select RxPrintID from rx_process where recordid = @Rx", "@Rx", rx).Rows[0]["RxPrintID"].ToString();
                     Click(form, "btnGetSearchRx_Click");
                     PrintsItsGrid(form, "btnPrint_Click", "grdRxList");
@@ -956,7 +956,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "patientReferenceReportToolStripMenuItem_Click");
-                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Form form = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().First();
                 Field<CheckBox>(form, "chkPatient").Checked = true;
                 Controls.SearchCombo box = Field<Controls.SearchCombo>(form, "txtPatienName");
                 box.TextBox1.Text = "REFEXPORT, RENE";
@@ -985,7 +985,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "rxHistoryReportToolStripMenuItem_Click");
-                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Form form = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().First();
                 Set(form, "txtSearchRx", Rows("select RxPrintID from rx_process where recordid = @R", "@R", int.Parse(rx)).Rows[0][0].ToString());
                 Click(form, "btnSearchRx_Click");
                 Assert.NotEqual(0, Field<DataGridView>(form, "dgvHistory").Rows.Count);
@@ -1009,7 +1009,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "tlstripMenuDailyRxAnlysis_Click");
-                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Form form = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().First();
                 Click(form, "btnGenReport_Click");
                 Assert.True(Field<Panel>(form, "grpTotal").Visible);
                 Field<GARLADOR.Date>(form, "dtpFrom").Value = new DateTime(2001, 1, 1);
@@ -1033,7 +1033,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "tlstripMenuDailyLog_Click");
-                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Form form = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().First();
                 Click(form, "btnGenReport_Click");
                 Assert.True(Field<Panel>(form, "panel1").Visible);
                 Field<GARLADOR.Date>(form, "dtpFrom").Value = new DateTime(2001, 1, 1);
@@ -1057,7 +1057,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "drugDispenseReportToolStripMenuItem1_Click");
-                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Form form = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().First();
                 TextBox rxNo = Field<TextBox>(form, "txtSearchRx");
                 rxNo.Text = Rows("select RxSearchID from rx_process where recordid = @Rx", "@Rx", rx).Rows[0]["RxSearchID"].ToString();
                 Click(form, "btnSearch_Click");
@@ -1082,7 +1082,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "autoRefillTransmittedReportToolStripMenuItem_Click");
-                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Form form = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().First();
                 Field<CheckBox>(form, "ChkNonAutoRefillRx").Checked = true;
                 Field<CheckBox>(form, "chkOption").Checked = true;
                 Click(form, "btnSearchRx_Click");
@@ -1103,7 +1103,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "tlstripMenuDeletedRxReport_Click");
-                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Form form = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().First();
                 Click(form, "btnGenReport_Click");
                 DataGridView grid = Field<DataGridView>(form, "dgvList");
                 Click(form, "btnSelectAll_Click");
@@ -1135,7 +1135,7 @@ namespace GARLADOR.Tests
                     window.ProcessRx_Load_Once();
                     window.Show();
                     Click(window, "drugDispenseReportToolStripMenuItem1_Click");
-                    Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                    Form form = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().First();
                     Field<TextBox>(form, "txtSearchRx").Text = Rows("select RxSearchID from rx_process where recordid = @Rx", "@Rx", rx).Rows[0]["RxSearchID"].ToString();
                     Click(form, "btnSearch_Click");
                     ClickCell(Field<DataGridView>(form, "dgvGetRx"), "Rx#", 0);
@@ -1186,7 +1186,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "tlstripMenuMonthlyRxAnlyasis_Click");
-                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Form form = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().First();
                 Click(form, "btnGenReport_Click");
                 CrystalDecisions.Windows.Forms.CrystalReportViewer chart = Field<CrystalDecisions.Windows.Forms.CrystalReportViewer>(form, "ChartViewer");
                 Assert.NotNull(chart.ReportSource);
@@ -1211,7 +1211,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "tlstripMenuProfitReport_Click");
-                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Form form = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().First();
                 Click(form, "btnGenReport_Click");
                 CrystalDecisions.Windows.Forms.CrystalReportViewer chart = Field<CrystalDecisions.Windows.Forms.CrystalReportViewer>(form, "ChartViewer");
                 Assert.NotNull(chart.ReportSource);
@@ -1245,7 +1245,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "tlstripMenuRefillReminder_Click");
-                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single();
+                Form form = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().Single();
                 Field<DateTimePicker>(form, "dtpTo").Value = DateTime.Today.AddDays(10);
                 Click(form, "btnGenReport_Click");
                 Field<TabControl>(form, "tabDailyRxAnlysis").SelectedIndex = 2;
@@ -1276,7 +1276,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "tlstripMenuDisplayPrescriberListing_Click_1");
-                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Form form = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().First();
                 DateTimePicker from = Field<DateTimePicker>(form, "dtpFDate");
                 from.Value = DateTime.Today;
                 from.Checked = true;
@@ -1352,7 +1352,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, menu);
-                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Form form = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().First();
                 Controls.SearchCombo search = Field<Controls.SearchCombo>(form, box);
                 search.TextBox1.Text = name;
                 search.Tag = id;
@@ -1389,7 +1389,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "tlstripMenuRefillReminder_Click");
-                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single();
+                Form form = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().Single();
                 Field<DateTimePicker>(form, "dtpTo").Value = DateTime.Today.AddDays(10);
                 Field<ComboBox>(form, "cmbPlan").SelectedValue = int.Parse(insurance);
                 Click(form, "btnGenReport_Click");
@@ -1416,7 +1416,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "autoRefillTransmittedReportToolStripMenuItem_Click");
-                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Form form = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().First();
                 Field<ComboBox>(form, "cmbPRN").SelectedIndex = 2;
                 Click(form, "btnSearchRx_Click");
                 Assert.Empty(Messages);
@@ -1438,7 +1438,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "getRxStatusReportToolStripMenuItem_Click");
-                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Form form = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().First();
                 Set(form, "txtGetRx", Rows("select RxSearchID from rx_process where recordid = @Rx", "@Rx", rx).Rows[0][0].ToString());
                 Click(form, "btnGetStatus_Click");
                 Assert.NotEqual(0, Field<DataGridView>(form, "dgvGetRx").Rows.Count);
@@ -1462,7 +1462,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "drugHistoryReportToolStripMenuItem_Click");
-                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().First();
+                Form form = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().First();
                 Controls.SearchCombo search = Field<Controls.SearchCombo>(form, "txtDrug");
                 search.TextBox1.Text = "STALEOLOL 5MG TAB";
                 search.Tag = id;

@@ -46,7 +46,7 @@ namespace GARLADOR.Tests
             {
                 Click(window, "drugFileToolStripMenuItem1_Click");
                 Application.DoEvents();
-                Panel container = (Panel)typeof(ProcessRx).GetField("panel___Container", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window);
+                Panel container = (Panel)typeof(ProcessRx).GetField("panelContainer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window);
                 Drug drug = container.Controls.OfType<Drug>().Single();
                 Assert.Empty(Messages);
                 Assert.Equal("txtDIDrugDesc", drug.ActiveControl.Name);
@@ -120,7 +120,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Field<ToolStripMenuItem>(window, "homeToolStripMenuItem").PerformClick();
-                BelmeRix.Administration.HomePage home = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.Administration.HomePage>().Single();
+                BelmeRix.Administration.HomePage home = Field<Panel>(window, "panelContainer").Controls.OfType<BelmeRix.Administration.HomePage>().Single();
                 Assert.Equal("https://npiregistry.cms.hhs.gov/\n", OpenedByTheDesktop(() => Field<Button>(home, "btnDrugDURCodes").PerformClick()));
                 Assert.True(window.Visible);
             }
@@ -138,7 +138,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Field<ToolStripMenuItem>(window, "drugCompoundMasterToolStripMenuItem").PerformClick();
-                DrugCompoundMaster form = Field<Panel>(window, "panel___Container").Controls.OfType<DrugCompoundMaster>().Single();
+                DrugCompoundMaster form = Field<Panel>(window, "panelContainer").Controls.OfType<DrugCompoundMaster>().Single();
                 Field<TabControl>(form, "grpDrugTab").SelectedIndex = 1;
                 LinkLabel link = Field<LinkLabel>(form, "linkLabel2");
                 Assert.Equal("http://www.cms.hhs.gov/hcpcsreleasecodesets/anhcpcs/list.asp\n", OpenedByTheDesktop(() =>
@@ -162,7 +162,7 @@ namespace GARLADOR.Tests
                     window.ProcessRx_Load_Once();
                     window.Show();
                     Field<ToolStripMenuItem>(window, "homeToolStripMenuItem").PerformClick();
-                    BelmeRix.Administration.HomePage home = Field<Panel>(window, "panel___Container").Controls.OfType<BelmeRix.Administration.HomePage>().Single();
+                    BelmeRix.Administration.HomePage home = Field<Panel>(window, "panelContainer").Controls.OfType<BelmeRix.Administration.HomePage>().Single();
                     return Field<Label>(home, "lblInvoiceRecords").Text + " " + Field<Label>(home, "lblInvRecordYest").Text;
                 }
             };
@@ -189,7 +189,7 @@ namespace GARLADOR.Tests
             {
                 window.ProcessRx_Load_Once();
                 window.Show();
-                Panel container = Field<Panel>(window, "panel___Container");
+                Panel container = Field<Panel>(window, "panelContainer");
                 Field<ToolStripMenuItem>(window, "drugFileToolStripMenuItem1").PerformClick();
                 GARLADOR.Drug drug = container.Controls.OfType<GARLADOR.Drug>().Single();
                 foreach (string[] price in new[] { new[] { "9.75", "12.50" }, new[] { "10.10", "13.00" } })
@@ -238,7 +238,7 @@ namespace GARLADOR.Tests
             {
                 window.ProcessRx_Load_Once();
                 window.Show();
-                Panel container = Field<Panel>(window, "panel___Container");
+                Panel container = Field<Panel>(window, "panelContainer");
                 Field<ToolStripMenuItem>(window, "missingDrugImprintReportToolStripMenuItem").PerformClick();
                 MissingDrugImprints report = container.Controls.OfType<MissingDrugImprints>().Single();
                 Field<Button>(report, "btnGenerateReport").PerformClick();
@@ -268,7 +268,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Field<ToolStripMenuItem>(window, "drugListinToolStripMenuItem").PerformClick();
-                DrugListReport listing = Field<Panel>(window, "panel___Container").Controls.OfType<DrugListReport>().Single();
+                DrugListReport listing = Field<Panel>(window, "panelContainer").Controls.OfType<DrugListReport>().Single();
                 Set(listing, "txtDrugName", "LISTOLOL");
                 CheckedListBox classes = Field<CheckedListBox>(listing, "chkClass");
                 foreach (int ticked in new[] { 1, 2 })
@@ -298,7 +298,7 @@ namespace GARLADOR.Tests
             {
                 window.ProcessRx_Load_Once();
                 window.Show();
-                Panel container = Field<Panel>(window, "panel___Container");
+                Panel container = Field<Panel>(window, "panelContainer");
                 Field<ToolStripMenuItem>(window, "drugFileToolStripMenuItem1").PerformClick();
                 GARLADOR.Drug drug = container.Controls.OfType<GARLADOR.Drug>().Single();
                 Field<Button>(drug, "btnDisplay").PerformClick();
@@ -344,7 +344,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "orderInventoryToolStripMenuItem_Click");
-                OrderProcessing form = Field<Panel>(window, "panel___Container").Controls.OfType<OrderProcessing>().Single();
+                OrderProcessing form = Field<Panel>(window, "panelContainer").Controls.OfType<OrderProcessing>().Single();
                 Field<CheckBox>(form, "chkismanual").Checked = true;
                 Field<ComboBox>(form, "cmbVendor").SelectedValue = vendor.RecordId.ToString();
                 GARLADOR.Controls.SearchCombo box = Field<GARLADOR.Controls.SearchCombo>(form, "txtDrug");
@@ -379,7 +379,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "tlstripMenuDisplayProfile_Click");
-                profile form = Field<Panel>(window, "panel___Container").Controls.OfType<profile>().Single();
+                profile form = Field<Panel>(window, "panelContainer").Controls.OfType<profile>().Single();
                 GARLADOR.Controls.SearchCombo box = Field<GARLADOR.Controls.SearchCombo>(form, "txtPName");
                 box.TextBox1.Text = "REMARKSON, RAY";
                 box.Tag = first;
@@ -409,7 +409,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "patientOverdueBalanceToolStripMenuItem_Click");
-                PatientOverdueBalance form = Field<Panel>(window, "panel___Container").Controls.OfType<PatientOverdueBalance>().Single();
+                PatientOverdueBalance form = Field<Panel>(window, "panelContainer").Controls.OfType<PatientOverdueBalance>().Single();
                 Click(form, "btnGenReport_Click");
                 Assert.StartsWith("Total OverDue : ", Field<Label>(form, "lblTotalOverdue").Text);
 
@@ -451,7 +451,7 @@ namespace GARLADOR.Tests
                     window.ProcessRx_Load_Once();
                     window.Show();
                     Click(window, "tlstripMenuCustomLog_Click");
-                    Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f.GetType().Name == "CustomLogs");
+                    Form form = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().Single(f => f.GetType().Name == "CustomLogs");
                     Click(form, "btnGenReport_Click");
                     Assert.NotEqual(0, Field<DataGridView>(form, "dgvList").Rows.Count);
                     Click(form, "btnPrintSummary_Click");
@@ -502,7 +502,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, handler);
-                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f.GetType().Name == screen);
+                Form form = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().Single(f => f.GetType().Name == screen);
                 Click(form, generate);
                 Assert.NotEqual(0, Field<DataGridView>(form, grid).Rows.Count);
 
@@ -628,7 +628,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "getRxStatusReportToolStripMenuItem_Click");
-                Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f.GetType().Name == "GetStatus");
+                Form form = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().Single(f => f.GetType().Name == "GetStatus");
                 Set(form, "txtGetRx", "7391001");
                 Click(form, "btnGetStatus_Click");
                 Assert.NotEqual(0, Field<DataGridView>(form, "dgvGetRx").Rows.Count);
@@ -660,7 +660,7 @@ namespace GARLADOR.Tests
                     window.ProcessRx_Load_Once();
                     window.Show();
                     Click(window, "chargeAccountListingToolStripMenuItem_Click");
-                    Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f.GetType().Name == "ListChargeAcc");
+                    Form form = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().Single(f => f.GetType().Name == "ListChargeAcc");
                     Click(form, "btnGenerateReport_Click");
                     Assert.NotEqual(0, Field<DataGridView>(form, "dgvNonPaid").Rows.Count);
 
@@ -696,7 +696,7 @@ namespace GARLADOR.Tests
                     window.ProcessRx_Load_Once();
                     window.Show();
                     Click(window, "missingChargeAccPaymentReportToolStripMenuItem_Click");
-                    Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f.GetType().Name == "MissingChargeAccPay");
+                    Form form = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().Single(f => f.GetType().Name == "MissingChargeAccPay");
                     Click(form, "btnGenerateReport_Click");
                     Assert.NotEqual(0, Field<DataGridView>(form, "dgvNonPaid").Rows.Count);
 
@@ -732,7 +732,7 @@ namespace GARLADOR.Tests
                     window.ProcessRx_Load_Once();
                     window.Show();
                     Click(window, "missingDrugImprintReportToolStripMenuItem_Click");
-                    Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f.GetType().Name == "MissingDrugImprints");
+                    Form form = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().Single(f => f.GetType().Name == "MissingDrugImprints");
                     Click(form, "btnGenerateReport_Click");
                     Assert.NotEqual(0, Field<DataGridView>(form, "dgvNonPaid").Rows.Count);
 
@@ -766,7 +766,7 @@ namespace GARLADOR.Tests
                     window.ProcessRx_Load_Once();
                     window.Show();
                     Click(window, "chargeAccountListingToolStripMenuItem_Click");
-                    Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f.GetType().Name == "ListChargeAcc");
+                    Form form = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().Single(f => f.GetType().Name == "ListChargeAcc");
                     Field<ComboBox>(form, "cmbChargeAcc").SelectedIndex = 0;
                     Field<ComboBox>(form, "cmbPatType").SelectedIndex = 0;
                     Click(form, "btnGenerateReport_Click");
@@ -803,7 +803,7 @@ namespace GARLADOR.Tests
                     window.ProcessRx_Load_Once();
                     window.Show();
                     Click(window, "pastDueReportToolStripMenuItem_Click");
-                    Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f.GetType().Name == "PastDueReport");
+                    Form form = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().Single(f => f.GetType().Name == "PastDueReport");
                     Click(form, "btnGenerate_Click");
                     DataGridView list = Field<DataGridView>(form, "dgvAutoRefillDue");
                     listed = string.Join(",", list.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["RecordId"].Value));
@@ -849,7 +849,7 @@ namespace GARLADOR.Tests
                     window.ProcessRx_Load_Once();
                     window.Show();
                     Click(window, "chargeAccountPaymentHistoryToolStripMenuItem_Click");
-                    Form form = Field<Panel>(window, "panel___Container").Controls.OfType<Form>().Single(f => f.GetType().Name == "ChargeAccountPayHistory");
+                    Form form = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().Single(f => f.GetType().Name == "ChargeAccountPayHistory");
                     GARLADOR.Controls.SearchCombo box = Field<GARLADOR.Controls.SearchCombo>(form, "txtPatienName");
                     box.TextBox1.Text = "PAYEDIT, PETRA";
                     box.Tag = patient;
@@ -878,7 +878,7 @@ namespace GARLADOR.Tests
                 window.ProcessRx_Load_Once();
                 window.Show();
                 Click(window, "drugHistoryReportToolStripMenuItem_Click");
-                DrugHistoryView history = Field<Panel>(window, "panel___Container").Controls.OfType<DrugHistoryView>().Single();
+                DrugHistoryView history = Field<Panel>(window, "panelContainer").Controls.OfType<DrugHistoryView>().Single();
                 Field<GARLADOR.Controls.SearchCombo>(history, "txtDrug").TextBox1.Text = "UNPICKOLOL 5MG";
                 Click(history, "btnGenReport_Click");
                 Assert.Equal(new[] { "Invalid Drug..!!" }, Messages);

@@ -1004,7 +1004,7 @@ namespace BelmeRix.Reports
                     if (arrRx.Length > 0)
                     {
                         if (frmRx == null) frmRx = (ProcessRx)(this.ParentForm);
-                        frmRx.panel__1.BringToFront();
+                        frmRx.panelRx.BringToFront();
                         foreach (RefillAction row in arrRx)
                         {
                             if (row != null)
