@@ -37,7 +37,7 @@ namespace BelmeRix.AccountReceivables
             this.lblReceive = new System.Windows.Forms.TextBox();
             this.lblBalance = new System.Windows.Forms.TextBox();
             this.grpTotal = new System.Windows.Forms.Panel();
-            this.lbl__Note = new System.Windows.Forms.Label();
+            this.lblNote = new System.Windows.Forms.Label();
             this.txtTotalBalance = new System.Windows.Forms.TextBox();
             this.txtTotalReceived = new System.Windows.Forms.TextBox();
             this.txtTotalBilled = new System.Windows.Forms.TextBox();
@@ -297,7 +297,7 @@ namespace BelmeRix.AccountReceivables
             // 
             // grpTotal
             // 
-            this.grpTotal.Controls.Add(this.lbl__Note);
+            this.grpTotal.Controls.Add(this.lblNote);
             this.grpTotal.Controls.Add(this.txtTotalBalance);
             this.grpTotal.Controls.Add(this.txtTotalReceived);
             this.grpTotal.Controls.Add(this.txtTotalBilled);
@@ -306,16 +306,16 @@ namespace BelmeRix.AccountReceivables
             this.grpTotal.Size = new System.Drawing.Size(1090, 63);
             this.grpTotal.TabIndex = 767564917;
             // 
-            // lbl__Note
+            // lblNote
             // 
-            this.lbl__Note.AutoSize = true;
-            this.lbl__Note.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lbl__Note.ForeColor = System.Drawing.Color.Crimson;
-            this.lbl__Note.Location = new System.Drawing.Point(19, 7);
-            this.lbl__Note.Name = "lbl__Note";
-            this.lbl__Note.Size = new System.Drawing.Size(108, 13);
-            this.lbl__Note.TabIndex = 767564921;
-            this.lbl__Note.Text = "Account Summary";
+            this.lblNote.AutoSize = true;
+            this.lblNote.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblNote.ForeColor = System.Drawing.Color.Crimson;
+            this.lblNote.Location = new System.Drawing.Point(19, 7);
+            this.lblNote.Name = "lblNote";
+            this.lblNote.Size = new System.Drawing.Size(108, 13);
+            this.lblNote.TabIndex = 767564921;
+            this.lblNote.Text = "Account Summary";
             // 
             // txtTotalBalance
             // 
@@ -399,6 +399,6 @@ namespace BelmeRix.AccountReceivables
         private System.Windows.Forms.TextBox txtTotalBalance;
         private System.Windows.Forms.TextBox txtTotalReceived;
         private System.Windows.Forms.TextBox txtTotalBilled;
-        private System.Windows.Forms.Label lbl__Note;
+        private System.Windows.Forms.Label lblNote;
     }
 }

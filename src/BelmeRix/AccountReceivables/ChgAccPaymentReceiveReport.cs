@@ -370,7 +370,7 @@ namespace BelmeRix.AccountReceivables
                 if (dgvSearch.Columns["Recordid"] != null) dgvSearch.Columns["Recordid"].Visible = false;
                 // The date range in the note uses the same MM/dd/yyyy text that went into the
                 // query.
-                lbl__Note.Text = "Account Summary from '" + DtpFromDate.Value.ToString("MM/dd/yyyy") + "' to '" + DtpToDate.Value.ToString("MM/dd/yyyy") + "' (Does not include previous balance if any)";
+                lblNote.Text = "Account Summary from '" + DtpFromDate.Value.ToString("MM/dd/yyyy") + "' to '" + DtpToDate.Value.ToString("MM/dd/yyyy") + "' (Does not include previous balance if any)";
 
                 
             }
