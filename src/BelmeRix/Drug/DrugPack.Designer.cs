@@ -29,7 +29,7 @@ namespace BelmeRix.Drug
         private System.Windows.Forms.TextBox txtVolume;
         private GARLADOR.Date DtpLotExpDate;
         private System.Windows.Forms.Label lblDILotExprDate;
-        private System.Windows.Forms.Label label30___________________;
+        private System.Windows.Forms.Label label30;
         private System.Windows.Forms.TextBox txtBarcode;
         private System.Windows.Forms.Label label34;
         private System.Windows.Forms.Label labUPC;
@@ -106,7 +106,7 @@ namespace BelmeRix.Drug
             this.lblVolume = new System.Windows.Forms.Label();
             this.txtVolume = new System.Windows.Forms.TextBox();
             this.lblDILotExprDate = new System.Windows.Forms.Label();
-            this.label30___________________ = new System.Windows.Forms.Label();
+            this.label30 = new System.Windows.Forms.Label();
             this.txtBarcode = new System.Windows.Forms.TextBox();
             this.label34 = new System.Windows.Forms.Label();
             this.labUPC = new System.Windows.Forms.Label();
@@ -173,7 +173,7 @@ namespace BelmeRix.Drug
             this.panel3.Controls.Add(this.txtDefaultDays);
             this.panel3.Controls.Add(this.DtpLotExpDate);
             this.panel3.Controls.Add(this.lblDILotExprDate);
-            this.panel3.Controls.Add(this.label30___________________);
+            this.panel3.Controls.Add(this.label30);
             this.panel3.Controls.Add(this.txtBarcode);
             this.panel3.Controls.Add(this.label34);
             this.panel3.Controls.Add(this.labUPC);
@@ -363,15 +363,15 @@ namespace BelmeRix.Drug
             this.lblDILotExprDate.TabIndex = 369;
             this.lblDILotExprDate.Text = "Exp";
             //
-            //label30___________________
+            //label30
             //
-            this.label30___________________.AutoSize = true;
-            this.label30___________________.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label30___________________.Location = new System.Drawing.Point(2, 2);
-            this.label30___________________.Name = "label30___________________";
-            this.label30___________________.Size = new System.Drawing.Size(183, 20);
-            this.label30___________________.TabIndex = 767564968;
-            this.label30___________________.Text = "Drug Package Details";
+            this.label30.AutoSize = true;
+            this.label30.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label30.Location = new System.Drawing.Point(2, 2);
+            this.label30.Name = "label30";
+            this.label30.Size = new System.Drawing.Size(183, 20);
+            this.label30.TabIndex = 767564968;
+            this.label30.Text = "Drug Package Details";
             //
             //txtBarcode
             //
