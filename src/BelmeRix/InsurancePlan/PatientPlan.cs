@@ -956,7 +956,7 @@ namespace BelmeRix.InsurancePlan
         public TextBox txtPersonCode;
         private Panel panel1;
         public TextBox txtInsPlanName;
-        private Label label30___________________;
+        private Label label30;
         private ToolTip toolTip1;
         private System.ComponentModel.IContainer components = null;
 
@@ -1021,7 +1021,7 @@ namespace BelmeRix.InsurancePlan
             this.lblId = new System.Windows.Forms.Label();
             this.txtPersonCode = new System.Windows.Forms.TextBox();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.label30___________________ = new System.Windows.Forms.Label();
+            this.label30 = new System.Windows.Forms.Label();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.panel2.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvInsSearch)).BeginInit();
@@ -1597,21 +1597,21 @@ namespace BelmeRix.InsurancePlan
             // 
             this.panel1.BackColor = System.Drawing.SystemColors.ButtonFace;
             this.panel1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.panel1.Controls.Add(this.label30___________________);
+            this.panel1.Controls.Add(this.label30);
             this.panel1.Location = new System.Drawing.Point(4, 3);
             this.panel1.Name = "panel1";
             this.panel1.Size = new System.Drawing.Size(945, 31);
             this.panel1.TabIndex = 56;
             // 
-            // label30___________________
+            // label30
             // 
-            this.label30___________________.AutoSize = true;
-            this.label30___________________.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label30___________________.Location = new System.Drawing.Point(376, 4);
-            this.label30___________________.Name = "label30___________________";
-            this.label30___________________.Size = new System.Drawing.Size(191, 20);
-            this.label30___________________.TabIndex = 767564968;
-            this.label30___________________.Text = "Patient Insurance Plan";
+            this.label30.AutoSize = true;
+            this.label30.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label30.Location = new System.Drawing.Point(376, 4);
+            this.label30.Name = "label30";
+            this.label30.Size = new System.Drawing.Size(191, 20);
+            this.label30.TabIndex = 767564968;
+            this.label30.Text = "Patient Insurance Plan";
             // 
             // toolTip1
             // 
