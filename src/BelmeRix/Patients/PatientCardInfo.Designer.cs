@@ -18,7 +18,7 @@ namespace BelmeRix.Patients
         private void InitializeComponent()
         {
             this.panel1 = new System.Windows.Forms.Panel();
-            this.label30___________________ = new System.Windows.Forms.Label();
+            this.label30 = new System.Windows.Forms.Label();
             this.btnClose = new System.Windows.Forms.Button();
             this.btnPSave = new System.Windows.Forms.Button();
             this.txtcardholdername = new System.Windows.Forms.TextBox();
@@ -40,7 +40,7 @@ namespace BelmeRix.Patients
             // 
             this.panel1.BackColor = System.Drawing.Color.White;
             this.panel1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.panel1.Controls.Add(this.label30___________________);
+            this.panel1.Controls.Add(this.label30);
             this.panel1.Controls.Add(this.btnClose);
             this.panel1.Controls.Add(this.btnPSave);
             this.panel1.Controls.Add(this.txtcardholdername);
@@ -60,15 +60,15 @@ namespace BelmeRix.Patients
             this.panel1.Size = new System.Drawing.Size(440, 213);
             this.panel1.TabIndex = 0;
             // 
-            // label30___________________
+            // label30
             // 
-            this.label30___________________.AutoSize = true;
-            this.label30___________________.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label30___________________.Location = new System.Drawing.Point(1, 2);
-            this.label30___________________.Name = "label30___________________";
-            this.label30___________________.Size = new System.Drawing.Size(146, 20);
-            this.label30___________________.TabIndex = 767564973;
-            this.label30___________________.Text = "Patient Card Info";
+            this.label30.AutoSize = true;
+            this.label30.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label30.Location = new System.Drawing.Point(1, 2);
+            this.label30.Name = "label30";
+            this.label30.Size = new System.Drawing.Size(146, 20);
+            this.label30.TabIndex = 767564973;
+            this.label30.Text = "Patient Card Info";
             // 
             // btnClose
             // 
@@ -276,6 +276,6 @@ namespace BelmeRix.Patients
         private GARLADOR.Date dtpcreditcardexpiry;
         private System.Windows.Forms.Button btnPSave;
         private System.Windows.Forms.Button btnClose;
-        private System.Windows.Forms.Label label30___________________;
+        private System.Windows.Forms.Label label30;
     }
 }
