@@ -8,7 +8,7 @@ namespace BelmeRix.Patients
     {
         private Panel panel1;
         private Button btnClose;
-        private Label label30___________________;
+        private Label label30;
         private Panel panel2;
         private Button btnAddMedCondi;
         public DataGridView dgvmedcond;
@@ -29,7 +29,7 @@ namespace BelmeRix.Patients
             this.panel1 = new System.Windows.Forms.Panel();
             this.btnAddMedCondi = new System.Windows.Forms.Button();
             this.btnClose = new System.Windows.Forms.Button();
-            this.label30___________________ = new System.Windows.Forms.Label();
+            this.label30 = new System.Windows.Forms.Label();
             this.panel2 = new System.Windows.Forms.Panel();
             this.dgvmedcond = new System.Windows.Forms.DataGridView();
             this.panel1.SuspendLayout();
@@ -42,7 +42,7 @@ namespace BelmeRix.Patients
             this.panel1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.panel1.Controls.Add(this.btnAddMedCondi);
             this.panel1.Controls.Add(this.btnClose);
-            this.panel1.Controls.Add(this.label30___________________);
+            this.panel1.Controls.Add(this.label30);
             this.panel1.Location = new System.Drawing.Point(2, 2);
             this.panel1.Name = "panel1";
             this.panel1.Size = new System.Drawing.Size(684, 34);
@@ -80,15 +80,15 @@ namespace BelmeRix.Patients
             this.btnClose.Enter += new System.EventHandler(this.btnClose_Enter);
             this.btnClose.MouseEnter += new System.EventHandler(this.btnClose_MouseEnter);
             // 
-            // label30___________________
+            // label30
             // 
-            this.label30___________________.AutoSize = true;
-            this.label30___________________.Font = new System.Drawing.Font("Microsoft Sans Serif", 12, ((System.Drawing.FontStyle)(FontStyle.Bold)), System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label30___________________.Location = new System.Drawing.Point(3, 3);
-            this.label30___________________.Name = "label30___________________";
-            this.label30___________________.Size = new System.Drawing.Size(186, 20);
-            this.label30___________________.TabIndex = 767564974;
-            this.label30___________________.Text = "Patient Med Condition";
+            this.label30.AutoSize = true;
+            this.label30.Font = new System.Drawing.Font("Microsoft Sans Serif", 12, ((System.Drawing.FontStyle)(FontStyle.Bold)), System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label30.Location = new System.Drawing.Point(3, 3);
+            this.label30.Name = "label30";
+            this.label30.Size = new System.Drawing.Size(186, 20);
+            this.label30.TabIndex = 767564974;
+            this.label30.Text = "Patient Med Condition";
             // 
             // panel2
             // 
