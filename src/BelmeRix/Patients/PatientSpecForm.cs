@@ -18,7 +18,7 @@ namespace BelmeRix.Patients
 
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Button btnClose;
-        private System.Windows.Forms.Label label30___________________;
+        private System.Windows.Forms.Label label30;
         private System.Windows.Forms.Panel panel2;
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.Button btnSpecAdd;
@@ -32,7 +32,7 @@ namespace BelmeRix.Patients
         public System.Windows.Forms.DataGridView dgvSpecPrescriber;
         private System.Windows.Forms.Button btnDeleteForm;
         private System.Windows.Forms.Button btnSpecPrint;
-        private System.Windows.Forms.Label label1____________;
+        private System.Windows.Forms.Label label1;
         private System.Windows.Forms.DataGridView dgvprescriber1;
 
         public string PatientID = "";
@@ -1095,9 +1095,9 @@ namespace BelmeRix.Patients
         private void InitializeComponent()
         {
             this.panel1 = new System.Windows.Forms.Panel();
-            this.label1____________ = new System.Windows.Forms.Label();
+            this.label1 = new System.Windows.Forms.Label();
             this.btnClose = new System.Windows.Forms.Button();
-            this.label30___________________ = new System.Windows.Forms.Label();
+            this.label30 = new System.Windows.Forms.Label();
             this.panel2 = new System.Windows.Forms.Panel();
             this.dgvprescriber1 = new System.Windows.Forms.DataGridView();
             this.btnDeleteForm = new System.Windows.Forms.Button();
@@ -1121,22 +1121,22 @@ namespace BelmeRix.Patients
             // panel1
             // 
             this.panel1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.panel1.Controls.Add(this.label1____________);
-            this.panel1.Controls.Add(this.label30___________________);
+            this.panel1.Controls.Add(this.label1);
+            this.panel1.Controls.Add(this.label30);
             this.panel1.Location = new System.Drawing.Point(2, 4);
             this.panel1.Name = "panel1";
             this.panel1.Size = new System.Drawing.Size(684, 32);
             this.panel1.TabIndex = 4;
             // 
-            // label1____________
+            // label1
             // 
-            this.label1____________.AutoSize = true;
-            this.label1____________.Font = new System.Drawing.Font("Microsoft Sans Serif", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label1____________.Location = new System.Drawing.Point(311, 13);
-            this.label1____________.Name = "label1____________";
-            this.label1____________.Size = new System.Drawing.Size(264, 13);
-            this.label1____________.TabIndex = 767564980;
-            this.label1____________.Text = "Double click on record for edit Spec. Form....";
+            this.label1.AutoSize = true;
+            this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label1.Location = new System.Drawing.Point(311, 13);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(264, 13);
+            this.label1.TabIndex = 767564980;
+            this.label1.Text = "Double click on record for edit Spec. Form....";
             // 
             // btnClose
             // 
@@ -1154,15 +1154,15 @@ namespace BelmeRix.Patients
             this.btnClose.Enter += new System.EventHandler(this.btnClose_Enter);
             this.btnClose.MouseEnter += new System.EventHandler(this.btnClose_MouseEnter);
             // 
-            // label30___________________
+            // label30
             // 
-            this.label30___________________.AutoSize = true;
-            this.label30___________________.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label30___________________.Location = new System.Drawing.Point(3, 3);
-            this.label30___________________.Name = "label30___________________";
-            this.label30___________________.Size = new System.Drawing.Size(163, 20);
-            this.label30___________________.TabIndex = 767564974;
-            this.label30___________________.Text = "Patient Spec. Form";
+            this.label30.AutoSize = true;
+            this.label30.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label30.Location = new System.Drawing.Point(3, 3);
+            this.label30.Name = "label30";
+            this.label30.Size = new System.Drawing.Size(163, 20);
+            this.label30.TabIndex = 767564974;
+            this.label30.Text = "Patient Spec. Form";
             // 
             // panel2
             // 
