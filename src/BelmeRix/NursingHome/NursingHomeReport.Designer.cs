@@ -29,7 +29,7 @@ namespace BelmeRix.NursingHome
         private void InitializeComponent()
         {
             this.grpSearch = new System.Windows.Forms.Panel();
-            this.lbl_____Total = new System.Windows.Forms.Label();
+            this.lblTotal = new System.Windows.Forms.Label();
             this.lblHeader = new System.Windows.Forms.Label();
             this.dtpTo = new System.Windows.Forms.DateTimePicker();
             this.dtpFrom = new System.Windows.Forms.DateTimePicker();
@@ -49,7 +49,7 @@ namespace BelmeRix.NursingHome
             // 
             // grpSearch
             // 
-            this.grpSearch.Controls.Add(this.lbl_____Total);
+            this.grpSearch.Controls.Add(this.lblTotal);
             this.grpSearch.Controls.Add(this.lblHeader);
             this.grpSearch.Controls.Add(this.dtpTo);
             this.grpSearch.Controls.Add(this.dtpFrom);
@@ -65,15 +65,15 @@ namespace BelmeRix.NursingHome
             this.grpSearch.Size = new System.Drawing.Size(1100, 55);
             this.grpSearch.TabIndex = 564271;
             // 
-            // lbl_____Total
+            // lblTotal
             // 
-            this.lbl_____Total.AutoSize = true;
-            this.lbl_____Total.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lbl_____Total.Location = new System.Drawing.Point(737, 6);
-            this.lbl_____Total.Name = "lbl_____Total";
-            this.lbl_____Total.Size = new System.Drawing.Size(34, 13);
-            this.lbl_____Total.TabIndex = 564277;
-            this.lbl_____Total.Text = "From";
+            this.lblTotal.AutoSize = true;
+            this.lblTotal.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblTotal.Location = new System.Drawing.Point(737, 6);
+            this.lblTotal.Name = "lblTotal";
+            this.lblTotal.Size = new System.Drawing.Size(34, 13);
+            this.lblTotal.TabIndex = 564277;
+            this.lblTotal.Text = "From";
             // 
             // lblHeader
             // 
@@ -240,6 +240,6 @@ namespace BelmeRix.NursingHome
         private System.Windows.Forms.DateTimePicker dtpFrom;
         private System.Windows.Forms.Label labToDtp;
         private System.Windows.Forms.Label labFromDtp;
-        private System.Windows.Forms.Label lbl_____Total;
+        private System.Windows.Forms.Label lblTotal;
     }
 }

@@ -72,7 +72,7 @@ namespace BelmeRix.NursingHome
             try
             {
                 this.Cursor = Cursors.WaitCursor;
-                lbl_____Total.Text = "";
+                lblTotal.Text = "";
                 BindCombo();
 
                 // Both pickers default to the day before GlobalVariables.CurrentDate, so the first
@@ -166,7 +166,7 @@ namespace BelmeRix.NursingHome
         {
             try
             {
-                lbl_____Total.Text = "";
+                lblTotal.Text = "";
 
                 grvDrugHistry.DataSource = null;
                 // FinalTable must be rebuilt before the row count below is read, because that
@@ -188,7 +188,7 @@ namespace BelmeRix.NursingHome
                         // distinct PatientIDs give "Total Patient : 2     Total Rx# : 3".
                         DataView view = new DataView(dt);
                         dtPatientID = view.ToTable(true, new string[] { "PatientID" });
-                        lbl_____Total.Text = "Total Patient : " + dtPatientID.Rows.Count.ToString() + "     Total Rx# : " + dt.Rows.Count.ToString().Trim();
+                        lblTotal.Text = "Total Patient : " + dtPatientID.Rows.Count.ToString() + "     Total Rx# : " + dt.Rows.Count.ToString().Trim();
                     }
                     catch
                     {
