@@ -33,7 +33,7 @@ namespace BelmeRix
         private GARLADOR.Date DtpFromDate;
         public Label lblToDate;
         public Label lblFromDate;
-        private Label lbl_____Total;
+        private Label lblTotal;
 
         #endregion
 
@@ -68,7 +68,7 @@ namespace BelmeRix
             this.dgvInvoice = new DataGridView();
             this.btnClose = new Button();
             this.grp1 = new Panel();
-            this.lbl_____Total = new Label();
+            this.lblTotal = new Label();
             this.lblToDate = new Label();
             this.lblFromDate = new Label();
             this.btnGetData = new Button();
@@ -114,7 +114,7 @@ namespace BelmeRix
             // 
             // grp1
             // 
-            this.grp1.Controls.Add(this.lbl_____Total);
+            this.grp1.Controls.Add(this.lblTotal);
             this.grp1.Controls.Add(this.DtpToDate);
             this.grp1.Controls.Add(this.DtpFromDate);
             this.grp1.Controls.Add(this.lblToDate);
@@ -129,15 +129,15 @@ namespace BelmeRix
             this.grp1.Size = new Size(1072, 54);
             this.grp1.TabIndex = 3;
             // 
-            // lbl_____Total
+            // lblTotal
             // 
-            this.lbl_____Total.AutoSize = true;
-            this.lbl_____Total.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
-            this.lbl_____Total.Location = new Point(6, 33);
-            this.lbl_____Total.Name = "lbl_____Total";
-            this.lbl_____Total.Size = new Size(34, 13);
-            this.lbl_____Total.TabIndex = 564278;
-            this.lbl_____Total.Text = "From";
+            this.lblTotal.AutoSize = true;
+            this.lblTotal.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            this.lblTotal.Location = new Point(6, 33);
+            this.lblTotal.Name = "lblTotal";
+            this.lblTotal.Size = new Size(34, 13);
+            this.lblTotal.TabIndex = 564278;
+            this.lblTotal.Text = "From";
             // 
             // lblToDate
             // 
@@ -284,7 +284,7 @@ namespace BelmeRix
                     DtpFromDate.Visible = false;
                     DtpToDate.Visible = false;
                 }
-                lbl_____Total.Text = "";
+                lblTotal.Text = "";
             }
             catch (Exception err)
             {
@@ -305,7 +305,7 @@ namespace BelmeRix
         {
             try
             {
-                lbl_____Total.Text = "";
+                lblTotal.Text = "";
                 Cursor = Cursors.WaitCursor;
                 // An empty flag is treated as "1", the updated list. The same default is applied
                 // again when the update screen is opened.
@@ -350,7 +350,7 @@ namespace BelmeRix
                     dgvWidth();
                     // This count-only text stays on screen if the purchase total query fails or
                     // returns a non-numeric value.
-                    lbl_____Total.Text = " Total Invoice - " + dt.Rows.Count.ToString().Trim() + "";
+                    lblTotal.Text = " Total Invoice - " + dt.Rows.Count.ToString().Trim() + "";
                     try
                     {
                         // The total is summed from line quantity times unit price, not from
@@ -370,7 +370,7 @@ namespace BelmeRix
                             if (ClsGeneral.IsNumeric(dt1.Rows[0]["TotalPurchase"].ToString().Trim()))
                             {
                                 // The total is formatted to two decimals, so 14 shows as 14.00.
-                                lbl_____Total.Text = " Total Invoice : " + dt.Rows.Count.ToString().Trim() + "     Total Purchase : " + string.Format("{0:0.00}", Convert.ToDouble(dt1.Rows[0]["TotalPurchase"].ToString().Trim()));
+                                lblTotal.Text = " Total Invoice : " + dt.Rows.Count.ToString().Trim() + "     Total Purchase : " + string.Format("{0:0.00}", Convert.ToDouble(dt1.Rows[0]["TotalPurchase"].ToString().Trim()));
                             }
                         }
                     }
