@@ -408,7 +408,7 @@ namespace BelmeRix.RxProcess
         private Label lblPersonCod3;
         private PictureBox pictureBox3;
         private PictureBox pictureBox4;
-        private Panel pnl____wait;
+        private Panel pnlWait;
         private Label lblTimer;
         public Label label1;
         private PictureBox pictureBox1;
@@ -506,13 +506,13 @@ namespace BelmeRix.RxProcess
             this.lblPersonCod3 = new Label();
             this.pictureBox3 = new PictureBox();
             this.pictureBox4 = new PictureBox();
-            this.pnl____wait = new Panel();
+            this.pnlWait = new Panel();
             this.lblTimer = new Label();
             this.label1 = new Label();
             this.pictureBox1 = new PictureBox();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox3)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox4)).BeginInit();
-            this.pnl____wait.SuspendLayout();
+            this.pnlWait.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
             this.SuspendLayout();
             // 
@@ -590,19 +590,19 @@ namespace BelmeRix.RxProcess
             SetupSeparator(this.pictureBox3, "pictureBox3", 18, 165, 54);
             SetupSeparator(this.pictureBox4, "pictureBox4", 17, 266, 55);
             // 
-            // pnl____wait
+            // pnlWait
             // 
-            this.pnl____wait.BackColor = Color.Transparent;
-            this.pnl____wait.BackgroundImage = BelmeRix.Properties.Resources.transmit_head_bar;
-            this.pnl____wait.BackgroundImageLayout = ImageLayout.Stretch;
-            this.pnl____wait.Controls.Add(this.lblTimer);
-            this.pnl____wait.Controls.Add(this.label1);
-            this.pnl____wait.Controls.Add(this.pictureBox1);
-            this.pnl____wait.Location = new Point(9, 12);
-            this.pnl____wait.Name = "pnl____wait";
-            this.pnl____wait.Size = new Size(438, 39);
-            this.pnl____wait.TabIndex = 56;
-            this.pnl____wait.UseWaitCursor = true;
+            this.pnlWait.BackColor = Color.Transparent;
+            this.pnlWait.BackgroundImage = BelmeRix.Properties.Resources.transmit_head_bar;
+            this.pnlWait.BackgroundImageLayout = ImageLayout.Stretch;
+            this.pnlWait.Controls.Add(this.lblTimer);
+            this.pnlWait.Controls.Add(this.label1);
+            this.pnlWait.Controls.Add(this.pictureBox1);
+            this.pnlWait.Location = new Point(9, 12);
+            this.pnlWait.Name = "pnlWait";
+            this.pnlWait.Size = new Size(438, 39);
+            this.pnlWait.TabIndex = 56;
+            this.pnlWait.UseWaitCursor = true;
             // 
             // lblTimer
             // 
@@ -651,7 +651,7 @@ namespace BelmeRix.RxProcess
             this.BackgroundImageLayout = ImageLayout.Stretch;
             this.ClientSize = new Size(455, 353);
             this.ControlBox = false;
-            this.Controls.Add(this.pnl____wait);
+            this.Controls.Add(this.pnlWait);
             this.Controls.Add(this.pictureBox4);
             this.Controls.Add(this.pictureBox3);
             this.Controls.Add(this.lblPersonCod3);
@@ -695,8 +695,8 @@ namespace BelmeRix.RxProcess
             this.FormClosing += new FormClosingEventHandler(this.TestForm1_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox3)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox4)).EndInit();
-            this.pnl____wait.ResumeLayout(false);
-            this.pnl____wait.PerformLayout();
+            this.pnlWait.ResumeLayout(false);
+            this.pnlWait.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
