@@ -36,7 +36,7 @@ namespace GARLADOR
 
 		public Label label1;
 
-		private Panel pnl____wait;
+		private Panel pnlWait;
 
 		private Button btnClose;
 
@@ -79,7 +79,7 @@ namespace GARLADOR
 			this.label13 = new Label();
 			this.timer2 = new Timer(this.components);
 			this.backgroundWorker2 = new BackgroundWorker();
-			this.pnl____wait = new Panel();
+			this.pnlWait = new Panel();
 			this.btnClose = new Button();
 			this.lblBinNo = new Label();
 			this.label4 = new Label();
@@ -88,7 +88,7 @@ namespace GARLADOR
 			this.lblCARRIERID = new Label();
 			this.label6 = new Label();
 			((ISupportInitialize)this.pictureBox1).BeginInit();
-			this.pnl____wait.SuspendLayout();
+			this.pnlWait.SuspendLayout();
 			base.SuspendLayout();
 			this.pictureBox1.BackColor = Color.Transparent;
 			this.pictureBox1.BackgroundImageLayout = ImageLayout.None;
@@ -196,17 +196,17 @@ namespace GARLADOR
 			this.timer2.Tick += this.timer2_Tick;
 			this.backgroundWorker2.DoWork += this.backgroundWorker2_DoWork;
 			this.backgroundWorker2.RunWorkerCompleted += this.backgroundWorker2_RunWorkerCompleted;
-			this.pnl____wait.BackColor = Color.Transparent;
-			this.pnl____wait.BackgroundImage = Resources.transmit_head_bar;
-			this.pnl____wait.BackgroundImageLayout = ImageLayout.Stretch;
-			this.pnl____wait.Controls.Add(this.lblTimer);
-			this.pnl____wait.Controls.Add(this.label1);
-			this.pnl____wait.Controls.Add(this.pictureBox1);
-			this.pnl____wait.Location = new Point(23, 22);
-			this.pnl____wait.Name = "pnl____wait";
-			this.pnl____wait.Size = new Size(451, 39);
-			this.pnl____wait.TabIndex = 32;
-			this.pnl____wait.UseWaitCursor = true;
+			this.pnlWait.BackColor = Color.Transparent;
+			this.pnlWait.BackgroundImage = Resources.transmit_head_bar;
+			this.pnlWait.BackgroundImageLayout = ImageLayout.Stretch;
+			this.pnlWait.Controls.Add(this.lblTimer);
+			this.pnlWait.Controls.Add(this.label1);
+			this.pnlWait.Controls.Add(this.pictureBox1);
+			this.pnlWait.Location = new Point(23, 22);
+			this.pnlWait.Name = "pnlWait";
+			this.pnlWait.Size = new Size(451, 39);
+			this.pnlWait.TabIndex = 32;
+			this.pnlWait.UseWaitCursor = true;
 			this.btnClose.BackgroundImage = Resources.exitt;
 			this.btnClose.BackgroundImageLayout = ImageLayout.Stretch;
 			this.btnClose.Cursor = Cursors.WaitCursor;
@@ -294,7 +294,7 @@ namespace GARLADOR
 			base.Controls.Add(this.lblBinNo);
 			base.Controls.Add(this.label4);
 			base.Controls.Add(this.btnClose);
-			base.Controls.Add(this.pnl____wait);
+			base.Controls.Add(this.pnlWait);
 			base.Controls.Add(this.lblGROUPNo);
 			base.Controls.Add(this.label9);
 			base.Controls.Add(this.lblPERSONCODE);
@@ -317,8 +317,8 @@ namespace GARLADOR
 			base.Load += this.TestForm1_Load;
 			base.FormClosing += this.TestForm1_FormClosing;
 			((ISupportInitialize)this.pictureBox1).EndInit();
-			this.pnl____wait.ResumeLayout(false);
-			this.pnl____wait.PerformLayout();
+			this.pnlWait.ResumeLayout(false);
+			this.pnlWait.PerformLayout();
 			base.ResumeLayout(false);
 			base.PerformLayout();
 		}
