@@ -46,7 +46,7 @@ namespace GARLADOR
         public System.Windows.Forms.TextBox txtSNo;
         private System.Windows.Forms.Label label1;
         public System.Windows.Forms.TextBox txtViewHis;
-        private System.Windows.Forms.Button btn__PendingQue;
+        private System.Windows.Forms.Button btnPendingQue;
         private System.Windows.Forms.DataGridViewCheckBoxColumn Select_Refills;
         private System.Windows.Forms.DataGridViewTextBoxColumn parentrxid_Refills;
         private System.Windows.Forms.DataGridViewTextBoxColumn SNo_Refills;
