@@ -82,7 +82,7 @@ namespace GARLADOR
             this.btnUnselectall = new System.Windows.Forms.Button();
             this.btnselectall1 = new System.Windows.Forms.Button();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
-            this.btn__PendingQue = new System.Windows.Forms.Button();
+            this.btnPendingQue = new System.Windows.Forms.Button();
             this.Select = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.SNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.pnlPatient = new System.Windows.Forms.Panel();
@@ -864,23 +864,23 @@ namespace GARLADOR
             this.toolTip1.Popup += new System.Windows.Forms.PopupEventHandler(this.toolTip1_Popup);
             this.toolTip1.Draw += new System.Windows.Forms.DrawToolTipEventHandler(this.toolTip1_Draw);
             // 
-            // btn__PendingQue
+            // btnPendingQue
             // 
-            this.btn__PendingQue.BackColor = System.Drawing.Color.DarkGray;
-            this.btn__PendingQue.BackgroundImage = global::BelmeRix.Properties.Resources.silver_left_nav_active;
-            this.btn__PendingQue.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.btn__PendingQue.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btn__PendingQue.FlatAppearance.BorderSize = 0;
-            this.btn__PendingQue.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btn__PendingQue.Location = new System.Drawing.Point(660, 5);
-            this.btn__PendingQue.Name = "btn__PendingQue";
-            this.btn__PendingQue.Size = new System.Drawing.Size(172, 22);
-            this.btn__PendingQue.TabIndex = 767564918;
-            this.btn__PendingQue.TabStop = false;
-            this.btn__PendingQue.Text = "---------------";
-            this.btn__PendingQue.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.btn__PendingQue.UseVisualStyleBackColor = false;
-            this.btn__PendingQue.Visible = false;
+            this.btnPendingQue.BackColor = System.Drawing.Color.DarkGray;
+            this.btnPendingQue.BackgroundImage = global::BelmeRix.Properties.Resources.silver_left_nav_active;
+            this.btnPendingQue.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.btnPendingQue.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnPendingQue.FlatAppearance.BorderSize = 0;
+            this.btnPendingQue.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnPendingQue.Location = new System.Drawing.Point(660, 5);
+            this.btnPendingQue.Name = "btnPendingQue";
+            this.btnPendingQue.Size = new System.Drawing.Size(172, 22);
+            this.btnPendingQue.TabIndex = 767564918;
+            this.btnPendingQue.TabStop = false;
+            this.btnPendingQue.Text = "---------------";
+            this.btnPendingQue.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btnPendingQue.UseVisualStyleBackColor = false;
+            this.btnPendingQue.Visible = false;
             // 
             // Select
             // 
@@ -910,7 +910,7 @@ namespace GARLADOR
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1171, 615);
             this.Controls.Add(this.pnlPatient);
-            this.Controls.Add(this.btn__PendingQue);
+            this.Controls.Add(this.btnPendingQue);
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.grpPatientProfileDetails);
             this.Name = "Refills";

@@ -909,7 +909,7 @@ namespace GARLADOR
         }
 
 
-        private void getSRData__old(bool isenterpressed)
+        private void getSRData_old(bool isenterpressed)
         {
             if (dgvPatient.Rows.Count > 0 && dgvPatient.Visible)
             {

@@ -67,7 +67,7 @@ namespace GARLADOR
         public TextBox txtSNo;
         private Label label1;
         public TextBox txtViewHis;
-        private Button btn__PendingQue;
+        private Button btnPendingQue;
         private Button btnFax;
         private Button btnLabelPrint;
         private Button btnMTSWeekly;
