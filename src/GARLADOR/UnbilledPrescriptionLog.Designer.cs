@@ -36,7 +36,7 @@ namespace GARLADOR
             this.btnTransmit = new System.Windows.Forms.Button();
             this.progressBar1 = new System.Windows.Forms.ProgressBar();
             this.btnExport = new System.Windows.Forms.Button();
-            this.pnl___DisplayInfo = new System.Windows.Forms.Panel();
+            this.pnlDisplayInfo = new System.Windows.Forms.Panel();
             this.chkHold = new System.Windows.Forms.CheckBox();
             this.chkRejected = new System.Windows.Forms.CheckBox();
             this.chkUnbilled = new System.Windows.Forms.CheckBox();
@@ -65,7 +65,7 @@ namespace GARLADOR
             this.printDocument1 = new System.Drawing.Printing.PrintDocument();
             this.textBox2 = new System.Windows.Forms.TextBox();
             this.grpUnbilledPrescriptionLog.SuspendLayout();
-            this.pnl___DisplayInfo.SuspendLayout();
+            this.pnlDisplayInfo.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvSearch)).BeginInit();
             this.grpTotal.SuspendLayout();
             this.SuspendLayout();
@@ -87,7 +87,7 @@ namespace GARLADOR
             this.grpUnbilledPrescriptionLog.Controls.Add(this.btnTransmit);
             this.grpUnbilledPrescriptionLog.Controls.Add(this.progressBar1);
             this.grpUnbilledPrescriptionLog.Controls.Add(this.btnExport);
-            this.grpUnbilledPrescriptionLog.Controls.Add(this.pnl___DisplayInfo);
+            this.grpUnbilledPrescriptionLog.Controls.Add(this.pnlDisplayInfo);
             this.grpUnbilledPrescriptionLog.Controls.Add(this.cmbPlan);
             this.grpUnbilledPrescriptionLog.Controls.Add(this.dtpToDate);
             this.grpUnbilledPrescriptionLog.Controls.Add(this.txtSNo);
@@ -170,18 +170,18 @@ namespace GARLADOR
             this.btnExport.Enter += new System.EventHandler(this.btnGenReport_Enter);
             this.btnExport.MouseEnter += new System.EventHandler(this.btnGenReport_MouseEnter);
             // 
-            // pnl___DisplayInfo
+            // pnlDisplayInfo
             // 
-            this.pnl___DisplayInfo.BackColor = System.Drawing.Color.White;
-            this.pnl___DisplayInfo.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pnl___DisplayInfo.Controls.Add(this.chkHold);
-            this.pnl___DisplayInfo.Controls.Add(this.chkRejected);
-            this.pnl___DisplayInfo.Controls.Add(this.chkUnbilled);
-            this.pnl___DisplayInfo.Controls.Add(this.lblDisplay);
-            this.pnl___DisplayInfo.Location = new System.Drawing.Point(300, 6);
-            this.pnl___DisplayInfo.Name = "pnl___DisplayInfo";
-            this.pnl___DisplayInfo.Size = new System.Drawing.Size(334, 22);
-            this.pnl___DisplayInfo.TabIndex = 0;
+            this.pnlDisplayInfo.BackColor = System.Drawing.Color.White;
+            this.pnlDisplayInfo.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pnlDisplayInfo.Controls.Add(this.chkHold);
+            this.pnlDisplayInfo.Controls.Add(this.chkRejected);
+            this.pnlDisplayInfo.Controls.Add(this.chkUnbilled);
+            this.pnlDisplayInfo.Controls.Add(this.lblDisplay);
+            this.pnlDisplayInfo.Location = new System.Drawing.Point(300, 6);
+            this.pnlDisplayInfo.Name = "pnlDisplayInfo";
+            this.pnlDisplayInfo.Size = new System.Drawing.Size(334, 22);
+            this.pnlDisplayInfo.TabIndex = 0;
             // 
             // chkHold
             // 
@@ -502,8 +502,8 @@ namespace GARLADOR
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.UnbilledPrescriptionLog_KeyDown);
             this.grpUnbilledPrescriptionLog.ResumeLayout(false);
             this.grpUnbilledPrescriptionLog.PerformLayout();
-            this.pnl___DisplayInfo.ResumeLayout(false);
-            this.pnl___DisplayInfo.PerformLayout();
+            this.pnlDisplayInfo.ResumeLayout(false);
+            this.pnlDisplayInfo.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvSearch)).EndInit();
             this.grpTotal.ResumeLayout(false);
             this.grpTotal.PerformLayout();
@@ -523,7 +523,7 @@ namespace GARLADOR
         private System.Windows.Forms.Label lblFrom;
         private System.Windows.Forms.TextBox txtPlan;
         private System.Windows.Forms.Label lblPlan;
-        private System.Windows.Forms.Panel pnl___DisplayInfo;
+        private System.Windows.Forms.Panel pnlDisplayInfo;
         private System.Windows.Forms.CheckBox chkHold;
         private System.Windows.Forms.CheckBox chkRejected;
         private System.Windows.Forms.CheckBox chkUnbilled;

@@ -121,7 +121,7 @@ namespace GARLADOR
                 lblTotalValue.Text = "";
                 // The Display panel is shown only when statusFiltervisible is still true here. The
                 // constructor forces it to false when a status filter was requested.
-                pnl___DisplayInfo.Visible = statusFiltervisible;
+                pnlDisplayInfo.Visible = statusFiltervisible;
                 dtpFromDate.Focus();
                 dtpFromDate.Select();
             }
