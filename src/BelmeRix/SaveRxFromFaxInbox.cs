@@ -4,7 +4,6 @@ using GARLADOR;
 using GARLADOR.BLL;
 using GARLADOR.Inventory;
 using System;
-using System.Collections;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
@@ -21,18 +20,18 @@ namespace BelmeRix
     public string FaxRecodID = "";
     private string FaxFilePath = "";
     private string FaxFileName = "";
-    private string[] ArrFaxRecodID = (string[]) null;
+    private string[] ArrFaxRecodID = null;
     private int CurrentImageCount = 0;
     private string FaxPath = "";
     private int i = 0;
-    private Image tifImg = (Image) null;
+    private Image tifImg = null;
     private int pageCount;
     private int curPage;
     private Control[] Allctrls;
     private string[] arrrxid;
     private RefillAction[] arrRx;
     private ProcessRx frmRx;
-    private IContainer components = (IContainer) null;
+    private IContainer components = null;
     private Panel panel1;
     private PictureBox picFaxImage;
     private Button btnNext;
@@ -62,7 +61,7 @@ namespace BelmeRix
 
     public SaveRxFromFaxInbox()
     {
-      this.Tag = (object) true;
+      this.Tag = true;
       this.InitializeComponent();
     }
 
@@ -134,8 +133,8 @@ namespace BelmeRix
         this.Cursor = Cursors.WaitCursor;
         if (this.ArrFaxRecodID.Length == 0)
           this.Close();
-        string str = this.ArrFaxRecodID[PageNO].Trim();
-        if (!ClsGeneral.IsNumeric(str))
+        string faxRecordId = this.ArrFaxRecodID[PageNO].Trim();
+        if (!ClsGeneral.IsNumeric(faxRecordId))
         {
           Validation.v.MsgBox("File Not Found..!!");
           this.btnPreview.Focus();
@@ -143,10 +142,10 @@ namespace BelmeRix
         }
         else
         {
-          DataTable data = DB.GetData("select isnull(FileName,'') as 'FileName' from Rx_FaxReceived where recordid=" + str);
-          if (data.Rows.Count > 0)
+          DataTable dtFax = DB.GetData("select isnull(FileName,'') as 'FileName' from Rx_FaxReceived where recordid=" + faxRecordId);
+          if (dtFax.Rows.Count > 0)
           {
-            if (data.Rows[0]["FileName"].ToString().Trim() == "")
+            if (dtFax.Rows[0]["FileName"].ToString().Trim() == "")
             {
               Validation.v.MsgBox("File Not Found..!!");
               this.btnPreview.Focus();
@@ -154,19 +153,19 @@ namespace BelmeRix
             }
             else
             {
-              string path = this.FaxFilePath + data.Rows[0]["FileName"].ToString().Trim();
+              string path = this.FaxFilePath + dtFax.Rows[0]["FileName"].ToString().Trim();
               // FaxPath is set before the existence check, so it can point to a file that is not
               // on disk.
-              this.FaxPath = this.FaxFilePath + data.Rows[0]["FileName"].ToString().Trim();
+              this.FaxPath = this.FaxFilePath + dtFax.Rows[0]["FileName"].ToString().Trim();
               if (!File.Exists(path))
               {
                 Validation.v.MsgBox("File Not Found..!!");
                 this.btnPreview.Focus();
                 this.btnPreview.Select();
-                this.picFaxImage.Image = (Image) null;
+                this.picFaxImage.Image = null;
                 // An empty Tag marks that no fax is loaded. Later numeric checks on the Tag then
                 // reject it.
-                this.picFaxImage.Tag = (object) "";
+                this.picFaxImage.Tag = "";
               }
               else
               {
@@ -178,8 +177,8 @@ namespace BelmeRix
                 this.picFaxImage.Image = image;
                 this.lblPageMsg.Text = "Page " + Convert.ToString(this.curPage + 1) + " of " + Convert.ToString(this.pageCount);
                 this.btnNextPage.Enabled = this.pageCount > 1;
-                this.picFaxImage.Tag = (object) str;
-                this.FaxFileName = data.Rows[0]["FileName"].ToString();
+                this.picFaxImage.Tag = faxRecordId;
+                this.FaxFileName = dtFax.Rows[0]["FileName"].ToString();
               }
             }
           }
@@ -206,8 +205,8 @@ namespace BelmeRix
     {
       try
       {
-        string str = this.picFaxImage.Tag.ToString().Trim();
-        if (!ClsGeneral.IsNumeric(str))
+        string faxRecordId = this.picFaxImage.Tag.ToString().Trim();
+        if (!ClsGeneral.IsNumeric(faxRecordId))
         {
           Validation.v.MsgBox("File Not Found..!!");
           this.btnAddNewRx.Focus();
@@ -215,10 +214,10 @@ namespace BelmeRix
         }
         else
         {
-          DataTable data = DB.GetData("select isnull(FileName,'') as 'FileName' from Rx_FaxReceived where recordid=" + str);
-          if (data.Rows.Count > 0)
+          DataTable dtFax = DB.GetData("select isnull(FileName,'') as 'FileName' from Rx_FaxReceived where recordid=" + faxRecordId);
+          if (dtFax.Rows.Count > 0)
           {
-            if (data.Rows[0]["FileName"].ToString().Trim() == "")
+            if (dtFax.Rows[0]["FileName"].ToString().Trim() == "")
             {
               Validation.v.MsgBox("File Not Found..!!");
               this.btnAddNewRx.Focus();
@@ -226,17 +225,17 @@ namespace BelmeRix
             }
             else
             {
-              string path = this.FaxFilePath + data.Rows[0]["FileName"].ToString().Trim();
+              string path = this.FaxFilePath + dtFax.Rows[0]["FileName"].ToString().Trim();
               if (!File.Exists(path))
               {
                 Validation.v.MsgBox("File Not Found..!!");
                 this.btnAddNewRx.Focus();
                 this.btnPreview.Select();
-                this.picFaxImage.Image = (Image) null;
-                this.picFaxImage.Tag = (object) "";
+                this.picFaxImage.Image = null;
+                this.picFaxImage.Tag = "";
               }
               else
-                ((ProcessRx) this.ParentForm).LoadForm((Form) new ImageViewer()
+                ((ProcessRx) this.ParentForm).LoadForm(new ImageViewer()
                 {
                   FaxRecodID = this.FaxRecodID,
                   ImagePath = path
@@ -285,13 +284,13 @@ namespace BelmeRix
     /// </summary>
     private void GetRxData(string RxPrintID)
     {
-      DataTable dataTable1 = (DataTable) null;
+      DataTable dtGroup = null;
       try
       {
         // Single quotes are doubled because this value is placed inside quoted SQL literals.
         string safeRxPrintID = (RxPrintID ?? "").Replace("'", "''");
-        dataTable1 = DB.GetData("select top 1 Rxgroupid from rx_process where rxgroupid = '" + safeRxPrintID + "' or RxSearchID = '" + safeRxPrintID + "'  ");
-        if (dataTable1.Rows.Count <= 0)
+        dtGroup = DB.GetData("select top 1 Rxgroupid from rx_process where rxgroupid = '" + safeRxPrintID + "' or RxSearchID = '" + safeRxPrintID + "'  ");
+        if (dtGroup.Rows.Count <= 0)
         {
           Validation.v.MsgBox("Invaild input");
           this.txtRxPrintID.Focus();
@@ -299,9 +298,9 @@ namespace BelmeRix
         }
         else
         {
-          string dataField = ClsGeneral.GetDataField(dataTable1, "rxgroupid", 0);
+          string rxGroupId = ClsGeneral.GetDataField(dtGroup, "rxgroupid", 0);
           // Only a numeric group id may be placed unquoted in the profile query further down.
-          if (!ClsGeneral.IsNumeric(dataField))
+          if (!ClsGeneral.IsNumeric(rxGroupId))
           {
             Validation.v.MsgBox("Invaild input");
             this.txtRxPrintID.Focus();
@@ -309,22 +308,21 @@ namespace BelmeRix
           }
           else
           {
-            foreach (DataGridViewRow row in (IEnumerable) this.dgvRxList.Rows)
+            foreach (DataGridViewRow row in this.dgvRxList.Rows)
             {
-              foreach (DataRow dataRow in dataTable1.Rows)
+              foreach (DataRow dataRow in dtGroup.Rows)
               {
                 if (dataRow["rxgroupid"].ToString() == row.Cells["rxgroupid"].Value.ToString().Trim())
                 {
-                  Validation.v.MsgBox("Rx# '" + dataField + "' Already exist in Queue..!!");
+                  Validation.v.MsgBox("Rx# '" + rxGroupId + "' Already exist in Queue..!!");
                   this.txtRxPrintID.Focus();
                   this.txtRxPrintID.SelectAll();
                   return;
                 }
               }
             }
-            string str = "select rx.RecordID as 'RxID',isnull(rx.rxprintid,'') as 'Rx#',rxgroupid, isnull(pt.pname,'') as 'Patient', isnull(pr.prescribername,'') as 'Prescriber',dbo.formatndc(dr.ndc_productid) as 'NDC', isnull(dr.drug_name,'') as 'Drug',convert(varchar(20),rx.fill_date,101) as 'FillDate', isnull(Qtyfilled,'0') as 'Qty',isnull(rx.qtyrem,'0') as 'Rem', replace(replace(isnull(rx.Refills_Display,'0'),'.0000',''),'.00','') as 'Ref', ms.Shortdesc as 'RxS' from rx_process rx  left join rx_patient pt on pt.recordid=rx.patientid left join rx_prescriber pr on pr.recordid=rx.prescriberid left join rx_drug dr on dr.recordid=rx.drugid left join mrxstatus ms on ms.ID=rx.rxstatus ";
-            DataTable data = DB.GetData(str + " where rx.recordid in ( select rxid from rx_patientprofile where rxgroupid = " + dataField + " )");
-            if (data.Rows.Count <= 0)
+            DataTable dtRx = DB.GetData("select rx.RecordID as 'RxID',isnull(rx.rxprintid,'') as 'Rx#',rxgroupid, isnull(pt.pname,'') as 'Patient', isnull(pr.prescribername,'') as 'Prescriber',dbo.formatndc(dr.ndc_productid) as 'NDC', isnull(dr.drug_name,'') as 'Drug',convert(varchar(20),rx.fill_date,101) as 'FillDate', isnull(Qtyfilled,'0') as 'Qty',isnull(rx.qtyrem,'0') as 'Rem', replace(replace(isnull(rx.Refills_Display,'0'),'.0000',''),'.00','') as 'Ref', ms.Shortdesc as 'RxS' from rx_process rx  left join rx_patient pt on pt.recordid=rx.patientid left join rx_prescriber pr on pr.recordid=rx.prescriberid left join rx_drug dr on dr.recordid=rx.drugid left join mrxstatus ms on ms.ID=rx.rxstatus " + " where rx.recordid in ( select rxid from rx_patientprofile where rxgroupid = " + rxGroupId + " )");
+            if (dtRx.Rows.Count <= 0)
             {
               Validation.v.MsgBox("Invaild input");
               this.txtRxPrintID.Focus();
@@ -335,21 +333,21 @@ namespace BelmeRix
               // The first result becomes the grid's table. Later results are copied row by row
               // into the existing table, so earlier rows stay in place.
               if (this.dgvRxList.DataSource == null)
-                this.dgvRxList.DataSource = (object) data;
+                this.dgvRxList.DataSource = dtRx;
               else if (this.dgvRxList.DataSource != null)
               {
-                DataTable dataTable2 = (DataTable) this.dgvRxList.DataSource;
-                if (dataTable2.Rows.Count > 0)
+                DataTable dtGrid = (DataTable) this.dgvRxList.DataSource;
+                if (dtGrid.Rows.Count > 0)
                 {
-                  foreach (DataRow row in (InternalDataCollectionBase) data.Rows)
+                  foreach (DataRow row in dtRx.Rows)
                   {
-                    dataTable2.ImportRow(row);
-                    dataTable2.AcceptChanges();
+                    dtGrid.ImportRow(row);
+                    dtGrid.AcceptChanges();
                   }
-                  this.dgvRxList.DataSource = (object) dataTable2;
+                  this.dgvRxList.DataSource = dtGrid;
                 }
                 else
-                  this.dgvRxList.DataSource = (object) data;
+                  this.dgvRxList.DataSource = dtRx;
               }
               if (this.dgvRxList.DataSource != null)
                 this.SetColumnWidth();
@@ -399,8 +397,8 @@ namespace BelmeRix
         string idList = SaveRxFromFaxInbox.ToIdList(RxRecordID);
         if (idList == "")
           return;
-        DataTable data = DB.GetData("select rx.RecordID as 'RxID',isnull(rx.rxprintid,'') as 'Rx#',rxgroupid, isnull(pt.pname,'') as 'Patient', isnull(pr.prescribername,'') as 'Prescriber',dbo.formatndc(dr.ndc_productid) as 'NDC', isnull(dr.drug_name,'') as 'Drug',convert(varchar(20),rx.fill_date,101) as 'FillDate', isnull(Qtyfilled,'0') as 'Qty',isnull(rx.qtyrem,'0') as 'Rem', replace(replace(isnull(rx.Refills_Display,'0'),'.0000',''),'.00','') as 'Ref', ms.Shortdesc as 'RxS' from rx_process rx  left join rx_patient pt on pt.recordid=rx.patientid left join rx_prescriber pr on pr.recordid=rx.prescriberid left join rx_drug dr on dr.recordid=rx.drugid left join mrxstatus ms on ms.ID=rx.rxstatus " + " where rx.recordid in ( select rxid from rx_patientprofile where rxgroupid in (select distinct Rxgroupid from rx_process where recordid in (" + idList + ")) )");
-        if (data.Rows.Count <= 0)
+        DataTable dtRx = DB.GetData("select rx.RecordID as 'RxID',isnull(rx.rxprintid,'') as 'Rx#',rxgroupid, isnull(pt.pname,'') as 'Patient', isnull(pr.prescribername,'') as 'Prescriber',dbo.formatndc(dr.ndc_productid) as 'NDC', isnull(dr.drug_name,'') as 'Drug',convert(varchar(20),rx.fill_date,101) as 'FillDate', isnull(Qtyfilled,'0') as 'Qty',isnull(rx.qtyrem,'0') as 'Rem', replace(replace(isnull(rx.Refills_Display,'0'),'.0000',''),'.00','') as 'Ref', ms.Shortdesc as 'RxS' from rx_process rx  left join rx_patient pt on pt.recordid=rx.patientid left join rx_prescriber pr on pr.recordid=rx.prescriberid left join rx_drug dr on dr.recordid=rx.drugid left join mrxstatus ms on ms.ID=rx.rxstatus " + " where rx.recordid in ( select rxid from rx_patientprofile where rxgroupid in (select distinct Rxgroupid from rx_process where recordid in (" + idList + ")) )");
+        if (dtRx.Rows.Count <= 0)
         {
           this.txtRxPrintID.Focus();
           this.txtRxPrintID.SelectAll();
@@ -409,38 +407,38 @@ namespace BelmeRix
         {
           if (this.dgvRxList.DataSource == null)
           {
-            this.dgvRxList.DataSource = (object) data;
+            this.dgvRxList.DataSource = dtRx;
           }
           else if (this.dgvRxList.DataSource != null)
           {
-            DataTable table = (DataTable) this.dgvRxList.DataSource;
+            DataTable dtGrid = (DataTable) this.dgvRxList.DataSource;
             // Merge can bring in rows that are already shown. The loop below counts, for each grid
             // row, how many table rows share its group, and when there is more than one it removes
             // the first table row with that group.
-            table.Merge(data);
-            foreach (DataGridViewRow row1 in (IEnumerable) this.dgvRxList.Rows)
+            dtGrid.Merge(dtRx);
+            foreach (DataGridViewRow gridRow in this.dgvRxList.Rows)
             {
               int matchCount = 0;
               string groupId = "";
-              foreach (DataRow row2 in (InternalDataCollectionBase) table.Rows)
+              foreach (DataRow tableRow in dtGrid.Rows)
               {
-                if (row1.Cells["Rxgroupid"].Value.ToString() == row2["Rxgroupid"].ToString())
+                if (gridRow.Cells["Rxgroupid"].Value.ToString() == tableRow["Rxgroupid"].ToString())
                   ++matchCount;
-                groupId = row1.Cells["Rxgroupid"].Value.ToString();
+                groupId = gridRow.Cells["Rxgroupid"].Value.ToString();
               }
               if (matchCount > 1)
               {
-                for (int index = 0; index < table.Rows.Count; ++index)
+                for (int index = 0; index < dtGrid.Rows.Count; ++index)
                 {
-                  if (groupId == table.Rows[index]["Rxgroupid"].ToString())
+                  if (groupId == dtGrid.Rows[index]["Rxgroupid"].ToString())
                   {
-                    table.Rows.RemoveAt(index);
+                    dtGrid.Rows.RemoveAt(index);
                     break;
                   }
                 }
               }
             }
-            this.dgvRxList.DataSource = (object) table;
+            this.dgvRxList.DataSource = dtGrid;
           }
           if (this.dgvRxList.DataSource != null)
             this.SetColumnWidth();
@@ -470,7 +468,7 @@ namespace BelmeRix
       {
         if (SearchRecordID.Trim() == "")
           return false;
-        foreach (DataGridViewRow row in (IEnumerable) this.dgvRxList.Rows)
+        foreach (DataGridViewRow row in this.dgvRxList.Rows)
         {
           if (row.Cells["RxID"].Value.ToString().Trim() == SearchRecordID.Trim())
             return true;
@@ -551,9 +549,9 @@ namespace BelmeRix
       try
       {
         this.Cursor = Cursors.WaitCursor;
-        foreach (DataGridViewRow row in (IEnumerable) this.dgvRxList.Rows)
+        foreach (DataGridViewRow row in this.dgvRxList.Rows)
         {
-          row.Cells["Select"].Value = (object) true;
+          row.Cells["Select"].Value = true;
           row.Cells["select"].Style.BackColor = ClsGeneral.GridSNoColor;
         }
       }
@@ -575,9 +573,9 @@ namespace BelmeRix
       try
       {
         this.Cursor = Cursors.WaitCursor;
-        foreach (DataGridViewRow row in (IEnumerable) this.dgvRxList.Rows)
+        foreach (DataGridViewRow row in this.dgvRxList.Rows)
         {
-          row.Cells["Select"].Value = (object) false;
+          row.Cells["Select"].Value = false;
           row.Cells["select"].Style.BackColor = ClsGeneral.GridSNoEmptyColor;
         }
       }
@@ -604,7 +602,7 @@ namespace BelmeRix
       {
         if (e.ColumnIndex <= -1 || e.RowIndex <= -1)
           return;
-        this.dgvRxList.Rows[e.RowIndex].Cells["select"].Value = (object) !Convert.ToBoolean(this.dgvRxList.Rows[e.RowIndex].Cells["select"].Value);
+        this.dgvRxList.Rows[e.RowIndex].Cells["select"].Value = !Convert.ToBoolean(this.dgvRxList.Rows[e.RowIndex].Cells["select"].Value);
         if (Convert.ToBoolean(this.dgvRxList.Rows[e.RowIndex].Cells["select"].Value))
           this.dgvRxList.Rows[e.RowIndex].Cells["select"].Style.SelectionBackColor = ClsGeneral.GridSNoColor;
         else
@@ -626,23 +624,23 @@ namespace BelmeRix
       try
       {
         this.Cursor = Cursors.WaitCursor;
-        Image fromFile = Image.FromFile(this.FaxPath);
-        fromFile.SelectActiveFrame(FrameDimension.Page, this.i);
+        Image pageImage = Image.FromFile(this.FaxPath);
+        pageImage.SelectActiveFrame(FrameDimension.Page, this.i);
         ++this.i;
         // Page images are clamped to 830 by 1070 units at a 10-unit margin, with each dimension
         // capped on its own. For example, a 1728 by 2200 page is drawn at 830 by 1070, and a 600
         // by 2200 page is drawn at 600 by 1070.
-        if (fromFile.Width <= 830 && fromFile.Height <= 1070)
-          e.Graphics.DrawImage(fromFile, 10, 10, fromFile.Width, fromFile.Height);
-        else if (fromFile.Width >= 830 && fromFile.Height >= 1070)
-          e.Graphics.DrawImage(fromFile, 10, 10, 830, 1070);
-        else if (fromFile.Width <= 830 && fromFile.Height >= 1070)
-          e.Graphics.DrawImage(fromFile, 10, 10, fromFile.Width, 1070);
-        else if (fromFile.Width >= 830 && fromFile.Height <= 1070)
-          e.Graphics.DrawImage(fromFile, 10, 10, 830, fromFile.Height);
+        if (pageImage.Width <= 830 && pageImage.Height <= 1070)
+          e.Graphics.DrawImage(pageImage, 10, 10, pageImage.Width, pageImage.Height);
+        else if (pageImage.Width >= 830 && pageImage.Height >= 1070)
+          e.Graphics.DrawImage(pageImage, 10, 10, 830, 1070);
+        else if (pageImage.Width <= 830 && pageImage.Height >= 1070)
+          e.Graphics.DrawImage(pageImage, 10, 10, pageImage.Width, 1070);
+        else if (pageImage.Width >= 830 && pageImage.Height <= 1070)
+          e.Graphics.DrawImage(pageImage, 10, 10, 830, pageImage.Height);
         else
-          e.Graphics.DrawImage(fromFile, 10, 10);
-        fromFile.Dispose();
+          e.Graphics.DrawImage(pageImage, 10, 10);
+        pageImage.Dispose();
         // Asks for another page until i reaches the frame count that SetFaxImage read. A 3-page
         // fax makes three calls, and the third sets this to false.
         e.HasMorePages = this.i < this.pageCount;
@@ -671,17 +669,17 @@ namespace BelmeRix
         string faxIdList = SaveRxFromFaxInbox.ToIdList(this.FaxRecodID);
         if (faxIdList != "")
         {
-          DataTable data = DB.GetData("select isnull(PrintOn,'') as 'PrintOn',isnull(u.Username,'') as 'User'  from Rx_FaxReceived left join rx_user u on u.recordid=isnull(Rx_FaxReceived.PrintBy,'0') where Rx_FaxReceived.recordid=" + faxIdList);
-          if (data.Rows.Count > 0)
+          DataTable dtPrint = DB.GetData("select isnull(PrintOn,'') as 'PrintOn',isnull(u.Username,'') as 'User'  from Rx_FaxReceived left join rx_user u on u.recordid=isnull(Rx_FaxReceived.PrintBy,'0') where Rx_FaxReceived.recordid=" + faxIdList);
+          if (dtPrint.Rows.Count > 0)
           {
-            string str1 = data.Rows[0]["PrintOn"].ToString().Trim();
-            string str2 = data.Rows[0]["User"].ToString().Trim();
-            string str3 = "";
-            if (str1 != "")
-              str3 = str3 + "Fax already printed on " + str1 + " ..!!";
-            if (str2 != "")
-              str3 = str3 + "\r\n\r\nprint by " + str2 + " ..!!";
-            if (str3 != "" && Validation.v.MsgBoxWarningYesNo(str3 + "\r\n\r\n Do you want to continue?") == DialogResult.No)
+            string printedOn = dtPrint.Rows[0]["PrintOn"].ToString().Trim();
+            string printedBy = dtPrint.Rows[0]["User"].ToString().Trim();
+            string warning = "";
+            if (printedOn != "")
+              warning = warning + "Fax already printed on " + printedOn + " ..!!";
+            if (printedBy != "")
+              warning = warning + "\r\n\r\nprint by " + printedBy + " ..!!";
+            if (warning != "" && Validation.v.MsgBoxWarningYesNo(warning + "\r\n\r\n Do you want to continue?") == DialogResult.No)
               return;
           }
         }
@@ -723,10 +721,10 @@ namespace BelmeRix
       try
       {
         this.Cursor = Cursors.WaitCursor;
-        string str = this.picFaxImage.Tag.ToString();
-        if (str.Trim() != "" || str.Trim() != "0")
+        string faxRecordId = this.picFaxImage.Tag.ToString();
+        if (faxRecordId.Trim() != "" || faxRecordId.Trim() != "0")
         {
-          if (ClsGeneral.IsNumeric(str.Trim()))
+          if (ClsGeneral.IsNumeric(faxRecordId.Trim()))
           {
             try
             {
@@ -735,7 +733,7 @@ namespace BelmeRix
                 this.Cursor = Cursors.Arrow;
                 return;
               }
-              DB.GetData("update Rx_FaxReceived set IsDelete=1 where recordid=" + str);
+              DB.GetData("update Rx_FaxReceived set IsDelete=1 where recordid=" + faxRecordId);
             }
             catch
             {
@@ -842,8 +840,8 @@ namespace BelmeRix
         }
         else
         {
-          string checkedDetail = ClsGeneral.GetCheckedDetail(this.dgvRxList, "Select", "RxID");
-          if (checkedDetail.Trim() == "")
+          string checkedRxIds = ClsGeneral.GetCheckedDetail(this.dgvRxList, "Select", "RxID");
+          if (checkedRxIds.Trim() == "")
           {
             Validation.v.MsgBox("Rx# not Selected..!!");
             this.txtRxPrintID.Focus();
@@ -851,14 +849,14 @@ namespace BelmeRix
           }
           else
           {
-            this.arrrxid = (string[]) null;
+            this.arrrxid = null;
             // GetCheckedDetail returns the checked RxIDs as one comma-separated string.
-            this.arrrxid = checkedDetail.Split(Convert.ToChar(","));
+            this.arrrxid = checkedRxIds.Split(Convert.ToChar(","));
             this.arrRx = new RefillAction[this.arrrxid.Length];
             int index = 0;
-            foreach (string str in this.arrrxid)
+            foreach (string rxId in this.arrrxid)
             {
-              if (ClsGeneral.IsNumeric(str))
+              if (ClsGeneral.IsNumeric(rxId))
               {
                 this.arrRx[index] = new RefillAction();
                 this.arrRx[index].OpenMode = "3";
@@ -866,7 +864,7 @@ namespace BelmeRix
                 this.arrRx[index].FaxFileName = this.FaxFileName;
                 this.arrRx[index].FaxFilePath = this.FaxFilePath + "//" + this.FaxFileName;
                 this.arrRx[index].FaxRecordID = this.picFaxImage.Tag.ToString();
-                this.arrRx[index].RxRecordIDForEdit = str;
+                this.arrRx[index].RxRecordIDForEdit = rxId;
                 ++index;
               }
             }
@@ -1025,7 +1023,7 @@ namespace BelmeRix
         profile profile = new profile();
         profile.fromFax = true;
         profile.LoadDataOnFormLoad();
-        ((ProcessRx) this.ParentForm).LoadForm((Form) profile);
+        ((ProcessRx) this.ParentForm).LoadForm(profile);
       }
       catch (Exception ex)
       {
@@ -1099,12 +1097,12 @@ namespace BelmeRix
         using (VerifyCredential verifyCredential = new VerifyCredential())
         {
           verifyCredential.resp = false;
-          ClsGeneral.FormSetting((Form) verifyCredential);
+          ClsGeneral.FormSetting(verifyCredential);
           verifyCredential.txtPassword.Focus();
           verifyCredential.txtPassword.Select();
           ((Label) verifyCredential.Controls.Find("lblVerify", true)[0]).Text = "Verify password";
           ((Label) verifyCredential.Controls.Find("lblVerify", true)[0]).ForeColor = Color.Blue;
-          ClsGeneral.BackGroundPopup((Form) verifyCredential);
+          ClsGeneral.BackGroundPopup(verifyCredential);
           if (verifyCredential.resp)
           {
             this.openFileDialog1.Filter = "Image |*.tif;*.tiff;*.gif;*.jpg;*.jpeg;*.png;*.bmp;";
@@ -1114,10 +1112,10 @@ namespace BelmeRix
               {
                 Image image = Image.FromFile(this.openFileDialog1.FileName);
                 forwardEmailFax.strImagePath = this.openFileDialog1.FileName;
-                forwardEmailFax.pictureBox1.Image = image.GetThumbnailImage(100, 120, (Image.GetThumbnailImageAbort) null, IntPtr.Zero);
-                ClsGeneral.MDIFormSetting((Form) forwardEmailFax);
+                forwardEmailFax.pictureBox1.Image = image.GetThumbnailImage(100, 120, null, IntPtr.Zero);
+                ClsGeneral.MDIFormSetting(forwardEmailFax);
                 forwardEmailFax.FormBorderStyle = FormBorderStyle.None;
-                ClsGeneral.BackGroundPopup((Form) forwardEmailFax);
+                ClsGeneral.BackGroundPopup(forwardEmailFax);
               }
             }
             verifyCredential.resp = false;
@@ -1141,23 +1139,23 @@ namespace BelmeRix
         using (VerifyCredential verifyCredential = new VerifyCredential())
         {
           verifyCredential.resp = false;
-          ClsGeneral.FormSetting((Form) verifyCredential);
+          ClsGeneral.FormSetting(verifyCredential);
           verifyCredential.txtPassword.Focus();
           verifyCredential.txtPassword.Select();
           ((Label) verifyCredential.Controls.Find("lblVerify", true)[0]).Text = "Verify password";
           ((Label) verifyCredential.Controls.Find("lblVerify", true)[0]).ForeColor = Color.Blue;
-          ClsGeneral.BackGroundPopup((Form) verifyCredential);
+          ClsGeneral.BackGroundPopup(verifyCredential);
           if (verifyCredential.resp)
           {
             using (ForwardEmailFax forwardEmailFax = new ForwardEmailFax())
             {
               Image image = Image.FromFile(this.FaxPath);
               forwardEmailFax.strImagePath = this.FaxPath;
-              forwardEmailFax.pictureBox1.Image = image.GetThumbnailImage(100, 120, (Image.GetThumbnailImageAbort) null, IntPtr.Zero);
+              forwardEmailFax.pictureBox1.Image = image.GetThumbnailImage(100, 120, null, IntPtr.Zero);
               image.Dispose();
-              ClsGeneral.MDIFormSetting((Form) forwardEmailFax);
+              ClsGeneral.MDIFormSetting(forwardEmailFax);
               forwardEmailFax.FormBorderStyle = FormBorderStyle.None;
-              ClsGeneral.BackGroundPopup((Form) forwardEmailFax);
+              ClsGeneral.BackGroundPopup(forwardEmailFax);
               verifyCredential.resp = false;
             }
           }
@@ -1184,33 +1182,32 @@ namespace BelmeRix
           saveFileDialog.Filter = "Images|*" + Path.GetExtension(this.FaxPath);
           if (saveFileDialog.ShowDialog() == DialogResult.OK)
           {
-            Image fromFile1 = Image.FromFile(this.FaxPath);
-            int frameCount = fromFile1.GetFrameCount(FrameDimension.Page);
+            Image faxImage = Image.FromFile(this.FaxPath);
+            int frameCount = faxImage.GetFrameCount(FrameDimension.Page);
             try
             {
-              EncoderParameters encoderParameters1 = SaveRxFromFaxInbox.GetEncoderParameters(fromFile1, EncoderValue.MultiFrame);
+              EncoderParameters multiFrameParameters = SaveRxFromFaxInbox.GetEncoderParameters(faxImage, EncoderValue.MultiFrame);
               ImageCodecInfo tiffEncoder = SaveRxFromFaxInbox.GetTiffEncoder();
               // The first page is written from a clone, so the output Image stays separate from
-              // fromFile1. All later pages are appended to that clone.
-              Image image = (Image) fromFile1.Clone();
-              image.Save(saveFileDialog.FileName, tiffEncoder, encoderParameters1);
+              // faxImage. All later pages are appended to that clone.
+              Image image = (Image) faxImage.Clone();
+              image.Save(saveFileDialog.FileName, tiffEncoder, multiFrameParameters);
               // Starts at 1 because frame 0 was already written by the Save call above. For a
               // 3-page fax this appends frames 1 and 2.
               for (int index = 1; index < frameCount; ++index)
               {
                 // Each page is reopened from disk and its frame selected, so the frame passed to
                 // SaveAdd is the one wanted.
-                Image fromFile2 = Image.FromFile(this.FaxPath);
-                fromFile2.SelectActiveFrame(FrameDimension.Page, index);
-                EncoderParameters encoderParameters2 = SaveRxFromFaxInbox.GetEncoderParameters(fromFile2, EncoderValue.FrameDimensionPage);
-                image.SaveAdd(fromFile2, encoderParameters2);
+                Image pageImage = Image.FromFile(this.FaxPath);
+                pageImage.SelectActiveFrame(FrameDimension.Page, index);
+                image.SaveAdd(pageImage, SaveRxFromFaxInbox.GetEncoderParameters(pageImage, EncoderValue.FrameDimensionPage));
               }
               image.SaveAdd(SaveRxFromFaxInbox.GetEncoderParameters(EncoderValue.Flush));
               image.SelectActiveFrame(FrameDimension.Page, this.curPage);
             }
             catch (Exception ex)
             {
-              Console.WriteLine(string.Format("Unable to rotate page {0} in file {1} due to {2}", (object) frameCount.ToString(), (object) this.FaxPath, (object) ex.Message));
+              Console.WriteLine(string.Format("Unable to rotate page {0} in file {1} due to {2}", frameCount.ToString(), this.FaxPath, ex.Message));
             }
             Validation.v.MsgBox("Saved Successfully");
           }
@@ -1257,9 +1254,9 @@ namespace BelmeRix
     /// </summary>
     private static EncoderParameter GetCompressionEncoder(Image image)
     {
-      if ((int) BitConverter.ToInt16(image.PropertyItems[Array.IndexOf<int>(image.PropertyIdList, 259)].Value, 0) == 4)
+      if (BitConverter.ToInt16(image.PropertyItems[Array.IndexOf<int>(image.PropertyIdList, 259)].Value, 0) == 4)
         return new EncoderParameter(System.Drawing.Imaging.Encoder.Compression, 4L);
-      return (int) BitConverter.ToInt16(image.PropertyItems[Array.IndexOf<int>(image.PropertyIdList, 259)].Value, 0) == 5 ? new EncoderParameter(System.Drawing.Imaging.Encoder.Compression, 2L) : throw new ArgumentException("Only CCIT4 and LZW compressed images are allowed.");
+      return BitConverter.ToInt16(image.PropertyItems[Array.IndexOf<int>(image.PropertyIdList, 259)].Value, 0) == 5 ? new EncoderParameter(System.Drawing.Imaging.Encoder.Compression, 2L) : throw new ArgumentException("Only CCIT4 and LZW compressed images are allowed.");
     }
 
     /// <summary>
@@ -1268,7 +1265,7 @@ namespace BelmeRix
     /// </summary>
     private static ImageCodecInfo GetTiffEncoder()
     {
-      ImageCodecInfo tiffEncoder = (ImageCodecInfo) null;
+      ImageCodecInfo tiffEncoder = null;
       foreach (ImageCodecInfo imageEncoder in ImageCodecInfo.GetImageEncoders())
       {
         if (imageEncoder.MimeType == "image/tiff")
@@ -1317,23 +1314,23 @@ namespace BelmeRix
       ((ISupportInitialize) this.dgvRxList).BeginInit();
       ((ISupportInitialize) this.picFaxImage).BeginInit();
       this.SuspendLayout();
-      this.panel1.Controls.Add((Control) this.btnSaveFax);
-      this.panel1.Controls.Add((Control) this.btnSendNewFax);
-      this.panel1.Controls.Add((Control) this.btnForward);
-      this.panel1.Controls.Add((Control) this.lblPageMsg);
-      this.panel1.Controls.Add((Control) this.btnPreviousPage);
-      this.panel1.Controls.Add((Control) this.btnNextPage);
-      this.panel1.Controls.Add((Control) this.btnDelete);
-      this.panel1.Controls.Add((Control) this.label2);
-      this.panel1.Controls.Add((Control) this.cmbActionType);
-      this.panel1.Controls.Add((Control) this.btnPrint);
-      this.panel1.Controls.Add((Control) this.pnlSearch);
-      this.panel1.Controls.Add((Control) this.btnCancel);
-      this.panel1.Controls.Add((Control) this.btnAddNewRx);
-      this.panel1.Controls.Add((Control) this.btnNext);
-      this.panel1.Controls.Add((Control) this.btnPrevious);
-      this.panel1.Controls.Add((Control) this.btnPreview);
-      this.panel1.Controls.Add((Control) this.picFaxImage);
+      this.panel1.Controls.Add(this.btnSaveFax);
+      this.panel1.Controls.Add(this.btnSendNewFax);
+      this.panel1.Controls.Add(this.btnForward);
+      this.panel1.Controls.Add(this.lblPageMsg);
+      this.panel1.Controls.Add(this.btnPreviousPage);
+      this.panel1.Controls.Add(this.btnNextPage);
+      this.panel1.Controls.Add(this.btnDelete);
+      this.panel1.Controls.Add(this.label2);
+      this.panel1.Controls.Add(this.cmbActionType);
+      this.panel1.Controls.Add(this.btnPrint);
+      this.panel1.Controls.Add(this.pnlSearch);
+      this.panel1.Controls.Add(this.btnCancel);
+      this.panel1.Controls.Add(this.btnAddNewRx);
+      this.panel1.Controls.Add(this.btnNext);
+      this.panel1.Controls.Add(this.btnPrevious);
+      this.panel1.Controls.Add(this.btnPreview);
+      this.panel1.Controls.Add(this.picFaxImage);
       this.panel1.Location = new Point(8, 3);
       this.panel1.Name = "panel1";
       this.panel1.Size = new Size(1094, 606);
@@ -1421,8 +1418,8 @@ namespace BelmeRix
       this.cmbActionType.FormattingEnabled = true;
       this.cmbActionType.Items.AddRange(new object[2]
       {
-        (object) "Create New Rx#",
-        (object) "Generate With Old Rx#"
+        "Create New Rx#",
+        "Generate With Old Rx#"
       });
       this.cmbActionType.Location = new Point(624, 10);
       this.cmbActionType.Name = "cmbActionType";
@@ -1440,12 +1437,12 @@ namespace BelmeRix
       this.btnPrint.Leave += new EventHandler(this.btnCancel_Leave);
       this.btnPrint.Enter += new EventHandler(this.btnCancel_Enter);
       this.btnPrint.MouseEnter += new EventHandler(this.btnCancel_MouseEnter);
-      this.pnlSearch.Controls.Add((Control) this.btnSearchByPatient);
-      this.pnlSearch.Controls.Add((Control) this.btnUnselect);
-      this.pnlSearch.Controls.Add((Control) this.btnSelectAll);
-      this.pnlSearch.Controls.Add((Control) this.dgvRxList);
-      this.pnlSearch.Controls.Add((Control) this.txtRxPrintID);
-      this.pnlSearch.Controls.Add((Control) this.label1);
+      this.pnlSearch.Controls.Add(this.btnSearchByPatient);
+      this.pnlSearch.Controls.Add(this.btnUnselect);
+      this.pnlSearch.Controls.Add(this.btnSelectAll);
+      this.pnlSearch.Controls.Add(this.dgvRxList);
+      this.pnlSearch.Controls.Add(this.txtRxPrintID);
+      this.pnlSearch.Controls.Add(this.label1);
       this.pnlSearch.Location = new Point(566, 41);
       this.pnlSearch.Name = "pnlSearch";
       this.pnlSearch.Size = new Size(521, 525);
@@ -1567,9 +1564,9 @@ namespace BelmeRix
       this.openFileDialog1.FileName = "openFileDialog1";
       this.AutoScaleDimensions = new SizeF(6f, 13f);
       this.AutoScaleMode = AutoScaleMode.Font;
-      this.CancelButton = (IButtonControl) this.btnCancel;
+      this.CancelButton = this.btnCancel;
       this.ClientSize = new Size(1117, 621);
-      this.Controls.Add((Control) this.panel1);
+      this.Controls.Add(this.panel1);
       this.Name = nameof (SaveRxFromFaxInbox);
       this.Text = "SaveRxFromFaxInbox";
       this.Load += new EventHandler(this.SaveRxFromFaxInbox_Load);
