@@ -202,9 +202,9 @@ namespace GARLADOR
         {
             try
             {
-                foreach (string CtrlNames  in this.CtrlNames)
+                foreach (string CtrlName in this.CtrlNames)
                 {
-                    this.Allctrls = this.Controls.Find(CtrlNames, true);
+                    this.Allctrls = this.Controls.Find(CtrlName, true);
                     // Names starting with "btn" or "tab" get no handlers and keep their TabStop,
                     // so Enter on a focused button keeps the standard click behaviour. The
                     // three-character Substring requires every name to have at least three
@@ -290,8 +290,7 @@ namespace GARLADOR
         {
             if (this.dgvSearch.Visible)
             {
-                float emSize = 6.75f;
-                this.dgvSearch.DefaultCellStyle.Font = new Font(this.dgvSearch.DefaultCellStyle.Font.FontFamily, emSize, FontStyle.Regular);
+                this.dgvSearch.DefaultCellStyle.Font = new Font(this.dgvSearch.DefaultCellStyle.Font.FontFamily, 6.75f, FontStyle.Regular);
                 this.dgvSearch.Columns["Recordid"].Visible = false;
                 this.dgvSearch.Columns["PharmacyName"].Width = 100;
                 this.dgvSearch.Columns["Address"].Width = 200;
@@ -361,26 +360,26 @@ namespace GARLADOR
             try
             {
                 int index = 0;
-                int num2 = 0;
-                foreach (string CtrlNames  in this.CtrlNames)
+                int nextIndex = 0;
+                foreach (string CtrlName in this.CtrlNames)
                 {
-                    if (CtrlNames == CurrentCtrl)
+                    if (CtrlName == CurrentCtrl)
                     {
-                        num2 = index + 1;
+                        nextIndex = index + 1;
                         // Enter on the last name returns without moving focus. Only Tab wraps
                         // around.
-                        if (this.CtrlNames.Length <= num2)
+                        if (this.CtrlNames.Length <= nextIndex)
                         {
                             return;
                         }
-                        this.Allctrls = this.Controls.Find(this.CtrlNames[num2], true);
+                        this.Allctrls = this.Controls.Find(this.CtrlNames[nextIndex], true);
                         if (this.Allctrls[0].Name.Contains("tb"))
                         {
                             continue;
                         }
                         while (true)
                         {
-                            num2++;
+                            nextIndex++;
                             if (this.Allctrls[0].Visible && this.Allctrls[0].Enabled)
                             {
                                 if (this.Allctrls.Length == 1)
@@ -1265,13 +1264,12 @@ namespace GARLADOR
                 // The report is loaded by relative file name. Every name passed to
                 // SetParameterValue below must exist as a parameter in this .rpt.
                 document.Load("TransferOutRxInfoReport.rpt");
-                string str = "0";
-                string str2 = "0";
-                string str3 = "";
-                // str2 is overwritten in every branch below, so the printed Refill never comes
+                string orderedQty = "0";
+                string refill = "0";
+                // refill is overwritten in every branch below, so the printed Refill never comes
                 // from the Refills column.
-                str2 = this.DtRx.Rows[0]["Refills"].ToString().Trim();
-                str = this.DtRx.Rows[0]["orderedqty"].ToString().Trim();
+                refill = this.DtRx.Rows[0]["Refills"].ToString().Trim();
+                orderedQty = this.DtRx.Rows[0]["orderedqty"].ToString().Trim();
                 // A non-numeric QtyToBeTransfered is replaced with "0" on the public field itself,
                 // so the caller sees the change as well.
                 if (!ClsGeneral.IsNumeric(this.QtyToBeTransfered))
@@ -1283,25 +1281,21 @@ namespace GARLADOR
                 // 30 ordered gives 3 and prints "3.00"; 45 and 30 give "1.50". The ||
                 // short-circuit keeps Convert.ToDecimal off a non-numeric value, and the <= 0
                 // check rules out division by zero.
-                if (!ClsGeneral.IsNumeric(str) || (Convert.ToDecimal(str) <= 0M))
+                if (!ClsGeneral.IsNumeric(orderedQty) || (Convert.ToDecimal(orderedQty) <= 0M))
                 {
-                    str2 = "0";
+                    refill = "0";
                 }
-                else if (Convert.ToDecimal(this.QtyToBeTransfered) > Convert.ToDecimal(str))
+                else if (Convert.ToDecimal(this.QtyToBeTransfered) > Convert.ToDecimal(orderedQty))
                 {
-                    str2 = (Convert.ToDecimal(this.QtyToBeTransfered) / Convert.ToDecimal(str)).ToString();
+                    refill = (Convert.ToDecimal(this.QtyToBeTransfered) / Convert.ToDecimal(orderedQty)).ToString();
                 }
                 else
                 {
-                    str2 = "0";
+                    refill = "0";
                 }
-                if (str2.Trim() == "")
+                if (refill.Trim() == "")
                 {
-                    str2 = "0";
-                }
-                if (str3.Trim() == "")
-                {
-                    str3 = "0";
+                    refill = "0";
                 }
                 document.SetParameterValue("PhName", GlobalData.GlobalVariables.PharmacyName.Trim());
                 // Line breaks become spaces, and runs of spaces are shortened in steps of five,
@@ -1315,7 +1309,7 @@ namespace GARLADOR
                 document.SetParameterValue("Sig", this.DtRx.Rows[0]["Siginfo"].ToString().Trim());
                 document.SetParameterValue("WrittenDate", this.DtRx.Rows[0]["WrittenDate"].ToString().Trim());
                 document.SetParameterValue("QtyFilled", this.DtRx.Rows[0]["orderedqty"].ToString().Trim());
-                document.SetParameterValue("Refill", string.Format("{0:0.00}", Convert.ToDouble(str2)));
+                document.SetParameterValue("Refill", string.Format("{0:0.00}", Convert.ToDouble(refill)));
                 document.SetParameterValue("QtyRem", string.Format("{0:0.00}", Convert.ToDouble(this.QtyToBeTransfered)));
                 document.SetParameterValue("LastFillDate", this.DtRx.Rows[0]["FillDate"].ToString().Trim());
                 document.SetParameterValue("PrescriberName", this.DtRx.Rows[0]["PrescriberName"].ToString().Trim());
@@ -1329,17 +1323,17 @@ namespace GARLADOR
                 reportview.Rpt.ReportSource = document;
                 // This PrintDocument only carries the user's choices out of the dialog. The report
                 // itself is printed by Crystal Reports with those settings, uncollated.
-                PrintDocument document2 = new PrintDocument();
-                PrintDialog dialog = new PrintDialog
+                PrintDocument printDocument = new PrintDocument();
+                PrintDialog printDialog = new PrintDialog
                 {
-                    Document = document2
+                    Document = printDocument
                 };
-                if (dialog.ShowDialog() == DialogResult.OK)
+                if (printDialog.ShowDialog() == DialogResult.OK)
                 {
-                    int copies = document2.PrinterSettings.Copies;
-                    int fromPage = document2.PrinterSettings.FromPage;
-                    int toPage = document2.PrinterSettings.ToPage;
-                    string printerName = document2.PrinterSettings.PrinterName;
+                    int copies = printDocument.PrinterSettings.Copies;
+                    int fromPage = printDocument.PrinterSettings.FromPage;
+                    int toPage = printDocument.PrinterSettings.ToPage;
+                    string printerName = printDocument.PrinterSettings.PrinterName;
                     try
                     {
                         // With no printer name, nothing is printed.
@@ -1412,7 +1406,7 @@ namespace GARLADOR
                 }
                 else if (Allctrls[0].GetType().ToString() == "GARLADOR.Date")
                 {
-                    this.obj_KeyDown((Date)Allctrls[0], new KeyEventArgs(Keys.Enter));
+                    this.obj_KeyDown(Allctrls[0], new KeyEventArgs(Keys.Enter));
                 }
             }
             catch (Exception exception)
@@ -1487,29 +1481,29 @@ namespace GARLADOR
             {
                 // Nothing happens while the Tag is empty. The Tag goes into the query as a quoted
                 // literal with its single quotes doubled.
-                DataTable data = BLL.DB.GetData("select Address,City,m.Description,Zip,Phone,Fax,State from TransferPharmacy tp left join rx_master m on tp.State = m.recordid where tp.recordid = '" + this.txtPharmacy.Tag.ToString().Replace("'", "''") + "'");
-                if (data.Rows.Count > 0)
+                DataTable dtPharmacy = BLL.DB.GetData("select Address,City,m.Description,Zip,Phone,Fax,State from TransferPharmacy tp left join rx_master m on tp.State = m.recordid where tp.recordid = '" + this.txtPharmacy.Tag.ToString().Replace("'", "''") + "'");
+                if (dtPharmacy.Rows.Count > 0)
                 {
                     // State "0" leaves out the state description: "Addr, City, State - Zip"
                     // becomes "Addr, City- Zip". DBNull fields from the left join print as empty
                     // text.
-                    if (data.Rows[0]["State"].ToString() != "0")
+                    if (dtPharmacy.Rows[0]["State"].ToString() != "0")
                     {
                         this.lblPhAddress.Visible = true;
                         this.lblPhPhone.Visible = true;
                         this.lblPhFax.Visible = true;
-                        this.lblPhAddress.Text = data.Rows[0]["Address"].ToString() + ", " + data.Rows[0]["City"].ToString()+ ", " + data.Rows[0]["Description"].ToString()+ " - " + data.Rows[0]["Zip"].ToString();
-                        this.lblPhPhone.Text = data.Rows[0]["Phone"].ToString();
-                        this.lblPhFax.Text = data.Rows[0]["Fax"].ToString();
+                        this.lblPhAddress.Text = dtPharmacy.Rows[0]["Address"].ToString() + ", " + dtPharmacy.Rows[0]["City"].ToString()+ ", " + dtPharmacy.Rows[0]["Description"].ToString()+ " - " + dtPharmacy.Rows[0]["Zip"].ToString();
+                        this.lblPhPhone.Text = dtPharmacy.Rows[0]["Phone"].ToString();
+                        this.lblPhFax.Text = dtPharmacy.Rows[0]["Fax"].ToString();
                     }
                     else
                     {
                         this.lblPhAddress.Visible = true;
                         this.lblPhPhone.Visible = true;
                         this.lblPhFax.Visible = true;
-                        this.lblPhAddress.Text = data.Rows[0]["Address"].ToString() + ", " + data.Rows[0]["City"].ToString()  + "- " + data.Rows[0]["Zip"].ToString();
-                        this.lblPhPhone.Text = data.Rows[0]["Phone"].ToString();
-                        this.lblPhFax.Text = data.Rows[0]["Fax"].ToString();
+                        this.lblPhAddress.Text = dtPharmacy.Rows[0]["Address"].ToString() + ", " + dtPharmacy.Rows[0]["City"].ToString()  + "- " + dtPharmacy.Rows[0]["Zip"].ToString();
+                        this.lblPhPhone.Text = dtPharmacy.Rows[0]["Phone"].ToString();
+                        this.lblPhFax.Text = dtPharmacy.Rows[0]["Fax"].ToString();
                     }
 
                     // Focus moves to remarks only when the pharmacy row was found.
@@ -1620,8 +1614,8 @@ namespace GARLADOR
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            int num = 0;
-            int num2 = 0;
+            int index = 0;
+            int previousIndex = 0;
             // 0x100 and 260 (0x104) are WM_KEYDOWN and WM_SYSKEYDOWN. Returning true consumes the
             // Tab, so the standard tab order does not also move focus.
             if ((msg.Msg == 0x100) || (msg.Msg == 260))
@@ -1631,53 +1625,53 @@ namespace GARLADOR
                 // the base handling.
                 if (keyData.ToString().Trim() == "Tab, Shift")
                 {
-                    num = 0;
-                    foreach (string CtrlNames  in this.CtrlNames)
+                    index = 0;
+                    foreach (string CtrlName in this.CtrlNames)
                     {
-                        if ((this.ActiveControl != null) && CtrlNames.Equals(this.ActiveControl.Name))
+                        if ((this.ActiveControl != null) && CtrlName.Equals(this.ActiveControl.Name))
                         {
-                            num2 = this.findPreviouscontrolIndex(num);
-                            if (num2 == -1)
+                            previousIndex = this.findPreviouscontrolIndex(index);
+                            if (previousIndex == -1)
                             {
                                 // -1 means the target is entry 0. There is no entry before it to
                                 // send Enter from, so it is focused directly.
                                 this.setctrlfocus(this.Controls.Find(this.CtrlNames[0], true)[0]);
                                 return true;
                             }
-                            if (num2 <= -2)
+                            if (previousIndex <= -2)
                             {
                                 // Going back from entry 0, or back past only hidden or disabled
                                 // entries, wraps to the last name, btnCancel.
                                 this.setctrlfocus(this.Controls.Find(this.CtrlNames[this.CtrlNames.Length - 1], true)[0]);
                                 return true;
                             }
-                            this.SetFocus(this.CtrlNames[num2]);
+                            this.SetFocus(this.CtrlNames[previousIndex]);
                             return true;
                         }
-                        num++;
+                        index++;
                     }
                 }
                 else if (keyData.ToString().Trim() == "Tab")
                 {
-                    num = 0;
-                    foreach (string CtrlNames  in this.CtrlNames)
+                    index = 0;
+                    foreach (string CtrlName in this.CtrlNames)
                     {
-                        if ((this.ActiveControl != null) && CtrlNames.Equals(this.ActiveControl.Name))
+                        if ((this.ActiveControl != null) && CtrlName.Equals(this.ActiveControl.Name))
                         {
-                            if (num == (this.CtrlNames.Length - 1))
+                            if (index == (this.CtrlNames.Length - 1))
                             {
-                                // With seven names, num is 6 here and 6 - 6 = 0, so Tab from the
+                                // With seven names, index is 6 here and 6 - 6 = 0, so Tab from the
                                 // last entry wraps to txtPharmacy. Enter on the last entry does
                                 // not wrap.
-                                this.setctrlfocus(this.Controls.Find(this.CtrlNames[num - (this.CtrlNames.Length - 1)], true)[0]);
+                                this.setctrlfocus(this.Controls.Find(this.CtrlNames[index - (this.CtrlNames.Length - 1)], true)[0]);
                                 return true;
                             }
                             // Enter is sent for the active control itself, so focus moves on to
                             // the next usable entry (see SetFocus).
-                            this.SetFocus(this.CtrlNames[num]);
+                            this.SetFocus(this.CtrlNames[index]);
                             return true;
                         }
-                        num++;
+                        index++;
                     }
                 }
             }
