@@ -6,8 +6,7 @@ namespace BelmeRix.AccountReceivables
     using GARLADOR.Utils;
     using static GARLADOR.Validation;
     using System;
-    using System.Collections;
-    using System.ComponentModel;
+        using System.ComponentModel;
     using System.Data;
     using System.Drawing;
     using System.Windows.Forms;
@@ -27,7 +26,7 @@ namespace BelmeRix.AccountReceivables
         {
             try
             {
-                string str2;
+                string billingToId;
                 // Index 0 is the "Select" placeholder row added in FillPatientBillgAddressTo, so
                 // any index of 0 or less means no real address is chosen.
                 if (this.cmbBillingTo.SelectedIndex <= 0)
@@ -44,33 +43,33 @@ namespace BelmeRix.AccountReceivables
                 }
                 else
                 {
-                    str2 = this.cmbBillingTo.SelectedValue.ToString();
+                    billingToId = this.cmbBillingTo.SelectedValue.ToString();
                     // txtPatienName.Tag holds the chosen Rx_Billing record id; "" or "0" means no
                     // patient is picked, and with no patient the button does nothing.
                     if (((this.txtPatienName.Tag.ToString() != "") && (this.txtPatienName.Tag.ToString() != "0")) && (this.txtPatienName.TextBox1.Text.ToString() != ""))
                     {
-                        string checkedDetail = ClsGeneral.GetCheckedDetail(this.dgvSearch, "select", "recordid");
-                        if (checkedDetail == "")
+                        string checkedIds = ClsGeneral.GetCheckedDetail(this.dgvSearch, "select", "recordid");
+                        if (checkedIds == "")
                         {
                             v.MsgBox("No Record Selected");
                         }
                         else
                         {
-                            int num = 0;
-                            string str4 = this.dtpCustomTransDate.Value.ToString("MM/dd/yyyy");
+                            int transferCount = 0;
+                            string transactionDate = this.dtpCustomTransDate.Value.ToString("MM/dd/yyyy");
                             // Row values are read from the missing-data columns (Recordid,
                             // PatientId, Rx#, Total, FillDate); this button is only enabled while
                             // that grid is loaded.
-                            foreach (DataGridViewRow row in (IEnumerable)this.dgvSearch.Rows)
+                            foreach (DataGridViewRow row in this.dgvSearch.Rows)
                             {
                                 if (Convert.ToBoolean(this.dgvSearch.Rows[row.Index].Cells["select"].Value))
                                 {
-                                    // In FillDate mode each checked row overwrites str4 with its
-                                    // own fill date; otherwise every row keeps the custom picker
-                                    // date set above.
+                                    // In FillDate mode each checked row overwrites transactionDate
+                                    // with its own fill date; otherwise every row keeps the custom
+                                    // picker date set above.
                                     if (this.cmbTransactionDate.Text.ToLower() == "filldate".ToLower())
                                     {
-                                        str4 = this.dgvSearch.Rows[row.Index].Cells["FillDate"].Value.ToString();
+                                        transactionDate = this.dgvSearch.Rows[row.Index].Cells["FillDate"].Value.ToString();
                                     }
                                     // One charge line per checked prescription: RXID is the
                                     // rx_process record, AmtDebited is the grid Total, AmtCredited
@@ -78,19 +77,19 @@ namespace BelmeRix.AccountReceivables
                                     // number. Once this row exists the prescription is left out of
                                     // the missing-data query, which excludes any rx_process record
                                     // whose id appears as an RXID here.
-                                    string query = "insert into RX_ChargeAccTransaction (RXID,BillingId,patientId,Perticular,TransactionDate,AmtDebited,AmtCredited,Remark,Status,CreatedDate,IsReturned,TransType) values (" + SqlNumber(row.Cells["Recordid"].Value.ToString()) + "," + SqlNumber(str2) + "," + SqlNumber(row.Cells["PatientId"].Value.ToString()) + ",'New Rx# " + SqlText(row.Cells["Rx#"].Value.ToString()) + "','" + SqlText(str4) + "','" + SqlText(row.Cells["Total"].Value.ToString()) + "','0','Manual Rx','1',getdate(),'0','1')";
+                                    string query = "insert into RX_ChargeAccTransaction (RXID,BillingId,patientId,Perticular,TransactionDate,AmtDebited,AmtCredited,Remark,Status,CreatedDate,IsReturned,TransType) values (" + SqlNumber(row.Cells["Recordid"].Value.ToString()) + "," + SqlNumber(billingToId) + "," + SqlNumber(row.Cells["PatientId"].Value.ToString()) + ",'New Rx# " + SqlText(row.Cells["Rx#"].Value.ToString()) + "','" + SqlText(transactionDate) + "','" + SqlText(row.Cells["Total"].Value.ToString()) + "','0','Manual Rx','1',getdate(),'0','1')";
                                     // Keeps rx_process pointing at the same billing address the
                                     // new charge line was written to.
-                                    string str6 = "update rx_process set BillingID=" + SqlNumber(str2) + " where recordid =" + SqlNumber(row.Cells["Recordid"].Value.ToString());
+                                    string rxProcessQuery = "update rx_process set BillingID=" + SqlNumber(billingToId) + " where recordid =" + SqlNumber(row.Cells["Recordid"].Value.ToString());
                                     // The two statements run one after the other with no shared
                                     // transaction; a failure on a later row leaves the earlier
                                     // rows already written.
                                     DB.GetData(query);
-                                    DB.GetData(str6);
-                                    num++;
+                                    DB.GetData(rxProcessQuery);
+                                    transferCount++;
                                 }
                             }
-                            if (num > 0)
+                            if (transferCount > 0)
                             {
                                 v.MsgBox("Transfered Successfully.");
                                 // Reloads the missing list without the "No Record Found" prompt,
@@ -152,7 +151,7 @@ namespace BelmeRix.AccountReceivables
         {
             try
             {
-                foreach (DataGridViewRow row in (IEnumerable)this.dgvSearch.Rows)
+                foreach (DataGridViewRow row in this.dgvSearch.Rows)
                 {
                     // Only the check value is set here; the row colours are updated on the next
                     // cell click.
@@ -184,12 +183,12 @@ namespace BelmeRix.AccountReceivables
                 }
                 else
                 {
-                    string str2 = this.cmbFrom.SelectedValue.ToString();
-                    string str3 = this.cmbBillingTo.SelectedValue.ToString();
+                    string billingFromId = this.cmbFrom.SelectedValue.ToString();
+                    string billingToId = this.cmbBillingTo.SelectedValue.ToString();
                     if (((this.txtPatienName.Tag.ToString() != "") && (this.txtPatienName.Tag.ToString() != "0")) && (this.txtPatienName.TextBox1.Text.ToString() != ""))
                     {
-                        string checkedDetail = ClsGeneral.GetCheckedDetail(this.dgvSearch, "select", "recordid");
-                        if (checkedDetail == "")
+                        string checkedIds = ClsGeneral.GetCheckedDetail(this.dgvSearch, "select", "recordid");
+                        if (checkedIds == "")
                         {
                             v.MsgBox("No Record Selected");
                         }
@@ -197,25 +196,25 @@ namespace BelmeRix.AccountReceivables
                         {
                             // GetCheckedDetail returns the checked record ids joined by commas,
                             // e.g. "12,15,20" gives three ids, each handled on its own.
-                            string[] strArray = checkedDetail.Split(new char[] { ',' });
-                            int num = 0;
-                            foreach (string str4 in strArray)
+                            string[] transactionIds = checkedIds.Split(new char[] { ',' });
+                            int transferCount = 0;
+                            foreach (string transactionId in transactionIds)
                             {
                                 // The stored procedure is called for each transaction before its
                                 // billing id changes.
-                                DataTable table = DB.GetData("RXP_ChargeAccPaymentHistory", new object[] { "@Recordid", str4, "@ChargeAccEditType", "TransferChargeAccount" });
-                                string str5 = "update RX_ChargeAccTransaction set billingID=" + SqlNumber(str3) + " where recordid=" + SqlNumber(str4);
+                                DB.GetData("RXP_ChargeAccPaymentHistory", new object[] { "@Recordid", transactionId, "@ChargeAccEditType", "TransferChargeAccount" });
+                                string transactionQuery = "update RX_ChargeAccTransaction set billingID=" + SqlNumber(billingToId) + " where recordid=" + SqlNumber(transactionId);
                                 // Moves the linked prescription too. A transaction with a null
                                 // RXID maps to 0 through isnull.
-                                string str6 = "update rx_process set BillingID=" + SqlNumber(str3) + " where recordid in (select isnull(RXID,0) as 'RXID'  from RX_ChargeAccTransaction where recordid =" + SqlNumber(str4) + ")";
+                                string rxProcessQuery = "update rx_process set BillingID=" + SqlNumber(billingToId) + " where recordid in (select isnull(RXID,0) as 'RXID'  from RX_ChargeAccTransaction where recordid =" + SqlNumber(transactionId) + ")";
                                 // The transaction row is updated before rx_process; the rx_process
                                 // statement finds its RXID through that row's recordid, not its
                                 // billing id, so the order does not change what it matches.
-                                DB.GetData(str5);
-                                DB.GetData(str6);
-                                num++;
+                                DB.GetData(transactionQuery);
+                                DB.GetData(rxProcessQuery);
+                                transferCount++;
                             }
-                            if (num > 0)
+                            if (transferCount > 0)
                             {
                                 // Reloads from the "From" address, where the moved rows no longer
                                 // appear; with no rows left the grid is cleared and focus returns
@@ -243,7 +242,7 @@ namespace BelmeRix.AccountReceivables
         {
             try
             {
-                foreach (DataGridViewRow row in (IEnumerable)this.dgvSearch.Rows)
+                foreach (DataGridViewRow row in this.dgvSearch.Rows)
                 {
                     this.dgvSearch.Rows[row.Index].Cells["Select"].Value = false;
                 }
@@ -392,7 +391,7 @@ namespace BelmeRix.AccountReceivables
         private void DgvSNoChangeColor(string flag)
         {
             this.dgvSearch.EndEdit();
-            foreach (DataGridViewRow row in (IEnumerable)this.dgvSearch.Rows)
+            foreach (DataGridViewRow row in this.dgvSearch.Rows)
             {
                 if (flag == "find")
                 {
@@ -440,24 +439,24 @@ namespace BelmeRix.AccountReceivables
         {
             try
             {
-                DataTable table = DB.GetData("Select PatientId From Rx_Billing where recordid = '" + SqlText(PatientId) + "'");
-                if (table.Rows.Count > 0)
+                DataTable dtBilling = DB.GetData("Select PatientId From Rx_Billing where recordid = '" + SqlText(PatientId) + "'");
+                if (dtBilling.Rows.Count > 0)
                 {
                     // Lists every billing address of the patient that owns the chosen billing
                     // record, so a transfer can start from an inactive address. Pname, when
                     // present, is shown as "C/O ".
-                    DataTable dataTable = DB.GetData("select b.Recordid,case isnull(Pname,'') when '' then 'Add : '+ upper(isnull([Address],''))+', '+ upper(isnull(City,''))+', '+ upper(isnull(m.[Description],'')) +' - '+ Zip+', Desc : '+ isnull(b.Description,'') else  'C/O '+ isnull(Pname,'') +' Add : '+ upper(isnull([Address],''))+', '+ upper(isnull(City,''))+', '+ upper(isnull(m.[Description],'')) +' - '+ Zip+', Desc : '+ isnull(b.Description,'') end as 'ContactDetail' FROM rx_billing b  left join rx_master m on m.recordid = b.state where PatientId = '" + SqlText(table.Rows[0][0].ToString().Trim()) + "'");
-                    if (dataTable != null)
+                    DataTable dtAddress = DB.GetData("select b.Recordid,case isnull(Pname,'') when '' then 'Add : '+ upper(isnull([Address],''))+', '+ upper(isnull(City,''))+', '+ upper(isnull(m.[Description],'')) +' - '+ Zip+', Desc : '+ isnull(b.Description,'') else  'C/O '+ isnull(Pname,'') +' Add : '+ upper(isnull([Address],''))+', '+ upper(isnull(City,''))+', '+ upper(isnull(m.[Description],'')) +' - '+ Zip+', Desc : '+ isnull(b.Description,'') end as 'ContactDetail' FROM rx_billing b  left join rx_master m on m.recordid = b.state where PatientId = '" + SqlText(dtBilling.Rows[0][0].ToString().Trim()) + "'");
+                    if (dtAddress != null)
                     {
                         // A placeholder row with value "0" and text "Select" is put at index 0;
                         // the SelectedIndex <= 0 checks in the handlers depend on it.
                         // AcceptChanges keeps it from standing as a pending added row.
-                        DataRow row = dataTable.NewRow();
-                        dataTable.Rows.InsertAt(row, 0);
-                        dataTable.Rows[0][0] = "0";
-                        dataTable.Rows[0][1] = "Select";
-                        dataTable.AcceptChanges();
-                        this.cmbFrom.DataSource = dataTable;
+                        DataRow row = dtAddress.NewRow();
+                        dtAddress.Rows.InsertAt(row, 0);
+                        dtAddress.Rows[0][0] = "0";
+                        dtAddress.Rows[0][1] = "Select";
+                        dtAddress.AcceptChanges();
+                        this.cmbFrom.DataSource = dtAddress;
                         this.cmbFrom.DisplayMember = "ContactDetail";
                         this.cmbFrom.ValueMember = "RecordID";
                         this.cmbFrom.SelectedIndex = 0;
@@ -478,20 +477,20 @@ namespace BelmeRix.AccountReceivables
         {
             try
             {
-                DataTable table = DB.GetData("Select PatientId From Rx_Billing where recordid = '" + SqlText(PatientId) + "'");
-                if (table.Rows.Count > 0)
+                DataTable dtBilling = DB.GetData("Select PatientId From Rx_Billing where recordid = '" + SqlText(PatientId) + "'");
+                if (dtBilling.Rows.Count > 0)
                 {
                     // Unlike the "From" list, only addresses with status 1 are offered as a
                     // destination.
-                    DataTable dataTable = DB.GetData("select b.Recordid,case isnull(Pname,'') when '' then 'Add : '+ upper(isnull([Address],''))+', '+ upper(isnull(City,''))+', '+ upper(isnull(m.[Description],'')) +' - '+ Zip+', Desc : '+ isnull(b.Description,'') else  'C/O '+ isnull(Pname,'') +' Add : '+ upper(isnull([Address],''))+', '+ upper(isnull(City,''))+', '+ upper(isnull(m.[Description],'')) +' - '+ Zip+', Desc : '+ isnull(b.Description,'') end as 'ContactDetail' FROM rx_billing b  left join rx_master m on m.recordid = b.state where PatientId = '" + SqlText(table.Rows[0][0].ToString().Trim()) + "'  and isnull(b.status,0)=1");
-                    if (dataTable != null)
+                    DataTable dtAddress = DB.GetData("select b.Recordid,case isnull(Pname,'') when '' then 'Add : '+ upper(isnull([Address],''))+', '+ upper(isnull(City,''))+', '+ upper(isnull(m.[Description],'')) +' - '+ Zip+', Desc : '+ isnull(b.Description,'') else  'C/O '+ isnull(Pname,'') +' Add : '+ upper(isnull([Address],''))+', '+ upper(isnull(City,''))+', '+ upper(isnull(m.[Description],'')) +' - '+ Zip+', Desc : '+ isnull(b.Description,'') end as 'ContactDetail' FROM rx_billing b  left join rx_master m on m.recordid = b.state where PatientId = '" + SqlText(dtBilling.Rows[0][0].ToString().Trim()) + "'  and isnull(b.status,0)=1");
+                    if (dtAddress != null)
                     {
-                        DataRow row = dataTable.NewRow();
-                        dataTable.Rows.InsertAt(row, 0);
-                        dataTable.Rows[0][0] = "0";
-                        dataTable.Rows[0][1] = "Select";
-                        dataTable.AcceptChanges();
-                        this.cmbBillingTo.DataSource = dataTable;
+                        DataRow row = dtAddress.NewRow();
+                        dtAddress.Rows.InsertAt(row, 0);
+                        dtAddress.Rows[0][0] = "0";
+                        dtAddress.Rows[0][1] = "Select";
+                        dtAddress.AcceptChanges();
+                        this.cmbBillingTo.DataSource = dtAddress;
                         this.cmbBillingTo.DisplayMember = "ContactDetail";
                         this.cmbBillingTo.ValueMember = "RecordID";
                         this.cmbBillingTo.SelectedIndex = 0;
@@ -528,20 +527,20 @@ namespace BelmeRix.AccountReceivables
                 else if (((this.txtPatienName.Tag.ToString() != "") && (this.txtPatienName.Tag.ToString() != "0")) && (this.txtPatienName.TextBox1.Text.ToString() != ""))
                 {
                     AccReceivable receivable = new AccReceivable();
-                    DataSet set = new DataSet();
+                    DataSet dsStatement = new DataSet();
                     receivable.fromDate = this.dtpFrom.Value.ToString("MM/dd/yyyy");
                     receivable.toDate = this.dtpTo.Value.ToString("MM/dd/yyyy");
                     // Rows come from the selected "From" address between the two dates; the
                     // patient argument is the billing record id from Tag.
-                    set = receivable.ChargeAccViewStatement(this.cmbFrom.SelectedValue.ToString().Trim(), this.txtPatienName.Tag.ToString());
-                    if (set.Tables[0].Rows.Count > 0)
+                    dsStatement = receivable.ChargeAccViewStatement(this.cmbFrom.SelectedValue.ToString().Trim(), this.txtPatienName.Tag.ToString());
+                    if (dsStatement.Tables[0].Rows.Count > 0)
                     {
                         // Only Transfer is allowed on this grid; its rows carry transaction record
                         // ids, which the insert in btnAddToChargeAcc_Click would treat as
                         // prescription ids.
                         this.btn___Transfer.Enabled = true;
                         this.btn___AddToChargeAcc.Enabled = false;
-                        this.dgvSearch.DataSource = set.Tables[0];
+                        this.dgvSearch.DataSource = dsStatement.Tables[0];
                         ClsGeneral.DgvSetting(this.dgvSearch, true, "Credited,Debited", "SNo,Select,Date");
                         this.dgvSearch.ReadOnly = true;
                         this.dgvSearch.Columns["SNo"].Width = 30;
@@ -608,10 +607,10 @@ namespace BelmeRix.AccountReceivables
                 {
                     // Tag is a billing record id, so it is mapped to the patient id first; an
                     // unknown id stops here with a message.
-                    DataTable table = DB.GetData("Select PatientId From Rx_Billing where recordid = '" + SqlText(this.txtPatienName.Tag.ToString()) + "'");
-                    if (table.Rows.Count > 0)
+                    DataTable dtBilling = DB.GetData("Select PatientId From Rx_Billing where recordid = '" + SqlText(this.txtPatienName.Tag.ToString()) + "'");
+                    if (dtBilling.Rows.Count > 0)
                     {
-                        this.Patid = table.Rows[0]["PatientId"].ToString();
+                        this.Patid = dtBilling.Rows[0]["PatientId"].ToString();
                     }
                     else
                     {
@@ -623,14 +622,14 @@ namespace BelmeRix.AccountReceivables
                     // Prescriptions of the patient in the listed RxStatus values, with rx status
                     // 1, that have no charge line yet. Total is the full price when
                     // InsurancePlanId is 0 and the copay (0.00 when null) otherwise.
-                    DataTable table2 = DB.GetData("select Row_Number() Over(order by rx.recordid) as 'SNo',rx.InsurancePlanId,rx.Recordid,Rx.RxPrintid as 'Rx#',Fill_Date as 'FillDate',BillingId,p.Pname as 'PatientName',D.Drug_Name as 'DrugName',M.ShortDesc as 'RxS',ds.ShortDesc as 'DisS',rx.PatientId, case insuranceplanid when 0 then Total else CONVERT(Money,isnull(Copay,0.00)) end as 'Total' from rx_process rx left join rx_patient p on rx.patientid = p.recordid left join rx_drug d on rx.drugid=d.recordid left join mrxstatus m on rx.rxstatus = m.id left join mRxDeliveryStatus ds on rx.dispense_status = ds.id where rx.patientid = " + SqlNumber(this.Patid) + " and RxStatus in (1,3,5,8,9,10) and isnull(rx.Status,'0') = 1 and rx.recordid not in (select isnull(rxid,'0') from RX_ChargeAccTransaction where patientid = " + SqlNumber(this.Patid) + " and rxid is not null) ");
-                    if (table2.Rows.Count > 0)
+                    DataTable dtMissing = DB.GetData("select Row_Number() Over(order by rx.recordid) as 'SNo',rx.InsurancePlanId,rx.Recordid,Rx.RxPrintid as 'Rx#',Fill_Date as 'FillDate',BillingId,p.Pname as 'PatientName',D.Drug_Name as 'DrugName',M.ShortDesc as 'RxS',ds.ShortDesc as 'DisS',rx.PatientId, case insuranceplanid when 0 then Total else CONVERT(Money,isnull(Copay,0.00)) end as 'Total' from rx_process rx left join rx_patient p on rx.patientid = p.recordid left join rx_drug d on rx.drugid=d.recordid left join mrxstatus m on rx.rxstatus = m.id left join mRxDeliveryStatus ds on rx.dispense_status = ds.id where rx.patientid = " + SqlNumber(this.Patid) + " and RxStatus in (1,3,5,8,9,10) and isnull(rx.Status,'0') = 1 and rx.recordid not in (select isnull(rxid,'0') from RX_ChargeAccTransaction where patientid = " + SqlNumber(this.Patid) + " and rxid is not null) ");
+                    if (dtMissing.Rows.Count > 0)
                     {
                         // Only Add to Ch Acc is allowed on this grid, since its rows carry
                         // prescription ids rather than transaction ids.
                         this.btn___Transfer.Enabled = false;
                         this.btn___AddToChargeAcc.Enabled = true;
-                        this.dgvSearch.DataSource = table2;
+                        this.dgvSearch.DataSource = dtMissing;
                         ClsGeneral.DgvSetting(this.dgvSearch, true, "Total", "SNo,Select,FillDate");
                         this.dgvSearch.ReadOnly = true;
                         this.dgvSearch.Columns["SNo"].Width = 30;
