@@ -130,17 +130,17 @@ namespace BelmeRix.RxTransmit
                     Request = "";
                     Response = "";
 
-                    DataTable Tstr = GARLADOR.BLL.DB.GetData("Select * from rx_claimtransmission where RecordID = " + claimID.ToString());
-                    if (Tstr.Rows.Count > 0)
+                    DataTable dtTransmission = GARLADOR.BLL.DB.GetData("Select * from rx_claimtransmission where RecordID = " + claimID.ToString());
+                    if (dtTransmission.Rows.Count > 0)
                     {
-                        DataTable Insplan = GARLADOR.BLL.DB.GetData("select I.PlanCode,I.Phone,IP.CardID from rx_insurance I left join rx_insuranceplan IP on I.recordid = IP.Plan_ID left join rx_claimtransmission P on IP.RecordID = P.PatInsPlanID where P.recordid =" + Tstr.Rows[0]["RecordID"].ToString());
+                        GARLADOR.BLL.DB.GetData("select I.PlanCode,I.Phone,IP.CardID from rx_insurance I left join rx_insuranceplan IP on I.recordid = IP.Plan_ID left join rx_claimtransmission P on IP.RecordID = P.PatInsPlanID where P.recordid =" + dtTransmission.Rows[0]["RecordID"].ToString());
 
-                        Request = Tstr.Rows[0]["Request"].ToString();
+                        Request = dtTransmission.Rows[0]["Request"].ToString();
                         // The stored request and reply are parsed into segment objects; SetReport
                         // renders only arr, the parsed reply.
                         arrRequest = CBP.ExtactRequest(Request);
 
-                        Response = Tstr.Rows[0]["Response"].ToString();
+                        Response = dtTransmission.Rows[0]["Response"].ToString();
                         arr = CBP.ExtactResponse(Response);
 
                         SetReport();
@@ -544,32 +544,32 @@ namespace BelmeRix.RxTransmit
         /// </summary>
         private string FormatPercentage(string str, string prefix)
         {
-            string str1 = Formatamount(str, "", false).Replace("$", "").Trim();
-            string str2 = "";
+            string amount = Formatamount(str, "", false).Replace("$", "").Trim();
+            string percent = "";
             string first = "";
 
-            if (!str1.Contains(".")) { str1 = str1 + ".00"; }
-            string[] str1Arr = str1.Split('.');
+            if (!amount.Contains(".")) { amount = amount + ".00"; }
+            string[] amountParts = amount.Split('.');
 
-            first = str1Arr[0].ToString().Trim();
-            string last = str1Arr[1] == "" ? "0" : str1Arr[1].ToString().Trim();
+            first = amountParts[0].ToString().Trim();
+            string last = amountParts[1] == "" ? "0" : amountParts[1].ToString().Trim();
 
 
             if (first.Length >= 2)
             {
-                str2 = first.Substring(0, first.Length - 2) + "." + first.Substring(first.Length - 2);
+                percent = first.Substring(0, first.Length - 2) + "." + first.Substring(first.Length - 2);
             }
             else
             {
-                str2 = "0." + first;
+                percent = "0." + first;
             }
 
             last = Convert.ToDecimal(last) <= 0 ? "" : last;
-            str1 = str2 + last.ToString();
+            amount = percent + last.ToString();
 
             // Throws if the result is not numeric; there is no catch here, so the error goes up to
             // the caller.
-            return Convert.ToDecimal(str1).ToString();
+            return Convert.ToDecimal(amount).ToString();
         }
 
         /// <summary>
@@ -674,7 +674,7 @@ namespace BelmeRix.RxTransmit
         {
             string rows = "";
             string TotalAMt = "";
-            string[] str111;
+            string[] labelAndValue;
             string ss = "";
             string emptyspace = "";
             int CurrentcolIndex = 1, RowBreakpoint = 2;
@@ -724,11 +724,11 @@ namespace BelmeRix.RxTransmit
                         else tempstr += "<td></td>";
                     }
 
-                    // Expects "label|[##]|value"; a value with no separator leaves str111 with one
-                    // entry, and reading str111[1] then throws.
-                    str111 = PatientPayAmount.Split(seperatorvalue, StringSplitOptions.None);
-                    tempstr = tempstr.Replace("label", str111[0]).Replace("lblvalue", "<span " + COPAYValuestyle + " >" + str111[1] + "&nbsp;</span>");
-                    TotalAMt = str111[1].Replace("$", "").ToString();
+                    // Expects "label|[##]|value"; a value with no separator leaves labelAndValue
+                    // with one entry, and reading labelAndValue[1] then throws.
+                    labelAndValue = PatientPayAmount.Split(seperatorvalue, StringSplitOptions.None);
+                    tempstr = tempstr.Replace("label", labelAndValue[0]).Replace("lblvalue", "<span " + COPAYValuestyle + " >" + labelAndValue[1] + "&nbsp;</span>");
+                    TotalAMt = labelAndValue[1].Replace("$", "").ToString();
 
                     ss = ss + "<tr style='text-align:right;'>" + tempstr + "</tr>";
                 }
@@ -745,12 +745,12 @@ namespace BelmeRix.RxTransmit
                         else tempstr += "<td></td>";
                     }
 
-                    str111 = TotalAmtPaid.Split(seperatorvalue, StringSplitOptions.None);
+                    labelAndValue = TotalAmtPaid.Split(seperatorvalue, StringSplitOptions.None);
                     // A missing or non-numeric patient pay counts as 0 in the total.
                     TotalAMt = !GARLADOR.ClsGeneral.IsNumeric(TotalAMt.Trim()) ? "0" : TotalAMt.Trim();
-                    TotalAMt = (Convert.ToDecimal(TotalAMt) + Convert.ToDecimal(str111[1].Replace("$", "").ToString().Trim())).ToString();
+                    TotalAMt = (Convert.ToDecimal(TotalAMt) + Convert.ToDecimal(labelAndValue[1].Replace("$", "").ToString().Trim())).ToString();
 
-                    tempstr = tempstr.Replace("label", str111[0]).Replace("lblvalue", "<span " + COPAYValuestyle + " >" + str111[1] + "&nbsp;</span>");
+                    tempstr = tempstr.Replace("label", labelAndValue[0]).Replace("lblvalue", "<span " + COPAYValuestyle + " >" + labelAndValue[1] + "&nbsp;</span>");
 
                     ss = ss + "<tr style='text-align:right;'>" + tempstr + "</tr>";
                 }
