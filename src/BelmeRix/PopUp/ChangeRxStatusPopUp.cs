@@ -531,7 +531,7 @@ namespace BelmeRix.PopUp
                 }                
                 else if (Allctrls[0].GetType().ToString() == "GARLADOR.Date")
                 {
-                    obj_KeyDown((GARLADOR.Date)Allctrls[0], new KeyEventArgs(Keys.Enter));
+                    obj_KeyDown(Allctrls[0], new KeyEventArgs(Keys.Enter));
                     return;
                 }
             }
@@ -545,10 +545,10 @@ namespace BelmeRix.PopUp
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             int idx = 0;
-            int idx1 = 0;
+            int previousIdx = 0;
             if ((msg.Msg == 0x100) || (msg.Msg == 0x104)) //WM_KEYDOWN or WM_SYSKEYDOWN
             {
-                if (((object)keyData).ToString().Trim() == "Tab, Shift")
+                if (keyData.ToString().Trim() == "Tab, Shift")
                 {
                     idx = 0;
                     foreach (string CurrentControlName in CtrlNames)
@@ -557,15 +557,15 @@ namespace BelmeRix.PopUp
                         {
                             if (CurrentControlName.Equals(this.ActiveControl.Name))
                             {
-                                idx1 = findPreviouscontrolIndex(idx);
+                                previousIdx = findPreviouscontrolIndex(idx);
 
-                                if (idx1 == -1)
+                                if (previousIdx == -1)
                                 {
                                     setctrlfocus(Controls.Find(CtrlNames[0], true)[0]);
                                 }
-                                else if (idx1 > -2)
+                                else if (previousIdx > -2)
                                 {
-                                    SetFocus(CtrlNames[idx1]);
+                                    SetFocus(CtrlNames[previousIdx]);
                                 }
                                 else
                                 {
@@ -578,7 +578,7 @@ namespace BelmeRix.PopUp
                     }
                     return true;
                 }
-                else if (((object)keyData).ToString().Trim() == "Tab")
+                else if (keyData.ToString().Trim() == "Tab")
                 {
                     idx = 0;
                     foreach (string CurrentControlName in CtrlNames)
@@ -603,7 +603,7 @@ namespace BelmeRix.PopUp
                     }
                     return true;
                 }
-                else if (((object)keyData).ToString().Trim() == "PageUp")
+                else if (keyData.ToString().Trim() == "PageUp")
                 {
                     if (dgvRefills.Rows.Count > 0)
                     {
@@ -622,7 +622,7 @@ namespace BelmeRix.PopUp
                     }
                     return true;
                 }
-                else if (((object)keyData).ToString().Trim() == "Next")
+                else if (keyData.ToString().Trim() == "Next")
                 {
                     if (dgvRefills.Rows.Count > 0)
                     {
@@ -641,7 +641,7 @@ namespace BelmeRix.PopUp
                     }
                     return true;
                 }
-                else if (((object)keyData).ToString().Trim() == "Escape")
+                else if (keyData.ToString().Trim() == "Escape")
                 {
                     this.Close();
                     return true;
