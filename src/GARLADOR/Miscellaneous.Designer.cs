@@ -122,7 +122,7 @@ namespace GARLADOR
             this.label22 = new System.Windows.Forms.Label();
             this.label20 = new System.Windows.Forms.Label();
             this.groupBox2 = new System.Windows.Forms.Panel();
-            this.pnl____SS = new System.Windows.Forms.Panel();
+            this.pnlSS = new System.Windows.Forms.Panel();
             this.txtSSAccName = new System.Windows.Forms.TextBox();
             this.label127 = new System.Windows.Forms.Label();
             this.label126 = new System.Windows.Forms.Label();
@@ -132,7 +132,7 @@ namespace GARLADOR
             this.label129 = new System.Windows.Forms.Label();
             this.label130 = new System.Windows.Forms.Label();
             this.txtSSPassword = new System.Windows.Forms.TextBox();
-            this.pnl______CMM = new System.Windows.Forms.Panel();
+            this.pnlCMM = new System.Windows.Forms.Panel();
             this.txtCMMUrl = new System.Windows.Forms.TextBox();
             this.label47 = new System.Windows.Forms.Label();
             this.txtCMMPassword = new System.Windows.Forms.TextBox();
@@ -142,7 +142,7 @@ namespace GARLADOR
             this.label50 = new System.Windows.Forms.Label();
             this.label51 = new System.Windows.Forms.Label();
             this.txtCMMUser = new System.Windows.Forms.TextBox();
-            this.pnl_____VFI = new System.Windows.Forms.Panel();
+            this.pnlVFI = new System.Windows.Forms.Panel();
             this.txtVFIPassword = new System.Windows.Forms.TextBox();
             this.label44 = new System.Windows.Forms.Label();
             this.label43 = new System.Windows.Forms.Label();
@@ -151,7 +151,7 @@ namespace GARLADOR
             this.label45 = new System.Windows.Forms.Label();
             this.txtVFIUserName = new System.Windows.Forms.TextBox();
             this.label36 = new System.Windows.Forms.Label();
-            this.pnl______PDMP = new System.Windows.Forms.Panel();
+            this.pnlPDMP = new System.Windows.Forms.Panel();
             this.label99 = new System.Windows.Forms.Label();
             this.label101 = new System.Windows.Forms.Label();
             this.cmbPMPDays = new System.Windows.Forms.ComboBox();
@@ -172,7 +172,7 @@ namespace GARLADOR
             this.grpHeader = new System.Windows.Forms.Panel();
             this.txtRecno = new System.Windows.Forms.TextBox();
             this.lblHeader = new System.Windows.Forms.Label();
-            this.pnl____container = new System.Windows.Forms.Panel();
+            this.pnlContainer = new System.Windows.Forms.Panel();
             this.pnlFax = new System.Windows.Forms.Panel();
             this.label90 = new System.Windows.Forms.Label();
             this.label46 = new System.Windows.Forms.Label();
@@ -243,7 +243,7 @@ namespace GARLADOR
             this.txtDeviceBExportPath = new System.Windows.Forms.TextBox();
             this.label59 = new System.Windows.Forms.Label();
             this.tabControl1 = new System.Windows.Forms.TabControl();
-            this.tab_____Rxprocessing = new System.Windows.Forms.TabPage();
+            this.tabRxProcessing = new System.Windows.Forms.TabPage();
             this.panel3 = new System.Windows.Forms.Panel();
             this.cmbCostBasis = new System.Windows.Forms.ComboBox();
             this.label136 = new System.Windows.Forms.Label();
@@ -394,12 +394,12 @@ namespace GARLADOR
             this.groupBox1.SuspendLayout();
             this.unvisibleControl.SuspendLayout();
             this.groupBox2.SuspendLayout();
-            this.pnl____SS.SuspendLayout();
-            this.pnl______CMM.SuspendLayout();
-            this.pnl_____VFI.SuspendLayout();
-            this.pnl______PDMP.SuspendLayout();
+            this.pnlSS.SuspendLayout();
+            this.pnlCMM.SuspendLayout();
+            this.pnlVFI.SuspendLayout();
+            this.pnlPDMP.SuspendLayout();
             this.grpHeader.SuspendLayout();
-            this.pnl____container.SuspendLayout();
+            this.pnlContainer.SuspendLayout();
             this.pnlFax.SuspendLayout();
             this.pnlModule.SuspendLayout();
             this.pnlLTC.SuspendLayout();
@@ -407,7 +407,7 @@ namespace GARLADOR
             this.pnlVerification.SuspendLayout();
             this.panel4.SuspendLayout();
             this.tabControl1.SuspendLayout();
-            this.tab_____Rxprocessing.SuspendLayout();
+            this.tabRxProcessing.SuspendLayout();
             this.panel3.SuspendLayout();
             this.tabGeneral.SuspendLayout();
             this.tabOther.SuspendLayout();

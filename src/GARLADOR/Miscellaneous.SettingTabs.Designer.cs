@@ -382,7 +382,7 @@ namespace GARLADOR
 		    this.label1.Text = "Bill Footer Message";
 		    this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 		    this.tabGeneral.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-		    this.tabGeneral.Controls.Add(this.pnl____container);
+		    this.tabGeneral.Controls.Add(this.pnlContainer);
 		    this.tabGeneral.Location = new System.Drawing.Point(4, 29);
 		    this.tabGeneral.Name = "tabGeneral";
 		    this.tabGeneral.Padding = new System.Windows.Forms.Padding(3);

@@ -101,7 +101,7 @@ namespace GARLADOR
         ComboBox cmbIsDelivery;
         Label label27;
         ComboBox cmbInvIntraction;
-        Panel pnl____container;
+        Panel pnlContainer;
         TextBox txtEsignExportPath;
         Label label38;
         Label label40;
@@ -146,7 +146,7 @@ namespace GARLADOR
         TextBox txtBCC;
         Label label19;
         Label label18;
-        Panel pnl_____VFI;
+        Panel pnlVFI;
         TextBox txtVFIPassword;
         Label label44;
         Label label43;
@@ -156,7 +156,7 @@ namespace GARLADOR
         Label label45;
         TextBox txtVFIUserName;
         Label label36;
-        Panel pnl______CMM;
+        Panel pnlCMM;
         TextBox txtCMMUrl;
         Label label47;
         TextBox txtCMMPassword;
@@ -255,7 +255,7 @@ namespace GARLADOR
         Label label110;
         DataGridView dgvAutoReportSetting;
         CheckBox chkActiveAutoReport;
-        TabPage tab_____Rxprocessing;
+        TabPage tabRxProcessing;
         ComboBox cmbAllergyMandatory;
         Label lblAllergymandatoryM;
         ComboBox cmbDrugIntraction;
@@ -318,7 +318,7 @@ namespace GARLADOR
         Label label122;
         ComboBox cmbMTSWeakly;
         Label label123;
-        Panel pnl______PDMP;
+        Panel pnlPDMP;
         Label label99;
         ComboBox cmbPDMPUploadMethod;
         Label label101;
@@ -339,7 +339,7 @@ namespace GARLADOR
         TextBox txtFTPPassword;
         Label label115;
         Label label116;
-        Panel pnl____SS;
+        Panel pnlSS;
         Label label126;
         TextBox txtSSAccName;
         Label label127;
