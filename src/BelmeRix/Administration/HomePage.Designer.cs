@@ -21,7 +21,7 @@ namespace BelmeRix.Administration
             this.panel2 = new System.Windows.Forms.Panel();
             this.label2 = new System.Windows.Forms.Label();
             this.panelDailyActivity = new System.Windows.Forms.Panel();
-            this.lbl_____DailyActivity = new System.Windows.Forms.Label();
+            this.lblDailyActivity = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
             this.lblYesterday = new System.Windows.Forms.Label();
             this.lblInvRecordYest = new System.Windows.Forms.Label();
@@ -117,7 +117,7 @@ namespace BelmeRix.Administration
             this.panelDailyActivity.BackColor = System.Drawing.Color.PowderBlue;
             this.panelDailyActivity.BackgroundImage = global::BelmeRix.Properties.Resources.silver_grey_box;
             this.panelDailyActivity.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.panelDailyActivity.Controls.Add(this.lbl_____DailyActivity);
+            this.panelDailyActivity.Controls.Add(this.lblDailyActivity);
             this.panelDailyActivity.Controls.Add(this.label1);
             this.panelDailyActivity.Controls.Add(this.lblYesterday);
             this.panelDailyActivity.Controls.Add(this.lblInvRecordYest);
@@ -132,16 +132,16 @@ namespace BelmeRix.Administration
             this.panelDailyActivity.TabIndex = 91;
             this.panelDailyActivity.Visible = false;
             // 
-            // lbl_____DailyActivity
+            // lblDailyActivity
             // 
-            this.lbl_____DailyActivity.AutoSize = true;
-            this.lbl_____DailyActivity.BackColor = System.Drawing.Color.Transparent;
-            this.lbl_____DailyActivity.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lbl_____DailyActivity.Location = new System.Drawing.Point(3, 3);
-            this.lbl_____DailyActivity.Name = "lbl_____DailyActivity";
-            this.lbl_____DailyActivity.Size = new System.Drawing.Size(136, 25);
-            this.lbl_____DailyActivity.TabIndex = 11;
-            this.lbl_____DailyActivity.Text = "Daily Activity";
+            this.lblDailyActivity.AutoSize = true;
+            this.lblDailyActivity.BackColor = System.Drawing.Color.Transparent;
+            this.lblDailyActivity.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblDailyActivity.Location = new System.Drawing.Point(3, 3);
+            this.lblDailyActivity.Name = "lblDailyActivity";
+            this.lblDailyActivity.Size = new System.Drawing.Size(136, 25);
+            this.lblDailyActivity.TabIndex = 11;
+            this.lblDailyActivity.Text = "Daily Activity";
             // 
             // label1
             // 
@@ -784,7 +784,7 @@ namespace BelmeRix.Administration
         private System.Windows.Forms.Panel panel13;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Panel panelDailyActivity;
-        private System.Windows.Forms.Label lbl_____DailyActivity;
+        private System.Windows.Forms.Label lblDailyActivity;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label lblYesterday;
         private System.Windows.Forms.Label lblInvRecordYest;
