@@ -36,13 +36,13 @@ namespace BelmeRix.RxProcess
             this.lblHeader2 = new System.Windows.Forms.Label();
             this.Panel4 = new System.Windows.Forms.Panel();
             this.label3 = new System.Windows.Forms.Label();
-            this.lbl__DrugDosages = new System.Windows.Forms.Label();
+            this.lblDrugDosages = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
-            this.lbl__Barcode = new System.Windows.Forms.Label();
+            this.lblBarcode = new System.Windows.Forms.Label();
             this.label47 = new System.Windows.Forms.Label();
-            this.lbl__UPC = new System.Windows.Forms.Label();
+            this.lblUPC = new System.Windows.Forms.Label();
             this.label45 = new System.Windows.Forms.Label();
-            this.lbl__Mfg = new System.Windows.Forms.Label();
+            this.lblMfg = new System.Windows.Forms.Label();
             this.label42 = new System.Windows.Forms.Label();
             this.label41 = new System.Windows.Forms.Label();
             this.label40 = new System.Windows.Forms.Label();
@@ -51,14 +51,14 @@ namespace BelmeRix.RxProcess
             this.label34 = new System.Windows.Forms.Label();
             this.label32 = new System.Windows.Forms.Label();
             this.label30 = new System.Windows.Forms.Label();
-            this.lbl__DrugColour = new System.Windows.Forms.Label();
-            this.lbl__DrugShape = new System.Windows.Forms.Label();
-            this.lbl__DrugRoute = new System.Windows.Forms.Label();
-            this.lbl__DrugStrength = new System.Windows.Forms.Label();
-            this.lbl__Size = new System.Windows.Forms.Label();
-            this.lbl__ControlClass = new System.Windows.Forms.Label();
-            this.lbl__NDC = new System.Windows.Forms.Label();
-            this.lbl__DrugName = new System.Windows.Forms.Label();
+            this.lblDrugColour = new System.Windows.Forms.Label();
+            this.lblDrugShape = new System.Windows.Forms.Label();
+            this.lblDrugImprint = new System.Windows.Forms.Label();
+            this.lblDrugStrength = new System.Windows.Forms.Label();
+            this.lblSize = new System.Windows.Forms.Label();
+            this.lblControlClass = new System.Windows.Forms.Label();
+            this.lblNDC = new System.Windows.Forms.Label();
+            this.lblDrugName = new System.Windows.Forms.Label();
             this.Panel3 = new System.Windows.Forms.Panel();
             this.label2 = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.dgvRx)).BeginInit();
@@ -277,15 +277,15 @@ namespace BelmeRix.RxProcess
             // 
             this.Panel4.BackColor = System.Drawing.Color.Wheat;
             this.Panel4.Controls.Add(this.label3);
-            this.Panel4.Controls.Add(this.lbl__DrugDosages);
+            this.Panel4.Controls.Add(this.lblDrugDosages);
             this.Panel4.Controls.Add(this.label1);
             this.Panel4.Controls.Add(this.lblHeader2);
-            this.Panel4.Controls.Add(this.lbl__Barcode);
+            this.Panel4.Controls.Add(this.lblBarcode);
             this.Panel4.Controls.Add(this.label47);
-            this.Panel4.Controls.Add(this.lbl__UPC);
+            this.Panel4.Controls.Add(this.lblUPC);
             this.Panel4.Controls.Add(this.txtDrugBarcode);
             this.Panel4.Controls.Add(this.label45);
-            this.Panel4.Controls.Add(this.lbl__Mfg);
+            this.Panel4.Controls.Add(this.lblMfg);
             this.Panel4.Controls.Add(this.btnVerify);
             this.Panel4.Controls.Add(this.label42);
             this.Panel4.Controls.Add(this.lblDrugBarcode);
@@ -296,14 +296,14 @@ namespace BelmeRix.RxProcess
             this.Panel4.Controls.Add(this.label34);
             this.Panel4.Controls.Add(this.label32);
             this.Panel4.Controls.Add(this.label30);
-            this.Panel4.Controls.Add(this.lbl__DrugColour);
-            this.Panel4.Controls.Add(this.lbl__DrugShape);
-            this.Panel4.Controls.Add(this.lbl__DrugRoute);
-            this.Panel4.Controls.Add(this.lbl__DrugStrength);
-            this.Panel4.Controls.Add(this.lbl__Size);
-            this.Panel4.Controls.Add(this.lbl__ControlClass);
-            this.Panel4.Controls.Add(this.lbl__NDC);
-            this.Panel4.Controls.Add(this.lbl__DrugName);
+            this.Panel4.Controls.Add(this.lblDrugColour);
+            this.Panel4.Controls.Add(this.lblDrugShape);
+            this.Panel4.Controls.Add(this.lblDrugImprint);
+            this.Panel4.Controls.Add(this.lblDrugStrength);
+            this.Panel4.Controls.Add(this.lblSize);
+            this.Panel4.Controls.Add(this.lblControlClass);
+            this.Panel4.Controls.Add(this.lblNDC);
+            this.Panel4.Controls.Add(this.lblDrugName);
             this.Panel4.Location = new System.Drawing.Point(8, 376);
             this.Panel4.Name = "Panel4";
             this.Panel4.Size = new System.Drawing.Size(589, 213);
@@ -321,17 +321,17 @@ namespace BelmeRix.RxProcess
             this.label3.TabIndex = 767564987;
             this.label3.Text = "Dosages :";
             // 
-            // lbl__DrugDosages
+            // lblDrugDosages
             // 
-            this.lbl__DrugDosages.BackColor = System.Drawing.Color.White;
-            this.lbl__DrugDosages.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lbl__DrugDosages.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lbl__DrugDosages.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
-            this.lbl__DrugDosages.Location = new System.Drawing.Point(390, 190);
-            this.lbl__DrugDosages.Name = "lbl__DrugDosages";
-            this.lbl__DrugDosages.Size = new System.Drawing.Size(186, 15);
-            this.lbl__DrugDosages.TabIndex = 767564986;
-            this.lbl__DrugDosages.Text = "--";
+            this.lblDrugDosages.BackColor = System.Drawing.Color.White;
+            this.lblDrugDosages.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.lblDrugDosages.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblDrugDosages.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
+            this.lblDrugDosages.Location = new System.Drawing.Point(390, 190);
+            this.lblDrugDosages.Name = "lblDrugDosages";
+            this.lblDrugDosages.Size = new System.Drawing.Size(186, 15);
+            this.lblDrugDosages.TabIndex = 767564986;
+            this.lblDrugDosages.Text = "--";
             // 
             // label1
             // 
@@ -345,17 +345,17 @@ namespace BelmeRix.RxProcess
             this.label1.TabIndex = 561;
             this.label1.Text = "Barcode :";
             // 
-            // lbl__Barcode
+            // lblBarcode
             // 
-            this.lbl__Barcode.BackColor = System.Drawing.Color.White;
-            this.lbl__Barcode.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lbl__Barcode.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lbl__Barcode.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
-            this.lbl__Barcode.Location = new System.Drawing.Point(106, 150);
-            this.lbl__Barcode.Name = "lbl__Barcode";
-            this.lbl__Barcode.Size = new System.Drawing.Size(168, 15);
-            this.lbl__Barcode.TabIndex = 560;
-            this.lbl__Barcode.Text = "--";
+            this.lblBarcode.BackColor = System.Drawing.Color.White;
+            this.lblBarcode.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.lblBarcode.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblBarcode.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
+            this.lblBarcode.Location = new System.Drawing.Point(106, 150);
+            this.lblBarcode.Name = "lblBarcode";
+            this.lblBarcode.Size = new System.Drawing.Size(168, 15);
+            this.lblBarcode.TabIndex = 560;
+            this.lblBarcode.Text = "--";
             // 
             // label47
             // 
@@ -370,17 +370,17 @@ namespace BelmeRix.RxProcess
             this.label47.TabIndex = 559;
             this.label47.Text = "UPC :";
             // 
-            // lbl__UPC
+            // lblUPC
             // 
-            this.lbl__UPC.BackColor = System.Drawing.Color.White;
-            this.lbl__UPC.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lbl__UPC.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lbl__UPC.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
-            this.lbl__UPC.Location = new System.Drawing.Point(106, 130);
-            this.lbl__UPC.Name = "lbl__UPC";
-            this.lbl__UPC.Size = new System.Drawing.Size(168, 15);
-            this.lbl__UPC.TabIndex = 558;
-            this.lbl__UPC.Text = "--";
+            this.lblUPC.BackColor = System.Drawing.Color.White;
+            this.lblUPC.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.lblUPC.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblUPC.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
+            this.lblUPC.Location = new System.Drawing.Point(106, 130);
+            this.lblUPC.Name = "lblUPC";
+            this.lblUPC.Size = new System.Drawing.Size(168, 15);
+            this.lblUPC.TabIndex = 558;
+            this.lblUPC.Text = "--";
             // 
             // label45
             // 
@@ -394,17 +394,17 @@ namespace BelmeRix.RxProcess
             this.label45.TabIndex = 557;
             this.label45.Text = "Mfg :";
             // 
-            // lbl__Mfg
+            // lblMfg
             // 
-            this.lbl__Mfg.BackColor = System.Drawing.Color.White;
-            this.lbl__Mfg.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lbl__Mfg.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lbl__Mfg.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
-            this.lbl__Mfg.Location = new System.Drawing.Point(106, 90);
-            this.lbl__Mfg.Name = "lbl__Mfg";
-            this.lbl__Mfg.Size = new System.Drawing.Size(470, 15);
-            this.lbl__Mfg.TabIndex = 556;
-            this.lbl__Mfg.Text = "--";
+            this.lblMfg.BackColor = System.Drawing.Color.White;
+            this.lblMfg.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.lblMfg.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblMfg.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
+            this.lblMfg.Location = new System.Drawing.Point(106, 90);
+            this.lblMfg.Name = "lblMfg";
+            this.lblMfg.Size = new System.Drawing.Size(470, 15);
+            this.lblMfg.TabIndex = 556;
+            this.lblMfg.Text = "--";
             // 
             // label42
             // 
@@ -502,101 +502,101 @@ namespace BelmeRix.RxProcess
             this.label30.TabIndex = 69;
             this.label30.Text = "Drug :";
             // 
-            // lbl__DrugColour
+            // lblDrugColour
             // 
-            this.lbl__DrugColour.BackColor = System.Drawing.Color.White;
-            this.lbl__DrugColour.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lbl__DrugColour.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lbl__DrugColour.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
-            this.lbl__DrugColour.Location = new System.Drawing.Point(390, 150);
-            this.lbl__DrugColour.Name = "lbl__DrugColour";
-            this.lbl__DrugColour.Size = new System.Drawing.Size(186, 15);
-            this.lbl__DrugColour.TabIndex = 547;
-            this.lbl__DrugColour.Text = "--";
+            this.lblDrugColour.BackColor = System.Drawing.Color.White;
+            this.lblDrugColour.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.lblDrugColour.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblDrugColour.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
+            this.lblDrugColour.Location = new System.Drawing.Point(390, 150);
+            this.lblDrugColour.Name = "lblDrugColour";
+            this.lblDrugColour.Size = new System.Drawing.Size(186, 15);
+            this.lblDrugColour.TabIndex = 547;
+            this.lblDrugColour.Text = "--";
             // 
-            // lbl__DrugShape
+            // lblDrugShape
             // 
-            this.lbl__DrugShape.BackColor = System.Drawing.Color.White;
-            this.lbl__DrugShape.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lbl__DrugShape.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lbl__DrugShape.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
-            this.lbl__DrugShape.Location = new System.Drawing.Point(390, 130);
-            this.lbl__DrugShape.Name = "lbl__DrugShape";
-            this.lbl__DrugShape.Size = new System.Drawing.Size(186, 15);
-            this.lbl__DrugShape.TabIndex = 546;
-            this.lbl__DrugShape.Text = "--";
+            this.lblDrugShape.BackColor = System.Drawing.Color.White;
+            this.lblDrugShape.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.lblDrugShape.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblDrugShape.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
+            this.lblDrugShape.Location = new System.Drawing.Point(390, 130);
+            this.lblDrugShape.Name = "lblDrugShape";
+            this.lblDrugShape.Size = new System.Drawing.Size(186, 15);
+            this.lblDrugShape.TabIndex = 546;
+            this.lblDrugShape.Text = "--";
             // 
-            // lbl__DrugRoute
+            // lblDrugImprint
             // 
-            this.lbl__DrugRoute.BackColor = System.Drawing.Color.White;
-            this.lbl__DrugRoute.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lbl__DrugRoute.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lbl__DrugRoute.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
-            this.lbl__DrugRoute.Location = new System.Drawing.Point(390, 110);
-            this.lbl__DrugRoute.Name = "lbl__DrugRoute";
-            this.lbl__DrugRoute.Size = new System.Drawing.Size(186, 15);
-            this.lbl__DrugRoute.TabIndex = 545;
-            this.lbl__DrugRoute.Text = "--";
+            this.lblDrugImprint.BackColor = System.Drawing.Color.White;
+            this.lblDrugImprint.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.lblDrugImprint.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblDrugImprint.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
+            this.lblDrugImprint.Location = new System.Drawing.Point(390, 110);
+            this.lblDrugImprint.Name = "lblDrugImprint";
+            this.lblDrugImprint.Size = new System.Drawing.Size(186, 15);
+            this.lblDrugImprint.TabIndex = 545;
+            this.lblDrugImprint.Text = "--";
             // 
-            // lbl__DrugStrength
+            // lblDrugStrength
             // 
-            this.lbl__DrugStrength.BackColor = System.Drawing.Color.White;
-            this.lbl__DrugStrength.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lbl__DrugStrength.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lbl__DrugStrength.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
-            this.lbl__DrugStrength.Location = new System.Drawing.Point(106, 190);
-            this.lbl__DrugStrength.Name = "lbl__DrugStrength";
-            this.lbl__DrugStrength.Size = new System.Drawing.Size(168, 15);
-            this.lbl__DrugStrength.TabIndex = 544;
-            this.lbl__DrugStrength.Text = "--";
+            this.lblDrugStrength.BackColor = System.Drawing.Color.White;
+            this.lblDrugStrength.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.lblDrugStrength.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblDrugStrength.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
+            this.lblDrugStrength.Location = new System.Drawing.Point(106, 190);
+            this.lblDrugStrength.Name = "lblDrugStrength";
+            this.lblDrugStrength.Size = new System.Drawing.Size(168, 15);
+            this.lblDrugStrength.TabIndex = 544;
+            this.lblDrugStrength.Text = "--";
             // 
-            // lbl__Size
+            // lblSize
             // 
-            this.lbl__Size.BackColor = System.Drawing.Color.White;
-            this.lbl__Size.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lbl__Size.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lbl__Size.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
-            this.lbl__Size.Location = new System.Drawing.Point(106, 170);
-            this.lbl__Size.Name = "lbl__Size";
-            this.lbl__Size.Size = new System.Drawing.Size(168, 15);
-            this.lbl__Size.TabIndex = 518;
-            this.lbl__Size.Text = "--";
+            this.lblSize.BackColor = System.Drawing.Color.White;
+            this.lblSize.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.lblSize.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblSize.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
+            this.lblSize.Location = new System.Drawing.Point(106, 170);
+            this.lblSize.Name = "lblSize";
+            this.lblSize.Size = new System.Drawing.Size(168, 15);
+            this.lblSize.TabIndex = 518;
+            this.lblSize.Text = "--";
             // 
-            // lbl__ControlClass
+            // lblControlClass
             // 
-            this.lbl__ControlClass.BackColor = System.Drawing.Color.White;
-            this.lbl__ControlClass.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lbl__ControlClass.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lbl__ControlClass.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
-            this.lbl__ControlClass.Location = new System.Drawing.Point(390, 170);
-            this.lbl__ControlClass.Name = "lbl__ControlClass";
-            this.lbl__ControlClass.Size = new System.Drawing.Size(186, 15);
-            this.lbl__ControlClass.TabIndex = 516;
-            this.lbl__ControlClass.Text = "--";
+            this.lblControlClass.BackColor = System.Drawing.Color.White;
+            this.lblControlClass.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.lblControlClass.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblControlClass.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
+            this.lblControlClass.Location = new System.Drawing.Point(390, 170);
+            this.lblControlClass.Name = "lblControlClass";
+            this.lblControlClass.Size = new System.Drawing.Size(186, 15);
+            this.lblControlClass.TabIndex = 516;
+            this.lblControlClass.Text = "--";
             // 
-            // lbl__NDC
+            // lblNDC
             // 
-            this.lbl__NDC.BackColor = System.Drawing.Color.White;
-            this.lbl__NDC.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lbl__NDC.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lbl__NDC.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
-            this.lbl__NDC.Location = new System.Drawing.Point(106, 110);
-            this.lbl__NDC.Name = "lbl__NDC";
-            this.lbl__NDC.Size = new System.Drawing.Size(168, 15);
-            this.lbl__NDC.TabIndex = 515;
-            this.lbl__NDC.Text = "--";
+            this.lblNDC.BackColor = System.Drawing.Color.White;
+            this.lblNDC.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.lblNDC.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblNDC.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
+            this.lblNDC.Location = new System.Drawing.Point(106, 110);
+            this.lblNDC.Name = "lblNDC";
+            this.lblNDC.Size = new System.Drawing.Size(168, 15);
+            this.lblNDC.TabIndex = 515;
+            this.lblNDC.Text = "--";
             // 
-            // lbl__DrugName
+            // lblDrugName
             // 
-            this.lbl__DrugName.BackColor = System.Drawing.Color.White;
-            this.lbl__DrugName.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lbl__DrugName.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lbl__DrugName.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
-            this.lbl__DrugName.Location = new System.Drawing.Point(106, 70);
-            this.lbl__DrugName.Name = "lbl__DrugName";
-            this.lbl__DrugName.Size = new System.Drawing.Size(470, 15);
-            this.lbl__DrugName.TabIndex = 17;
-            this.lbl__DrugName.Text = "--";
+            this.lblDrugName.BackColor = System.Drawing.Color.White;
+            this.lblDrugName.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.lblDrugName.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblDrugName.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
+            this.lblDrugName.Location = new System.Drawing.Point(106, 70);
+            this.lblDrugName.Name = "lblDrugName";
+            this.lblDrugName.Size = new System.Drawing.Size(470, 15);
+            this.lblDrugName.TabIndex = 17;
+            this.lblDrugName.Text = "--";
             // 
             // Panel3
             // 
@@ -669,11 +669,11 @@ namespace BelmeRix.RxProcess
         public System.Windows.Forms.Button button1;
         private System.Windows.Forms.Panel Panel4;
         private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.Label lbl__Barcode;
+        private System.Windows.Forms.Label lblBarcode;
         private System.Windows.Forms.Label label47;
-        private System.Windows.Forms.Label lbl__UPC;
+        private System.Windows.Forms.Label lblUPC;
         private System.Windows.Forms.Label label45;
-        private System.Windows.Forms.Label lbl__Mfg;
+        private System.Windows.Forms.Label lblMfg;
         private System.Windows.Forms.Label label42;
         private System.Windows.Forms.Label label41;
         private System.Windows.Forms.Label label40;
@@ -682,16 +682,16 @@ namespace BelmeRix.RxProcess
         private System.Windows.Forms.Label label34;
         private System.Windows.Forms.Label label32;
         private System.Windows.Forms.Label label30;
-        private System.Windows.Forms.Label lbl__DrugColour;
-        private System.Windows.Forms.Label lbl__DrugShape;
-        private System.Windows.Forms.Label lbl__DrugRoute;
-        private System.Windows.Forms.Label lbl__DrugStrength;
-        private System.Windows.Forms.Label lbl__Size;
-        private System.Windows.Forms.Label lbl__ControlClass;
-        private System.Windows.Forms.Label lbl__NDC;
-        private System.Windows.Forms.Label lbl__DrugName;
+        private System.Windows.Forms.Label lblDrugColour;
+        private System.Windows.Forms.Label lblDrugShape;
+        private System.Windows.Forms.Label lblDrugImprint;
+        private System.Windows.Forms.Label lblDrugStrength;
+        private System.Windows.Forms.Label lblSize;
+        private System.Windows.Forms.Label lblControlClass;
+        private System.Windows.Forms.Label lblNDC;
+        private System.Windows.Forms.Label lblDrugName;
         private System.Windows.Forms.Label label3;
-        private System.Windows.Forms.Label lbl__DrugDosages;
+        private System.Windows.Forms.Label lblDrugDosages;
         private System.Windows.Forms.Panel Panel3;
         private System.Windows.Forms.Label label2;
     }

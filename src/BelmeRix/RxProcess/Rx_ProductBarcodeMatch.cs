@@ -312,18 +312,18 @@ namespace BelmeRix.RxProcess
         {
             try
             {
-                lbl__DrugName.Text = "";
-                lbl__Mfg.Text = "";
-                lbl__NDC.Text = "";
-                lbl__UPC.Text = "";
-                lbl__Barcode.Text = "";
-                lbl__Size.Text = "";
-                lbl__DrugStrength.Text = "";
-                lbl__DrugRoute.Text = "";
-                lbl__DrugShape.Text = "";
-                lbl__DrugColour.Text = "";
-                lbl__ControlClass.Text = "";
-                lbl__DrugDosages.Text = "";
+                lblDrugName.Text = "";
+                lblMfg.Text = "";
+                lblNDC.Text = "";
+                lblUPC.Text = "";
+                lblBarcode.Text = "";
+                lblSize.Text = "";
+                lblDrugStrength.Text = "";
+                lblDrugImprint.Text = "";
+                lblDrugShape.Text = "";
+                lblDrugColour.Text = "";
+                lblControlClass.Text = "";
+                lblDrugDosages.Text = "";
 
                 if (ClsGeneral.IsNumeric(DrugID))
                 {
@@ -334,18 +334,18 @@ namespace BelmeRix.RxProcess
 
                     if (dtDrug.Rows.Count > 0)
                     {
-                        this.lbl__DrugName.Text = dtDrug.Rows[0]["drug_name"].ToString().ToUpper().Trim();
-                        this.lbl__Mfg.Text = dtDrug.Rows[0]["Manufacturer"].ToString().ToUpper().Trim();
-                        this.lbl__NDC.Text = dtDrug.Rows[0]["ndc_productid"].ToString().ToUpper().Trim();
-                        this.lbl__UPC.Text = dtDrug.Rows[0]["upc"].ToString().ToUpper().Trim();
-                        this.lbl__Barcode.Text = dtDrug.Rows[0]["barcode"].ToString().ToUpper().Trim();
-                        this.lbl__Size.Text = dtDrug.Rows[0]["Pkg_Size"].ToString().ToUpper().Trim();
-                        this.lbl__DrugStrength.Text = dtDrug.Rows[0]["DrugStrength"].ToString().ToUpper().Trim();
-                        this.lbl__DrugRoute.Text = dtDrug.Rows[0]["DrugImprint"].ToString().ToUpper().Trim();
-                        this.lbl__DrugShape.Text = dtDrug.Rows[0]["DrugShape"].ToString().ToUpper().Trim();
-                        this.lbl__DrugColour.Text = dtDrug.Rows[0]["DrugColour"].ToString().ToUpper().Trim();
-                        this.lbl__ControlClass.Text = dtDrug.Rows[0]["Class"].ToString().ToUpper().Trim();
-                        this.lbl__DrugDosages.Text = dtDrug.Rows[0]["DrugDosageForm"].ToString().ToUpper().Trim();
+                        this.lblDrugName.Text = dtDrug.Rows[0]["drug_name"].ToString().ToUpper().Trim();
+                        this.lblMfg.Text = dtDrug.Rows[0]["Manufacturer"].ToString().ToUpper().Trim();
+                        this.lblNDC.Text = dtDrug.Rows[0]["ndc_productid"].ToString().ToUpper().Trim();
+                        this.lblUPC.Text = dtDrug.Rows[0]["upc"].ToString().ToUpper().Trim();
+                        this.lblBarcode.Text = dtDrug.Rows[0]["barcode"].ToString().ToUpper().Trim();
+                        this.lblSize.Text = dtDrug.Rows[0]["Pkg_Size"].ToString().ToUpper().Trim();
+                        this.lblDrugStrength.Text = dtDrug.Rows[0]["DrugStrength"].ToString().ToUpper().Trim();
+                        this.lblDrugImprint.Text = dtDrug.Rows[0]["DrugImprint"].ToString().ToUpper().Trim();
+                        this.lblDrugShape.Text = dtDrug.Rows[0]["DrugShape"].ToString().ToUpper().Trim();
+                        this.lblDrugColour.Text = dtDrug.Rows[0]["DrugColour"].ToString().ToUpper().Trim();
+                        this.lblControlClass.Text = dtDrug.Rows[0]["Class"].ToString().ToUpper().Trim();
+                        this.lblDrugDosages.Text = dtDrug.Rows[0]["DrugDosageForm"].ToString().ToUpper().Trim();
                     }
                 }
             }
