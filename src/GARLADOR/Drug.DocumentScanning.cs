@@ -495,7 +495,7 @@ namespace GARLADOR
              Button btnleft = new Button();
              btnleft.Font = myfont;
              toolTip1.SetToolTip(btnleft, "Click to Scan to existing Document");
-             btnleft.Name = "leftarrow___" + ID;
+             btnleft.Name = "leftarrow" + ID;
              btnleft.Text = "";
              btnleft.Tag = maxpage;//Array.Length
              btnleft.Height = 23;
@@ -524,7 +524,7 @@ namespace GARLADOR
              Button btnright = new Button();
              btnright.Font = myfont;
              toolTip1.SetToolTip(btnright, "Click to Scan to existing Document");
-             btnright.Name = "rightarrow___" + ID;
+             btnright.Name = "rightarrow" + ID;
              btnright.Text = "";
              btnright.Tag = maxpage;//Array.Length
              btnright.Height = 23;
@@ -727,7 +727,7 @@ namespace GARLADOR
                  string file = "";
 
                  string ID = ((Button)sender).Name;
-                 ID = ID.ToString().Trim().Replace("leftarrow___", "");
+                 ID = ID.ToString().Trim().Replace("leftarrow", "");
 
                  // maxpage comes from the button Tag set when the panel was built.
                  int maxpage = Convert.ToInt32(((Button)sender).Tag.ToString());
@@ -820,7 +820,7 @@ namespace GARLADOR
                  string file = "";
 
                  string ID = ((Button)sender).Name;
-                 ID = ID.ToString().Trim().Replace("rightarrow___", "");
+                 ID = ID.ToString().Trim().Replace("rightarrow", "");
 
                  int maxpage = Convert.ToInt32(((Button)sender).Tag.ToString());
 
