@@ -16,7 +16,7 @@ namespace GARLADOR
         #region Patient DocNavigator  Controls (ritarrow_Click ScanEdit_Click ScanView_Click picBoxScanRx_Click)
         /// <summary>
         /// Advances one document's page viewer to the next scanned image. The button is named
-        /// "rightarrow___" plus a key, and that key locates the currentFiles, currentIndex, Picture
+        /// "rightarrow" plus a key, and that key locates the currentFiles, currentIndex, Picture
         /// and lblpaging controls for the same document. The button's Tag holds the total image
         /// count.
         /// </summary>
@@ -28,7 +28,7 @@ namespace GARLADOR
                 int iIndex = 0;
                 string strScanDocument = "";
                 string strtemp = ((Button)sender).Name;
-                strtemp = strtemp.ToString().Trim().Replace("rightarrow___", "");
+                strtemp = strtemp.ToString().Trim().Replace("rightarrow", "");
                 int iTotalImage = Convert.ToInt32(((Button)sender).Tag.ToString());
 
                 Control[] c1 = DocumentPanel.Controls.Find("currentFiles" + strtemp, true);

@@ -608,7 +608,7 @@ namespace GARLADOR
             Button myButton = new Button();
             myButton.Font = myfont;
             toolTip1.SetToolTip(myButton, "Click to Scan to existing Document");
-            myButton.Name = "leftarrow___" + ID;
+            myButton.Name = "leftarrow" + ID;
             myButton.Text = "";
             // The arrow's Tag caches the page count at build time. The arrow handlers use this
             // value, not a recount of currentFiles.
@@ -635,7 +635,7 @@ namespace GARLADOR
             Button right = new Button();
             right.Font = myfont;
             toolTip1.SetToolTip(right, "Click to Scan to existing Document");
-            right.Name = "rightarrow___" + ID;
+            right.Name = "rightarrow" + ID;
             right.Text = "";
             right.Tag = count;
             right.Height = 23;
@@ -805,7 +805,7 @@ namespace GARLADOR
                 int currentindex = 0;
                 string FileNames = "";
                 string ID = ((Button)sender).Name;
-                ID = ID.ToString().Trim().Replace("leftarrow___", "");
+                ID = ID.ToString().Trim().Replace("leftarrow", "");
                 int count = Convert.ToInt32(((Button)sender).Tag.ToString());
                 Control[] ctr = DocumentPanel.Controls.Find("currentFiles" + ID, true);
                 if (ctr.Length > 0)
