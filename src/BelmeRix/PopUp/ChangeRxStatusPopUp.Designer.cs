@@ -21,9 +21,9 @@ namespace BelmeRix.PopUp
             this.label3 = new System.Windows.Forms.Label();
             this.grpEnterNursingHome = new System.Windows.Forms.Panel();
             this.cmbChangeStatus = new System.Windows.Forms.ComboBox();
-            this.lbl__Status = new System.Windows.Forms.Label();
+            this.lblStatus = new System.Windows.Forms.Label();
             this.label11 = new System.Windows.Forms.Label();
-            this.lbl__Rx = new System.Windows.Forms.Label();
+            this.lblRx = new System.Windows.Forms.Label();
             this.label8 = new System.Windows.Forms.Label();
             this.label9 = new System.Windows.Forms.Label();
             this.txtInsApprovedAmt = new System.Windows.Forms.TextBox();
@@ -61,9 +61,9 @@ namespace BelmeRix.PopUp
             // grpEnterNursingHome
             // 
             this.grpEnterNursingHome.Controls.Add(this.cmbChangeStatus);
-            this.grpEnterNursingHome.Controls.Add(this.lbl__Status);
+            this.grpEnterNursingHome.Controls.Add(this.lblStatus);
             this.grpEnterNursingHome.Controls.Add(this.label11);
-            this.grpEnterNursingHome.Controls.Add(this.lbl__Rx);
+            this.grpEnterNursingHome.Controls.Add(this.lblRx);
             this.grpEnterNursingHome.Controls.Add(this.label8);
             this.grpEnterNursingHome.Controls.Add(this.label9);
             this.grpEnterNursingHome.ForeColor = System.Drawing.Color.SteelBlue;
@@ -87,15 +87,15 @@ namespace BelmeRix.PopUp
             this.cmbChangeStatus.Leave += new System.EventHandler(this.obj_KeyDown_Leave);
             this.cmbChangeStatus.Enter += new System.EventHandler(this.obj_KeyDown_Enter);
             // 
-            // lbl__Status
+            // lblStatus
             // 
-            this.lbl__Status.AutoSize = true;
-            this.lbl__Status.ForeColor = System.Drawing.Color.Green;
-            this.lbl__Status.Location = new System.Drawing.Point(142, 44);
-            this.lbl__Status.Name = "lbl__Status";
-            this.lbl__Status.Size = new System.Drawing.Size(50, 13);
-            this.lbl__Status.TabIndex = 26371;
-            this.lbl__Status.Text = "RxStatus";
+            this.lblStatus.AutoSize = true;
+            this.lblStatus.ForeColor = System.Drawing.Color.Green;
+            this.lblStatus.Location = new System.Drawing.Point(142, 44);
+            this.lblStatus.Name = "lblStatus";
+            this.lblStatus.Size = new System.Drawing.Size(50, 13);
+            this.lblStatus.TabIndex = 26371;
+            this.lblStatus.Text = "RxStatus";
             // 
             // label11
             // 
@@ -107,15 +107,15 @@ namespace BelmeRix.PopUp
             this.label11.TabIndex = 26367;
             this.label11.Text = "Change Rx Status To";
             // 
-            // lbl__Rx
+            // lblRx
             // 
-            this.lbl__Rx.AutoSize = true;
-            this.lbl__Rx.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this.lbl__Rx.Location = new System.Drawing.Point(142, 20);
-            this.lbl__Rx.Name = "lbl__Rx";
-            this.lbl__Rx.Size = new System.Drawing.Size(20, 13);
-            this.lbl__Rx.TabIndex = 26358;
-            this.lbl__Rx.Text = "Rx";
+            this.lblRx.AutoSize = true;
+            this.lblRx.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.lblRx.Location = new System.Drawing.Point(142, 20);
+            this.lblRx.Name = "lblRx";
+            this.lblRx.Size = new System.Drawing.Size(20, 13);
+            this.lblRx.TabIndex = 26358;
+            this.lblRx.Text = "Rx";
             // 
             // label8
             // 
@@ -343,11 +343,11 @@ namespace BelmeRix.PopUp
         public System.Windows.Forms.Label label7;
         public System.Windows.Forms.Label label8;
         public System.Windows.Forms.Label label9;
-        public System.Windows.Forms.Label lbl__Rx;
+        public System.Windows.Forms.Label lblRx;
         public System.Windows.Forms.Button btnCancel;
         public System.Windows.Forms.Button btnSave;
         public System.Windows.Forms.Label label11;
-        public System.Windows.Forms.Label lbl__Status;
+        public System.Windows.Forms.Label lblStatus;
         private System.Windows.Forms.TextBox txtInsApprovedAmt;
         private System.Windows.Forms.TextBox txtCopayAmt;
         public System.Windows.Forms.Panel pnlCopay;

@@ -49,7 +49,7 @@ namespace BelmeRix.PopUp
                 cmbChangeStatus.ValueMember = "ID";
                 cmbChangeStatus.DisplayMember = "Status";
 
-                lbl__Rx.Text = RxID.Trim();
+                lblRx.Text = RxID.Trim();
 
                 dtStatus = DB.GetData("select Recordid,RxStatus,mRxStatus.status,Copay,ApprovedByIns,DispenseFees,IngredientCost from rx_process left join mRxStatus on mRxStatus.ID=rx_process.rxstatus where RxSearchID='" + RxID.Trim().Replace("-", "").Replace("'", "''") + "'");
 
@@ -60,7 +60,7 @@ namespace BelmeRix.PopUp
                         dgvRefills.Visible = false;
                         btnSelectAll.Visible = false;
                         pnlCopay.Visible = true;
-                        lbl__Status.Text = dtStatus.Rows[0]["status"].ToString().Trim();
+                        lblStatus.Text = dtStatus.Rows[0]["status"].ToString().Trim();
                         cmbChangeStatus.SelectedIndex = 0;
                         txtCopayAmt.Text = "0.00";
                         txtInsApprovedAmt.Text = "0.00";
@@ -86,7 +86,7 @@ namespace BelmeRix.PopUp
             pnlCopay.Visible = false;
             btnSelectAll.Visible = true;
 
-            lbl__Status.Text = dtStatus.Rows[0]["status"].ToString().Trim();
+            lblStatus.Text = dtStatus.Rows[0]["status"].ToString().Trim();
             cmbChangeStatus.SelectedIndex = 0;
             dtClaim = DB.GetData("select Row_number() over (order by AC.Recordid) as 'SNo', AC.RxID,AC.RecordID,AC.ClaimTransmitID,I.PlanCode [PLAN],convert(varchar(25),convert(money,isnull(AC.AmtApprovedByIns,'0.00'))) as 'AmtApprovedByIns',convert(varchar(25),convert(money,isnull(AC.CopayAmt,'0.00'))) as 'CopayAmt',convert(varchar(25),convert(money,isnull(AC.FeesAmt,'0.00'))) as 'FeesAmt',convert(varchar(25),convert(money,isnull(AC.CostAmt,'0.00'))) as 'CostAmt',convert(varchar(25),convert(money,isnull(AC.TotalClaimAmt,'0.00'))) as 'TotalClaimAmt' from rx_acceptedclaimtransmission AC left join rx_claimtransmission CL on CL.recordid = AC.ClaimTransmitID left join rx_insuranceplan RXP on RXP.recordid = CL.PatInsPlanID left join rx_insurance I on I.recordid = RXP.Plan_ID where AC.isreversed=0 and AC.rxid='" + Recordid + "'");
 
