@@ -1733,7 +1733,7 @@ namespace BelmeRix.RxTransmit
             rejectedForm.RxID = RxID.Trim();
             rejectedForm.InsurancePlanID = InsurancePlanID.Trim();
             rejectedForm.ClaimIDs = ClaimTransID.Trim();
-            rejectedForm.label30___________________.Text = ResponseCode;
+            rejectedForm.label30.Text = ResponseCode;
             GARLADOR.ClsGeneral.MDIFormSetting(rejectedForm);
             GARLADOR.ClsGeneral.FormSetting(rejectedForm);
             rejectedForm.ShowDialog();

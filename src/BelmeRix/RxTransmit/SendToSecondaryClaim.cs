@@ -610,7 +610,7 @@ namespace BelmeRix.RxTransmit
             transmitRejected.RxID = this.RxID.Trim();
             transmitRejected.InsurancePlanID = this.InsurancePlanID.Trim();
             transmitRejected.ClaimIDs = ClaimTransID.Trim();
-            transmitRejected.label30___________________.Text = ResponseCode;
+            transmitRejected.label30.Text = ResponseCode;
             ClsGeneral.MDIFormSetting(transmitRejected);
             ClsGeneral.FormSetting(transmitRejected);
             transmitRejected.ShowDialog();

@@ -890,7 +890,7 @@ namespace BelmeRix.RxTransmit
         #region Designer
 
         private Panel panel1;
-        public Label label30___________________;
+        public Label label30;
         private Panel panel2;
         private GARLADOR.Controls.HtmlView webBrowser1;
         private Button btnClose;
@@ -907,7 +907,7 @@ namespace BelmeRix.RxTransmit
         private void InitializeComponent()
         {
             this.panel1 = new System.Windows.Forms.Panel();
-            this.label30___________________ = new System.Windows.Forms.Label();
+            this.label30 = new System.Windows.Forms.Label();
             this.panel2 = new System.Windows.Forms.Panel();
             this.webBrowser1 = new GARLADOR.Controls.HtmlView();
             this.btnClose = new System.Windows.Forms.Button();
@@ -918,21 +918,21 @@ namespace BelmeRix.RxTransmit
             // panel1
             // 
             this.panel1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.panel1.Controls.Add(this.label30___________________);
+            this.panel1.Controls.Add(this.label30);
             this.panel1.Location = new System.Drawing.Point(3, 3);
             this.panel1.Name = "panel1";
             this.panel1.Size = new System.Drawing.Size(678, 38);
             this.panel1.TabIndex = 0;
             // 
-            // label30___________________
+            // label30
             // 
-            this.label30___________________.AutoSize = true;
-            this.label30___________________.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label30___________________.Location = new System.Drawing.Point(193, 9);
-            this.label30___________________.Name = "label30___________________";
-            this.label30___________________.Size = new System.Drawing.Size(290, 20);
-            this.label30___________________.TabIndex = 767564975;
-            this.label30___________________.Text = "Transmit Rejected Claim Response";
+            this.label30.AutoSize = true;
+            this.label30.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label30.Location = new System.Drawing.Point(193, 9);
+            this.label30.Name = "label30";
+            this.label30.Size = new System.Drawing.Size(290, 20);
+            this.label30.TabIndex = 767564975;
+            this.label30.Text = "Transmit Rejected Claim Response";
             // 
             // panel2
             // 
