@@ -2,7 +2,6 @@ using GARLADOR;
 using GARLADOR.BLL;
 using static GARLADOR.Validation;
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
