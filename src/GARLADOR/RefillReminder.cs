@@ -198,8 +198,8 @@ namespace GARLADOR
                 dsRefillInfo = new DataSet();
                 dsRefillInfo.Clear();
                 string Whr1, Whr2;
-                Whr1 = " and CONVERT(DATETIME,due_date) BETWEEN CONVERT(DATETIME, '" + dtpFrom.Value.Date.ToString("MM/dd/yyyy") + "')AND CONVERT(DATETIME, '" + dtpTo.Value.Date.ToString("MM/dd/yyyy") + "') and ";
-                Whr2 = "  CONVERT(DATETIME,Fill_Date)>= CONVERT(DATETIME, '" + dtpLastFill.Value.ToString("MM/dd/yyyy") + "') ";
+                Whr1 = " and CONVERT(DATETIME,due_date) BETWEEN CONVERT(DATETIME, '" + dtpFrom.Value.Date.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')AND CONVERT(DATETIME, '" + dtpTo.Value.Date.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') and ";
+                Whr2 = "  CONVERT(DATETIME,Fill_Date)>= CONVERT(DATETIME, '" + dtpLastFill.Value.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
 
                 if (chkDrug.Checked)
                 {
@@ -1702,7 +1702,7 @@ namespace GARLADOR
             {
                 if (PrescriberID == "" || PrescriberID == "0") return;
                 string Whr2, InnerQry;
-                Whr2 = " and CONVERT(DATETIME,due_date) BETWEEN CONVERT(DATETIME, '" + dtpFrom.Value.Date.ToString("MM/dd/yyyy") + "')AND CONVERT(DATETIME, '" + dtpTo.Value.Date.ToString("MM/dd/yyyy") + "') and  CONVERT(DATETIME,Fill_Date)>= CONVERT(DATETIME, '" + dtpLastFill.Value.ToString("MM/dd/yyyy") + "') ";
+                Whr2 = " and CONVERT(DATETIME,due_date) BETWEEN CONVERT(DATETIME, '" + dtpFrom.Value.Date.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')AND CONVERT(DATETIME, '" + dtpTo.Value.Date.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') and  CONVERT(DATETIME,Fill_Date)>= CONVERT(DATETIME, '" + dtpLastFill.Value.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
 
                 if (chkDrug.Checked)
                 {

@@ -231,6 +231,30 @@ namespace GARLADOR.Tests
             }
         }
 
+        /// <summary>AutoRefill Past Due Report under a culture whose date separator is ". " (Hungarian) lists the Rx due.</summary>
+        [Fact]
+        public void AutoRefillPastDueReportListsTheRxDueUnderAnotherDateSeparator()
+        {
+            string rx = SaveRx("PASTDUE, PIA", null, "5", "1", DateTime.Today.AddDays(-40));
+            System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.CurrentCulture;
+            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("hu-HU");
+            try
+            {
+                using (BelmeRix.Reports.PastDueReport form = new BelmeRix.Reports.PastDueReport())
+                {
+                    form.Show();
+                    Click(form, "btnGenerate_Click");
+                    Assert.Empty(Messages);
+                    DataTable rows = (DataTable)Field<DataGridView>(form, "dgvAutoRefillDue").DataSource;
+                    Assert.Single(rows.Select("RecordId = " + rx));
+                }
+            }
+            finally
+            {
+                System.Globalization.CultureInfo.CurrentCulture = culture;
+            }
+        }
+
         /// <summary>Custom Log with every plan lists the Rx of the first plan by code, and that plan can be picked.</summary>
         [Fact]
         public void CustomLogWithAllPlansListsTheFirstPlansRx()

@@ -76,9 +76,9 @@ namespace BelmeRix.Reports
                 Cursor.Current = Cursors.WaitCursor;
 
                 // Rows must have a due date before today's midnight, status 1 and autorefill 1,
-                // with a null autorefill counted as 0. The date goes in as text in MM/dd/yyyy
-                // form, so SQL Server parses it by its session date format.
-                string strficial = " and CONVERT(DATETIME,due_date) < CONVERT(DATETIME, '" + DateTime.Now.Date.ToString("MM/dd/yyyy") + "')  and Status= 1 and isnull(autorefill,'0')=1";
+                // with a null autorefill counted as 0. The date goes in as text in yyyyMMdd
+                // form, which SQL Server reads the same under any session date format.
+                string strficial = " and CONVERT(DATETIME,due_date) < CONVERT(DATETIME, '" + DateTime.Now.Date.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  and Status= 1 and isnull(autorefill,'0')=1";
                 
                 GARLADOR.BLL.Reports objReport = new GARLADOR.BLL.Reports();
                 dsRefillDue= objReport.RefillReminderNewReport(strficial);
