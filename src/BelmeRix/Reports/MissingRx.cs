@@ -852,57 +852,59 @@ namespace BelmeRix.Reports
         {
             try
             {
-                this.Cursor = Cursors.WaitCursor;
-                isdataloading = true;
-                if (objReport == null) objReport = new GARLADOR.BLL.Reports();
-                
-                PatientType = "";
-                MarType = "";
-                string themark ="";
-                if (this.cmbPatientType.SelectedIndex == 0)
+                string themark = "", prn = "", days = "";
+                // The screen's boxes are read, and the cursor set, on the UI thread.
+                this.Invoke((MethodInvoker)delegate
                 {
-                    PatientType = "retail";
-                }
-                else if (this.cmbPatientType.SelectedIndex == 1)
-                {
-                    PatientType = "ltc";
-                }
-                if (this.cmbPatientType.SelectedIndex == 1)
-                {
-                    if (cmbMAr.SelectedIndex == 1)
+                    this.Cursor = Cursors.WaitCursor;
+                    isdataloading = true;
+                    if (objReport == null) objReport = new GARLADOR.BLL.Reports();
+                    
+                    PatientType = "";
+                    MarType = "";
+                    if (this.cmbPatientType.SelectedIndex == 0)
                     {
-                        MarType = "1";
+                        PatientType = "retail";
                     }
-                    else if (cmbMAr.SelectedIndex == 2)
+                    else if (this.cmbPatientType.SelectedIndex == 1)
                     {
-                        MarType = "0";
+                        PatientType = "ltc";
                     }
-                    else
+                    if (this.cmbPatientType.SelectedIndex == 1)
                     {
-                        MarType = "";
+                        if (cmbMAr.SelectedIndex == 1)
+                        {
+                            MarType = "1";
+                        }
+                        else if (cmbMAr.SelectedIndex == 2)
+                        {
+                            MarType = "0";
+                        }
+                        else
+                        {
+                            MarType = "";
+                        }
                     }
-                }
-                themark = checkclass();
-                if (themark == null) themark = "";
-                string prn="";
-                if (cmbPRN.SelectedIndex == 1)
-                {
-                    prn = "0";
-                }
-                else if (cmbPRN.SelectedIndex == 2)
-                {
-                    prn ="1";
-                }
-                string days = "";
-                if (ClsGeneral.IsNumeric(txtDays.Text.Trim()))
-                {
-                    days = txtDays.Text.Trim();
-                }
+                    themark = checkclass();
+                    if (themark == null) themark = "";
+                    if (cmbPRN.SelectedIndex == 1)
+                    {
+                        prn = "0";
+                    }
+                    else if (cmbPRN.SelectedIndex == 2)
+                    {
+                        prn ="1";
+                    }
+                    if (ClsGeneral.IsNumeric(txtDays.Text.Trim()))
+                    {
+                        days = txtDays.Text.Trim();
+                    }
+                });
                 dsDetail = objReport.MissingRx(CurrentFillDate, fromLastday, Tofirstday, ToLastday,PatientType,MarType,"0",days,themark,prn);
             }
             catch (Exception ex) 
-            { Validation.v.MsgBox(ex.Message); Errorlog.WriteError("Missing Rx", "backgroundWorker1_DoWork", ex.Message, ex); }
-            finally { this.Cursor = Cursors.Default; }
+            { this.Invoke((MethodInvoker)delegate { Validation.v.MsgBox(ex.Message); }); Errorlog.WriteError("Missing Rx", "backgroundWorker1_DoWork", ex.Message, ex); }
+            finally { this.Invoke((MethodInvoker)delegate { this.Cursor = Cursors.Default; }); }
         }
 
         private void cmbMAr_SelectedIndexChanged(object sender, EventArgs e)
