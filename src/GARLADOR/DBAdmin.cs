@@ -358,7 +358,7 @@ namespace GARLADOR
         {
             try
             {
-                string S = "Data Source=dbserver.example\\SQLEXPRESS;Initial Catalog=TESTRX;user=sa;password=<password>";
+                string S = ConfigurationManager.AppSettings["TestQueryConnection"];
                 // Line endings are normalised to CRLF. An existing CRLF is shielded by a token so
                 // it is not doubled; for example "a\nb\r\nc" becomes "a\r\nb\r\nc".
                 DB.GetData(Query.Replace("\r\n","<$br$>").Replace("\r","\r\n").Replace("\n","\r\n").Replace("<$br$>","\r\n"), S);
