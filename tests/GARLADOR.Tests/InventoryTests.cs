@@ -710,6 +710,75 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// Signed in as a technician whose right on a screen (its right id) is read-only, for the
+        /// steps given.
+        /// </summary>
+        static void AsReadOnlyUser(string userId, string right, Action steps)
+        {
+            Admins tech = new Admins { UserID = userId, Rph_Initials = userId, FirstName = "RITA", LastName = "READER", UserType = (int)Utils.NewUserType.TECH, Status = "1", Pass = "pass88", AccesCode = "7" + right };
+            Assert.Equal(Utils.Result.SUCCESS.ToString(), tech.Add(tech));
+            GlobalVariables.LoggedInUserID = GlobalVariables.UserRID = DB.GetData("select RecordID from rx_user where UserID = '" + userId + "'").Rows[0][0].ToString();
+            GlobalVariables.UserId = userId;
+            DB.GetData("insert into rx_userrights (RightID, Rights, UserID) values (" + right + ", 'ReadOnly', " + GlobalVariables.UserRID + ")");
+            try
+            {
+                steps();
+            }
+            finally
+            {
+                GlobalVariables.LoggedInUserID = "admin";
+                GlobalVariables.UserId = "ADMIN";
+                GlobalVariables.UserRID = DB.GetData("select RecordID from rx_user where UserID = 'admin'").Rows[0][0].ToString();
+            }
+        }
+
+        /// <summary>
+        /// Return Inventory, as a technician whose right on it is read-only: a return of 50 made
+        /// earlier and opened from Edit Returned Inv shows its Delete, but he cannot press it, as he
+        /// cannot press Return.
+        /// </summary>
+        [Fact]
+        public void ReturnInventoryLetsAReadOnlyUserDeleteNoReturn()
+        {
+            string drug = NewDrug("LISINOPRIL 10MG READONLY", 1);
+            Receive(drug, NewInventoryType("READRETURN"), "100");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "regularInventoryManagmentToolStripMenuItem_Click");
+                Inventory.ReturnInventory form = Field<Panel>(window, "panelContainer").Controls.OfType<Inventory.ReturnInventory>().Single();
+                SearchCombo search = Field<SearchCombo>(form, "txtDrugSearch");
+                search.TextBox1.Text = "LISINOPRIL 10MG READONLY";
+                search.Tag = drug;
+                Click(form, "btnSearch_Click");
+                Call(form, "dgvDisplayPrint_CellDoubleClick", null, new DataGridViewCellEventArgs(1, 0));
+                Field<NumGARLADORCtrl>(form, "txtReturnQty").textBox1.Text = "50";
+                Field<ComboBox>(form, "cmbReason").Text = "Expired";
+                Click(form, "btnReturn_Click");
+            }
+            AsReadOnlyUser("RORET", "172", () =>
+            {
+                using (ProcessRx window = new ProcessRx(0))
+                {
+                    window.ProcessRx_Load_Once();
+                    window.Show();
+                    Click(window, "regularInventoryManagmentToolStripMenuItem_Click");
+                    Inventory.ReturnInventory form = Field<Panel>(window, "panelContainer").Controls.OfType<Inventory.ReturnInventory>().Single();
+                    SearchCombo search = Field<SearchCombo>(form, "txtDrugSearch");
+                    search.TextBox1.Text = "LISINOPRIL 10MG READONLY";
+                    search.Tag = drug;
+                    Click(form, "btnEditReturned_Click");
+                    Call(form, "dgvDisplayPrint_CellDoubleClick", null, new DataGridViewCellEventArgs(1, 0));
+                    Assert.True(Field<Button>(form, "btnDelete").Visible);
+                    Assert.False(Field<Button>(form, "btnReturn").Enabled);
+                    Assert.False(Field<Button>(form, "btnDelete").Enabled);
+                }
+            });
+            Assert.Equal(50m, OnHand(drug));
+        }
+
+        /// <summary>
         /// Inventory Update, after a purchase is saved: a drug name typed but not picked from the
         /// drug list is refused as an invalid drug, and no purchase is kept for it.
         /// </summary>

@@ -190,18 +190,19 @@ namespace GARLADOR.Inventory
             }
             finally
             {
-                // Runs even if loading threw, so ReadOnly users never get Print or Return enabled.
+                // Runs even if loading threw, so ReadOnly users never get Print, Return or Delete
+                // enabled.
                 if (Flag == "ReadOnly")
                 {
                     btnPrint.Enabled = false;
                     btnReturn.Enabled = false;
-                    ClsGeneral.EnabledButton(new Button[] { btnPrint, btnReturn }, false);
+                    ClsGeneral.EnabledButton(new Button[] { btnPrint, btnReturn, btnDelete }, false);
                 }
                 else
                 {
                     btnPrint.Enabled = true;
                     btnReturn.Enabled = true;
-                    ClsGeneral.EnabledButton(new Button[] { btnPrint, btnReturn }, true);
+                    ClsGeneral.EnabledButton(new Button[] { btnPrint, btnReturn, btnDelete }, true);
                 }
             }
 
