@@ -261,8 +261,10 @@ namespace GARLADOR
                     }
                     else cmbInventoryType.SelectedIndex = 0;
                     ClsGeneral.errorProvider1.Clear();
-                    btnDelete.Enabled = true;
-                    ClsGeneral.EnabledButton(new Button[] { this.btnDelete }, true);
+                    // A ReadOnly user may open the entry but not delete it, as Load keeps save
+                    // and print disabled for him.
+                    btnDelete.Enabled = Flag != "ReadOnly";
+                    ClsGeneral.EnabledButton(new Button[] { this.btnDelete }, btnDelete.Enabled);
                     txtCredited.textBox1.Focus();
                     txtCredited.textBox1.Select();
                 }

@@ -779,6 +779,36 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// Inventory Update, as a technician whose right on it is read-only: a purchase opened
+        /// from the list of the drug's purchases cannot be deleted, as it cannot be saved.
+        /// </summary>
+        [Fact]
+        public void InventoryUpdateLetsAReadOnlyUserDeleteNoPurchase()
+        {
+            string drug = NewDrug("LOSARTAN 25MG READONLY", 1);
+            Receive(drug, NewInventoryType("READPURCHASE"), "100");
+            AsReadOnlyUser("ROINV", "27", () =>
+            {
+                using (ProcessRx window = new ProcessRx(0))
+                {
+                    window.ProcessRx_Load_Once();
+                    window.Show();
+                    Click(window, "tlstripMenuVendorFile_Click");
+                    GARLADOR.InventoryUpdate form = Field<Panel>(window, "panelContainer").Controls.OfType<GARLADOR.InventoryUpdate>().Single();
+                    Click(form, "btnDisplay_Click");
+                    SearchCombo search = Field<SearchCombo>(form, "txtDrugSearch");
+                    search.TextBox1.Text = "LOSARTAN 25MG READONLY";
+                    search.Tag = drug;
+                    Click(form, "btnSearch_Click");
+                    Call(form, "dgvSearch_CellClick", null, new DataGridViewCellEventArgs(1, 0));
+                    Assert.Equal("100.00", Field<NumGARLADORCtrl>(form, "txtCredited").textBox1.Text);
+                    Assert.False(Field<Button>(form, "btnSave").Enabled);
+                    Assert.False(Field<Button>(form, "btnDelete").Enabled);
+                }
+            });
+        }
+
+        /// <summary>
         /// Inventory Update, after a purchase is saved: a drug name typed but not picked from the
         /// drug list is refused as an invalid drug, and no purchase is kept for it.
         /// </summary>
