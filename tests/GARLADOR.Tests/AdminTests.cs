@@ -1004,6 +1004,39 @@ namespace GARLADOR.Tests
             Assert.Equal("10", Rows("select CasetNoOfBlock from RX_Miscellaneous").Rows[0][0].ToString());
         }
 
+        /// <summary>
+        /// The NH label design and OPUS cassette label settings, opened by a technician whose right
+        /// on them is read-only: he sees the layout, but Save, Set, Default Setting and Preview
+        /// (which saves first) cannot be pressed.
+        /// </summary>
+        [Fact]
+        public void LabelSettingsLetAReadOnlyUserChangeNoLayout()
+        {
+            Admins tech = new Admins { UserID = "ROL", Rph_Initials = "ROL", FirstName = "RITA", LastName = "LABEL", UserType = (int)NewUserType.TECH, Status = "1", Pass = "pass88", AccesCode = "7500" };
+            Assert.Equal(Result.SUCCESS.ToString(), tech.Add(tech));
+            GlobalVariables.LoggedInUserID = GlobalVariables.UserRID = Rows("select RecordID from rx_user where UserID = 'ROL'").Rows[0][0].ToString();
+            GlobalVariables.UserId = "ROL";
+            Rows("insert into rx_userrights (RightID, Rights, UserID) values (254, 'ReadOnly', @U); insert into rx_userrights (RightID, Rights, UserID) values (256, 'ReadOnly', @U)", "@U", GlobalVariables.UserRID);
+            try
+            {
+                foreach (Form screen in new Form[] { new BelmeRix.Administration.NHLabelDesignSetting(), new BelmeRix.Administration.CASLabelSetting() })
+                {
+                    using (Form form = Open(screen))
+                    {
+                        Assert.NotEqual(0, Field<DataGridView>(form, "dgvLabel").Rows.Count);
+                        foreach (string button in new[] { "BtnSave", "btnSetMargin", "BtnDefaultSetting", "button1" })
+                            Assert.False(Field<Button>(form, button).Enabled, button);
+                    }
+                }
+            }
+            finally
+            {
+                GlobalVariables.LoggedInUserID = "admin";
+                GlobalVariables.UserId = "";
+                GlobalVariables.UserRID = Rows("select RecordID from rx_user where UserID = 'admin'").Rows[0][0].ToString();
+            }
+        }
+
         /// <summary>Rx OPUS Label Setting saves the top margin typed on each row of its label grid.</summary>
         [Fact]
         public void RxOpusLabelSettingSavesEachLabelRowAsTyped()

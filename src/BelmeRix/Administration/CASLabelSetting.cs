@@ -525,6 +525,10 @@ namespace BelmeRix.Administration
 
         private void MTSLabelSetting_Load(object sender, EventArgs e)
         {
+            // Read-only users can view the layout but cannot save, set margins, restore defaults
+            // or preview, since preview also saves.
+            if (Flag == "ReadOnly")
+                ClsGeneral.EnabledButton(new Button[] { BtnSave, btnSetMargin, BtnDefaultSetting, button1 }, false);
             fillFontFamily();
             LoadData("Rx_CASETLabelDesign");
 

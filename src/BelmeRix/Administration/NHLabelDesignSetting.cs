@@ -136,6 +136,10 @@ namespace BelmeRix.Administration
 
         private void NHLabelDesignSetting_Load(object sender, EventArgs e)
         {
+            // Read-only users can view the layout but cannot save, set margins, restore defaults
+            // or preview, since preview also saves.
+            if (Flag == "ReadOnly")
+                ClsGeneral.EnabledButton(new Button[] { BtnSave, btnSetMargin, BtnDefaultSetting, button1 }, false);
             // The live layout table is loaded on open. The Default Setting button reloads the
             // grids from the default table through the same method.
             LoadData("Rx_NHLabelDesign");
