@@ -716,7 +716,7 @@ namespace GARLADOR
                 if (GlobalData.GlobalVariables.ClaimResponse != "")
                 {
                     
-                    if (GlobalData.GlobalVariables.ClaimResponse.ToLower().Contains("$hlserror$  "))
+                    if (GlobalData.GlobalVariables.ClaimResponse.ToLower().Contains("$hlserror$"))
                     {
                         Validation.v.MsgBox(GlobalData.GlobalVariables.ClaimResponse.ToLower().Replace("$hlserror$", "").Replace(":", ""));
                         GlobalData.GlobalVariables.ClaimResponse = "";
@@ -1643,7 +1643,7 @@ namespace GARLADOR
                 if (GlobalData.GlobalVariables.ClaimResponse != "")
                 {
 
-                    if (GlobalData.GlobalVariables.ClaimResponse.ToLower().Contains("$hlserror$  "))
+                    if (GlobalData.GlobalVariables.ClaimResponse.ToLower().Contains("$hlserror$"))
                     {
                         Validation.v.MsgBox(GlobalData.GlobalVariables.ClaimResponse.ToLower().Replace("$hlserror$", "").Replace(":", ""));
                         GlobalData.GlobalVariables.ClaimResponse = "";

@@ -311,6 +311,34 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// The Rx screen's Test Claim sent to a switch that answers with its error text
+        /// ("$hlserror$" and one space): the error is shown, and no claim response is kept for it.
+        /// </summary>
+        [Fact]
+        public void TestClaimShowsTheSwitchsErrorReply()
+        {
+            System.Net.Sockets.TcpListener busy = BusyClaimSwitch();
+            try
+            {
+                using (ProcessRx window = OpenWindow())
+                {
+                    string rx = EnteredRx(window, "CLAIMBUSY");
+                    AdminTests.WithDialog<BelmeRix.RxTransmit.ReadyToSubmitClaim>(d =>
+                    {
+                        ClickClosingRejections(d);
+                        d.Close();
+                    }, () => Click(window, "testClaimToolStripMenuItem_Click"));
+                    Assert.Equal(new[] { " claim switch busy" }, Messages);
+                    Assert.Empty(DB.GetData("select recordid from Rx_ClaimTransmission where rxid = " + rx + " and Response like '%hlserror%'").Rows);
+                }
+            }
+            finally
+            {
+                busy.Stop();
+            }
+        }
+
+        /// <summary>
         /// An Rx saved on the Rx screen with DAW 1 whose claim from the Transmit Q was rejected (its
         /// patient plan had no card id, the codes of that claim are kept empty) is claimed again,
         /// once the card id is there, from the Rx screen the claim response returns to: the claim
@@ -588,6 +616,78 @@ namespace GARLADOR.Tests
             }
             Assert.Contains("SPL - Secondry Plan", listed);
             Assert.Empty(Messages);
+        }
+
+        /// <summary>
+        /// Send to Secondary's Transmit answered by a switch with its error text ("$hlserror$" and
+        /// one space): the error is shown, and no claim response nor rejection is kept for it.
+        /// </summary>
+        [Fact]
+        public void SendToSecondaryShowsTheSwitchsErrorReply()
+        {
+            System.Net.Sockets.TcpListener busy = BusyClaimSwitch();
+            try
+            {
+                string rx = QueuedRx("COBBUSY");
+                string patient = DB.GetData("select patientid from rx_process where recordid = " + rx).Rows[0][0].ToString();
+                string plan = Insert("insert into rx_insurance (PlanCode, PlanName, Plan_Bin, Processor_Control, Status, Active) values ('SPB', 'Second Plan', '004336', 'PCNS', 1, 1)");
+                Insert("insert into rx_insuranceplan (PatientID, Plan_ID, CardID, Relation, Primaryplan, Status) values (@Patient, @Plan, 'SEC555', 2248, 'Secondry Plan', 1)", "@Patient", patient, "@Plan", plan);
+                GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+                using (BelmeRix.RxTransmit.TransmitAccepted accepted = new BelmeRix.RxTransmit.TransmitAccepted { RxID = rx })
+                {
+                    AdminTests.WithDialog<BelmeRix.RxTransmit.SendToSecondaryClaim>(d =>
+                    {
+                        ClickClosingRejections(d);
+                        d.Close();
+                    }, () => Click(accepted, "btnTransmit_Click"));
+                }
+                Assert.Equal(new[] { " claim switch busy" }, Messages);
+                Assert.Empty(DB.GetData("select recordid from Rx_ClaimTransmission where rxid = " + rx + " and Response like '%hlserror%'").Rows);
+            }
+            finally
+            {
+                busy.Stop();
+            }
+        }
+
+        /// <summary>
+        /// Points the ClaimSwitchAddress setting at a switch that answers each request with its
+        /// error text "$hlserror$ claim switch busy".
+        /// </summary>
+        static System.Net.Sockets.TcpListener BusyClaimSwitch()
+        {
+            StartClaimSwitch().Kill();
+            System.Net.Sockets.TcpListener busy = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            busy.Start();
+            new System.Threading.Thread(() =>
+            {
+                while (true)
+                {
+                    using (System.Net.Sockets.TcpClient client = busy.AcceptTcpClient())
+                    {
+                        System.Net.Sockets.NetworkStream stream = client.GetStream();
+                        int b;
+                        while ((b = stream.ReadByte()) != -1 && b != 3) { }
+                        byte[] reply = System.Text.Encoding.ASCII.GetBytes("\u0002$hlserror$ claim switch busy\u0003");
+                        stream.Write(reply, 0, reply.Length);
+                    }
+                }
+            }) { IsBackground = true }.Start();
+            string file = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
+            File.WriteAllText(file, File.ReadAllText(file).Replace(System.Configuration.ConfigurationManager.AppSettings["ClaimSwitchAddress"], "127.0.0.1:" + ((System.Net.IPEndPoint)busy.LocalEndpoint).Port));
+            SqlServerFixture.ReadConfiguration();
+            return busy;
+        }
+
+        /// <summary>Clicks Transmit on a claim dialog as a user who closes the rejected claim's screen should it open.</summary>
+        static void ClickClosingRejections(Form claim)
+        {
+            using (Timer user = new Timer { Interval = 200 })
+            {
+                user.Tick += (s, e) => Application.OpenForms.OfType<BelmeRix.RxTransmit.TransmitRejected>().FirstOrDefault()?.Close();
+                user.Start();
+                Click(claim, "btnTransmit_Click");
+            }
         }
 
         /// <summary>

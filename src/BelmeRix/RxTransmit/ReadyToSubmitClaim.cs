@@ -1659,8 +1659,8 @@ namespace BelmeRix.RxTransmit
 
                 if (GlobalData.GlobalVariables.ClaimResponse != "")
                 {
-                    // Here only the marker followed by two spaces counts as an error reply.
-                    if (GlobalData.GlobalVariables.ClaimResponse.ToLower().Contains("$hlserror$  "))
+                    // A reply holding the marker is an error reply.
+                    if (GlobalData.GlobalVariables.ClaimResponse.ToLower().Contains("$hlserror$"))
                     {
                         GARLADOR.Validation.v.MsgBox(GlobalData.GlobalVariables.ClaimResponse.ToLower().Replace("$hlserror$", "").Replace(":", ""));
                         GlobalData.GlobalVariables.ClaimResponse = "";

@@ -471,7 +471,7 @@ namespace BelmeRix.RxTransmit
                 });
                 if (GlobalData.GlobalVariables.ClaimResponse != "")
                 {
-                    if (GlobalData.GlobalVariables.ClaimResponse.ToLower().Contains("$hlserror$  "))
+                    if (GlobalData.GlobalVariables.ClaimResponse.ToLower().Contains("$hlserror$"))
                     {
                         v.MsgBox(GlobalData.GlobalVariables.ClaimResponse.ToLower().Replace("$hlserror$", "").Replace(":", ""));
                         GlobalData.GlobalVariables.ClaimResponse = "";
