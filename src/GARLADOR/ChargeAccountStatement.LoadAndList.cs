@@ -822,8 +822,8 @@ namespace GARLADOR
         }
         /// <summary>
         /// Balance and the other amount cells may carry a "dr" suffix, which is stripped before
-        /// conversion. A row that fails to parse is skipped silently, so totals cover only readable
-        /// rows.
+        /// the numeric check and the conversion. A row that fails to parse is skipped silently, so
+        /// totals cover only readable rows.
         /// </summary>
         private void GetTotalBalance(DataTable dtPatient)
         {
@@ -841,13 +841,13 @@ namespace GARLADOR
             {
                 try
                 {
-                    if (ClsGeneral.IsNumeric(DR["Balance"].ToString().ToLower().Trim()))
+                    if (ClsGeneral.IsNumeric(DR["Balance"].ToString().ToLower().Trim().Replace("dr", "")))
                     {
                         TotalBalance += Convert.ToDecimal(DR["Balance"].ToString().ToLower().Trim().Replace("dr", ""));
                     }
                     if (DR["Previous"] != null)
                     {
-                        if (ClsGeneral.IsNumeric(DR["Previous"].ToString().ToLower().Trim()))
+                        if (ClsGeneral.IsNumeric(DR["Previous"].ToString().ToLower().Trim().Replace("dr", "")))
                         {
                             TotalPrevious += Convert.ToDecimal(DR["Previous"].ToString().ToLower().Trim().Replace("dr", ""));
                         }
@@ -855,7 +855,7 @@ namespace GARLADOR
                     }
                     if (DR["Charges"] != null)
                     {
-                        if (ClsGeneral.IsNumeric(DR["Charges"].ToString().ToLower().Trim()))
+                        if (ClsGeneral.IsNumeric(DR["Charges"].ToString().ToLower().Trim().Replace("dr", "")))
                         {
                             TotalCharges += Convert.ToDecimal(DR["Charges"].ToString().ToLower().Trim().Replace("dr", ""));
                         }
@@ -863,7 +863,7 @@ namespace GARLADOR
                     }
                     if (DR["Payment"] != null)
                     {
-                        if (ClsGeneral.IsNumeric(DR["Payment"].ToString().ToLower().Trim()))
+                        if (ClsGeneral.IsNumeric(DR["Payment"].ToString().ToLower().Trim().Replace("dr", "")))
                         {
                             TotalPayment += Convert.ToDecimal(DR["Payment"].ToString().ToLower().Trim().Replace("dr", ""));
                         }
