@@ -750,6 +750,47 @@ namespace GARLADOR.Tests
             Assert.Equal("30", drug["DefaultDays"].ToString());
         }
 
+        /// <summary>
+        /// Add Drug Pack: a new pack typed in, a plan added to it through Add New Pack (plan, pack
+        /// size, cost, DIN, Rx price) and OK pressed saves the pack with that plan row.
+        /// </summary>
+        [Fact]
+        public void AddDrugPackSavesTheNewPackWithItsPlan()
+        {
+            string drug = DB.GetData("insert into rx_drug (Drug_Name, Status, Active_Drug) values ('PLANOLOL 5MG TAB', 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0].ToString();
+            DB.GetData("insert into rx_insurance (PlanCode, PlanName, Status, Active) values ('PKP', 'Pack Plan', 1, 1)");
+            using (BelmeRix.Drug.AddDrugPack form = Open(new BelmeRix.Drug.AddDrugPack { DrugID = drug }))
+            {
+                foreach (string box in new[] { "txtPack", "txtUnitCost", "txtODBCost", "txtAcqCost", "txtOnHand", "txtMinQty", "txtMaxQty", "txtSellingUnit", "txtSellingAcq", "txtVolume", "txtDefaultDays", "txtDefaultQty" })
+                    Set(form, box, "10");
+                using (Timer timer = new Timer { Interval = 200 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        BelmeRix.Drug.DrugPlanRef plan = Application.OpenForms.OfType<BelmeRix.Drug.DrugPlanRef>().FirstOrDefault(f => f.Visible);
+                        if (plan == null)
+                            return;
+                        timer.Stop();
+                        ComboBox plans = Field<ComboBox>(plan, "cmbPlan");
+                        plans.SelectedIndex = plans.FindStringExact("Pack Plan");
+                        Set(plan, "txtpackSize", "100");
+                        Set(plan, "txtCost", "4.50");
+                        Set(plan, "txtPseudoDin", "90001234");
+                        Set(plan, "txtRxPrice", "7.25");
+                        Click(plan, "btnAddPlan_Click");
+                        plan.Close();
+                    };
+                    timer.Start();
+                    Field<Button>(form, "btnAddNewPack").PerformClick();
+                }
+                Assert.Equal(1, Field<DataGridView>(form, "dgvPlan").Rows.Count);
+                Click(form, "btnOk_Click");
+            }
+            Assert.Empty(Messages);
+            DataTable saved = DB.GetData("select p.PseudoDin, p.RxPrice from Rx_DrugPlanRef p inner join Rx_DrugPackage k on k.recordid = p.DrugPackRefID where k.DrugID = " + drug);
+            Assert.Equal("90001234 7.25", string.Join("|", saved.Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDecimal(r[1]).ToString("0.00"))));
+        }
+
         [Fact]
         public void CompoundFormulaScreenAddsAFormulaWithItsIngredient()
         {

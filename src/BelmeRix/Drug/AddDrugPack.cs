@@ -120,14 +120,16 @@ namespace BelmeRix.Drug
                     if (dtResult.Rows.Count > 0)
                     {
 
-                        if (DrugPackID == "" && DrugPackID == null)
+                        if (DrugPackID == "" || DrugPackID == null)
                         {
-                            // Copies each plan grid row under the new pack key. A grid cell with a
-                            // null Value throws on ToString, and the exception reaches btnOk_Click
-                            // through the rethrow below.
+                            // Copies each plan grid row under the new pack key. Rows added through
+                            // DrugPlanRef carry the pseudo DIN as DIN, rows loaded by getplan as
+                            // PseudoDin. A grid cell with a null Value throws on ToString, and the
+                            // exception reaches btnOk_Click through the rethrow below.
+                            string din = dgvPlan.Columns.Contains("DIN") ? "DIN" : "PseudoDin";
                             for (int i = 0; i < dgvPlan.Rows.Count; i++)
                             {
-                                DB.GetData("insert into Rx_DrugPlanRef (DrugPackRefID,PlanID,PseudoDin,PackSize,Cost,RxPrice) values  ('" + SqlText(dtResult.Rows[0]["recid"].ToString()) + "','" + SqlText(dgvPlan.Rows[i].Cells["PlanID"].Value.ToString()) + "', '" + SqlText(dgvPlan.Rows[i].Cells["PseudoDin"].Value.ToString()) + "','" + SqlText(dgvPlan.Rows[i].Cells["PackSize"].Value.ToString()) + "', '" + SqlText(dgvPlan.Rows[i].Cells["Cost"].Value.ToString()) + "','" + SqlText(dgvPlan.Rows[i].Cells["RxPrice"].Value.ToString()) + "')");
+                                DB.GetData("insert into Rx_DrugPlanRef (DrugPackRefID,PlanID,PseudoDin,PackSize,Cost,RxPrice) values  ('" + SqlText(dtResult.Rows[0]["recid"].ToString()) + "','" + SqlText(dgvPlan.Rows[i].Cells["PlanID"].Value.ToString()) + "', '" + SqlText(dgvPlan.Rows[i].Cells[din].Value.ToString()) + "','" + SqlText(dgvPlan.Rows[i].Cells["PackSize"].Value.ToString()) + "', '" + SqlText(dgvPlan.Rows[i].Cells["Cost"].Value.ToString()) + "','" + SqlText(dgvPlan.Rows[i].Cells["RxPrice"].Value.ToString()) + "')");
                             }
                         } 
                      }
