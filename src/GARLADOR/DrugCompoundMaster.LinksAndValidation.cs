@@ -652,6 +652,13 @@ namespace GARLADOR
                     // NDC is not matched against itself.
                     dtNDC = DB.GetData("select NDC_ProductID from rx_drug where RecordId != " + lDrugId.ToString() + " and NDC_ProductID = '" + strNDC.Replace("'", "''") + "'");
                 }
+                // A typed NDC that another drug already has blocks the save. A blank box, padded
+                // to all zeros above, is not taken as a used NDC.
+                if (dtNDC.Rows.Count > 0 && txtDIProductID.Text.Trim() != "")
+                {
+                    v.MsgBox("NDC already exist..!!");
+                    return false;
+                }
                 return true;
             }
             catch (Exception ex)

@@ -1183,6 +1183,31 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// Drug Compound Master: a formula typed with an NDC (99999-0003-01) that another drug
+        /// already has is not saved; the screen says the NDC is taken.
+        /// </summary>
+        [Fact]
+        public void CompoundFormulaScreenRefusesAnNdcAnotherDrugHas()
+        {
+            DB.GetData("insert into rx_drug (Drug_Name, NDC_ProductID, Status, Active_Drug) values ('TAKENOL 5MG TAB', '99999000301', 1, 1)");
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "drugCompoundMasterToolStripMenuItem_Click");
+                DrugCompoundMaster form = Field<Panel>(window, "panelContainer").Controls.OfType<DrugCompoundMaster>().Single();
+                FillFormula(form, "TAKEN");
+                Set(form, "txtDIProductID", "99999-0003-01");
+                Messages.Clear();
+                Field<Button>(form, "btnDISave").Focus();
+                Call(form, "btnDISave_Click", Field<Button>(form, "btnDISave"), EventArgs.Empty);
+                Assert.Equal("NDC already exist..!!", Messages.LastOrDefault());
+            }
+            Assert.Empty(DB.GetData("select RecordID from rx_drug where Drug_Name = 'TAKEN CREAM'").Rows);
+        }
+
+        /// <summary>
         /// Saves a formula from Drug Compound Master, opened from the main window's menu, with what
         /// fill enters, then finds and opens it again for check.
         /// </summary>
