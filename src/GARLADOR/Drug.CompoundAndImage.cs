@@ -388,8 +388,8 @@ namespace GARLADOR
                         {
                             if (File.Exists(ImgPath.Trim()))
                             {
-                                // Cross-thread checks are turned off so setDrugImage can write to
-                                // form controls from the worker thread.
+                                // Cross-thread checks are turned off; setDrugImage still sets the
+                                // picture box on the UI thread through Invoke.
                                 Control.CheckForIllegalCrossThreadCalls = false;
                                 threadDrugImage = new Thread(new ParameterizedThreadStart(setDrugImage));
                                 threadDrugImage.Priority = ThreadPriority.Highest;

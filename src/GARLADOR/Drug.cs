@@ -795,7 +795,8 @@ namespace GARLADOR
         /// </summary>
         private void setDrugImage(object ImageLocation)
         {
-            pbDrgImg.Image = System.Drawing.Image.FromFile(ClsGeneral.LocalPath(ImageLocation.ToString()));
+            System.Drawing.Image image = System.Drawing.Image.FromFile(ClsGeneral.LocalPath(ImageLocation.ToString()));
+            this.Invoke((MethodInvoker)delegate { pbDrgImg.Image = image; });
         }
 
         /// <summary>

@@ -720,8 +720,8 @@ namespace GARLADOR
                             if (File.Exists(ImgPath.Trim()))
                             {
                                 // Turns off the Windows Forms cross-thread check for the whole
-                                // process, so setDrugImage can update controls from the worker
-                                // thread.
+                                // process. setDrugImage sets the picture box on the UI thread
+                                // through Invoke.
                                 System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;
                                 threadDrugImage = new Thread(new ParameterizedThreadStart(setDrugImage));
                                 threadDrugImage.Priority = ThreadPriority.Highest;

@@ -130,9 +130,8 @@ namespace GARLADOR
                             {
                                 // CheckForIllegalCrossThreadCalls is a static Control property, so
                                 // turning it off here turns it off for every control in the
-                                // process from now on. This is what lets setDrugImage touch the
-                                // picture box from the worker thread without the cross-thread
-                                // exception.
+                                // process from now on. setDrugImage reads the file on the worker
+                                // thread and sets the picture box on the UI thread through Invoke.
                                 CheckForIllegalCrossThreadCalls = false;
                                 // The image is read on its own thread so the form fill does not
                                 // wait on disk. The thread is started only when the file exists.

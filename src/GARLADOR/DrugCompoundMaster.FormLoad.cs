@@ -405,7 +405,8 @@ namespace GARLADOR
 		}
 		private void setDrugImage(Object ImageLocation)
 		{
-			pbDrgImg.Image = Image.FromFile(ClsGeneral.LocalPath(ImageLocation.ToString()));
+			Image image = Image.FromFile(ClsGeneral.LocalPath(ImageLocation.ToString()));
+			this.Invoke((MethodInvoker)delegate { pbDrgImg.Image = image; });
 		}
 		/// <summary>
 		/// Shift+F7/F8/F9 switch tabs, and the target depends on the current tab. On tab 2,
