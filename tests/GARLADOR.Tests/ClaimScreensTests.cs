@@ -34,6 +34,13 @@ namespace GARLADOR.Tests
             Directory.CreateDirectory(folder);
             int[] ports;
             Process process = SqlServerFixture.StartStandIn("ClaimSwitch", 1, p => p[0] + " \"" + Path.Combine(folder, "paid.txt") + "\"", "claim switch listening", out ports);
+            UseClaimSwitch(ports[0]);
+            return process;
+        }
+
+        /// <summary>Points the ClaimSwitchAddress setting at the switch on the given loopback port.</summary>
+        static void UseClaimSwitch(int port)
+        {
             string file = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
             XmlDocument doc = new XmlDocument();
             doc.Load(file);
@@ -50,10 +57,9 @@ namespace GARLADOR.Tests
                 add.SetAttribute("key", "ClaimSwitchAddress");
                 settings.AppendChild(add);
             }
-            add.SetAttribute("value", "127.0.0.1:" + ports[0]);
+            add.SetAttribute("value", "127.0.0.1:" + port);
             doc.Save(file);
             SqlServerFixture.ReadConfiguration();
-            return process;
         }
 
         /// <summary>
@@ -656,7 +662,6 @@ namespace GARLADOR.Tests
         /// </summary>
         static System.Net.Sockets.TcpListener BusyClaimSwitch()
         {
-            StartClaimSwitch().Kill();
             System.Net.Sockets.TcpListener busy = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
             busy.Start();
             new System.Threading.Thread(() =>
@@ -673,9 +678,7 @@ namespace GARLADOR.Tests
                     }
                 }
             }) { IsBackground = true }.Start();
-            string file = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
-            File.WriteAllText(file, File.ReadAllText(file).Replace(System.Configuration.ConfigurationManager.AppSettings["ClaimSwitchAddress"], "127.0.0.1:" + ((System.Net.IPEndPoint)busy.LocalEndpoint).Port));
-            SqlServerFixture.ReadConfiguration();
+            UseClaimSwitch(((System.Net.IPEndPoint)busy.LocalEndpoint).Port);
             return busy;
         }
 
