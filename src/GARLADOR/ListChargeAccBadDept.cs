@@ -155,8 +155,7 @@ namespace GARLADOR
                     // the mixed casing chosen above, e.g. "CreditCard" for "CREDIT CARD".
                     dt = DB.GetData("select Row_Number() Over(order by ch.Recordid ) AS 'SNo',P.Pname as 'PatientName',b.Pname as 'ContactName',b.Address+' '+b.City+' '+b.Zip+', Ph# '+b.Phone as 'BillingAddress',AmtCredited,convert(varchar(50),convert(datetime,TransactionDate),101) as 'TransactionDate',ch.Remark from rx_chargeacctransaction  ch inner join  POS_CashLedger cl on ch.recordid = cl.refid inner join rx_patient p on ch.patientid = p.recordid inner join rx_billing b on ch.billingid = b.recordid  where PaymentModeDesc = '" + PayMode + "' and convert(datetime,convert(varchar(50),ch.transactiondate,101)) >= convert(varchar,'" + dtpFrom.Value.ToString("MM/dd/yyyy") + "',101) and convert(datetime,convert(varchar(50),ch.transactiondate,101)) <= convert(varchar,'" + dtpTo.Value.ToString("MM/dd/yyyy") + "',101)");
                 }
-                // An empty result leaves the previous DataSource bound but hidden, so Export still
-                // sees the old rows in the grid.
+                // An empty result unbinds and hides the grid, so Export finds no rows in it.
                 if (dt.Rows.Count > 0)
                 { 
                     // The grid columns come from the query aliases, so dgvsetting depends on these
