@@ -189,15 +189,15 @@ namespace GARLADOR
                                 dr["ThisMonthPayment"] = Math.Round(Convert.ToDecimal(dr["ThisMonthPayment"]), 2);
                             }
                         }
-                        dgvChargeAccReport.Visible = true;
-                        dgvChargeAccReport.DataSource = dtBalancePrevious;
-                        dgvsettingForSinglePatient();
-                        lblAmountPaidThisMonth.Text = "---";
-                        lblTotalOverdue.Text = "---";
-                        lblTotalDue.Text = "---";
-                        this.txtPatientName.Focus();
-                        this.txtPatientName.Select();
                     }
+                    dgvChargeAccReport.Visible = true;
+                    dgvChargeAccReport.DataSource = dtBalancePrevious;
+                    dgvsettingForSinglePatient();
+                    lblAmountPaidThisMonth.Text = "---";
+                    lblTotalOverdue.Text = "---";
+                    lblTotalDue.Text = "---";
+                    this.txtPatientName.Focus();
+                    this.txtPatientName.Select();
                  
                 }
                 else
