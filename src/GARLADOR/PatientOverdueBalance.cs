@@ -171,7 +171,7 @@ namespace GARLADOR
                     // Cut-off is the last day of the chosen month, e.g. a February 2024 pick gives
                     // 29 Feb 2024.
                     DateTime dtTillLAstMonth = new DateTime(year, month, DateTime.DaysInMonth(year, month));
-                    dtBalancePrevious = DB.GetData("Rxp_GetPatientoverdueBalance", "@PatientID", txtPatientName.Tag.ToString(), "@TillLastMonthDate", dtTillLAstMonth.ToString());
+                    dtBalancePrevious = DB.GetData("Rxp_GetPatientoverdueBalance", "@PatientID", txtPatientName.Tag.ToString(), "@TillLastMonthDate", dtTillLAstMonth);
                     if (dtBalancePrevious.Rows.Count > 0)
                     {
                         foreach (DataRow dr in dtBalancePrevious.Rows)

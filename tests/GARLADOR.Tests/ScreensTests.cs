@@ -426,6 +426,42 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// Acct Mgmt > Charge Account Reports > Charge Acc Overdue Balance under a day-first
+        /// culture (en-GB), Search by patient ticked, a patient picked and Generate: the grid shows
+        /// that patient (the end of the month went to the server as day-first text, which it could
+        /// not convert, so an error was shown instead).
+        /// </summary>
+        [Fact]
+        public void OverdueBalanceOfOnePatientUnderADayFirstCulture()
+        {
+            string patient = DB.GetData("insert into rx_patient (PName, FName, LName, DOB, Gender, Status, chargeaccount) values ('DAYFIRST, DORA', 'DORA', 'DAYFIRST', '03/04/1950', 0, 1, 1); select convert(int, scope_identity())").Rows[0][0].ToString();
+            DB.GetData("insert into RX_ChargeAccTransaction (patientid, AmtDebited, amtcredited, TransactionDate) values (" + patient + ", '25.00', 0, '" + DateTime.Today.AddMonths(-6).ToString("MM/dd/yyyy") + "')");
+            System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.CurrentCulture;
+            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+            try
+            {
+                using (ProcessRx window = new ProcessRx(0))
+                {
+                    window.ProcessRx_Load_Once();
+                    window.Show();
+                    Click(window, "patientOverdueBalanceToolStripMenuItem_Click");
+                    PatientOverdueBalance form = Field<Panel>(window, "panelContainer").Controls.OfType<PatientOverdueBalance>().Single();
+                    Field<CheckBox>(form, "chkOption").Checked = true;
+                    GARLADOR.Controls.SearchCombo box = Field<GARLADOR.Controls.SearchCombo>(form, "txtPatientName");
+                    box.TextBox1.Text = "DAYFIRST, DORA";
+                    box.Tag = patient;
+                    Click(form, "btnGenReport_Click");
+                    Assert.Empty(Messages);
+                    Assert.Equal("DAYFIRST, DORA", Field<DataGridView>(form, "dgvChargeAccReport").Rows.Cast<DataGridViewRow>().Single().Cells["pname"].Value);
+                }
+            }
+            finally
+            {
+                System.Globalization.CultureInfo.CurrentCulture = culture;
+            }
+        }
+
+        /// <summary>
         /// Reports > Custom Log, Generate, then Print with a printer picked in the print dialog:
         /// the log goes to that printer (it went to the printer of a document the dialog never
         /// had, here none, so nothing was printed).
