@@ -319,6 +319,44 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// PDMP History, a sent report opened (double click): the fill ticked and Void pressed
+        /// while the FTP server can't be reached (no mail settings) tells the user the void failed.
+        /// </summary>
+        [Fact]
+        public void VoidThatCannotBeUploadedTellsTheUser()
+        {
+            int rxId = NewControlledRx("VOIDFAILS");
+            string fileName = "20240307";
+            string tcn = Process().GenerateRequest("4.2", rxId.ToString(), new DateTime(2024, 3, 4), new DateTime(2024, 3, 4), true, NewFolder(), ref fileName);
+            DataRow settings = Rows("select PMPFTPURL, FTPUserName, FTPPassword from RX_PhrmRxProsessing").Rows[0];
+            string directory = Environment.CurrentDirectory;
+            System.Net.Sockets.TcpListener closed = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            closed.Start();
+            int port = ((System.Net.IPEndPoint)closed.LocalEndpoint).Port;
+            closed.Stop();
+            try
+            {
+                Rows("update RX_PhrmRxProsessing set PMPFTPURL = @U, FTPUserName = 'PMPUSER', FTPPassword = 'PMPPASS'", "@U", "ftp://127.0.0.1:" + port);
+                Environment.CurrentDirectory = NewFolder();
+                using (GARLADOR.Reports.PMPAllRxIdRecord form = new GARLADOR.Reports.PMPAllRxIdRecord { TransControlNo = tcn, RxId = rxId.ToString() })
+                {
+                    form.Show();
+                    Field<DataGridView>(form, "dgvDisplay").Rows[0].Cells["Select"].Value = true;
+                    Messages.Clear();
+                    Click(form, "btnReverse_Click");
+                    Assert.Equal(2, Messages.Count);
+                    Assert.NotEqual("Report reversed successful..!!", Messages.Last());
+                    Assert.False(form.IsResult);
+                }
+            }
+            finally
+            {
+                Environment.CurrentDirectory = directory;
+                Rows("update RX_PhrmRxProsessing set PMPFTPURL = @U, FTPUserName = @N, FTPPassword = @P", "@U", settings["PMPFTPURL"], "@N", settings["FTPUserName"], "@P", settings["FTPPassword"]);
+            }
+        }
+
+        /// <summary>
         /// Send PDMP set to upload by FTP with an upload directory (File > Settings > Rx
         /// Processing), opened from the main window's menu under the program's message loop: the
         /// report of the listed fill is put into that directory on the server, not its root.

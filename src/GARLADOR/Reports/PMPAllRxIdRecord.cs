@@ -151,13 +151,14 @@ namespace GARLADOR.Reports
             }
             catch (Exception ex)
             {
+                Validation.v.MsgBox(ex.Message);
                 try
                 {
                     DtMis = BLL.DB.GetData("select top 1 convert(varchar,getdate(),101) as CurrentDate,* from RX_Miscellaneous");
                     if (DtMis.Rows.Count > 0)
                     {
                         // A mail is only attempted when sender, password, server and port are all
-                        // set; otherwise the failure goes unreported.
+                        // set; otherwise no failure notice is mailed.
                         if (DtMis.Rows[0]["EmailFrom"].ToString().Trim() != "" && DtMis.Rows[0]["EmailPassword"].ToString().Trim() != "" && DtMis.Rows[0]["SMTPServer"].ToString().Trim() != "" && DtMis.Rows[0]["SMTPPort"].ToString().Trim() != "")
                         {
 
