@@ -661,6 +661,44 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// Reports > Miscellaneous Reports > Missing Rx Report: Cancel pressed while the report is
+        /// loading stops it, and Generate pressed at once, while the day being read is still
+        /// loading, gives no error; once that day is done Generate makes the report again.
+        /// </summary>
+        [Fact]
+        public void MissingRxGenerateRightAfterStopGivesNoError()
+        {
+            GlobalVariables.CurrentDate = DateTime.Now.Date;
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "aaaToolStripMenuItem_Click");
+                BelmeRix.Reports.MissingRx form = Field<Panel>(window, "panelContainer").Controls.OfType<BelmeRix.Reports.MissingRx>().Single();
+                Field<DateTimePicker>(form, "dtpFrom").Value = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-2);
+                Field<DateTimePicker>(form, "dtpTo").Value = DateTime.Today;
+                Click(form, "btnGenReport_Click");
+                DateTime until = DateTime.Now.AddSeconds(60);
+                while (!Field<bool>(form, "isdataloading") && DateTime.Now < until)
+                    Application.DoEvents();
+                Assert.True(Field<bool>(form, "isdataloading"));
+                Click(form, "btnCancel_Click");
+                Click(form, "btnGenReport_Click");
+                System.ComponentModel.BackgroundWorker worker = Field<System.ComponentModel.BackgroundWorker>(form, "backgroundWorker1");
+                until = DateTime.Now.AddSeconds(60);
+                while ((worker.IsBusy || !Field<Button>(form, "btnGenReport").Enabled) && DateTime.Now < until)
+                    Application.DoEvents();
+                Assert.False(worker.IsBusy);
+                Click(form, "btnGenReport_Click");
+                until = DateTime.Now.AddSeconds(120);
+                while (!Field<Button>(form, "btnGenReport").Enabled && DateTime.Now < until)
+                    Application.DoEvents();
+                Assert.True(Field<Button>(form, "btnGenReport").Enabled);
+                Assert.Empty(Messages);
+            }
+        }
+
+        /// <summary>
         /// Reports > Refill Reminder: an Rx with no refills left is listed under its prescriber on
         /// Refill Request Summary; a double click on the prescriber lists the Rx with its
         /// patient's phone.

@@ -490,6 +490,9 @@ namespace BelmeRix.Reports
         {
             try
             {
+                // After a stop the worker still finishes the day it is on; a new report starts
+                // only once it has.
+                if (backgroundWorker1.IsBusy) return;
                 Finaltable = null;
                 label3.Text = "";
                 label1.Text = "";
