@@ -171,15 +171,16 @@ namespace GARLADOR
            // A blank TotalPage prints as "of 1".
            if (totalPages == "") totalPages = "1";
 
-           // PatientID must parse as a 64-bit integer, or Convert.ToInt64 throws. PageCount is
-           // bumped before this test, so a new patient's first header resets it to 1. For example,
-           // after three pages for one patient it goes to 4, then back to 1 for the next patient.
+           // A row with no PatientID draws no header; any other PatientID must parse as a 64-bit
+           // integer, or Convert.ToInt64 throws. PageCount is bumped before this test, so a new
+           // patient's first header resets it to 1. For example, after three pages for one
+           // patient it goes to 4, then back to 1 for the next patient.
+           if (PatientID == "") return;
            if (Convert.ToInt64(PagePatientID.Trim()) != Convert.ToInt64(PatientID.Trim()))
            {
                PagePatientID = PatientID;
                PageCount = 1;
            }
-           if (PatientID == "") return;
 
            // The left joins keep one row even when the patient has no home or physician. isnull
            // turns the missing names and phones into empty strings, which the checks below treat
@@ -463,12 +464,12 @@ namespace GARLADOR
 
            // Same per-patient page counting as DrawHeaderString: the first header of each new
            // patient sets PageCount to 1.
+           if (PatientID == "") return;
            if (Convert.ToInt64(PagePatientID.Trim()) != Convert.ToInt64(PatientID.Trim()))
            {
                PagePatientID = PatientID;
                PageCount = 1;
            }
-           if (PatientID == "") return;
 
            DtPhysician = DB.GetData("select isnull(N.recordid,'0') recordid ,isnull(N.Nursing_HomeName,'') Nursing_HomeName,N.Phone as 'LTCPhone', " +
                " isnull(Pr2.PrescriberName,'') as 'AltPhysician',isnull(Pr1.PrescriberName,'') as 'Physician', " +
