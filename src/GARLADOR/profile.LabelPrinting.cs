@@ -443,42 +443,45 @@ namespace GARLADOR
         public void printMTSLabel(DataTable dtLabel, string Type,Boolean Override_Filldate,DateTime NewFillDate)
         {
             PrintDocument pd = new PrintDocument();
+            int labelRow = 0;
+            pd.BeginPrint += delegate { labelRow = 0; };
             pd.PrintPage += delegate(object sender, PrintPageEventArgs e)
             {
-                // Every text field is read from row 0 only, so each page prints one label from its
-                // first row. Padding rows never reach this point.
-                drawStringDoc(e, "" + dtLabel.Rows[0]["LogoFirstLine"].ToString().Trim(), 19, 20, 14, "0", "1", "");
-                drawStringDoc(e, "" + dtLabel.Rows[0]["LogoSecondLine"].ToString().Trim(), 19, 46, 14, "1", "1", "Axo Extended Bd BT");
-                drawStringDoc(e, dtLabel.Rows[0]["LogoThirdLine"].ToString().Trim(), 19, 66, 14, "0", "1", "");
-                drawStringDoc(e, "Group # " + dtLabel.Rows[0]["PatientGroup"].ToString().Trim(), 19, 90, 13, "1", "1", "");
-                drawStringDoc(e, "Store #/Pharmacy # " + dtLabel.Rows[0]["StoreNNumber"].ToString().Trim(), 19, 107, 14, "1", "1", "");
-                drawStringDoc(e, dtLabel.Rows[0]["PatientFirstLastName"].ToString().Trim(), 19, 129, 14, "1", "1", "");
-                if (dtLabel.Rows[0]["PatientMiddleName"].ToString().Trim().ToString().Trim().ToString() != "")
+                // Each label fills a page: every row that holds an Rx prints on a page of its own,
+                // and the blank rows that pad the sheet's blocks are passed over.
+                while (labelRow < dtLabel.Rows.Count - 1 && dtLabel.Rows[labelRow]["RxPrintID"].ToString().Trim() == "") labelRow++;
+                drawStringDoc(e, "" + dtLabel.Rows[labelRow]["LogoFirstLine"].ToString().Trim(), 19, 20, 14, "0", "1", "");
+                drawStringDoc(e, "" + dtLabel.Rows[labelRow]["LogoSecondLine"].ToString().Trim(), 19, 46, 14, "1", "1", "Axo Extended Bd BT");
+                drawStringDoc(e, dtLabel.Rows[labelRow]["LogoThirdLine"].ToString().Trim(), 19, 66, 14, "0", "1", "");
+                drawStringDoc(e, "Group # " + dtLabel.Rows[labelRow]["PatientGroup"].ToString().Trim(), 19, 90, 13, "1", "1", "");
+                drawStringDoc(e, "Store #/Pharmacy # " + dtLabel.Rows[labelRow]["StoreNNumber"].ToString().Trim(), 19, 107, 14, "1", "1", "");
+                drawStringDoc(e, dtLabel.Rows[labelRow]["PatientFirstLastName"].ToString().Trim(), 19, 129, 14, "1", "1", "");
+                if (dtLabel.Rows[labelRow]["PatientMiddleName"].ToString().Trim().ToString().Trim().ToString() != "")
                 {
                     drawStringDoc(e, "Middle Name ", 19, 151, 14, "0", "1", "");
-                    drawStringDoc(e, ": " + dtLabel.Rows[0]["PatientMiddleName"].ToString().Trim(), 90, 151, 14, "1", "1", "");
+                    drawStringDoc(e, ": " + dtLabel.Rows[labelRow]["PatientMiddleName"].ToString().Trim(), 90, 151, 14, "1", "1", "");
                 }
-                drawStringDoc(e, dtLabel.Rows[0]["PatientAddress1"].ToString().Trim(), 19, 172, 14, "1", "1", "");
-                drawStringDoc(e, dtLabel.Rows[0]["PatientCity"].ToString().Trim() + "," + dtLabel.Rows[0]["PatientState"].ToString().Trim() + " " + dtLabel.Rows[0]["PatientZip"].ToString().Trim(), 19, 192, 14, "1", "1", "");
-                if (dtLabel.Rows[0]["PatientDOB"].ToString().Trim() != "")
+                drawStringDoc(e, dtLabel.Rows[labelRow]["PatientAddress1"].ToString().Trim(), 19, 172, 14, "1", "1", "");
+                drawStringDoc(e, dtLabel.Rows[labelRow]["PatientCity"].ToString().Trim() + "," + dtLabel.Rows[labelRow]["PatientState"].ToString().Trim() + " " + dtLabel.Rows[labelRow]["PatientZip"].ToString().Trim(), 19, 192, 14, "1", "1", "");
+                if (dtLabel.Rows[labelRow]["PatientDOB"].ToString().Trim() != "")
                 {
                     drawStringDoc(e, "DOB ", 19, 214, 14, "0", "1", "");
-                    drawStringDoc(e, ": " + dtLabel.Rows[0]["PatientDOB"].ToString().Trim(), 90, 214, 14, "1", "1", "");
+                    drawStringDoc(e, ": " + dtLabel.Rows[labelRow]["PatientDOB"].ToString().Trim(), 90, 214, 14, "1", "1", "");
                 }
-                drawStringDoc(e, "Rx " + dtLabel.Rows[0]["RecordIds"].ToString().Trim(), 19, 239, 16, "1", "1", "");
-                drawStringDoc(e, dtLabel.Rows[0]["Drugname"].ToString().Trim(), 19, 265, 14, "1", "1", "");
-                drawStringDoc(e, dtLabel.Rows[0]["DrugQty"].ToString().Trim(), 19, 291, 14, "1", "1", "");
-                drawStringDoc(e, dtLabel.Rows[0]["DrugNDC"].ToString().Trim(), 188, 291, 14, "1", "1", "");
+                drawStringDoc(e, "Rx " + dtLabel.Rows[labelRow]["RecordIds"].ToString().Trim(), 19, 239, 16, "1", "1", "");
+                drawStringDoc(e, dtLabel.Rows[labelRow]["Drugname"].ToString().Trim(), 19, 265, 14, "1", "1", "");
+                drawStringDoc(e, dtLabel.Rows[labelRow]["DrugQty"].ToString().Trim(), 19, 291, 14, "1", "1", "");
+                drawStringDoc(e, dtLabel.Rows[labelRow]["DrugNDC"].ToString().Trim(), 188, 291, 14, "1", "1", "");
                 
-                if (dtLabel.Rows[0]["DrugDesc"].ToString().Trim() != "" && dtLabel.Rows[0]["DrugDesc"].ToString().Trim()!="0.0")
+                if (dtLabel.Rows[labelRow]["DrugDesc"].ToString().Trim() != "" && dtLabel.Rows[labelRow]["DrugDesc"].ToString().Trim()!="0.0")
                 {
-                    drawStringDoc(e, dtLabel.Rows[0]["DrugDesc"].ToString().Trim(), 19, 311, 14, "1", "1", "");
+                    drawStringDoc(e, dtLabel.Rows[labelRow]["DrugDesc"].ToString().Trim(), 19, 311, 14, "1", "1", "");
                 }
-                if (dtLabel.Rows[0]["DrugStrength"].ToString().Trim() != "")
+                if (dtLabel.Rows[labelRow]["DrugStrength"].ToString().Trim() != "")
                 {
-                    drawStringDoc(e, ClsGeneral.ToTitleCase(dtLabel.Rows[0]["DrugStrength"].ToString().Trim()), 19, 333, 14, "1", "1", "");
+                    drawStringDoc(e, ClsGeneral.ToTitleCase(dtLabel.Rows[labelRow]["DrugStrength"].ToString().Trim()), 19, 333, 14, "1", "1", "");
                 }
-                drawStringDoc(e, "FR-" + dtLabel.Rows[0]["FillDate"].ToString().Trim(), 19, 353, 14, "1", "1", "");
+                drawStringDoc(e, "FR-" + dtLabel.Rows[labelRow]["FillDate"].ToString().Trim(), 19, 353, 14, "1", "1", "");
 
 
                 // An override fill date replaces the stored FillDate for the discard date only.
@@ -487,17 +490,17 @@ namespace GARLADOR
                 if (Override_Filldate)
                     FillDate = Convert.ToDateTime(NewFillDate);
                 else
-                    FillDate = Convert.ToDateTime(dtLabel.Rows[0]["FillDate"]);
+                    FillDate = Convert.ToDateTime(dtLabel.Rows[labelRow]["FillDate"]);
                 DateTime Expirydate1;
                 // Controlled substances (C2_to_C5 true) use a separate discard range. Both ranges
                 // keep their earlier value, or zero, when the setting is missing or non-numeric.
-                if (Convert.ToBoolean(dtLabel.Rows[0]["C2_to_C5"]))
+                if (Convert.ToBoolean(dtLabel.Rows[labelRow]["C2_to_C5"]))
                     Expirydate1 = FillDate.AddDays(discardaftedaterange_Control);
                 else
                 Expirydate1 = FillDate.AddDays(discardaftedaterange);
                 // FillDate is reused to mean the end of supply: fill date plus DaysSupply, with a
                 // blank value counted as 0.
-                FillDate = FillDate.AddDays(Convert.ToInt32(dtLabel.Rows[0]["DaysSupply"].ToString().Trim().ToString() == "" ? 0 : Convert.ToInt32(dtLabel.Rows[0]["DaysSupply"].ToString().Trim())));
+                FillDate = FillDate.AddDays(Convert.ToInt32(dtLabel.Rows[labelRow]["DaysSupply"].ToString().Trim().ToString() == "" ? 0 : Convert.ToInt32(dtLabel.Rows[labelRow]["DaysSupply"].ToString().Trim())));
                 
                 // The discard date is never earlier than the end of supply. For example, a fill on
                 // day 0 with a 30-day range and 90 days supply gives an expiry of day 90.
@@ -508,23 +511,25 @@ namespace GARLADOR
                 }
 
                 drawStringDoc(e, "EXP-" + Expirydate1.Date.ToShortDateString(), 185, 353, 14, "1", "1", "");
-                drawStringDoc(e, dtLabel.Rows[0]["MedAdvice1"].ToString().Trim(), 19, 400, 14, "1", "1", "");
-                drawStringDoc(e, dtLabel.Rows[0]["MedAdvice2"].ToString().Trim(), 19, 440, 12, "1", "1", "");
-                drawStringDoc(e, dtLabel.Rows[0]["DocFirstName"].ToString().Trim() + "@" + " " + dtLabel.Rows[0]["Physicianphonenumber"].ToString().Trim(), 19, 477, 12, "1", "1", "");
-                drawStringDoc(e, dtLabel.Rows[0]["locationName"].ToString().Trim(), 19, 513, 14, "1", "1", "");
-                drawStringDoc(e, dtLabel.Rows[0]["locationAddress"].ToString().Trim(), 19, 534, 14, "1", "1", "");
-                drawStringDoc(e, dtLabel.Rows[0]["locationPhoneNumber"].ToString().Trim(), 19, 554, 14, "1", "1", "");
-                drawStringDoc(e, dtLabel.Rows[0]["locationHours"].ToString().Trim(), 19, 575, 14, "1", "1", "");
+                drawStringDoc(e, dtLabel.Rows[labelRow]["MedAdvice1"].ToString().Trim(), 19, 400, 14, "1", "1", "");
+                drawStringDoc(e, dtLabel.Rows[labelRow]["MedAdvice2"].ToString().Trim(), 19, 440, 12, "1", "1", "");
+                drawStringDoc(e, dtLabel.Rows[labelRow]["DocFirstName"].ToString().Trim() + "@" + " " + dtLabel.Rows[labelRow]["Physicianphonenumber"].ToString().Trim(), 19, 477, 12, "1", "1", "");
+                drawStringDoc(e, dtLabel.Rows[labelRow]["locationName"].ToString().Trim(), 19, 513, 14, "1", "1", "");
+                drawStringDoc(e, dtLabel.Rows[labelRow]["locationAddress"].ToString().Trim(), 19, 534, 14, "1", "1", "");
+                drawStringDoc(e, dtLabel.Rows[labelRow]["locationPhoneNumber"].ToString().Trim(), 19, 554, 14, "1", "1", "");
+                drawStringDoc(e, dtLabel.Rows[labelRow]["locationHours"].ToString().Trim(), 19, 575, 14, "1", "1", "");
                 // Coord is computed but not used in the drawing below.
-                double[] Coord = getbarcodeCoord(dtLabel.Rows.Count, pageLen-1, Convert.ToInt32(RowRemain), Convert.ToInt32(dtLabel.Rows[0]["VerticalGap"]));
+                double[] Coord = getbarcodeCoord(dtLabel.Rows.Count, pageLen-1, Convert.ToInt32(RowRemain), Convert.ToInt32(dtLabel.Rows[labelRow]["VerticalGap"]));
                
                 
                 
-                drawStringDoc(e, "" + dtLabel.Rows[0]["PharmacyStaffCode"].ToString().Trim(), 19, 600, 11, "1", "1", "");
+                drawStringDoc(e, "" + dtLabel.Rows[labelRow]["PharmacyStaffCode"].ToString().Trim(), 19, 600, 11, "1", "1", "");
                 // The barcode encodes MTSVSRx and is drawn scaled into a fixed 175x70 box at the
                 // lower right.
-                Bitmap objBitmap = new Bitmap(ClsauBarcode.getbarcodeImage8sc(dtLabel.Rows[0]["MTSVSRx"].ToString().Trim(), 38, 56));
+                Bitmap objBitmap = new Bitmap(ClsauBarcode.getbarcodeImage8sc(dtLabel.Rows[labelRow]["MTSVSRx"].ToString().Trim(), 38, 56));
                 e.Graphics.DrawImage(objBitmap, 455f, 608f, 175f, 70f);
+                labelRow++;
+                e.HasMorePages = dtLabel.Rows.Cast<DataRow>().Skip(labelRow).Any(r => r["RxPrintID"].ToString().Trim() != "");
 
 
             };

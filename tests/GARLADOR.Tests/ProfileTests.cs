@@ -639,6 +639,93 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// Display Profile, two Rxs of a patient ticked and MTS pressed (OK in its fill date box)
+        /// with an MTS printer set: each Rx's label is printed, each on a page of its own (only
+        /// the first Rx of the sheet was drawn; the second never got its label).
+        /// </summary>
+        [Fact]
+        public void MtsPrintsTheLabelOfEachTickedRx()
+        {
+            int patientId = Scalar("insert into rx_patient (PName, FName, LName, DOB, Gender, Status) values ('MTSLABEL, MIA', 'MIA', 'MTSLABEL', '06/07/1948', 1, 1); select convert(int, scope_identity())");
+            int first = NewRx(patientId, "METFORMIN 500 MG TABLET", DateTime.Today.AddDays(-1));
+            int second = NewRx(patientId, "LISINOPRIL 10 MG TABLET", DateTime.Today);
+            string printer = GlobalVariables.MTSPrinter;
+            GlobalVariables.MTSPrinter = "MTS LABELS";
+            labelDocuments.Clear();
+            drawnOnLabels.Clear();
+            HarmonyLib.Harmony harmony = new HarmonyLib.Harmony("GARLADOR.Tests.ProfileMtsLabels");
+            // Mono reads a printer's settings through CUPS when a document is given a printer's name
+            harmony.Patch(HarmonyLib.AccessTools.Method("System.Drawing.Printing.PrintingServicesUnix:LoadPrinterSettings"), new HarmonyLib.HarmonyMethod(typeof(ProfileTests), "NoPrintSystem"));
+            harmony.Patch(typeof(System.Drawing.Printing.PrinterSettings).GetProperty("PaperSources").GetGetMethod(), new HarmonyLib.HarmonyMethod(typeof(ProfileTests), "NoTrays"));
+            harmony.Patch(typeof(System.Drawing.Printing.PrintDocument).GetMethod("Print"), new HarmonyLib.HarmonyMethod(typeof(ProfileTests), "SentToThePrinter"));
+            try
+            {
+                using (profile form = OpenProfile("MTSLABEL"))
+                {
+                    Click(form, "btnSearch_Click");
+                    DataGridView grid = Field<DataGridView>(form, "dgvPatient");
+                    ClickCell(grid, "DrugName", 0);
+                    ClickCell(grid, "DrugName", 1);
+                    AdminTests.WithDialog<MTSFillDatePopup>(popup => Click(popup, "btnOK_Click"), () => Click(form, "btnMTSWeekly_Click"));
+                    Assert.Empty(Messages);
+                    harmony.UnpatchAll(harmony.Id);
+                    // the documents sent to the MTS printer, printed on pictures; what each page draws is kept
+                    harmony.Patch(HarmonyLib.AccessTools.Method("System.Drawing.Printing.PrintingServicesUnix:IsPrinterValid"), new HarmonyLib.HarmonyMethod(typeof(ProfileTests), "AnyPrinter"));
+                    harmony.Patch(typeof(profile).GetMethod("drawStringDoc"), new HarmonyLib.HarmonyMethod(typeof(ProfileTests), "DrawnOnALabel"));
+                    foreach (System.Drawing.Printing.PrintDocument document in labelDocuments)
+                    {
+                        document.PrintController = new System.Drawing.Printing.PreviewPrintController();
+                        document.PrintPage += (s, e) => drawnOnLabels.Add("(page)");
+                        document.Print();
+                    }
+                }
+            }
+            finally
+            {
+                harmony.UnpatchAll(harmony.Id);
+                GlobalVariables.MTSPrinter = printer;
+            }
+            // each label's page draws the Rx# line of its Rx
+            Rxprocessing rxs = new Rxprocessing();
+            Assert.Equal(new[] { "Rx " + rxs.GetRxPrintID(first.ToString()), "(page)", "Rx " + rxs.GetRxPrintID(second.ToString()), "(page)" }.OrderBy(t => t),
+                         drawnOnLabels.Where(t => t == "(page)" || t.StartsWith("Rx ")).OrderBy(t => t));
+        }
+
+        static readonly System.Collections.Generic.List<System.Drawing.Printing.PrintDocument> labelDocuments = new System.Collections.Generic.List<System.Drawing.Printing.PrintDocument>();
+
+        static readonly System.Collections.Generic.List<string> drawnOnLabels = new System.Collections.Generic.List<string>();
+
+        static void DrawnOnALabel(string Value)
+        {
+            drawnOnLabels.Add(Value);
+        }
+
+        /// <summary>Stands in for the printer: keeps the document sent to it.</summary>
+        static bool SentToThePrinter(System.Drawing.Printing.PrintDocument __instance)
+        {
+            labelDocuments.Add(__instance);
+            return false;
+        }
+
+        static bool NoPrintSystem()
+        {
+            return false;
+        }
+
+        /// <summary>The MTS printer has no trays of its own to pick.</summary>
+        static bool NoTrays(ref System.Drawing.Printing.PrinterSettings.PaperSourceCollection __result)
+        {
+            __result = new System.Drawing.Printing.PrinterSettings.PaperSourceCollection(new System.Drawing.Printing.PaperSource[0]);
+            return false;
+        }
+
+        static bool AnyPrinter(ref bool __result)
+        {
+            __result = true;
+            return false;
+        }
+
+        /// <summary>
         /// The refill history of an inactive Rx filled twice (a right-click on its Rx# in Display
         /// Profile): a click on the empty status cell of the earlier fill does nothing; it asked
         /// for a reason and made the Rx active again.
