@@ -333,7 +333,7 @@ namespace GARLADOR
                  // The date range is inclusive on both ends at day granularity; only credits with
                  // a nonzero amount count as a payment. Only active (status 1) charge-account
                  // patients are listed, and a null status or chargeaccount counts as not active.
-                 dt = GARLADOR.BLL.DB.GetData("select Row_Number() Over(order by Recordid ) AS 'SNo',Recordid,Pname as 'PatientName',Address+' '+City+' '+Zip+', Ph# '+Phone as 'Address' from rx_patient where recordid not in (select distinct patientid from rx_chargeacctransaction where convert(datetime,transactiondate) >= convert(datetime,'" + dtpFrom.Value.ToString("MM/dd/yyyy") + "') and convert(datetime,transactiondate) <= convert(datetime,'" + dtpTo.Value.ToString("MM/dd/yyyy") + "') and convert(money,Amtcredited) != '0') and isnull(status,'0') = 1 and isnull(chargeaccount,'0') = 1");
+                 dt = GARLADOR.BLL.DB.GetData("select Row_Number() Over(order by Recordid ) AS 'SNo',Recordid,Pname as 'PatientName',Address+' '+City+' '+Zip+', Ph# '+Phone as 'Address' from rx_patient where recordid not in (select distinct patientid from rx_chargeacctransaction where convert(datetime,transactiondate) >= convert(datetime,'" + dtpFrom.Value.ToString("MM/dd/yyyy") + "') and convert(datetime,transactiondate) < dateadd(day,1,convert(datetime,'" + dtpTo.Value.ToString("MM/dd/yyyy") + "')) and convert(money,Amtcredited) != '0') and isnull(status,'0') = 1 and isnull(chargeaccount,'0') = 1");
                  if (dt.Rows.Count > 0)
                  {
                      dgvNonPaid.DataSource = dt;

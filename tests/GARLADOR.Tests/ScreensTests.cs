@@ -713,6 +713,35 @@ namespace GARLADOR.Tests
                 DB.GetData("delete from RX_ChargeAccTransaction where TransactionDate = '1999-06-15'");
             }
         }
+
+        /// <summary>
+        /// Acct Mgmt > Missing ChargeAcc Payment Report, for a charge account that paid at noon
+        /// today, Generate with the dates as the screen opens (a month back up to today): that
+        /// patient is not listed (the range ended at the start of today, so the payment was left
+        /// out and the patient listed as not paying).
+        /// </summary>
+        [Fact]
+        public void MissingChargeAccPaymentLeavesOutAPaymentMadeLaterOnTheToDay()
+        {
+            string patient = DB.GetData("insert into rx_patient (PName, chargeaccount, status, PatientType) values ('PAIDNOON, PAM', 1, 1, 233); select convert(int, scope_identity())").Rows[0][0].ToString();
+            DB.GetData("insert into RX_ChargeAccTransaction (patientid, amtcredited, AmtDebited, TransactionDate) values (" + patient + ", 10, 0, dateadd(hour, 12, convert(datetime, convert(date, getdate()))))");
+            try
+            {
+                using (ProcessRx window = new ProcessRx(0))
+                {
+                    window.ProcessRx_Load_Once();
+                    window.Show();
+                    Click(window, "missingChargeAccPaymentReportToolStripMenuItem_Click");
+                    Form form = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().Single(f => f.GetType().Name == "MissingChargeAccPay");
+                    Click(form, "btnGenerateReport_Click");
+                    Assert.DoesNotContain(Field<DataGridView>(form, "dgvNonPaid").Rows.Cast<DataGridViewRow>(), r => r.Cells["PatientName"].Value.ToString() == "PAIDNOON, PAM");
+                }
+            }
+            finally
+            {
+                DB.GetData("delete from RX_ChargeAccTransaction where patientid = " + patient + "; delete from rx_patient where recordid = " + patient);
+            }
+        }
     
 
         /// <summary>
