@@ -170,7 +170,7 @@ namespace GARLADOR
             {
                 // isrefill = 0 keeps new prescriptions only, and scanrx = '' keeps those with no
                 // scan. Both dates are sent as MM/dd/yyyy text and both ends are inclusive.
-                this.dt = GARLADOR.BLL.DB.GetData("select Row_Number() Over(order by RxPrintid ) AS 'SNo',RxPrintid as 'Rx#',convert(datetime,convert(varchar(50),Fill_Date,101)) as 'FillDate',Pname as 'PatientName',drug_name as 'DrugName',[Plan],ms.ShortDesc as 'RxS',mrxd.ShortDesc as 'DisS',PrescriberName from rxv_process rxp inner join mrxstatus ms on rxp.rxstatus = ms.id inner join mrxdeliverystatus mrxd on rxp.dispense_status = mrxd.id where scanrx = '' and isrefill = 0 and CreatedDate >= '" + this.dtpFrom.Value.ToString("MM/dd/yyyy") + "' and CreatedDate <= '" + this.dtpTo.Value.ToString("MM/dd/yyyy") + "'");
+                this.dt = GARLADOR.BLL.DB.GetData("select Row_Number() Over(order by RxPrintid ) AS 'SNo',RxPrintid as 'Rx#',convert(datetime,convert(varchar(50),Fill_Date,101)) as 'FillDate',Pname as 'PatientName',drug_name as 'DrugName',[Plan],ms.ShortDesc as 'RxS',mrxd.ShortDesc as 'DisS',PrescriberName from rxv_process rxp inner join mrxstatus ms on rxp.rxstatus = ms.id inner join mrxdeliverystatus mrxd on rxp.dispense_status = mrxd.id where scanrx = '' and isrefill = 0 and CreatedDate >= '" + this.dtpFrom.Value.ToString("MM/dd/yyyy") + "' and CreatedDate < dateadd(day,1,'" + this.dtpTo.Value.ToString("MM/dd/yyyy") + "')");
                 if (this.dt.Rows.Count > 0)
                 {
                     this.dgvNonPaid.DataSource = this.dt;

@@ -578,6 +578,26 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// Reports > Check Scan Rx, for a new Rx without a scan made at noon today, Generate with
+        /// the dates as the screen opens (today): the Rx is listed (the range ended at the start of
+        /// today, so Data not found.).
+        /// </summary>
+        [Fact]
+        public void CheckScanRxListsAnRxMadeLaterOnTheToDay()
+        {
+            DB.GetData("insert into rx_process (RxPrintID, Copay, RxTotal, fill_date, CreatedDate, scanrx, isrefill, rxstatus, Dispense_Status, status) values ('7372', 5, 20, getdate(), dateadd(hour, 12, convert(datetime, convert(date, getdate()))), '', 0, 1, 1, 1)");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "checkScanRxToolStripMenuItem_Click");
+                Form form = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().Single(f => f.GetType().Name == "CheckScanRx");
+                Click(form, "btnGenerateReport_Click");
+                Assert.Contains(Field<DataGridView>(form, "dgvNonPaid").Rows.Cast<DataGridViewRow>(), r => r.Cells["Rx#"].Value.ToString() == "7372");
+            }
+        }
+
+        /// <summary>
         /// Reports > Re Packaging Report, Generate for today (the repackaged Rx filled today
         /// listed), then Generate for a day three years ago (Data not found.) and Export: Export
         /// says Record Not Found (it wrote the list of today, no longer shown, to the export file).
