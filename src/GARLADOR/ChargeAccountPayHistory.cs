@@ -197,16 +197,19 @@ namespace GARLADOR
                 string strSQL = "select Row_Number() Over(order by ca.modifieddate desc) as 'SNo',convert(datetime,ca.ModifiedDate,103) AS 'Dated','$ '+isnull(ca.OriginalAmt,0) as 'Original Amount','$ '+isnull(ca.NewAmt,'') as 'New Amount',[Action] as 'Action',rx_user.userid as 'RPH' from Rx_ChargeAccountPaymentHistory ca left join rx_user on ca.[user]=rx_user.recordid left join rx_patient pat on ca.patientid=pat.recordid ";
                 if (Value == "")
                 {
-                    // The dates are put into the SQL as text from the current culture's DateTime
-                    // format; BETWEEN takes From's time in the picker and To up to its day's end.
-                    strSQL += "  where isnull(pat.status,'0')='1' and ca.ModifiedDate between '" + dtFrom + "' and '" + dtTo + "';";
+                    // The dates go as datetime parameters, whatever the culture; BETWEEN takes
+                    // From's time in the picker and To up to its day's end.
+                    strSQL += "  where isnull(pat.status,'0')='1' and ca.ModifiedDate between @From and @To;";
                 }
                 else
-                    strSQL += "  where isnull(pat.status,'0')='1' and ca.ModifiedDate between '" + dtFrom + "' and '" + dtTo + "' and ca.patientid='" + Value.Replace("'", "''") + "'";
+                    strSQL += "  where isnull(pat.status,'0')='1' and ca.ModifiedDate between @From and @To and ca.patientid='" + Value.Replace("'", "''") + "'";
 
                 // The result is kept in the field dt so the grid's data source stays reachable
                 // after this method returns.
-                dt = GARLADOR.BLL.DB.GetData(strSQL);
+                System.Data.SqlClient.SqlCommand command = new System.Data.SqlClient.SqlCommand(strSQL);
+                command.Parameters.AddWithValue("@From", dtFrom);
+                command.Parameters.AddWithValue("@To", dtTo);
+                dt = GARLADOR.BLL.DB.GetData(command);
 
                 if (dt.Rows.Count > 0)
                 {

@@ -915,6 +915,44 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// Reports > Miscellaneous Reports > Charge Account Payment History under a day-first
+        /// culture (en-GB), with the patient picked and From and To both 5 March 2023, Generate: the
+        /// payment edited that day is listed (the dates went into the SQL as 05/03/2023, which the
+        /// server read as 3 May, so No record found).
+        /// </summary>
+        [Fact]
+        public void ChargeAccountPayHistoryListsTheDaysEditUnderADayFirstCulture()
+        {
+            string patient = DB.GetData("insert into rx_patient (PName, chargeaccount, status, PatientType) values ('PAYDMY, DORA', 1, 1, 233); select convert(int, scope_identity())").Rows[0][0].ToString();
+            DB.GetData("insert into Rx_ChargeAccountPaymentHistory (Action, ModifiedDate, NewAmt, OriginalAmt, patientid) values ('Edited', '2023-03-05 10:00:00', '12', '10', " + patient + ")");
+            System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.CurrentCulture;
+            try
+            {
+                using (ProcessRx window = new ProcessRx(0))
+                {
+                    window.ProcessRx_Load_Once();
+                    window.Show();
+                    System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+                    Click(window, "chargeAccountPaymentHistoryToolStripMenuItem_Click");
+                    Form form = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().Single(f => f.GetType().Name == "ChargeAccountPayHistory");
+                    GARLADOR.Controls.SearchCombo box = Field<GARLADOR.Controls.SearchCombo>(form, "txtPatienName");
+                    box.TextBox1.Text = "PAYDMY, DORA";
+                    box.Tag = patient;
+                    Field<DateTimePicker>(form, "dtpFrom").Value = Field<DateTimePicker>(form, "dtpTo").Value = new DateTime(2023, 3, 5);
+                    Messages.Clear();
+                    Click(form, "btnGenReport_Click");
+                    Assert.Empty(Messages);
+                    Assert.Equal("Edited", Field<DataGridView>(form, "dgvList").Rows.Cast<DataGridViewRow>().Single().Cells["Action"].Value);
+                }
+            }
+            finally
+            {
+                System.Globalization.CultureInfo.CurrentCulture = culture;
+                DB.GetData("delete from Rx_ChargeAccountPaymentHistory where patientid = " + patient + "; delete from rx_patient where recordid = " + patient);
+            }
+        }
+
+        /// <summary>
         /// Reports > Miscellaneous Reports > Drug History Report with a drug name typed but no drug
         /// picked from the list, Generate: it says Invalid Drug..!! (the screen met an unhandled
         /// NullReferenceException setting up the columns of a list never filled).
