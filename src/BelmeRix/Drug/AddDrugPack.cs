@@ -211,8 +211,8 @@ namespace BelmeRix.Drug
                         txtUPC.Text = dtdrug.Rows[0]["UPC"].ToString();
                         txtSKU.Text = dtdrug.Rows[0]["SKU"].ToString();
                         dtpexpiry.Text = dtdrug.Rows[0]["Expiry"].ToString();
-                        dtplastModified.Text = dtdrug.Rows[0]["LastOnlineDate"].ToString();
-                        dtplastUpdate.Text = dtdrug.Rows[0]["LastModifiedDate"].ToString();
+                        dtplastModified.Text = dtdrug.Rows[0]["LastModifiedDate"].ToString();
+                        dtplastUpdate.Text = dtdrug.Rows[0]["LastOnlineDate"].ToString();
                         txtMckesson.Text = dtdrug.Rows[0]["Mckesson"].ToString();
                         txtABBC.Text = dtdrug.Rows[0]["ABBC"].ToString();
                         txtKF.Text = dtdrug.Rows[0]["KandF"].ToString();
