@@ -614,6 +614,26 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// Reports > Check Scan Rx, for a new Rx without a scan made at noon today, Generate with
+        /// the dates as the screen opens (today): the Rx is listed (the range ended at the start of
+        /// today, so Data not found.).
+        /// </summary>
+        [Fact]
+        public void CheckScanRxListsAnRxMadeLaterOnTheToDay()
+        {
+            DB.GetData("insert into rx_process (RxPrintID, Copay, RxTotal, fill_date, CreatedDate, scanrx, isrefill, rxstatus, Dispense_Status, status) values ('7372', 5, 20, getdate(), dateadd(hour, 12, convert(datetime, convert(date, getdate()))), '', 0, 1, 1, 1)");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "checkScanRxToolStripMenuItem_Click");
+                Form form = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().Single(f => f.GetType().Name == "CheckScanRx");
+                Click(form, "btnGenerateReport_Click");
+                Assert.Contains(Field<DataGridView>(form, "dgvNonPaid").Rows.Cast<DataGridViewRow>(), r => r.Cells["Rx#"].Value.ToString() == "7372");
+            }
+        }
+
+        /// <summary>
         /// Reports > Re Packaging Report, Generate for today (the repackaged Rx filled today
         /// listed), then Generate for a day three years ago (Data not found.) and Export: Export
         /// says Record Not Found (it wrote the list of today, no longer shown, to the export file).
@@ -747,6 +767,35 @@ namespace GARLADOR.Tests
             finally
             {
                 DB.GetData("delete from RX_ChargeAccTransaction where TransactionDate = '1999-06-15'");
+            }
+        }
+
+        /// <summary>
+        /// Acct Mgmt > Missing ChargeAcc Payment Report, for a charge account that paid at noon
+        /// today, Generate with the dates as the screen opens (a month back up to today): that
+        /// patient is not listed (the range ended at the start of today, so the payment was left
+        /// out and the patient listed as not paying).
+        /// </summary>
+        [Fact]
+        public void MissingChargeAccPaymentLeavesOutAPaymentMadeLaterOnTheToDay()
+        {
+            string patient = DB.GetData("insert into rx_patient (PName, chargeaccount, status, PatientType) values ('PAIDNOON, PAM', 1, 1, 233); select convert(int, scope_identity())").Rows[0][0].ToString();
+            DB.GetData("insert into RX_ChargeAccTransaction (patientid, amtcredited, AmtDebited, TransactionDate) values (" + patient + ", 10, 0, dateadd(hour, 12, convert(datetime, convert(date, getdate()))))");
+            try
+            {
+                using (ProcessRx window = new ProcessRx(0))
+                {
+                    window.ProcessRx_Load_Once();
+                    window.Show();
+                    Click(window, "missingChargeAccPaymentReportToolStripMenuItem_Click");
+                    Form form = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().Single(f => f.GetType().Name == "MissingChargeAccPay");
+                    Click(form, "btnGenerateReport_Click");
+                    Assert.DoesNotContain(Field<DataGridView>(form, "dgvNonPaid").Rows.Cast<DataGridViewRow>(), r => r.Cells["PatientName"].Value.ToString() == "PAIDNOON, PAM");
+                }
+            }
+            finally
+            {
+                DB.GetData("delete from RX_ChargeAccTransaction where patientid = " + patient + "; delete from rx_patient where recordid = " + patient);
             }
         }
     
@@ -898,6 +947,44 @@ namespace GARLADOR.Tests
             finally
             {
                 DB.GetData("delete from pos_cashledger where refid = " + payment + "; delete from RX_ChargeAccTransaction where recordid = " + payment + "; delete from rx_billing where recordid = " + billing + "; delete from Rx_ChargeAccountPaymentHistory where patientid = " + patient);
+            }
+        }
+
+        /// <summary>
+        /// Reports > Miscellaneous Reports > Charge Account Payment History under a day-first
+        /// culture (en-GB), with the patient picked and From and To both 5 March 2023, Generate: the
+        /// payment edited that day is listed (the dates went into the SQL as 05/03/2023, which the
+        /// server read as 3 May, so No record found).
+        /// </summary>
+        [Fact]
+        public void ChargeAccountPayHistoryListsTheDaysEditUnderADayFirstCulture()
+        {
+            string patient = DB.GetData("insert into rx_patient (PName, chargeaccount, status, PatientType) values ('PAYDMY, DORA', 1, 1, 233); select convert(int, scope_identity())").Rows[0][0].ToString();
+            DB.GetData("insert into Rx_ChargeAccountPaymentHistory (Action, ModifiedDate, NewAmt, OriginalAmt, patientid) values ('Edited', '2023-03-05 10:00:00', '12', '10', " + patient + ")");
+            System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.CurrentCulture;
+            try
+            {
+                using (ProcessRx window = new ProcessRx(0))
+                {
+                    window.ProcessRx_Load_Once();
+                    window.Show();
+                    System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+                    Click(window, "chargeAccountPaymentHistoryToolStripMenuItem_Click");
+                    Form form = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().Single(f => f.GetType().Name == "ChargeAccountPayHistory");
+                    GARLADOR.Controls.SearchCombo box = Field<GARLADOR.Controls.SearchCombo>(form, "txtPatienName");
+                    box.TextBox1.Text = "PAYDMY, DORA";
+                    box.Tag = patient;
+                    Field<DateTimePicker>(form, "dtpFrom").Value = Field<DateTimePicker>(form, "dtpTo").Value = new DateTime(2023, 3, 5);
+                    Messages.Clear();
+                    Click(form, "btnGenReport_Click");
+                    Assert.Empty(Messages);
+                    Assert.Equal("Edited", Field<DataGridView>(form, "dgvList").Rows.Cast<DataGridViewRow>().Single().Cells["Action"].Value);
+                }
+            }
+            finally
+            {
+                System.Globalization.CultureInfo.CurrentCulture = culture;
+                DB.GetData("delete from Rx_ChargeAccountPaymentHistory where patientid = " + patient + "; delete from rx_patient where recordid = " + patient);
             }
         }
 
