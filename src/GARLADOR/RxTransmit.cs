@@ -3697,49 +3697,59 @@ namespace GARLADOR
             {
                 return;
             }
-            btnTransmit.Enabled = false; btnBatchTransmit.Enabled = false;
-            this.Cursor = Cursors.WaitCursor;
-            btnSelectAll.Enabled = false;
-            btnUnSelectAll.Enabled = false;
+            // The screen's buttons, cursor, grid and labels are read and set on the UI thread
+            // through Invoke; the transmission and its status query run on the worker.
+            this.Invoke((MethodInvoker)delegate
+            {
+                btnTransmit.Enabled = false; btnBatchTransmit.Enabled = false;
+                this.Cursor = Cursors.WaitCursor;
+                btnSelectAll.Enabled = false;
+                btnUnSelectAll.Enabled = false;
+            });
 
             Isprocessesstarted = true;
 
             int i = (int)ArrRxid[CurrentIndex];
+            string rxid = "";
+            this.Invoke((MethodInvoker)delegate { rxid = grdRxList.Rows[i].Cells["rxid"].Value.ToString(); });
             objBatchRefill = new RxBatchRefill();
             // The settings string arrives with literal "\R\N" after upper-casing, which is turned
             // into real line breaks.
-            if (objBatchRefill.BatchTransmission(GlobalData.GlobalVariables.UserRID, dtMisc.Rows[0]["RSIFilePath"].ToString(), dtMisc.Rows[0]["RSISetting"].ToString().ToUpper().Trim().Replace("\\R\\N", Environment.NewLine), grdRxList.Rows[i].Cells["rxid"].Value.ToString(), ClsGeneral.DecodePassword(ConfigurationManager.ConnectionStrings["DSN"].ConnectionString), GlobalData.GlobalVariables.SureScriptClientEnabledOnly, GlobalData.GlobalVariables.ActiveTransmission))
-                dtrxstatus = DB.GetData("select  rxp.recordid,ms.ShortDesc,rxp.rxstatus from rx_process rxp left join mrxstatus ms on rxp.rxstatus = ms.id where recordid = " + SqlIdList(grdRxList.Rows[i].Cells["rxid"].Value.ToString()));
-            grdRxList.Rows[i].Cells["rxs"].Value = ClsGeneral.GetDataField(dtrxstatus, "ShortDesc", 0);
-            // Rx status "3" counts as done: the cell turns blue, the tick is cleared, and the Rx
-            // is optionally logged to the print queue with status "10". Any other status turns red
-            // and stays ticked, so a rerun picks it up.
-            if (ClsGeneral.GetDataField(dtrxstatus, "rxstatus", 0) == "3")
+            if (objBatchRefill.BatchTransmission(GlobalData.GlobalVariables.UserRID, dtMisc.Rows[0]["RSIFilePath"].ToString(), dtMisc.Rows[0]["RSISetting"].ToString().ToUpper().Trim().Replace("\\R\\N", Environment.NewLine), rxid, ClsGeneral.DecodePassword(ConfigurationManager.ConnectionStrings["DSN"].ConnectionString), GlobalData.GlobalVariables.SureScriptClientEnabledOnly, GlobalData.GlobalVariables.ActiveTransmission))
+                dtrxstatus = DB.GetData("select  rxp.recordid,ms.ShortDesc,rxp.rxstatus from rx_process rxp left join mrxstatus ms on rxp.rxstatus = ms.id where recordid = " + SqlIdList(rxid));
+            this.Invoke((MethodInvoker)delegate
             {
-                grdRxList.Rows[i].Cells["rxs"].Style.BackColor = Color.Blue;
-                grdRxList.Rows[i].Cells["select"].Value = false;
-                if (chkPrintQ.Checked)
+                grdRxList.Rows[i].Cells["rxs"].Value = ClsGeneral.GetDataField(dtrxstatus, "ShortDesc", 0);
+                // Rx status "3" counts as done: the cell turns blue, the tick is cleared, and the
+                // Rx is optionally logged to the print queue with status "10". Any other status
+                // turns red and stays ticked, so a rerun picks it up.
+                if (ClsGeneral.GetDataField(dtrxstatus, "rxstatus", 0) == "3")
                 {
-                    objPrintingLog = new PrintingLog();
-                    objPrintingLog.No = dtrxstatus.Rows[0]["Recordid"].ToString().Trim();
-                    objPrintingLog.PatientName = "";
-                    objPrintingLog.DrugName = "";
-                    objPrintingLog.RxStatus = "10";
-                    objPrintingLog.CreatedBy = GlobalData.GlobalVariables.UserRID;
-                    objPrintingLog.RPHID = GlobalData.GlobalVariables.RPH_RecordID;
-                    objPrintingLog.AddPrintingLog(objPrintingLog);
+                    grdRxList.Rows[i].Cells["rxs"].Style.BackColor = Color.Blue;
+                    grdRxList.Rows[i].Cells["select"].Value = false;
+                    if (chkPrintQ.Checked)
+                    {
+                        objPrintingLog = new PrintingLog();
+                        objPrintingLog.No = dtrxstatus.Rows[0]["Recordid"].ToString().Trim();
+                        objPrintingLog.PatientName = "";
+                        objPrintingLog.DrugName = "";
+                        objPrintingLog.RxStatus = "10";
+                        objPrintingLog.CreatedBy = GlobalData.GlobalVariables.UserRID;
+                        objPrintingLog.RPHID = GlobalData.GlobalVariables.RPH_RecordID;
+                        objPrintingLog.AddPrintingLog(objPrintingLog);
 
+                    }
                 }
-            }
-            else
-            {
-                grdRxList.Rows[i].Cells["rxs"].Style.BackColor = Color.Red;
-                grdRxList.Rows[i].Cells["select"].Value = true;
-            }
-            grdRxList.Rows[i].Cells["rxs"].Value = ClsGeneral.GetDataField(DB.GetData("select  ms.ShortDesc from rx_process rxp left join mrxstatus ms on rxp.rxstatus = ms.id where recordid = " + SqlIdList(grdRxList.Rows[i].Cells[
-            "rxid"].Value.ToString())), "ShortDesc", 0);
-             label2.Visible = true;
-            label2.Text = "Processed " + (CurrentIndex + 1).ToString() + " of " + ArrRxid.Count.ToString();
+                else
+                {
+                    grdRxList.Rows[i].Cells["rxs"].Style.BackColor = Color.Red;
+                    grdRxList.Rows[i].Cells["select"].Value = true;
+                }
+                grdRxList.Rows[i].Cells["rxs"].Value = ClsGeneral.GetDataField(DB.GetData("select  ms.ShortDesc from rx_process rxp left join mrxstatus ms on rxp.rxstatus = ms.id where recordid = " + SqlIdList(grdRxList.Rows[i].Cells[
+                "rxid"].Value.ToString())), "ShortDesc", 0);
+                 label2.Visible = true;
+                label2.Text = "Processed " + (CurrentIndex + 1).ToString() + " of " + ArrRxid.Count.ToString();
+            });
         }
         /// <summary>
         /// Advances the bar and the index. Then it either stops on cancel, starts the next pass, or
