@@ -3717,12 +3717,15 @@ namespace GARLADOR
             // into real line breaks.
             if (objBatchRefill.BatchTransmission(GlobalData.GlobalVariables.UserRID, dtMisc.Rows[0]["RSIFilePath"].ToString(), dtMisc.Rows[0]["RSISetting"].ToString().ToUpper().Trim().Replace("\\R\\N", Environment.NewLine), rxid, ClsGeneral.DecodePassword(ConfigurationManager.ConnectionStrings["DSN"].ConnectionString), GlobalData.GlobalVariables.SureScriptClientEnabledOnly, GlobalData.GlobalVariables.ActiveTransmission))
                 dtrxstatus = DB.GetData("select  rxp.recordid,ms.ShortDesc,rxp.rxstatus from rx_process rxp left join mrxstatus ms on rxp.rxstatus = ms.id where recordid = " + SqlIdList(rxid));
+            else
+                dtrxstatus = null;
             this.Invoke((MethodInvoker)delegate
             {
                 grdRxList.Rows[i].Cells["rxs"].Value = ClsGeneral.GetDataField(dtrxstatus, "ShortDesc", 0);
                 // Rx status "3" counts as done: the cell turns blue, the tick is cleared, and the
-                // Rx is optionally logged to the print queue with status "10". Any other status
-                // turns red and stays ticked, so a rerun picks it up.
+                // Rx is optionally logged to the print queue with status "10". Any other status,
+                // or none when the transmission failed, turns red and stays ticked, so a rerun
+                // picks it up.
                 if (ClsGeneral.GetDataField(dtrxstatus, "rxstatus", 0) == "3")
                 {
                     grdRxList.Rows[i].Cells["rxs"].Style.BackColor = Color.Blue;

@@ -412,6 +412,42 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// Batch Transmit of a paid Rx and then an Rx without a plan (its claim can't be made): the
+        /// second Rx's row is marked red and stays ticked, as a failed one; it took the status of
+        /// the Rx sent before it and showed as done.
+        /// </summary>
+        [Fact]
+        public void RxFailingInBatchTransmitAfterAPaidOneStaysTicked()
+        {
+            Process claimSwitch = StartClaimSwitch();
+            try
+            {
+                string[] rxs = { QueuedRx("BATCHPAID"), QueuedRx("BATCHCASH") };
+                using (ProcessRx window = OpenWindow())
+                {
+                    Click(window, "transmitQToolStripMenuItem_Click");
+                    RxTransmit queue = Field<Panel>(window, "panelContainer").Controls.OfType<RxTransmit>().Single();
+                    DataGridView grid = Field<DataGridView>(queue, "grdRxList");
+                    foreach (DataGridViewRow r in grid.Rows)
+                        r.Cells["Select"].Value = rxs.Contains(r.Cells["RxID"].Value.ToString());
+                    DataGridViewRow failing = grid.Rows.Cast<DataGridViewRow>().Last(r => rxs.Contains(r.Cells["RxID"].Value.ToString()));
+                    DB.GetData("update rx_process set InsurancePlanID = 0 where recordid = " + failing.Cells["RxID"].Value);
+                    Click(queue, "button1_Click");
+                    DateTime end = DateTime.Now.AddSeconds(60);
+                    while (Field<System.Collections.ArrayList>(queue, "ArrRxid") != null && DateTime.Now < end)
+                        Application.DoEvents();
+                    AssertPaid(rxs.Single(rx => rx != failing.Cells["RxID"].Value.ToString()));
+                    Assert.True((bool)failing.Cells["Select"].Value);
+                    Assert.Equal(System.Drawing.Color.Red, failing.Cells["rxs"].Style.BackColor);
+                }
+            }
+            finally
+            {
+                claimSwitch.Kill();
+            }
+        }
+
+        /// <summary>
         /// All Rx Q's Transmit Selected Rx# sends the Rx of the row clicked; its claim response
         /// is shown in front of the Rx screen, with no error box, and the Rxs still waiting in the
         /// Transmit Q stay there.
