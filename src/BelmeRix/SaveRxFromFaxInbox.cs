@@ -237,7 +237,7 @@ namespace BelmeRix
               else
                 ((ProcessRx) this.ParentForm).LoadForm(new ImageViewer()
                 {
-                  FaxRecodID = this.FaxRecodID,
+                  FaxRecodID = faxRecordId,
                   ImagePath = path
                 });
             }
@@ -657,16 +657,17 @@ namespace BelmeRix
     }
 
     /// <summary>
-    /// Warns when the fax record already shows a print date or a printing user, and stops if the
-    /// user answers No. After that, once the print dialog is confirmed, it prints every page and
-    /// stamps PrintOn and PrintBy with today's date and the logged-in user.
+    /// Warns when the record of the fax shown already has a print date or a printing user, and
+    /// stops if the user answers No. After that, once the print dialog is confirmed, it prints
+    /// every page of that fax and stamps its PrintOn and PrintBy with today's date and the
+    /// logged-in user.
     /// </summary>
     private void btnPrint_Click(object sender, EventArgs e)
     {
       try
       {
         this.Cursor = Cursors.WaitCursor;
-        string faxIdList = SaveRxFromFaxInbox.ToIdList(this.FaxRecodID);
+        string faxIdList = SaveRxFromFaxInbox.ToIdList(Convert.ToString(this.picFaxImage.Tag));
         if (faxIdList != "")
         {
           DataTable dtPrint = DB.GetData("select isnull(PrintOn,'') as 'PrintOn',isnull(u.Username,'') as 'User'  from Rx_FaxReceived left join rx_user u on u.recordid=isnull(Rx_FaxReceived.PrintBy,'0') where Rx_FaxReceived.recordid=" + faxIdList);

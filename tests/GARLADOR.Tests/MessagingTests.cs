@@ -466,6 +466,62 @@ namespace GARLADOR.Tests
             Assert.Equal(new[] { "Fax already printed on " + DateTime.Now.ToString("MM/dd/yyyy") + " ..!!\r\n\r\nprint by admin ..!!\r\n\r\n Do you want to continue?" }, Messages);
         }
 
+        /// <summary>
+        /// Two faxes of the inbox ticked and opened with Link Rx: Print prints the fax shown and
+        /// marks it printed; Next shows the other, which printed from the full viewer is marked
+        /// printed too, with no error nor warning (the ids of both went into the queries).
+        /// </summary>
+        [Fact]
+        public void EachOfTwoLinkedFaxesPrintedIsMarkedPrinted()
+        {
+            string root = Path.Combine(MessagingStandIns.Folder, "PrintedTwo");
+            Directory.CreateDirectory(Path.Combine(root, "FAX", "IncomingFax"));
+            long[] faxes = new long[2];
+            for (int n = 0; n < 2; n++)
+            {
+                using (Bitmap page = new Bitmap(170, 220))
+                {
+                    page.Save(Path.Combine(root, "FAX", "IncomingFax", "fax560" + n + ".png"), System.Drawing.Imaging.ImageFormat.Png);
+                }
+                faxes[n] = Insert("insert into Rx_FaxReceived (FileName, ReceivedDate, SenderName, SenderFaxNumber, NoOfPages, IsDelete, IsProcessed) values (@File, @Now, 'DR TWICE', '5125550197', 1, 0, 0)", "@File", "fax560" + n + ".png", "@Now", DateTime.Now);
+            }
+            GlobalVariables.BarcodededRxPath = root;
+            GlobalVariables.UserRID = DB.GetData("select RecordID from rx_user where UserID = 'admin'").Rows[0][0].ToString();
+            GlobalVariables.CurrentDate = DateTime.Now.Date;
+
+            ProcessRx window = new ProcessRx(0);
+            window.ProcessRx_Load_Once();
+            window.Show();
+            HarmonyLib.Harmony harmony = new HarmonyLib.Harmony("GARLADOR.Tests.TwoFaxesPrinted");
+            harmony.Patch(typeof(CommonDialog).GetMethod("ShowDialog", Type.EmptyTypes), new HarmonyLib.HarmonyMethod(typeof(ReportsTests), "PicksTheSlipPrinter"));
+            harmony.Patch(HarmonyLib.AccessTools.Method("System.Drawing.Printing.PrintingServicesUnix:LoadPrinterSettings"), new HarmonyLib.HarmonyMethod(typeof(ReportsTests), "NoPrintSystem"));
+            harmony.Patch(typeof(System.Drawing.Printing.PrintDocument).GetMethod("Print"), new HarmonyLib.HarmonyMethod(typeof(ReportsTests), "SlipPrinted"));
+            try
+            {
+                using (window)
+                {
+                    BelmeRix.Reports.FaxReport report = new BelmeRix.Reports.FaxReport();
+                    window.LoadForm(report);
+                    foreach (DataGridViewRow r in Field<DataGridView>(report, "dgvInbox").Rows)
+                        r.Cells["Select"].Value = faxes.Contains(Convert.ToInt64(r.Cells["RecordID"].Value));
+                    Click(report, "btnLinkRx_Click");
+                    Panel container = Field<Panel>(window, "panelContainer");
+                    BelmeRix.SaveRxFromFaxInbox linked = container.Controls.OfType<BelmeRix.SaveRxFromFaxInbox>().Single();
+                    Click(linked, "btnPrint_Click");
+                    Click(linked, "btnNext_Click");
+                    Click(linked, "btnPreview_Click");
+                    Click(container.Controls.Cast<Control>().Single(c => c.GetType().Name == "ImageViewer"), "btnPrint_Click");
+                }
+            }
+            finally
+            {
+                harmony.UnpatchAll(harmony.Id);
+            }
+            Assert.Empty(Messages);
+            foreach (long fax in faxes)
+                Assert.Equal(DateTime.Now.ToString("MM/dd/yyyy"), DB.GetData("select isnull(PrintOn, '') from Rx_FaxReceived where recordid = " + fax).Rows[0][0].ToString());
+        }
+
         [Fact]
         public void ManualFaxIsListedAsSentInTheOutboxWithItsImage()
         {
