@@ -191,17 +191,17 @@ namespace GARLADOR
                 }
                     
                 // Each patient counts only if their Rx_Patient row has status 1 and Createddate
-                // falls between the From and To dates, both truncated to midnight, so patients
-                // created later on the To day are left out. Only first fills (isrefill = 0) with
-                // pstatus '1' and an RxStatus in the listed set are summed.
+                // falls on a day from the From date through the To date, the whole To day
+                // included. Only first fills (isrefill = 0) with pstatus '1' and an RxStatus in the
+                // listed set are summed.
                 dt = DB.GetData("select * from (select row_number() over (order by pname asc) as 'SNo',abc.patientID,pat.PName as 'Patient',count(*) as 'RxCount',cast(ROUND(sum(convert(money,isnull(InsCopay,'0.00'))),2) as float) as 'Copay'," +
                     "cast(ROUND(sum(convert(money,isnull(CasxCopay,'0.00'))),2) as float) as 'CaRx'," +
                     "cast(ROUND(sum(convert(money,isnull(InsCopay,'0.00'))),2) as float) + cast(ROUND(sum(convert(money,isnull(CasxCopay,'0.00'))),2) as float) as 'Total' from " +
                     "( select patientID,case isnull(InsurancePlanId,'0') when 0 then  '0.00' else  CONVERT(Money,isnull(Copay,0.00)) end as 'InsCopay', " +
                     " case isnull(InsurancePlanId,'0') when 0 then  CONVERT(Money, isnull(total,'0.00')) else   '0.00' end as 'CasxCopay' " +
                     "from rxv_process WHERE  isnull(pstatus,'0')='1' and isrefill = 0 and RxStatus in (SELECT [value] FROM dbo.fn_ParseDelimitedStrings('1,3,5,8,9,10',',')) " + PatientType + "  " +
-                    "AND PatientId in ( Select recordid from Rx_Patient where CONVERT(DATETIME,Createddate) BETWEEN CONVERT(DATETIME, '" + dtpFrom.Value.ToString("MM/dd/yyyy") + "') " +
-                    "AND CONVERT(DATETIME, '" + dtpTo.Value.ToString("MM/dd/yyyy") + "') and status = 1 ))abc left join rx_patient pat on pat.recordid=abc.patientid " +
+                    "AND PatientId in ( Select recordid from Rx_Patient where CONVERT(DATETIME,Createddate) >= CONVERT(DATETIME, '" + dtpFrom.Value.ToString("MM/dd/yyyy") + "') " +
+                    "AND CONVERT(DATETIME,Createddate) < dateadd(day,1,CONVERT(DATETIME, '" + dtpTo.Value.ToString("MM/dd/yyyy") + "')) and status = 1 ))abc left join rx_patient pat on pat.recordid=abc.patientid " +
                     "group by abc.patientID ,PName )aaa  order by Patient asc ");
                 // The totals are set back to zero before summing, so running the report again
                 // never adds onto the previous results.

@@ -77,7 +77,7 @@ namespace GARLADOR.Tests
             using (NewBusinessAdded form = new NewBusinessAdded())
             {
                 form.Show();
-                // the To day counts from its midnight, so a patient added today is in up to tomorrow
+                // a To day of tomorrow keeps the patient added today inside the range
                 ((DateTimePicker)typeof(NewBusinessAdded).GetField("dtpTo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Value = DateTime.Today.AddDays(1);
                 typeof(NewBusinessAdded).GetMethod("genReport", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
                 DataTable dt = (DataTable)((DataGridView)typeof(NewBusinessAdded).GetField("dgvNonPaid", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).DataSource;

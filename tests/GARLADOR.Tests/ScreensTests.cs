@@ -590,6 +590,27 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// Reports > New Business Added, for a patient added at noon today with a first fill,
+        /// Generate with the dates as the screen opens (today): the patient is listed (the range
+        /// ended at the start of today, so Data not found.).
+        /// </summary>
+        [Fact]
+        public void NewBusinessAddedListsAPatientAddedLaterOnTheToDay()
+        {
+            string patient = DB.GetData("insert into rx_patient (PName, chargeaccount, status, PatientType, CreatedDate) values ('NEWNOON, NORA', 0, 1, 233, dateadd(hour, 12, convert(datetime, convert(date, getdate())))); select convert(int, scope_identity())").Rows[0][0].ToString();
+            DB.GetData("insert into rx_process (patientid, RxPrintID, Copay, InsurancePlanID, RxTotal, fill_date, rxstatus, status, isrefill) values (" + patient + ", '7342', 5, 1, 20, getdate(), 1, 1, 0)");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "newBusinessAddedToolStripMenuItem_Click");
+                Form form = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().Single(f => f.GetType().Name == "NewBusinessAdded");
+                Click(form, "btnGenerateReport_Click");
+                Assert.Contains(Field<DataGridView>(form, "dgvNonPaid").Rows.Cast<DataGridViewRow>(), r => r.Cells["Patient"].Value.ToString() == "NEWNOON, NORA");
+            }
+        }
+
+        /// <summary>
         /// Reports > Discontinued Rx Report, Generate for today (the Rx made inactive today
         /// listed), then Generate for a day three years ago (Data not found.) and Export: Export
         /// says Record Not Found (it wrote the list of today, no longer shown, to the export file).
