@@ -970,11 +970,12 @@ namespace BelmeRix
     }
 
     /// <summary>
-    /// The displayed image is disposed first, which releases the file before the viewer opens it.
+    /// The displayed image, if any, is disposed first, which releases the file before the viewer
+    /// opens it.
     /// </summary>
     private void btnPreview_Click(object sender, EventArgs e)
     {
-      this.picFaxImage.Image.Dispose();
+      this.picFaxImage.Image?.Dispose();
       this.DisplayFaxDoument();
     }
 

@@ -791,6 +791,32 @@ namespace GARLADOR.Tests
             Assert.Empty(Messages);
         }
 
+        /// <summary>
+        /// A fax of the inbox whose file is gone, opened with Link Rx (File Not Found): Preview
+        /// says File Not Found again, where it failed on the empty picture.
+        /// </summary>
+        [Fact]
+        public void FaxWhoseFileIsGoneSaysFileNotFoundOnPreview()
+        {
+            string root = Path.Combine(MessagingStandIns.Folder, "Gone");
+            Directory.CreateDirectory(Path.Combine(root, "FAX", "IncomingFax"));
+            GlobalVariables.BarcodededRxPath = root;
+            long fax = Insert("insert into Rx_FaxReceived (FileName, ReceivedDate, SenderName, SenderFaxNumber, NoOfPages, IsDelete, IsProcessed) values ('fax5504.png', @Now, 'DR GONE', '5125550196', 1, 0, 0)", "@Now", DateTime.Now);
+
+            ProcessRx window = new ProcessRx(0);
+            window.ProcessRx_Load_Once();
+            window.Show();
+            using (window)
+            {
+                BelmeRix.Reports.FaxReport report = new BelmeRix.Reports.FaxReport();
+                window.LoadForm(report);
+                Field<DataGridView>(report, "dgvInbox").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordID"].Value.ToString() == fax.ToString()).Cells["Select"].Value = true;
+                Click(report, "btnLinkRx_Click");
+                Click(Field<Panel>(window, "panelContainer").Controls.OfType<BelmeRix.SaveRxFromFaxInbox>().Single(), "btnPreview_Click");
+            }
+            Assert.Equal(new[] { "File Not Found..!!", "File Not Found..!!" }, Messages);
+        }
+
         /// <summary>Stands in for the user cancelling a print dialog.</summary>
         static bool CancelsThePrintDialog(CommonDialog __instance, ref DialogResult __result)
         {
