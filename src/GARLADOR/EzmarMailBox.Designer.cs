@@ -959,7 +959,7 @@ namespace GARLADOR
                         Index++;
                     }
 
-                    return true;
+                    return base.ProcessCmdKey(ref msg, keyData);
                 }
 
 
@@ -984,7 +984,7 @@ namespace GARLADOR
                         }
                         Index++;
                     }
-                    return true;
+                    return base.ProcessCmdKey(ref msg, keyData);
 
                 }
 

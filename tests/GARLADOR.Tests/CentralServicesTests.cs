@@ -440,6 +440,38 @@ namespace GARLADOR.Tests
             }
         }
 
+        /// <summary>
+        /// LTC > ezMAR Mail Box, Compose Mail: Tab in the subject goes on to the message.
+        /// </summary>
+        [Fact]
+        public void ComposeMailTabGoesFromTheSubjectToTheMessage()
+        {
+            GlobalVariables.PharmacyCode = "PH-TAB";
+            DB.GetData("delete from rx_pharmacy; insert into rx_pharmacy (Name, EzMarFacilityID) values ('TAB PHARMACY', 'PH-TAB')");
+            central.Central("insert into RX_NursingHome (NHName, FacilityCode, PharmacyCode, Status) values ('ELM CARE', 'NH-TAB', 'PH-TAB', '1')");
+            GlobalVariables.IsEzMARImplemented = true;
+            try
+            {
+                using (ProcessRx window = new ProcessRx(0))
+                {
+                    window.ProcessRx_Load_Once();
+                    window.Show();
+                    Field<ToolStripMenuItem>(window, "goToEzmarMailBoxToolStripMenuItem").PerformClick();
+                    EzmarMailBox box = Field<Panel>(window, "panelContainer").Controls.OfType<EzmarMailBox>().Single();
+                    Field<Button>(box, "btnComposeMail").PerformClick();
+                    TextBox subject = Field<TextBox>(box, "txtSub");
+                    subject.Focus();
+                    System.Windows.Forms.Message tab = System.Windows.Forms.Message.Create(subject.Handle, 0x0100, (IntPtr)(int)Keys.Tab, IntPtr.Zero);
+                    subject.PreProcessMessage(ref tab);
+                    Assert.Same(Field<TextBox>(box, "txtMsgCompose"), box.ActiveControl);
+                }
+            }
+            finally
+            {
+                GlobalVariables.IsEzMARImplemented = false;
+            }
+        }
+
         [Fact]
         public void PatientCentralSearchListsTheStoresAndAStoresPatients()
         {
