@@ -158,23 +158,22 @@ namespace GARLADOR.Reports
                     if (DtMis.Rows.Count > 0)
                     {
                         // A mail is only attempted when sender, password, server and port are all
-                        // set; otherwise no failure notice is mailed.
-                        if (DtMis.Rows[0]["EmailFrom"].ToString().Trim() != "" && DtMis.Rows[0]["EmailPassword"].ToString().Trim() != "" && DtMis.Rows[0]["SMTPServer"].ToString().Trim() != "" && DtMis.Rows[0]["SMTPPort"].ToString().Trim() != "")
+                        // set and SendReport has read the PDMP settings (dtFTP); otherwise no
+                        // failure notice is mailed.
+                        if (dtFTP.Rows.Count > 0 && DtMis.Rows[0]["EmailFrom"].ToString().Trim() != "" && DtMis.Rows[0]["EmailPassword"].ToString().Trim() != "" && DtMis.Rows[0]["SMTPServer"].ToString().Trim() != "" && DtMis.Rows[0]["SMTPPort"].ToString().Trim() != "")
                         {
 
                             // TCN and AllRxId hold whatever the failed run had built so far, so
                             // the notice can show a partial id list.
                             Body = "Transaction Control No. : " + TCN + "<br/>Sent Date : " + DtMis.Rows[0]["CurrentDate"].ToString() + "<br/>RxId : " + AllRxId + "<br/><br/>Reason : " + ex.Message;
                             // Sends the failure notice to the PMPEmail address read by SendReport.
-                            // If the error happened before dtFTP was filled, Rows[0] throws here
-                            // and that exception is rethrown.
                             ClsGeneral.SendMyMail(dtFTP.Rows[0]["PMPEmail"].ToString(), DtMis.Rows[0]["EmailFrom"].ToString().Trim(), "PDMP Reverse Report Failed", DtMis.Rows[0]["BCCTo"].ToString().Trim(), DtMis.Rows[0]["CCTo"].ToString().Trim(), Body, true, ClsGeneral.DecodePassword(DtMis.Rows[0]["EmailPassword"].ToString().Trim()), DtMis.Rows[0]["SMTPServer"].ToString().Trim(), DtMis.Rows[0]["SMTPPort"].ToString().Trim(), DtMis.Rows[0]["EnableSsl"].ToString().Trim());
                         }
                     }
                 }
                 catch (Exception er)
                 {
-                    throw er;
+                    BLL.Errorlog.WriteError("GARLADOR.PMPAllRxIdRecord", "btnReverse_Click", er.Message, er);
                 }
             }
             finally
