@@ -160,7 +160,12 @@ namespace GARLADOR
                                 DataTable dtdelete = GARLADORServiceRef.GetDataEzMar(ClsGeneral.EncodePassword("delete from tickets where recordid = " + NewGenTicket), GlobalData.GlobalVariables.GARLADORWebServiceUsername, GlobalData.GlobalVariables.GARLADORWebServicePassword);
                             }
                         }
-                        catch { }
+                        catch (Exception ex)
+                        {
+                            Validation.v.MsgBox(ex.Message);
+                            BLL.Errorlog.WriteError("Help", "btnSave_Click", ex.Message, ex);
+                            GARLADORServiceRef.GetDataEzMar(ClsGeneral.EncodePassword("delete from tickets where recordid = " + NewGenTicket), GlobalData.GlobalVariables.GARLADORWebServiceUsername, GlobalData.GlobalVariables.GARLADORWebServicePassword);
+                        }
                     }
                 }
             }
