@@ -1105,7 +1105,7 @@ namespace GARLADOR
                         if (OrderNo != "")
                         {
                             int orderno = 1;
-                            orderno = Convert.ToInt16(OrderNo) + orderno;
+                            orderno = Convert.ToInt32(OrderNo) + orderno;
                             OrderNo = Convert.ToString(orderno);
                         }
                         else

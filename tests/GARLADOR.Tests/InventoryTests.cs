@@ -486,6 +486,37 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// Order Inventory after order 40000 was submitted: a drug queued and submitted goes into
+        /// the order file as order PONPZ040001 (an order number past 32767 failed every submit).
+        /// </summary>
+        [Fact]
+        public void OrderInventorySubmitsPastOrder32767()
+        {
+            DB.GetData("set identity_insert rx_SubmitedOrder on; insert into rx_SubmitedOrder (recordid, PoOrderNo) values (40000, 'PONPZ040000'); set identity_insert rx_SubmitedOrder off");
+            Vendor vendor = new Vendor { VendorName = "LATE WHOLESALE", VendorAccNo = "LW-1", CustomerAccNo = "LATE-CUST", Status = "1" };
+            vendor.AddVendor(vendor);
+            string drug = NewDrug("ATENOLOL 25MG ORDER", 1);
+            DB.SetData(new System.Data.SqlClient.SqlCommand("update rx_drug set McKessonItemNo = '7654321', Pkg_Size = 100 where recordid = " + drug));
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "orderInventoryToolStripMenuItem_Click");
+                OrderProcessing form = Field<Panel>(window, "panelContainer").Controls.OfType<OrderProcessing>().Single();
+                Field<CheckBox>(form, "chkismanual").Checked = true;
+                Field<ComboBox>(form, "cmbVendor").SelectedValue = vendor.RecordId.ToString();
+                SearchCombo box = Field<SearchCombo>(form, "txtDrug");
+                box.TextBox1.Text = "ATENOLOL 25MG ORDER";
+                box.Tag = drug;
+                Field<NumGARLADORCtrl>(form, "txtCredited").textBox1.Text = "1";
+                Click(form, "btnGenReport_Click");
+                Click(form, "btnSelectall_Click");
+                Click(form, "btnSubmitOrder_Click");
+            }
+            Assert.StartsWith("ACE0000000+LATE-CUST+PONPZ040001+", System.IO.File.ReadAllText(Messages.First(m => m.EndsWith("MEDIS.ORD"))));
+        }
+
+        /// <summary>
         /// Send PO To Vendor uploads a pack size 100, quantity 2 order, its quantity changed to 3
         /// in the order list, to the vendor's FTP inbox; View Sent PO's drug list of that order
         /// shows 100 and 3, as sent.
