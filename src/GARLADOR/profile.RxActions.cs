@@ -607,6 +607,7 @@ namespace GARLADOR
                         }
                         else if (dtrows[0]["Rxstatus"].ToString() == "12" && !GlobalData.GlobalVariables.IsRefillProfileOnlyRx)
                         {
+                            arrRx[i] = null;
                             continue;
                         }
                     }
@@ -803,6 +804,7 @@ namespace GARLADOR
                             }
                         }
                     }
+                    else arrRx[i] = null;
                 }
                 if (refillcancelmessage != "")
                     SystemValidation.v.MsgBox("Following Rx# are refilled Successfully..!!\r\n\r\n" + refillcancelmessage);

@@ -342,6 +342,31 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// Quick Refill of an Rx saved Profile Only, ticked on Display Profile (opened from the
+        /// main window's menu): the Rx is passed over and the profile stays, where the Rx screen
+        /// was opened for no Rx and said "Rx not found..!!".
+        /// </summary>
+        [Fact]
+        public void QuickRefillPassesOverAProfileOnlyRx()
+        {
+            int patientId = Scalar("insert into rx_patient (PName, FName, LName, DOB, Gender, Status) values ('PROONLY, PIA', 'PIA', 'PROONLY', '04/05/1964', 0, 1); select convert(int, scope_identity())");
+            int rx = NewRx(patientId, "LORATADINE 10 MG TABLET", DateTime.Today.AddDays(-25));
+            DB.GetData("update rx_process set rxstatus = 12, profileonly = 1 where recordid = " + rx);
+            GlobalVariables.IsRefillProfileOnlyRx = false;
+            LoadPatients();
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                profile form = ClaimScreensTests.SearchedProfile(window, "PROONLY");
+                ClickCell(Field<DataGridView>(form, "dgvPatient"), "DrugName", 0);
+                Click(form, "btnQuickRefill_Click");
+                Assert.Same(form, Field<Panel>(window, "panelContainer").Controls.OfType<profile>().Single());
+            }
+            Assert.Empty(Messages);
+        }
+
+        /// <summary>
         /// File > Patient > Eligibility Verification from the main window's menu, a patient with a card
         /// of a plan picked: the screen shows the patient's birth date and zip, and Transmit sends
         /// the card picked to the claim switch, which answers PATIENT ELIGIBLE in the response
