@@ -298,6 +298,42 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// The Rx screen's Test Claim for an Rx whose plan has no BIN and whose card has no id: the
+        /// rejected claim's screen shows each reject code with its meaning (the codes showed run
+        /// together as "0107", with no meaning).
+        /// </summary>
+        [Fact]
+        public void RejectedTestClaimShowsEachRejectCodesMeaning()
+        {
+            Process claimSwitch = StartClaimSwitch();
+            try
+            {
+                using (ProcessRx window = OpenWindow())
+                {
+                    string rx = EnteredRx(window, "NOBIN");
+                    DB.GetData("update rx_insuranceplan set CardID = '' where recordid = (select InsurancePlanID from rx_process where recordid = " + rx + ")");
+                    DB.GetData("update rx_insurance set Plan_Bin = '' where recordid = (select Plan_ID from rx_insuranceplan where recordid = (select InsurancePlanID from rx_process where recordid = " + rx + "))");
+                    string shown = null;
+                    AdminTests.WithDialog<BelmeRix.RxTransmit.ReadyToSubmitClaim>(d =>
+                    {
+                        AdminTests.WithDialog<BelmeRix.RxTransmit.TransmitRejected>(rejected =>
+                        {
+                            shown = GARLADOR.Controls.HtmlView.ToText(Field<GARLADOR.Controls.HtmlView>(rejected, "webBrowser1").DocumentText);
+                            rejected.Close();
+                        }, () => Click(d, "btnTransmit_Click"));
+                        d.Close();
+                    }, () => Click(window, "testClaimToolStripMenuItem_Click"));
+                    Assert.Contains("01 - M/I BIN NUMBER", shown);
+                    Assert.Contains("07 - M/I CARDHOLDER ID", shown);
+                }
+            }
+            finally
+            {
+                claimSwitch.Kill();
+            }
+        }
+
+        /// <summary>
         /// The Rx screen's Test Claim for an Rx saved there with a fee of 4.25 (4.25 once the box
         /// is left): the claim dialog shows the fee and the total with two decimals.
         /// </summary>

@@ -341,9 +341,10 @@ namespace BelmeRix.RxTransmit
                         // TRANSACTIONCODE rows of the master table, by matching TransmitCode and
                         // returning Code.
                         Response_Status = SearchField(DtRxMaster, "Type", "TRANSACTIONCODE", "TransmitCode", Response_Status, "Code", "");
-                        // Only the ResponseClaimElements segment uses the pricing layout; every
-                        // other segment uses the label/value layout.
-                        sdetails = sdetails + "<table " + classtablestyle + ">" + s + GetAllPropertyRows(arrstr, arrLabel, arrvalue, mainobj.GetType().ToString() == "GARLADOR.ClaimProcess.ResponseClaimElements", "", "", ResponseCodes, Response_Status) + "</table>" + "<table>" + GetBlankRow(1) + "</table>";
+                        // Every segment uses the label/value layout, where the ResponseClaimElements
+                        // segment's response codes and transaction code rows show the decoded
+                        // codes and status above.
+                        sdetails = sdetails + "<table " + classtablestyle + ">" + s + GetAllPropertyRows(arrstr, arrLabel, arrvalue, false, "", "", ResponseCodes, Response_Status) + "</table>" + "<table>" + GetBlankRow(1) + "</table>";
                     }
                     catch (Exception exloop)
                     {
