@@ -863,8 +863,8 @@ namespace GARLADOR
            
         }
         /// <summary>
-        /// Opening a drug resets the vendor and type filters to their defaults. The history itself
-        /// is loaded by getAllData, which does not use those filters.
+        /// Opening a drug resets the vendor and type filters to their defaults, then loads its
+        /// history with getAllData, whose Qty Rem column and quantity in hand follow those filters.
         /// </summary>
         private void dgvAllList_CellClick(object sender, DataGridViewCellEventArgs e)
         {
@@ -875,7 +875,6 @@ namespace GARLADOR
                     // OpenAudit and EditAudit open once a drug has been picked here, for the drug
                     // of the ledger shown.
                     drugSelectedRowIndex = e.RowIndex;
-                    getAllData(dgvAllList.Rows[e.RowIndex].Cells["RecordID"].Value.ToString());
                     DrugId = dgvAllList.Rows[e.RowIndex].Cells["RecordId"].Value.ToString();
                     DrugName = dgvAllList.Rows[e.RowIndex].Cells["Drug Name"].Value.ToString();
                     if (cmbVendor.Items.Count > 0)cmbVendor.SelectedIndex = 0;
@@ -887,6 +886,7 @@ namespace GARLADOR
                     {
                         cmbInventoryType.SelectedIndex = 0;
                     }
+                    getAllData(dgvAllList.Rows[e.RowIndex].Cells["RecordID"].Value.ToString());
                     DGVsearchDrug.Visible = false;
                     txtSerialNo1.Focus();
                     txtSerialNo1.SelectAll();

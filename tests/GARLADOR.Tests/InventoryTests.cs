@@ -963,6 +963,41 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// Regular Inventory Management, opened from the main window: a drug opened from Show
+        /// All's list, a vendor picked and Generate pressed, Close, and another drug opened from
+        /// the list: its ledger shows Qty Rem with the vendor box back on Select; it was hidden,
+        /// the ledger laid out while the earlier vendor was still picked.
+        /// </summary>
+        [Fact]
+        public void RegularInventoryShowsQtyRemOfADrugOpenedAfterAVendorsLedger()
+        {
+            Vendor vendor = new Vendor { VendorName = "LEDGER VENDOR", VendorAccNo = "LED-VEN", Status = "1" };
+            vendor.AddVendor(vendor);
+            string shelf = NewInventoryType("VENDORLEDGER");
+            string first = NewDrug("FIRST VENDOR LEDGER", 1);
+            string next = NewDrug("NEXT VENDOR LEDGER", 1);
+            Receive(first, shelf, "20");
+            Receive(next, shelf, "30");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "tlstripMenuRecorderReport_Click");
+                RegularInvMgmt form = Field<Panel>(window, "panelContainer").Controls.OfType<RegularInvMgmt>().Single();
+                Click(form, "btnShowAll_Click");
+                DataGridView drugs = Field<DataGridView>(form, "dgvAllList");
+                Call(form, "dgvAllList_CellClick", drugs, new DataGridViewCellEventArgs(1, drugs.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordId"].Value.ToString() == first).Index));
+                ComboBox vendors = Field<ComboBox>(form, "cmbVendor");
+                vendors.SelectedIndex = vendors.FindStringExact("LEDGER VENDOR");
+                Click(form, "btnGenReport_Click_1");
+                Click(form, "Close_Click_1");
+                Call(form, "dgvAllList_CellClick", drugs, new DataGridViewCellEventArgs(1, drugs.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordId"].Value.ToString() == next).Index));
+                Assert.Equal("Select", vendors.Text);
+                Assert.True(Field<DataGridView>(form, "dgvList").Columns["Qty Rem"].Visible);
+            }
+        }
+
+        /// <summary>
         /// Reorder Inventory Management, ROL Data tab: Print with one column picked previews the
         /// list of drugs below their minimum, and afterwards the list shows all its columns again
         /// (Print and its preview as in ReportsTests.GridPrintoutsDrawTheirPage); they stayed
