@@ -178,7 +178,9 @@ namespace GARLADOR
                             {
                                 //define unique key while retrieving count
                                 condtion = " where ALLERGY_CLASS_ID =" + dr["ALLERGY_CLASS_ID"].ToString();
-                                BLL.DB.GetData("delete from " + tableName + condtion );
+                                // A class's rows are replaced by all its delivered rows: cleared at its first, each inserted.
+                                if (dt.Rows.Cast<DataRow>().First(r => r["ALLERGY_CLASS_ID"].Equals(dr["ALLERGY_CLASS_ID"])) == dr)
+                                    BLL.DB.GetData("delete from " + tableName + condtion );
                                 break;
                             }
                         case "LEXI_ALLERGY_CLASS_GENDRUG":
@@ -240,7 +242,7 @@ namespace GARLADOR
 
                     dtExits = BLL.DB.GetData("select * from " + tableName + condtion);
 
-                    if (dtExits.Rows.Count > 0)//if exists then update..
+                    if (dtExits.Rows.Count > 0 && tableName.ToUpper() != "LEXI_ALLERGY_CLASS_MAP")//if exists then update..
                     {
                         colValues = "";
                         foreach (DataColumn dc in dt.Columns)
