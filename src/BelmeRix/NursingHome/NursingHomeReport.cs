@@ -14,6 +14,7 @@ namespace BelmeRix.NursingHome
     {
         public string Flag = "";
         private DataTable FinalTable = null;
+        private DataTable OneDayTable = null;
         GARLADOR.Reportview objReportview = new GARLADOR.Reportview();
         private String PrinterName = "";
 
@@ -440,7 +441,8 @@ dbo.RX_NursingHome AS NH ON rxP.NursingID = NH.RecordID  where rxP.RxStatus in (
 
         /// <summary>
         /// Prints the Crystal report from a fresh GetData query using the current combo and
-        /// pickers. The report is bound to the ungrouped rows, not to FinalTable.
+        /// pickers, or from the rows getOneDayReport queried. The report is bound to the ungrouped
+        /// rows, not to FinalTable.
         /// </summary>
         private void btnPrint_Click(object sender, EventArgs e)
         {
@@ -449,7 +451,7 @@ dbo.RX_NursingHome AS NH ON rxP.NursingID = NH.RecordID  where rxP.RxStatus in (
                 Cursor.Current = Cursors.WaitCursor;
 
                 ds = new NurshingPatientCopayxsd();
-                DataTable dt = GetData();
+                DataTable dt = OneDayTable ?? GetData();
 
                 if (!(dt.Rows.Count > 0))
                 {
@@ -545,14 +547,13 @@ dbo.RX_NursingHome AS NH ON rxP.NursingID = NH.RecordID  where rxP.RxStatus in (
         }
 
         /// <summary>
-        /// Queries yesterday's rows where either the total or the copay reaches the facility limit.
-        /// It then calls btnPrint_Click, which builds its own data from GetData, so what prints
-        /// follows the pickers and combo.
+        /// Queries yesterday's rows where either the total or the copay reaches the facility limit,
+        /// sets both pickers to yesterday and prints those rows through btnPrint_Click.
         /// </summary>
         public void getOneDayReport(object sender, EventArgs e)
         {
             String SQLStr = @"SELECT NULL as 'SNO', 
- NH.Nursing_HomeName, NH.Phone,   rxP.PatientName, rxP.RxPrintID, rxP.NursingID, rxP.Drug_Name,rxP.Fill_Date   ,rxP.[Plan],  
+ NH.Nursing_HomeName, NH.Phone,   rxP.PatientID, rxP.PatientName, rxP.RxPrintID, rxP.NursingID, rxP.Drug_Name,rxP.Fill_Date   ,rxP.[Plan],  
 CASE WHEN (isnull(rxP.InsurancePlanID, 0) = 0)  THEN rxP.Total
                                  ELSE rxP.copay
                             END AS 'PayAmt',
@@ -570,8 +571,12 @@ CASE WHEN (isnull(rxP.PlanId, 0) = 0) THEN '0'
  where rxP.RxStatus in (1,3,5,8,9,10)  and rxp.status=1  and (rxP.Total>=(select convert(money,isnull(HighCopayTrackLimit,'0')) from RX_NursingHome where Recordid = NH.RecordID) Or rxP.copay >=(select convert(money,isnull(HighCopayTrackLimit,'0')) from RX_NursingHome where Recordid= NH.RecordID)) and (cast( fill_Date as datetime) between '" + GlobalVariables.CurrentDate.AddDays(-1).ToString("MM/dd/yyyy").Trim() + @"' and '" + GlobalVariables.CurrentDate.AddDays(-1).ToString("MM/dd/yyyy").Trim() + @"' ) 
 order by NH.Nursing_HomeName,rxP.Fill_Date desc
 ";
-            getFinalTable(DB.GetData(SQLStr));
+            dtpFrom.Value = GlobalVariables.CurrentDate.AddDays(-1);
+            dtpTo.Value = GlobalVariables.CurrentDate.AddDays(-1);
+            OneDayTable = DB.GetData(SQLStr);
+            getFinalTable(OneDayTable);
             btnPrint_Click(sender, e);
+            OneDayTable = null;
         }
 
         private void NursingHomeReport_KeyDown(object sender, KeyEventArgs e)
