@@ -805,6 +805,9 @@ namespace GARLADOR
                     drugSelectedRowIndex = e.RowIndex;
                     DrugId = "";
                     DrugName = "";
+                    // Each new drug starts with all vendors so the running balance column is
+                    // visible.
+                    if (cmbVendor.Items.Count > 0) cmbVendor.SelectedIndex = 0;
                     // The ledger is loaded before DrugId and DrugName are set, so getAllData must
                     // not depend on them.
                     getAllData(dgvAllList.Rows[e.RowIndex].Cells["RecordID"].Value.ToString());
@@ -813,9 +816,6 @@ namespace GARLADOR
 
                     dtpFrom.Focus();
                     dtpFrom.Select();
-                    // Each new drug starts with all vendors so the running balance column is
-                    // visible.
-                    if (cmbVendor.Items.Count > 0) cmbVendor.SelectedIndex = 0;
                     DGVsearchDrug.Visible = false;
                     this.txtSerialNo1.Focus();
                     this.txtSerialNo1.SelectAll();

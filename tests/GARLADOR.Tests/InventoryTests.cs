@@ -994,37 +994,40 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
-        /// Regular Inventory Management, opened from the main window: a drug opened from Show
-        /// All's list, a vendor picked and Generate pressed, Close, and another drug opened from
-        /// the list: its ledger shows Qty Rem with the vendor box back on Select; it was hidden,
-        /// the ledger laid out while the earlier vendor was still picked.
+        /// Regular and Narcotic Inventory Management, opened from the main window: a drug opened
+        /// from Show All's list, a vendor picked and Generate pressed, Close, and another drug
+        /// opened from the list: its ledger shows Qty Rem with the vendor box back on Select; it
+        /// was hidden, the ledger laid out while the earlier vendor was still picked.
         /// </summary>
         [Fact]
-        public void RegularInventoryShowsQtyRemOfADrugOpenedAfterAVendorsLedger()
+        public void InventoryManagementShowsQtyRemOfADrugOpenedAfterAVendorsLedger()
         {
             Vendor vendor = new Vendor { VendorName = "LEDGER VENDOR", VendorAccNo = "LED-VEN", Status = "1" };
             vendor.AddVendor(vendor);
-            string shelf = NewInventoryType("VENDORLEDGER");
-            string first = NewDrug("FIRST VENDOR LEDGER", 1);
-            string next = NewDrug("NEXT VENDOR LEDGER", 1);
-            Receive(first, shelf, "20");
-            Receive(next, shelf, "30");
-            using (ProcessRx window = new ProcessRx(0))
+            foreach (string[] screen in new[] { new[] { "tlstripMenuRecorderReport_Click", "btnShowAll_Click", "1", "REGULAR", "Close_Click_1" }, new[] { "tlstripMenuMarcoticInventoryManagement_Click", "btnShowAll_Click_1", "3", "NARCOTIC", "button1_Click" } })
             {
-                window.ProcessRx_Load_Once();
-                window.Show();
-                Click(window, "tlstripMenuRecorderReport_Click");
-                RegularInvMgmt form = Field<Panel>(window, "panelContainer").Controls.OfType<RegularInvMgmt>().Single();
-                Click(form, "btnShowAll_Click");
-                DataGridView drugs = Field<DataGridView>(form, "dgvAllList");
-                Call(form, "dgvAllList_CellClick", drugs, new DataGridViewCellEventArgs(1, drugs.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordId"].Value.ToString() == first).Index));
-                ComboBox vendors = Field<ComboBox>(form, "cmbVendor");
-                vendors.SelectedIndex = vendors.FindStringExact("LEDGER VENDOR");
-                Click(form, "btnGenReport_Click_1");
-                Click(form, "Close_Click_1");
-                Call(form, "dgvAllList_CellClick", drugs, new DataGridViewCellEventArgs(1, drugs.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordId"].Value.ToString() == next).Index));
-                Assert.Equal("Select", vendors.Text);
-                Assert.True(Field<DataGridView>(form, "dgvList").Columns["Qty Rem"].Visible);
+                string shelf = NewInventoryType("VENDOR" + screen[3]);
+                string first = NewDrug("FIRST VENDOR " + screen[3], int.Parse(screen[2]));
+                string next = NewDrug("NEXT VENDOR " + screen[3], int.Parse(screen[2]));
+                Receive(first, shelf, "20");
+                Receive(next, shelf, "30");
+                using (ProcessRx window = new ProcessRx(0))
+                {
+                    window.ProcessRx_Load_Once();
+                    window.Show();
+                    Click(window, screen[0]);
+                    Form form = Field<Panel>(window, "panelContainer").Controls.OfType<Form>().Single(f => f is RegularInvMgmt || f is NarcoticInvMgmt);
+                    Click(form, screen[1]);
+                    DataGridView drugs = Field<DataGridView>(form, "dgvAllList");
+                    Call(form, "dgvAllList_CellClick", drugs, new DataGridViewCellEventArgs(1, drugs.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordId"].Value.ToString() == first).Index));
+                    ComboBox vendors = Field<ComboBox>(form, "cmbVendor");
+                    vendors.SelectedIndex = vendors.FindStringExact("LEDGER VENDOR");
+                    Click(form, "btnGenReport_Click_1");
+                    Click(form, screen[4]);
+                    Call(form, "dgvAllList_CellClick", drugs, new DataGridViewCellEventArgs(1, drugs.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RecordId"].Value.ToString() == next).Index));
+                    Assert.Equal("Select", vendors.Text);
+                    Assert.True(Field<DataGridView>(form, "dgvList").Columns["Qty Rem"].Visible);
+                }
             }
         }
 
