@@ -3321,6 +3321,7 @@ namespace GARLADOR.DispenceDelivery
                                 ImgPath = ClsGeneral.GenerateUniqueIntegerID().ToString();
                                 MemoryStream ms = new MemoryStream(arrByte, 0, arrByte.Length);
                                 ms.Write(arrByte, 0, arrByte.Length);
+                                ms.Position = 0;
                                 Image img = Image.FromStream(ms);
                                 string EsignImagepath = GlobalVariables.BarcodededRxPath + "\\EsignImage";
                                 string path = EsignImagepath + "//" + ImgPath + ".jpg";
