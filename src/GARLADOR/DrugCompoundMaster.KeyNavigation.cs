@@ -667,9 +667,9 @@ namespace GARLADOR
         /// <summary>
         /// Prices ingredient row i from the drug whose record id is in the Tag of txtCDDNamePId +
         /// i. Package AWP and acquisition cost are divided by package size and multiplied by
-        /// quantity. Example: AWP 120.00, package 60, quantity 15 gives 30.00. Any exception,
-        /// including a non-numeric AWP, is swallowed and the fields stay as they were; a zero
-        /// package size sets both costs to 0.00 and shows a message.
+        /// quantity. Example: AWP 120.00, package 60, quantity 15 gives 30.00. A drug with no AWP
+        /// or acquisition cost is priced at 0. Any exception is swallowed and the fields stay as
+        /// they were; a zero package size sets both costs to 0.00 and shows a message.
         /// </summary>
         private void costcalculate(int i)
         {
@@ -681,7 +681,7 @@ namespace GARLADOR
                 if (_stemp != "")
                 {
                     //Calcute no.of count * pkgsize=no of qty * Awp/pksize=Sum of Row
-                    System.Data.DataTable tbl = GARLADOR.BLL.DB.GetData("select drug_awp,pkg_Size,isnull(Acquisition_Cost,'0') as 'Acquisition_Cost' from rx_drug where recordid = '" + _stemp.Replace("-", "").Replace("'", "''") + "'");
+                    System.Data.DataTable tbl = GARLADOR.BLL.DB.GetData("select isnull(drug_awp,'0') as 'drug_awp',pkg_Size,isnull(Acquisition_Cost,'0') as 'Acquisition_Cost' from rx_drug where recordid = '" + _stemp.Replace("-", "").Replace("'", "''") + "'");
                     if (tbl.Rows.Count > 0)
                     {
                         //Both is float so that take both in decimal

@@ -1183,6 +1183,38 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// Drug Compound Master's ingredient: 15 of a drug with AWP 120.00 for 60 costs 30.00;
+        /// another drug, with no AWP, then picked for the same quantity does not keep that cost,
+        /// so Add asks for its cost instead of adding it at 30.00.
+        /// </summary>
+        [Fact]
+        public void CompoundIngredientWithNoAwpKeepsNoCostOfTheDrugBefore()
+        {
+            long priced = Convert.ToInt64(DB.GetData("insert into rx_drug (Drug_Name, Drug_AWP, Pkg_Size, Acquisition_Cost, Status, Active_Drug) values ('PRICED POWDER', 120, 60, 60, 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0]);
+            long unpriced = Convert.ToInt64(DB.GetData("insert into rx_drug (Drug_Name, Pkg_Size, Status, Active_Drug) values ('UNPRICED POWDER', 60, 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0]);
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "drugCompoundMasterToolStripMenuItem_Click");
+                DrugCompoundMaster form = Field<Panel>(window, "panelContainer").Controls.OfType<DrugCompoundMaster>().Single();
+                GARLADOR.Controls.SearchCombo ingredient = Field<GARLADOR.Controls.SearchCombo>(form, "txtCDDNamePId1");
+                Pick(ingredient, priced, "PRICED POWDER");
+                Set(form, "txtQuantity1", "15");
+                Call(form, "txtQuantity1_Leave", Field<TextBox>(form, "txtQuantity1"), EventArgs.Empty);
+                Assert.Equal("30", Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtCost1").textBox1.Text);
+                Pick(ingredient, unpriced, "UNPRICED POWDER");
+                Call(form, "txtQuantity1_Leave", ingredient, EventArgs.Empty);
+                Field<ComboBox>(form, "cmbCDBCost1").SelectedIndex = 1;
+                Messages.Clear();
+                Click(form, "btnCmdAdd_Click");
+                Assert.Equal(new[] { "Invalid compound drug cost" }, Messages);
+                Assert.Equal(0, Field<DataGridView>(form, "dgvCompound").Rows.Count);
+            }
+        }
+
+        /// <summary>
         /// Drug Compound Master: a formula typed with an NDC (99999-0003-01) that another drug
         /// already has is not saved; the screen says the NDC is taken.
         /// </summary>
