@@ -490,7 +490,6 @@ namespace GARLADOR
         {
             string strTemp = "";
             bool Mdc = false;
-            string strDrugId = "";
             try
             {
                 if (dgvCompound.Rows.Count > 0)
@@ -500,7 +499,7 @@ namespace GARLADOR
                     for (int i = 0; i < dgvCompound.Rows.Count; i++)
                     {
                         strTemp = dgvCompound.Rows[i].Cells["DrugID"].Value.ToString();
-                        if (strDrugId != "")
+                        if (strTemp != "")
                         {
                             if (!ClsGeneral.IsNumeric(strTemp))
                             {
@@ -513,6 +512,7 @@ namespace GARLADOR
                                     return false;
                                 }
                             }
+                            Mdc = true;
                         }
                     }
 

@@ -594,7 +594,6 @@ namespace GARLADOR
         {
             string CompDrugid = "";
             bool blcmbCompoundDrug = false;
-            string strCompoundDrugName = "";
             try
             {
                 if (dgvCompound.Rows.Count <= 0)
@@ -605,7 +604,7 @@ namespace GARLADOR
                 for (int i = 0; i < dgvCompound.Rows.Count; i++)
                 {
                     CompDrugid = dgvCompound.Rows[i].Cells["DrugID"].Value.ToString();
-                    if (strCompoundDrugName != "" && !ClsGeneral.IsNumeric(CompDrugid))
+                    if (CompDrugid != "" && !ClsGeneral.IsNumeric(CompDrugid))
                     {
                         Validation.v.MsgBox("Invalid drug..!!");
                         txtCDDNamePId1.TextBox1.Focus();
@@ -614,6 +613,8 @@ namespace GARLADOR
                         blcmbCompoundDrug = true;
                         return false;
                     }
+                    if (CompDrugid != "")
+                        blcmbCompoundDrug = true;
                 }
 
                 if (cmbCompoundDrug.SelectedItem.ToString() != "Yes")

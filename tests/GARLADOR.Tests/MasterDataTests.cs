@@ -1240,6 +1240,38 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// Drug Compound Master: a formula whose ingredient is kept with a quantity of 0, opened
+        /// from the list and saved, is refused for that quantity, as Add refuses it.
+        /// </summary>
+        [Fact]
+        public void CompoundFormulaWithAnIngredientOfNoQuantityIsNotSaved()
+        {
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "drugCompoundMasterToolStripMenuItem_Click");
+                DrugCompoundMaster form = Field<Panel>(window, "panelContainer").Controls.OfType<DrugCompoundMaster>().Single();
+                FillFormula(form, "NOQTY");
+                Set(form, "txtDIProductID", "99999-0005-01");
+                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtCost1").textBox1.Text = "1.50";
+                Click(form, "btnCmdAdd_Click");
+                Field<Button>(form, "btnDISave").Focus();
+                Call(form, "btnDISave_Click", Field<Button>(form, "btnDISave"), EventArgs.Empty);
+                DB.GetData("update Rx_DrugCmdDtlCost set Quantity = 0 where refrecordid = (select RecordID from rx_drug where Drug_Name = 'NOQTY CREAM')");
+                Click(form, "btnDisplay_Click");
+                Field<GARLADOR.Controls.SearchCombo>(form, "txtSearch").TextBox1.Text = "NOQTY CREAM";
+                Click(form, "btnSearch_Click");
+                Call(form, "dgvList_CellDoubleClick", Field<DataGridView>(form, "dgvList"), new DataGridViewCellEventArgs(1, 0));
+                Messages.Clear();
+                Field<Button>(form, "btnDISave").Focus();
+                Call(form, "btnDISave_Click", Field<Button>(form, "btnDISave"), EventArgs.Empty);
+                Assert.Equal(new[] { "Invalid compound drug Quantity" }, Messages);
+            }
+        }
+
+        /// <summary>
         /// Saves a formula from Drug Compound Master, opened from the main window's menu, with what
         /// fill enters, then finds and opens it again for check.
         /// </summary>
@@ -1521,6 +1553,57 @@ namespace GARLADOR.Tests
                 Click(form, "btnCmdAdd_Click");
                 Assert.Equal("DRGSEQB PART|DRGSEQB EXTRA", string.Join("|", ingredients.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["DrugName"].Value.ToString())));
             }
+        }
+
+        /// <summary>
+        /// File > Drug > Drug File: a compound drug whose ingredient is kept with a quantity of 0,
+        /// opened from the list and saved, is refused for that quantity, as Add refuses it.
+        /// </summary>
+        [Fact]
+        public void DrugScreenRefusesACompoundDrugWithAnIngredientOfNoQuantity()
+        {
+            ClsGeneral.LoadDrug();
+            long part = Convert.ToInt64(DB.GetData("insert into rx_drug (Drug_Name, Status, Active_Drug) values ('NOQTYMIX PART', 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0]);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                GARLADOR.Drug form = FromMenu<GARLADOR.Drug>(window, "drugFileToolStripMenuItem1_Click");
+                FillCompoundDrug(form, "NOQTYMIX 1% CREAM", "55555-0505-01");
+                Pick(Field<GARLADOR.Controls.SearchCombo>(form, "txtCDDNamePId1"), part, "NOQTYMIX PART");
+                Set(form, "txtQuantity1", "1");
+                Click(form, "btnCmdAdd_Click");
+                Field<Button>(form, "btnDISave").Focus();
+                Call(form, "btnDISave_Click", Field<Button>(form, "btnDISave"), EventArgs.Empty);
+                Assert.Empty(Messages);
+                DB.GetData("update Rx_DrugCmdDtlCost set Quantity = 0 where DrugID = " + part);
+                Click(form, "btnDisplay_Click");
+                Field<GARLADOR.Controls.SearchCombo>(form, "txtSearch").TextBox1.Text = "NOQTYMIX 1% CREAM";
+                Click(form, "btnSearch_Click");
+                Call(form, "dgvList_CellDoubleClick", Field<DataGridView>(form, "dgvList"), new DataGridViewCellEventArgs(1, 0));
+                Field<Button>(form, "btnDISave").Focus();
+                Messages.Clear();
+                Call(form, "btnDISave_Click", Field<Button>(form, "btnDISave"), EventArgs.Empty);
+            }
+            Assert.Equal(new[] { "Invalid compound drug Quantity" }, Messages);
+        }
+
+        /// <summary>
+        /// Types a new drug into the Drug File (name, NDC, unit, pack size, type, class, refill
+        /// expiry, cost) as Compound Yes with its compound times and costs.
+        /// </summary>
+        static void FillCompoundDrug(GARLADOR.Drug form, string name, string ndc)
+        {
+            Click(form, "btnAdd_Click");
+            Set(form, "txtDIDrugDesc", name);
+            Set(form, "txtDIProductID", ndc);
+            Field<ComboBox>(form, "cmbDIUnitOfMes").SelectedIndex = 1;
+            Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtPackageSize").textBox1.Text = "100";
+            Field<ComboBox>(form, "cmbDIDrugType").SelectedIndex = 1;
+            Field<ComboBox>(form, "cmbDIControlClass").SelectedIndex = 1;
+            Field<ComboBox>(form, "cmbRifillExp").SelectedIndex = 1;
+            Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtAcquisitionCost").textBox1.Text = "9.75";
+            Field<ComboBox>(form, "cmbCompoundDrug").SelectedIndex = Field<ComboBox>(form, "cmbCompoundDrug").FindStringExact("Yes");
+            foreach (string box in new[] { "txtCompoundTime", "txtChargePerMin", "txtSubTotal", "txtMarkUp", "txtTotalMin", "txtTotalMixtureCost" })
+                Set(form, box, "1");
         }
 
         /// <summary>
