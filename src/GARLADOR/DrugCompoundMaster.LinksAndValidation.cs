@@ -492,7 +492,7 @@ namespace GARLADOR
             bool Mdc = false;
             try
             {
-                if (dgvCompound.Rows.Count > 0)
+                if (dgvCompound.Rows.Count > 0 || cmbCompoundDrug.SelectedItem.ToString() == "Yes")
                 {
                     Mdc = false;
                     checksum = 0;

@@ -596,7 +596,7 @@ namespace GARLADOR
             bool blcmbCompoundDrug = false;
             try
             {
-                if (dgvCompound.Rows.Count <= 0)
+                if (dgvCompound.Rows.Count <= 0 && cmbCompoundDrug.SelectedItem.ToString() != "Yes")
                     return true;
 
                 blcmbCompoundDrug = false;

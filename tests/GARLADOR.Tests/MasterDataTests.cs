@@ -1272,8 +1272,33 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
-        /// Saves a formula from Drug Compound Master, opened from the main window's menu, with what
-        /// fill enters, then finds and opens it again for check.
+        /// Drug Compound Master: a formula marked Compound Yes whose ingredient was not added (it
+        /// had no cost) asks on Save for its compound drug information, and is not saved while the
+        /// user adds it.
+        /// </summary>
+        [Fact]
+        public void CompoundFormulaWithNoIngredientAsksForOne()
+        {
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "drugCompoundMasterToolStripMenuItem_Click");
+                DrugCompoundMaster form = Field<Panel>(window, "panelContainer").Controls.OfType<DrugCompoundMaster>().Single();
+                FillFormula(form, "NOPART");
+                Assert.Equal(0, Field<DataGridView>(form, "dgvCompound").Rows.Count);
+                Messages.Clear();
+                Field<Button>(form, "btnDISave").Focus();
+                Call(form, "btnDISave_Click", Field<Button>(form, "btnDISave"), EventArgs.Empty);
+            }
+            Assert.Equal(new[] { "Do you want to add compound drug information." }, Messages);
+            Assert.Empty(DB.GetData("select RecordID from rx_drug where Drug_Name = 'NOPART CREAM'").Rows);
+        }
+
+        /// <summary>
+        /// Saves a formula from Drug Compound Master, opened from the main window's menu, with its
+        /// ingredient at 1.50 and what fill enters, then finds and opens it again for check.
         /// </summary>
         void SaveAndOpenFormula(string name, Action<DrugCompoundMaster> fill, Action<DrugCompoundMaster> check)
         {
@@ -1285,6 +1310,8 @@ namespace GARLADOR.Tests
                 Click(window, "drugCompoundMasterToolStripMenuItem_Click");
                 DrugCompoundMaster form = Field<Panel>(window, "panelContainer").Controls.OfType<DrugCompoundMaster>().Single();
                 FillFormula(form, name);
+                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtCost1").textBox1.Text = "1.50";
+                Click(form, "btnCmdAdd_Click");
                 fill(form);
                 Messages.Clear();
                 Field<Button>(form, "btnDISave").Focus();
@@ -1497,11 +1524,7 @@ namespace GARLADOR.Tests
         [Fact]
         public void CompoundFormulaOpenedFromTheListTakesAnotherIngredient()
         {
-            SaveAndOpenFormula("MOREPART", form =>
-            {
-                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtCost1").textBox1.Text = "1.50";
-                Click(form, "btnCmdAdd_Click");
-            }, form =>
+            SaveAndOpenFormula("MOREPART", form => { }, form =>
             {
                 long part = Convert.ToInt64(DB.GetData("insert into rx_drug (Drug_Name, Status, Active_Drug) values ('MOREPART OIL', 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0]);
                 Pick(Field<GARLADOR.Controls.SearchCombo>(form, "txtCDDNamePId1"), part, "MOREPART OIL");
@@ -1584,6 +1607,25 @@ namespace GARLADOR.Tests
                 Call(form, "btnDISave_Click", Field<Button>(form, "btnDISave"), EventArgs.Empty);
             }
             Assert.Equal(new[] { "Invalid compound drug Quantity" }, Messages);
+        }
+
+        /// <summary>
+        /// File > Drug > Drug File: a new drug marked Compound Yes with no ingredient added asks on
+        /// Save for its compound drug information, and is not saved while the user adds it.
+        /// </summary>
+        [Fact]
+        public void DrugScreenAsksForTheIngredientsOfACompoundDrugWithNone()
+        {
+            ClsGeneral.LoadDrug();
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                GARLADOR.Drug form = FromMenu<GARLADOR.Drug>(window, "drugFileToolStripMenuItem1_Click");
+                FillCompoundDrug(form, "EMPTYMIX 1% CREAM", "55555-0606-01");
+                Field<Button>(form, "btnDISave").Focus();
+                Call(form, "btnDISave_Click", Field<Button>(form, "btnDISave"), EventArgs.Empty);
+            }
+            Assert.Equal(new[] { "Do you want to add compound drug information." }, Messages);
+            Assert.Empty(DB.GetData("select RecordID from rx_drug where Drug_Name = 'EMPTYMIX 1% CREAM'").Rows);
         }
 
         /// <summary>
