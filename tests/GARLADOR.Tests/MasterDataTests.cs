@@ -791,6 +791,30 @@ namespace GARLADOR.Tests
             Assert.Equal("90001234 7.25", string.Join("|", saved.Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDecimal(r[1]).ToString("0.00"))));
         }
 
+        /// <summary>
+        /// Add Drug Pack: a drug's pack opened with its plan, the plan row clicked twice (ticked,
+        /// then not), the pack's boxes changed and OK pressed updates that pack; no second pack is
+        /// added.
+        /// </summary>
+        [Fact]
+        public void AddDrugPackUpdatesTheOpenedPackAfterItsPlanIsClickedTwice()
+        {
+            string drug = DB.GetData("insert into rx_drug (Drug_Name, Status, Active_Drug) values ('REPACKOLOL 5MG TAB', 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0].ToString();
+            string pack = DB.GetData("insert into Rx_DrugPackage (DrugID, Package, Expiry, LastOnlineDate, LastModifiedDate, Status, splitlabel, shrink, maintainbypharma, odbmonitored) values (" + drug + ", '10', '01/31/2027', '20260101', '20260102', 0, 0, 0, 0, 0); select convert(int, SCOPE_IDENTITY())").Rows[0][0].ToString();
+            string plan = DB.GetData("insert into rx_insurance (PlanCode, PlanName, Status, Active) values ('RPK', 'Repack Plan', 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0].ToString();
+            DB.GetData("insert into Rx_DrugPlanRef (DrugPackRefID, PlanID, PseudoDin, PackSize, Cost, RxPrice) values (" + pack + ", " + plan + ", '90005678', 100, 4.50, 7.25)");
+            using (BelmeRix.Drug.AddDrugPack form = Open(new BelmeRix.Drug.AddDrugPack { DrugID = drug, DrugPackID = pack }))
+            {
+                DataGridView plans = Field<DataGridView>(form, "dgvPlan");
+                ClickCell(plans, "PlanName", 0);
+                ClickCell(plans, "PlanName", 0);
+                foreach (string box in new[] { "txtPack", "txtUnitCost", "txtODBCost", "txtAcqCost", "txtOnHand", "txtMinQty", "txtMaxQty", "txtSellingUnit", "txtSellingAcq", "txtVolume", "txtDefaultDays", "txtDefaultQty" })
+                    Set(form, box, "20");
+                Click(form, "btnOk_Click");
+            }
+            Assert.Equal("20", string.Join("|", DB.GetData("select Package from Rx_DrugPackage where DrugID = " + drug).Rows.Cast<DataRow>().Select(r => r[0].ToString())));
+        }
+
         [Fact]
         public void CompoundFormulaScreenAddsAFormulaWithItsIngredient()
         {

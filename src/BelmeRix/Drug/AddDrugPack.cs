@@ -303,8 +303,8 @@ namespace BelmeRix.Drug
         }
 
         /// <summary>
-        /// The choice between insert and update rests on DrugPackID at click time.
-        /// dgvPlan_CellClick can change that value after the form has loaded.
+        /// The choice between insert and update rests on DrugPackID, the pack the form was opened
+        /// with (empty for a new pack); dgvPlan_CellClick keeps it to the pack of the plan clicked.
         /// </summary>
         private void btnOk_Click(object sender, EventArgs e)
         {
@@ -512,9 +512,10 @@ namespace BelmeRix.Drug
         }
 
         /// <summary>
-        /// Each click toggles the row's Select cell. Selecting a row sets DrugPackID from that
-        /// row's Drugpackrefid, and deselecting clears it. That changes the key used by the plan
-        /// buttons and whether OK inserts or updates.
+        /// Each click toggles the row's Select cell. Selecting or deselecting a row sets DrugPackID
+        /// from that row's Drugpackrefid, the pack the plan belongs to (empty for a new pack), so
+        /// the plan buttons and OK keep to the pack opened: OK updates an existing pack and inserts
+        /// a new one.
         /// </summary>
         private void dgvPlan_CellClick(object sender, DataGridViewCellEventArgs e)
         {
@@ -535,7 +536,7 @@ namespace BelmeRix.Drug
                     {
                         dgvPlan.Rows[e.RowIndex].Cells["select"].Style.SelectionBackColor = GARLADOR.ClsGeneral.GridSNoEmptyColor;
                         dgvPlan.Rows[e.RowIndex].Cells["SNo"].Style.SelectionBackColor = GARLADOR.ClsGeneral.GridSNoEmptyColor;
-                        DrugPackID = "";
+                        DrugPackID = dgvPlan.Rows[e.RowIndex].Cells["Drugpackrefid"].Value.ToString();
                     }
                 }
             }
