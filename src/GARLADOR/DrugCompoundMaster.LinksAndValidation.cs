@@ -653,8 +653,9 @@ namespace GARLADOR
                     dtNDC = DB.GetData("select NDC_ProductID from rx_drug where RecordId != " + lDrugId.ToString() + " and NDC_ProductID = '" + strNDC.Replace("'", "''") + "'");
                 }
                 // A typed NDC that another drug already has blocks the save. A blank box, padded
-                // to all zeros above, is not taken as a used NDC.
-                if (dtNDC.Rows.Count > 0 && txtDIProductID.Text.Trim() != "")
+                // to all zeros above (as a formula saved blank is kept and shown again), is not
+                // taken as a used NDC.
+                if (dtNDC.Rows.Count > 0 && strNDC.Trim('0') != "")
                 {
                     v.MsgBox("NDC already exist..!!");
                     return false;

@@ -1264,6 +1264,41 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// Drug Compound Master: of two formulas saved with no NDC, the second opened from the list,
+        /// given an Item No and saved is updated; no NDC is taken for the other's.
+        /// </summary>
+        [Fact]
+        public void CompoundFormulaWithNoNdcIsSavedAgainBesideAnother()
+        {
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "drugCompoundMasterToolStripMenuItem_Click");
+                DrugCompoundMaster form = Field<Panel>(window, "panelContainer").Controls.OfType<DrugCompoundMaster>().Single();
+                foreach (string name in new[] { "UNCODEDA", "UNCODEDB" })
+                {
+                    FillFormula(form, name);
+                    Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtCost1").textBox1.Text = "1.50";
+                    Click(form, "btnCmdAdd_Click");
+                    Field<Button>(form, "btnDISave").Focus();
+                    Call(form, "btnDISave_Click", Field<Button>(form, "btnDISave"), EventArgs.Empty);
+                }
+                Click(form, "btnDisplay_Click");
+                Field<GARLADOR.Controls.SearchCombo>(form, "txtSearch").TextBox1.Text = "UNCODEDB CREAM";
+                Click(form, "btnSearch_Click");
+                Call(form, "dgvList_CellDoubleClick", Field<DataGridView>(form, "dgvList"), new DataGridViewCellEventArgs(1, 0));
+                Set(form, "txtItemNo1", "5555555");
+                Messages.Clear();
+                Field<Button>(form, "btnDISave").Focus();
+                Call(form, "btnDISave_Click", Field<Button>(form, "btnDISave"), EventArgs.Empty);
+            }
+            Assert.Empty(Messages);
+            Assert.Equal("5555555", DB.GetData("select mckessonitemno from rx_drug where Drug_Name = 'UNCODEDB CREAM'").Rows[0][0].ToString());
+        }
+
+        /// <summary>
         /// Drug Compound Master: a formula whose ingredient is kept with a quantity of 0, opened
         /// from the list and saved, is refused for that quantity, as Add refuses it.
         /// </summary>
