@@ -490,17 +490,16 @@ namespace GARLADOR
         {
             string strTemp = "";
             bool Mdc = false;
-            string strDrugId = "";
             try
             {
-                if (dgvCompound.Rows.Count > 0)
+                if (dgvCompound.Rows.Count > 0 || cmbCompoundDrug.SelectedItem.ToString() == "Yes")
                 {
                     Mdc = false;
                     checksum = 0;
                     for (int i = 0; i < dgvCompound.Rows.Count; i++)
                     {
                         strTemp = dgvCompound.Rows[i].Cells["DrugID"].Value.ToString();
-                        if (strDrugId != "")
+                        if (strTemp != "")
                         {
                             if (!ClsGeneral.IsNumeric(strTemp))
                             {
@@ -513,6 +512,7 @@ namespace GARLADOR
                                     return false;
                                 }
                             }
+                            Mdc = true;
                         }
                     }
 
@@ -653,8 +653,9 @@ namespace GARLADOR
                     dtNDC = DB.GetData("select NDC_ProductID from rx_drug where RecordId != " + lDrugId.ToString() + " and NDC_ProductID = '" + strNDC.Replace("'", "''") + "'");
                 }
                 // A typed NDC that another drug already has blocks the save. A blank box, padded
-                // to all zeros above, is not taken as a used NDC.
-                if (dtNDC.Rows.Count > 0 && txtDIProductID.Text.Trim() != "")
+                // to all zeros above (as a formula saved blank is kept and shown again), is not
+                // taken as a used NDC.
+                if (dtNDC.Rows.Count > 0 && strNDC.Trim('0') != "")
                 {
                     v.MsgBox("NDC already exist..!!");
                     return false;

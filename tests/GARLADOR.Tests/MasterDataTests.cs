@@ -791,6 +791,30 @@ namespace GARLADOR.Tests
             Assert.Equal("90001234 7.25", string.Join("|", saved.Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDecimal(r[1]).ToString("0.00"))));
         }
 
+        /// <summary>
+        /// Add Drug Pack: a drug's pack opened with its plan, the plan row clicked twice (ticked,
+        /// then not), the pack's boxes changed and OK pressed updates that pack; no second pack is
+        /// added.
+        /// </summary>
+        [Fact]
+        public void AddDrugPackUpdatesTheOpenedPackAfterItsPlanIsClickedTwice()
+        {
+            string drug = DB.GetData("insert into rx_drug (Drug_Name, Status, Active_Drug) values ('REPACKOLOL 5MG TAB', 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0].ToString();
+            string pack = DB.GetData("insert into Rx_DrugPackage (DrugID, Package, Expiry, LastOnlineDate, LastModifiedDate, Status, splitlabel, shrink, maintainbypharma, odbmonitored) values (" + drug + ", '10', '01/31/2027', '20260101', '20260102', 0, 0, 0, 0, 0); select convert(int, SCOPE_IDENTITY())").Rows[0][0].ToString();
+            string plan = DB.GetData("insert into rx_insurance (PlanCode, PlanName, Status, Active) values ('RPK', 'Repack Plan', 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0].ToString();
+            DB.GetData("insert into Rx_DrugPlanRef (DrugPackRefID, PlanID, PseudoDin, PackSize, Cost, RxPrice) values (" + pack + ", " + plan + ", '90005678', 100, 4.50, 7.25)");
+            using (BelmeRix.Drug.AddDrugPack form = Open(new BelmeRix.Drug.AddDrugPack { DrugID = drug, DrugPackID = pack }))
+            {
+                DataGridView plans = Field<DataGridView>(form, "dgvPlan");
+                ClickCell(plans, "PlanName", 0);
+                ClickCell(plans, "PlanName", 0);
+                foreach (string box in new[] { "txtPack", "txtUnitCost", "txtODBCost", "txtAcqCost", "txtOnHand", "txtMinQty", "txtMaxQty", "txtSellingUnit", "txtSellingAcq", "txtVolume", "txtDefaultDays", "txtDefaultQty" })
+                    Set(form, box, "20");
+                Click(form, "btnOk_Click");
+            }
+            Assert.Equal("20", string.Join("|", DB.GetData("select Package from Rx_DrugPackage where DrugID = " + drug).Rows.Cast<DataRow>().Select(r => r[0].ToString())));
+        }
+
         [Fact]
         public void CompoundFormulaScreenAddsAFormulaWithItsIngredient()
         {
@@ -1183,6 +1207,38 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// Drug Compound Master's ingredient: 15 of a drug with AWP 120.00 for 60 costs 30.00;
+        /// another drug, with no AWP, then picked for the same quantity does not keep that cost,
+        /// so Add asks for its cost instead of adding it at 30.00.
+        /// </summary>
+        [Fact]
+        public void CompoundIngredientWithNoAwpKeepsNoCostOfTheDrugBefore()
+        {
+            long priced = Convert.ToInt64(DB.GetData("insert into rx_drug (Drug_Name, Drug_AWP, Pkg_Size, Acquisition_Cost, Status, Active_Drug) values ('PRICED POWDER', 120, 60, 60, 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0]);
+            long unpriced = Convert.ToInt64(DB.GetData("insert into rx_drug (Drug_Name, Pkg_Size, Status, Active_Drug) values ('UNPRICED POWDER', 60, 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0]);
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "drugCompoundMasterToolStripMenuItem_Click");
+                DrugCompoundMaster form = Field<Panel>(window, "panelContainer").Controls.OfType<DrugCompoundMaster>().Single();
+                GARLADOR.Controls.SearchCombo ingredient = Field<GARLADOR.Controls.SearchCombo>(form, "txtCDDNamePId1");
+                Pick(ingredient, priced, "PRICED POWDER");
+                Set(form, "txtQuantity1", "15");
+                Call(form, "txtQuantity1_Leave", Field<TextBox>(form, "txtQuantity1"), EventArgs.Empty);
+                Assert.Equal("30", Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtCost1").textBox1.Text);
+                Pick(ingredient, unpriced, "UNPRICED POWDER");
+                Call(form, "txtQuantity1_Leave", ingredient, EventArgs.Empty);
+                Field<ComboBox>(form, "cmbCDBCost1").SelectedIndex = 1;
+                Messages.Clear();
+                Click(form, "btnCmdAdd_Click");
+                Assert.Equal(new[] { "Invalid compound drug cost" }, Messages);
+                Assert.Equal(0, Field<DataGridView>(form, "dgvCompound").Rows.Count);
+            }
+        }
+
+        /// <summary>
         /// Drug Compound Master: a formula typed with an NDC (99999-0003-01) that another drug
         /// already has is not saved; the screen says the NDC is taken.
         /// </summary>
@@ -1208,8 +1264,100 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
-        /// Saves a formula from Drug Compound Master, opened from the main window's menu, with what
-        /// fill enters, then finds and opens it again for check.
+        /// Drug Compound Master: of two formulas saved with no NDC, the second opened from the list,
+        /// given an Item No and saved is updated; no NDC is taken for the other's.
+        /// </summary>
+        [Fact]
+        public void CompoundFormulaWithNoNdcIsSavedAgainBesideAnother()
+        {
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "drugCompoundMasterToolStripMenuItem_Click");
+                DrugCompoundMaster form = Field<Panel>(window, "panelContainer").Controls.OfType<DrugCompoundMaster>().Single();
+                foreach (string name in new[] { "UNCODEDA", "UNCODEDB" })
+                {
+                    FillFormula(form, name);
+                    Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtCost1").textBox1.Text = "1.50";
+                    Click(form, "btnCmdAdd_Click");
+                    Field<Button>(form, "btnDISave").Focus();
+                    Call(form, "btnDISave_Click", Field<Button>(form, "btnDISave"), EventArgs.Empty);
+                }
+                Click(form, "btnDisplay_Click");
+                Field<GARLADOR.Controls.SearchCombo>(form, "txtSearch").TextBox1.Text = "UNCODEDB CREAM";
+                Click(form, "btnSearch_Click");
+                Call(form, "dgvList_CellDoubleClick", Field<DataGridView>(form, "dgvList"), new DataGridViewCellEventArgs(1, 0));
+                Set(form, "txtItemNo1", "5555555");
+                Messages.Clear();
+                Field<Button>(form, "btnDISave").Focus();
+                Call(form, "btnDISave_Click", Field<Button>(form, "btnDISave"), EventArgs.Empty);
+            }
+            Assert.Empty(Messages);
+            Assert.Equal("5555555", DB.GetData("select mckessonitemno from rx_drug where Drug_Name = 'UNCODEDB CREAM'").Rows[0][0].ToString());
+        }
+
+        /// <summary>
+        /// Drug Compound Master: a formula whose ingredient is kept with a quantity of 0, opened
+        /// from the list and saved, is refused for that quantity, as Add refuses it.
+        /// </summary>
+        [Fact]
+        public void CompoundFormulaWithAnIngredientOfNoQuantityIsNotSaved()
+        {
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "drugCompoundMasterToolStripMenuItem_Click");
+                DrugCompoundMaster form = Field<Panel>(window, "panelContainer").Controls.OfType<DrugCompoundMaster>().Single();
+                FillFormula(form, "NOQTY");
+                Set(form, "txtDIProductID", "99999-0005-01");
+                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtCost1").textBox1.Text = "1.50";
+                Click(form, "btnCmdAdd_Click");
+                Field<Button>(form, "btnDISave").Focus();
+                Call(form, "btnDISave_Click", Field<Button>(form, "btnDISave"), EventArgs.Empty);
+                DB.GetData("update Rx_DrugCmdDtlCost set Quantity = 0 where refrecordid = (select RecordID from rx_drug where Drug_Name = 'NOQTY CREAM')");
+                Click(form, "btnDisplay_Click");
+                Field<GARLADOR.Controls.SearchCombo>(form, "txtSearch").TextBox1.Text = "NOQTY CREAM";
+                Click(form, "btnSearch_Click");
+                Call(form, "dgvList_CellDoubleClick", Field<DataGridView>(form, "dgvList"), new DataGridViewCellEventArgs(1, 0));
+                Messages.Clear();
+                Field<Button>(form, "btnDISave").Focus();
+                Call(form, "btnDISave_Click", Field<Button>(form, "btnDISave"), EventArgs.Empty);
+                Assert.Equal(new[] { "Invalid compound drug Quantity" }, Messages);
+            }
+        }
+
+        /// <summary>
+        /// Drug Compound Master: a formula marked Compound Yes whose ingredient was not added (it
+        /// had no cost) asks on Save for its compound drug information, and is not saved while the
+        /// user adds it.
+        /// </summary>
+        [Fact]
+        public void CompoundFormulaWithNoIngredientAsksForOne()
+        {
+            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "drugCompoundMasterToolStripMenuItem_Click");
+                DrugCompoundMaster form = Field<Panel>(window, "panelContainer").Controls.OfType<DrugCompoundMaster>().Single();
+                FillFormula(form, "NOPART");
+                Assert.Equal(0, Field<DataGridView>(form, "dgvCompound").Rows.Count);
+                Messages.Clear();
+                Field<Button>(form, "btnDISave").Focus();
+                Call(form, "btnDISave_Click", Field<Button>(form, "btnDISave"), EventArgs.Empty);
+            }
+            Assert.Equal(new[] { "Do you want to add compound drug information." }, Messages);
+            Assert.Empty(DB.GetData("select RecordID from rx_drug where Drug_Name = 'NOPART CREAM'").Rows);
+        }
+
+        /// <summary>
+        /// Saves a formula from Drug Compound Master, opened from the main window's menu, with its
+        /// ingredient at 1.50 and what fill enters, then finds and opens it again for check.
         /// </summary>
         void SaveAndOpenFormula(string name, Action<DrugCompoundMaster> fill, Action<DrugCompoundMaster> check)
         {
@@ -1221,6 +1369,8 @@ namespace GARLADOR.Tests
                 Click(window, "drugCompoundMasterToolStripMenuItem_Click");
                 DrugCompoundMaster form = Field<Panel>(window, "panelContainer").Controls.OfType<DrugCompoundMaster>().Single();
                 FillFormula(form, name);
+                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtCost1").textBox1.Text = "1.50";
+                Click(form, "btnCmdAdd_Click");
                 fill(form);
                 Messages.Clear();
                 Field<Button>(form, "btnDISave").Focus();
@@ -1433,11 +1583,7 @@ namespace GARLADOR.Tests
         [Fact]
         public void CompoundFormulaOpenedFromTheListTakesAnotherIngredient()
         {
-            SaveAndOpenFormula("MOREPART", form =>
-            {
-                Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtCost1").textBox1.Text = "1.50";
-                Click(form, "btnCmdAdd_Click");
-            }, form =>
+            SaveAndOpenFormula("MOREPART", form => { }, form =>
             {
                 long part = Convert.ToInt64(DB.GetData("insert into rx_drug (Drug_Name, Status, Active_Drug) values ('MOREPART OIL', 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0]);
                 Pick(Field<GARLADOR.Controls.SearchCombo>(form, "txtCDDNamePId1"), part, "MOREPART OIL");
@@ -1489,6 +1635,76 @@ namespace GARLADOR.Tests
                 Click(form, "btnCmdAdd_Click");
                 Assert.Equal("DRGSEQB PART|DRGSEQB EXTRA", string.Join("|", ingredients.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["DrugName"].Value.ToString())));
             }
+        }
+
+        /// <summary>
+        /// File > Drug > Drug File: a compound drug whose ingredient is kept with a quantity of 0,
+        /// opened from the list and saved, is refused for that quantity, as Add refuses it.
+        /// </summary>
+        [Fact]
+        public void DrugScreenRefusesACompoundDrugWithAnIngredientOfNoQuantity()
+        {
+            ClsGeneral.LoadDrug();
+            long part = Convert.ToInt64(DB.GetData("insert into rx_drug (Drug_Name, Status, Active_Drug) values ('NOQTYMIX PART', 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0]);
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                GARLADOR.Drug form = FromMenu<GARLADOR.Drug>(window, "drugFileToolStripMenuItem1_Click");
+                FillCompoundDrug(form, "NOQTYMIX 1% CREAM", "55555-0505-01");
+                Pick(Field<GARLADOR.Controls.SearchCombo>(form, "txtCDDNamePId1"), part, "NOQTYMIX PART");
+                Set(form, "txtQuantity1", "1");
+                Click(form, "btnCmdAdd_Click");
+                Field<Button>(form, "btnDISave").Focus();
+                Call(form, "btnDISave_Click", Field<Button>(form, "btnDISave"), EventArgs.Empty);
+                Assert.Empty(Messages);
+                DB.GetData("update Rx_DrugCmdDtlCost set Quantity = 0 where DrugID = " + part);
+                Click(form, "btnDisplay_Click");
+                Field<GARLADOR.Controls.SearchCombo>(form, "txtSearch").TextBox1.Text = "NOQTYMIX 1% CREAM";
+                Click(form, "btnSearch_Click");
+                Call(form, "dgvList_CellDoubleClick", Field<DataGridView>(form, "dgvList"), new DataGridViewCellEventArgs(1, 0));
+                Field<Button>(form, "btnDISave").Focus();
+                Messages.Clear();
+                Call(form, "btnDISave_Click", Field<Button>(form, "btnDISave"), EventArgs.Empty);
+            }
+            Assert.Equal(new[] { "Invalid compound drug Quantity" }, Messages);
+        }
+
+        /// <summary>
+        /// File > Drug > Drug File: a new drug marked Compound Yes with no ingredient added asks on
+        /// Save for its compound drug information, and is not saved while the user adds it.
+        /// </summary>
+        [Fact]
+        public void DrugScreenAsksForTheIngredientsOfACompoundDrugWithNone()
+        {
+            ClsGeneral.LoadDrug();
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                GARLADOR.Drug form = FromMenu<GARLADOR.Drug>(window, "drugFileToolStripMenuItem1_Click");
+                FillCompoundDrug(form, "EMPTYMIX 1% CREAM", "55555-0606-01");
+                Field<Button>(form, "btnDISave").Focus();
+                Call(form, "btnDISave_Click", Field<Button>(form, "btnDISave"), EventArgs.Empty);
+            }
+            Assert.Equal(new[] { "Do you want to add compound drug information." }, Messages);
+            Assert.Empty(DB.GetData("select RecordID from rx_drug where Drug_Name = 'EMPTYMIX 1% CREAM'").Rows);
+        }
+
+        /// <summary>
+        /// Types a new drug into the Drug File (name, NDC, unit, pack size, type, class, refill
+        /// expiry, cost) as Compound Yes with its compound times and costs.
+        /// </summary>
+        static void FillCompoundDrug(GARLADOR.Drug form, string name, string ndc)
+        {
+            Click(form, "btnAdd_Click");
+            Set(form, "txtDIDrugDesc", name);
+            Set(form, "txtDIProductID", ndc);
+            Field<ComboBox>(form, "cmbDIUnitOfMes").SelectedIndex = 1;
+            Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtPackageSize").textBox1.Text = "100";
+            Field<ComboBox>(form, "cmbDIDrugType").SelectedIndex = 1;
+            Field<ComboBox>(form, "cmbDIControlClass").SelectedIndex = 1;
+            Field<ComboBox>(form, "cmbRifillExp").SelectedIndex = 1;
+            Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtAcquisitionCost").textBox1.Text = "9.75";
+            Field<ComboBox>(form, "cmbCompoundDrug").SelectedIndex = Field<ComboBox>(form, "cmbCompoundDrug").FindStringExact("Yes");
+            foreach (string box in new[] { "txtCompoundTime", "txtChargePerMin", "txtSubTotal", "txtMarkUp", "txtTotalMin", "txtTotalMixtureCost" })
+                Set(form, box, "1");
         }
 
         /// <summary>
