@@ -1270,30 +1270,13 @@ namespace GARLADOR.Tests
         [Fact]
         public void CompoundFormulaWithNoNdcIsSavedAgainBesideAnother()
         {
-            GlobalVariables.DTRxMaster = DB.GetData("Select * from  Rx_Master WHERE status = 1 order by [type]");
-            using (ProcessRx window = new ProcessRx(0))
+            SaveAndOpenFormula("UNCODEDA", form => { }, form => { });
+            SaveAndOpenFormula("UNCODEDB", form => { }, form =>
             {
-                window.ProcessRx_Load_Once();
-                window.Show();
-                Click(window, "drugCompoundMasterToolStripMenuItem_Click");
-                DrugCompoundMaster form = Field<Panel>(window, "panelContainer").Controls.OfType<DrugCompoundMaster>().Single();
-                foreach (string name in new[] { "UNCODEDA", "UNCODEDB" })
-                {
-                    FillFormula(form, name);
-                    Field<GARLADOR.Controls.NumGARLADORCtrl>(form, "txtCost1").textBox1.Text = "1.50";
-                    Click(form, "btnCmdAdd_Click");
-                    Field<Button>(form, "btnDISave").Focus();
-                    Call(form, "btnDISave_Click", Field<Button>(form, "btnDISave"), EventArgs.Empty);
-                }
-                Click(form, "btnDisplay_Click");
-                Field<GARLADOR.Controls.SearchCombo>(form, "txtSearch").TextBox1.Text = "UNCODEDB CREAM";
-                Click(form, "btnSearch_Click");
-                Call(form, "dgvList_CellDoubleClick", Field<DataGridView>(form, "dgvList"), new DataGridViewCellEventArgs(1, 0));
                 Set(form, "txtItemNo1", "5555555");
-                Messages.Clear();
                 Field<Button>(form, "btnDISave").Focus();
                 Call(form, "btnDISave_Click", Field<Button>(form, "btnDISave"), EventArgs.Empty);
-            }
+            });
             Assert.Empty(Messages);
             Assert.Equal("5555555", DB.GetData("select mckessonitemno from rx_drug where Drug_Name = 'UNCODEDB CREAM'").Rows[0][0].ToString());
         }
