@@ -677,14 +677,24 @@ namespace GARLADOR.Tests
                 BelmeRix.Reports.MissingRx form = Field<Panel>(window, "panelContainer").Controls.OfType<BelmeRix.Reports.MissingRx>().Single();
                 Field<DateTimePicker>(form, "dtpFrom").Value = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-2);
                 Field<DateTimePicker>(form, "dtpTo").Value = DateTime.Today;
+                System.ComponentModel.BackgroundWorker worker = Field<System.ComponentModel.BackgroundWorker>(form, "backgroundWorker1");
+                // Cancel and Generate are pressed once the first day is read and the next one is
+                // loading: after the screen's own handler has started it.
+                bool? loading = null;
+                System.ComponentModel.RunWorkerCompletedEventHandler press = null;
+                press = (sender, e) =>
+                {
+                    worker.RunWorkerCompleted -= press;
+                    loading = Field<bool>(form, "isdataloading");
+                    Click(form, "btnCancel_Click");
+                    Click(form, "btnGenReport_Click");
+                };
+                worker.RunWorkerCompleted += press;
                 Click(form, "btnGenReport_Click");
                 DateTime until = DateTime.Now.AddSeconds(60);
-                while (!Field<bool>(form, "isdataloading") && DateTime.Now < until)
+                while (loading == null && DateTime.Now < until)
                     Application.DoEvents();
-                Assert.True(Field<bool>(form, "isdataloading"));
-                Click(form, "btnCancel_Click");
-                Click(form, "btnGenReport_Click");
-                System.ComponentModel.BackgroundWorker worker = Field<System.ComponentModel.BackgroundWorker>(form, "backgroundWorker1");
+                Assert.True(loading);
                 until = DateTime.Now.AddSeconds(60);
                 while ((worker.IsBusy || !Field<Button>(form, "btnGenReport").Enabled) && DateTime.Now < until)
                     Application.DoEvents();
