@@ -484,7 +484,7 @@ namespace GARLADOR.MergePatient
                     m.StatusBy = GlobalVariables.PharmacyCode;
                     m.WinRxRecID = dr["EzMarUniqueID"].ToString();
                     m.Time = "";
-                    if (dr["PrintOnMar"].ToString().ToLower() == "1")
+                    if (dr["IsPRN"].ToString().ToLower() == "1" && dr["IsOtherTime"].ToString().ToLower() != "1")
                     {
                         m.IsPRN = "YES";
                         m.RefillReminder = ((Status)1).GetHashCode().ToString();
