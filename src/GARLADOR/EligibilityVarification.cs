@@ -1259,15 +1259,15 @@ namespace GARLADOR
                     Day = Convert.ToDateTime(dtPatient.Rows[0]["DOB"].ToString()).ToString("dd");
                     EVP.Patient._DOB = new DateTime(Convert.ToInt32(year), Convert.ToInt32(Month), Convert.ToInt32(Day));
                     EVP.Patient.PATIENTGENDERCODE = "";
-                    // Master id 879 is sent as gender code "1". Every other value, including
-                    // blank, is sent as "2".
+                    // Master id 879 (female) is sent as gender code "2". Every other value,
+                    // including blank, is sent as "1" (male).
                     if (dtPatient.Rows[0]["Gender"].ToString() == "879")
                     {
-                        EVP.Patient.PATIENTGENDERCODE = "1";
+                        EVP.Patient.PATIENTGENDERCODE = "2";
                     }
                     else
                     {
-                        EVP.Patient.PATIENTGENDERCODE = "2";
+                        EVP.Patient.PATIENTGENDERCODE = "1";
                     }
                     EVP.Patient.PATIENTZIPPOSTALZONE = dtPatient.Rows[0]["Zip"].ToString();
                     string SECURITYNO = _General.GetDataField(dtPatient, "socialSecNo", 0);
