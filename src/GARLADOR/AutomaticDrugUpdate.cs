@@ -253,7 +253,7 @@ namespace GARLADOR
                             }
                             if ("bigint,int32,int,int64".Contains(dc.DataType.Name.ToLower().Trim()))
                             {
-                                colValues += dc.ColumnName + " = " + dr[dc.ColumnName].ToString().Replace("'", "''") + ",";
+                                colValues += dc.ColumnName + " = " + (dr.IsNull(dc.ColumnName) ? "null" : dr[dc.ColumnName].ToString().Replace("'", "''")) + ",";
                             }
                             else
                             {
@@ -282,7 +282,7 @@ namespace GARLADOR
                                 cols += dc.ColumnName + ",";
                                 if ("bigint,int32,int,int64".Contains(dc.DataType.Name.ToLower().Trim()))
                                 {
-                                    colValues += "" + dr[dc.ColumnName].ToString().Replace("'", "''") + ",";
+                                    colValues += "" + (dr.IsNull(dc.ColumnName) ? "null" : dr[dc.ColumnName].ToString().Replace("'", "''")) + ",";
                                 }
                                 else
                                 {
