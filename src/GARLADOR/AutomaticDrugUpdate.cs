@@ -111,6 +111,7 @@ namespace GARLADOR
                         UpdateLocalDbSecondaryTables(dr["TableName"].ToString().Trim(), dr["QueryData"].ToString().Trim());
                     }
                 }
+                BLL.DB.GetData("update rx_countrx set DrugUpdateAvailable=0");
                 Validation.v.MsgBox("Drug Database updated Successfully..!!");
                 Close();
             }
@@ -128,7 +129,6 @@ namespace GARLADOR
             }
             finally
             {
-                BLL.DB.GetData("update rx_countrx set DrugUpdateAvailable=0");
                 Cursor.Current = Cursors.Default;
             }
         }
