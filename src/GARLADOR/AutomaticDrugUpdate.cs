@@ -111,6 +111,7 @@ namespace GARLADOR
                         UpdateLocalDbSecondaryTables(dr["TableName"].ToString().Trim(), dr["QueryData"].ToString().Trim());
                     }
                 }
+                BLL.DB.GetData("update rx_countrx set DrugUpdateAvailable=0");
                 Validation.v.MsgBox("Drug Database updated Successfully..!!");
                 Close();
             }
@@ -128,7 +129,6 @@ namespace GARLADOR
             }
             finally
             {
-                BLL.DB.GetData("update rx_countrx set DrugUpdateAvailable=0");
                 Cursor.Current = Cursors.Default;
             }
         }
@@ -253,7 +253,7 @@ namespace GARLADOR
                             }
                             if ("bigint,int32,int,int64".Contains(dc.DataType.Name.ToLower().Trim()))
                             {
-                                colValues += dc.ColumnName + " = " + dr[dc.ColumnName].ToString().Replace("'", "''") + ",";
+                                colValues += dc.ColumnName + " = " + (dr.IsNull(dc.ColumnName) ? "null" : dr[dc.ColumnName].ToString().Replace("'", "''")) + ",";
                             }
                             else
                             {
@@ -282,7 +282,7 @@ namespace GARLADOR
                                 cols += dc.ColumnName + ",";
                                 if ("bigint,int32,int,int64".Contains(dc.DataType.Name.ToLower().Trim()))
                                 {
-                                    colValues += "" + dr[dc.ColumnName].ToString().Replace("'", "''") + ",";
+                                    colValues += "" + (dr.IsNull(dc.ColumnName) ? "null" : dr[dc.ColumnName].ToString().Replace("'", "''")) + ",";
                                 }
                                 else
                                 {
