@@ -660,11 +660,15 @@ namespace GARLADOR
                         // on a second run for the same version on the same day.
                         DesFileName = txtQueryName.Text.Trim() + "_" + DateTime.Now.ToString("MM/dd/yyyy").Replace("/", "_") + "_" + BackupFile;
 
-                        // When the source file is absent, nothing is copied but the success
-                        // message is still shown.
+                        // When the source file is absent, nothing is copied and the failure is
+                        // shown instead of the success message.
                         if (System.IO.File.Exists(LastBackUp + @"\" + BackupFile))
                         {
                             System.IO.File.Copy(LastBackUp + @"\" + BackupFile, DesPath + @"\" + DesFileName);
+                        }
+                        else
+                        {
+                            throw new System.IO.FileNotFoundException("Could not find file '" + LastBackUp + @"\" + BackupFile + "'.");
                         }
                     }
                 }

@@ -518,7 +518,7 @@ namespace BelmeRix.Administration
                     {
                         // The file is copied only when Iscopy is "1"; column 0 holds the source
                         // folder and column 1 the file name, and a source file that does not exist
-                        // is skipped without an error.
+                        // is reported as a failure by the inner catch.
                         if (dt.Rows[0]["Iscopy"].ToString() == "1")
                         {
                             path = dt.Rows[0][0].ToString();
@@ -529,6 +529,10 @@ namespace BelmeRix.Administration
                                 // already in targetPath; the inner catch then reports the failure
                                 // and isSucess stays false.
                                 System.IO.File.Copy(path + "\\" + filename, targetPath + "\\" + filename);
+                            }
+                            else
+                            {
+                                throw new System.IO.FileNotFoundException("Could not find file '" + path + "\\" + filename + "'.");
                             }
 
 
