@@ -672,6 +672,12 @@ namespace GARLADOR
                         }
                     }
                 }
+                else
+                {
+                    // No row: no backup folder is set, so no backup was taken.
+                    Validation.v.MsgBox("Database backup Path Does Not Exist.\r\n\r\n Please update Backup Path in AdvancedRx Misc Setting");
+                    return;
+                }
                 Validation.v.MsgBox("Backup Taken successfully.");
             }
             catch (Exception ex)

@@ -499,6 +499,36 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// DB Admin's DB Backup with no backup folder set in the settings takes no backup and says
+        /// so, not that the backup was taken.
+        /// </summary>
+        [Fact]
+        public void DbAdminBackupWithoutABackupFolderSaysSo()
+        {
+            bool added = DB.GetData("select * from RX_PhrmRxProsessing").Rows.Count == 0;
+            if (added)
+                DB.GetData("insert into RX_PhrmRxProsessing (DataBaseBackupPath) values (null)");
+            object before = DB.GetData("select top 1 DataBaseBackupPath from RX_PhrmRxProsessing").Rows[0][0];
+            try
+            {
+                DB.GetData("update RX_PhrmRxProsessing set DataBaseBackupPath = null");
+                using (DBAdmin form = Open(new DBAdmin()))
+                {
+                    Set(form, "txtQueryName", "1.0");
+                    Click(form, "btnDB_Backup_Click");
+                    Assert.StartsWith("Database backup Path Does Not Exist.", Messages.Last());
+                }
+            }
+            finally
+            {
+                if (added)
+                    DB.GetData("delete from RX_PhrmRxProsessing");
+                else
+                    Rows("update RX_PhrmRxProsessing set DataBaseBackupPath = @Path", "@Path", before);
+            }
+        }
+
+        /// <summary>
         /// The Drug Tracking Report sums the fills of the tracked drugs in the dates; dates without
         /// fills show nothing.
         /// </summary>
