@@ -660,13 +660,23 @@ namespace GARLADOR
                         // on a second run for the same version on the same day.
                         DesFileName = txtQueryName.Text.Trim() + "_" + DateTime.Now.ToString("MM/dd/yyyy").Replace("/", "_") + "_" + BackupFile;
 
-                        // When the source file is absent, nothing is copied but the success
-                        // message is still shown.
+                        // When the source file is absent, nothing is copied and the failure is
+                        // shown instead of the success message.
                         if (System.IO.File.Exists(LastBackUp + @"\" + BackupFile))
                         {
                             System.IO.File.Copy(LastBackUp + @"\" + BackupFile, DesPath + @"\" + DesFileName);
                         }
+                        else
+                        {
+                            throw new System.IO.FileNotFoundException("Could not find file '" + LastBackUp + @"\" + BackupFile + "'.");
+                        }
                     }
+                }
+                else
+                {
+                    // No row: no backup folder is set, so no backup was taken.
+                    Validation.v.MsgBox("Database backup Path Does Not Exist.\r\n\r\n Please update Backup Path in AdvancedRx Misc Setting");
+                    return;
                 }
                 Validation.v.MsgBox("Backup Taken successfully.");
             }
