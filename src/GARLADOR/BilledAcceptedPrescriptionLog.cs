@@ -696,8 +696,9 @@ namespace GARLADOR
                 if (cmbPlan.SelectedIndex == 0) planId = ""; else planId = cmbPlan.SelectedValue.ToString();
                 dsReport = objReport.BilledReport(planId, Convert.ToDateTime(dtpFromDate.Value), 
                                                             Convert.ToDateTime(dtpToDate.Value), "");
-                // Only the first table of the returned set is shown.
+                // Table 0 holds the rows shown and table 1 the summed "Total" read by Total().
                 dtReport = dsReport.Tables[0];
+                dtTotal = dsReport.Tables[1];
                 
                 if (dtReport.Rows.Count > 0)
                 {

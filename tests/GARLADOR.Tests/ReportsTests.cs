@@ -354,6 +354,30 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// Home > Claim Reversal (Billed Accepted Prescription Log) of a plan with one accepted
+        /// claim (Rx total 15) shows that Rx's total under the list, not 0.00.
+        /// </summary>
+        [Fact]
+        public void BilledAcceptedLogShowsTheTotalOfTheListedRx()
+        {
+            string rx = SaveRx("BILLTOTAL, BEN", "0BILLTOT", "5", "0", DateTime.Today);
+            Rows("insert into rx_acceptedclaimtransmission (rxid, TotalClaimAmt, AmtApprovedByIns, CopayAmt, ReconcileStatus, isreversed) values (@Rx, 15, 10, 5, 0, 0)", "@Rx", int.Parse(rx));
+            using (ProcessRx window = new ProcessRx(0))
+            {
+                window.ProcessRx_Load_Once();
+                window.Show();
+                Click(window, "homeToolStripMenuItem_Click");
+                Panel screens = Field<Panel>(window, "panelContainer");
+                Field<Button>(screens.Controls.OfType<BelmeRix.Administration.HomePage>().Single(), "btnClaimReversal").PerformClick();
+                BilledAcceptedPrescriptionLog form = screens.Controls.OfType<BilledAcceptedPrescriptionLog>().Single();
+                Field<ComboBox>(form, "cmbPlan").SelectedValue = Convert.ToInt32(Rows("select RecordID from rx_insurance where PlanCode = '0BILLTOT'").Rows[0][0]);
+                Click(form, "btnGenReport_Click");
+                Assert.Single(((DataTable)Field<DataGridView>(form, "dgvSearch").DataSource).Select("recordid = " + rx));
+                Assert.Equal("15.00", Field<Label>(form, "lblTotalValue").Text);
+            }
+        }
+
+        /// <summary>
         /// Recon > Insurance Billing Report shows under Sex the gender the patient screen
         /// saved: F for a woman, M for a man.
         /// </summary>
