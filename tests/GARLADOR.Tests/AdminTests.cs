@@ -529,6 +529,67 @@ namespace GARLADOR.Tests
             }
         }
 
+        /// <summary>
+        /// The Drug Tracking Report printed twice, two copies picked in the print dialog of the
+        /// first print: the second print, with no dialog, also prints two copies (it asked for none).
+        /// </summary>
+        [Fact]
+        public void DrugTrackingReportPrintsAgainWithTheCopiesPicked()
+        {
+            string[] m = Masters("TRACKPRINT, TED", "OXYBUTYNIN 5 MG TABLET PRINTED", "00603497522");
+            NewRx(m, 30, 0, GlobalVariables.CurrentDate);
+            HarmonyLib.Harmony harmony = new HarmonyLib.Harmony("GARLADOR.Tests.DrugTrackingPrinter");
+            harmony.Patch(typeof(CommonDialog).GetMethod("ShowDialog", Type.EmptyTypes), new HarmonyLib.HarmonyMethod(typeof(AdminTests), "PicksTwoCopies"));
+            harmony.Patch(HarmonyLib.AccessTools.Method("System.Drawing.Printing.PrintingServicesUnix:LoadPrinterSettings"), new HarmonyLib.HarmonyMethod(typeof(AdminTests), "NoPrintSystem"));
+            harmony.Patch(typeof(CrystalDecisions.CrystalReports.Engine.ReportDocument).GetMethod("PrintToPrinter"), new HarmonyLib.HarmonyMethod(typeof(AdminTests), "CopiesPrinted"));
+            try
+            {
+                copiesPrinted.Clear();
+                using (BelmeRix.Reports.DrugTrackingReport form = Open(new BelmeRix.Reports.DrugTrackingReport()))
+                {
+                    Set(form, "txtDrugName", "OXYBUTYNIN 5 MG TABLET PRINTED");
+                    Click(form, "btnSearch_Click");
+                    Field<DataGridView>(form, "dgvItemSearch").Rows[0].Cells["Select"].Value = true;
+                    Click(form, "btnAdd_Click");
+                    Click(form, "btnGenReport_Click");
+                    Click(form, "btnPrint_Click");
+                    Click(form, "btnPrint_Click");
+                }
+                Assert.Equal(new[] { 2, 2 }, copiesPrinted);
+            }
+            finally
+            {
+                harmony.UnpatchAll(harmony.Id);
+            }
+        }
+
+        static readonly System.Collections.Generic.List<int> copiesPrinted = new System.Collections.Generic.List<int>();
+
+        /// <summary>Stands in for the user picking two copies on the printer OFFICE in a print dialog.</summary>
+        static bool PicksTwoCopies(CommonDialog __instance, ref DialogResult __result)
+        {
+            if (!(__instance is PrintDialog))
+            {
+                return true;
+            }
+            ((PrintDialog)__instance).Document.PrinterSettings.PrinterName = "OFFICE";
+            ((PrintDialog)__instance).Document.PrinterSettings.Copies = 2;
+            __result = DialogResult.OK;
+            return false;
+        }
+
+        static bool NoPrintSystem()
+        {
+            return false;
+        }
+
+        /// <summary>Stands in for the printer: keeps the copies each report is printed with.</summary>
+        static bool CopiesPrinted(int nCopies)
+        {
+            copiesPrinted.Add(nCopies);
+            return false;
+        }
+
         /// <summary>The Re Packaging Report lists the repacked Rx of the dates with their charges and total.</summary>
         [Fact]
         public void RePackagingReportListsTheRepackedRxWithTheirCharges()

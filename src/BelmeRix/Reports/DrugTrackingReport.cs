@@ -20,6 +20,9 @@ namespace BelmeRix.Reports
         }
 
         string PrinterName = "";
+        int cpies = 0;
+        int fpage = 0;
+        int lpage = 0;
         private void DrugTrackingReport_Load(object sender, EventArgs e)
         {
             try
@@ -511,12 +514,9 @@ namespace BelmeRix.Reports
                 // preview window.
                 if (PrintType == "")
                 {
-                    int cpies = 0;
-                    int fpage = 0;
-                    int lpage = 0;
-
                     // The printer chosen the first time is kept in PrinterName for the life of the
-                    // form. Later prints skip the dialog.
+                    // form, its copies and page range in cpies, fpage and lpage. Later prints skip
+                    // the dialog.
                     if (PrinterName == "")
                     {
                         System.Drawing.Printing.PrintDocument pd = new System.Drawing.Printing.PrintDocument();
@@ -555,8 +555,7 @@ namespace BelmeRix.Reports
                             if (PrinterName != "")
                             {
                                 crystalReport.PrintOptions.PrinterName = PrinterName;
-                                // On repeat prints, cpies, fpage and lpage are still 0 rather than
-                                // the first dialog's copies and page range.
+                                // Repeat prints take the first dialog's copies and page range.
                                 crystalReport.PrintToPrinter(cpies, false, fpage, lpage);
                             }
                         }
