@@ -792,6 +792,50 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// Add Drug Pack: on a new pack's Add New Pack, a plan added, its row clicked, its Rx price
+        /// changed and Update pressed changes that row; OK saves the pack with the one plan row at
+        /// the new price (a copy of the row was added instead).
+        /// </summary>
+        [Fact]
+        public void AddDrugPackUpdatesThePlanRowClickedBeforeThePackIsSaved()
+        {
+            string drug = DB.GetData("insert into rx_drug (Drug_Name, Status, Active_Drug) values ('REPLANOLOL 5MG TAB', 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0].ToString();
+            DB.GetData("insert into rx_insurance (PlanCode, PlanName, Status, Active) values ('RPP', 'Replan Plan', 1, 1)");
+            using (BelmeRix.Drug.AddDrugPack form = Open(new BelmeRix.Drug.AddDrugPack { DrugID = drug }))
+            {
+                foreach (string box in new[] { "txtPack", "txtUnitCost", "txtODBCost", "txtAcqCost", "txtOnHand", "txtMinQty", "txtMaxQty", "txtSellingUnit", "txtSellingAcq", "txtVolume", "txtDefaultDays", "txtDefaultQty" })
+                    Set(form, box, "10");
+                using (Timer timer = new Timer { Interval = 200 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        BelmeRix.Drug.DrugPlanRef plan = Application.OpenForms.OfType<BelmeRix.Drug.DrugPlanRef>().FirstOrDefault(f => f.Visible);
+                        if (plan == null)
+                            return;
+                        timer.Stop();
+                        ComboBox plans = Field<ComboBox>(plan, "cmbPlan");
+                        plans.SelectedIndex = plans.FindStringExact("Replan Plan");
+                        Set(plan, "txtpackSize", "100");
+                        Set(plan, "txtCost", "4.50");
+                        Set(plan, "txtPseudoDin", "90004321");
+                        Set(plan, "txtRxPrice", "7.25");
+                        Click(plan, "btnAddPlan_Click");
+                        ClickCell(Field<DataGridView>(plan, "dgvPlans"), "PlanName", 0);
+                        Set(plan, "txtRxPrice", "8.50");
+                        Click(plan, "btnAddPlan_Click");
+                        plan.Close();
+                    };
+                    timer.Start();
+                    Field<Button>(form, "btnAddNewPack").PerformClick();
+                }
+                Click(form, "btnOk_Click");
+            }
+            Assert.Empty(Messages);
+            DataTable saved = DB.GetData("select p.PseudoDin, p.RxPrice from Rx_DrugPlanRef p inner join Rx_DrugPackage k on k.recordid = p.DrugPackRefID where k.DrugID = " + drug);
+            Assert.Equal("90004321 8.50", string.Join("|", saved.Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDecimal(r[1]).ToString("0.00"))));
+        }
+
+        /// <summary>
         /// Add Drug Pack: a drug's pack opened with its plan, the plan row clicked twice (ticked,
         /// then not), the pack's boxes changed and OK pressed updates that pack; no second pack is
         /// added.

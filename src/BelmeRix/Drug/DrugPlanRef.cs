@@ -375,13 +375,14 @@ namespace BelmeRix.Drug
                 else
                 {
                     // With no DrugPackRefID, entries are only collected in the public dtData with
-                    // RecordID "0" and nothing is written to the database here.
+                    // RecordID "0" and nothing is written to the database here. The row clicked in
+                    // the grid (EditRecID "0") is changed in place; otherwise a row is added.
                     if (dtData != null)
                     {
-                        DataRow dr = dtData.NewRow();
+                        DataRow dr = EditRecID == "0" ? ((DataRowView)dgvPlans.CurrentRow.DataBoundItem).Row : dtData.NewRow();
                         // SNo follows on from the rows already in the grid, e.g. 2 rows give SNo
                         // 3.
-                        dr["SNo"] = dgvPlans.Rows.Count + 1;
+                        if (EditRecID != "0") dr["SNo"] = dgvPlans.Rows.Count + 1;
                         dr["Recordid"] = "0";
                         dr["DrugPackRefID"] = DrugPackRefID;
                         dr["PlanID"] = cmbPlan.SelectedValue.ToString();
@@ -390,7 +391,7 @@ namespace BelmeRix.Drug
                         dr["PackSize"] = txtpackSize.Text.Trim();
                         dr["Cost"] = txtCost.Text.Trim();
                         dr["RxPrice"] = txtRxPrice.Text.Trim();
-                        dtData.Rows.Add(dr);
+                        if (EditRecID != "0") dtData.Rows.Add(dr);
                         dgvPlans.DataSource = dtData;
                         DGvSetting();
                     }
@@ -469,8 +470,8 @@ namespace BelmeRix.Drug
         }
         private void btnAddPlan_Click(object sender, EventArgs e)
         {
-            // An existing record id is passed on only when the pack is already stored; otherwise
-            // the entry always goes to the in-memory table.
+            // The record id of the row clicked is passed on; when the pack is not yet stored the
+            // entry always goes to the in-memory table.
             if (!Validate()) return;
             if (DrugPackRefID != "" && DrugPackRefID != "0")
             {
@@ -479,9 +480,10 @@ namespace BelmeRix.Drug
             }
             else
             {
-                AddDrugPlanRef("");
+                AddDrugPlanRef(EditRecID);
             }
             btnAddPlan.Text = "Add";
+            EditRecID = "";
         }
         private void dgvPlans_CellClick(object sender, DataGridViewCellEventArgs e)
         {
@@ -522,6 +524,7 @@ namespace BelmeRix.Drug
             txtPseudoDin.Text = "";
             txtRxPrice.Text = "";
             btnAddPlan.Text = "Add";
+            EditRecID = "";
         }
 
         private void btnExit_Click(object sender, EventArgs e)
