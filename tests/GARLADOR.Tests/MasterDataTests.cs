@@ -859,6 +859,38 @@ namespace GARLADOR.Tests
             Assert.Equal("20", string.Join("|", DB.GetData("select Package from Rx_DrugPackage where DrugID = " + drug).Rows.Cast<DataRow>().Select(r => r[0].ToString())));
         }
 
+        /// <summary>
+        /// Add Drug Pack: a new pack saved with its expiry on 31 January 2027 under a day-first
+        /// culture (en-GB) opens on a month-first workstation with that expiry (it was kept as
+        /// 31/01/2027 text, which that workstation could not read).
+        /// </summary>
+        [Fact]
+        public void AddDrugPackExpirySavedUnderADayFirstCultureOpensUnderAnother()
+        {
+            string drug = DB.GetData("insert into rx_drug (Drug_Name, Status, Active_Drug) values ('EXPIROLOL 5MG TAB', 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0].ToString();
+            System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.CurrentCulture;
+            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+            try
+            {
+                using (BelmeRix.Drug.AddDrugPack form = Open(new BelmeRix.Drug.AddDrugPack { DrugID = drug }))
+                {
+                    foreach (string box in new[] { "txtPack", "txtUnitCost", "txtODBCost", "txtAcqCost", "txtOnHand", "txtMinQty", "txtMaxQty", "txtSellingUnit", "txtSellingAcq", "txtVolume", "txtDefaultDays", "txtDefaultQty" })
+                        Set(form, box, "10");
+                    Field<DateTimePicker>(form, "dtpexpiry").Value = new DateTime(2027, 1, 31);
+                    Click(form, "btnOk_Click");
+                }
+            }
+            finally
+            {
+                System.Globalization.CultureInfo.CurrentCulture = culture;
+            }
+            string pack = DB.GetData("select recordid from Rx_DrugPackage where DrugID = " + drug).Rows[0][0].ToString();
+            using (BelmeRix.Drug.AddDrugPack form = Open(new BelmeRix.Drug.AddDrugPack { DrugID = drug, DrugPackID = pack }))
+            {
+                Assert.Equal(new DateTime(2027, 1, 31), Field<DateTimePicker>(form, "dtpexpiry").Value.Date);
+            }
+        }
+
         [Fact]
         public void CompoundFormulaScreenAddsAFormulaWithItsIngredient()
         {

@@ -107,12 +107,13 @@ namespace BelmeRix.Drug
                         status = 0;
                     // Column order here must match the values order exactly. Combo boxes are
                     // stored by SelectedIndex, so reordering their Items changes the meaning of
-                    // rows already saved. The expiry is kept as text in the current culture's format;
-                    // the datetime columns are written as yyyyMMdd HH:mm:ss, whatever the culture.
+                    // rows already saved. The expiry is kept as text in the sortable form
+                    // yyyy-MM-ddTHH:mm:ss, which getdata reads back under any culture; the datetime
+                    // columns are written as yyyyMMdd HH:mm:ss, whatever the culture.
                     DataTable dtResult = DB.GetData("insert into Rx_DrugPackage( DrugID,Package,UnitCost,ODBCost,AcqCost,OtyOnHand,MinQty,MaxQty,Lot,UPC,SKU,Expiry,Mckesson,ABBC,KandF,Status  ,LastOnlineDate,LastModifiedDate,sellingUnitPrice,sellingAcqPrice,volume,odbpack,defaultdays,defaultqty,splitlabel  ,splitlabel1,shrink,maintainbypharma,odbmonitored)  values ("
                         + "'" + SqlText(DrugID) + "','" + SqlText(txtPack.Text) + "','" + SqlText(txtUnitCost.Text) + "','" + SqlText(txtODBCost.Text) + "', '" + SqlText(txtAcqCost.Text) + "','" +
                         SqlText(txtOnHand.Text) + "','" + SqlText(txtMinQty.Text) + "','" + SqlText(txtMaxQty.Text) + "','" + SqlText(txtLOT.Text) + "','" + SqlText(txtUPC.Text) + "' ,'" +
-                        SqlText(txtSKU.Text) + "','" + dtpexpiry.Value.ToString() + "','" + SqlText(txtMckesson.Text) + "','" + SqlText(txtABBC.Text) + "','" + SqlText(txtKF.Text) + "','" + status + "' ,'" +
+                        SqlText(txtSKU.Text) + "','" + dtpexpiry.Value.ToString("s", System.Globalization.CultureInfo.InvariantCulture) + "','" + SqlText(txtMckesson.Text) + "','" + SqlText(txtABBC.Text) + "','" + SqlText(txtKF.Text) + "','" + status + "' ,'" +
                         dtplastUpdate.Value.ToString("yyyyMMdd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "','" + dtplastModified.Value.ToString("yyyyMMdd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "','" + SqlText(txtSellingUnit.Text) + "','" + SqlText(txtSellingAcq.Text) + "','" +
                         SqlText(txtVolume.Text) + "','" + SqlText(txtODBPack.Text) + "'  ,'" + SqlText(txtDefaultDays.Text) + "','" + SqlText(txtDefaultQty.Text) + "','" + cmbSpliLabel.SelectedIndex + "','" +
                         SqlText(txtSplitlabel.Text) + "','" + cmbShrink.SelectedIndex + "','" + maintain + "','" + odbmoniter + "'); select SCOPE_IDENTITY() as 'recid'");
@@ -210,7 +211,7 @@ namespace BelmeRix.Drug
                         txtLOT.Text = dtdrug.Rows[0]["Lot"].ToString();
                         txtUPC.Text = dtdrug.Rows[0]["UPC"].ToString();
                         txtSKU.Text = dtdrug.Rows[0]["SKU"].ToString();
-                        dtpexpiry.Text = dtdrug.Rows[0]["Expiry"].ToString();
+                        dtpexpiry.Value = Convert.ToDateTime(dtdrug.Rows[0]["Expiry"].ToString());
                         dtplastModified.Text = dtdrug.Rows[0]["LastModifiedDate"].ToString();
                         dtplastUpdate.Text = dtdrug.Rows[0]["LastOnlineDate"].ToString();
                         txtMckesson.Text = dtdrug.Rows[0]["Mckesson"].ToString();
@@ -295,7 +296,7 @@ namespace BelmeRix.Drug
                                               SqlText(txtAcqCost.Text) + "',OtyOnHand\t='" + SqlText(txtOnHand.Text) +
                                               "',MinQty = '" + SqlText(txtMinQty.Text) + "', MaxQty\t='" + SqlText(txtMaxQty.Text) +
                                               "',Lot\t='" + SqlText(txtLOT.Text) + "',UPC\t='" + SqlText(txtUPC.Text) + "',  SKU   ='" + SqlText(txtSKU.Text) +
-                                              "', Expiry\t='" + dtpexpiry.Value.ToString() + "',Mckesson=\t'" + SqlText(txtMckesson.Text) + "',\tABBC='" + SqlText(txtABBC.Text) + "', KandF='" + SqlText(txtKF.Text) +
+                                              "', Expiry\t='" + dtpexpiry.Value.ToString("s", System.Globalization.CultureInfo.InvariantCulture) + "',Mckesson=\t'" + SqlText(txtMckesson.Text) + "',\tABBC='" + SqlText(txtABBC.Text) + "', KandF='" + SqlText(txtKF.Text) +
                                               "',Status=\t'" + status + "',  LastOnlineDate   ='" + dtplastUpdate.Value.ToString("yyyyMMdd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) +
                                               "', LastModifiedDate =  '" + dtplastModified.Value.ToString("yyyyMMdd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "',\tsellingUnitPrice\t='" + SqlText(txtSellingUnit.Text) + "',sellingAcqPrice\t='" + SqlText(txtSellingAcq.Text) + "',\t volume\t='" + SqlText(txtVolume.Text) + "',odbpack=\t'" + SqlText(txtODBPack.Text) +
                                               "' ,defaultdays  =  '" + SqlText(txtDefaultDays.Text) + "',defaultqty\t='" + SqlText(txtDefaultQty.Text) + "',splitlabel\t='" + cmbSpliLabel.SelectedIndex + "',splitlabel1=\t'" + SqlText(txtSplitlabel.Text) + "',shrink='" + cmbShrink.SelectedIndex + "',maintainbypharma=\t'" + maintain + "',odbmonitored  =  '" + odbmoniter + "' where recordid = '" + SqlText(DrugPackID) + "'");
