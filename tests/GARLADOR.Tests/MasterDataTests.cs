@@ -860,6 +860,24 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// Add Drug Pack: a stored pack opens with no message, its last modified date and the boxes
+        /// after it (McKesson) filled (the date, given to the picker as text with its time, was
+        /// refused with "String was not recognized as a valid DateTime." and the rest left empty).
+        /// </summary>
+        [Fact]
+        public void AddDrugPackOpensAStoredPackWithItsDatesAndTheBoxesAfterThem()
+        {
+            string drug = DB.GetData("insert into rx_drug (Drug_Name, Status, Active_Drug) values ('STOROLOL 5MG TAB', 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0].ToString();
+            string pack = DB.GetData("insert into Rx_DrugPackage (DrugID, Package, Expiry, LastOnlineDate, LastModifiedDate, Mckesson, Status, splitlabel, shrink, maintainbypharma, odbmonitored) values (" + drug + ", '10', '01/31/2027', '20260101', '20260102', 'MCK77', 0, 0, 0, 0, 0); select convert(int, SCOPE_IDENTITY())").Rows[0][0].ToString();
+            using (BelmeRix.Drug.AddDrugPack form = Open(new BelmeRix.Drug.AddDrugPack { DrugID = drug, DrugPackID = pack }))
+            {
+                Assert.Empty(Messages);
+                Assert.Equal(new DateTime(2026, 1, 2), Field<DateTimePicker>(form, "dtplastModified").Value.Date);
+                Assert.Equal("MCK77", Field<TextBox>(form, "txtMckesson").Text);
+            }
+        }
+
+        /// <summary>
         /// Add Drug Pack: a new pack saved with its expiry on 31 January 2027 under a day-first
         /// culture (en-GB) opens on a month-first workstation with that expiry (it was kept as
         /// 31/01/2027 text, which that workstation could not read).

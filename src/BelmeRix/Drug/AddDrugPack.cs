@@ -212,8 +212,8 @@ namespace BelmeRix.Drug
                         txtUPC.Text = dtdrug.Rows[0]["UPC"].ToString();
                         txtSKU.Text = dtdrug.Rows[0]["SKU"].ToString();
                         dtpexpiry.Value = Convert.ToDateTime(dtdrug.Rows[0]["Expiry"].ToString());
-                        dtplastModified.Text = dtdrug.Rows[0]["LastModifiedDate"].ToString();
-                        dtplastUpdate.Text = dtdrug.Rows[0]["LastOnlineDate"].ToString();
+                        dtplastModified.Value = Convert.ToDateTime(dtdrug.Rows[0]["LastModifiedDate"]);
+                        dtplastUpdate.Value = Convert.ToDateTime(dtdrug.Rows[0]["LastOnlineDate"]);
                         txtMckesson.Text = dtdrug.Rows[0]["Mckesson"].ToString();
                         txtABBC.Text = dtdrug.Rows[0]["ABBC"].ToString();
                         txtKF.Text = dtdrug.Rows[0]["KandF"].ToString();
