@@ -792,6 +792,50 @@ namespace GARLADOR.Tests
         }
 
         /// <summary>
+        /// Add Drug Pack: on a new pack's Add New Pack, a plan added, its row clicked, its Rx price
+        /// changed and Update pressed changes that row; OK saves the pack with the one plan row at
+        /// the new price (a copy of the row was added instead).
+        /// </summary>
+        [Fact]
+        public void AddDrugPackUpdatesThePlanRowClickedBeforeThePackIsSaved()
+        {
+            string drug = DB.GetData("insert into rx_drug (Drug_Name, Status, Active_Drug) values ('REPLANOLOL 5MG TAB', 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0].ToString();
+            DB.GetData("insert into rx_insurance (PlanCode, PlanName, Status, Active) values ('RPP', 'Replan Plan', 1, 1)");
+            using (BelmeRix.Drug.AddDrugPack form = Open(new BelmeRix.Drug.AddDrugPack { DrugID = drug }))
+            {
+                foreach (string box in new[] { "txtPack", "txtUnitCost", "txtODBCost", "txtAcqCost", "txtOnHand", "txtMinQty", "txtMaxQty", "txtSellingUnit", "txtSellingAcq", "txtVolume", "txtDefaultDays", "txtDefaultQty" })
+                    Set(form, box, "10");
+                using (Timer timer = new Timer { Interval = 200 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        BelmeRix.Drug.DrugPlanRef plan = Application.OpenForms.OfType<BelmeRix.Drug.DrugPlanRef>().FirstOrDefault(f => f.Visible);
+                        if (plan == null)
+                            return;
+                        timer.Stop();
+                        ComboBox plans = Field<ComboBox>(plan, "cmbPlan");
+                        plans.SelectedIndex = plans.FindStringExact("Replan Plan");
+                        Set(plan, "txtpackSize", "100");
+                        Set(plan, "txtCost", "4.50");
+                        Set(plan, "txtPseudoDin", "90004321");
+                        Set(plan, "txtRxPrice", "7.25");
+                        Click(plan, "btnAddPlan_Click");
+                        ClickCell(Field<DataGridView>(plan, "dgvPlans"), "PlanName", 0);
+                        Set(plan, "txtRxPrice", "8.50");
+                        Click(plan, "btnAddPlan_Click");
+                        plan.Close();
+                    };
+                    timer.Start();
+                    Field<Button>(form, "btnAddNewPack").PerformClick();
+                }
+                Click(form, "btnOk_Click");
+            }
+            Assert.Empty(Messages);
+            DataTable saved = DB.GetData("select p.PseudoDin, p.RxPrice from Rx_DrugPlanRef p inner join Rx_DrugPackage k on k.recordid = p.DrugPackRefID where k.DrugID = " + drug);
+            Assert.Equal("90004321 8.50", string.Join("|", saved.Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDecimal(r[1]).ToString("0.00"))));
+        }
+
+        /// <summary>
         /// Add Drug Pack: a drug's pack opened with its plan, the plan row clicked twice (ticked,
         /// then not), the pack's boxes changed and OK pressed updates that pack; no second pack is
         /// added.
@@ -813,6 +857,56 @@ namespace GARLADOR.Tests
                 Click(form, "btnOk_Click");
             }
             Assert.Equal("20", string.Join("|", DB.GetData("select Package from Rx_DrugPackage where DrugID = " + drug).Rows.Cast<DataRow>().Select(r => r[0].ToString())));
+        }
+
+        /// <summary>
+        /// Add Drug Pack: a stored pack opens with no message, its last modified date and the boxes
+        /// after it (McKesson) filled (the date, given to the picker as text with its time, was
+        /// refused with "String was not recognized as a valid DateTime." and the rest left empty).
+        /// </summary>
+        [Fact]
+        public void AddDrugPackOpensAStoredPackWithItsDatesAndTheBoxesAfterThem()
+        {
+            string drug = DB.GetData("insert into rx_drug (Drug_Name, Status, Active_Drug) values ('STOROLOL 5MG TAB', 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0].ToString();
+            string pack = DB.GetData("insert into Rx_DrugPackage (DrugID, Package, Expiry, LastOnlineDate, LastModifiedDate, Mckesson, Status, splitlabel, shrink, maintainbypharma, odbmonitored) values (" + drug + ", '10', '01/31/2027', '20260101', '20260102', 'MCK77', 0, 0, 0, 0, 0); select convert(int, SCOPE_IDENTITY())").Rows[0][0].ToString();
+            using (BelmeRix.Drug.AddDrugPack form = Open(new BelmeRix.Drug.AddDrugPack { DrugID = drug, DrugPackID = pack }))
+            {
+                Assert.Empty(Messages);
+                Assert.Equal(new DateTime(2026, 1, 2), Field<DateTimePicker>(form, "dtplastModified").Value.Date);
+                Assert.Equal("MCK77", Field<TextBox>(form, "txtMckesson").Text);
+            }
+        }
+
+        /// <summary>
+        /// Add Drug Pack: a new pack saved with its expiry on 31 January 2027 under a day-first
+        /// culture (en-GB) opens on a month-first workstation with that expiry (it was kept as
+        /// 31/01/2027 text, which that workstation could not read).
+        /// </summary>
+        [Fact]
+        public void AddDrugPackExpirySavedUnderADayFirstCultureOpensUnderAnother()
+        {
+            string drug = DB.GetData("insert into rx_drug (Drug_Name, Status, Active_Drug) values ('EXPIROLOL 5MG TAB', 1, 1); select convert(int, SCOPE_IDENTITY())").Rows[0][0].ToString();
+            System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.CurrentCulture;
+            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+            try
+            {
+                using (BelmeRix.Drug.AddDrugPack form = Open(new BelmeRix.Drug.AddDrugPack { DrugID = drug }))
+                {
+                    foreach (string box in new[] { "txtPack", "txtUnitCost", "txtODBCost", "txtAcqCost", "txtOnHand", "txtMinQty", "txtMaxQty", "txtSellingUnit", "txtSellingAcq", "txtVolume", "txtDefaultDays", "txtDefaultQty" })
+                        Set(form, box, "10");
+                    Field<DateTimePicker>(form, "dtpexpiry").Value = new DateTime(2027, 1, 31);
+                    Click(form, "btnOk_Click");
+                }
+            }
+            finally
+            {
+                System.Globalization.CultureInfo.CurrentCulture = culture;
+            }
+            string pack = DB.GetData("select recordid from Rx_DrugPackage where DrugID = " + drug).Rows[0][0].ToString();
+            using (BelmeRix.Drug.AddDrugPack form = Open(new BelmeRix.Drug.AddDrugPack { DrugID = drug, DrugPackID = pack }))
+            {
+                Assert.Equal(new DateTime(2027, 1, 31), Field<DateTimePicker>(form, "dtpexpiry").Value.Date);
+            }
         }
 
         [Fact]
