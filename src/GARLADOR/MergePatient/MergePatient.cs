@@ -484,7 +484,10 @@ namespace GARLADOR.MergePatient
                     m.StatusBy = GlobalVariables.PharmacyCode;
                     m.WinRxRecID = dr["EzMarUniqueID"].ToString();
                     m.Time = "";
-                    if (dr["IsPRN"].ToString().ToLower() == "1" && dr["IsOtherTime"].ToString().ToLower() != "1")
+                    // The view holds no IsPRN, so it is read from the Rx itself.
+                    SqlCommand prn = new SqlCommand("select IsPRN from rx_process where recordid = @Rx");
+                    prn.Parameters.AddWithValue("@Rx", dr["recordid"]);
+                    if (ClsGeneral.GetDataField(DB.GetData(prn), "IsPRN", 0) == "1" && dr["IsOtherTime"].ToString().ToLower() != "1")
                     {
                         m.IsPRN = "YES";
                         m.RefillReminder = ((Status)1).GetHashCode().ToString();

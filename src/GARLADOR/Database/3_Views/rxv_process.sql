@@ -20,7 +20,6 @@ SELECT
     p.Fill_Date AS [Fill_Date],
     p.InsurancePlanID AS [InsurancePlanID],
     p.IsOtherTime AS [IsOtherTime],
-    p.IsPRN AS [IsPRN],
     p.IsRefill AS [IsRefill],
     p.IsTreatment AS [IsTreatment],
     p.lbls AS [lbls],
